@@ -1,0 +1,29 @@
+namespace DorneLix.Network
+{
+    [MessageHandler(typeof(proto.MSG_SC_ActivityHeroRankOpen))]
+    public sealed class MSG_SC_ActivityHeroRankOpenHandler
+    {
+        public static int Execute( proto.MSG_SC_ActivityHeroRankOpen message )
+        {
+            // Refreshes the hero rank page only while the activity panel is visible; a missing
+            // panel, page or component ends the handler without error.
+            if (UI.UIManager.Instance.IsPanelVisible<UI.ActivityNormalPanel>())
+            {
+                UI.ActivityNormalPanel panel = UI.UIManager.Instance.GetPanel<UI.ActivityNormalPanel>();
+                if (panel != null)
+                {
+                    UnityEngine.GameObject ob = panel.GetPage(44);
+                    if (ob != null)
+                    {
+                        UI.ActivityHeroRankPage page = ob.GetComponent<UI.ActivityHeroRankPage>();
+                        if (page != null)
+                        {
+                            page.FreshData(message);
+                        }
+                    }
+                }
+            }
+            return 0;
+        }
+    }
+}

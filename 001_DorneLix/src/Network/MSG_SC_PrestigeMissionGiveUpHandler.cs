@@ -1,0 +1,22 @@
+using UnityEngine;
+
+using proto;
+using DorneLix;
+using DorneLix.UI;
+
+namespace DorneLix.Network
+{
+    [MessageHandler(typeof(proto.MSG_SC_PrestigeMissionGiveUp))]
+    public sealed class MSG_SC_PrestigeMissionGiveUpHandler
+    {
+        public static int Execute(proto.MSG_SC_PrestigeMissionGiveUp message)
+        {
+            // Only a visible mission panel is updated. Otherwise the reply has no effect.
+            if (UIManager.Instance.IsPanelVisible<PrestigeMissionPanel>())
+            {
+                UIManager.Instance.GetPanel<PrestigeMissionPanel>().OnGiveUpMission(message.id);
+            }
+            return 0;
+		}
+    }
+}

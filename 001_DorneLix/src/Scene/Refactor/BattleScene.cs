@@ -1,0 +1,11 @@
+using UnityEngine;
+
+namespace DorneLix.Scene.Refactor
+{
+	/// <summary>
+	/// Empty abstract base. It adds no members to GameScene.
+	/// </summary>
+	public abstract class BattleScene : GameScene
+	{
+	}
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class TestBroadcastMessagePanel : MonoBehaviour {
+
+	// Use this for initialization
+	void Start () {
+	
+	}
+}

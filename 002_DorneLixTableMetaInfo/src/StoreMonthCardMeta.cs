@@ -1,0 +1,16 @@
+using DorneLix;
+
+namespace DorneLix.TableMetaInfo
+{
+	/// <summary>
+	/// Row class for this table, with only a parameterless constructor.
+	/// </summary>
+	public class StoreMonthCardMeta
+	{
+	public StoreMonthCardMeta()
+	{
+		
+	}
+
+	}
+}

@@ -1,0 +1,101 @@
+namespace proto {
+  [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"BattlePlayerConnectState")]
+  public class BattlePlayerConnectState : global::ProtoBuf.IExtensible
+  {
+    public BattlePlayerConnectState() {}
+    
+    private ulong? _guid;
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"guid", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public ulong guid
+    {
+      get { return _guid ?? default(ulong); }
+      set { _guid = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool guidSpecified
+    {
+      get { return _guid != null; }
+      // Flips presence only when the requested flag differs from the current one. Setting true
+      // stores the current getter value, so an unset guid becomes an explicit 0 that is then
+      // written on the wire.
+      set { if (value == (_guid == null)) _guid = value ? this.guid : (ulong?)null; }
+    }
+    /// <summary>
+    /// protobuf-net calls this by name to skip the field when it was never assigned.
+    /// </summary>
+    private bool ShouldSerializeguid() { return guidSpecified; }
+    private void Resetguid() { guidSpecified = false; }
+    
+    private State? _state;
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"state", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public State state
+    {
+      // An unset state reads as Droped because it is the zero value, so a missing field and an
+      // explicit Droped look the same unless stateSpecified is checked.
+      get { return _state ?? State.Droped; }
+      set { _state = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool stateSpecified
+    {
+      get { return _state != null; }
+      // Setting true on an unset state pins it to Droped; setting false clears it so it is not
+      // serialized.
+      set { if (value == (_state == null)) _state = value ? this.state : (State?)null; }
+    }
+    private bool ShouldSerializestate() { return stateSpecified; }
+    private void Resetstate() { stateSpecified = false; }
+    /// <summary>
+    /// Holds unknown fields read from the wire so they survive a decode and re-encode.
+    /// </summary>
+    private ProtoBuf.IExtension extensionObject;
+
+    #region IExtensible Members
+    ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+      { return ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    #endregion
+
+    [global::ProtoBuf.ProtoContract(Name=@"ChangeReason")]
+    public enum ChangeReason {
+            
+      [global::ProtoBuf.ProtoEnum(Name=@"CheckConnectivity", Value=0)]
+      CheckConnectivity = 0,
+            
+      [global::ProtoBuf.ProtoEnum(Name=@"LoadingTimeout", Value=1)]
+      LoadingTimeout = 1,
+            
+      [global::ProtoBuf.ProtoEnum(Name=@"DisconnectTimeout", Value=2)]
+      DisconnectTimeout = 2,
+            
+      [global::ProtoBuf.ProtoEnum(Name=@"Drop", Value=3)]
+      Drop = 3,
+            
+      [global::ProtoBuf.ProtoEnum(Name=@"Quit", Value=4)]
+      Quit = 4
+    }
+
+
+    [global::ProtoBuf.ProtoContract(Name=@"State")]
+    public enum State {
+            
+      /// <summary>
+      /// The wire value 0 is also what a missing state decodes to.
+      /// </summary>
+      [global::ProtoBuf.ProtoEnum(Name=@"Droped", Value=0)]
+      Droped = 0,
+            
+      [global::ProtoBuf.ProtoEnum(Name=@"Connected", Value=1)]
+      Connected = 1,
+            
+      [global::ProtoBuf.ProtoEnum(Name=@"Disconnected", Value=2)]
+      Disconnected = 2,
+            
+      [global::ProtoBuf.ProtoEnum(Name=@"FullSync", Value=3)]
+      FullSync = 3
+    }
+
+  }
+  
+}

@@ -1,0 +1,397 @@
+namespace table
+{
+  /// <summary>
+  /// Each member's ProtoEnum Name and Value are what client and server agree on. Renaming a C#
+  /// member is harmless, but changing a Value or reusing an old one makes stored and sent data
+  /// decode as a different member.
+  /// </summary>
+  [global::ProtoBuf.ProtoContract(Name=@"ActivityLogicType")]
+  public enum ActivityLogicType
+  {
+    
+    /// <summary>
+    /// Zero is the protobuf default, so an activity whose type field was never set reads as INVALID
+    /// rather than as a real activity type.
+    /// </summary>
+    [global::ProtoBuf.ProtoEnum(Name=@"ACTIVITY_LOGIC_TYPE_INVALID", Value=0)]
+    ACTIVITY_LOGIC_TYPE_INVALID = 0,
+            
+    [global::ProtoBuf.ProtoEnum(Name=@"ACTIVITY_LOGIC_TYPE_SINGLE_PVE", Value=1)]
+    ACTIVITY_LOGIC_TYPE_SINGLE_PVE = 1,
+            
+    [global::ProtoBuf.ProtoEnum(Name=@"ACTIVITY_LOGIC_TYPE_TEAM_PVE", Value=2)]
+    ACTIVITY_LOGIC_TYPE_TEAM_PVE = 2,
+            
+    [global::ProtoBuf.ProtoEnum(Name=@"ACTIVITY_LOGIC_TYPE_GUILD_EXPEDITION", Value=3)]
+    ACTIVITY_LOGIC_TYPE_GUILD_EXPEDITION = 3,
+            
+    [global::ProtoBuf.ProtoEnum(Name=@"ACTIVITY_LOGIC_TYPE_PIT", Value=4)]
+    ACTIVITY_LOGIC_TYPE_PIT = 4,
+            
+    [global::ProtoBuf.ProtoEnum(Name=@"ACTIVITY_LOGIC_TYPE_DAILY_SIGN", Value=5)]
+    ACTIVITY_LOGIC_TYPE_DAILY_SIGN = 5,
+            
+    [global::ProtoBuf.ProtoEnum(Name=@"ACTIVITY_LOGIC_TYPE_ENERGY_PRESENT", Value=6)]
+    ACTIVITY_LOGIC_TYPE_ENERGY_PRESENT = 6,
+            
+    [global::ProtoBuf.ProtoEnum(Name=@"ACTIVITY_LOGIC_TYPE_TREASURE_BAY", Value=7)]
+    ACTIVITY_LOGIC_TYPE_TREASURE_BAY = 7,
+            
+    [global::ProtoBuf.ProtoEnum(Name=@"ACTIVITY_LOGIC_TYPE_GIFT", Value=8)]
+    ACTIVITY_LOGIC_TYPE_GIFT = 8,
+            
+    [global::ProtoBuf.ProtoEnum(Name=@"ACTIVITY_LOGIC_TYPE_ROYAL_DAILY_SIGN", Value=9)]
+    ACTIVITY_LOGIC_TYPE_ROYAL_DAILY_SIGN = 9,
+            
+    [global::ProtoBuf.ProtoEnum(Name=@"ACTIVITY_LOGIC_TYPE_CHARGE_RETURN", Value=10)]
+    ACTIVITY_LOGIC_TYPE_CHARGE_RETURN = 10,
+            
+    [global::ProtoBuf.ProtoEnum(Name=@"ACTIVITY_LOGIC_TYPE_FIRST_CHARGE", Value=11)]
+    ACTIVITY_LOGIC_TYPE_FIRST_CHARGE = 11,
+            
+    [global::ProtoBuf.ProtoEnum(Name=@"ACTIVITY_LOGIC_TYPE_GOLD_MINE_RETURN", Value=12)]
+    ACTIVITY_LOGIC_TYPE_GOLD_MINE_RETURN = 12,
+            
+    [global::ProtoBuf.ProtoEnum(Name=@"ACTIVITY_LOGIC_TYPE_BARREL", Value=13)]
+    ACTIVITY_LOGIC_TYPE_BARREL = 13,
+            
+    [global::ProtoBuf.ProtoEnum(Name=@"ACTIVITY_LOGIC_TYPE_HOLY", Value=14)]
+    ACTIVITY_LOGIC_TYPE_HOLY = 14,
+            
+    [global::ProtoBuf.ProtoEnum(Name=@"ACTIVITY_LOGIC_TYPE_KINLY_ORDER", Value=15)]
+    ACTIVITY_LOGIC_TYPE_KINLY_ORDER = 15,
+            
+    [global::ProtoBuf.ProtoEnum(Name=@"ACTIVITY_LOGIC_TYPE_TIME_STORE", Value=16)]
+    ACTIVITY_LOGIC_TYPE_TIME_STORE = 16,
+            
+    [global::ProtoBuf.ProtoEnum(Name=@"ACTIVITY_LOGIC_TYPE_LEVEL_RANK", Value=17)]
+    ACTIVITY_LOGIC_TYPE_LEVEL_RANK = 17,
+            
+    [global::ProtoBuf.ProtoEnum(Name=@"ACTIVITY_LOGIC_TYPE_TIME_LIMIT_RANK", Value=18)]
+    ACTIVITY_LOGIC_TYPE_TIME_LIMIT_RANK = 18,
+            
+    [global::ProtoBuf.ProtoEnum(Name=@"ACTIVITY_LOGIC_TYPE_ROLALSTORE", Value=19)]
+    ACTIVITY_LOGIC_TYPE_ROLALSTORE = 19,
+            
+    [global::ProtoBuf.ProtoEnum(Name=@"ACTIVITY_LOGIC_TYPE_CHARGE", Value=20)]
+    ACTIVITY_LOGIC_TYPE_CHARGE = 20,
+            
+    [global::ProtoBuf.ProtoEnum(Name=@"ACTIVITY_LOGIC_TYPE_PAY", Value=21)]
+    ACTIVITY_LOGIC_TYPE_PAY = 21,
+            
+    [global::ProtoBuf.ProtoEnum(Name=@"ACTIVITY_LOGIC_TYPE_DRAW", Value=22)]
+    ACTIVITY_LOGIC_TYPE_DRAW = 22,
+            
+    [global::ProtoBuf.ProtoEnum(Name=@"ACTIVITY_LOGIC_TYPE_GUILD_WAR", Value=23)]
+    ACTIVITY_LOGIC_TYPE_GUILD_WAR = 23,
+            
+    [global::ProtoBuf.ProtoEnum(Name=@"ACTIVITY_LOGIC_TYPE_TEAM_3V3", Value=24)]
+    ACTIVITY_LOGIC_TYPE_TEAM_3V3 = 24,
+            
+    /// <summary>
+    /// ACTIVITY_LOGIC_TYPE_MAX is one past the last real type, so the real types run 1 through 24
+    /// and MAX is no type. A new type takes 25 and MAX moves to 26.
+    /// </summary>
+    [global::ProtoBuf.ProtoEnum(Name=@"ACTIVITY_LOGIC_TYPE_MAX", Value=25)]
+    ACTIVITY_LOGIC_TYPE_MAX = 25
+  }
+  
+  [global::ProtoBuf.ProtoContract(Name=@"ActivityPushType")]
+  public enum ActivityPushType
+  {
+    
+    /// <summary>
+    /// Unlike the other lists, zero here is a real push kind, so a message with this field unset
+    /// decodes as ACTIVITY_PUSH_FIRST_RECHARGE.
+    /// </summary>
+    [global::ProtoBuf.ProtoEnum(Name=@"ACTIVITY_PUSH_FIRST_RECHARGE", Value=0)]
+    ACTIVITY_PUSH_FIRST_RECHARGE = 0,
+            
+    [global::ProtoBuf.ProtoEnum(Name=@"ACTIVITY_PUSH_VIP", Value=1)]
+    ACTIVITY_PUSH_VIP = 1,
+            
+    [global::ProtoBuf.ProtoEnum(Name=@"ACTIVITY_PUSH_BEGIN_TASK", Value=2)]
+    ACTIVITY_PUSH_BEGIN_TASK = 2,
+            
+    [global::ProtoBuf.ProtoEnum(Name=@"ACTIVITY_PUSH_LIMIT_STORE", Value=3)]
+    ACTIVITY_PUSH_LIMIT_STORE = 3
+  }
+  
+  [global::ProtoBuf.ProtoContract(Name=@"ActivityTimeStoreRefreshType")]
+  public enum ActivityTimeStoreRefreshType
+  {
+    
+    /// <summary>
+    /// None is 0 and therefore the value an unset refresh field decodes to.
+    /// </summary>
+    [global::ProtoBuf.ProtoEnum(Name=@"ActivityTimeStoreRefresh_None", Value=0)]
+    ActivityTimeStoreRefresh_None = 0,
+            
+    [global::ProtoBuf.ProtoEnum(Name=@"ActivityTimeStoreRefresh_Auto", Value=1)]
+    ActivityTimeStoreRefresh_Auto = 1,
+            
+    [global::ProtoBuf.ProtoEnum(Name=@"ActivityTimeStoreRefresh_Manual", Value=2)]
+    ActivityTimeStoreRefresh_Manual = 2,
+            
+    /// <summary>
+    /// All is 3, which equals Auto (1) bitwise-or Manual (2), but the type has no Flags attribute,
+    /// so code must compare against All directly rather than test bits unless it treats the values
+    /// as flags on its own.
+    /// </summary>
+    [global::ProtoBuf.ProtoEnum(Name=@"ActivityTimeStoreRefresh_All", Value=3)]
+    ActivityTimeStoreRefresh_All = 3
+  }
+  
+  [global::ProtoBuf.ProtoContract(Name=@"AwardType")]
+  public enum AwardType
+  {
+    
+    /// <summary>
+    /// The invalid marker is -1, not 0, so a default-initialised AwardType reads as AWARD_TYPE_EXP.
+    /// Protobuf writes negative enum values as ten-byte varints, so this member costs more on the
+    /// wire than the others.
+    /// </summary>
+    [global::ProtoBuf.ProtoEnum(Name=@"AWARD_TYPE_INVALID", Value=-1)]
+    AWARD_TYPE_INVALID = -1,
+            
+    [global::ProtoBuf.ProtoEnum(Name=@"AWARD_TYPE_EXP", Value=0)]
+    AWARD_TYPE_EXP = 0,
+            
+    [global::ProtoBuf.ProtoEnum(Name=@"AWARD_TYPE_GOLD", Value=1)]
+    AWARD_TYPE_GOLD = 1,
+            
+    [global::ProtoBuf.ProtoEnum(Name=@"AWARD_TYPE_DIAMOND", Value=2)]
+    AWARD_TYPE_DIAMOND = 2,
+            
+    [global::ProtoBuf.ProtoEnum(Name=@"AWARD_TYPE_ENERGY", Value=3)]
+    AWARD_TYPE_ENERGY = 3,
+            
+    [global::ProtoBuf.ProtoEnum(Name=@"AWARD_TYPE_PROP_ITEM", Value=4)]
+    AWARD_TYPE_PROP_ITEM = 4,
+            
+    [global::ProtoBuf.ProtoEnum(Name=@"AWARD_TYPE_EQUIP_ITEM", Value=5)]
+    AWARD_TYPE_EQUIP_ITEM = 5,
+            
+    [global::ProtoBuf.ProtoEnum(Name=@"AWARD_TYPE_HERO", Value=6)]
+    AWARD_TYPE_HERO = 6,
+            
+    [global::ProtoBuf.ProtoEnum(Name=@"AWARD_TYPE_SOUL", Value=7)]
+    AWARD_TYPE_SOUL = 7,
+            
+    [global::ProtoBuf.ProtoEnum(Name=@"AWARD_TYPE_BOX", Value=8)]
+    AWARD_TYPE_BOX = 8,
+            
+    [global::ProtoBuf.ProtoEnum(Name=@"AWARD_TYPE_PVE_COIN", Value=9)]
+    AWARD_TYPE_PVE_COIN = 9,
+            
+    [global::ProtoBuf.ProtoEnum(Name=@"AWARD_TYPE_MAIN_SOUL", Value=10)]
+    AWARD_TYPE_MAIN_SOUL = 10,
+            
+    [global::ProtoBuf.ProtoEnum(Name=@"AWARD_TYPE_GUILD_COIN", Value=11)]
+    AWARD_TYPE_GUILD_COIN = 11,
+            
+    [global::ProtoBuf.ProtoEnum(Name=@"AWARD_TYPE_PVP_COIN", Value=12)]
+    AWARD_TYPE_PVP_COIN = 12,
+            
+    [global::ProtoBuf.ProtoEnum(Name=@"AWARD_TYPE_SOUL_MONEY", Value=13)]
+    AWARD_TYPE_SOUL_MONEY = 13,
+            
+    [global::ProtoBuf.ProtoEnum(Name=@"AWARD_TYPE_WORLD_PRESTIGE", Value=14)]
+    AWARD_TYPE_WORLD_PRESTIGE = 14,
+            
+    [global::ProtoBuf.ProtoEnum(Name=@"AWARD_TYPE_FORCE_PRESTIGE", Value=15)]
+    AWARD_TYPE_FORCE_PRESTIGE = 15,
+            
+    [global::ProtoBuf.ProtoEnum(Name=@"AWARD_TYPE_HERO_EXP", Value=16)]
+    AWARD_TYPE_HERO_EXP = 16,
+            
+    [global::ProtoBuf.ProtoEnum(Name=@"AWARD_TYPE_DESERTISLAND_COIN", Value=17)]
+    AWARD_TYPE_DESERTISLAND_COIN = 17,
+            
+    [global::ProtoBuf.ProtoEnum(Name=@"AWARD_TYPE_GUILD_WAR_POINT", Value=18)]
+    AWARD_TYPE_GUILD_WAR_POINT = 18,
+            
+    [global::ProtoBuf.ProtoEnum(Name=@"AWARD_TYPE_GUILD_WAR_USER_POINT", Value=19)]
+    AWARD_TYPE_GUILD_WAR_USER_POINT = 19,
+            
+    [global::ProtoBuf.ProtoEnum(Name=@"AWARD_TYPE_ACTIVITY_POINT", Value=20)]
+    AWARD_TYPE_ACTIVITY_POINT = 20,
+            
+    /// <summary>
+    /// AWARD_TYPE_MAX is one past the last real kind, so with AWARD_TYPE_EXP at 0 there are 21 real
+    /// kinds. A new kind goes before it, and MAX moves up by one.
+    /// </summary>
+    [global::ProtoBuf.ProtoEnum(Name=@"AWARD_TYPE_MAX", Value=21)]
+    AWARD_TYPE_MAX = 21
+  }
+  
+  [global::ProtoBuf.ProtoContract(Name=@"BagScaleIndex")]
+  public enum BagScaleIndex
+  {
+    
+    /// <summary>
+    /// These values index bag scale entries, so they must stay 0 through 3 and contiguous; adding a
+    /// slot means taking 4.
+    /// </summary>
+    [global::ProtoBuf.ProtoEnum(Name=@"BAGSCALE_SOLID_MOMEY", Value=0)]
+    BAGSCALE_SOLID_MOMEY = 0,
+            
+    [global::ProtoBuf.ProtoEnum(Name=@"BAGSCALE_SOLID_PROP", Value=1)]
+    BAGSCALE_SOLID_PROP = 1,
+            
+    [global::ProtoBuf.ProtoEnum(Name=@"BAGSCALE_REFINE_MONEY", Value=2)]
+    BAGSCALE_REFINE_MONEY = 2,
+            
+    [global::ProtoBuf.ProtoEnum(Name=@"BAGSCALE_REFINE_PROP", Value=3)]
+    BAGSCALE_REFINE_PROP = 3
+  }
+  
+  [global::ProtoBuf.ProtoContract(Name=@"BattleTriggerEvents")]
+  public enum BattleTriggerEvents
+  {
+    
+    /// <summary>
+    /// Zero is the protobuf default, so a trigger with no event set reads as kInvalid.
+    /// </summary>
+    [global::ProtoBuf.ProtoEnum(Name=@"kInvalid", Value=0)]
+    kInvalid = 0,
+            
+    [global::ProtoBuf.ProtoEnum(Name=@"kGenerateNPCGroup", Value=1)]
+    kGenerateNPCGroup = 1,
+            
+    [global::ProtoBuf.ProtoEnum(Name=@"kChangeTrapState", Value=2)]
+    kChangeTrapState = 2,
+            
+    [global::ProtoBuf.ProtoEnum(Name=@"kTranportInScene", Value=3)]
+    kTranportInScene = 3,
+            
+    [global::ProtoBuf.ProtoEnum(Name=@"kTranportToOtherScene", Value=4)]
+    kTranportToOtherScene = 4,
+            
+    [global::ProtoBuf.ProtoEnum(Name=@"kTriggerStory", Value=5)]
+    kTriggerStory = 5,
+            
+    [global::ProtoBuf.ProtoEnum(Name=@"kVictory", Value=6)]
+    kVictory = 6,
+            
+    [global::ProtoBuf.ProtoEnum(Name=@"kBubble", Value=7)]
+    kBubble = 7,
+            
+    [global::ProtoBuf.ProtoEnum(Name=@"kDisableTrap", Value=8)]
+    kDisableTrap = 8,
+            
+    /// <summary>
+    /// kNum is 11 while the highest listed trigger is 8, so it is not a count of these members;
+    /// values 9 and 10 fall inside its range but have no name here and reach code as plain numbers.
+    /// </summary>
+    [global::ProtoBuf.ProtoEnum(Name=@"kNum", Value=11)]
+    kNum = 11
+  }
+  
+  [global::ProtoBuf.ProtoContract(Name=@"ChannelID")]
+  public enum ChannelID
+  {
+    
+    /// <summary>
+    /// Channel codes are not in order or contiguous, so they must not be used as array indices or
+    /// looped from a start to an end; each value must match what client and server send, and a new
+    /// channel needs its own unused number.
+    /// </summary>
+    [global::ProtoBuf.ProtoEnum(Name=@"kChannel_YYB", Value=100)]
+    kChannel_YYB = 100,
+            
+    [global::ProtoBuf.ProtoEnum(Name=@"kChannel_UC", Value=28)]
+    kChannel_UC = 28,
+            
+    [global::ProtoBuf.ProtoEnum(Name=@"kChannel_IOS", Value=127)]
+    kChannel_IOS = 127,
+            
+    [global::ProtoBuf.ProtoEnum(Name=@"kChannel_360", Value=41)]
+    kChannel_360 = 41,
+            
+    [global::ProtoBuf.ProtoEnum(Name=@"kChannel_XiaoMi", Value=24)]
+    kChannel_XiaoMi = 24,
+            
+    [global::ProtoBuf.ProtoEnum(Name=@"kChannel_BaiDu", Value=29)]
+    kChannel_BaiDu = 29,
+            
+    [global::ProtoBuf.ProtoEnum(Name=@"kChannel_Android", Value=125)]
+    kChannel_Android = 125,
+            
+    [global::ProtoBuf.ProtoEnum(Name=@"kChannel_OPPO", Value=40)]
+    kChannel_OPPO = 40,
+            
+    [global::ProtoBuf.ProtoEnum(Name=@"kChannel_VIVO", Value=102)]
+    kChannel_VIVO = 102,
+            
+    [global::ProtoBuf.ProtoEnum(Name=@"kChannel_YouKu", Value=161)]
+    kChannel_YouKu = 161,
+            
+    [global::ProtoBuf.ProtoEnum(Name=@"kChannel_Lenovo", Value=108)]
+    kChannel_Lenovo = 108
+  }
+  
+  [global::ProtoBuf.ProtoContract(Name=@"CharacterFeature")]
+  public enum CharacterFeature
+  {
+    
+    /// <summary>
+    /// None is 0 and is what a character with no voice set decodes to.
+    /// </summary>
+    [global::ProtoBuf.ProtoEnum(Name=@"None", Value=0)]
+    None = 0,
+            
+    [global::ProtoBuf.ProtoEnum(Name=@"YoungMale", Value=1)]
+    YoungMale = 1,
+            
+    [global::ProtoBuf.ProtoEnum(Name=@"MiddleAgeMale", Value=2)]
+    MiddleAgeMale = 2,
+            
+    [global::ProtoBuf.ProtoEnum(Name=@"AgedMale", Value=3)]
+    AgedMale = 3,
+            
+    [global::ProtoBuf.ProtoEnum(Name=@"YoungFemale", Value=4)]
+    YoungFemale = 4,
+            
+    [global::ProtoBuf.ProtoEnum(Name=@"MiddleAgeFemale", Value=5)]
+    MiddleAgeFemale = 5
+  }
+  
+  [global::ProtoBuf.ProtoContract(Name=@"EquipItemType")]
+  public enum EquipItemType
+  {
+    
+    /// <summary>
+    /// As with AwardType, invalid is -1 and zero is a real slot, so an unset EquipItemType field
+    /// means the weapon slot rather than no slot.
+    /// </summary>
+    [global::ProtoBuf.ProtoEnum(Name=@"EQUIPITEMTYPE_INVALID", Value=-1)]
+    EQUIPITEMTYPE_INVALID = -1,
+            
+    [global::ProtoBuf.ProtoEnum(Name=@"EQUIPITEMTYPE_WEAPON", Value=0)]
+    EQUIPITEMTYPE_WEAPON = 0,
+            
+    [global::ProtoBuf.ProtoEnum(Name=@"EQUIPITEMTYPE_NECKLACE", Value=1)]
+    EQUIPITEMTYPE_NECKLACE = 1,
+            
+    [global::ProtoBuf.ProtoEnum(Name=@"EQUIPITEMTYPE_RING", Value=2)]
+    EQUIPITEMTYPE_RING = 2,
+            
+    [global::ProtoBuf.ProtoEnum(Name=@"EQUIPITEMTYPE_DIAMOND", Value=3)]
+    EQUIPITEMTYPE_DIAMOND = 3,
+            
+    [global::ProtoBuf.ProtoEnum(Name=@"EQUIPITEMTYPE_MANTLE", Value=4)]
+    EQUIPITEMTYPE_MANTLE = 4,
+            
+    [global::ProtoBuf.ProtoEnum(Name=@"EQUIPITEMTYPE_BELT", Value=5)]
+    EQUIPITEMTYPE_BELT = 5,
+            
+    /// <summary>
+    /// EQUIPITEMTYPE_MAX equals the number of real slots, six, running from 0 through 5; it can
+    /// size a per-slot array only when INVALID is excluded.
+    /// </summary>
+    [global::ProtoBuf.ProtoEnum(Name=@"EQUIPITEMTYPE_MAX", Value=6)]
+    EQUIPITEMTYPE_MAX = 6
+  }
+  
+}
