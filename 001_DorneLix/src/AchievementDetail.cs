@@ -1,3 +1,4 @@
+using DorneLix;
 using UnityEngine;
 using DorneLix.UI;
 
@@ -43,7 +44,7 @@ internal class AchievementDetail : MonoBehaviour
         achievement_item.BindData(this);
 
         var list = AchievementManager.Instance.achieveInfo.achieves;
-        var achievements = table.TableManager.Instance.achieve_.RecordList;
+        var achievements = TableManager.Instance.achieve_.RecordList;
         container_scroll_view.HideAll();
         if (list != null)
         {

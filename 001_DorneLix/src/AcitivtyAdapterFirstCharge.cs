@@ -1,4 +1,3 @@
-using DorneLix.Utils;
 using proto;
 using DorneLix.UI;
 

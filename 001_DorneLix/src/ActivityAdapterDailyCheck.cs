@@ -3,7 +3,6 @@ using DorneLix.UI;
 using proto;
 using table;
 using UnityEngine;
-using Object = UnityEngine.Object;
 
 namespace DorneLix
 {

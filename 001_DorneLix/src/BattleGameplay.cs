@@ -27,7 +27,7 @@ namespace DorneLix
 				};
 				public static Util.Activator protoActivator=new Util.Activator
 				{
-					assemblyName="DorneLix.Network",
+					assemblyName="Assembly-CSharp",
 					ns="bs"
 				};
 

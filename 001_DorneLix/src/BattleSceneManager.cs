@@ -11,10 +11,9 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using DorneLix;
-using DorneLix.BattleLogic;
 using DorneLix.Scene;
 using DorneLix.Test;
-using StopWatch;
+using static DorneLix.StopWatch;
 using UnityEngine;
 
 namespace DorneLix

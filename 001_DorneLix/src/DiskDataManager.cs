@@ -49,7 +49,7 @@ namespace DorneLix
 		private Dictionary<DiskDataType, DiskDataDelegate> data_dic_ = new Dictionary<DiskDataType, DiskDataDelegate>();
 
 		/// reflaction class activator for create disk data class object
-		private Util.Activator disk_data_class_activator_ = new Util.Activator {assemblyName = "DorneLix.Network"};
+		private Util.Activator disk_data_class_activator_ = new Util.Activator {assemblyName = "Assembly-CSharp"};
 
 		/// serializer for object writing to disk and reading from disk
 		private Serializer disk_data_serializer_ = new Serializer();

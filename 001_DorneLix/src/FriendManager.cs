@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Runtime.Serialization.Formatters.Binary;
 using DorneLix.Network;
 using DorneLix.Util;
+using Guid = DorneLix.Util.Guid;
 using ProtoBuf;
 using DorneLix.UI;
 using proto;

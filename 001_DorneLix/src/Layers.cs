@@ -1,5 +1,4 @@
 using DorneLix;
-using DorneLix.TableLv0;
 using UnityEngine;
 
 namespace DorneLix

@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityUtility;
 
 using DorneLix.TableMetaInfo;
 using DorneLix.Util;

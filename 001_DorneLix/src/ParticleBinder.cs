@@ -1,5 +1,4 @@
 using UnityEngine;
-using IFSpy;
 public class ParticleBinder : MonoBehaviour
 {
     [SerializeField]

@@ -1,8 +1,7 @@
 using System.Collections.Generic;
 using table;
-using UnityEngine = global::UnityEngine;
 
-using Tables = table.TableManager;
+using Tables = DorneLix.TableManager;
 
 namespace DorneLix
 {

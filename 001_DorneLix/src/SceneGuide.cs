@@ -7,9 +7,6 @@ using DorneLix.Evteno.SceneWidgets;
 using DorneLix.Evteno.XInput;
 using DorneLix.UI;
 using DorneLix.UI.Battle;
-using Motion = DorneLix.Evteno.Motion.Motion;
-using Predefined = DorneLix.Global.Predefine.InputDefine.Predefined;
-using DorneLix.Global.Trigger;
 
 namespace DorneLix {
 namespace Evteno {

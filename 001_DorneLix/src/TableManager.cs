@@ -5,10 +5,8 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Threading;
 using UnityEngine;
-using IFSpy;
 using DorneLix.Table;
 using table;
-using DorneLix.Log;
 
 namespace DorneLix
 {

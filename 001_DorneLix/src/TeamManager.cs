@@ -6,7 +6,6 @@ using DorneLix.Locale;
 using DorneLix.Util;
 using DorneLix.Table;
 using UnityEngine;
-using DorneLix.Sound;
 
 
 

@@ -5,15 +5,11 @@ using DorneLix;
 using DorneLix.UI;
 using disk_data;
 using DorneLix.Table;
-using DorneLix.TableEntry;
 using DorneLix.Locale;
 using DorneLix.Network;
-using DorneLix.MainMenu;
 using DorneLix.Serializer;
-using DorneLix.Sound;
 using DorneLix.Util;
 using UnityEngine;
-using DorneLix.Storage;
 
 namespace  DorneLix
 {

@@ -442,7 +442,7 @@ namespace DorneLix
 		{
 			if (GlobalVars.Instance.OpenCharge)
 			{
-				if (UserManager.Instance.IsFuncOpen(DorneLix.table.FunctionID.FID_CHARGE))
+				if (UserManager.Instance.IsFuncOpen(table.FunctionID.FID_CHARGE))
                     UIManager.Instance.StartCoroutine(UIManager.Instance.AsyncGetPanel<RechargePanel>((p) => { (p as RechargePanel).Open(); }));
 			}
 			else

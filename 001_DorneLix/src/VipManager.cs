@@ -90,7 +90,7 @@ namespace DorneLix {
 		public bool VIPHasRedPackageToGet()//检查是否有VIP红包
 		{
 
-			if (!UserManager.Instance.IsFuncOpen(DorneLix.table.FunctionID.FID_VIP, false))//未开启vip功能 
+			if (!UserManager.Instance.IsFuncOpen(table.FunctionID.FID_VIP, false))//未开启vip功能 
 				return false;
 
             for (int i = 0; i < vip_redpacket_award_flags.Count; i++ )

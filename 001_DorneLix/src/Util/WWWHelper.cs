@@ -1,8 +1,6 @@
 using System.Collections;
 using UnityEngine;
 using System;
-using LuaInterface;
-using mytools;
 using System.IO;
 using ICSharpCode.SharpZipLib.Zip;
 using ICSharpCode.SharpZipLib.GZip;

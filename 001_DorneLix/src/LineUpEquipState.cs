@@ -1,0 +1,12 @@
+namespace DorneLix
+{
+    /// <summary>
+    /// Equipment state of a lineup (LineUpAdjust.GetLineUpEquipState).
+    /// </summary>
+    public enum LineUpEquipState
+    {
+        Normal,
+        EmptyEquip,
+        Unsolid,
+    }
+}

@@ -1,0 +1,10 @@
+/// <summary>
+/// State of an achievement reward item; MaxNum is "not known yet".
+/// </summary>
+public enum eGetAchievementRewardType
+{
+    CanGet,
+    CanNotGet,
+    GetYet,
+    MaxNum,
+}
