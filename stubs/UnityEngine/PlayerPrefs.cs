@@ -1,0 +1,118 @@
+// Stand-in for the Unity engine (UnityEngine): PlayerPrefs, kept in the file PlayerPrefs.txt in
+// Application.persistentDataPath (one "type key value" line each, key and value escaped).
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Text;
+
+namespace UnityEngine
+{
+    public partial class PlayerPrefs
+    {
+        static Dictionary<string, object> sValues;
+
+        static string FilePath { get { return Path.Combine(Application.persistentDataPath, "PlayerPrefs.txt"); } }
+
+        static Dictionary<string, object> Values
+        {
+            get
+            {
+                if (sValues != null) return sValues;
+                sValues = new Dictionary<string, object>();
+                if (!File.Exists(FilePath)) return sValues;
+                foreach (string line in File.ReadAllLines(FilePath, Encoding.UTF8))
+                {
+                    string[] parts = line.Split('\t');
+                    if (parts.Length != 3) continue;
+                    string key = Unescape(parts[1]), value = Unescape(parts[2]);
+                    switch (parts[0])
+                    {
+                        case "i": sValues[key] = int.Parse(value, CultureInfo.InvariantCulture); break;
+                        case "f": sValues[key] = float.Parse(value, CultureInfo.InvariantCulture); break;
+                        default: sValues[key] = value; break;
+                    }
+                }
+                return sValues;
+            }
+        }
+
+        static string Escape(string s) { return s.Replace("\\", "\\\\").Replace("\t", "\\t").Replace("\n", "\\n").Replace("\r", "\\r"); }
+
+        static string Unescape(string s)
+        {
+            var sb = new StringBuilder(s.Length);
+            for (int i = 0; i < s.Length; i++)
+            {
+                char c = s[i];
+                if (c == '\\' && i + 1 < s.Length)
+                {
+                    char n = s[++i];
+                    sb.Append(n == 't' ? '\t' : n == 'n' ? '\n' : n == 'r' ? '\r' : n);
+                }
+                else sb.Append(c);
+            }
+            return sb.ToString();
+        }
+
+        public static void Save()
+        {
+            var sb = new StringBuilder();
+            foreach (var pair in Values)
+            {
+                string type = pair.Value is int ? "i" : pair.Value is float ? "f" : "s";
+                string value = pair.Value is float ? ((float)pair.Value).ToString("R", CultureInfo.InvariantCulture)
+                    : Convert.ToString(pair.Value, CultureInfo.InvariantCulture);
+                sb.Append(type).Append('\t').Append(Escape(pair.Key)).Append('\t').Append(Escape(value)).Append('\n');
+            }
+            File.WriteAllText(FilePath, sb.ToString(), Encoding.UTF8);
+        }
+
+        static void Set(string key, object value)
+        {
+            Values[key] = value;
+            Save();
+        }
+
+        public static void SetInt(string key, int value) { Set(key, value); }
+        public static void SetFloat(string key, float value) { Set(key, value); }
+        public static void SetString(string key, string value) { Set(key, value ?? ""); }
+
+        public static int GetInt(string key) { return GetInt(key, 0); }
+
+        public static int GetInt(string key, int defaultValue)
+        {
+            object v;
+            return Values.TryGetValue(key, out v) && v is int ? (int)v : defaultValue;
+        }
+
+        public static float GetFloat(string key) { return GetFloat(key, 0f); }
+
+        public static float GetFloat(string key, float defaultValue)
+        {
+            object v;
+            return Values.TryGetValue(key, out v) && v is float ? (float)v : defaultValue;
+        }
+
+        public static string GetString(string key) { return GetString(key, ""); }
+
+        public static string GetString(string key, string defaultValue)
+        {
+            object v;
+            return Values.TryGetValue(key, out v) && v is string ? (string)v : defaultValue;
+        }
+
+        public static bool HasKey(string key) { return Values.ContainsKey(key); }
+
+        public static void DeleteKey(string key)
+        {
+            if (Values.Remove(key)) Save();
+        }
+
+        public static void DeleteAll()
+        {
+            Values.Clear();
+            Save();
+        }
+    }
+}

@@ -1,0 +1,165 @@
+// Stand-in for the Unity engine (UnityEngine): Resources, reading the folder "Resources" under the
+// working directory. Text and binary files come back as TextAsset; anything else (prefabs,
+// textures, sounds the stand-in can't read) as a blank object of the type asked for, named after
+// the path.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Text;
+
+namespace UnityEngine
+{
+    public partial class TextAsset : Object
+    {
+        byte[] mBytes;
+
+        public TextAsset() : this("") { }
+
+        public TextAsset(string text) { mBytes = Encoding.UTF8.GetBytes(text ?? ""); }
+
+        internal TextAsset(string name, byte[] bytes)
+        {
+            this.name = name;
+            mBytes = bytes;
+        }
+
+        public string text
+        {
+            get
+            {
+                int skip = mBytes.Length >= 3 && mBytes[0] == 0xEF && mBytes[1] == 0xBB && mBytes[2] == 0xBF ? 3 : 0;
+                return Encoding.UTF8.GetString(mBytes, skip, mBytes.Length - skip);
+            }
+        }
+
+        public byte[] bytes { get { return mBytes; } }
+
+        public override string ToString() { return text; }
+    }
+
+    public partial class ResourceRequest : AsyncOperation
+    {
+        internal Object mAsset;
+
+        internal ResourceRequest(Object asset) : base(true) { mAsset = asset; }
+
+        public Object asset { get { return mAsset; } }
+    }
+
+    public partial class Resources
+    {
+        static readonly HashSet<string> sTextExtensions = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
+        {
+            ".txt", ".bytes", ".json", ".xml", ".csv", ".html", ".htm", ".yaml", ".fnt", ".lua", ".proto"
+        };
+
+        static readonly Dictionary<string, Object> sLoaded = new Dictionary<string, Object>();
+
+        internal static string Root { get { return Path.Combine(Directory.GetCurrentDirectory(), "Resources"); } }
+
+        public static Object Load(string path) { return Load(path, typeof(Object)); }
+
+        public static T Load<T>(string path) where T : Object { return (T)Load(path, typeof(T)); }
+
+        public static Object Load(string path, Type systemTypeInstance)
+        {
+            if (path == null) return null;
+            string key = systemTypeInstance.FullName + ":" + path;
+            Object cached;
+            if (sLoaded.TryGetValue(key, out cached) && cached != null) return cached;
+            Object asset = LoadFile(FindFile(path), path, systemTypeInstance);
+            if (asset != null) sLoaded[key] = asset;
+            return asset;
+        }
+
+        public static ResourceRequest LoadAsync(string path) { return LoadAsync(path, typeof(Object)); }
+
+        public static ResourceRequest LoadAsync<T>(string path) where T : Object { return LoadAsync(path, typeof(T)); }
+
+        public static ResourceRequest LoadAsync(string path, Type type) { return new ResourceRequest(Load(path, type)); }
+
+        public static Object LoadAssetAtPath(string assetPath, Type type)
+        {
+            string p = assetPath.Replace('\\', '/');
+            int i = p.IndexOf("Resources/", StringComparison.Ordinal);
+            if (i >= 0) p = p.Substring(i + "Resources/".Length);
+            string ext = Path.GetExtension(p);
+            if (ext.Length > 0) p = p.Substring(0, p.Length - ext.Length);
+            return Load(p, type);
+        }
+
+        public static Object[] LoadAll(string path) { return LoadAll(path, typeof(Object)); }
+
+        public static T[] LoadAll<T>(string path) where T : Object
+        {
+            Object[] all = LoadAll(path, typeof(T));
+            T[] typed = new T[all.Length];
+            for (int i = 0; i < all.Length; i++) typed[i] = (T)all[i];
+            return typed;
+        }
+
+        public static Object[] LoadAll(string path, Type systemTypeInstance)
+        {
+            var list = new List<Object>();
+            string dir = Path.Combine(Root, path ?? "");
+            if (!Directory.Exists(dir)) return list.ToArray();
+            foreach (string file in Directory.GetFiles(dir, "*", SearchOption.AllDirectories))
+            {
+                if (file.EndsWith(".meta", StringComparison.OrdinalIgnoreCase)) continue;
+                string rel = Path.GetRelativePath(Root, file).Replace('\\', '/');
+                rel = rel.Substring(0, rel.Length - Path.GetExtension(rel).Length);
+                Object o = Load(rel, systemTypeInstance);
+                if (o != null && systemTypeInstance.IsInstanceOfType(o)) list.Add(o);
+            }
+            return list.ToArray();
+        }
+
+        public static void UnloadAsset(Object assetToUnload)
+        {
+            foreach (var pair in new List<KeyValuePair<string, Object>>(sLoaded))
+                if (ReferenceEquals(pair.Value, assetToUnload)) sLoaded.Remove(pair.Key);
+        }
+
+        public static AsyncOperation UnloadUnusedAssets() { return new AsyncOperation(true); }
+
+        static string FindFile(string path)
+        {
+            string full = Path.Combine(Root, path);
+            string dir = Path.GetDirectoryName(full);
+            if (!Directory.Exists(dir)) return null;
+            if (File.Exists(full)) return full;
+            string name = Path.GetFileName(full);
+            foreach (string f in Directory.GetFiles(dir, name + ".*"))
+                if (!f.EndsWith(".meta", StringComparison.OrdinalIgnoreCase) && Path.GetFileNameWithoutExtension(f) == name) return f;
+            return null;
+        }
+
+        static Object LoadFile(string file, string path, Type type)
+        {
+            string name = Path.GetFileName(path);
+            bool textFile = file != null && sTextExtensions.Contains(Path.GetExtension(file));
+            if (file != null && (textFile || type == typeof(TextAsset)) && type.IsAssignableFrom(typeof(TextAsset)))
+                return new TextAsset(name, File.ReadAllBytes(file));
+            if (type == typeof(TextAsset)) return null;
+            return Placeholder(type, name);
+        }
+
+        // A blank object of the asked type: a GameObject kept out of the scene (a prefab), a
+        // component on such a GameObject, or a new engine object.
+        internal static Object Placeholder(Type type, string name)
+        {
+            if (type == typeof(Object) || type == typeof(GameObject))
+                return GameObject.CreateAsset(name);
+            if (typeof(Component).IsAssignableFrom(type))
+            {
+                if (type.IsAbstract) return null;
+                GameObject go = GameObject.CreateAsset(name);
+                return go.AddComponent(type);
+            }
+            if (type.IsAbstract || !typeof(Object).IsAssignableFrom(type)) return null;
+            Object o = (Object)Activator.CreateInstance(type, true);
+            o.name = name;
+            return o;
+        }
+    }
+}

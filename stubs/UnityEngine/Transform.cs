@@ -1,0 +1,303 @@
+// Stand-in for the Unity engine (UnityEngine): Transform, position, rotation and scale of a
+// GameObject relative to its parent, and the parent/child tree.
+using System.Collections;
+using System.Collections.Generic;
+
+namespace UnityEngine
+{
+    public enum Space
+    {
+        World = 0,
+        Self = 1
+    }
+
+    public partial class Transform : Component, IEnumerable
+    {
+        internal Transform mParent;
+        internal readonly List<Transform> mChildren = new List<Transform>();
+        Vector3 mLocalPosition = Vector3.zero;
+        Quaternion mLocalRotation = Quaternion.identity;
+        Vector3 mLocalScale = Vector3.one;
+
+        internal Transform() { }
+
+        public bool hasChanged { get; set; }
+
+        public Vector3 localPosition
+        {
+            get { return mLocalPosition; }
+            set { mLocalPosition = value; hasChanged = true; }
+        }
+
+        public Quaternion localRotation
+        {
+            get { return mLocalRotation; }
+            set { mLocalRotation = value; hasChanged = true; }
+        }
+
+        public Vector3 localScale
+        {
+            get { return mLocalScale; }
+            set { mLocalScale = value; hasChanged = true; }
+        }
+
+        public Vector3 localEulerAngles
+        {
+            get { return mLocalRotation.eulerAngles; }
+            set { localRotation = Quaternion.Euler(value); }
+        }
+
+        public Vector3 position
+        {
+            get { return mParent == null ? mLocalPosition : mParent.TransformPoint(mLocalPosition); }
+            set { localPosition = mParent == null ? value : mParent.InverseTransformPoint(value); }
+        }
+
+        public Quaternion rotation
+        {
+            get { return mParent == null ? mLocalRotation : mParent.rotation * mLocalRotation; }
+            set { localRotation = mParent == null ? value : Quaternion.Inverse(mParent.rotation) * value; }
+        }
+
+        public Vector3 eulerAngles
+        {
+            get { return rotation.eulerAngles; }
+            set { rotation = Quaternion.Euler(value); }
+        }
+
+        public Vector3 lossyScale
+        {
+            get { return mParent == null ? mLocalScale : Vector3.Scale(mParent.lossyScale, mLocalScale); }
+        }
+
+        public Vector3 forward
+        {
+            get { return rotation * Vector3.forward; }
+            set { rotation = Quaternion.LookRotation(value); }
+        }
+
+        public Vector3 right
+        {
+            get { return rotation * Vector3.right; }
+            set { rotation = Quaternion.FromToRotation(Vector3.right, value); }
+        }
+
+        public Vector3 up
+        {
+            get { return rotation * Vector3.up; }
+            set { rotation = Quaternion.FromToRotation(Vector3.up, value); }
+        }
+
+        public Matrix4x4 localToWorldMatrix
+        {
+            get
+            {
+                Matrix4x4 local = Matrix4x4.TRS(mLocalPosition, mLocalRotation, mLocalScale);
+                return mParent == null ? local : mParent.localToWorldMatrix * local;
+            }
+        }
+
+        public Matrix4x4 worldToLocalMatrix { get { return localToWorldMatrix.inverse; } }
+
+        // The tree.
+        public Transform parent
+        {
+            get { return mParent; }
+            set { SetParent(value, true); }
+        }
+
+        public Transform root
+        {
+            get
+            {
+                Transform t = this;
+                while (t.mParent != null) t = t.mParent;
+                return t;
+            }
+        }
+
+        public int childCount { get { return mChildren.Count; } }
+
+        public void SetParent(Transform parent) { SetParent(parent, true); }
+
+        public void SetParent(Transform newParent, bool worldPositionStays)
+        {
+            if (newParent == mParent) return;
+            for (Transform t = newParent; t != null; t = t.mParent)
+                if (t == this) return;
+            Vector3 pos = position;
+            Quaternion rot = rotation;
+            Vector3 scale = lossyScale;
+            bool wasActive = gameObject.activeInHierarchy;
+            if (mParent != null) mParent.mChildren.Remove(this);
+            mParent = newParent;
+            if (newParent != null) newParent.mChildren.Add(this);
+            if (worldPositionStays)
+            {
+                position = pos;
+                rotation = rot;
+                Vector3 ps = newParent == null ? Vector3.one : newParent.lossyScale;
+                localScale = new Vector3(ps.x == 0f ? scale.x : scale.x / ps.x, ps.y == 0f ? scale.y : scale.y / ps.y, ps.z == 0f ? scale.z : scale.z / ps.z);
+            }
+            if (newParent != null && newParent.gameObject.mInScene && !gameObject.mInScene)
+            {
+                gameObject.EnterScene();
+                return;
+            }
+            bool isActive = gameObject.activeInHierarchy;
+            if (isActive && !wasActive) gameObject.ActivateTree();
+            else if (!isActive && wasActive)
+            {
+                // Deactivation happens before the move in the engine; the move is undone briefly.
+                Transform moved = mParent;
+                if (moved != null) moved.mChildren.Remove(this);
+                mParent = null;
+                gameObject.DeactivateTree();
+                mParent = moved;
+                if (moved != null) moved.mChildren.Add(this);
+            }
+        }
+
+        public Transform GetChild(int index) { return mChildren[index]; }
+
+        public int GetChildCount() { return mChildren.Count; }
+
+        public IEnumerator GetEnumerator() { return new List<Transform>(mChildren).GetEnumerator(); }
+
+        public Transform Find(string name)
+        {
+            if (name == null) return null;
+            Transform t = this;
+            foreach (string part in name.Split('/'))
+            {
+                if (part.Length == 0) continue;
+                Transform next = null;
+                foreach (Transform c in t.mChildren)
+                    if (c.name == part) { next = c; break; }
+                if (next == null) return null;
+                t = next;
+            }
+            return t;
+        }
+
+        public Transform FindChild(string name) { return Find(name); }
+
+        public bool IsChildOf(Transform parent)
+        {
+            for (Transform t = this; t != null; t = t.mParent)
+                if (t == parent) return true;
+            return false;
+        }
+
+        public void DetachChildren()
+        {
+            foreach (Transform c in mChildren.ToArray()) c.SetParent(null, true);
+        }
+
+        public int GetSiblingIndex() { return mParent == null ? 0 : mParent.mChildren.IndexOf(this); }
+
+        public void SetSiblingIndex(int index)
+        {
+            if (mParent == null) return;
+            mParent.mChildren.Remove(this);
+            mParent.mChildren.Insert(Mathf.Clamp(index, 0, mParent.mChildren.Count), this);
+        }
+
+        public void SetAsFirstSibling() { SetSiblingIndex(0); }
+
+        public void SetAsLastSibling() { SetSiblingIndex(int.MaxValue); }
+
+        // Conversions between local and world space.
+        public Vector3 TransformPoint(Vector3 position)
+        {
+            Vector3 p = rotationLocal(Vector3.Scale(position, mLocalScale)) + mLocalPosition;
+            return mParent == null ? p : mParent.TransformPoint(p);
+        }
+
+        public Vector3 TransformPoint(float x, float y, float z) { return TransformPoint(new Vector3(x, y, z)); }
+
+        public Vector3 InverseTransformPoint(Vector3 position)
+        {
+            Vector3 p = mParent == null ? position : mParent.InverseTransformPoint(position);
+            p = Quaternion.Inverse(mLocalRotation) * (p - mLocalPosition);
+            return new Vector3(Div(p.x, mLocalScale.x), Div(p.y, mLocalScale.y), Div(p.z, mLocalScale.z));
+        }
+
+        public Vector3 InverseTransformPoint(float x, float y, float z) { return InverseTransformPoint(new Vector3(x, y, z)); }
+
+        public Vector3 TransformDirection(Vector3 direction) { return rotation * direction; }
+
+        public Vector3 TransformDirection(float x, float y, float z) { return TransformDirection(new Vector3(x, y, z)); }
+
+        public Vector3 InverseTransformDirection(Vector3 direction) { return Quaternion.Inverse(rotation) * direction; }
+
+        public Vector3 InverseTransformDirection(float x, float y, float z) { return InverseTransformDirection(new Vector3(x, y, z)); }
+
+        public Vector3 TransformVector(Vector3 vector) { return localToWorldMatrix.MultiplyVector(vector); }
+
+        public Vector3 InverseTransformVector(Vector3 vector) { return worldToLocalMatrix.MultiplyVector(vector); }
+
+        Vector3 rotationLocal(Vector3 v) { return mLocalRotation * v; }
+
+        static float Div(float a, float b) { return b == 0f ? 0f : a / b; }
+
+        // Movement.
+        public void Translate(Vector3 translation) { Translate(translation, Space.Self); }
+
+        public void Translate(Vector3 translation, Space relativeTo)
+        {
+            if (relativeTo == Space.World) position += translation;
+            else position += TransformDirection(translation);
+        }
+
+        public void Translate(float x, float y, float z) { Translate(new Vector3(x, y, z), Space.Self); }
+
+        public void Translate(float x, float y, float z, Space relativeTo) { Translate(new Vector3(x, y, z), relativeTo); }
+
+        public void Translate(Vector3 translation, Transform relativeTo)
+        {
+            if (relativeTo != null) position += relativeTo.TransformDirection(translation);
+            else position += translation;
+        }
+
+        public void Rotate(Vector3 eulerAngles) { Rotate(eulerAngles, Space.Self); }
+
+        public void Rotate(Vector3 eulerAngles, Space relativeTo)
+        {
+            Quaternion q = Quaternion.Euler(eulerAngles);
+            if (relativeTo == Space.Self) localRotation = mLocalRotation * q;
+            else rotation = q * rotation;
+        }
+
+        public void Rotate(float xAngle, float yAngle, float zAngle) { Rotate(new Vector3(xAngle, yAngle, zAngle), Space.Self); }
+
+        public void Rotate(float xAngle, float yAngle, float zAngle, Space relativeTo) { Rotate(new Vector3(xAngle, yAngle, zAngle), relativeTo); }
+
+        public void Rotate(Vector3 axis, float angle) { Rotate(axis, angle, Space.Self); }
+
+        public void Rotate(Vector3 axis, float angle, Space relativeTo)
+        {
+            if (relativeTo == Space.Self) localRotation = mLocalRotation * Quaternion.AngleAxis(angle, axis);
+            else rotation = Quaternion.AngleAxis(angle, axis) * rotation;
+        }
+
+        public void RotateAround(Vector3 point, Vector3 axis, float angle)
+        {
+            Quaternion q = Quaternion.AngleAxis(angle, axis);
+            position = point + q * (position - point);
+            rotation = q * rotation;
+        }
+
+        public void LookAt(Transform target) { LookAt(target.position, Vector3.up); }
+
+        public void LookAt(Transform target, Vector3 worldUp) { LookAt(target.position, worldUp); }
+
+        public void LookAt(Vector3 worldPosition) { LookAt(worldPosition, Vector3.up); }
+
+        public void LookAt(Vector3 worldPosition, Vector3 worldUp)
+        {
+            Vector3 dir = worldPosition - position;
+            if (dir.sqrMagnitude > 0f) rotation = Quaternion.LookRotation(dir, worldUp);
+        }
+    }
+}
