@@ -7,6 +7,7 @@ using DorneLix.Shared;
 using DorneLix.Table;
 using DorneLix.TableMetaInfo;
 using DorneLix.Util;
+using DorneLix.UI;
 
 namespace DorneLix
 {
