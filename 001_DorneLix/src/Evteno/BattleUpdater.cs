@@ -6,7 +6,6 @@ using System.Collections.Generic;
 using DorneLix.Network;
 using DorneLix;
 using RAIN.Core;
-using RAIN.States;
 using DorneLix.Evteno.XInput;
 
 namespace DorneLix.Evteno

@@ -3,8 +3,6 @@ using System;
 using DorneLix.Evteno.Motion;
 using DorneLix.Util;
 using RAIN.Minds;
-using RAIN.Agents;
-using RAIN.Serialization;
 
 
 

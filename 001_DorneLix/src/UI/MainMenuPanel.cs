@@ -2,11 +2,9 @@ using UnityEngine;
 using DorneLix.Table;
 using table;
 using UnityEngine.UI;
-using ILuaState = LuaInterface.ILuaState;
 using DorneLix.Network;
 using proto;
 using System.Collections.Generic;
-using LuaInterface;
 using System;
 using DorneLix.Guide;
 

@@ -1,5 +1,4 @@
 using UnityEngine;
-using iCode.Extensions;
 using proto;
 
 namespace DorneLix.UI

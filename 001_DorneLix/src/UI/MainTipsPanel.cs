@@ -1,7 +1,6 @@
 using UnityEngine;
 using DorneLix.Locale;
 using table;
-using iCode.Extensions;
 
 namespace DorneLix.UI
 {

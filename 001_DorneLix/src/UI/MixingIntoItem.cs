@@ -2,7 +2,6 @@ using UnityEngine;
 using proto;
 using DorneLix;
 using table;
-using iCode.Extensions;
 using DorneLix.Table;
 using DorneLix.Locale;
 

@@ -1,6 +1,5 @@
 using System;
 using DorneLix.Locale;
-using iCode.Extensions;
 using DorneLix.Table;
 using DorneLix.Util;
 using proto;

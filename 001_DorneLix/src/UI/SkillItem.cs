@@ -10,7 +10,6 @@ using DorneLix.Event;
 using DorneLix;
 using table;
 using DorneLix.Event.GuildHall;
-using strange.extensions.mediation.impl;
 
 namespace DorneLix.UI
 {

@@ -1,7 +1,6 @@
 using System.Collections;
 using UnityEngine;
 using System;
-using LuaInterface;
 using mytools;
 using System.IO;
 using ICSharpCode.SharpZipLib.Zip;

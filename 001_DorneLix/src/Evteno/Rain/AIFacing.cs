@@ -2,7 +2,6 @@ using UnityEngine;
 using RAIN.Action;
 using RAIN.Representation;
 using RAIN.Core;
-using RAIN.Serialization;
 
 namespace DorneLix.Evteno.Rain {
 /// <summary>

@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
-using Vectrosity;
 using UI.FX;
 using DorneLix.Data;
 using DorneLix.Protocols;
