@@ -1,0 +1,80 @@
+// Stand-in for NGUI (the widget library the UI is built on): EventDelegate, a callback kept in a list
+// that widgets run when their event happens (a button click, a toggle or value change).
+using System.Collections.Generic;
+
+public class EventDelegate
+{
+	public delegate void Callback();
+
+	Callback mCallback;
+
+	/// <summary>A one-shot delegate is removed from its list after it has run once.</summary>
+	public bool oneShot = false;
+
+	public EventDelegate() { }
+
+	public EventDelegate(Callback call)
+	{
+		mCallback = call;
+	}
+
+	public bool isValid { get { return mCallback != null; } }
+
+	public bool Execute()
+	{
+		if (mCallback == null) return false;
+		mCallback();
+		return true;
+	}
+
+	/// <summary>Runs every delegate of the list in order; one-shot ones are taken out after running.</summary>
+	public static void Execute(List<EventDelegate> list)
+	{
+		if (list == null) return;
+		for (int i = 0; i < list.Count; )
+		{
+			EventDelegate del = list[i];
+			if (del == null) { ++i; continue; }
+			del.Execute();
+			if (i >= list.Count) break;
+			if (list[i] != del) continue;   // the callback changed the list
+			if (del.oneShot) { list.RemoveAt(i); continue; }
+			++i;
+		}
+	}
+
+	/// <summary>Adds the callback to the list unless it is already there.</summary>
+	public static EventDelegate Add(List<EventDelegate> list, Callback callback)
+	{
+		return Add(list, callback, false);
+	}
+
+	public static EventDelegate Add(List<EventDelegate> list, Callback callback, bool oneShot)
+	{
+		if (list == null) return null;
+		for (int i = 0; i < list.Count; ++i)
+		{
+			EventDelegate del = list[i];
+			if (del != null && del.mCallback == callback) return del;
+		}
+		EventDelegate ed = new EventDelegate(callback);
+		ed.oneShot = oneShot;
+		list.Add(ed);
+		return ed;
+	}
+
+	public static bool Remove(List<EventDelegate> list, Callback callback)
+	{
+		if (list == null) return false;
+		for (int i = 0; i < list.Count; ++i)
+		{
+			EventDelegate del = list[i];
+			if (del != null && del.mCallback == callback)
+			{
+				list.RemoveAt(i);
+				return true;
+			}
+		}
+		return false;
+	}
+}

@@ -1,0 +1,97 @@
+// Stand-in for NGUI (the widget library the UI is built on): UIToggle, a check box or, with a group
+// number, one of a set of radio buttons. Keeps its state and its group; a click turns it over and runs
+// its onChange delegates.
+using System.Collections.Generic;
+using UnityEngine;
+
+public class UIToggle : MonoBehaviour
+{
+	/// <summary>Every enabled toggle (groups are looked up here).</summary>
+	public static List<UIToggle> list = new List<UIToggle>();
+
+	/// <summary>The toggle whose onChange is running.</summary>
+	public static UIToggle current;
+
+	/// <summary>Toggles with the same non-zero group are exclusive: turning one on turns the others off.</summary>
+	public int group = 0;
+
+	/// <summary>The state the toggle starts in.</summary>
+	public bool startsActive = false;
+
+	/// <summary>Whether a grouped toggle may be turned off, leaving none of its group on.</summary>
+	public bool optionCanBeNone = false;
+
+	public List<EventDelegate> onChange = new List<EventDelegate>();
+
+	bool mIsActive = false;
+	bool mStarted = false;
+
+	public bool value
+	{
+		get { return mStarted ? mIsActive : startsActive; }
+		set
+		{
+			if (!mStarted) startsActive = value;
+			else if (group == 0 || value || optionCanBeNone || !mIsActive) Set(value);
+		}
+	}
+
+	/// <summary>The toggle of the group that is on, or null.</summary>
+	public static UIToggle GetActiveToggle(int group)
+	{
+		for (int i = 0; i < list.Count; ++i)
+		{
+			UIToggle t = list[i];
+			if (t != null && t.group == group && t.mIsActive) return t;
+		}
+		return null;
+	}
+
+	protected virtual void OnEnable() { if (!list.Contains(this)) list.Add(this); }
+
+	protected virtual void OnDisable() { list.Remove(this); }
+
+	protected virtual void Start()
+	{
+		if (mStarted) return;
+		mIsActive = !startsActive;
+		mStarted = true;
+		Set(startsActive);
+	}
+
+	protected virtual void OnClick()
+	{
+		if (enabled) value = !value;
+	}
+
+	void Set(bool state)
+	{
+		if (!mStarted)
+		{
+			mIsActive = state;
+			startsActive = state;
+			return;
+		}
+		if (mIsActive == state) return;
+
+		// Turning one toggle of a group on turns the others off.
+		if (group != 0 && state)
+		{
+			for (int i = 0; i < list.Count; )
+			{
+				UIToggle cb = list[i];
+				if (cb != this && cb != null && cb.group == group) cb.Set(false);
+				if (list.Count <= i || list[i] == cb) ++i;
+			}
+		}
+
+		mIsActive = state;
+		if (current == null)
+		{
+			UIToggle tog = current;
+			current = this;
+			try { EventDelegate.Execute(onChange); }
+			finally { current = tog; }
+		}
+	}
+}
