@@ -1,0 +1,203 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.IO;
+using UnityEngine;
+
+namespace DorneLix.Evteno.Preload
+{
+    /// <summary>
+    /// Loads what a battle needs before it starts. Scan fills the blackboard from the preload
+    /// input (the battle players' heroes); Load starts reading the prefab files on worker threads
+    /// (BundleManager counts each finished file in threadLoadedPrefabNum); CompleteLoading waits
+    /// for them and loads every prefab of the blackboard into the resource cache. completed stays
+    /// true until Clear, so the next battle of the same session does not preload again.
+    /// </summary>
+    public class Preloader
+    {
+        private static Preloader s_instance;
+
+        public static Preloader Instance
+        {
+            get
+            {
+                if (s_instance == null)
+                {
+                    s_instance = new Preloader();
+                }
+                return s_instance;
+            }
+        }
+
+        public Blackboard blackboard = new Blackboard();
+
+        public IPreloadInput input = new PreloadInputInGame();
+
+        public bool completed { get; private set; }
+
+        /// <summary>
+        /// Raised by the loader threads (Interlocked) for every prefab file read.
+        /// </summary>
+        public int threadLoadedPrefabNum;
+
+        /// <summary>
+        /// Seconds CompleteLoading waits for the loader threads before it goes on.
+        /// </summary>
+        public float threadLoadTimeout = 30f;
+
+        private int mThreadLoadPrefabTotal;
+
+        /// <summary>
+        /// Throws a ScanException naming every hero that could not be scanned.
+        /// </summary>
+        public void Scan()
+        {
+            blackboard.Clear();
+            completed = false;
+
+            ScanException error = null;
+            List<BattlePlayer.CacheConfig> heroConfigs = input.heroConfigs;
+            for (int i = 0; i < heroConfigs.Count; i++)
+            {
+                try
+                {
+                    ScanHero(heroConfigs[i]);
+                }
+                catch (Exception e)
+                {
+                    if (error == null)
+                    {
+                        error = ScanException.Cvt(e);
+                    }
+                    else
+                    {
+                        error.AddMessage("{0}", e.Message);
+                    }
+                }
+            }
+            if (error != null)
+            {
+                throw error;
+            }
+        }
+
+        private void ScanHero(BattlePlayer.CacheConfig config)
+        {
+            if (config.animRecord == null || string.IsNullOrEmpty(config.prefab))
+            {
+                throw new ScanException("hero {0} has no prefab", config.heroRecord == null ? -1 : config.heroRecord.id);
+            }
+            blackboard.AddCharacterPrefab(config.prefab);
+
+            // Keyed by the name the instantiated prefab carries. Motions not listed here are
+            // created when the character first uses them.
+            string name = Path.GetFileNameWithoutExtension(config.prefab);
+            if (!blackboard.characterPrefabConfigs.ContainsKey(name))
+            {
+                blackboard.characterPrefabConfigs[name] = new Blackboard.CharacterPrefabConfig { animPrefix = config.animRecord.anim_prefix };
+            }
+        }
+
+        /// <summary>
+        /// Hands the prefab files of the blackboard to the loader threads (only when resources
+        /// are extracted; otherwise they come from the built-in resources in CompleteLoading).
+        /// </summary>
+        public void Load()
+        {
+            threadLoadedPrefabNum = 0;
+            mThreadLoadPrefabTotal = 0;
+            if (!GlobalVars.Instance.ExtractResources)
+            {
+                return;
+            }
+            List<string> files = new List<string>();
+            for (int i = 0; i < blackboard.prefabs.Length; i++)
+            {
+                foreach (Blackboard.Prefab prefab in blackboard.prefabs[i].current)
+                {
+                    files.Add(prefab.path);
+                }
+            }
+            mThreadLoadPrefabTotal = files.Count;
+            if (files.Count > 0)
+            {
+                BundleManager.PreLoadResInThread(files);
+            }
+        }
+
+        /// <summary>
+        /// Throws a PreloadException (through the coroutine's error) when a prefab cannot be
+        /// loaded.
+        /// </summary>
+        public IEnumerator CompleteLoading()
+        {
+            float deadline = Time.realtimeSinceStartup + threadLoadTimeout;
+            while (threadLoadedPrefabNum < mThreadLoadPrefabTotal && Time.realtimeSinceStartup < deadline)
+            {
+                yield return null;
+            }
+
+            List<string> failed = new List<string>();
+            for (int i = 0; i < blackboard.prefabs.Length; i++)
+            {
+                foreach (Blackboard.Prefab prefab in new List<Blackboard.Prefab>(blackboard.prefabs[i].current))
+                {
+                    UnityEngine.Object asset = null;
+                    IEnumerator load = ResourceManager.LoadAsset(prefab.path, prefab.type, (path, obj) => asset = obj);
+                    if (load != null)
+                    {
+                        yield return load;
+                    }
+                    if (asset == null)
+                    {
+                        failed.Add(prefab.path);
+                    }
+                }
+            }
+            if (failed.Count > 0)
+            {
+                throw new PreloadException("preload failed: " + string.Join(", ", failed.ToArray()));
+            }
+            completed = true;
+        }
+
+        public void Clear()
+        {
+            blackboard.Clear();
+            completed = false;
+            threadLoadedPrefabNum = 0;
+            mThreadLoadPrefabTotal = 0;
+            BundleManager.ClearPreloadResData();
+        }
+
+        /// <summary>
+        /// Debug console: spawns amount instances of every AI in the battle AI table from the AI
+        /// pool and returns them, so the pool holds that many of each.
+        /// </summary>
+        public static void PreloadAllAIs(int amount)
+        {
+            var pool = SpawnPoolManager.Instance.aiPool;
+            List<table.BattleAiRecord> records = TableManager.Instance.battle_ai_.RecordList;
+            List<Transform> spawned = new List<Transform>();
+            for (int i = 0; i < records.Count; i++)
+            {
+                if (string.IsNullOrEmpty(records[i].prefab))
+                {
+                    continue;
+                }
+                for (int n = 0; n < amount; n++)
+                {
+                    Transform t = pool.Spawn(records[i].prefab, (Transform)null);
+                    if (t != null)
+                    {
+                        spawned.Add(t);
+                    }
+                }
+            }
+            for (int i = 0; i < spawned.Count; i++)
+            {
+                pool.DespawnToPool(spawned[i]);
+            }
+        }
+    }
+}
