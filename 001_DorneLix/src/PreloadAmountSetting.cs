@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using table;
-using UnityEngine = global::UnityEngine;
 
 using Tables = table.TableManager;
 

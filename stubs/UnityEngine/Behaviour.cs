@@ -85,8 +85,5 @@ namespace UnityEngine
             b.mEnableCalled = false;
             return b;
         }
-
-        // Per-frame work of the engine's own components (animation, particles, navigation).
-        internal virtual void EngineUpdate() { }
     }
 }

@@ -32,6 +32,7 @@ namespace UnityEngine
         public Renderer renderer { get { return GetComponent<Renderer>(); } }
         public Animation animation { get { return GetComponent<Animation>(); } }
         public Camera camera { get { return GetComponent<Camera>(); } }
+        public ParticleSystem particleSystem { get { return GetComponent<ParticleSystem>(); } }
 
         public Component GetComponent(Type type) { return mGameObject.GetComponent(type); }
         public T GetComponent<T>() { return mGameObject.GetComponent<T>(); }
@@ -62,6 +63,12 @@ namespace UnityEngine
         public void BroadcastMessage(string methodName, object parameter) { mGameObject.BroadcastMessage(methodName, parameter); }
         public void BroadcastMessage(string methodName, SendMessageOptions options) { mGameObject.BroadcastMessage(methodName, options); }
         public void BroadcastMessage(string methodName, object parameter, SendMessageOptions options) { mGameObject.BroadcastMessage(methodName, parameter, options); }
+
+        // Per-frame work of the engine's own components (animation, particles, navigation, sound).
+        internal virtual void EngineUpdate() { }
+
+        // What an engine component that is not a Behaviour does when its GameObject becomes active.
+        internal virtual void OnActivatedInternal() { }
 
         // The copy of this component for a copied GameObject (Instantiate).
         internal virtual Component CloneFor(GameObject owner)

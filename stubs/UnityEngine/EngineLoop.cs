@@ -32,15 +32,15 @@ namespace UnityEngine
             Time.Advance(deltaSeconds);
             RunStarts();
             RunFixedSteps();
-            ForEachScript(b =>
+            ForEachScript(c =>
             {
-                MonoBehaviour mb = b as MonoBehaviour;
+                MonoBehaviour mb = c as MonoBehaviour;
                 if (mb != null) Messages.Call(mb, "Update");
-                else b.EngineUpdate();
+                else c.EngineUpdate();
             });
             RunInvokes();
             RunCoroutines(false);
-            ForEachScript(b => { if (b is MonoBehaviour) Messages.Call(b, "LateUpdate"); });
+            ForEachScript(c => { if (c is MonoBehaviour) Messages.Call((MonoBehaviour)c, "LateUpdate"); });
             sEndOfFrame = true;
             try { RunCoroutines(true); }
             finally { sEndOfFrame = false; }
@@ -93,22 +93,24 @@ namespace UnityEngine
             while (Time.fixedTime + Time.fixedDeltaTime <= Time.time)
             {
                 Time.sFixedTime += Time.fixedDeltaTime;
-                ForEachScript(b => { if (b is MonoBehaviour) Messages.Call(b, "FixedUpdate"); });
+                ForEachScript(c => { if (c is MonoBehaviour) Messages.Call((MonoBehaviour)c, "FixedUpdate"); });
                 if (Time.fixedDeltaTime <= 0f) break;
             }
         }
 
-        static void ForEachScript(Action<Behaviour> action)
+        // Every enabled component of every active GameObject (scripts only once started).
+        static void ForEachScript(Action<Component> action)
         {
             foreach (GameObject go in GameObject.sAll.ToArray())
             {
                 if (go.mDestroyed || !go.activeInHierarchy) continue;
                 foreach (Component c in go.mComponents.ToArray())
                 {
+                    if (c.mDestroyed || c is Transform) continue;
                     Behaviour b = c as Behaviour;
-                    if (b == null || b.mDestroyed || !b.enabled || !b.mStarted && b is MonoBehaviour) continue;
+                    if (b != null && (!b.enabled || !b.mStarted && b is MonoBehaviour)) continue;
                     if (!go.activeInHierarchy) break;
-                    action(b);
+                    action(c);
                 }
             }
         }

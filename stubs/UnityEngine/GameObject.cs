@@ -126,6 +126,7 @@ namespace UnityEngine
                 {
                     Behaviour b = c as Behaviour;
                     if (b != null) b.OnBecameActive();
+                    else c.OnActivatedInternal();
                 }
             }
         }
@@ -145,6 +146,14 @@ namespace UnityEngine
 
         public bool CompareTag(string tag) { return this.tag == tag; }
 
+        // The engine's old shortcut properties.
+        public Animation animation { get { return GetComponent<Animation>(); } }
+        public Camera camera { get { return GetComponent<Camera>(); } }
+        public Renderer renderer { get { return GetComponent<Renderer>(); } }
+        public Collider collider { get { return GetComponent<Collider>(); } }
+        public ParticleSystem particleSystem { get { return GetComponent<ParticleSystem>(); } }
+        public GUITexture guiTexture { get { return GetComponent<GUITexture>(); } }
+
         // Components.
         public Component AddComponent(Type componentType)
         {
@@ -160,6 +169,7 @@ namespace UnityEngine
             mComponents.Add(c);
             Behaviour b = c as Behaviour;
             if (b != null && activeInHierarchy) b.OnBecameActive();
+            else if (b == null && activeInHierarchy) c.OnActivatedInternal();
             return c;
         }
 

@@ -7,7 +7,6 @@ using System.Linq;
 using DorneLix.Serializer;
 using ICSharpCode.SharpZipLib.Zip;
 using proto;
-using UnityEngine.SocialPlatforms;
 using DorneLix.Network;
 using DorneLix.Locale;
 using DorneLix.Util.ResOper;

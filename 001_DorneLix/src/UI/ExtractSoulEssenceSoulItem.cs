@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityEngine.UI;
 using DorneLix.Table;
 using DorneLix.Util;
 using DorneLix.TableMetaInfo;

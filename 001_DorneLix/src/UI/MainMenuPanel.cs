@@ -1,7 +1,6 @@
 using UnityEngine;
 using DorneLix.Table;
 using table;
-using UnityEngine.UI;
 using ILuaState = LuaInterface.ILuaState;
 using DorneLix.Network;
 using proto;

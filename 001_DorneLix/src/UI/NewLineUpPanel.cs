@@ -9,7 +9,6 @@ using DorneLix.Table;
 using proto;
 using table;
 using UnityEngine;
-using UnityEngineExt;
 
 namespace DorneLix.UI
 {

@@ -1,0 +1,83 @@
+// Stand-in for the Unity engine (UnityEngine): sound. Nothing is heard; sources keep their settings
+// and play for as long as their clip lasts.
+namespace UnityEngine
+{
+    public sealed partial class AudioClip : Object
+    {
+        public float length { get; internal set; }
+        public int samples { get; internal set; }
+        public int channels { get; internal set; } = 2;
+        public int frequency { get; internal set; } = 44100;
+    }
+
+    public sealed partial class AudioListener : Behaviour
+    {
+        public static float volume { get; set; } = 1f;
+        public static bool pause { get; set; }
+    }
+
+    public sealed partial class AudioSource : Behaviour
+    {
+        float mPlayedUntil = -1f;
+        bool mPlaying;
+
+        public AudioClip clip { get; set; }
+        public float volume { get; set; } = 1f;
+        public float pitch { get; set; } = 1f;
+        public bool loop { get; set; }
+        public bool mute { get; set; }
+        public bool playOnAwake { get; set; } = true;
+        public int priority { get; set; } = 128;
+        public float spatialBlend { get; set; }
+        public float minDistance { get; set; } = 1f;
+        public float maxDistance { get; set; } = 500f;
+        public bool ignoreListenerVolume { get; set; }
+        public bool ignoreListenerPause { get; set; }
+        public float time { get; set; }
+
+        public bool isPlaying { get { return mPlaying && gameObject.activeInHierarchy; } }
+
+        public void Play()
+        {
+            mPlaying = true;
+            time = 0f;
+            mPlayedUntil = clip == null ? Time.time : Time.time + clip.length / Mathf.Max(0.01f, Mathf.Abs(pitch));
+        }
+
+        public void Play(ulong delay) { Play(); }
+
+        public void PlayDelayed(float delay) { Play(); mPlayedUntil += delay; }
+
+        public void PlayOneShot(AudioClip clip) { }
+
+        public void PlayOneShot(AudioClip clip, float volumeScale) { }
+
+        public void Stop() { mPlaying = false; time = 0f; }
+
+        public void Pause() { mPlaying = false; }
+
+        public void UnPause() { if (clip != null) mPlaying = true; }
+
+        public static void PlayClipAtPoint(AudioClip clip, Vector3 position) { }
+
+        public static void PlayClipAtPoint(AudioClip clip, Vector3 position, float volume) { }
+
+        internal override void OnEnableInternal()
+        {
+            if (playOnAwake && clip != null && !mPlaying) Play();
+        }
+
+        internal override void EngineUpdate()
+        {
+            if (!mPlaying) return;
+            time += Time.deltaTime * pitch;
+            if (Time.time < mPlayedUntil) return;
+            if (loop && clip != null && clip.length > 0f)
+            {
+                time = 0f;
+                mPlayedUntil = Time.time + clip.length / Mathf.Max(0.01f, Mathf.Abs(pitch));
+            }
+            else mPlaying = false;
+        }
+    }
+}

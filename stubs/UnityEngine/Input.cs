@@ -1,0 +1,58 @@
+// Stand-in for the Unity engine (UnityEngine): Input. There is no keyboard, mouse or touch screen
+// here; the state stays as at rest unless whatever drives the stand-in sets it (the fields below
+// are shared with the other stand-ins of this assembly).
+using System.Collections.Generic;
+
+namespace UnityEngine
+{
+    public enum TouchPhase
+    {
+        Began = 0,
+        Moved = 1,
+        Stationary = 2,
+        Ended = 3,
+        Canceled = 4
+    }
+
+    public partial struct Touch
+    {
+        public int fingerId { get; set; }
+        public Vector2 position { get; set; }
+        public Vector2 deltaPosition { get; set; }
+        public float deltaTime { get; set; }
+        public int tapCount { get; set; }
+        public TouchPhase phase { get; set; }
+    }
+
+    public partial class Input
+    {
+        internal static Vector3 sMousePosition;
+        internal static readonly bool[] sMouseButtons = new bool[3];
+        internal static readonly bool[] sMouseDown = new bool[3];
+        internal static readonly bool[] sMouseUp = new bool[3];
+        internal static readonly List<Touch> sTouches = new List<Touch>();
+        internal static readonly Dictionary<string, float> sAxes = new Dictionary<string, float>();
+        internal static bool sAnyKeyDown;
+
+        public static Vector3 mousePosition { get { return sMousePosition; } }
+        public static bool GetMouseButton(int button) { return button >= 0 && button < 3 && sMouseButtons[button]; }
+        public static bool GetMouseButtonDown(int button) { return button >= 0 && button < 3 && sMouseDown[button]; }
+        public static bool GetMouseButtonUp(int button) { return button >= 0 && button < 3 && sMouseUp[button]; }
+
+        public static float GetAxis(string axisName)
+        {
+            float v;
+            return sAxes.TryGetValue(axisName, out v) ? v : 0f;
+        }
+
+        public static float GetAxisRaw(string axisName) { return GetAxis(axisName); }
+        public static bool anyKeyDown { get { return sAnyKeyDown; } }
+        public static bool anyKey { get { return sAnyKeyDown || sMouseButtons[0] || sMouseButtons[1] || sMouseButtons[2]; } }
+        public static int touchCount { get { return sTouches.Count; } }
+        public static Touch GetTouch(int index) { return sTouches[index]; }
+        public static Touch[] touches { get { return sTouches.ToArray(); } }
+        public static bool multiTouchEnabled { get; set; } = true;
+        public static bool touchSupported { get { return false; } }
+        public static Vector3 acceleration { get { return Vector3.zero; } }
+    }
+}

@@ -1,0 +1,86 @@
+// Stand-in for the Unity engine (UnityEngine): lights, scene render settings and quality
+// settings. Nothing is lit or drawn; the values the game sets are kept.
+namespace UnityEngine
+{
+    public enum LightType
+    {
+        Spot = 0,
+        Directional = 1,
+        Point = 2,
+        Area = 3
+    }
+
+    public enum LightShadows
+    {
+        None = 0,
+        Hard = 1,
+        Soft = 2
+    }
+
+    public sealed partial class Light : Behaviour
+    {
+        public LightType type { get; set; } = LightType.Point;
+        public Color color { get; set; } = Color.white;
+        public float intensity { get; set; } = 1f;
+        public float range { get; set; } = 10f;
+        public float spotAngle { get; set; } = 30f;
+        public LightShadows shadows { get; set; }
+        public float shadowStrength { get; set; } = 1f;
+        public int cullingMask { get; set; } = -1;
+    }
+
+    public enum FogMode
+    {
+        Linear = 1,
+        Exponential = 2,
+        ExponentialSquared = 3
+    }
+
+    public sealed partial class RenderSettings : Object
+    {
+        public static Color ambientLight { get; set; } = new Color(0.2f, 0.2f, 0.2f, 1f);
+        public static bool fog { get; set; }
+        public static Color fogColor { get; set; } = Color.gray;
+        public static FogMode fogMode { get; set; } = FogMode.ExponentialSquared;
+        public static float fogDensity { get; set; } = 0.01f;
+        public static float fogStartDistance { get; set; }
+        public static float fogEndDistance { get; set; } = 300f;
+        public static Material skybox { get; set; }
+    }
+
+    public enum AnisotropicFiltering
+    {
+        Disable = 0,
+        Enable = 1,
+        ForceEnable = 2
+    }
+
+    public enum BlendWeights
+    {
+        OneBone = 1,
+        TwoBones = 2,
+        FourBones = 4
+    }
+
+    public sealed partial class QualitySettings : Object
+    {
+        static int sLevel = 3;
+
+        public static string[] names { get { return new[] { "Fastest", "Fast", "Simple", "Good", "Beautiful", "Fantastic" }; } }
+        public static int GetQualityLevel() { return sLevel; }
+        public static void SetQualityLevel(int index) { SetQualityLevel(index, true); }
+        public static void SetQualityLevel(int index, bool applyExpensiveChanges) { sLevel = Mathf.Clamp(index, 0, names.Length - 1); }
+        public static AnisotropicFiltering anisotropicFiltering { get; set; } = AnisotropicFiltering.Enable;
+        public static int antiAliasing { get; set; }
+        public static BlendWeights blendWeights { get; set; } = BlendWeights.TwoBones;
+        public static float lodBias { get; set; } = 1f;
+        public static int masterTextureLimit { get; set; }
+        public static int maxQueuedFrames { get; set; } = 2;
+        public static int maximumLODLevel { get; set; }
+        public static int particleRaycastBudget { get; set; } = 256;
+        public static int pixelLightCount { get; set; } = 2;
+        public static bool softVegetation { get; set; }
+        public static int vSyncCount { get; set; } = 1;
+        public static float shadowDistance { get; set; } = 40f;
+    }
+}

@@ -1,0 +1,171 @@
+// Stand-in for the Unity engine (UnityEngine): Physics queries and the character controller.
+// Queries test the boxes around the enabled colliders of the active objects; no bodies are
+// simulated.
+using System.Collections.Generic;
+
+namespace UnityEngine
+{
+    public partial struct LayerMask
+    {
+        int m_Mask;
+
+        public int value { get { return m_Mask; } set { m_Mask = value; } }
+
+        public static implicit operator int(LayerMask mask) { return mask.m_Mask; }
+
+        public static implicit operator LayerMask(int intVal) { return new LayerMask { m_Mask = intVal }; }
+    }
+
+    public partial class Physics
+    {
+        public const int IgnoreRaycastLayer = 4;
+        public const int DefaultRaycastLayers = ~IgnoreRaycastLayer;
+        public const int AllLayers = -1;
+
+        public static Vector3 gravity { get; set; } = new Vector3(0f, -9.81f, 0f);
+
+        static IEnumerable<Collider> Colliders(int layerMask)
+        {
+            foreach (GameObject go in GameObject.sAll.ToArray())
+            {
+                if (go.mDestroyed || !go.activeInHierarchy || ((1 << go.layer) & layerMask) == 0) continue;
+                foreach (Component c in go.mComponents)
+                {
+                    Collider col = c as Collider;
+                    if (col != null && !col.mDestroyed && col.enabled) yield return col;
+                }
+            }
+        }
+
+        public static RaycastHit[] RaycastAll(Ray ray) { return RaycastAll(ray, Mathf.Infinity, DefaultRaycastLayers); }
+
+        public static RaycastHit[] RaycastAll(Ray ray, float maxDistance) { return RaycastAll(ray, maxDistance, DefaultRaycastLayers); }
+
+        public static RaycastHit[] RaycastAll(Ray ray, float maxDistance, int layerMask)
+        {
+            var hits = new List<RaycastHit>();
+            foreach (Collider c in Colliders(layerMask))
+            {
+                RaycastHit hit;
+                if (c.Raycast(ray, out hit, maxDistance)) hits.Add(hit);
+            }
+            return hits.ToArray();
+        }
+
+        public static RaycastHit[] RaycastAll(Vector3 origin, Vector3 direction, float maxDistance = Mathf.Infinity, int layermask = DefaultRaycastLayers)
+        {
+            return RaycastAll(new Ray(origin, direction), maxDistance, layermask);
+        }
+
+        public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance = Mathf.Infinity, int layerMask = DefaultRaycastLayers)
+        {
+            hitInfo = new RaycastHit();
+            bool found = false;
+            foreach (RaycastHit hit in RaycastAll(ray, maxDistance, layerMask))
+            {
+                if (found && hit.distance >= hitInfo.distance) continue;
+                hitInfo = hit;
+                found = true;
+            }
+            return found;
+        }
+
+        public static bool Raycast(Ray ray, float maxDistance = Mathf.Infinity, int layerMask = DefaultRaycastLayers)
+        {
+            RaycastHit hit;
+            return Raycast(ray, out hit, maxDistance, layerMask);
+        }
+
+        public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo, float maxDistance = Mathf.Infinity, int layerMask = DefaultRaycastLayers)
+        {
+            return Raycast(new Ray(origin, direction), out hitInfo, maxDistance, layerMask);
+        }
+
+        public static bool Raycast(Vector3 origin, Vector3 direction, float maxDistance = Mathf.Infinity, int layerMask = DefaultRaycastLayers)
+        {
+            RaycastHit hit;
+            return Raycast(new Ray(origin, direction), out hit, maxDistance, layerMask);
+        }
+
+        public static bool Linecast(Vector3 start, Vector3 end, int layerMask = DefaultRaycastLayers)
+        {
+            RaycastHit hit;
+            return Raycast(start, end - start, out hit, Vector3.Distance(start, end), layerMask);
+        }
+
+        // A collider is inside the capsule when its box comes within radius of the segment.
+        public static bool CheckCapsule(Vector3 start, Vector3 end, float radius, int layerMask = DefaultRaycastLayers)
+        {
+            foreach (Collider c in Colliders(layerMask))
+            {
+                Bounds b = c.bounds;
+                int steps = Mathf.Max(1, Mathf.CeilToInt(Vector3.Distance(start, end) / Mathf.Max(0.01f, radius * 0.5f)));
+                for (int i = 0; i <= steps; i++)
+                {
+                    Vector3 p = Vector3.Lerp(start, end, (float)i / steps);
+                    if (b.SqrDistance(p) <= radius * radius) return true;
+                }
+            }
+            return false;
+        }
+
+        public static bool CheckSphere(Vector3 position, float radius, int layerMask = DefaultRaycastLayers)
+        {
+            return CheckCapsule(position, position, radius, layerMask);
+        }
+
+        public static Collider[] OverlapSphere(Vector3 position, float radius, int layerMask = AllLayers)
+        {
+            var list = new List<Collider>();
+            foreach (Collider c in Colliders(layerMask))
+                if (c.bounds.SqrDistance(position) <= radius * radius) list.Add(c);
+            return list.ToArray();
+        }
+
+        public static void IgnoreCollision(Collider collider1, Collider collider2, bool ignore = true) { }
+
+        public static void IgnoreLayerCollision(int layer1, int layer2, bool ignore = true) { }
+    }
+
+    [System.Flags]
+    public enum CollisionFlags
+    {
+        None = 0,
+        Sides = 1,
+        Above = 2,
+        Below = 4
+    }
+
+    // Moves its object as asked; with no simulated world, nothing stops it.
+    public partial class CharacterController : Collider
+    {
+        public float radius { get; set; } = 0.5f;
+        public float height { get; set; } = 2f;
+        public Vector3 center { get; set; }
+        public float slopeLimit { get; set; } = 45f;
+        public float stepOffset { get; set; } = 0.3f;
+        public bool detectCollisions { get; set; } = true;
+        public Vector3 velocity { get; private set; }
+        public CollisionFlags collisionFlags { get; private set; }
+        public bool isGrounded { get { return (collisionFlags & CollisionFlags.Below) != 0; } }
+
+        internal override Bounds LocalBounds
+        {
+            get { return new Bounds(center, new Vector3(radius * 2f, Mathf.Max(height, radius * 2f), radius * 2f)); }
+        }
+
+        public CollisionFlags Move(Vector3 motion)
+        {
+            transform.position += motion;
+            velocity = Time.deltaTime > 0f ? motion / Time.deltaTime : Vector3.zero;
+            collisionFlags = CollisionFlags.None;
+            return collisionFlags;
+        }
+
+        public bool SimpleMove(Vector3 speed)
+        {
+            Move(new Vector3(speed.x, 0f, speed.z) * Time.deltaTime);
+            return isGrounded;
+        }
+    }
+}

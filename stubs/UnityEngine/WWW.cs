@@ -1,0 +1,277 @@
+// Stand-in for the Unity engine (UnityEngine): WWW downloads over HTTP(S) (HttpClient) and reads
+// file:// URLs; a coroutine that yields it goes on when it is done. AssetBundle holds a
+// downloaded bundle; the stand-in can't read the engine's bundle format, so what it loads is a
+// blank object of the asked type, named as asked.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Net.Http;
+using System.Threading.Tasks;
+
+namespace UnityEngine
+{
+    public sealed partial class WWWForm
+    {
+        readonly List<KeyValuePair<string, string>> mFields = new List<KeyValuePair<string, string>>();
+
+        public void AddField(string fieldName, string value) { mFields.Add(new KeyValuePair<string, string>(fieldName, value)); }
+
+        public void AddField(string fieldName, int i) { AddField(fieldName, i.ToString()); }
+
+        public byte[] data
+        {
+            get
+            {
+                var parts = new List<string>();
+                foreach (var f in mFields) parts.Add(Uri.EscapeDataString(f.Key) + "=" + Uri.EscapeDataString(f.Value ?? ""));
+                return System.Text.Encoding.UTF8.GetBytes(string.Join("&", parts));
+            }
+        }
+
+        public Dictionary<string, string> headers
+        {
+            get { return new Dictionary<string, string> { { "Content-Type", "application/x-www-form-urlencoded" } }; }
+        }
+    }
+
+    public sealed partial class WWW : CustomYieldInstruction, IDisposable
+    {
+        static readonly HttpClient sClient = new HttpClient();
+        readonly Task mTask;
+        byte[] mBytes;
+        string mError;
+        AssetBundle mBundle;
+        Texture2D mTexture;
+
+        public WWW(string url) : this(url, null, null) { }
+
+        public WWW(string url, WWWForm form) : this(url, form.data, form.headers) { }
+
+        public WWW(string url, byte[] postData) : this(url, postData, null) { }
+
+        public WWW(string url, byte[] postData, Dictionary<string, string> headers)
+        {
+            this.url = url;
+            responseHeaders = new Dictionary<string, string>();
+            mTask = Fetch(url, postData, headers);
+        }
+
+        async Task Fetch(string url, byte[] postData, Dictionary<string, string> headers)
+        {
+            try
+            {
+                Uri uri;
+                if (Uri.TryCreate(url, UriKind.Absolute, out uri) && uri.IsFile)
+                {
+                    mBytes = await File.ReadAllBytesAsync(uri.LocalPath).ConfigureAwait(false);
+                    return;
+                }
+                if (uri == null || (uri.Scheme != "http" && uri.Scheme != "https"))
+                {
+                    mError = "Unsupported URL: " + url;
+                    return;
+                }
+                var request = new HttpRequestMessage(postData == null ? HttpMethod.Get : HttpMethod.Post, uri);
+                if (postData != null) request.Content = new ByteArrayContent(postData);
+                if (headers != null)
+                    foreach (var h in headers)
+                    {
+                        if (request.Content != null && h.Key.StartsWith("Content-", StringComparison.OrdinalIgnoreCase))
+                            request.Content.Headers.TryAddWithoutValidation(h.Key, h.Value);
+                        else request.Headers.TryAddWithoutValidation(h.Key, h.Value);
+                    }
+                using (HttpResponseMessage response = await sClient.SendAsync(request).ConfigureAwait(false))
+                {
+                    var received = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+                    foreach (var h in response.Headers) received[h.Key.ToUpperInvariant()] = string.Join(",", h.Value);
+                    foreach (var h in response.Content.Headers) received[h.Key.ToUpperInvariant()] = string.Join(",", h.Value);
+                    received["STATUS"] = "HTTP/" + response.Version + " " + (int)response.StatusCode + " " + response.ReasonPhrase;
+                    responseHeaders = received;
+                    mBytes = await response.Content.ReadAsByteArrayAsync().ConfigureAwait(false);
+                    if (!response.IsSuccessStatusCode) mError = (int)response.StatusCode + " " + response.ReasonPhrase;
+                }
+            }
+            catch (Exception e)
+            {
+                mError = e.GetBaseException().Message;
+            }
+        }
+
+        public string url { get; private set; }
+
+        public bool isDone { get { return mTask.IsCompleted; } }
+
+        public float progress { get { return isDone ? 1f : 0f; } }
+
+        public float uploadProgress { get { return isDone ? 1f : 0f; } }
+
+        public Dictionary<string, string> responseHeaders { get; private set; }
+
+        public override bool keepWaiting { get { return !isDone; } }
+
+        public string error
+        {
+            get
+            {
+                if (!isDone) return null;
+                return mError;
+            }
+        }
+
+        public byte[] bytes
+        {
+            get
+            {
+                if (!isDone) return new byte[0];
+                return mBytes ?? new byte[0];
+            }
+        }
+
+        public int bytesDownloaded { get { return bytes.Length; } }
+
+        public string text
+        {
+            get
+            {
+                byte[] b = bytes;
+                int skip = b.Length >= 3 && b[0] == 0xEF && b[1] == 0xBB && b[2] == 0xBF ? 3 : 0;
+                return System.Text.Encoding.UTF8.GetString(b, skip, b.Length - skip);
+            }
+        }
+
+        public AssetBundle assetBundle
+        {
+            get
+            {
+                if (mBundle == null && isDone && mError == null) mBundle = new AssetBundle(Path.GetFileNameWithoutExtension(url), bytes);
+                return mBundle;
+            }
+        }
+
+        public Texture2D texture
+        {
+            get
+            {
+                if (mTexture == null) mTexture = new Texture2D(2, 2);
+                return mTexture;
+            }
+        }
+
+        public void Dispose() { }
+
+        public static WWW LoadFromCacheOrDownload(string url, int version) { return new WWW(url); }
+
+        public static WWW LoadFromCacheOrDownload(string url, int version, uint crc) { return new WWW(url); }
+
+        public static string EscapeURL(string s) { return Uri.EscapeDataString(s ?? ""); }
+
+        public static string UnEscapeURL(string s) { return Uri.UnescapeDataString(s ?? ""); }
+    }
+
+    public partial class AssetBundleRequest : AsyncOperation
+    {
+        internal AssetBundleRequest(Object asset) : base(true) { this.asset = asset; }
+
+        public Object asset { get; private set; }
+    }
+
+    public partial class AssetBundleCreateRequest : AsyncOperation
+    {
+        internal AssetBundleCreateRequest(AssetBundle bundle) : base(true) { assetBundle = bundle; }
+
+        public AssetBundle assetBundle { get; private set; }
+    }
+
+    public sealed partial class AssetBundle : Object
+    {
+        readonly byte[] mData;
+        readonly Dictionary<string, Object> mLoaded = new Dictionary<string, Object>();
+        Object mMainAsset;
+
+        internal AssetBundle() : this("", new byte[0]) { }
+
+        internal AssetBundle(string name, byte[] data)
+        {
+            this.name = name;
+            mData = data;
+        }
+
+        public static AssetBundle CreateFromMemoryImmediate(byte[] binary) { return new AssetBundle("", binary); }
+
+        public static AssetBundleCreateRequest CreateFromMemory(byte[] binary) { return new AssetBundleCreateRequest(CreateFromMemoryImmediate(binary)); }
+
+        public static AssetBundle CreateFromFile(string path)
+        {
+            return File.Exists(path) ? new AssetBundle(Path.GetFileNameWithoutExtension(path), File.ReadAllBytes(path)) : null;
+        }
+
+        public static AssetBundle LoadFromFile(string path) { return CreateFromFile(path); }
+
+        public Object mainAsset
+        {
+            get
+            {
+                if (mMainAsset == null) mMainAsset = GameObject.CreateAsset(name);
+                return mMainAsset;
+            }
+        }
+
+        public bool Contains(string name) { return true; }
+
+        public Object Load(string name) { return Load(name, typeof(Object)); }
+
+        public Object Load(string name, Type type)
+        {
+            string key = type.FullName + ":" + name;
+            Object o;
+            if (!mLoaded.TryGetValue(key, out o) || o == null)
+            {
+                o = Resources.Placeholder(type, name);
+                mLoaded[key] = o;
+            }
+            return o;
+        }
+
+        public T Load<T>(string name) where T : Object { return (T)Load(name, typeof(T)); }
+
+        public Object LoadAsset(string name) { return Load(name, typeof(Object)); }
+
+        public Object LoadAsset(string name, Type type) { return Load(name, type); }
+
+        public T LoadAsset<T>(string name) where T : Object { return (T)Load(name, typeof(T)); }
+
+        public AssetBundleRequest LoadAsync(string name, Type type) { return new AssetBundleRequest(Load(name, type)); }
+
+        public AssetBundleRequest LoadAssetAsync(string name, Type type) { return new AssetBundleRequest(Load(name, type)); }
+
+        // What the bundle holds can't be listed without reading its format: the objects loaded so far.
+        public Object[] LoadAll() { return LoadAll(typeof(Object)); }
+
+        public Object[] LoadAll(Type type)
+        {
+            var list = new List<Object>();
+            foreach (Object o in mLoaded.Values)
+                if (o != null && type.IsInstanceOfType(o)) list.Add(o);
+            return list.ToArray();
+        }
+
+        public void Unload(bool unloadAllLoadedObjects)
+        {
+            if (unloadAllLoadedObjects)
+                foreach (Object o in mLoaded.Values)
+                    if (o != null) DestroyImmediate(o);
+            mLoaded.Clear();
+            mDestroyed = true;
+        }
+    }
+
+    public sealed partial class Caching
+    {
+        public static bool enabled { get; set; } = true;
+        public static bool ready { get { return true; } }
+        public static long spaceOccupied { get { return 0; } }
+
+        // Bundles are not cached by the stand-in, so there is nothing to clean.
+        public static bool CleanCache() { return true; }
+    }
+}
