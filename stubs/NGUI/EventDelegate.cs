@@ -11,14 +11,10 @@ public class EventDelegate
 	/// <summary>A one-shot delegate is removed from its list after it has run once.</summary>
 	public bool oneShot = false;
 
-	public EventDelegate() { }
-
 	public EventDelegate(Callback call)
 	{
 		mCallback = call;
 	}
-
-	public bool isValid { get { return mCallback != null; } }
 
 	public bool Execute()
 	{
@@ -46,11 +42,6 @@ public class EventDelegate
 	/// <summary>Adds the callback to the list unless it is already there.</summary>
 	public static EventDelegate Add(List<EventDelegate> list, Callback callback)
 	{
-		return Add(list, callback, false);
-	}
-
-	public static EventDelegate Add(List<EventDelegate> list, Callback callback, bool oneShot)
-	{
 		if (list == null) return null;
 		for (int i = 0; i < list.Count; ++i)
 		{
@@ -58,23 +49,7 @@ public class EventDelegate
 			if (del != null && del.mCallback == callback) return del;
 		}
 		EventDelegate ed = new EventDelegate(callback);
-		ed.oneShot = oneShot;
 		list.Add(ed);
 		return ed;
-	}
-
-	public static bool Remove(List<EventDelegate> list, Callback callback)
-	{
-		if (list == null) return false;
-		for (int i = 0; i < list.Count; ++i)
-		{
-			EventDelegate del = list[i];
-			if (del != null && del.mCallback == callback)
-			{
-				list.RemoveAt(i);
-				return true;
-			}
-		}
-		return false;
 	}
 }

@@ -1,14 +1,9 @@
-// Stand-in for NGUI (the widget library the UI is built on): UIButtonColor, which tints a widget by the
-// button's state. Keeps the colours; draws nothing.
+// Stand-in for NGUI (the widget library the UI is built on): UIButtonColor, the part of a button that
+// knows its widget's normal colour and whether it takes touches. Draws nothing.
 using UnityEngine;
 
 public class UIButtonColor : MonoBehaviour
 {
-	/// <summary>The object whose widget is tinted (this one when unset).</summary>
-	public GameObject tweenTarget;
-	public Color pressed = new Color(0.72f, 0.72f, 0.72f, 1f);
-	public Color disabledColor = Color.grey;
-
 	protected Color mDefaultColor;
 	protected bool mInitDone = false;
 
@@ -27,19 +22,10 @@ public class UIButtonColor : MonoBehaviour
 		}
 	}
 
-	protected UIWidget targetWidget
-	{
-		get
-		{
-			GameObject go = tweenTarget != null ? tweenTarget : gameObject;
-			return go.GetComponent<UIWidget>();
-		}
-	}
-
 	protected virtual void OnInit()
 	{
 		mInitDone = true;
-		UIWidget w = targetWidget;
+		UIWidget w = GetComponent<UIWidget>();
 		mDefaultColor = w != null ? w.color : Color.white;
 	}
 
@@ -57,19 +43,6 @@ public class UIButtonColor : MonoBehaviour
 			Collider col = GetComponent<Collider>();
 			if (col != null) col.enabled = value;
 			else enabled = value;
-			SetColor(value ? defaultColor : disabledColor);
 		}
-	}
-
-	protected void SetColor(Color c)
-	{
-		UIWidget w = targetWidget;
-		if (w != null) w.color = c;
-	}
-
-	protected virtual void OnPress(bool isPressed)
-	{
-		if (!isEnabled) return;
-		SetColor(isPressed ? pressed : defaultColor);
 	}
 }

@@ -3,7 +3,6 @@
 // OnDrop). There is no screen here: a test or the start program touches an object by calling Press, Drag,
 // Release or Click with it, and the events follow as a finger would cause them.
 using System.Collections.Generic;
-using System.Reflection;
 using UnityEngine;
 
 public class UICamera : MonoBehaviour
@@ -18,7 +17,6 @@ public class UICamera : MonoBehaviour
 		public GameObject current;
 		public GameObject pressed;
 		public GameObject dragged;
-		public float pressTime = 0f;
 		public bool dragStarted = false;
 	}
 
@@ -78,33 +76,10 @@ public class UICamera : MonoBehaviour
 		list.Remove(this);
 	}
 
-	/// <summary>Calls the named method on every script of an active object, with the argument when the method takes one.</summary>
+	/// <summary>Sends the named message (with the argument when the method takes one) to an active object.</summary>
 	public static void Notify(GameObject go, string funcName, object obj)
 	{
-		if (!NGUITools.GetActive(go)) return;
-		MonoBehaviour[] scripts = go.GetComponents<MonoBehaviour>();
-		for (int i = 0; i < scripts.Length; ++i)
-		{
-			MonoBehaviour mb = scripts[i];
-			if (mb == null || !mb.enabled) continue;
-			MethodInfo mi = FindHandler(mb.GetType(), funcName);
-			if (mi == null) continue;
-			ParameterInfo[] ps = mi.GetParameters();
-			if (ps.Length == 0) mi.Invoke(mb, null);
-			else if (ps.Length == 1 && (obj == null ? !ps[0].ParameterType.IsValueType : ps[0].ParameterType.IsInstanceOfType(obj)))
-				mi.Invoke(mb, new object[] { obj });
-		}
-	}
-
-	static MethodInfo FindHandler(System.Type type, string name)
-	{
-		const BindingFlags flags = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly;
-		for (System.Type t = type; t != null && t != typeof(MonoBehaviour); t = t.BaseType)
-		{
-			foreach (MethodInfo mi in t.GetMethods(flags))
-				if (mi.Name == name && mi.GetParameters().Length <= 1) return mi;
-		}
-		return null;
+		if (NGUITools.GetActive(go)) go.SendMessage(funcName, obj, SendMessageOptions.DontRequireReceiver);
 	}
 
 	static void Begin(GameObject go)
@@ -115,15 +90,24 @@ public class UICamera : MonoBehaviour
 		if (go != null) lastHit.point = go.transform.position;
 	}
 
-	/// <summary>A finger goes down on the object: it is selected and gets OnPress(true).</summary>
+	/// <summary>Whether a touch can hit the object: it is active and its collider, if it has one, is on.</summary>
+	public static bool IsTouchable(GameObject go)
+	{
+		if (!NGUITools.GetActive(go)) return false;
+		Collider col = go.GetComponent<Collider>();
+		return col == null || col.enabled;
+	}
+
+	/// <summary>A finger goes down on the object: it is selected and gets OnPress(true). An object the touch cannot
+	/// hit (inactive, or its collider off) gets nothing, and the touch lands on no object.</summary>
 	public static void Press(GameObject go)
 	{
+		if (!IsTouchable(go)) go = null;
 		Begin(go);
 		MouseOrTouch touch = new MouseOrTouch();
 		touch.pressed = go;
 		touch.current = go;
 		touch.last = go;
-		touch.pressTime = RealTime.time;
 		if (go != null && currentCamera != null) touch.pos = currentCamera.WorldToScreenPoint(go.transform.position);
 		currentTouch = touch;
 		selectedObject = go;

@@ -6,8 +6,6 @@ public class UIEventListener : MonoBehaviour
 {
 	public delegate void VoidDelegate(GameObject go);
 	public delegate void BoolDelegate(GameObject go, bool state);
-	public delegate void VectorDelegate(GameObject go, Vector2 delta);
-	public delegate void ObjectDelegate(GameObject go, GameObject obj);
 
 	/// <summary>Any value the code wants to keep with the listener.</summary>
 	public object parameter;
@@ -16,19 +14,13 @@ public class UIEventListener : MonoBehaviour
 	public BoolDelegate onPress;
 	public BoolDelegate onSelect;
 	public VoidDelegate onDragStart;
-	public VectorDelegate onDrag;
-	public ObjectDelegate onDragOver;
-	public VoidDelegate onDragEnd;
-	public ObjectDelegate onDrop;
+	public VoidDelegate onDragOver;
 
 	void OnClick() { if (onClick != null) onClick(gameObject); }
 	void OnPress(bool isPressed) { if (onPress != null) onPress(gameObject, isPressed); }
 	void OnSelect(bool selected) { if (onSelect != null) onSelect(gameObject, selected); }
 	void OnDragStart() { if (onDragStart != null) onDragStart(gameObject); }
-	void OnDrag(Vector2 delta) { if (onDrag != null) onDrag(gameObject, delta); }
-	void OnDragOver(GameObject dragged) { if (onDragOver != null) onDragOver(gameObject, dragged); }
-	void OnDragEnd() { if (onDragEnd != null) onDragEnd(gameObject); }
-	void OnDrop(GameObject dropped) { if (onDrop != null) onDrop(gameObject, dropped); }
+	void OnDragOver(GameObject dragged) { if (onDragOver != null) onDragOver(gameObject); }
 
 	/// <summary>The object's listener, added when it has none.</summary>
 	public static UIEventListener Get(GameObject go)

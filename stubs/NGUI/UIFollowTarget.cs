@@ -7,12 +7,6 @@ public class UIFollowTarget : MonoBehaviour
 	/// <summary>The 3D object to follow.</summary>
 	public Transform target;
 
-	/// <summary>The camera that sees the target (the one drawing its layer when unset).</summary>
-	public Camera gameCamera;
-
-	/// <summary>The camera that draws the UI (UICamera's main camera when unset).</summary>
-	public Camera uiCamera;
-
 	/// <summary>Follow every frame by itself; when off, the code calls UpdatePosition.</summary>
 	public bool useUnityMessage = true;
 
@@ -38,9 +32,10 @@ public class UIFollowTarget : MonoBehaviour
 	public void UpdatePosition()
 	{
 		if (target == null) return;
-		Camera gc = gameCamera != null ? gameCamera : NGUITools.FindCameraForLayer(target.gameObject.layer);
+		// The target is seen by the camera drawing its layer, the UI by UICamera's main camera.
+		Camera gc = NGUITools.FindCameraForLayer(target.gameObject.layer);
 		if (gc == null) gc = Camera.main;
-		Camera uc = uiCamera != null ? uiCamera : UICamera.mainCamera;
+		Camera uc = UICamera.mainCamera;
 		if (gc == null || uc == null) return;
 
 		Vector3 pos = gc.WorldToViewportPoint(target.position + mWorldOffset);

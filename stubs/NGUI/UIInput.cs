@@ -21,9 +21,6 @@ public class UIInput : MonoBehaviour
 	/// <summary>Text colour while the input has the focus.</summary>
 	public Color activeTextColor = Color.white;
 
-	/// <summary>Longest text kept (0 = no limit).</summary>
-	public int characterLimit = 0;
-
 	public List<EventDelegate> onChange = new List<EventDelegate>();
 
 	/// <summary>Called when the input gains the focus.</summary>
@@ -44,7 +41,6 @@ public class UIInput : MonoBehaviour
 		{
 			Init();
 			if (value == null) value = "";
-			if (characterLimit > 0 && value.Length > characterLimit) value = value.Substring(0, characterLimit);
 			if (mValue == value) return;
 			mValue = value;
 			UpdateLabel();
@@ -78,7 +74,8 @@ public class UIInput : MonoBehaviour
 		UpdateLabel();
 	}
 
-	protected void UpdateLabel()
+	/// <summary>Shows the value on the label (the hint text while empty and not focused).</summary>
+	public void UpdateLabel()
 	{
 		if (label == null) return;
 		Init();

@@ -12,20 +12,13 @@ public class UIProgressBar : MonoBehaviour
 	public UIWidget foregroundWidget;
 	public UIWidget backgroundWidget;
 
-	/// <summary>Number of steps the value snaps to (0 or 1: none).</summary>
-	public int numberOfSteps = 0;
-
 	public List<EventDelegate> onChange = new List<EventDelegate>();
 
 	[SerializeField] protected float mValue = 1f;
 
 	public float value
 	{
-		get
-		{
-			if (numberOfSteps > 1) return Mathf.Round(mValue * (numberOfSteps - 1)) / (numberOfSteps - 1);
-			return mValue;
-		}
+		get { return mValue; }
 		set
 		{
 			float val = Mathf.Clamp01(value);

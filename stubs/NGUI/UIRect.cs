@@ -8,8 +8,6 @@ public abstract class UIRect : MonoBehaviour
 
 	public Transform cachedTransform { get { if (mTrans == null) mTrans = transform; return mTrans; } }
 
-	public GameObject cachedGameObject { get { return gameObject; } }
-
 	/// <summary>Alpha of this rectangle alone.</summary>
 	public abstract float alpha { get; set; }
 
@@ -31,6 +29,12 @@ public abstract class UIRect : MonoBehaviour
 			Transform t = cachedTransform.parent;
 			return t != null ? NGUITools.FindInParents<UIPanel>(t.gameObject) : null;
 		}
+	}
+
+	/// <summary>Runs every frame, and when the code wants the rectangle brought up to date at once.</summary>
+	public void Update()
+	{
+		UpdateAnchors();
 	}
 
 	/// <summary>NGUI recomputes anchored edges here; the stand-in has no anchors to follow, so it only marks the rectangle changed.</summary>

@@ -24,6 +24,8 @@ public class UIScrollView : MonoBehaviour
 	public float springStrength = 13f;
 	/// <summary>Fraction of the momentum left after a second of coasting.</summary>
 	public float momentumDamping = 0.01f;
+	/// <summary>Share of the view one unit of Scroll moves the content.</summary>
+	public float scrollWheelFactor = 0.25f;
 
 	public OnDragNotification onDragStarted;
 	public OnDragNotification onDragFinished;
@@ -193,6 +195,24 @@ public class UIScrollView : MonoBehaviour
 		Vector3 a = transform.InverseTransformPoint(absolute);
 		Vector3 b = transform.InverseTransformPoint(Vector3.zero);
 		MoveRelative(a - b);
+	}
+
+	/// <summary>Scrolls as a mouse wheel would: each unit moves the content by scrollWheelFactor of the view along its
+	/// movement, a positive amount showing what lies further right (or further up); the content stays inside the clip
+	/// region.</summary>
+	public void Scroll(float delta)
+	{
+		if (!enabled || panel == null || scrollWheelFactor == 0f) return;
+		mSpringing = false;
+		currentMomentum = Vector3.zero;
+		Vector4 c = panel.finalClipRegion;
+		Vector3 offset = Vector3.zero;
+		if (canMoveHorizontally) offset.x = -delta * scrollWheelFactor * c.z;
+		else if (canMoveVertically) offset.y = -delta * scrollWheelFactor * c.w;
+		MoveRelative(offset);
+		if (restrictWithinPanel) RestrictWithinBounds(true);
+		mMoving = true;
+		CheckStopped();
 	}
 
 	/// <summary>The finger goes down on (or lifts from) the content.</summary>

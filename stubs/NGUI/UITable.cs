@@ -17,6 +17,10 @@ public class UITable : MonoBehaviour
 	public int columns = 0;
 	public Direction direction = Direction.Down;
 	public Vector2 padding = Vector2.zero;
+	/// <summary>Which point of the whole table sits at its origin.</summary>
+	public UIWidget.Pivot pivot = UIWidget.Pivot.TopLeft;
+	/// <summary>Where a child sits inside a cell larger than itself.</summary>
+	public UIWidget.Pivot cellAlignment = UIWidget.Pivot.TopLeft;
 	/// <summary>Inactive children take no cell.</summary>
 	public bool hideInactive = true;
 
@@ -54,8 +58,8 @@ public class UITable : MonoBehaviour
 		if (onReposition != null) onReposition();
 	}
 
-	/// <summary>Rows and columns take the size of their largest cell; each child is placed so its widgets' top-left
-	/// corner sits at its cell's top-left corner.</summary>
+	/// <summary>Rows and columns take the size of their largest cell; each child sits in its cell by cellAlignment,
+	/// and the whole table is placed about its origin by pivot.</summary>
 	protected void RepositionVariableSize(List<Transform> children)
 	{
 		int n = children.Count;
@@ -77,6 +81,16 @@ public class UITable : MonoBehaviour
 			rowHeight[i / cols] = Mathf.Max(rowHeight[i / cols], b.size.y);
 		}
 
+		float totalWidth = 0f, totalHeight = 0f;
+		for (int c = 0; c < cols; ++c) totalWidth += colWidth[c] + padding.x * 2f;
+		for (int r = 0; r < rows; ++r) totalHeight += rowHeight[r] + padding.y * 2f;
+
+		// The table's own rectangle runs from (0, 0) right and down (Down) or up (Up); pivot moves that point.
+		Vector2 po = NGUIMath.GetPivotOffset(pivot);
+		float shiftX = -po.x * totalWidth;
+		float shiftY = direction == Direction.Down ? (1f - po.y) * totalHeight : -po.y * totalHeight;
+		Vector2 ca = NGUIMath.GetPivotOffset(cellAlignment);
+
 		float y = 0f;
 		for (int r = 0; r < rows; ++r)
 		{
@@ -86,9 +100,11 @@ public class UITable : MonoBehaviour
 				int i = r * cols + c;
 				if (i >= n) break;
 				Bounds b = bounds[i];
+				float cellLeft = x + padding.x;
+				float cellBottom = direction == Direction.Down ? y - padding.y - rowHeight[r] : y + padding.y;
 				Vector3 pos = children[i].localPosition;
-				pos.x = x + padding.x - b.min.x;
-				pos.y = direction == Direction.Down ? y - padding.y - b.max.y : y + padding.y - b.min.y;
+				pos.x = cellLeft + (colWidth[c] - b.size.x) * ca.x - b.min.x + shiftX;
+				pos.y = cellBottom + (rowHeight[r] - b.size.y) * ca.y - b.min.y + shiftY;
 				children[i].localPosition = pos;
 				x += colWidth[c] + padding.x * 2f;
 			}

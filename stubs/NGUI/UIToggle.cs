@@ -15,16 +15,12 @@ public class UIToggle : MonoBehaviour
 	/// <summary>Toggles with the same non-zero group are exclusive: turning one on turns the others off.</summary>
 	public int group = 0;
 
-	/// <summary>The state the toggle starts in.</summary>
-	public bool startsActive = false;
-
-	/// <summary>Whether a grouped toggle may be turned off, leaving none of its group on.</summary>
-	public bool optionCanBeNone = false;
-
 	public List<EventDelegate> onChange = new List<EventDelegate>();
 
 	bool mIsActive = false;
 	bool mStarted = false;
+	/// <summary>The state set before Start, applied (with its onChange) at Start.</summary>
+	bool startsActive = false;
 
 	public bool value
 	{
@@ -32,19 +28,9 @@ public class UIToggle : MonoBehaviour
 		set
 		{
 			if (!mStarted) startsActive = value;
-			else if (group == 0 || value || optionCanBeNone || !mIsActive) Set(value);
+			// A toggle of a group stays on until another of the group is turned on.
+			else if (group == 0 || value || !mIsActive) Set(value);
 		}
-	}
-
-	/// <summary>The toggle of the group that is on, or null.</summary>
-	public static UIToggle GetActiveToggle(int group)
-	{
-		for (int i = 0; i < list.Count; ++i)
-		{
-			UIToggle t = list[i];
-			if (t != null && t.group == group && t.mIsActive) return t;
-		}
-		return null;
 	}
 
 	protected virtual void OnEnable() { if (!list.Contains(this)) list.Add(this); }
@@ -88,10 +74,9 @@ public class UIToggle : MonoBehaviour
 		mIsActive = state;
 		if (current == null)
 		{
-			UIToggle tog = current;
 			current = this;
 			try { EventDelegate.Execute(onChange); }
-			finally { current = tog; }
+			finally { current = null; }
 		}
 	}
 }

@@ -44,16 +44,10 @@ public abstract class UITweener : MonoBehaviour
 		}
 	}
 
-	/// <summary>Where the tween is, 0 (start) to 1 (end).</summary>
-	public float tweenFactor
-	{
-		get { return mFactor; }
-		set { mFactor = Mathf.Clamp01(value); }
-	}
-
 	protected virtual void Start()
 	{
-		Update();
+		// A tween played before its first frame has already begun.
+		if (!mStarted) Update();
 	}
 
 	protected virtual void Update()
@@ -102,10 +96,9 @@ public abstract class UITweener : MonoBehaviour
 			enabled = false;
 			if (current == null)
 			{
-				UITweener before = current;
 				current = this;
 				try { EventDelegate.Execute(onFinished); }
-				finally { current = before; }
+				finally { current = null; }
 			}
 		}
 		else Sample(mFactor, false);
@@ -137,6 +130,15 @@ public abstract class UITweener : MonoBehaviour
 		mStarted = false;
 		mFactor = amountPerDelta < 0f ? 1f : 0f;
 		Sample(mFactor, false);
+	}
+
+	/// <summary>Puts the tween at its start, set to play forward.</summary>
+	protected void ResetForward()
+	{
+		mAmountPerDelta = Mathf.Abs(amountPerDelta);
+		mStarted = false;
+		mFactor = 0f;
+		Sample(0f, false);
 	}
 
 	/// <summary>Sets the tweened value for the curve-shaped factor.</summary>
