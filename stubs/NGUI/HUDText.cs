@@ -1,6 +1,7 @@
 // Stand-in for the HUDText add-on of NGUI (the widget library the UI is built on): floating numbers. Each
-// entry is a label that drifts along its direction by its offset curve, grows by its scale curve and
-// shakes while vibrating, frame by frame, and is removed when its curves end. Draws nothing.
+// entry is a label that drifts along its direction by its offset curve, grows by its scale curve, shakes
+// while vibrating and takes its colour from its gradient, frame by frame, and is removed when its curves
+// end. Draws nothing.
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -115,6 +116,8 @@ public class HUDText : MonoBehaviour
 
 			float scale = p.scaleCurve != null ? p.scaleCurve.Evaluate(ent.time) : 1f;
 			ent.label.cachedTransform.localScale = new Vector3(scale, scale, 1f);
+
+			if (p.gradient != null) ent.label.color = p.gradient.Evaluate(life > 0f ? ent.time / life : 1f);
 
 		}
 	}
