@@ -32,6 +32,24 @@ namespace table
     /// changes its wire number.
     /// </summary>
     [global::ProtoBuf.ProtoEnum(Name=@"ACTIVITY_CONFIG_MAX", Value=9)]
-    ACTIVITY_CONFIG_MAX = 9
+    ACTIVITY_CONFIG_MAX = 9,
+    [global::ProtoBuf.ProtoEnum(Name=@"ACT_TYPE_ENDLESS", Value=10)]
+    ACT_TYPE_ENDLESS = 10,
+    [global::ProtoBuf.ProtoEnum(Name=@"ACT_BATTLE", Value=11)]
+    ACT_BATTLE = 11,
+    [global::ProtoBuf.ProtoEnum(Name=@"ACT_NORMAL", Value=12)]
+    ACT_NORMAL = 12,
+    [global::ProtoBuf.ProtoEnum(Name=@"ACT_INFINITE", Value=13)]
+    ACT_INFINITE = 13,
+    [global::ProtoBuf.ProtoEnum(Name=@"ACT_STORE", Value=14)]
+    ACT_STORE = 14,
+    [global::ProtoBuf.ProtoEnum(Name=@"ACT_DRAW", Value=15)]
+    ACT_DRAW = 15,
+    [global::ProtoBuf.ProtoEnum(Name=@"ACT_RANK", Value=16)]
+    ACT_RANK = 16,
+    [global::ProtoBuf.ProtoEnum(Name=@"ACT_GIFT", Value=17)]
+    ACT_GIFT = 17,
+    [global::ProtoBuf.ProtoEnum(Name=@"ACT_TYPE_FLASH_SALE", Value=18)]
+    ACT_TYPE_FLASH_SALE = 18
   }
 }

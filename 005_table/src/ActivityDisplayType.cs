@@ -26,7 +26,49 @@ namespace table
     /// then no longer matches.
     /// </summary>
     [global::ProtoBuf.ProtoEnum(Name=@"ACTIVITY_DISPLAY_TYPE_MAX", Value=7)]
-    ACTIVITY_DISPLAY_TYPE_MAX = 7
+    ACTIVITY_DISPLAY_TYPE_MAX = 7,
+    [global::ProtoBuf.ProtoEnum(Name=@"kMainPanelRank", Value=8)]
+    kMainPanelRank = 8,
+    [global::ProtoBuf.ProtoEnum(Name=@"ACTIVITY_DISPLAY_LOTTERY", Value=9)]
+    ACTIVITY_DISPLAY_LOTTERY = 9,
+    [global::ProtoBuf.ProtoEnum(Name=@"ACT_PVE_SINGLE", Value=10)]
+    ACT_PVE_SINGLE = 10,
+    [global::ProtoBuf.ProtoEnum(Name=@"ACT_PVE_TEAM", Value=11)]
+    ACT_PVE_TEAM = 11,
+    [global::ProtoBuf.ProtoEnum(Name=@"ACT_NORMAL", Value=12)]
+    ACT_NORMAL = 12,
+    [global::ProtoBuf.ProtoEnum(Name=@"ACT_BANNER", Value=13)]
+    ACT_BANNER = 13,
+    [global::ProtoBuf.ProtoEnum(Name=@"ACT_NONE", Value=14)]
+    ACT_NONE = 14,
+    [global::ProtoBuf.ProtoEnum(Name=@"ACT_DRAW", Value=15)]
+    ACT_DRAW = 15,
+    [global::ProtoBuf.ProtoEnum(Name=@"ACT_PAGE", Value=16)]
+    ACT_PAGE = 16,
+    [global::ProtoBuf.ProtoEnum(Name=@"SPECIAL_PACKAGE", Value=17)]
+    SPECIAL_PACKAGE = 17,
+    [global::ProtoBuf.ProtoEnum(Name=@"UNLIMIT_ACTIVITY", Value=18)]
+    UNLIMIT_ACTIVITY = 18,
+    [global::ProtoBuf.ProtoEnum(Name=@"STRENGTH_TASK", Value=19)]
+    STRENGTH_TASK = 19,
+    [global::ProtoBuf.ProtoEnum(Name=@"REFRESH_TYPE", Value=20)]
+    REFRESH_TYPE = 20,
+    [global::ProtoBuf.ProtoEnum(Name=@"BATTLE_DISPLAY", Value=21)]
+    BATTLE_DISPLAY = 21,
+    [global::ProtoBuf.ProtoEnum(Name=@"ActivityDisplayType_Normal", Value=22)]
+    ActivityDisplayType_Normal = 22,
+    [global::ProtoBuf.ProtoEnum(Name=@"ActivityDisplayType_Gift", Value=23)]
+    ActivityDisplayType_Gift = 23,
+    [global::ProtoBuf.ProtoEnum(Name=@"ActivityDisplayType_News", Value=24)]
+    ActivityDisplayType_News = 24,
+    [global::ProtoBuf.ProtoEnum(Name=@"ActivityDisplayType_Newbie", Value=25)]
+    ActivityDisplayType_Newbie = 25,
+    [global::ProtoBuf.ProtoEnum(Name=@"ActivityDisplayType_Online", Value=26)]
+    ActivityDisplayType_Online = 26,
+    [global::ProtoBuf.ProtoEnum(Name=@"ActivityDisplayType_Task", Value=27)]
+    ActivityDisplayType_Task = 27,
+    [global::ProtoBuf.ProtoEnum(Name=@"ActivityDisplayType_VipWeek", Value=28)]
+    ActivityDisplayType_VipWeek = 28
   }
   
 }

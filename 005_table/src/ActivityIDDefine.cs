@@ -107,7 +107,19 @@ namespace table
     /// is confirmed free.
     /// </summary>
     [global::ProtoBuf.ProtoEnum(Name=@"ACTIVITY_ID_OCCUPATION_MUSHI", Value=47)]
-    ACTIVITY_ID_OCCUPATION_MUSHI = 47
+    ACTIVITY_ID_OCCUPATION_MUSHI = 47,
+    [global::ProtoBuf.ProtoEnum(Name=@"LUCKY_BARREL", Value=48)]
+    LUCKY_BARREL = 48,
+    [global::ProtoBuf.ProtoEnum(Name=@"KING_ORDER", Value=49)]
+    KING_ORDER = 49,
+    [global::ProtoBuf.ProtoEnum(Name=@"ACHIEVEMENT", Value=50)]
+    ACHIEVEMENT = 50,
+    [global::ProtoBuf.ProtoEnum(Name=@"MONTH_CARD", Value=51)]
+    MONTH_CARD = 51,
+    [global::ProtoBuf.ProtoEnum(Name=@"REDEEM", Value=52)]
+    REDEEM = 52,
+    [global::ProtoBuf.ProtoEnum(Name=@"SIGN_IN", Value=53)]
+    SIGN_IN = 53
   }
 
 }

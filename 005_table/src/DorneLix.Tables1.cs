@@ -149,6 +149,28 @@ namespace table
         /// </summary>
         [global::ProtoBuf.ProtoEnum(Name=@"PROPITEMTYPE_MAX", Value=10)]
         PROPITEMTYPE_MAX = 10,
+        [global::ProtoBuf.ProtoEnum(Name=@"FRAGMENT", Value=11)]
+        FRAGMENT = 11,
+        [global::ProtoBuf.ProtoEnum(Name=@"CONSUME", Value=12)]
+        CONSUME = 12,
+        [global::ProtoBuf.ProtoEnum(Name=@"TREASUREBOX", Value=13)]
+        TREASUREBOX = 13,
+        [global::ProtoBuf.ProtoEnum(Name=@"PECULIAR", Value=14)]
+        PECULIAR = 14,
+        [global::ProtoBuf.ProtoEnum(Name=@"EXCHANGE", Value=15)]
+        EXCHANGE = 15,
+        [global::ProtoBuf.ProtoEnum(Name=@"FUCTION", Value=16)]
+        FUCTION = 16,
+        [global::ProtoBuf.ProtoEnum(Name=@"SPECIAL", Value=17)]
+        SPECIAL = 17,
+        [global::ProtoBuf.ProtoEnum(Name=@"MISSION", Value=18)]
+        MISSION = 18,
+        [global::ProtoBuf.ProtoEnum(Name=@"ACTIVITY", Value=19)]
+        ACTIVITY = 19,
+        [global::ProtoBuf.ProtoEnum(Name=@"Gen", Value=20)]
+        Gen = 20,
+        [global::ProtoBuf.ProtoEnum(Name=@"PROP_TYPE_EXP", Value=21)]
+        PROP_TYPE_EXP = 21
     }
   
     /// <summary>
@@ -309,6 +331,10 @@ namespace table
         /// </summary>
         [global::ProtoBuf.ProtoEnum(Name=@"RANK_ID_ARENA", Value=100)]
         RANK_ID_ARENA = 100,
+        [global::ProtoBuf.ProtoEnum(Name=@"RANK_ID_GUILD_WAR_POINT", Value=101)]
+        RANK_ID_GUILD_WAR_POINT = 101,
+        [global::ProtoBuf.ProtoEnum(Name=@"RANK_ID_GUILD_WAR_MVP", Value=102)]
+        RANK_ID_GUILD_WAR_MVP = 102
     }
   
     /// <summary>
@@ -335,6 +361,14 @@ namespace table
         /// </summary>
         [global::ProtoBuf.ProtoEnum(Name=@"RED_PACKET_ID_PIT_CHAMPION_ONLINE", Value=12)]
         RED_PACKET_ID_PIT_CHAMPION_ONLINE = 12,
+        [global::ProtoBuf.ProtoEnum(Name=@"RED_PACKET_ARENA_PVP", Value=13)]
+        RED_PACKET_ARENA_PVP = 13,
+        [global::ProtoBuf.ProtoEnum(Name=@"RED_PACKET_TYPE_NORMAL", Value=10)]
+        RED_PACKET_TYPE_NORMAL = 10,
+        [global::ProtoBuf.ProtoEnum(Name=@"RED_PACKET_TYPE_SEND", Value=11)]
+        RED_PACKET_TYPE_SEND = 11,
+        [global::ProtoBuf.ProtoEnum(Name=@"RED_PACKET_TYPE_RECV", Value=12)]
+        RED_PACKET_TYPE_RECV = 12
     }
   
     /// <summary>
@@ -361,6 +395,12 @@ namespace table
         /// </summary>
         [global::ProtoBuf.ProtoEnum(Name=@"SCENEIDDEFINE_USERHOME", Value=11)]
         SCENEIDDEFINE_USERHOME = 11,
+        [global::ProtoBuf.ProtoEnum(Name=@"Test_map_101", Value=0)]
+        Test_map_101 = 0,
+        [global::ProtoBuf.ProtoEnum(Name=@"City_map001", Value=10)]
+        City_map001 = 10,
+        [global::ProtoBuf.ProtoEnum(Name=@"Country_map001", Value=11)]
+        Country_map001 = 11
     }
   
     /// <summary>
@@ -393,6 +433,14 @@ namespace table
         /// </summary>
         [global::ProtoBuf.ProtoEnum(Name=@"SCENETYPE_USERHOME", Value=3)]
         SCENETYPE_USERHOME = 3,
+        [global::ProtoBuf.ProtoEnum(Name=@"Test_map", Value=0)]
+        Test_map = 0,
+        [global::ProtoBuf.ProtoEnum(Name=@"City_map", Value=1)]
+        City_map = 1,
+        [global::ProtoBuf.ProtoEnum(Name=@"Shishuangji_yuzhai_map", Value=2)]
+        Shishuangji_yuzhai_map = 2,
+        [global::ProtoBuf.ProtoEnum(Name=@"Save_gougzi_yuzhai_map", Value=3)]
+        Save_gougzi_yuzhai_map = 3
     }
   
     /// <summary>
@@ -526,6 +574,30 @@ namespace table
         /// </summary>
         [global::ProtoBuf.ProtoEnum(Name=@"STAGE_EVALUTE_DESTORY_ALL_TRAP", Value=11)]
         STAGE_EVALUTE_DESTORY_ALL_TRAP = 11,
+        [global::ProtoBuf.ProtoEnum(Name=@"NO_HERO_KILLED", Value=12)]
+        NO_HERO_KILLED = 12,
+        [global::ProtoBuf.ProtoEnum(Name=@"KILL_ALL_MONSTER", Value=13)]
+        KILL_ALL_MONSTER = 13,
+        [global::ProtoBuf.ProtoEnum(Name=@"TIME_LIMIT", Value=14)]
+        TIME_LIMIT = 14,
+        [global::ProtoBuf.ProtoEnum(Name=@"OPEN_ALL_TREASURE_CHEST", Value=15)]
+        OPEN_ALL_TREASURE_CHEST = 15,
+        [global::ProtoBuf.ProtoEnum(Name=@"HERO_NUM_LIMIT", Value=16)]
+        HERO_NUM_LIMIT = 16,
+        [global::ProtoBuf.ProtoEnum(Name=@"NO_NEGATIVE_CONDITION", Value=17)]
+        NO_NEGATIVE_CONDITION = 17,
+        [global::ProtoBuf.ProtoEnum(Name=@"AVOID_ALL_TRAPS", Value=18)]
+        AVOID_ALL_TRAPS = 18,
+        [global::ProtoBuf.ProtoEnum(Name=@"HERO_CLASS", Value=19)]
+        HERO_CLASS = 19,
+        [global::ProtoBuf.ProtoEnum(Name=@"FINISH_STAGE", Value=20)]
+        FINISH_STAGE = 20,
+        [global::ProtoBuf.ProtoEnum(Name=@"TEAM_KILL_COUNT", Value=21)]
+        TEAM_KILL_COUNT = 21,
+        [global::ProtoBuf.ProtoEnum(Name=@"HERO_HP", Value=22)]
+        HERO_HP = 22,
+        [global::ProtoBuf.ProtoEnum(Name=@"DESTROY_RIG", Value=23)]
+        DESTROY_RIG = 23
     }
   
     /// <summary>
@@ -585,6 +657,28 @@ namespace table
         /// </summary>
         [global::ProtoBuf.ProtoEnum(Name=@"TEAM_INVITE_TYPE_MAX", Value=3)]
         TEAM_INVITE_TYPE_MAX = 3,
+        [global::ProtoBuf.ProtoEnum(Name=@"TEAM_INVITE_REALTIME", Value=4)]
+        TEAM_INVITE_REALTIME = 4,
+        [global::ProtoBuf.ProtoEnum(Name=@"TEAM_INVITE_ALL", Value=5)]
+        TEAM_INVITE_ALL = 5,
+        [global::ProtoBuf.ProtoEnum(Name=@"TEAM_INVITE_ONLY", Value=6)]
+        TEAM_INVITE_ONLY = 6,
+        [global::ProtoBuf.ProtoEnum(Name=@"TIT_None", Value=7)]
+        TIT_None = 7,
+        [global::ProtoBuf.ProtoEnum(Name=@"TIT_Online", Value=8)]
+        TIT_Online = 8,
+        [global::ProtoBuf.ProtoEnum(Name=@"TIT_Both", Value=9)]
+        TIT_Both = 9,
+        [global::ProtoBuf.ProtoEnum(Name=@"OFFLINE", Value=10)]
+        OFFLINE = 10,
+        [global::ProtoBuf.ProtoEnum(Name=@"AROUND", Value=11)]
+        AROUND = 11,
+        [global::ProtoBuf.ProtoEnum(Name=@"BOTH", Value=12)]
+        BOTH = 12,
+        [global::ProtoBuf.ProtoEnum(Name=@"TT_ACTIVITY_THREE", Value=13)]
+        TT_ACTIVITY_THREE = 13,
+        [global::ProtoBuf.ProtoEnum(Name=@"TT_INVALID", Value=14)]
+        TT_INVALID = 14
     }
   
     /// <summary>
@@ -605,6 +699,10 @@ namespace table
         /// </summary>
         [global::ProtoBuf.ProtoEnum(Name=@"BeKilled", Value=1)]
         BeKilled = 1,
+        [global::ProtoBuf.ProtoEnum(Name=@"AT_LEAST", Value=2)]
+        AT_LEAST = 2,
+        [global::ProtoBuf.ProtoEnum(Name=@"NO_MORE_THAN", Value=3)]
+        NO_MORE_THAN = 3
     }
   
     /// <summary>
@@ -879,6 +977,32 @@ namespace table
         /// </summary>
         [global::ProtoBuf.ProtoEnum(Name=@"VIP_ID_SIGN", Value=42)]
         VIP_ID_SIGN = 42,
+        [global::ProtoBuf.ProtoEnum(Name=@"VID_BAL_CLONE_NUM", Value=43)]
+        VID_BAL_CLONE_NUM = 43,
+        [global::ProtoBuf.ProtoEnum(Name=@"VIPTREASURE_BAYTIMES", Value=44)]
+        VIPTREASURE_BAYTIMES = 44,
+        [global::ProtoBuf.ProtoEnum(Name=@"VIPDILIVERYGET", Value=45)]
+        VIPDILIVERYGET = 45,
+        [global::ProtoBuf.ProtoEnum(Name=@"VITAL_CRIT", Value=46)]
+        VITAL_CRIT = 46,
+        [global::ProtoBuf.ProtoEnum(Name=@"VIP_ID_LUCKY_CASK", Value=47)]
+        VIP_ID_LUCKY_CASK = 47,
+        [global::ProtoBuf.ProtoEnum(Name=@"VIP_GET_PACKAGE", Value=48)]
+        VIP_GET_PACKAGE = 48,
+        [global::ProtoBuf.ProtoEnum(Name=@"VIP_ID_ARENA_TIMES", Value=49)]
+        VIP_ID_ARENA_TIMES = 49,
+        [global::ProtoBuf.ProtoEnum(Name=@"VIPID_TREASURE_BAY_TIMES", Value=50)]
+        VIPID_TREASURE_BAY_TIMES = 50,
+        [global::ProtoBuf.ProtoEnum(Name=@"NO_ID", Value=51)]
+        NO_ID = 51,
+        [global::ProtoBuf.ProtoEnum(Name=@"RedPocket", Value=52)]
+        RedPocket = 52,
+        [global::ProtoBuf.ProtoEnum(Name=@"RandomPackageID", Value=53)]
+        RandomPackageID = 53,
+        [global::ProtoBuf.ProtoEnum(Name=@"VT_PH_REVIVE_NUM", Value=54)]
+        VT_PH_REVIVE_NUM = 54,
+        [global::ProtoBuf.ProtoEnum(Name=@"BATTLE_REVIVE_TIMES", Value=55)]
+        BATTLE_REVIVE_TIMES = 55
     }
   
     /// <summary>

@@ -114,7 +114,15 @@ namespace table
     ACTIVITY_PUSH_BEGIN_TASK = 2,
             
     [global::ProtoBuf.ProtoEnum(Name=@"ACTIVITY_PUSH_LIMIT_STORE", Value=3)]
-    ACTIVITY_PUSH_LIMIT_STORE = 3
+    ACTIVITY_PUSH_LIMIT_STORE = 3,
+    [global::ProtoBuf.ProtoEnum(Name=@"PUSH_TYPE_FIRST_RECHARGE", Value=4)]
+    PUSH_TYPE_FIRST_RECHARGE = 4,
+    [global::ProtoBuf.ProtoEnum(Name=@"PUSH_TYPE_SUPER_RECHARGE", Value=5)]
+    PUSH_TYPE_SUPER_RECHARGE = 5,
+    [global::ProtoBuf.ProtoEnum(Name=@"PUSH_TYPE_BEGINNER", Value=6)]
+    PUSH_TYPE_BEGINNER = 6,
+    [global::ProtoBuf.ProtoEnum(Name=@"PUSH_TYPE_LIMIT_ITEM", Value=7)]
+    PUSH_TYPE_LIMIT_ITEM = 7
   }
   
   [global::ProtoBuf.ProtoContract(Name=@"ActivityTimeStoreRefreshType")]
@@ -222,7 +230,97 @@ namespace table
     /// kinds. A new kind goes before it, and MAX moves up by one.
     /// </summary>
     [global::ProtoBuf.ProtoEnum(Name=@"AWARD_TYPE_MAX", Value=21)]
-    AWARD_TYPE_MAX = 21
+    AWARD_TYPE_MAX = 21,
+    [global::ProtoBuf.ProtoEnum(Name=@"NONE", Value=22)]
+    NONE = 22,
+    [global::ProtoBuf.ProtoEnum(Name=@"AT_ITEM", Value=23)]
+    AT_ITEM = 23,
+    [global::ProtoBuf.ProtoEnum(Name=@"kAwardProp", Value=24)]
+    kAwardProp = 24,
+    [global::ProtoBuf.ProtoEnum(Name=@"kAwardEquip", Value=25)]
+    kAwardEquip = 25,
+    [global::ProtoBuf.ProtoEnum(Name=@"kAwardSoul", Value=26)]
+    kAwardSoul = 26,
+    [global::ProtoBuf.ProtoEnum(Name=@"ELEMENT_HERO", Value=27)]
+    ELEMENT_HERO = 27,
+    [global::ProtoBuf.ProtoEnum(Name=@"CLONE_HERO_ITEM", Value=28)]
+    CLONE_HERO_ITEM = 28,
+    [global::ProtoBuf.ProtoEnum(Name=@"AWARD_TYPE_MONEY", Value=29)]
+    AWARD_TYPE_MONEY = 29,
+    [global::ProtoBuf.ProtoEnum(Name=@"GOLD", Value=30)]
+    GOLD = 30,
+    [global::ProtoBuf.ProtoEnum(Name=@"EXP", Value=31)]
+    EXP = 31,
+    [global::ProtoBuf.ProtoEnum(Name=@"DIAMOND", Value=32)]
+    DIAMOND = 32,
+    [global::ProtoBuf.ProtoEnum(Name=@"ACTIVE", Value=33)]
+    ACTIVE = 33,
+    [global::ProtoBuf.ProtoEnum(Name=@"AWARD_TYPE_FAIR_COIN", Value=34)]
+    AWARD_TYPE_FAIR_COIN = 34,
+    [global::ProtoBuf.ProtoEnum(Name=@"SHIER", Value=35)]
+    SHIER = 35,
+    [global::ProtoBuf.ProtoEnum(Name=@"FATE", Value=36)]
+    FATE = 36,
+    [global::ProtoBuf.ProtoEnum(Name=@"MIRACLE_SOUL", Value=37)]
+    MIRACLE_SOUL = 37,
+    [global::ProtoBuf.ProtoEnum(Name=@"AWARD_TYPE_FAIR", Value=38)]
+    AWARD_TYPE_FAIR = 38,
+    [global::ProtoBuf.ProtoEnum(Name=@"PET_EXP", Value=39)]
+    PET_EXP = 39,
+    [global::ProtoBuf.ProtoEnum(Name=@"EFFORT", Value=40)]
+    EFFORT = 40,
+    [global::ProtoBuf.ProtoEnum(Name=@"EQUIP", Value=41)]
+    EQUIP = 41,
+    [global::ProtoBuf.ProtoEnum(Name=@"HERO_SOUL", Value=42)]
+    HERO_SOUL = 42,
+    [global::ProtoBuf.ProtoEnum(Name=@"HERO", Value=43)]
+    HERO = 43,
+    [global::ProtoBuf.ProtoEnum(Name=@"ITEM", Value=44)]
+    ITEM = 44,
+    [global::ProtoBuf.ProtoEnum(Name=@"WAKE_SOUL", Value=45)]
+    WAKE_SOUL = 45,
+    [global::ProtoBuf.ProtoEnum(Name=@"CHOOSE_EQUIP_PACKAGE", Value=46)]
+    CHOOSE_EQUIP_PACKAGE = 46,
+    [global::ProtoBuf.ProtoEnum(Name=@"AT_PROP_ITEM", Value=47)]
+    AT_PROP_ITEM = 47,
+    [global::ProtoBuf.ProtoEnum(Name=@"Hero", Value=48)]
+    Hero = 48,
+    [global::ProtoBuf.ProtoEnum(Name=@"Element", Value=49)]
+    Element = 49,
+    [global::ProtoBuf.ProtoEnum(Name=@"Equip", Value=50)]
+    Equip = 50,
+    [global::ProtoBuf.ProtoEnum(Name=@"gold", Value=51)]
+    gold = 51,
+    [global::ProtoBuf.ProtoEnum(Name=@"diamond", Value=52)]
+    diamond = 52,
+    [global::ProtoBuf.ProtoEnum(Name=@"AWARD_TYPE_PROP", Value=53)]
+    AWARD_TYPE_PROP = 53,
+    [global::ProtoBuf.ProtoEnum(Name=@"GRID_AWARD_TYPE_PROP", Value=54)]
+    GRID_AWARD_TYPE_PROP = 54,
+    [global::ProtoBuf.ProtoEnum(Name=@"GRID_AWARD_TYPE_EQUIP", Value=55)]
+    GRID_AWARD_TYPE_EQUIP = 55,
+    [global::ProtoBuf.ProtoEnum(Name=@"RESOURCE_ZXSH", Value=56)]
+    RESOURCE_ZXSH = 56,
+    [global::ProtoBuf.ProtoEnum(Name=@"AWARD_TYPE_EQUIP", Value=57)]
+    AWARD_TYPE_EQUIP = 57,
+    [global::ProtoBuf.ProtoEnum(Name=@"ITEM_HERO", Value=58)]
+    ITEM_HERO = 58,
+    [global::ProtoBuf.ProtoEnum(Name=@"ITEM_NULL", Value=59)]
+    ITEM_NULL = 59,
+    [global::ProtoBuf.ProtoEnum(Name=@"ITEM_PROP", Value=60)]
+    ITEM_PROP = 60,
+    [global::ProtoBuf.ProtoEnum(Name=@"ITEM_EQUIPMENT", Value=61)]
+    ITEM_EQUIPMENT = 61,
+    [global::ProtoBuf.ProtoEnum(Name=@"Null", Value=62)]
+    Null = 62,
+    [global::ProtoBuf.ProtoEnum(Name=@"Other", Value=63)]
+    Other = 63,
+    [global::ProtoBuf.ProtoEnum(Name=@"AWARD_TYPE_ITEM", Value=64)]
+    AWARD_TYPE_ITEM = 64,
+    [global::ProtoBuf.ProtoEnum(Name=@"AWARD_TYPE_GUILD_MONEY", Value=65)]
+    AWARD_TYPE_GUILD_MONEY = 65,
+    [global::ProtoBuf.ProtoEnum(Name=@"TYPE_UPGRADE", Value=66)]
+    TYPE_UPGRADE = 66
   }
   
   [global::ProtoBuf.ProtoContract(Name=@"BagScaleIndex")]
@@ -391,7 +489,35 @@ namespace table
     /// size a per-slot array only when INVALID is excluded.
     /// </summary>
     [global::ProtoBuf.ProtoEnum(Name=@"EQUIPITEMTYPE_MAX", Value=6)]
-    EQUIPITEMTYPE_MAX = 6
+    EQUIPITEMTYPE_MAX = 6,
+    [global::ProtoBuf.ProtoEnum(Name=@"SacrificeObject", Value=7)]
+    SacrificeObject = 7,
+    [global::ProtoBuf.ProtoEnum(Name=@"Weapon", Value=8)]
+    Weapon = 8,
+    [global::ProtoBuf.ProtoEnum(Name=@"WEAPON", Value=9)]
+    WEAPON = 9,
+    [global::ProtoBuf.ProtoEnum(Name=@"DIAMOND", Value=10)]
+    DIAMOND = 10,
+    [global::ProtoBuf.ProtoEnum(Name=@"NECKLACE", Value=11)]
+    NECKLACE = 11,
+    [global::ProtoBuf.ProtoEnum(Name=@"RING", Value=12)]
+    RING = 12,
+    [global::ProtoBuf.ProtoEnum(Name=@"MANTLE", Value=13)]
+    MANTLE = 13,
+    [global::ProtoBuf.ProtoEnum(Name=@"BELT", Value=14)]
+    BELT = 14,
+    [global::ProtoBuf.ProtoEnum(Name=@"EIT_ComEquip0", Value=15)]
+    EIT_ComEquip0 = 15,
+    [global::ProtoBuf.ProtoEnum(Name=@"EIT_Weapon", Value=16)]
+    EIT_Weapon = 16,
+    [global::ProtoBuf.ProtoEnum(Name=@"EIT_Clothes", Value=17)]
+    EIT_Clothes = 17,
+    [global::ProtoBuf.ProtoEnum(Name=@"EIT_Cap", Value=18)]
+    EIT_Cap = 18,
+    [global::ProtoBuf.ProtoEnum(Name=@"EIT_Shoes", Value=19)]
+    EIT_Shoes = 19,
+    [global::ProtoBuf.ProtoEnum(Name=@"EIT_ComEquip1", Value=20)]
+    EIT_ComEquip1 = 20
   }
   
 }

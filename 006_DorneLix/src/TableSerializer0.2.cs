@@ -7,7 +7,7 @@ namespace DorneLix
     using System.Reflection.Emit;
     using System.Runtime.CompilerServices;
     using System.Security;
-    public sealed class TableSerializer0 : pb::Meta.TypeModel
+    public sealed partial class TableSerializer0 : pb::Meta.TypeModel
     {
         private static void Write(global::table.KinglyOrderHerosRecord obj, pb::ProtoWriter dest)
         {

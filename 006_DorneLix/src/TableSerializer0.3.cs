@@ -154,13 +154,13 @@ namespace DorneLix
 				// Fields 2 and 3 are unsigned varints; writing them as uint keeps values above
 				// int.MaxValue as small positive varints instead of the 10-byte form negative ints
 				// take.
-				ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+				ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
 				ProtoWriter.WriteUInt32(value, dest);
 			}
 			if (obj.max_indexSpecified)
 			{
 				uint value2 = obj.max_index;
-				ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+				ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
 				ProtoWriter.WriteUInt32(value2, dest);
 			}
 			List<table.MissionAwardRecord> list6 = obj.records;
@@ -295,7 +295,7 @@ namespace DorneLix
 			if (obj.record_keySpecified)
 			{
 				int value = obj.record_key;
-				ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+				ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 				// Int32 values are written as varints; a negative value takes the full 10-byte
 				// encoding.
 				ProtoWriter.WriteInt32(value, dest);
@@ -303,7 +303,7 @@ namespace DorneLix
 			if (obj.idSpecified)
 			{
 				int value2 = obj.id;
-				ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+				ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
 				ProtoWriter.WriteInt32(value2, dest);
 			}
 			List<table.MissionAwardStruct.Award> list6 = obj.award;
@@ -454,19 +454,19 @@ namespace DorneLix
 			if (obj.typeSpecified)
 			{
 				int value = obj.type;
-				ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+				ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 				ProtoWriter.WriteInt32(value, dest);
 			}
 			if (obj.idSpecified)
 			{
 				int value2 = obj.id;
-				ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+				ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
 				ProtoWriter.WriteInt32(value2, dest);
 			}
 			if (obj.numSpecified)
 			{
 				int value3 = obj.num;
-				ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+				ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
 				ProtoWriter.WriteInt32(value3, dest);
 			}
 			ProtoWriter.AppendExtensionData(obj, dest);
@@ -555,13 +555,13 @@ namespace DorneLix
 			if (obj.record_keySpecified)
 			{
 				int value = obj.record_key;
-				ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+				ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 				ProtoWriter.WriteInt32(value, dest);
 			}
 			if (obj.idSpecified)
 			{
 				int value2 = obj.id;
-				ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+				ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
 				ProtoWriter.WriteInt32(value2, dest);
 			}
 			if (obj.nameSpecified)
@@ -585,13 +585,13 @@ namespace DorneLix
 			if (obj.timelinessSpecified)
 			{
 				int value3 = obj.timeliness;
-				ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+				ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
 				ProtoWriter.WriteInt32(value3, dest);
 			}
 			if (obj.accept_story_idSpecified)
 			{
 				int value4 = obj.accept_story_id;
-				ProtoWriter.WriteFieldHeader(6, WireType.Varint, dest);
+				ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
 				ProtoWriter.WriteInt32(value4, dest);
 			}
 			// A null objects list writes nothing, and an empty list also writes nothing, so both
@@ -611,25 +611,25 @@ namespace DorneLix
 			if (obj.complete_story_idSpecified)
 			{
 				int value6 = obj.complete_story_id;
-				ProtoWriter.WriteFieldHeader(8, WireType.Varint, dest);
+				ProtoWriter.WriteFieldHeader(8, WireType.Variant, dest);
 				ProtoWriter.WriteInt32(value6, dest);
 			}
 			if (obj.complete_remove_objectsSpecified)
 			{
 				int value7 = obj.complete_remove_objects;
-				ProtoWriter.WriteFieldHeader(9, WireType.Varint, dest);
+				ProtoWriter.WriteFieldHeader(9, WireType.Variant, dest);
 				ProtoWriter.WriteInt32(value7, dest);
 			}
 			if (obj.award_idSpecified)
 			{
 				int value8 = obj.award_id;
-				ProtoWriter.WriteFieldHeader(10, WireType.Varint, dest);
+				ProtoWriter.WriteFieldHeader(10, WireType.Variant, dest);
 				ProtoWriter.WriteInt32(value8, dest);
 			}
 			if (obj.stage_idSpecified)
 			{
 				int value9 = obj.stage_id;
-				ProtoWriter.WriteFieldHeader(11, WireType.Varint, dest);
+				ProtoWriter.WriteFieldHeader(11, WireType.Variant, dest);
 				ProtoWriter.WriteInt32(value9, dest);
 			}
 			if (obj.goto_hyperlinkSpecified)
@@ -922,7 +922,7 @@ namespace DorneLix
 			if (obj.typeSpecified)
 			{
 				int value = obj.type;
-				ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+				ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 				ProtoWriter.WriteInt32(value, dest);
 			}
 			List<int> list37 = obj.param;
@@ -933,20 +933,20 @@ namespace DorneLix
 				{
 					// Each int is written with its own header, i.e. unpacked; the reader accepts
 					// both forms, so data written here and packed data from elsewhere both load.
-					ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+					ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
 					ProtoWriter.WriteInt32(num20, dest);
 				}
 			}
 			if (obj.valueSpecified)
 			{
 				int value3 = obj.value;
-				ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+				ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
 				ProtoWriter.WriteInt32(value3, dest);
 			}
 			if (obj.value_typeSpecified)
 			{
 				int value4 = obj.value_type;
-				ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+				ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
 				ProtoWriter.WriteInt32(value4, dest);
 			}
 			ProtoWriter.AppendExtensionData(obj, dest);
@@ -1032,7 +1032,7 @@ namespace DorneLix
 							SubItemToken token = ProtoReader.StartSubItem(source);
 							// HasSubValue returns false once the packed block's length is used up,
 							// so an empty packed block adds no elements.
-							while (ProtoReader.HasSubValue(WireType.Varint, source))
+							while (ProtoReader.HasSubValue(WireType.Variant, source))
 							{
 								list15.Add(source.ReadInt32());
 							}
@@ -1084,13 +1084,13 @@ namespace DorneLix
 			if (obj.serialize_typeSpecified)
 			{
 				uint value = obj.serialize_type;
-				ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+				ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
 				ProtoWriter.WriteUInt32(value, dest);
 			}
 			if (obj.max_indexSpecified)
 			{
 				uint value2 = obj.max_index;
-				ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+				ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
 				ProtoWriter.WriteUInt32(value2, dest);
 			}
 			List<table.MonsterAiGroupsRecord> list6 = obj.records;

@@ -25,7 +25,7 @@ namespace DorneLix {
         private static void Write(global::table.XgPushRecvType i, global::ProtoBuf.ProtoWriter o) {
             // The field header always goes out as field 1 varint, before the value is checked, so
             // an unknown value throws after the header has already been written.
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, o);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, o);
             switch (i) {
                 case (global::table.XgPushRecvType)0: global::ProtoBuf.ProtoWriter.WriteInt32(0, o); break;
                 case (global::table.XgPushRecvType)1: global::ProtoBuf.ProtoWriter.WriteInt32(1, o); break;

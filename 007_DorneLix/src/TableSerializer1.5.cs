@@ -10,7 +10,7 @@ namespace DorneLix {
         /// inserting a case changes which Write runs for every later index and breaks existing
         /// callers.
         /// </summary>
-        protected internal void Serialize(int a, object b, ProtoWriter c) {
+        protected override void Serialize(int a, object b, ProtoWriter c) {
             // Any a outside 0..363 matches no case and falls out of the switch. Nothing is written
             // and no exception is raised, so a bad index is silent at this point.
             switch(a)

@@ -80,13 +80,13 @@ namespace DorneLix
                 if (instance.record_keySpecified)
                 {
                     var tmp = instance.record_key;
-                    ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(tmp, dest);
                 }
                 if (instance.idSpecified)
                 {
                     var tmp = instance.id;
-                    ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(tmp, dest);
                 }
                 if (instance.processor != null)
@@ -155,7 +155,7 @@ namespace DorneLix
                         // always emits the unpacked form.
                         if (source.WireType == WireType.String) {
                             var tok = ProtoReader.StartSubItem(source);
-                            while (ProtoReader.HasSubValue(WireType.Varint, source))
+                            while (ProtoReader.HasSubValue(WireType.Variant, source))
                                 list.Add(source.ReadInt32());
                             ProtoReader.EndSubItem(tok, source);
                         } else {
@@ -197,7 +197,7 @@ namespace DorneLix
                         // Each int is written with its own header as a varint. A negative value
                         // always takes ten bytes, because int32 is sign-extended to 64 bits on the
                         // wire.
-                        ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+                        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
                         ProtoWriter.WriteInt32(item, dest);
                     }
                 ProtoWriter.AppendExtensionData(instance, dest);
@@ -308,13 +308,13 @@ namespace DorneLix
                 if (instance.record_keySpecified)
                 {
                     var tmp = instance.record_key;
-                    ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(tmp, dest);
                 }
                 if (instance.idSpecified)
                 {
                     var tmp = instance.id;
-                    ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(tmp, dest);
                 }
                 if (instance.prefabSpecified)
@@ -329,7 +329,7 @@ namespace DorneLix
                 if (instance.sfxSpecified)
                 {
                     var tmp = instance.sfx;
-                    ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(tmp, dest);
                 }
                 if (instance.sfx_intervalSpecified)
@@ -347,7 +347,7 @@ namespace DorneLix
                 if (instance.limitSpecified)
                 {
                     var tmp = instance.limit;
-                    ProtoWriter.WriteFieldHeader(7, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(tmp, dest);
                 }
                 if (instance.trajectory_typeSpecified)
@@ -469,7 +469,7 @@ namespace DorneLix
                 if (instance.processor_idSpecified)
                 {
                     var tmp = instance.processor_id;
-                    ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(tmp, dest);
                 }
                 ProtoWriter.AppendExtensionData(instance, dest);
@@ -550,13 +550,13 @@ namespace DorneLix
                     var tmp = instance.serialize_type;
                     // WriteUInt32 pairs with ReadUInt32 in Read. Switching either side to a signed
                     // call would change how values above int.MaxValue are encoded.
-                    ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
                     ProtoWriter.WriteUInt32(tmp, dest);
                 }
                 if (instance.max_indexSpecified)
                 {
                     var tmp = instance.max_index;
-                    ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
                     ProtoWriter.WriteUInt32(tmp, dest);
                 }
                 if (instance.records != null)
@@ -581,31 +581,31 @@ namespace DorneLix
                 if (instance.record_keySpecified)
                 {
                     var tmp = instance.record_key;
-                    ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(tmp, dest);
                 }
                 if (instance.idSpecified)
                 {
                     var tmp = instance.id;
-                    ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(tmp, dest);
                 }
                 if (instance.indexSpecified)
                 {
                     var tmp = instance.index;
-                    ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(tmp, dest);
                 }
                 if (instance.min_rankSpecified)
                 {
                     var tmp = instance.min_rank;
-                    ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(tmp, dest);
                 }
                 if (instance.max_rankSpecified)
                 {
                     var tmp = instance.max_rank;
-                    ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(tmp, dest);
                 }
                 if (instance.award != null)

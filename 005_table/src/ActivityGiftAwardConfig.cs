@@ -1,0 +1,197 @@
+namespace table
+{
+  [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"ActivityGiftAwardConfig")]
+  public partial class ActivityGiftAwardConfig : global::ProtoBuf.IExtensible
+  {
+    public ActivityGiftAwardConfig() {}
+  
+    private string _version;
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"version", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    public string version
+    {
+      get { return _version ?? ""; }
+      set { _version = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool versionSpecified
+    {
+      get { return _version != null; }
+      set { if (value == (_version== null)) _version= value ? this.version : (string)null; }
+    }
+    private bool ShouldSerializeversion() { return versionSpecified; }
+    private void Resetversion() { versionSpecified = false; }
+    private uint? _serialize_type;
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"serialize_type", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public uint serialize_type
+    {
+      get { return _serialize_type ?? default(uint); }
+      set { _serialize_type = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool serialize_typeSpecified
+    {
+      get { return _serialize_type != null; }
+      set { if (value == (_serialize_type== null)) _serialize_type= value ? this.serialize_type : (uint?)null; }
+    }
+    private bool ShouldSerializeserialize_type() { return serialize_typeSpecified; }
+    private void Resetserialize_type() { serialize_typeSpecified = false; }
+    private uint? _max_index;
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"max_index", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public uint max_index
+    {
+      get { return _max_index ?? default(uint); }
+      set { _max_index = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool max_indexSpecified
+    {
+      get { return _max_index != null; }
+      set { if (value == (_max_index== null)) _max_index= value ? this.max_index : (uint?)null; }
+    }
+    private bool ShouldSerializemax_index() { return max_indexSpecified; }
+    private void Resetmax_index() { max_indexSpecified = false; }
+    private readonly global::System.Collections.Generic.List<ActivityGiftAwardConfigRecord> _records = new global::System.Collections.Generic.List<ActivityGiftAwardConfigRecord>();
+    [global::ProtoBuf.ProtoMember(4, Name=@"records", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    public global::System.Collections.Generic.List<ActivityGiftAwardConfigRecord> records
+    {
+      get { return _records; }
+    }
+    private global::ProtoBuf.IExtension extensionObject;
+    global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+      { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+  }
+
+  [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"ActivityGiftAwardConfigRecord")]
+  public partial class ActivityGiftAwardConfigRecord : global::ProtoBuf.IExtensible
+  {
+    public ActivityGiftAwardConfigRecord() {}
+  
+    private int? _record_key;
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"record_key", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int record_key
+    {
+      get { return _record_key ?? default(int); }
+      set { _record_key = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool record_keySpecified
+    {
+      get { return _record_key != null; }
+      set { if (value == (_record_key== null)) _record_key= value ? this.record_key : (int?)null; }
+    }
+    private bool ShouldSerializerecord_key() { return record_keySpecified; }
+    private void Resetrecord_key() { record_keySpecified = false; }
+    private uint? _sub_id;
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"sub_id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public uint sub_id
+    {
+      get { return _sub_id ?? default(uint); }
+      set { _sub_id = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool sub_idSpecified
+    {
+      get { return _sub_id != null; }
+      set { if (value == (_sub_id== null)) _sub_id= value ? this.sub_id : (uint?)null; }
+    }
+    private bool ShouldSerializesub_id() { return sub_idSpecified; }
+    private void Resetsub_id() { sub_idSpecified = false; }
+    private int? _value;
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"value", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int value
+    {
+      get { return _value ?? default(int); }
+      set { _value = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool valueSpecified
+    {
+      get { return _value != null; }
+      set { if (value == (_value== null)) _value= value ? this.value : (int?)null; }
+    }
+    private bool ShouldSerializevalue() { return valueSpecified; }
+    private void Resetvalue() { valueSpecified = false; }
+    private readonly global::System.Collections.Generic.List<ActivityGiftAwardConfigStruct.Awards> _awards = new global::System.Collections.Generic.List<ActivityGiftAwardConfigStruct.Awards>();
+    [global::ProtoBuf.ProtoMember(4, Name=@"awards", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    public global::System.Collections.Generic.List<ActivityGiftAwardConfigStruct.Awards> awards
+    {
+      get { return _awards; }
+    }
+    private global::ProtoBuf.IExtension extensionObject;
+    global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+      { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+  }
+
+  [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"ActivityGiftAwardConfigStruct")]
+  public partial class ActivityGiftAwardConfigStruct : global::ProtoBuf.IExtensible
+  {
+    public ActivityGiftAwardConfigStruct() {}
+  
+    [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"Awards")]
+    public partial class Awards : global::ProtoBuf.IExtensible
+    {
+      public Awards() {}
+    
+      private int? _type;
+      [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"type", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+      public int type
+      {
+        get { return _type ?? default(int); }
+        set { _type = value; }
+      }
+      [global::System.Xml.Serialization.XmlIgnore]
+      [global::System.ComponentModel.Browsable(false)]
+      public bool typeSpecified
+      {
+        get { return _type != null; }
+        set { if (value == (_type== null)) _type= value ? this.type : (int?)null; }
+      }
+      private bool ShouldSerializetype() { return typeSpecified; }
+      private void Resettype() { typeSpecified = false; }
+      private int? _id;
+      [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+      public int id
+      {
+        get { return _id ?? default(int); }
+        set { _id = value; }
+      }
+      [global::System.Xml.Serialization.XmlIgnore]
+      [global::System.ComponentModel.Browsable(false)]
+      public bool idSpecified
+      {
+        get { return _id != null; }
+        set { if (value == (_id== null)) _id= value ? this.id : (int?)null; }
+      }
+      private bool ShouldSerializeid() { return idSpecified; }
+      private void Resetid() { idSpecified = false; }
+      private int? _cnt;
+      [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"cnt", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+      public int cnt
+      {
+        get { return _cnt ?? default(int); }
+        set { _cnt = value; }
+      }
+      [global::System.Xml.Serialization.XmlIgnore]
+      [global::System.ComponentModel.Browsable(false)]
+      public bool cntSpecified
+      {
+        get { return _cnt != null; }
+        set { if (value == (_cnt== null)) _cnt= value ? this.cnt : (int?)null; }
+      }
+      private bool ShouldSerializecnt() { return cntSpecified; }
+      private void Resetcnt() { cntSpecified = false; }
+      private global::ProtoBuf.IExtension extensionObject;
+      global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+        { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+    private global::ProtoBuf.IExtension extensionObject;
+    global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+      { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+  }
+}

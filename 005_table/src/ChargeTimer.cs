@@ -1,0 +1,181 @@
+namespace table
+{
+  [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"ChargeTimer")]
+  public partial class ChargeTimer : global::ProtoBuf.IExtensible
+  {
+    public ChargeTimer() {}
+  
+    private string _version;
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"version", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    public string version
+    {
+      get { return _version ?? ""; }
+      set { _version = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool versionSpecified
+    {
+      get { return _version != null; }
+      set { if (value == (_version== null)) _version= value ? this.version : (string)null; }
+    }
+    private bool ShouldSerializeversion() { return versionSpecified; }
+    private void Resetversion() { versionSpecified = false; }
+    private uint? _serialize_type;
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"serialize_type", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public uint serialize_type
+    {
+      get { return _serialize_type ?? default(uint); }
+      set { _serialize_type = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool serialize_typeSpecified
+    {
+      get { return _serialize_type != null; }
+      set { if (value == (_serialize_type== null)) _serialize_type= value ? this.serialize_type : (uint?)null; }
+    }
+    private bool ShouldSerializeserialize_type() { return serialize_typeSpecified; }
+    private void Resetserialize_type() { serialize_typeSpecified = false; }
+    private uint? _max_index;
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"max_index", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public uint max_index
+    {
+      get { return _max_index ?? default(uint); }
+      set { _max_index = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool max_indexSpecified
+    {
+      get { return _max_index != null; }
+      set { if (value == (_max_index== null)) _max_index= value ? this.max_index : (uint?)null; }
+    }
+    private bool ShouldSerializemax_index() { return max_indexSpecified; }
+    private void Resetmax_index() { max_indexSpecified = false; }
+    private readonly global::System.Collections.Generic.List<ChargeTimerRecord> _records = new global::System.Collections.Generic.List<ChargeTimerRecord>();
+    [global::ProtoBuf.ProtoMember(4, Name=@"records", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    public global::System.Collections.Generic.List<ChargeTimerRecord> records
+    {
+      get { return _records; }
+    }
+    private global::ProtoBuf.IExtension extensionObject;
+    global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+      { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+  }
+
+  [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"ChargeTimerRecord")]
+  public partial class ChargeTimerRecord : global::ProtoBuf.IExtensible
+  {
+    public ChargeTimerRecord() {}
+  
+    private int? _record_key;
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"record_key", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int record_key
+    {
+      get { return _record_key ?? default(int); }
+      set { _record_key = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool record_keySpecified
+    {
+      get { return _record_key != null; }
+      set { if (value == (_record_key== null)) _record_key= value ? this.record_key : (int?)null; }
+    }
+    private bool ShouldSerializerecord_key() { return record_keySpecified; }
+    private void Resetrecord_key() { record_keySpecified = false; }
+    private readonly global::System.Collections.Generic.List<ChargeTimerStruct.Data> _data = new global::System.Collections.Generic.List<ChargeTimerStruct.Data>();
+    [global::ProtoBuf.ProtoMember(2, Name=@"data", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    public global::System.Collections.Generic.List<ChargeTimerStruct.Data> data
+    {
+      get { return _data; }
+    }
+    private global::ProtoBuf.IExtension extensionObject;
+    global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+      { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+  }
+
+  [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"ChargeTimerStruct")]
+  public partial class ChargeTimerStruct : global::ProtoBuf.IExtensible
+  {
+    public ChargeTimerStruct() {}
+  
+    [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"Data")]
+    public partial class Data : global::ProtoBuf.IExtensible
+    {
+      public Data() {}
+    
+      private int? _charging_effect;
+      [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"charging_effect", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+      public int charging_effect
+      {
+        get { return _charging_effect ?? default(int); }
+        set { _charging_effect = value; }
+      }
+      [global::System.Xml.Serialization.XmlIgnore]
+      [global::System.ComponentModel.Browsable(false)]
+      public bool charging_effectSpecified
+      {
+        get { return _charging_effect != null; }
+        set { if (value == (_charging_effect== null)) _charging_effect= value ? this.charging_effect : (int?)null; }
+      }
+      private bool ShouldSerializecharging_effect() { return charging_effectSpecified; }
+      private void Resetcharging_effect() { charging_effectSpecified = false; }
+      private int? _charged_effect;
+      [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"charged_effect", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+      public int charged_effect
+      {
+        get { return _charged_effect ?? default(int); }
+        set { _charged_effect = value; }
+      }
+      [global::System.Xml.Serialization.XmlIgnore]
+      [global::System.ComponentModel.Browsable(false)]
+      public bool charged_effectSpecified
+      {
+        get { return _charged_effect != null; }
+        set { if (value == (_charged_effect== null)) _charged_effect= value ? this.charged_effect : (int?)null; }
+      }
+      private bool ShouldSerializecharged_effect() { return charged_effectSpecified; }
+      private void Resetcharged_effect() { charged_effectSpecified = false; }
+      private int? _charging_sound;
+      [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"charging_sound", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+      public int charging_sound
+      {
+        get { return _charging_sound ?? default(int); }
+        set { _charging_sound = value; }
+      }
+      [global::System.Xml.Serialization.XmlIgnore]
+      [global::System.ComponentModel.Browsable(false)]
+      public bool charging_soundSpecified
+      {
+        get { return _charging_sound != null; }
+        set { if (value == (_charging_sound== null)) _charging_sound= value ? this.charging_sound : (int?)null; }
+      }
+      private bool ShouldSerializecharging_sound() { return charging_soundSpecified; }
+      private void Resetcharging_sound() { charging_soundSpecified = false; }
+      private int? _charged_sound;
+      [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"charged_sound", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+      public int charged_sound
+      {
+        get { return _charged_sound ?? default(int); }
+        set { _charged_sound = value; }
+      }
+      [global::System.Xml.Serialization.XmlIgnore]
+      [global::System.ComponentModel.Browsable(false)]
+      public bool charged_soundSpecified
+      {
+        get { return _charged_sound != null; }
+        set { if (value == (_charged_sound== null)) _charged_sound= value ? this.charged_sound : (int?)null; }
+      }
+      private bool ShouldSerializecharged_sound() { return charged_soundSpecified; }
+      private void Resetcharged_sound() { charged_soundSpecified = false; }
+      private global::ProtoBuf.IExtension extensionObject;
+      global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+        { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+    private global::ProtoBuf.IExtension extensionObject;
+    global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+      { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+  }
+}

@@ -1,0 +1,181 @@
+namespace table
+{
+  [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"Displace")]
+  public partial class Displace : global::ProtoBuf.IExtensible
+  {
+    public Displace() {}
+  
+    private string _version;
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"version", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    public string version
+    {
+      get { return _version ?? ""; }
+      set { _version = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool versionSpecified
+    {
+      get { return _version != null; }
+      set { if (value == (_version== null)) _version= value ? this.version : (string)null; }
+    }
+    private bool ShouldSerializeversion() { return versionSpecified; }
+    private void Resetversion() { versionSpecified = false; }
+    private uint? _serialize_type;
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"serialize_type", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public uint serialize_type
+    {
+      get { return _serialize_type ?? default(uint); }
+      set { _serialize_type = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool serialize_typeSpecified
+    {
+      get { return _serialize_type != null; }
+      set { if (value == (_serialize_type== null)) _serialize_type= value ? this.serialize_type : (uint?)null; }
+    }
+    private bool ShouldSerializeserialize_type() { return serialize_typeSpecified; }
+    private void Resetserialize_type() { serialize_typeSpecified = false; }
+    private uint? _max_index;
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"max_index", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public uint max_index
+    {
+      get { return _max_index ?? default(uint); }
+      set { _max_index = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool max_indexSpecified
+    {
+      get { return _max_index != null; }
+      set { if (value == (_max_index== null)) _max_index= value ? this.max_index : (uint?)null; }
+    }
+    private bool ShouldSerializemax_index() { return max_indexSpecified; }
+    private void Resetmax_index() { max_indexSpecified = false; }
+    private readonly global::System.Collections.Generic.List<DisplaceRecord> _records = new global::System.Collections.Generic.List<DisplaceRecord>();
+    [global::ProtoBuf.ProtoMember(4, Name=@"records", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    public global::System.Collections.Generic.List<DisplaceRecord> records
+    {
+      get { return _records; }
+    }
+    private global::ProtoBuf.IExtension extensionObject;
+    global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+      { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+  }
+
+  [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"DisplaceRecord")]
+  public partial class DisplaceRecord : global::ProtoBuf.IExtensible
+  {
+    public DisplaceRecord() {}
+  
+    private int? _record_key;
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"record_key", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int record_key
+    {
+      get { return _record_key ?? default(int); }
+      set { _record_key = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool record_keySpecified
+    {
+      get { return _record_key != null; }
+      set { if (value == (_record_key== null)) _record_key= value ? this.record_key : (int?)null; }
+    }
+    private bool ShouldSerializerecord_key() { return record_keySpecified; }
+    private void Resetrecord_key() { record_keySpecified = false; }
+    private readonly global::System.Collections.Generic.List<DisplaceStruct.Data> _data = new global::System.Collections.Generic.List<DisplaceStruct.Data>();
+    [global::ProtoBuf.ProtoMember(2, Name=@"data", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    public global::System.Collections.Generic.List<DisplaceStruct.Data> data
+    {
+      get { return _data; }
+    }
+    private global::ProtoBuf.IExtension extensionObject;
+    global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+      { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+  }
+
+  [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"DisplaceStruct")]
+  public partial class DisplaceStruct : global::ProtoBuf.IExtensible
+  {
+    public DisplaceStruct() {}
+  
+    [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"Data")]
+    public partial class Data : global::ProtoBuf.IExtensible
+    {
+      public Data() {}
+    
+      private float? _start;
+      [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"start", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+      public float start
+      {
+        get { return _start ?? default(float); }
+        set { _start = value; }
+      }
+      [global::System.Xml.Serialization.XmlIgnore]
+      [global::System.ComponentModel.Browsable(false)]
+      public bool startSpecified
+      {
+        get { return _start != null; }
+        set { if (value == (_start== null)) _start= value ? this.start : (float?)null; }
+      }
+      private bool ShouldSerializestart() { return startSpecified; }
+      private void Resetstart() { startSpecified = false; }
+      private float? _length;
+      [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"length", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+      public float length
+      {
+        get { return _length ?? default(float); }
+        set { _length = value; }
+      }
+      [global::System.Xml.Serialization.XmlIgnore]
+      [global::System.ComponentModel.Browsable(false)]
+      public bool lengthSpecified
+      {
+        get { return _length != null; }
+        set { if (value == (_length== null)) _length= value ? this.length : (float?)null; }
+      }
+      private bool ShouldSerializelength() { return lengthSpecified; }
+      private void Resetlength() { lengthSpecified = false; }
+      private float? _speed;
+      [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"speed", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+      public float speed
+      {
+        get { return _speed ?? default(float); }
+        set { _speed = value; }
+      }
+      [global::System.Xml.Serialization.XmlIgnore]
+      [global::System.ComponentModel.Browsable(false)]
+      public bool speedSpecified
+      {
+        get { return _speed != null; }
+        set { if (value == (_speed== null)) _speed= value ? this.speed : (float?)null; }
+      }
+      private bool ShouldSerializespeed() { return speedSpecified; }
+      private void Resetspeed() { speedSpecified = false; }
+      private float? _forward_rotation;
+      [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"forward_rotation", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+      public float forward_rotation
+      {
+        get { return _forward_rotation ?? default(float); }
+        set { _forward_rotation = value; }
+      }
+      [global::System.Xml.Serialization.XmlIgnore]
+      [global::System.ComponentModel.Browsable(false)]
+      public bool forward_rotationSpecified
+      {
+        get { return _forward_rotation != null; }
+        set { if (value == (_forward_rotation== null)) _forward_rotation= value ? this.forward_rotation : (float?)null; }
+      }
+      private bool ShouldSerializeforward_rotation() { return forward_rotationSpecified; }
+      private void Resetforward_rotation() { forward_rotationSpecified = false; }
+      private global::ProtoBuf.IExtension extensionObject;
+      global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+        { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+    private global::ProtoBuf.IExtension extensionObject;
+    global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+      { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+  }
+}

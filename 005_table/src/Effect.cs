@@ -1,0 +1,181 @@
+namespace table
+{
+  [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"Effect")]
+  public partial class Effect : global::ProtoBuf.IExtensible
+  {
+    public Effect() {}
+  
+    private string _version;
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"version", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    public string version
+    {
+      get { return _version ?? ""; }
+      set { _version = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool versionSpecified
+    {
+      get { return _version != null; }
+      set { if (value == (_version== null)) _version= value ? this.version : (string)null; }
+    }
+    private bool ShouldSerializeversion() { return versionSpecified; }
+    private void Resetversion() { versionSpecified = false; }
+    private uint? _serialize_type;
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"serialize_type", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public uint serialize_type
+    {
+      get { return _serialize_type ?? default(uint); }
+      set { _serialize_type = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool serialize_typeSpecified
+    {
+      get { return _serialize_type != null; }
+      set { if (value == (_serialize_type== null)) _serialize_type= value ? this.serialize_type : (uint?)null; }
+    }
+    private bool ShouldSerializeserialize_type() { return serialize_typeSpecified; }
+    private void Resetserialize_type() { serialize_typeSpecified = false; }
+    private uint? _max_index;
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"max_index", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public uint max_index
+    {
+      get { return _max_index ?? default(uint); }
+      set { _max_index = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool max_indexSpecified
+    {
+      get { return _max_index != null; }
+      set { if (value == (_max_index== null)) _max_index= value ? this.max_index : (uint?)null; }
+    }
+    private bool ShouldSerializemax_index() { return max_indexSpecified; }
+    private void Resetmax_index() { max_indexSpecified = false; }
+    private readonly global::System.Collections.Generic.List<EffectRecord> _records = new global::System.Collections.Generic.List<EffectRecord>();
+    [global::ProtoBuf.ProtoMember(4, Name=@"records", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    public global::System.Collections.Generic.List<EffectRecord> records
+    {
+      get { return _records; }
+    }
+    private global::ProtoBuf.IExtension extensionObject;
+    global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+      { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+  }
+
+  [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"EffectRecord")]
+  public partial class EffectRecord : global::ProtoBuf.IExtensible
+  {
+    public EffectRecord() {}
+  
+    private int? _record_key;
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"record_key", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int record_key
+    {
+      get { return _record_key ?? default(int); }
+      set { _record_key = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool record_keySpecified
+    {
+      get { return _record_key != null; }
+      set { if (value == (_record_key== null)) _record_key= value ? this.record_key : (int?)null; }
+    }
+    private bool ShouldSerializerecord_key() { return record_keySpecified; }
+    private void Resetrecord_key() { record_keySpecified = false; }
+    private readonly global::System.Collections.Generic.List<EffectStruct.Data> _data = new global::System.Collections.Generic.List<EffectStruct.Data>();
+    [global::ProtoBuf.ProtoMember(2, Name=@"data", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    public global::System.Collections.Generic.List<EffectStruct.Data> data
+    {
+      get { return _data; }
+    }
+    private global::ProtoBuf.IExtension extensionObject;
+    global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+      { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+  }
+
+  [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"EffectStruct")]
+  public partial class EffectStruct : global::ProtoBuf.IExtensible
+  {
+    public EffectStruct() {}
+  
+    [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"Data")]
+    public partial class Data : global::ProtoBuf.IExtensible
+    {
+      public Data() {}
+    
+      private float? _time;
+      [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"time", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+      public float time
+      {
+        get { return _time ?? default(float); }
+        set { _time = value; }
+      }
+      [global::System.Xml.Serialization.XmlIgnore]
+      [global::System.ComponentModel.Browsable(false)]
+      public bool timeSpecified
+      {
+        get { return _time != null; }
+        set { if (value == (_time== null)) _time= value ? this.time : (float?)null; }
+      }
+      private bool ShouldSerializetime() { return timeSpecified; }
+      private void Resettime() { timeSpecified = false; }
+      private int? _detach_when_motion_end;
+      [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"detach_when_motion_end", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+      public int detach_when_motion_end
+      {
+        get { return _detach_when_motion_end ?? default(int); }
+        set { _detach_when_motion_end = value; }
+      }
+      [global::System.Xml.Serialization.XmlIgnore]
+      [global::System.ComponentModel.Browsable(false)]
+      public bool detach_when_motion_endSpecified
+      {
+        get { return _detach_when_motion_end != null; }
+        set { if (value == (_detach_when_motion_end== null)) _detach_when_motion_end= value ? this.detach_when_motion_end : (int?)null; }
+      }
+      private bool ShouldSerializedetach_when_motion_end() { return detach_when_motion_endSpecified; }
+      private void Resetdetach_when_motion_end() { detach_when_motion_endSpecified = false; }
+      private float? _interval;
+      [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"interval", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+      public float interval
+      {
+        get { return _interval ?? default(float); }
+        set { _interval = value; }
+      }
+      [global::System.Xml.Serialization.XmlIgnore]
+      [global::System.ComponentModel.Browsable(false)]
+      public bool intervalSpecified
+      {
+        get { return _interval != null; }
+        set { if (value == (_interval== null)) _interval= value ? this.interval : (float?)null; }
+      }
+      private bool ShouldSerializeinterval() { return intervalSpecified; }
+      private void Resetinterval() { intervalSpecified = false; }
+      private int? _id;
+      [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+      public int id
+      {
+        get { return _id ?? default(int); }
+        set { _id = value; }
+      }
+      [global::System.Xml.Serialization.XmlIgnore]
+      [global::System.ComponentModel.Browsable(false)]
+      public bool idSpecified
+      {
+        get { return _id != null; }
+        set { if (value == (_id== null)) _id= value ? this.id : (int?)null; }
+      }
+      private bool ShouldSerializeid() { return idSpecified; }
+      private void Resetid() { idSpecified = false; }
+      private global::ProtoBuf.IExtension extensionObject;
+      global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+        { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+    private global::ProtoBuf.IExtension extensionObject;
+    global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+      { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+  }
+}

@@ -1,0 +1,124 @@
+namespace table
+{
+  [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"EquipAttachTypes")]
+  public partial class EquipAttachTypes : global::ProtoBuf.IExtensible
+  {
+    public EquipAttachTypes() {}
+  
+    private string _version;
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"version", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    public string version
+    {
+      get { return _version ?? ""; }
+      set { _version = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool versionSpecified
+    {
+      get { return _version != null; }
+      set { if (value == (_version== null)) _version= value ? this.version : (string)null; }
+    }
+    private bool ShouldSerializeversion() { return versionSpecified; }
+    private void Resetversion() { versionSpecified = false; }
+    private uint? _serialize_type;
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"serialize_type", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public uint serialize_type
+    {
+      get { return _serialize_type ?? default(uint); }
+      set { _serialize_type = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool serialize_typeSpecified
+    {
+      get { return _serialize_type != null; }
+      set { if (value == (_serialize_type== null)) _serialize_type= value ? this.serialize_type : (uint?)null; }
+    }
+    private bool ShouldSerializeserialize_type() { return serialize_typeSpecified; }
+    private void Resetserialize_type() { serialize_typeSpecified = false; }
+    private uint? _max_index;
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"max_index", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public uint max_index
+    {
+      get { return _max_index ?? default(uint); }
+      set { _max_index = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool max_indexSpecified
+    {
+      get { return _max_index != null; }
+      set { if (value == (_max_index== null)) _max_index= value ? this.max_index : (uint?)null; }
+    }
+    private bool ShouldSerializemax_index() { return max_indexSpecified; }
+    private void Resetmax_index() { max_indexSpecified = false; }
+    private readonly global::System.Collections.Generic.List<EquipAttachTypesRecord> _records = new global::System.Collections.Generic.List<EquipAttachTypesRecord>();
+    [global::ProtoBuf.ProtoMember(4, Name=@"records", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    public global::System.Collections.Generic.List<EquipAttachTypesRecord> records
+    {
+      get { return _records; }
+    }
+    private global::ProtoBuf.IExtension extensionObject;
+    global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+      { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+  }
+
+  [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"EquipAttachTypesRecord")]
+  public partial class EquipAttachTypesRecord : global::ProtoBuf.IExtensible
+  {
+    public EquipAttachTypesRecord() {}
+  
+    private int? _record_key;
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"record_key", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int record_key
+    {
+      get { return _record_key ?? default(int); }
+      set { _record_key = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool record_keySpecified
+    {
+      get { return _record_key != null; }
+      set { if (value == (_record_key== null)) _record_key= value ? this.record_key : (int?)null; }
+    }
+    private bool ShouldSerializerecord_key() { return record_keySpecified; }
+    private void Resetrecord_key() { record_keySpecified = false; }
+    private int? _open_level;
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"open_level", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int open_level
+    {
+      get { return _open_level ?? default(int); }
+      set { _open_level = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool open_levelSpecified
+    {
+      get { return _open_level != null; }
+      set { if (value == (_open_level== null)) _open_level= value ? this.open_level : (int?)null; }
+    }
+    private bool ShouldSerializeopen_level() { return open_levelSpecified; }
+    private void Resetopen_level() { open_levelSpecified = false; }
+    private readonly global::System.Collections.Generic.List<int> _sub_ids = new global::System.Collections.Generic.List<int>();
+    [global::ProtoBuf.ProtoMember(3, Name=@"sub_ids", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public global::System.Collections.Generic.List<int> sub_ids
+    {
+      get { return _sub_ids; }
+    }
+    private global::ProtoBuf.IExtension extensionObject;
+    global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+      { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+  }
+
+  [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"EquipAttachTypesStruct")]
+  public partial class EquipAttachTypesStruct : global::ProtoBuf.IExtensible
+  {
+    public EquipAttachTypesStruct() {}
+  
+    private global::ProtoBuf.IExtension extensionObject;
+    global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+      { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+  }
+}

@@ -1,0 +1,166 @@
+namespace table
+{
+  [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"KinglyOrderAwards")]
+  public partial class KinglyOrderAwards : global::ProtoBuf.IExtensible
+  {
+    public KinglyOrderAwards() {}
+  
+    private string _version;
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"version", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    public string version
+    {
+      get { return _version ?? ""; }
+      set { _version = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool versionSpecified
+    {
+      get { return _version != null; }
+      set { if (value == (_version== null)) _version= value ? this.version : (string)null; }
+    }
+    private bool ShouldSerializeversion() { return versionSpecified; }
+    private void Resetversion() { versionSpecified = false; }
+    private uint? _serialize_type;
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"serialize_type", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public uint serialize_type
+    {
+      get { return _serialize_type ?? default(uint); }
+      set { _serialize_type = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool serialize_typeSpecified
+    {
+      get { return _serialize_type != null; }
+      set { if (value == (_serialize_type== null)) _serialize_type= value ? this.serialize_type : (uint?)null; }
+    }
+    private bool ShouldSerializeserialize_type() { return serialize_typeSpecified; }
+    private void Resetserialize_type() { serialize_typeSpecified = false; }
+    private uint? _max_index;
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"max_index", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public uint max_index
+    {
+      get { return _max_index ?? default(uint); }
+      set { _max_index = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool max_indexSpecified
+    {
+      get { return _max_index != null; }
+      set { if (value == (_max_index== null)) _max_index= value ? this.max_index : (uint?)null; }
+    }
+    private bool ShouldSerializemax_index() { return max_indexSpecified; }
+    private void Resetmax_index() { max_indexSpecified = false; }
+    private readonly global::System.Collections.Generic.List<KinglyOrderAwardsRecord> _records = new global::System.Collections.Generic.List<KinglyOrderAwardsRecord>();
+    [global::ProtoBuf.ProtoMember(4, Name=@"records", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    public global::System.Collections.Generic.List<KinglyOrderAwardsRecord> records
+    {
+      get { return _records; }
+    }
+    private global::ProtoBuf.IExtension extensionObject;
+    global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+      { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+  }
+
+  [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"KinglyOrderAwardsRecord")]
+  public partial class KinglyOrderAwardsRecord : global::ProtoBuf.IExtensible
+  {
+    public KinglyOrderAwardsRecord() {}
+  
+    private int? _record_key;
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"record_key", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int record_key
+    {
+      get { return _record_key ?? default(int); }
+      set { _record_key = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool record_keySpecified
+    {
+      get { return _record_key != null; }
+      set { if (value == (_record_key== null)) _record_key= value ? this.record_key : (int?)null; }
+    }
+    private bool ShouldSerializerecord_key() { return record_keySpecified; }
+    private void Resetrecord_key() { record_keySpecified = false; }
+    private int? _award_type;
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"award_type", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int award_type
+    {
+      get { return _award_type ?? default(int); }
+      set { _award_type = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool award_typeSpecified
+    {
+      get { return _award_type != null; }
+      set { if (value == (_award_type== null)) _award_type= value ? this.award_type : (int?)null; }
+    }
+    private bool ShouldSerializeaward_type() { return award_typeSpecified; }
+    private void Resetaward_type() { award_typeSpecified = false; }
+    private int? _award_id;
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"award_id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int award_id
+    {
+      get { return _award_id ?? default(int); }
+      set { _award_id = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool award_idSpecified
+    {
+      get { return _award_id != null; }
+      set { if (value == (_award_id== null)) _award_id= value ? this.award_id : (int?)null; }
+    }
+    private bool ShouldSerializeaward_id() { return award_idSpecified; }
+    private void Resetaward_id() { award_idSpecified = false; }
+    private int? _award_cnt;
+    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"award_cnt", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int award_cnt
+    {
+      get { return _award_cnt ?? default(int); }
+      set { _award_cnt = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool award_cntSpecified
+    {
+      get { return _award_cnt != null; }
+      set { if (value == (_award_cnt== null)) _award_cnt= value ? this.award_cnt : (int?)null; }
+    }
+    private bool ShouldSerializeaward_cnt() { return award_cntSpecified; }
+    private void Resetaward_cnt() { award_cntSpecified = false; }
+    private int? _condition_cnt;
+    [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"condition_cnt", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int condition_cnt
+    {
+      get { return _condition_cnt ?? default(int); }
+      set { _condition_cnt = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool condition_cntSpecified
+    {
+      get { return _condition_cnt != null; }
+      set { if (value == (_condition_cnt== null)) _condition_cnt= value ? this.condition_cnt : (int?)null; }
+    }
+    private bool ShouldSerializecondition_cnt() { return condition_cntSpecified; }
+    private void Resetcondition_cnt() { condition_cntSpecified = false; }
+    private global::ProtoBuf.IExtension extensionObject;
+    global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+      { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+  }
+
+  [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"KinglyOrderAwardsStruct")]
+  public partial class KinglyOrderAwardsStruct : global::ProtoBuf.IExtensible
+  {
+    public KinglyOrderAwardsStruct() {}
+  
+    private global::ProtoBuf.IExtension extensionObject;
+    global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+      { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+  }
+}

@@ -1,0 +1,181 @@
+namespace table
+{
+  [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"RangedFire")]
+  public partial class RangedFire : global::ProtoBuf.IExtensible
+  {
+    public RangedFire() {}
+  
+    private string _version;
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"version", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    public string version
+    {
+      get { return _version ?? ""; }
+      set { _version = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool versionSpecified
+    {
+      get { return _version != null; }
+      set { if (value == (_version== null)) _version= value ? this.version : (string)null; }
+    }
+    private bool ShouldSerializeversion() { return versionSpecified; }
+    private void Resetversion() { versionSpecified = false; }
+    private uint? _serialize_type;
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"serialize_type", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public uint serialize_type
+    {
+      get { return _serialize_type ?? default(uint); }
+      set { _serialize_type = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool serialize_typeSpecified
+    {
+      get { return _serialize_type != null; }
+      set { if (value == (_serialize_type== null)) _serialize_type= value ? this.serialize_type : (uint?)null; }
+    }
+    private bool ShouldSerializeserialize_type() { return serialize_typeSpecified; }
+    private void Resetserialize_type() { serialize_typeSpecified = false; }
+    private uint? _max_index;
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"max_index", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public uint max_index
+    {
+      get { return _max_index ?? default(uint); }
+      set { _max_index = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool max_indexSpecified
+    {
+      get { return _max_index != null; }
+      set { if (value == (_max_index== null)) _max_index= value ? this.max_index : (uint?)null; }
+    }
+    private bool ShouldSerializemax_index() { return max_indexSpecified; }
+    private void Resetmax_index() { max_indexSpecified = false; }
+    private readonly global::System.Collections.Generic.List<RangedFireRecord> _records = new global::System.Collections.Generic.List<RangedFireRecord>();
+    [global::ProtoBuf.ProtoMember(4, Name=@"records", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    public global::System.Collections.Generic.List<RangedFireRecord> records
+    {
+      get { return _records; }
+    }
+    private global::ProtoBuf.IExtension extensionObject;
+    global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+      { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+  }
+
+  [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"RangedFireRecord")]
+  public partial class RangedFireRecord : global::ProtoBuf.IExtensible
+  {
+    public RangedFireRecord() {}
+  
+    private int? _record_key;
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"record_key", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int record_key
+    {
+      get { return _record_key ?? default(int); }
+      set { _record_key = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool record_keySpecified
+    {
+      get { return _record_key != null; }
+      set { if (value == (_record_key== null)) _record_key= value ? this.record_key : (int?)null; }
+    }
+    private bool ShouldSerializerecord_key() { return record_keySpecified; }
+    private void Resetrecord_key() { record_keySpecified = false; }
+    private string _fire_point;
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"fire_point", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    public string fire_point
+    {
+      get { return _fire_point ?? ""; }
+      set { _fire_point = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool fire_pointSpecified
+    {
+      get { return _fire_point != null; }
+      set { if (value == (_fire_point== null)) _fire_point= value ? this.fire_point : (string)null; }
+    }
+    private bool ShouldSerializefire_point() { return fire_pointSpecified; }
+    private void Resetfire_point() { fire_pointSpecified = false; }
+    private readonly global::System.Collections.Generic.List<RangedFireStruct.Data> _data = new global::System.Collections.Generic.List<RangedFireStruct.Data>();
+    [global::ProtoBuf.ProtoMember(3, Name=@"data", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    public global::System.Collections.Generic.List<RangedFireStruct.Data> data
+    {
+      get { return _data; }
+    }
+    private global::ProtoBuf.IExtension extensionObject;
+    global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+      { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+  }
+
+  [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"RangedFireStruct")]
+  public partial class RangedFireStruct : global::ProtoBuf.IExtensible
+  {
+    public RangedFireStruct() {}
+  
+    [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"Data")]
+    public partial class Data : global::ProtoBuf.IExtensible
+    {
+      public Data() {}
+    
+      private float? _time;
+      [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"time", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+      public float time
+      {
+        get { return _time ?? default(float); }
+        set { _time = value; }
+      }
+      [global::System.Xml.Serialization.XmlIgnore]
+      [global::System.ComponentModel.Browsable(false)]
+      public bool timeSpecified
+      {
+        get { return _time != null; }
+        set { if (value == (_time== null)) _time= value ? this.time : (float?)null; }
+      }
+      private bool ShouldSerializetime() { return timeSpecified; }
+      private void Resettime() { timeSpecified = false; }
+      private float? _forward_rotation;
+      [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"forward_rotation", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+      public float forward_rotation
+      {
+        get { return _forward_rotation ?? default(float); }
+        set { _forward_rotation = value; }
+      }
+      [global::System.Xml.Serialization.XmlIgnore]
+      [global::System.ComponentModel.Browsable(false)]
+      public bool forward_rotationSpecified
+      {
+        get { return _forward_rotation != null; }
+        set { if (value == (_forward_rotation== null)) _forward_rotation= value ? this.forward_rotation : (float?)null; }
+      }
+      private bool ShouldSerializeforward_rotation() { return forward_rotationSpecified; }
+      private void Resetforward_rotation() { forward_rotationSpecified = false; }
+      private int? _bullet_id;
+      [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"bullet_id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+      public int bullet_id
+      {
+        get { return _bullet_id ?? default(int); }
+        set { _bullet_id = value; }
+      }
+      [global::System.Xml.Serialization.XmlIgnore]
+      [global::System.ComponentModel.Browsable(false)]
+      public bool bullet_idSpecified
+      {
+        get { return _bullet_id != null; }
+        set { if (value == (_bullet_id== null)) _bullet_id= value ? this.bullet_id : (int?)null; }
+      }
+      private bool ShouldSerializebullet_id() { return bullet_idSpecified; }
+      private void Resetbullet_id() { bullet_idSpecified = false; }
+      private global::ProtoBuf.IExtension extensionObject;
+      global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+        { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+    private global::ProtoBuf.IExtension extensionObject;
+    global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+      { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+  }
+}

@@ -1,0 +1,172 @@
+namespace table
+{
+  [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"StageLimit")]
+  public partial class StageLimit : global::ProtoBuf.IExtensible
+  {
+    public StageLimit() {}
+  
+    private string _version;
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"version", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    public string version
+    {
+      get { return _version ?? ""; }
+      set { _version = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool versionSpecified
+    {
+      get { return _version != null; }
+      set { if (value == (_version== null)) _version= value ? this.version : (string)null; }
+    }
+    private bool ShouldSerializeversion() { return versionSpecified; }
+    private void Resetversion() { versionSpecified = false; }
+    private uint? _serialize_type;
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"serialize_type", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public uint serialize_type
+    {
+      get { return _serialize_type ?? default(uint); }
+      set { _serialize_type = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool serialize_typeSpecified
+    {
+      get { return _serialize_type != null; }
+      set { if (value == (_serialize_type== null)) _serialize_type= value ? this.serialize_type : (uint?)null; }
+    }
+    private bool ShouldSerializeserialize_type() { return serialize_typeSpecified; }
+    private void Resetserialize_type() { serialize_typeSpecified = false; }
+    private uint? _max_index;
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"max_index", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public uint max_index
+    {
+      get { return _max_index ?? default(uint); }
+      set { _max_index = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool max_indexSpecified
+    {
+      get { return _max_index != null; }
+      set { if (value == (_max_index== null)) _max_index= value ? this.max_index : (uint?)null; }
+    }
+    private bool ShouldSerializemax_index() { return max_indexSpecified; }
+    private void Resetmax_index() { max_indexSpecified = false; }
+    private readonly global::System.Collections.Generic.List<StageLimitRecord> _records = new global::System.Collections.Generic.List<StageLimitRecord>();
+    [global::ProtoBuf.ProtoMember(4, Name=@"records", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    public global::System.Collections.Generic.List<StageLimitRecord> records
+    {
+      get { return _records; }
+    }
+    private global::ProtoBuf.IExtension extensionObject;
+    global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+      { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+  }
+
+  [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"StageLimitRecord")]
+  public partial class StageLimitRecord : global::ProtoBuf.IExtensible
+  {
+    public StageLimitRecord() {}
+  
+    private int? _record_key;
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"record_key", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int record_key
+    {
+      get { return _record_key ?? default(int); }
+      set { _record_key = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool record_keySpecified
+    {
+      get { return _record_key != null; }
+      set { if (value == (_record_key== null)) _record_key= value ? this.record_key : (int?)null; }
+    }
+    private bool ShouldSerializerecord_key() { return record_keySpecified; }
+    private void Resetrecord_key() { record_keySpecified = false; }
+    private readonly global::System.Collections.Generic.List<int> _occupation = new global::System.Collections.Generic.List<int>();
+    [global::ProtoBuf.ProtoMember(2, Name=@"occupation", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public global::System.Collections.Generic.List<int> occupation
+    {
+      get { return _occupation; }
+    }
+    private string _desc;
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"desc", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    public string desc
+    {
+      get { return _desc ?? ""; }
+      set { _desc = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool descSpecified
+    {
+      get { return _desc != null; }
+      set { if (value == (_desc== null)) _desc= value ? this.desc : (string)null; }
+    }
+    private bool ShouldSerializedesc() { return descSpecified; }
+    private void Resetdesc() { descSpecified = false; }
+    private int? _race;
+    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"race", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int race
+    {
+      get { return _race ?? default(int); }
+      set { _race = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool raceSpecified
+    {
+      get { return _race != null; }
+      set { if (value == (_race== null)) _race= value ? this.race : (int?)null; }
+    }
+    private bool ShouldSerializerace() { return raceSpecified; }
+    private void Resetrace() { raceSpecified = false; }
+    private int? _race_ban;
+    [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"race_ban", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int race_ban
+    {
+      get { return _race_ban ?? default(int); }
+      set { _race_ban = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool race_banSpecified
+    {
+      get { return _race_ban != null; }
+      set { if (value == (_race_ban== null)) _race_ban= value ? this.race_ban : (int?)null; }
+    }
+    private bool ShouldSerializerace_ban() { return race_banSpecified; }
+    private void Resetrace_ban() { race_banSpecified = false; }
+    private int? _hero_level;
+    [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"hero_level", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int hero_level
+    {
+      get { return _hero_level ?? default(int); }
+      set { _hero_level = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool hero_levelSpecified
+    {
+      get { return _hero_level != null; }
+      set { if (value == (_hero_level== null)) _hero_level= value ? this.hero_level : (int?)null; }
+    }
+    private bool ShouldSerializehero_level() { return hero_levelSpecified; }
+    private void Resethero_level() { hero_levelSpecified = false; }
+    private global::ProtoBuf.IExtension extensionObject;
+    global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+      { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+  }
+
+  [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"StageLimitStruct")]
+  public partial class StageLimitStruct : global::ProtoBuf.IExtensible
+  {
+    public StageLimitStruct() {}
+  
+    private global::ProtoBuf.IExtension extensionObject;
+    global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+      { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+  }
+}

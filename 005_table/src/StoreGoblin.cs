@@ -1,0 +1,182 @@
+namespace table
+{
+  [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"StoreGoblin")]
+  public partial class StoreGoblin : global::ProtoBuf.IExtensible
+  {
+    public StoreGoblin() {}
+  
+    private string _version;
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"version", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    public string version
+    {
+      get { return _version ?? ""; }
+      set { _version = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool versionSpecified
+    {
+      get { return _version != null; }
+      set { if (value == (_version== null)) _version= value ? this.version : (string)null; }
+    }
+    private bool ShouldSerializeversion() { return versionSpecified; }
+    private void Resetversion() { versionSpecified = false; }
+    private uint? _serialize_type;
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"serialize_type", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public uint serialize_type
+    {
+      get { return _serialize_type ?? default(uint); }
+      set { _serialize_type = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool serialize_typeSpecified
+    {
+      get { return _serialize_type != null; }
+      set { if (value == (_serialize_type== null)) _serialize_type= value ? this.serialize_type : (uint?)null; }
+    }
+    private bool ShouldSerializeserialize_type() { return serialize_typeSpecified; }
+    private void Resetserialize_type() { serialize_typeSpecified = false; }
+    private uint? _max_index;
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"max_index", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public uint max_index
+    {
+      get { return _max_index ?? default(uint); }
+      set { _max_index = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool max_indexSpecified
+    {
+      get { return _max_index != null; }
+      set { if (value == (_max_index== null)) _max_index= value ? this.max_index : (uint?)null; }
+    }
+    private bool ShouldSerializemax_index() { return max_indexSpecified; }
+    private void Resetmax_index() { max_indexSpecified = false; }
+    private readonly global::System.Collections.Generic.List<StoreGoblinRecord> _records = new global::System.Collections.Generic.List<StoreGoblinRecord>();
+    [global::ProtoBuf.ProtoMember(4, Name=@"records", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    public global::System.Collections.Generic.List<StoreGoblinRecord> records
+    {
+      get { return _records; }
+    }
+    private global::ProtoBuf.IExtension extensionObject;
+    global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+      { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+  }
+
+  [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"StoreGoblinRecord")]
+  public partial class StoreGoblinRecord : global::ProtoBuf.IExtensible
+  {
+    public StoreGoblinRecord() {}
+  
+    private int? _record_key;
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"record_key", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int record_key
+    {
+      get { return _record_key ?? default(int); }
+      set { _record_key = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool record_keySpecified
+    {
+      get { return _record_key != null; }
+      set { if (value == (_record_key== null)) _record_key= value ? this.record_key : (int?)null; }
+    }
+    private bool ShouldSerializerecord_key() { return record_keySpecified; }
+    private void Resetrecord_key() { record_keySpecified = false; }
+    private int? _type;
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"type", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int type
+    {
+      get { return _type ?? default(int); }
+      set { _type = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool typeSpecified
+    {
+      get { return _type != null; }
+      set { if (value == (_type== null)) _type= value ? this.type : (int?)null; }
+    }
+    private bool ShouldSerializetype() { return typeSpecified; }
+    private void Resettype() { typeSpecified = false; }
+    private int? _store_item_id;
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"store_item_id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int store_item_id
+    {
+      get { return _store_item_id ?? default(int); }
+      set { _store_item_id = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool store_item_idSpecified
+    {
+      get { return _store_item_id != null; }
+      set { if (value == (_store_item_id== null)) _store_item_id= value ? this.store_item_id : (int?)null; }
+    }
+    private bool ShouldSerializestore_item_id() { return store_item_idSpecified; }
+    private void Resetstore_item_id() { store_item_idSpecified = false; }
+    private int? _store_item_cnt;
+    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"store_item_cnt", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int store_item_cnt
+    {
+      get { return _store_item_cnt ?? default(int); }
+      set { _store_item_cnt = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool store_item_cntSpecified
+    {
+      get { return _store_item_cnt != null; }
+      set { if (value == (_store_item_cnt== null)) _store_item_cnt= value ? this.store_item_cnt : (int?)null; }
+    }
+    private bool ShouldSerializestore_item_cnt() { return store_item_cntSpecified; }
+    private void Resetstore_item_cnt() { store_item_cntSpecified = false; }
+    private int? _total_price;
+    [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"total_price", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int total_price
+    {
+      get { return _total_price ?? default(int); }
+      set { _total_price = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool total_priceSpecified
+    {
+      get { return _total_price != null; }
+      set { if (value == (_total_price== null)) _total_price= value ? this.total_price : (int?)null; }
+    }
+    private bool ShouldSerializetotal_price() { return total_priceSpecified; }
+    private void Resettotal_price() { total_priceSpecified = false; }
+    private int? _money_type;
+    [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"money_type", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int money_type
+    {
+      get { return _money_type ?? default(int); }
+      set { _money_type = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool money_typeSpecified
+    {
+      get { return _money_type != null; }
+      set { if (value == (_money_type== null)) _money_type= value ? this.money_type : (int?)null; }
+    }
+    private bool ShouldSerializemoney_type() { return money_typeSpecified; }
+    private void Resetmoney_type() { money_typeSpecified = false; }
+    private global::ProtoBuf.IExtension extensionObject;
+    global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+      { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+  }
+
+  [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"StoreGoblinStruct")]
+  public partial class StoreGoblinStruct : global::ProtoBuf.IExtensible
+  {
+    public StoreGoblinStruct() {}
+  
+    private global::ProtoBuf.IExtension extensionObject;
+    global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+      { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+  }
+}
