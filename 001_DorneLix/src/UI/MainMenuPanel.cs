@@ -1,7 +1,6 @@
 using UnityEngine;
 using DorneLix.Table;
 using table;
-using UnityEngine.UI;
 using DorneLix.Network;
 using proto;
 using System.Collections.Generic;
