@@ -18,16 +18,16 @@ public class UIToggle : MonoBehaviour
 	public List<EventDelegate> onChange = new List<EventDelegate>();
 
 	bool mIsActive = false;
-	bool mStarted = false;
+	bool mToggleStarted = false;
 	/// <summary>The state set before Start, applied (with its onChange) at Start.</summary>
 	bool startsActive = false;
 
 	public bool value
 	{
-		get { return mStarted ? mIsActive : startsActive; }
+		get { return mToggleStarted ? mIsActive : startsActive; }
 		set
 		{
-			if (!mStarted) startsActive = value;
+			if (!mToggleStarted) startsActive = value;
 			// A toggle of a group stays on until another of the group is turned on.
 			else if (group == 0 || value || !mIsActive) Set(value);
 		}
@@ -39,9 +39,9 @@ public class UIToggle : MonoBehaviour
 
 	protected virtual void Start()
 	{
-		if (mStarted) return;
+		if (mToggleStarted) return;
 		mIsActive = !startsActive;
-		mStarted = true;
+		mToggleStarted = true;
 		Set(startsActive);
 	}
 
@@ -52,7 +52,7 @@ public class UIToggle : MonoBehaviour
 
 	void Set(bool state)
 	{
-		if (!mStarted)
+		if (!mToggleStarted)
 		{
 			mIsActive = state;
 			startsActive = state;

@@ -24,7 +24,7 @@ public abstract class UITweener : MonoBehaviour
 
 	public List<EventDelegate> onFinished = new List<EventDelegate>();
 
-	bool mStarted = false;
+	bool mTweenStarted = false;
 	float mDelayLeft = 0f;
 	float mDuration = 0f;
 	float mAmountPerDelta = 1000f;
@@ -47,16 +47,16 @@ public abstract class UITweener : MonoBehaviour
 	protected virtual void Start()
 	{
 		// A tween played before its first frame has already begun.
-		if (!mStarted) Update();
+		if (!mTweenStarted) Update();
 	}
 
 	protected virtual void Update()
 	{
 		float delta = ignoreTimeScale ? RealTime.deltaTime : Time.deltaTime;
 
-		if (!mStarted)
+		if (!mTweenStarted)
 		{
-			mStarted = true;
+			mTweenStarted = true;
 			mDelayLeft = delay;
 			delta = 0f;
 		}
@@ -127,7 +127,7 @@ public abstract class UITweener : MonoBehaviour
 	/// <summary>Puts the tween back at the start of its direction, delay included.</summary>
 	public void ResetToBeginning()
 	{
-		mStarted = false;
+		mTweenStarted = false;
 		mFactor = amountPerDelta < 0f ? 1f : 0f;
 		Sample(mFactor, false);
 	}
@@ -136,7 +136,7 @@ public abstract class UITweener : MonoBehaviour
 	protected void ResetForward()
 	{
 		mAmountPerDelta = Mathf.Abs(amountPerDelta);
-		mStarted = false;
+		mTweenStarted = false;
 		mFactor = 0f;
 		Sample(0f, false);
 	}
