@@ -54,12 +54,13 @@ public class UIScrollView : MonoBehaviour
 
 	public bool isDragging { get { return mPressed && mDragStarted; } }
 
-	/// <summary>Bounds of the content in the scroll view's own space.</summary>
+	/// <summary>Bounds of the content in the scroll view's own space (measured once per drag while a finger drags, else
+	/// on every read).</summary>
 	public virtual Bounds bounds
 	{
 		get
 		{
-			if (!mCalculatedBounds)
+			if (!mCalculatedBounds || !mPressed)
 			{
 				mCalculatedBounds = true;
 				mBounds = NGUIMath.CalculateRelativeWidgetBounds(transform, transform);
@@ -250,7 +251,7 @@ public class UIScrollView : MonoBehaviour
 		Vector2 d = UICamera.currentTouch.delta * adjust;
 		Vector3 offset = new Vector3(canMoveHorizontally ? d.x : 0f, canMoveVertically ? d.y : 0f, 0f);
 		MoveRelative(offset);
-		float dt = Mathf.Max(RealTime.deltaTime, 0.001f);
+		float dt = Mathf.Max(RealTime.deltaTime, 1f / 60f);
 		currentMomentum = offset / dt;
 		mMoving = true;
 	}
