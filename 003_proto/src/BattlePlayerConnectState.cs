@@ -73,7 +73,22 @@ namespace proto {
       Drop = 3,
             
       [global::ProtoBuf.ProtoEnum(Name=@"Quit", Value=4)]
-      Quit = 4
+      Quit = 4,
+
+      [global::ProtoBuf.ProtoEnum(Name=@"BPCR_NONE", Value=0)]
+      BPCR_NONE = 0,
+
+      [global::ProtoBuf.ProtoEnum(Name=@"BPCR_WARNING", Value=1)]
+      BPCR_WARNING = 1,
+
+      [global::ProtoBuf.ProtoEnum(Name=@"BPCR_PAUSE", Value=2)]
+      BPCR_PAUSE = 2,
+
+      [global::ProtoBuf.ProtoEnum(Name=@"BPCR_RECONNECT", Value=3)]
+      BPCR_RECONNECT = 3,
+
+      [global::ProtoBuf.ProtoEnum(Name=@"BPCR_COUNT_DOWN", Value=4)]
+      BPCR_COUNT_DOWN = 4
     }
 
 
@@ -93,7 +108,42 @@ namespace proto {
       Disconnected = 2,
             
       [global::ProtoBuf.ProtoEnum(Name=@"FullSync", Value=3)]
-      FullSync = 3
+      FullSync = 3,
+
+      [global::ProtoBuf.ProtoEnum(Name=@"BPCS_DISCONNECTED", Value=0)]
+      BPCS_DISCONNECTED = 0,
+
+      [global::ProtoBuf.ProtoEnum(Name=@"BPCS_READY", Value=1)]
+      BPCS_READY = 1,
+
+      [global::ProtoBuf.ProtoEnum(Name=@"BPCS_PAUSE", Value=2)]
+      BPCS_PAUSE = 2,
+
+      [global::ProtoBuf.ProtoEnum(Name=@"BPCS_CONNECTED", Value=3)]
+      BPCS_CONNECTED = 3,
+
+      [global::ProtoBuf.ProtoEnum(Name=@"Normal", Value=0)]
+      Normal = 0,
+
+      [global::ProtoBuf.ProtoEnum(Name=@"Offline", Value=1)]
+      Offline = 1,
+
+      [global::ProtoBuf.ProtoEnum(Name=@"Escape", Value=2)]
+      Escape = 2,
+
+      // Named only by the game: the serializer has no number for these, so they take
+      // the numbers after the last one it knows.
+      [global::ProtoBuf.ProtoEnum(Name=@"ReBorn", Value=4)]
+      ReBorn = 4,
+
+      [global::ProtoBuf.ProtoEnum(Name=@"NotExist", Value=5)]
+      NotExist = 5,
+
+      [global::ProtoBuf.ProtoEnum(Name=@"CONNECTED", Value=6)]
+      CONNECTED = 6,
+
+      [global::ProtoBuf.ProtoEnum(Name=@"OFFLINE", Value=7)]
+      OFFLINE = 7
     }
 
   }

@@ -243,7 +243,24 @@ namespace proto {
 			[global::ProtoBuf.ProtoEnum(Name=@"RET_TYPE_ERROR", Value=1)]
 			RET_TYPE_ERROR = 1,
 			[global::ProtoBuf.ProtoEnum(Name=@"RET_TYPE_ALREADY_GET", Value=2)]
-			RET_TYPE_ALREADY_GET = 2
+			RET_TYPE_ALREADY_GET = 2,
+
+			[global::ProtoBuf.ProtoEnum(Name=@"Success", Value=0)]
+			Success = 0,
+
+			[global::ProtoBuf.ProtoEnum(Name=@"Full", Value=1)]
+			Full = 1,
+
+			[global::ProtoBuf.ProtoEnum(Name=@"InvalidNoSweep", Value=2)]
+			InvalidNoSweep = 2,
+
+			// Named only by the game: the serializer has no number for these, so they take
+			// the numbers after the last one it knows.
+			[global::ProtoBuf.ProtoEnum(Name=@"OK", Value=3)]
+			OK = 3,
+
+			[global::ProtoBuf.ProtoEnum(Name=@"ALREADY_GET", Value=4)]
+			ALREADY_GET = 4
 		}
 	
 		private int? _section_index;

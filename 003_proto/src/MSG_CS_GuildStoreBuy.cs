@@ -232,6 +232,20 @@ namespace proto {
             MAIL = 0,
             [global::ProtoBuf.ProtoEnum(Name = @"PUSH", Value = 1)]
             PUSH = 1,
+
+            // Named only by the game: the serializer has no number for these, so they take
+            // the numbers after the last one it knows.
+            [global::ProtoBuf.ProtoEnum(Name=@"FREE_APPLY", Value=2)]
+            FREE_APPLY = 2,
+
+            [global::ProtoBuf.ProtoEnum(Name=@"NEED_CHECK_APPLY_LIST", Value=3)]
+            NEED_CHECK_APPLY_LIST = 3,
+
+            [global::ProtoBuf.ProtoEnum(Name=@"Mail", Value=4)]
+            Mail = 4,
+
+            [global::ProtoBuf.ProtoEnum(Name=@"Push", Value=5)]
+            Push = 5
       }
       #endregion
   

@@ -362,7 +362,174 @@ namespace proto
         /// Raise it whenever a channel is added.
         /// </summary>
         [global::ProtoBuf.ProtoEnum(Name=@"AT_MAX", Value=39)]
-        AT_MAX = 39
+        AT_MAX = 39,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"MOBILENUM_PSWD", Value=0)]
+        MOBILENUM_PSWD = 0,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"EMAIL_PSWD", Value=1)]
+        EMAIL_PSWD = 1,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"WECHAT", Value=2)]
+        WECHAT = 2,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"CYVATEC", Value=3)]
+        CYVATEC = 3,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"QQ", Value=4)]
+        QQ = 4,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"SINA_WEIBO", Value=5)]
+        SINA_WEIBO = 5,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"GOOGLEPLUS", Value=6)]
+        GOOGLEPLUS = 6,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"FACEBOOK", Value=7)]
+        FACEBOOK = 7,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"MONGO", Value=8)]
+        MONGO = 8,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"T_EMAIL_PSWD", Value=10)]
+        T_EMAIL_PSWD = 10,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"T_WECHAT", Value=11)]
+        T_WECHAT = 11,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"T_CYVATEC", Value=12)]
+        T_CYVATEC = 12,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"T_QQ", Value=13)]
+        T_QQ = 13,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"T_SINA_WEIBO", Value=14)]
+        T_SINA_WEIBO = 14,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"T_GOOGLEPLUS", Value=15)]
+        T_GOOGLEPLUS = 15,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"T_FACEBOOK", Value=16)]
+        T_FACEBOOK = 16,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"T_APPLE", Value=17)]
+        T_APPLE = 17,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"G_MOBILENUM_PSWD", Value=20)]
+        G_MOBILENUM_PSWD = 20,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"G_EMAIL_PSWD", Value=21)]
+        G_EMAIL_PSWD = 21,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"G_WECHAT", Value=22)]
+        G_WECHAT = 22,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"G_CYVATEC", Value=23)]
+        G_CYVATEC = 23,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"G_QQ", Value=24)]
+        G_QQ = 24,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"G_SINA_WEIBO", Value=25)]
+        G_SINA_WEIBO = 25,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"G_GOOGLEPLUS", Value=26)]
+        G_GOOGLEPLUS = 26,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"G_FACEBOOK", Value=27)]
+        G_FACEBOOK = 27,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"V_MOBILENUM_PSWD", Value=30)]
+        V_MOBILENUM_PSWD = 30,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"V_EMAIL_PSWD", Value=31)]
+        V_EMAIL_PSWD = 31,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"V_WECHAT", Value=32)]
+        V_WECHAT = 32,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"V_CYVATEC", Value=33)]
+        V_CYVATEC = 33,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"V_QQ", Value=34)]
+        V_QQ = 34,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"V_SINA_WEIBO", Value=35)]
+        V_SINA_WEIBO = 35,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"V_GOOGLEPLUS", Value=36)]
+        V_GOOGLEPLUS = 36,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"V_FACEBOOK", Value=37)]
+        V_FACEBOOK = 37,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"V_APPLE", Value=38)]
+        V_APPLE = 38,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"V_GUEST", Value=39)]
+        V_GUEST = 39,
+
+        // Named only by the game: the serializer has no number for these, so they take
+        // the numbers after the last one it knows.
+        [global::ProtoBuf.ProtoEnum(Name=@"kUnknownType", Value=40)]
+        kUnknownType = 40,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"kUcPlusAnysdkType", Value=41)]
+        kUcPlusAnysdkType = 41,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"kHeroPlusAnysdkType", Value=42)]
+        kHeroPlusAnysdkType = 42,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"kHuaweiPlusAnysdkType", Value=43)]
+        kHuaweiPlusAnysdkType = 43,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"kMyOwnType", Value=44)]
+        kMyOwnType = 44,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"kHeroNewLocalType", Value=45)]
+        kHeroNewLocalType = 45,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"kVivoPlusAnysdkType", Value=46)]
+        kVivoPlusAnysdkType = 46,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"kOppoPlusAnysdkType", Value=47)]
+        kOppoPlusAnysdkType = 47,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"ELMERO", Value=48)]
+        ELMERO = 48,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"INVALIED", Value=49)]
+        INVALIED = 49,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"TOKYO", Value=50)]
+        TOKYO = 50,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"RG_JUNGLE", Value=51)]
+        RG_JUNGLE = 51,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"kAccountPersonal", Value=52)]
+        kAccountPersonal = 52,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"kAccountLe", Value=53)]
+        kAccountLe = 53,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"kAccountUc", Value=54)]
+        kAccountUc = 54,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"TYPE_WECHAT", Value=55)]
+        TYPE_WECHAT = 55,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"TYPE_HUAJIE", Value=56)]
+        TYPE_HUAJIE = 56,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"TYPE_GUEST_4399_SDK", Value=57)]
+        TYPE_GUEST_4399_SDK = 57,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"TYPE_GUEST_TX_SDK", Value=58)]
+        TYPE_GUEST_TX_SDK = 58,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"AT_LAUNCH", Value=59)]
+        AT_LAUNCH = 59
     }
 
     /// <summary>
@@ -376,7 +543,13 @@ namespace proto
         [global::ProtoBuf.ProtoEnum(Name=@"ACTIVITY_BATTLE_PVE", Value=0)]
         ACTIVITY_BATTLE_PVE = 0,
         [global::ProtoBuf.ProtoEnum(Name=@"ACTIVITY_BATTLE_TEAM_PVE", Value=1)]
-        ACTIVITY_BATTLE_TEAM_PVE = 1
+        ACTIVITY_BATTLE_TEAM_PVE = 1,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"NORMAL_BATTLE", Value=0)]
+        NORMAL_BATTLE = 0,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"DOUBLE_EXP", Value=1)]
+        DOUBLE_EXP = 1
     }
 
 }

@@ -50,7 +50,64 @@ namespace proto
         [global::ProtoBuf.ProtoEnumAttribute(Name = @"GUILD_DBLOG_SUPPLY", Value = 17)]
         GUILD_DBLOG_SUPPLY = 17,
         [global::ProtoBuf.ProtoEnumAttribute(Name = @"GUILD_DBLOG_DECLARATION", Value = 18)]
-        GUILD_DBLOG_DECLARATION = 18
+        GUILD_DBLOG_DECLARATION = 18,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"GUILD_LOG_NONE", Value=0)]
+        GUILD_LOG_NONE = 0,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"GUILD_LOG_JOIN", Value=1)]
+        GUILD_LOG_JOIN = 1,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"GUILD_LOG_EXIT", Value=2)]
+        GUILD_LOG_EXIT = 2,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"GUILD_LOG_KICK", Value=3)]
+        GUILD_LOG_KICK = 3,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"GUILD_LOG_CHANGE_MANIFESTO", Value=4)]
+        GUILD_LOG_CHANGE_MANIFESTO = 4,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"GUILD_LOG_CHANGE_STATUS", Value=5)]
+        GUILD_LOG_CHANGE_STATUS = 5,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"GUILD_LOG_CHANGE_INFO", Value=6)]
+        GUILD_LOG_CHANGE_INFO = 6,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"GUILD_LOG_ACTIVITY_FLOURISH", Value=7)]
+        GUILD_LOG_ACTIVITY_FLOURISH = 7,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"GUILD_LOG_ACTIVITY_FIRE", Value=8)]
+        GUILD_LOG_ACTIVITY_FIRE = 8,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"GUILD_LOG_ACTIVITY_BOSS", Value=9)]
+        GUILD_LOG_ACTIVITY_BOSS = 9,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"GUILD_LOG_CHANGE_JOIN_COND", Value=10)]
+        GUILD_LOG_CHANGE_JOIN_COND = 10,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"GUILD_LOG_CHANGE_JOIN_LEVEL", Value=11)]
+        GUILD_LOG_CHANGE_JOIN_LEVEL = 11,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"GUILD_LOG_CHANGE_TITLE", Value=12)]
+        GUILD_LOG_CHANGE_TITLE = 12,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"GUILD_LOG_BID_SUCCEED", Value=13)]
+        GUILD_LOG_BID_SUCCEED = 13,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"GUILD_LOG_BID_FAILED", Value=14)]
+        GUILD_LOG_BID_FAILED = 14,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"GUILD_LOG_WAR_START", Value=15)]
+        GUILD_LOG_WAR_START = 15,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"GUILD_LOG_WAR_END_SUCCEED", Value=16)]
+        GUILD_LOG_WAR_END_SUCCEED = 16,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"GUILD_LOG_WAR_END_FAILED", Value=17)]
+        GUILD_LOG_WAR_END_FAILED = 17,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"GUILD_LOG_WAR_KILL", Value=18)]
+        GUILD_LOG_WAR_KILL = 18
     }
 
     /// <summary>
@@ -65,7 +122,42 @@ namespace proto
         [global::ProtoBuf.ProtoEnumAttribute(Name = @"GUILD_JOIN_ANYONE", Value = 1)]
         GUILD_JOIN_ANYONE = 1,
         [global::ProtoBuf.ProtoEnumAttribute(Name = @"GUILD_JOIN_NOBODY", Value = 2)]
-        GUILD_JOIN_NOBODY = 2
+        GUILD_JOIN_NOBODY = 2,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"NO_CHECK", Value=0)]
+        NO_CHECK = 0,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"NEED_APPLY", Value=1)]
+        NEED_APPLY = 1,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"FORBID_JOIN", Value=2)]
+        FORBID_JOIN = 2,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"guild_join_whatever", Value=0)]
+        guild_join_whatever = 0,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"guild_join_level_limit", Value=1)]
+        guild_join_level_limit = 1,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"guild_join_rejected", Value=2)]
+        guild_join_rejected = 2,
+
+        // Named only by the game: the serializer has no number for these, so they take
+        // the numbers after the last one it knows.
+        [global::ProtoBuf.ProtoEnum(Name=@"GUILD_JOIN_CONDITION_FIXED", Value=3)]
+        GUILD_JOIN_CONDITION_FIXED = 3,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"GUILD_JOIN_CONDITION_FREE", Value=4)]
+        GUILD_JOIN_CONDITION_FREE = 4,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"GUILD_JOIN_CONDITION_LEVEL_LIMIT", Value=5)]
+        GUILD_JOIN_CONDITION_LEVEL_LIMIT = 5,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"GUILD_JOIN_FORBIDDEN", Value=6)]
+        GUILD_JOIN_FORBIDDEN = 6,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"GUILD_JOIN_WITHOUT_AUTHENTICATION", Value=7)]
+        GUILD_JOIN_WITHOUT_AUTHENTICATION = 7
     }
 
     /// <summary>
@@ -80,7 +172,16 @@ namespace proto
         [global::ProtoBuf.ProtoEnumAttribute(Name = @"NEED_CONFIRM", Value = 1)]
         NEED_CONFIRM = 1,
         [global::ProtoBuf.ProtoEnumAttribute(Name = @"NO_WAY", Value = 2)]
-        NO_WAY = 2
+        NO_WAY = 2,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"guild_request_whatever", Value=0)]
+        guild_request_whatever = 0,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"guild_request_someone", Value=1)]
+        guild_request_someone = 1,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"guild_request_specified", Value=2)]
+        guild_request_specified = 2
     }
 
     /// <summary>
@@ -148,7 +249,222 @@ namespace proto
         /// new attribute falls outside them.
         /// </summary>
         [global::ProtoBuf.ProtoEnumAttribute(Name = @"HERO_BATTLE_ATTR_NUM", Value = 20)]
-        HERO_BATTLE_ATTR_NUM = 20
+        HERO_BATTLE_ATTR_NUM = 20,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"kPlayerLevel", Value=0)]
+        kPlayerLevel = 0,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"kMaxHp", Value=1)]
+        kMaxHp = 1,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"kAttackPhysics", Value=2)]
+        kAttackPhysics = 2,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"kAttackMagic", Value=3)]
+        kAttackMagic = 3,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"kDefensePhysics", Value=4)]
+        kDefensePhysics = 4,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"kDefenseMagic", Value=5)]
+        kDefenseMagic = 5,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"kMaxAnger", Value=6)]
+        kMaxAnger = 6,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"kAngerAward", Value=7)]
+        kAngerAward = 7,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"kCritical", Value=8)]
+        kCritical = 8,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"kCriticalAdjust", Value=9)]
+        kCriticalAdjust = 9,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"kAttackReduce", Value=10)]
+        kAttackReduce = 10,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"kBlock", Value=10)]
+        kBlock = 10,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"kDogde", Value=11)]
+        kDogde = 11,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"kPrecise", Value=12)]
+        kPrecise = 12,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"kHitRate", Value=13)]
+        kHitRate = 13,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"kCritRate", Value=14)]
+        kCritRate = 14,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"kTreatmentRate", Value=15)]
+        kTreatmentRate = 15,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"kTreatmentRateByCure", Value=16)]
+        kTreatmentRateByCure = 16,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"kTreatmentRateByHealth", Value=17)]
+        kTreatmentRateByHealth = 17,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"kBlockRateAdd", Value=18)]
+        kBlockRateAdd = 18,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"kDoubleAttackRate", Value=19)]
+        kDoubleAttackRate = 19,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"kFortuneRate", Value=20)]
+        kFortuneRate = 20,
+
+        // Named only by the game: the serializer has no number for these, so they take
+        // the numbers after the last one it knows.
+        [global::ProtoBuf.ProtoEnum(Name=@"MaxField", Value=21)]
+        MaxField = 21,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"BaseAtk", Value=22)]
+        BaseAtk = 22,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"BaseDef", Value=23)]
+        BaseDef = 23,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"BaseHp", Value=24)]
+        BaseHp = 24,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"CriticalRate", Value=25)]
+        CriticalRate = 25,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"CriticalInc", Value=26)]
+        CriticalInc = 26,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"CriticalResist", Value=27)]
+        CriticalResist = 27,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"HBAT_END_OF_ITEM_ATTR", Value=28)]
+        HBAT_END_OF_ITEM_ATTR = 28,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"HBAT_Health", Value=29)]
+        HBAT_Health = 29,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"HBAT_BaseAttack", Value=30)]
+        HBAT_BaseAttack = 30,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"HBAT_BaseDefence", Value=31)]
+        HBAT_BaseDefence = 31,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"ActorAttrHP", Value=32)]
+        ActorAttrHP = 32,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"ActorAttrMax", Value=33)]
+        ActorAttrMax = 33,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"ActorAttrAtk", Value=34)]
+        ActorAttrAtk = 34,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"ActorAttrDef", Value=35)]
+        ActorAttrDef = 35,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"ActorAttrEleAtkMax", Value=36)]
+        ActorAttrEleAtkMax = 36,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"ActorAttrCrit", Value=37)]
+        ActorAttrCrit = 37,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"ActorAttrTough", Value=38)]
+        ActorAttrTough = 38,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"HERO_BATTLE_ATTR_CRIT", Value=39)]
+        HERO_BATTLE_ATTR_CRIT = 39,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"HeroBattleAttrHp", Value=40)]
+        HeroBattleAttrHp = 40,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"HeroBattleAttrAtk", Value=41)]
+        HeroBattleAttrAtk = 41,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"HeroBattleAttrDef", Value=42)]
+        HeroBattleAttrDef = 42,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"Dodge", Value=43)]
+        Dodge = 43,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"HBAT_MAX_HP", Value=44)]
+        HBAT_MAX_HP = 44,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"HBAT_MAX_SP", Value=45)]
+        HBAT_MAX_SP = 45,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"HBAT_PHY_ATK", Value=46)]
+        HBAT_PHY_ATK = 46,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"HBAT_PHY_DEF", Value=47)]
+        HBAT_PHY_DEF = 47,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"HBAT_CRT", Value=48)]
+        HBAT_CRT = 48,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"HBAT_TOU", Value=49)]
+        HBAT_TOU = 49,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"HBAT_SP_REGEN", Value=50)]
+        HBAT_SP_REGEN = 50,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"HBAT_ELE_ATK", Value=51)]
+        HBAT_ELE_ATK = 51,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"HBAT_CRT_RATE", Value=52)]
+        HBAT_CRT_RATE = 52,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"HBAT_TOU_RATE", Value=53)]
+        HBAT_TOU_RATE = 53,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"HBAT_CRT_RATING", Value=54)]
+        HBAT_CRT_RATING = 54,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"HBAT_BACK_STAB", Value=55)]
+        HBAT_BACK_STAB = 55,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"HBAT_C_SPEED", Value=56)]
+        HBAT_C_SPEED = 56,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"HBAT_MOV_SPD", Value=57)]
+        HBAT_MOV_SPD = 57,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"HBAT_C_ATK", Value=58)]
+        HBAT_C_ATK = 58,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"HBAT_E_ATK", Value=59)]
+        HBAT_E_ATK = 59,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"HBAT_S_ATK", Value=60)]
+        HBAT_S_ATK = 60,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"HBAT_Q_ATK", Value=61)]
+        HBAT_Q_ATK = 61,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"HBAT_HEAL_RATE", Value=62)]
+        HBAT_HEAL_RATE = 62,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"ATTR_SPELL_HP", Value=63)]
+        ATTR_SPELL_HP = 63,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"ATTR_Hp", Value=64)]
+        ATTR_Hp = 64,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"ATTR_SPELL_SPEED", Value=65)]
+        ATTR_SPELL_SPEED = 65,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"ATTACK", Value=66)]
+        ATTACK = 66,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"HP", Value=67)]
+        HP = 67,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"DEFENCE", Value=68)]
+        DEFENCE = 68,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"SEALED_REDUCE_RATE", Value=69)]
+        SEALED_REDUCE_RATE = 69
     }
 
     [global::ProtoBuf.ProtoContractAttribute(Name = @"HeroRace")]
@@ -168,7 +484,30 @@ namespace proto
         /// Count sentinel for the five races 0..4. It must stay last and equal the number of races.
         /// </summary>
         [global::ProtoBuf.ProtoEnumAttribute(Name = @"HERO_RACE_NUM", Value = 5)]
-        HERO_RACE_NUM = 5
+        HERO_RACE_NUM = 5,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"Protoss", Value=0)]
+        Protoss = 0,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"Terran", Value=1)]
+        Terran = 1,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"Zerg", Value=2)]
+        Zerg = 2,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"Abyss", Value=3)]
+        Abyss = 3,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"Elface", Value=4)]
+        Elface = 4,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"Monster", Value=5)]
+        Monster = 5,
+
+        // Named only by the game: the serializer has no number for these, so they take
+        // the numbers after the last one it knows.
+        [global::ProtoBuf.ProtoEnum(Name=@"NRC", Value=6)]
+        NRC = 6
     }
 
     /// <summary>
@@ -195,7 +534,19 @@ namespace proto
         /// &amp;&amp; value &lt; HMT_MAX.
         /// </summary>
         [global::ProtoBuf.ProtoEnumAttribute(Name = @"HMT_MAX", Value = 3)]
-        HMT_MAX = 3
+        HMT_MAX = 3,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"HighlightMsg_Msg", Value=0)]
+        HighlightMsg_Msg = 0,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"HighlightMsg_ResIcon", Value=1)]
+        HighlightMsg_ResIcon = 1,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"HighlightMsg_ResLarge", Value=2)]
+        HighlightMsg_ResLarge = 2,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"HighlightMsg_Resource3D", Value=3)]
+        HighlightMsg_Resource3D = 3
     }
 
     /// <summary>
@@ -213,7 +564,19 @@ namespace proto
         [global::ProtoBuf.ProtoEnumAttribute(Name = @"INCFORCEPRESTIGE_SUBMIT_ITEM", Value = 2)]
         INCFORCEPRESTIGE_SUBMIT_ITEM = 2,
         [global::ProtoBuf.ProtoEnumAttribute(Name = @"INCFORCEPRESTIGE_FORCE_WAR", Value = 3)]
-        INCFORCEPRESTIGE_FORCE_WAR = 3
+        INCFORCEPRESTIGE_FORCE_WAR = 3,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"IncForcePrestige_NONE", Value=0)]
+        IncForcePrestige_NONE = 0,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"IncForcePrestige_NORMAL", Value=1)]
+        IncForcePrestige_NORMAL = 1,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"IncForcePrestige_GOLD", Value=2)]
+        IncForcePrestige_GOLD = 2,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"IncForcePrestige_BOTH", Value=3)]
+        IncForcePrestige_BOTH = 3
     }
 
     /// <summary>
@@ -246,7 +609,84 @@ namespace proto
         /// one.
         /// </summary>
         [global::ProtoBuf.ProtoEnumAttribute(Name = @"KT_MAX", Value = 8)]
-        KT_MAX = 8
+        KT_MAX = 8,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"Other_LoginAccount", Value=0)]
+        Other_LoginAccount = 0,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"Account_Limit空", Value=1)]
+        Account_Limit空 = 1,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"Account_LimitLogin", Value=2)]
+        Account_LimitLogin = 2,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"Account_Reconnect", Value=3)]
+        Account_Reconnect = 3,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"DBError", Value=4)]
+        DBError = 4,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"ClientError", Value=5)]
+        ClientError = 5,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"ServerClose", Value=6)]
+        ServerClose = 6,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"ChangeAccount", Value=7)]
+        ChangeAccount = 7,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"TenXunKick", Value=8)]
+        TenXunKick = 8,
+
+        // Named only by the game: the serializer has no number for these, so they take
+        // the numbers after the last one it knows.
+        [global::ProtoBuf.ProtoEnum(Name=@"KickOther", Value=9)]
+        KickOther = 9,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"KickPhone", Value=10)]
+        KickPhone = 10,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"KickBackStage", Value=11)]
+        KickBackStage = 11,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"KickBanned", Value=12)]
+        KickBanned = 12,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"FORBIDDEN", Value=13)]
+        FORBIDDEN = 13,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"NOLIFE", Value=14)]
+        NOLIFE = 14,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"CHEAT", Value=15)]
+        CHEAT = 15,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"BEHAVIOR", Value=16)]
+        BEHAVIOR = 16,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"LoginOnOtherDevice", Value=17)]
+        LoginOnOtherDevice = 17,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"kLongTimeNoAction", Value=18)]
+        kLongTimeNoAction = 18,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"kNetWorkError", Value=19)]
+        kNetWorkError = 19,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"kSameAccount", Value=20)]
+        kSameAccount = 20,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"kCDKeyError", Value=21)]
+        kCDKeyError = 21,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"kForbidAccount", Value=22)]
+        kForbidAccount = 22,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"kRebackServiceStatusStop", Value=23)]
+        kRebackServiceStatusStop = 23,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"kRebackServiceStatusPause", Value=24)]
+        kRebackServiceStatusPause = 24
     }
 
     /// <summary>
@@ -275,7 +715,27 @@ namespace proto
         [global::ProtoBuf.ProtoEnumAttribute(Name = @"LEVELRANKAWARDSTATE_NOT_AWARD", Value = 1)]
         LEVELRANKAWARDSTATE_NOT_AWARD = 1,
         [global::ProtoBuf.ProtoEnumAttribute(Name = @"LEVELRANKAWARDSTATE_AWARD", Value = 2)]
-        LEVELRANKAWARDSTATE_AWARD = 2
+        LEVELRANKAWARDSTATE_AWARD = 2,
+
+        // Named only by the game: the serializer has no number for these, so they take
+        // the numbers after the last one it knows.
+        [global::ProtoBuf.ProtoEnum(Name=@"LRAS_CAN_GET", Value=3)]
+        LRAS_CAN_GET = 3,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"LRAS_DONE", Value=4)]
+        LRAS_DONE = 4,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"LRAS_NOT_YET", Value=5)]
+        LRAS_NOT_YET = 5,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"awarded", Value=6)]
+        awarded = 6,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"can_award", Value=7)]
+        can_award = 7,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"time_over", Value=8)]
+        time_over = 8
     }
 
     /// <summary>
@@ -313,7 +773,183 @@ namespace proto
         [global::ProtoBuf.ProtoEnumAttribute(Name = @"DEFAULTLINUPTYPE_TEAM_PVP", Value = 11)]
         DEFAULTLINUPTYPE_TEAM_PVP = 11,
         [global::ProtoBuf.ProtoEnumAttribute(Name = @"DEFAULTLINUPTYPE_MAX", Value = 20)]
-        DEFAULTLINUPTYPE_MAX = 20
+        DEFAULTLINUPTYPE_MAX = 20,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"LineUpType_Stage", Value=0)]
+        LineUpType_Stage = 0,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"LineUpType_Monster", Value=1)]
+        LineUpType_Monster = 1,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"LineUpType_Arena", Value=2)]
+        LineUpType_Arena = 2,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"LineUpType_Tower", Value=3)]
+        LineUpType_Tower = 3,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"LineUpType_Mining", Value=4)]
+        LineUpType_Mining = 4,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"LineUpType_Friend", Value=5)]
+        LineUpType_Friend = 5,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"LineUpType_Guild", Value=6)]
+        LineUpType_Guild = 6,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"LineUpType_Funny", Value=7)]
+        LineUpType_Funny = 7,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"LineUpType_Encourage", Value=8)]
+        LineUpType_Encourage = 8,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"LineUpType_CrossArena", Value=9)]
+        LineUpType_CrossArena = 9,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"LineUpType_Hero_Tactics", Value=10)]
+        LineUpType_Hero_Tactics = 10,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"LineUpType_Exped_Defence", Value=11)]
+        LineUpType_Exped_Defence = 11,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"LineUpType_Assist", Value=20)]
+        LineUpType_Assist = 20,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"Arena", Value=0)]
+        Arena = 0,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"Campaign", Value=1)]
+        Campaign = 1,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"Sign", Value=2)]
+        Sign = 2,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"RingPvE_Use", Value=3)]
+        RingPvE_Use = 3,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"RingPvE_Backup", Value=4)]
+        RingPvE_Backup = 4,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"RingPvE_Present", Value=5)]
+        RingPvE_Present = 5,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"RingPvE_LastTotal", Value=6)]
+        RingPvE_LastTotal = 6,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"LineUpID", Value=7)]
+        LineUpID = 7,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"Team_Use", Value=8)]
+        Team_Use = 8,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"Act_Use", Value=9)]
+        Act_Use = 9,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"CrystalFight", Value=10)]
+        CrystalFight = 10,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"Tower", Value=11)]
+        Tower = 11,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"GuildCopy", Value=20)]
+        GuildCopy = 20,
+
+        // Named only by the game: the serializer has no number for these, so they take
+        // the numbers after the last one it knows.
+        [global::ProtoBuf.ProtoEnum(Name=@"LINEUP_TYPE_0", Value=21)]
+        LINEUP_TYPE_0 = 21,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"kSilverThree", Value=22)]
+        kSilverThree = 22,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"LINE_UP_ACTIVITY", Value=23)]
+        LINE_UP_ACTIVITY = 23,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"ChallengeMain", Value=24)]
+        ChallengeMain = 24,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"LineUpType_Normal", Value=25)]
+        LineUpType_Normal = 25,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"kLineupChallenge", Value=26)]
+        kLineupChallenge = 26,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"LineUp_2v2", Value=27)]
+        LineUp_2v2 = 27,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"ACTIVITY_PVP_3_HERO", Value=28)]
+        ACTIVITY_PVP_3_HERO = 28,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"DEFAULT", Value=29)]
+        DEFAULT = 29,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"LUT_Normal", Value=30)]
+        LUT_Normal = 30,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"LT_ALL", Value=31)]
+        LT_ALL = 31,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"LINE_UP_TYPE", Value=32)]
+        LINE_UP_TYPE = 32,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"Normal", Value=33)]
+        Normal = 33,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"LUT_EXPLORE", Value=34)]
+        LUT_EXPLORE = 34,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"MAIN", Value=35)]
+        MAIN = 35,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"eARENA", Value=36)]
+        eARENA = 36,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"LUT_PVE", Value=37)]
+        LUT_PVE = 37,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"NORMAL", Value=38)]
+        NORMAL = 38,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"eLineUpType_AvatarEquipmentSelect", Value=39)]
+        eLineUpType_AvatarEquipmentSelect = 39,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"LINEUP_MINING", Value=40)]
+        LINEUP_MINING = 40,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"LINEUP_ELITE", Value=41)]
+        LINEUP_ELITE = 41,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"LUT_NORMAL", Value=42)]
+        LUT_NORMAL = 42,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"LUT_None", Value=43)]
+        LUT_None = 43,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"LUT_Team", Value=44)]
+        LUT_Team = 44,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"LINE_UP_TYPE_NORMAL", Value=45)]
+        LINE_UP_TYPE_NORMAL = 45,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"BASIC", Value=46)]
+        BASIC = 46,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"ACTIVITY_SINGLE_ARENA", Value=47)]
+        ACTIVITY_SINGLE_ARENA = 47,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"LineUp_ACTIVITY_PVE", Value=48)]
+        LineUp_ACTIVITY_PVE = 48,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"LineUp_FAIRYLAND", Value=49)]
+        LineUp_FAIRYLAND = 49,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"LUT_CHAMPIONSHIP", Value=50)]
+        LUT_CHAMPIONSHIP = 50,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"LUT_DESERT_ISLAND", Value=51)]
+        LUT_DESERT_ISLAND = 51,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"LineUpType_Explore", Value=52)]
+        LineUpType_Explore = 52
     }
 
     /// <summary>
@@ -325,7 +961,15 @@ namespace proto
         [global::ProtoBuf.ProtoEnumAttribute(Name = @"MAIL_STATE_UNREAD", Value = 0)]
         MAIL_STATE_UNREAD = 0,
         [global::ProtoBuf.ProtoEnumAttribute(Name = @"MAIL_STATE_READ", Value = 1)]
-        MAIL_STATE_READ = 1
+        MAIL_STATE_READ = 1,
+
+        // Named only by the game: the serializer has no number for these, so they take
+        // the numbers after the last one it knows.
+        [global::ProtoBuf.ProtoEnum(Name=@"MailStatus_UnRead", Value=2)]
+        MailStatus_UnRead = 2,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"STATUS_READED", Value=3)]
+        STATUS_READED = 3
     }
 
     /// <summary>
@@ -379,7 +1023,33 @@ namespace proto
         [global::ProtoBuf.ProtoEnumAttribute(Name = @"MAIL_TYPE_USER", Value = 1)]
         MAIL_TYPE_USER = 1,
         [global::ProtoBuf.ProtoEnumAttribute(Name = @"MAIL_TYPE_BATTLE", Value = 2)]
-        MAIL_TYPE_BATTLE = 2
+        MAIL_TYPE_BATTLE = 2,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"NONE", Value=0)]
+        NONE = 0,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"SYSTEM", Value=1)]
+        SYSTEM = 1,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"ALLIANCE", Value=2)]
+        ALLIANCE = 2,
+
+        // Named only by the game: the serializer has no number for these, so they take
+        // the numbers after the last one it knows.
+        [global::ProtoBuf.ProtoEnum(Name=@"MailType_System", Value=3)]
+        MailType_System = 3,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"MailType_Game", Value=4)]
+        MailType_Game = 4,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"MailType_Personal", Value=5)]
+        MailType_Personal = 5,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"ORDINARY", Value=6)]
+        ORDINARY = 6,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"NOTICE", Value=7)]
+        NOTICE = 7
     }
 
     /// <summary>
@@ -397,7 +1067,60 @@ namespace proto
         [global::ProtoBuf.ProtoEnumAttribute(Name = @"MISSION_STATE_SUBMITED", Value = 3)]
         MISSION_STATE_SUBMITED = 3,
         [global::ProtoBuf.ProtoEnumAttribute(Name = @"MISSION_STATE_GIVEUP", Value = 4)]
-        MISSION_STATE_GIVEUP = 4
+        MISSION_STATE_GIVEUP = 4,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"STATE_NOT_ACCEPT", Value=0)]
+        STATE_NOT_ACCEPT = 0,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"STATE_ACCEPTED", Value=1)]
+        STATE_ACCEPTED = 1,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"STATE_REFINISHED", Value=2)]
+        STATE_REFINISHED = 2,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"STATE_ACCEPTABLE", Value=3)]
+        STATE_ACCEPTABLE = 3,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"STATE_ALL_FINISHED", Value=4)]
+        STATE_ALL_FINISHED = 4,
+
+        // Named only by the game: the serializer has no number for these, so they take
+        // the numbers after the last one it knows.
+        [global::ProtoBuf.ProtoEnum(Name=@"Finish", Value=5)]
+        Finish = 5,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"ReceiveAward", Value=6)]
+        ReceiveAward = 6,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"MSS_FINISHED", Value=7)]
+        MSS_FINISHED = 7,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"MSS_CONSUME", Value=8)]
+        MSS_CONSUME = 8,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"kRewarded", Value=9)]
+        kRewarded = 9,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"MISSION_DONE", Value=10)]
+        MISSION_DONE = 10,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"MISSION_ACCEPTED", Value=11)]
+        MISSION_ACCEPTED = 11,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"MISSION_FINISH", Value=12)]
+        MISSION_FINISH = 12,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"FINISHED", Value=13)]
+        FINISHED = 13,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"COMPLETED", Value=14)]
+        COMPLETED = 14,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"ACCEPTED", Value=15)]
+        ACCEPTED = 15,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"UNACCEPTED", Value=16)]
+        UNACCEPTED = 16
     }
 
     [global::ProtoBuf.ProtoContractAttribute(Name = @"MissionType")]
@@ -415,7 +1138,63 @@ namespace proto
         /// Count sentinel, one past the last mission type. It must stay last when types are added.
         /// </summary>
         [global::ProtoBuf.ProtoEnumAttribute(Name = @"MISSION_TYPE_NUM", Value = 4)]
-        MISSION_TYPE_NUM = 4
+        MISSION_TYPE_NUM = 4,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"Mission_Main", Value=0)]
+        Mission_Main = 0,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"Mission_Daily", Value=1)]
+        Mission_Daily = 1,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"Mission_Branch", Value=2)]
+        Mission_Branch = 2,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"Mission_Time", Value=3)]
+        Mission_Time = 3,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"Mission_Task", Value=4)]
+        Mission_Task = 4,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"MISSION_INVALID", Value=0)]
+        MISSION_INVALID = 0,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"MISSION_DAILY", Value=1)]
+        MISSION_DAILY = 1,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"MISSION_TITLE", Value=2)]
+        MISSION_TITLE = 2,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"MISSION_GUIDE", Value=3)]
+        MISSION_GUIDE = 3,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"MISSION_ACTIVITY", Value=4)]
+        MISSION_ACTIVITY = 4,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"TT_MAIN", Value=0)]
+        TT_MAIN = 0,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"TT_BRANCH", Value=1)]
+        TT_BRANCH = 1,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"TT_EVERYDAY", Value=2)]
+        TT_EVERYDAY = 2,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"TT_ACTIVITY", Value=3)]
+        TT_ACTIVITY = 3,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"TT_GUILD", Value=4)]
+        TT_GUILD = 4,
+
+        // Named only by the game: the serializer has no number for these, so they take
+        // the numbers after the last one it knows.
+        [global::ProtoBuf.ProtoEnum(Name=@"kMissionStar", Value=5)]
+        kMissionStar = 5,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"MT_DailyTask", Value=6)]
+        MT_DailyTask = 6,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"OPEN_SERVICE", Value=7)]
+        OPEN_SERVICE = 7
     }
 
     /// <summary>
@@ -435,7 +1214,24 @@ namespace proto
         /// Exclusive upper bound of valid platforms (0 and 1).
         /// </summary>
         [global::ProtoBuf.ProtoEnumAttribute(Name = @"OT_MAX", Value = 2)]
-        OT_MAX = 2
+        OT_MAX = 2,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"Invalid", Value=-1)]
+        Invalid = -1,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"Android", Value=0)]
+        Android = 0,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"iOS", Value=1)]
+        iOS = 1,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"PC", Value=2)]
+        PC = 2,
+
+        // Named only by the game: the serializer has no number for these, so they take
+        // the numbers after the last one it knows.
+        [global::ProtoBuf.ProtoEnum(Name=@"OS_ANDROID", Value=3)]
+        OS_ANDROID = 3
     }
 
     /// <summary>
@@ -459,7 +1255,57 @@ namespace proto
         /// Exclusive upper bound. A new state must be inserted before it, and its value bumped.
         /// </summary>
         [global::ProtoBuf.ProtoEnumAttribute(Name = @"PS_PART_MAX", Value = 4)]
-        PS_PART_MAX = 4
+        PS_PART_MAX = 4,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"UNKNOWN", Value=-1)]
+        UNKNOWN = -1,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"LOCK", Value=0)]
+        LOCK = 0,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"OPEN", Value=1)]
+        OPEN = 1,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"COMPLETED", Value=2)]
+        COMPLETED = 2,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"PERFECT", Value=3)]
+        PERFECT = 3,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"FLAWLESS", Value=4)]
+        FLAWLESS = 4,
+
+        // Named only by the game: the serializer has no number for these, so they take
+        // the numbers after the last one it knows.
+        [global::ProtoBuf.ProtoEnum(Name=@"MAINTAIN", Value=5)]
+        MAINTAIN = 5,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"NEW", Value=6)]
+        NEW = 6,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"HOT", Value=7)]
+        HOT = 7,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"BUSY", Value=8)]
+        BUSY = 8,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"WELL", Value=9)]
+        WELL = 9,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"kCustom", Value=10)]
+        kCustom = 10,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"kMaintain", Value=11)]
+        kMaintain = 11,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"kNormal", Value=12)]
+        kNormal = 12,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"kHot", Value=13)]
+        kHot = 13,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"kFull", Value=14)]
+        kFull = 14
     }
 
     /// <summary>
@@ -552,7 +1398,153 @@ namespace proto
         /// is added.
         /// </summary>
         [global::ProtoBuf.ProtoEnumAttribute(Name = @"PT_MAX", Value = 38)]
-        PT_MAX = 38
+        PT_MAX = 38,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"UNKNOWN", Value=-1)]
+        UNKNOWN = -1,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"COIN", Value=0)]
+        COIN = 0,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"BOW_LIFE", Value=1)]
+        BOW_LIFE = 1,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"ACHIEVEMENT_RARE", Value=2)]
+        ACHIEVEMENT_RARE = 2,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"ACHIEVEMENT_POINT", Value=3)]
+        ACHIEVEMENT_POINT = 3,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"BOW", Value=4)]
+        BOW = 4,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"ACHIEVEMENT_SKIN", Value=5)]
+        ACHIEVEMENT_SKIN = 5,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"ACHIEVEMENT_OTHER", Value=6)]
+        ACHIEVEMENT_OTHER = 6,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"ACHIEVEMENT_LOGIN", Value=7)]
+        ACHIEVEMENT_LOGIN = 7,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"ACHIEVEMENT_ADVENTURE", Value=8)]
+        ACHIEVEMENT_ADVENTURE = 8,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"ACHIEVEMENT_CHALLENGE", Value=9)]
+        ACHIEVEMENT_CHALLENGE = 9,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"MALL_COIN", Value=10)]
+        MALL_COIN = 10,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"MALL_TOKEN", Value=11)]
+        MALL_TOKEN = 11,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"LOGIN_COIN", Value=12)]
+        LOGIN_COIN = 12,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"NEW_USER_COIN", Value=13)]
+        NEW_USER_COIN = 13,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"PRIZE_TEN_BONUS_COIN", Value=14)]
+        PRIZE_TEN_BONUS_COIN = 14,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"PRIZE_HUNDRED_BONUS_COIN", Value=15)]
+        PRIZE_HUNDRED_BONUS_COIN = 15,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"PRIZE_COIN", Value=16)]
+        PRIZE_COIN = 16,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"RECOVERY_COIN", Value=17)]
+        RECOVERY_COIN = 17,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"EXCHANGE_COIN", Value=18)]
+        EXCHANGE_COIN = 18,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"PRIZE_ADVENTURE_GOD", Value=19)]
+        PRIZE_ADVENTURE_GOD = 19,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"NEW_USER_BONUS_COIN", Value=20)]
+        NEW_USER_BONUS_COIN = 20,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"GENERAL_SET_GROWTH_FUND_COIN", Value=21)]
+        GENERAL_SET_GROWTH_FUND_COIN = 21,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"CHALLENGE_COIN", Value=22)]
+        CHALLENGE_COIN = 22,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"ACTIVITY_LOGIN_COIN", Value=23)]
+        ACTIVITY_LOGIN_COIN = 23,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"ACTIVITY_ADVENCTURE_COIN", Value=24)]
+        ACTIVITY_ADVENCTURE_COIN = 24,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"ACTIVITY_PVP_COIN", Value=25)]
+        ACTIVITY_PVP_COIN = 25,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"ACTIVITY_SHARE_COIN", Value=26)]
+        ACTIVITY_SHARE_COIN = 26,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"ACTIVITY_GOLDUP_COIN", Value=27)]
+        ACTIVITY_GOLDUP_COIN = 27,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"ACTIVITY_REFERRER_COIN", Value=28)]
+        ACTIVITY_REFERRER_COIN = 28,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"ACTIVITY_OTHERGIVE_COIN", Value=29)]
+        ACTIVITY_OTHERGIVE_COIN = 29,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"BC_COIN", Value=30)]
+        BC_COIN = 30,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"ACTIVITY_HEROJOURNEY_COIN", Value=31)]
+        ACTIVITY_HEROJOURNEY_COIN = 31,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"ACTIVITY_GAIN_REBATE_S_COIN", Value=32)]
+        ACTIVITY_GAIN_REBATE_S_COIN = 32,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"ACTIVITY_HALL_PVP_COIN", Value=33)]
+        ACTIVITY_HALL_PVP_COIN = 33,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"ACTIVITY_YYGLJ_S_COIN", Value=34)]
+        ACTIVITY_YYGLJ_S_COIN = 34,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"ACTIVITY_XLC_JB_COIN", Value=35)]
+        ACTIVITY_XLC_JB_COIN = 35,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"ACTIVITY_BD_COIN", Value=36)]
+        ACTIVITY_BD_COIN = 36,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"ACTIVITY_CELEBRITY_COIN", Value=37)]
+        ACTIVITY_CELEBRITY_COIN = 37,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"ACTIVITY_SUMMONEXCHANGE_COIN", Value=38)]
+        ACTIVITY_SUMMONEXCHANGE_COIN = 38,
+
+        // Named only by the game: the serializer has no number for these, so they take
+        // the numbers after the last one it knows.
+        [global::ProtoBuf.ProtoEnum(Name=@"PT_RMB", Value=39)]
+        PT_RMB = 39,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"PAY_TYPE_CHINA_MOBILE", Value=40)]
+        PAY_TYPE_CHINA_MOBILE = 40,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"PAY_TYPE_EXAMINE", Value=41)]
+        PAY_TYPE_EXAMINE = 41,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"PAY_APPSTORE", Value=42)]
+        PAY_APPSTORE = 42,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"kWeb", Value=43)]
+        kWeb = 43,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"PayType_LPay", Value=44)]
+        PayType_LPay = 44,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"ByteDanceChannel", Value=45)]
+        ByteDanceChannel = 45,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"PT_SDK", Value=46)]
+        PT_SDK = 46
     }
 
     /// <summary>
@@ -567,6 +1559,15 @@ namespace proto
         [global::ProtoBuf.ProtoEnumAttribute(Name = @"PIT_PATROL_PERFECT", Value = 1)]
         PIT_PATROL_PERFECT = 1,
         [global::ProtoBuf.ProtoEnumAttribute(Name = @"PIT_PATROL_BAD", Value = 2)]
-        PIT_PATROL_BAD = 2
+        PIT_PATROL_BAD = 2,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"PIT_IN_DEFER", Value=0)]
+        PIT_IN_DEFER = 0,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"PIT_IN_SUCCESS", Value=1)]
+        PIT_IN_SUCCESS = 1,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"PIT_IN_FAIL", Value=2)]
+        PIT_IN_FAIL = 2
     }
 }

@@ -64,17 +64,17 @@ public sealed partial class Serializer : global::ProtoBuf.Meta.TypeModel
         // still written, and a non-zero value with the flag clear is dropped.
         if (instance.idSpecified)
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(instance.id, writer);
         }
         if (instance.buy_timesSpecified)
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(instance.buy_times, writer);
         }
         if (instance.can_buySpecified)
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteBoolean(instance.can_buy, writer);
         }
         // Retained unknown fields are written after the known ones, so the field order may differ
@@ -129,19 +129,19 @@ public sealed partial class Serializer : global::ProtoBuf.Meta.TypeModel
 
         if (instance.guidSpecified)
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             // The guid is written as an unsigned 64-bit varint, so values above 2^63 keep their
             // bits and do not turn negative.
             global::ProtoBuf.ProtoWriter.WriteUInt64(instance.guid, writer);
         }
         if (instance.total_damageSpecified)
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(instance.total_damage, writer);
         }
         if (instance.total_healSpecified)
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(instance.total_heal, writer);
         }
         // A null list writes nothing, and an empty list also writes nothing. A reader cannot tell
@@ -164,7 +164,7 @@ public sealed partial class Serializer : global::ProtoBuf.Meta.TypeModel
         }
         if (instance.resultSpecified)
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, writer);
             // The wire numbers are fixed here rather than taken from the C# enum values, so
             // reordering the enum does not change the protocol. NOT goes out as -1, which as an
             // int32 varint takes 10 bytes.
@@ -300,12 +300,12 @@ public sealed partial class Serializer : global::ProtoBuf.Meta.TypeModel
 
         if (instance.hpSpecified)
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(instance.hp, writer);
         }
         if (instance.spSpecified)
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(instance.sp, writer);
         }
         global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, writer);
@@ -347,7 +347,7 @@ public sealed partial class Serializer : global::ProtoBuf.Meta.TypeModel
     /// </summary>
     private static void Write(proto.PraiseType instance, global::ProtoBuf.ProtoWriter writer)
     {
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         switch (instance)
         {
             case global::proto.PraiseType.NOT_DUI:
@@ -426,7 +426,7 @@ public sealed partial class Serializer : global::ProtoBuf.Meta.TypeModel
         }
         if (instance.forceSpecified)
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(instance.force, writer);
         }
         global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, writer);
@@ -487,7 +487,7 @@ public sealed partial class Serializer : global::ProtoBuf.Meta.TypeModel
         }
         if (instance.forceSpecified)
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(instance.force, writer);
         }
         global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, writer);
@@ -537,7 +537,7 @@ public sealed partial class Serializer : global::ProtoBuf.Meta.TypeModel
 
         if (instance.exchange_idSpecified)
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(instance.exchange_id, writer);
         }
         global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, writer);
@@ -576,12 +576,12 @@ public sealed partial class Serializer : global::ProtoBuf.Meta.TypeModel
 
         if (instance.forceSpecified)
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(instance.force, writer);
         }
         if (instance.prestigeSpecified)
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(instance.prestige, writer);
         }
         // Both checks are needed. A set flag with a null array writes nothing, so the field is
@@ -641,29 +641,29 @@ public sealed partial class Serializer : global::ProtoBuf.Meta.TypeModel
 
         if (instance.grid_indexSpecified)
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             // grid_index is an unsigned 32-bit varint. Negative numbers cannot occur, and values
             // up to 2^32-1 fit in 5 bytes.
             global::ProtoBuf.ProtoWriter.WriteUInt32(instance.grid_index, writer);
         }
         if (instance.remove_flagSpecified)
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteBoolean(instance.remove_flag, writer);
         }
         if (instance.prop_item_idSpecified)
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(instance.prop_item_id, writer);
         }
         if (instance.overlapSpecified)
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(instance.overlap, writer);
         }
         if (instance.timeoutSpecified)
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(instance.timeout, writer);
         }
         global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, writer);

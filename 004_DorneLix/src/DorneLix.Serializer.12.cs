@@ -14,7 +14,7 @@ namespace DorneLix
             // This method writes its own field-1 header, but the matching Read expects the value
             // to start immediately. For example, POT_ADD is written as the bytes 08 01, where 08
             // is (1 << 3) | varint.
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             var operType = value;
             switch (operType)
             {
@@ -178,56 +178,56 @@ namespace DorneLix
             if (obj.monster_idSpecified)
             {
                 var monsterId = (int)obj.monster_id;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(monsterId, writer);
             }
 
             if (obj.idSpecified)
             {
                 var id = (int)obj.id;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(id, writer);
             }
 
             if (obj.levelSpecified)
             {
                 var level = (int)obj.level;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(level, writer);
             }
 
             if (obj.starSpecified)
             {
                 var star = (int)obj.star;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(star, writer);
             }
 
             if (obj.talent_levelSpecified)
             {
                 var talentLevel = (int)obj.talent_level;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(talentLevel, writer);
             }
 
             if (obj.combat_powerSpecified)
             {
                 var combatPower = (int)obj.combat_power;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(combatPower, writer);
             }
 
             if (obj.left_hpSpecified)
             {
                 var leftHp = (int)obj.left_hp;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(leftHp, writer);
             }
 
             if (obj.max_hpSpecified)
             {
                 var maxHp = (int)obj.max_hp;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(maxHp, writer);
             }
 
@@ -333,7 +333,7 @@ namespace DorneLix
             if (obj.genderSpecified)
             {
                 var gender = obj.gender;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
                 var genderValue = gender;
                 switch (genderValue)
                 {
@@ -440,14 +440,14 @@ namespace DorneLix
             if (obj.recv_award_valueSpecified)
             {
                 var awardValue = (int)obj.recv_award_value;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(awardValue, writer);
             }
 
             if (obj.recv_award_value2Specified)
             {
                 var awardValue2 = (int)obj.recv_award_value2;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(awardValue2, writer);
             }
 
@@ -505,21 +505,21 @@ namespace DorneLix
             if (obj.hero_idSpecified)
             {
                 var heroId = (int)obj.hero_id;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(heroId, writer);
             }
 
             if (obj.hero_talent_levelSpecified)
             {
                 var talentLevel = (int)obj.hero_talent_level;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(talentLevel, writer);
             }
 
             if (obj.starSpecified)
             {
                 var star = (int)obj.star;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(star, writer);
             }
 
@@ -573,7 +573,7 @@ namespace DorneLix
             if (obj.guidSpecified)
             {
                 var guid = (ulong)obj.guid;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteUInt64(guid, writer);
             }
 
@@ -592,7 +592,7 @@ namespace DorneLix
             if (obj.levelSpecified)
             {
                 var level = (uint)obj.level;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteUInt32(level, writer);
             }
 
@@ -615,21 +615,21 @@ namespace DorneLix
                 // Score is a signed int64 varint, not zigzag. A negative score always takes ten
                 // bytes.
                 var score = (long)obj.score;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt64(score, writer);
             }
 
             if (obj.vip_levelSpecified)
             {
                 var vipLevel = (uint)obj.vip_level;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteUInt32(vipLevel, writer);
             }
 
             if (obj.rankSpecified)
             {
                 var rank = (int)obj.rank;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(rank, writer);
             }
 
@@ -758,7 +758,7 @@ namespace DorneLix
         {
             // Only two query types exist on the wire: 0 for the zero member and 1 for RQT_GUILD.
             // Any other value throws on both write and read.
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             var queryType = value;
             switch (queryType)
             {

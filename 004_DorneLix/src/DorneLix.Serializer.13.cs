@@ -170,32 +170,32 @@ namespace DorneLix {
       // entirely, not sent as 0.
       if(instance.grid_indexSpecified) {
         int val = instance.grid_index;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val, dest);
       }
       if(instance.before_levelSpecified) {
         uint val = instance.before_level;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         ProtoWriter.WriteUInt32(val, dest);
       }
       if(instance.before_expSpecified) {
         uint val = instance.before_exp;
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
         ProtoWriter.WriteUInt32(val, dest);
       }
       if(instance.after_levelSpecified) {
         uint val = instance.after_level;
-        ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
         ProtoWriter.WriteUInt32(val, dest);
       }
       if(instance.after_expSpecified) {
         uint val = instance.after_exp;
-        ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
         ProtoWriter.WriteUInt32(val, dest);
       }
       if(instance.award_expSpecified) {
         uint val = instance.award_exp;
-        ProtoWriter.WriteFieldHeader(6, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
         ProtoWriter.WriteUInt32(val, dest);
       }
 		ProtoWriter.AppendExtensionData(instance, dest);
@@ -288,7 +288,7 @@ namespace DorneLix {
     /// change what is sent.
     /// </summary>
     private static void Write(global::proto.StageType instance, ProtoWriter dest){
-      ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+      ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
       // The field header is written before the value is checked. For an unlisted value the header
       // is already in the stream when the exception is raised.
       if (global::proto.StageType.StageType_Invalid == instance) {
@@ -380,12 +380,12 @@ namespace DorneLix {
       }
       if(instance.idSpecified) {
         int val = instance.id;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val, dest);
       }
       if(instance.buy_timesSpecified) {
         int val = instance.buy_times;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val, dest);
       }
 		ProtoWriter.AppendExtensionData(instance, dest);
@@ -442,12 +442,12 @@ namespace DorneLix {
       }
       if(instance.idSpecified) {
         int val = instance.id;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val, dest);
       }
       if(instance.exchange_timesSpecified) {
         int val = instance.exchange_times;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val, dest);
       }
 		ProtoWriter.AppendExtensionData(instance, dest);
@@ -569,7 +569,7 @@ namespace DorneLix {
       }
       if(instance.message_idSpecified) {
         uint val = instance.message_id;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteUInt32(val, dest);
       }
       if(instance.dataSpecified) {
@@ -650,7 +650,7 @@ namespace DorneLix {
       }
       if(instance.sync_idSpecified) {
         int val = instance.sync_id;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val, dest);
       }
       if(instance.sync_frames != null) {
@@ -740,7 +740,7 @@ namespace DorneLix {
       }
       if(instance.keySpecified) {
         int val = instance.key;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val, dest);
       }
       if(instance.int_params != null) {
@@ -748,7 +748,7 @@ namespace DorneLix {
         // Each long is written with its own field header, unpacked. A list of 3 values costs 3
         // headers, and a negative value takes 10 varint bytes.
         foreach (long val0 in val) {
-          ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+          ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
           ProtoWriter.WriteInt64(val0, dest);
         }
       }
@@ -771,7 +771,7 @@ namespace DorneLix {
       if(instance.buy_params != null) {
         List<long> val = instance.buy_params;
         foreach (long val0 in val) {
-          ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+          ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
           ProtoWriter.WriteInt64(val0, dest);
         }
       }

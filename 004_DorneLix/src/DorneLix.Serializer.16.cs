@@ -63,13 +63,13 @@ namespace DorneLix
             if(obj.rig_idSpecified)
             {
                 int __pbn__rig_id = obj.rig_id;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(__pbn__rig_id, writer);
             }
             if(obj.evSpecified)
             {
                 int __pbn__ev = obj.ev;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(__pbn__ev, writer);
             }
             if(obj.textSpecified)
@@ -139,13 +139,13 @@ namespace DorneLix
             if(obj.battle_typeSpecified)
             {
                 int __pbn__battle_type = obj.battle_type;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(__pbn__battle_type, writer);
             }
             if(obj.indexSpecified)
             {
                 int __pbn__index = obj.index;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(__pbn__index, writer);
             }
             if(obj.camera_angleSpecified)
@@ -159,7 +159,7 @@ namespace DorneLix
             if(obj.area_idSpecified)
             {
                 int __pbn__area_id = obj.area_id;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(__pbn__area_id, writer);
             }
             if(obj.formation_rotate_angleSpecified)
@@ -171,7 +171,7 @@ namespace DorneLix
             if(obj.player_indexSpecified)
             {
                 int __pbn__player_index = obj.player_index;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(__pbn__player_index, writer);
             }
             // formation has no Specified flag, so a non-null reference is the only thing that
@@ -192,13 +192,13 @@ namespace DorneLix
                 int __pbn__respawn_interval = obj.respawn_interval;
                 // Field 10 as a varint gives the header byte 10 << 3 = 80, still a single byte.
                 // Header bytes stay at one for field numbers up to 15.
-                ProtoBuf.ProtoWriter.WriteFieldHeader(10, ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(10, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(__pbn__respawn_interval, writer);
             }
             if(obj.respawn_bufSpecified)
             {
                 int __pbn__respawn_buf = obj.respawn_buf;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(11, ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(11, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(__pbn__respawn_buf, writer);
             }
             ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible) obj, writer);
@@ -379,13 +379,13 @@ namespace DorneLix
             if(obj.weightSpecified)
             {
                 int __pbn__weight = obj.weight;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(__pbn__weight, writer);
             }
             if(obj.widget_uidSpecified)
             {
                 int __pbn__widget_uid = obj.widget_uid;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(__pbn__widget_uid, writer);
             }
             ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible) obj, writer);
@@ -565,7 +565,7 @@ namespace DorneLix
             if(obj.ranged_weapon_idSpecified)
             {
                 int __pbn__ranged_weapon_id = obj.ranged_weapon_id;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(__pbn__ranged_weapon_id, writer);
             }
             // A null or empty skill_effects list writes no field 3 at all.
@@ -579,7 +579,7 @@ namespace DorneLix
                     // skill_effects are written unpacked, with one header per value. Three values
                     // under 128 cost 3 × (1 + 1) = 6 bytes, where a packed block would be 1 + 1 +
                     // 3 = 5.
-                    ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, writer);
+                    ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
                     ProtoBuf.ProtoWriter.WriteInt32(__pbn__e, writer);
                 }
             }
@@ -618,7 +618,7 @@ namespace DorneLix
                             // HasSubValue turns false once the block's declared length is used up,
                             // so an empty packed block adds no values and still ends its sub-item
                             // cleanly.
-                            while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Varint, reader))
+                            while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, reader))
                                 __pbn__skill_effects.Add(reader.ReadInt32());
                             ProtoBuf.ProtoReader.EndSubItem(subItemToken, reader);
                             break;

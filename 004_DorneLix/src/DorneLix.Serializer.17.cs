@@ -17,7 +17,7 @@ namespace DorneLix
       {
         {
           int val = (int)obj.fx_id;
-          global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+          global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
           // The value is encoded as a plain varint. 300 takes 2 bytes (0xAC 0x02), while any
           // negative value is sign-extended to 10 bytes. The header for field 1 as a varint is the
           // single byte 0x08.
@@ -131,7 +131,7 @@ namespace DorneLix
       {
         {
           int val = (int)obj.rig_ev;
-          global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+          global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
           global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
         }
       }
@@ -139,7 +139,7 @@ namespace DorneLix
       {
         {
           int val = (int)obj.id;
-          global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+          global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
           global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
         }
       }
@@ -203,7 +203,7 @@ namespace DorneLix
       {
         {
           int val = (int)obj.model_id;
-          global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+          global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
           global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
         }
       }
@@ -256,7 +256,7 @@ namespace DorneLix
       {
         {
           int val = (int)obj.story_id;
-          global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+          global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
           global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
         }
       }
@@ -264,7 +264,7 @@ namespace DorneLix
       {
         {
           bool val = (bool)obj.set_peace;
-          global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+          global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
           // A boolean is a one-byte varint, 0 or 1. The header for field 2 is 0x10.
           global::ProtoBuf.ProtoWriter.WriteBoolean(val, writer);
         }
@@ -327,7 +327,7 @@ namespace DorneLix
       {
         {
           int val = (int)obj.weapon;
-          global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+          global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
           global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
         }
       }
@@ -441,7 +441,7 @@ namespace DorneLix
       {
         {
           int val = (int)obj.rig_ev;
-          global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, writer);
+          global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
           global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
         }
       }
@@ -492,7 +492,7 @@ namespace DorneLix
       {
         {
           int val = (int)obj.repeat;
-          global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+          global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
           global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
         }
       }
@@ -536,7 +536,7 @@ namespace DorneLix
       {
         {
           bool val = (bool)obj.update_ui;
-          global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Varint, writer);
+          global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, writer);
           global::ProtoBuf.ProtoWriter.WriteBoolean(val, writer);
         }
       }
@@ -544,7 +544,7 @@ namespace DorneLix
       {
         {
           bool val = (bool)obj.use_follow_timer;
-          global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Varint, writer);
+          global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Variant, writer);
           global::ProtoBuf.ProtoWriter.WriteBoolean(val, writer);
         }
       }
@@ -660,7 +660,7 @@ namespace DorneLix
       {
         {
           int val = (int)obj.top_mark;
-          global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+          global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
           global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
         }
       }
@@ -700,7 +700,7 @@ namespace DorneLix
       {
         {
           int val = (int)obj.type;
-          global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+          global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
           global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
         }
       }
@@ -735,7 +735,7 @@ namespace DorneLix
       {
         {
           int val = (int)obj.target_area_id;
-          global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, writer);
+          global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, writer);
           global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
         }
       }
@@ -743,7 +743,7 @@ namespace DorneLix
       {
         {
           int val = (int)obj.scene_index;
-          global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Varint, writer);
+          global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, writer);
           global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
         }
       }
@@ -751,7 +751,7 @@ namespace DorneLix
       {
         {
           int val = (int)obj.start_point;
-          global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Varint, writer);
+          global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, writer);
           global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
         }
       }
@@ -759,7 +759,7 @@ namespace DorneLix
       {
         {
           int val = (int)obj.current_area_id;
-          global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Varint, writer);
+          global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, writer);
           global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
         }
       }
@@ -775,7 +775,7 @@ namespace DorneLix
       {
         {
           bool val = (bool)obj.auto_fade_in;
-          global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Varint, writer);
+          global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Variant, writer);
           global::ProtoBuf.ProtoWriter.WriteBoolean(val, writer);
         }
       }

@@ -28,7 +28,7 @@ namespace DorneLix
     {
       // The enum is written as field 1 with a varint wire type. The header goes out before
       // validation, so an invalid value throws after the header is already on the writer.
-      ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+      ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
       int number = (int)value;
       switch (number)
       {
@@ -53,7 +53,7 @@ namespace DorneLix
 
     static void Write(proto.LevelRankAwardState value, ProtoBuf.ProtoWriter writer)
     {
-      ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+      ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
       int number = (int)value;
       switch (number)
       {
@@ -83,7 +83,7 @@ namespace DorneLix
       if (value.GetType() != typeof(proto.LineUpInfo)) TypeModel.ThrowUnexpectedSubtype(typeof(proto.LineUpInfo), value.GetType());
       // The Specified flag controls presence, so a set value of 0 is still written. An unspecified
       // index leaves field 1 off the wire entirely.
-      if(value.lineup_indexSpecified) { uint lineupIndex = value.lineup_index; ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer); ProtoWriter.WriteUInt32(lineupIndex, writer); }
+      if(value.lineup_indexSpecified) { uint lineupIndex = value.lineup_index; ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer); ProtoWriter.WriteUInt32(lineupIndex, writer); }
       List<proto.LineUpPosInfo> heros = value.heros;
       // A null list and an empty list both produce no field 2 entries, so Read cannot tell them
       // apart.
@@ -127,14 +127,14 @@ namespace DorneLix
     static void Write(proto.LineUpPosInfo value, ProtoBuf.ProtoWriter writer)
     {
       if (value.GetType() != typeof(proto.LineUpPosInfo)) TypeModel.ThrowUnexpectedSubtype(typeof(proto.LineUpPosInfo), value.GetType());
-      if(value.hero_indexSpecified) { int heroIndex = value.hero_index; ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer); ProtoWriter.WriteInt32(heroIndex, writer); }
+      if(value.hero_indexSpecified) { int heroIndex = value.hero_index; ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer); ProtoWriter.WriteInt32(heroIndex, writer); }
       List<int> equipIndex = value.equip_index;
       if(equipIndex != null)
       {
         for(int i=0; i< equipIndex.Count; i++)
         {
           int item = equipIndex[i];
-          ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+          ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
           ProtoWriter.WriteInt32(item, writer);
         }
       }
@@ -150,7 +150,7 @@ namespace DorneLix
         // one length prefix, then varints until the sub-item ends. Any other wire type is the
         // unpacked form, where each element has its own field 2 header. Write always emits the
         // unpacked form. As with heros, a newly created list is not stored on value.
-        if (field == 2) { if(value==null) { ProtoBuf.ProtoReader.NoteObject(value=new proto.LineUpPosInfo(), reader); } List<int> equipIndex = value.equip_index; if(equipIndex==null) { equipIndex=new List<int>(); } if(reader.WireType == WireType.String) { SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader); while (ProtoBuf.ProtoReader.HasSubValue(WireType.Varint, reader)) equipIndex.Add(reader.ReadInt32()); ProtoBuf.ProtoReader.EndSubItem(token, reader); } else { int fieldNumber = reader.FieldNumber; do { equipIndex.Add(reader.ReadInt32()); } while (reader.TryReadFieldHeader(fieldNumber)); } continue; }
+        if (field == 2) { if(value==null) { ProtoBuf.ProtoReader.NoteObject(value=new proto.LineUpPosInfo(), reader); } List<int> equipIndex = value.equip_index; if(equipIndex==null) { equipIndex=new List<int>(); } if(reader.WireType == WireType.String) { SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader); while (ProtoBuf.ProtoReader.HasSubValue(WireType.Variant, reader)) equipIndex.Add(reader.ReadInt32()); ProtoBuf.ProtoReader.EndSubItem(token, reader); } else { int fieldNumber = reader.FieldNumber; do { equipIndex.Add(reader.ReadInt32()); } while (reader.TryReadFieldHeader(fieldNumber)); } continue; }
         if(value==null) { ProtoBuf.ProtoReader.NoteObject(value=new proto.LineUpPosInfo(), reader); }
         reader.AppendExtensionData((IExtensible)value);
       }
@@ -163,9 +163,9 @@ namespace DorneLix
       if (value.GetType() != typeof(proto.LineUpSkillInfo)) TypeModel.ThrowUnexpectedSubtype(typeof(proto.LineUpSkillInfo), value.GetType());
       // Each of the three ints is written only when its Specified flag is set. A level of 0 is
       // still sent if levelSpecified is true.
-      if(value.type_indexSpecified) { int typeIndex = value.type_index; ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer); ProtoWriter.WriteInt32(typeIndex, writer); }
-      if(value.skill_indexSpecified) { int skillIndex = value.skill_index; ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer); ProtoWriter.WriteInt32(skillIndex, writer); }
-      if(value.levelSpecified) { int level = value.level; ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer); ProtoWriter.WriteInt32(level, writer); }
+      if(value.type_indexSpecified) { int typeIndex = value.type_index; ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer); ProtoWriter.WriteInt32(typeIndex, writer); }
+      if(value.skill_indexSpecified) { int skillIndex = value.skill_index; ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer); ProtoWriter.WriteInt32(skillIndex, writer); }
+      if(value.levelSpecified) { int level = value.level; ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer); ProtoWriter.WriteInt32(level, writer); }
       ProtoWriter.AppendExtensionData((IExtensible)value, writer);
     }
 
@@ -185,7 +185,7 @@ namespace DorneLix
 
     static void Write(proto.LineUpType value, ProtoBuf.ProtoWriter writer)
     {
-      ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+      ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
       int number = (int)value;
       switch (number)
       {

@@ -51,7 +51,7 @@ namespace DorneLix
       if(obj.guild_idSpecified)
       {
         int val__guild_id = (int)obj.guild_id;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
         // WriteInt32 sign-extends negative values to a 10-byte varint. For example, -1 costs
         // eleven bytes including the header.
         ProtoBuf.ProtoWriter.WriteInt32(val__guild_id, writer);
@@ -96,7 +96,7 @@ namespace DorneLix
       if(obj.hero_indexSpecified)
       {
         int val__hero_index = (int)obj.hero_index;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(val__hero_index, writer);
       }
       ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)obj, writer);
@@ -135,7 +135,7 @@ namespace DorneLix
       if(obj.indexSpecified)
       {
         uint val__index = (uint)obj.index;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
         // This is an unsigned varint. For example, 300 encodes as 0xAC 0x02 after header 0x08.
         ProtoBuf.ProtoWriter.WriteUInt32(val__index, writer);
       }
@@ -143,7 +143,7 @@ namespace DorneLix
       {
         bool val__is_gold = (bool)obj.is_gold;
         // The field-2 varint header is 0x10, and the bool follows as a single byte, 0 or 1.
-        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteBoolean(val__is_gold, writer);
       }
       ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)obj, writer);
@@ -193,7 +193,7 @@ namespace DorneLix
       if(obj.hero_idSpecified)
       {
         int val__hero_id = (int)obj.hero_id;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(val__hero_id, writer);
       }
       ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)obj, writer);
@@ -298,7 +298,7 @@ namespace DorneLix
       if(obj.idSpecified)
       {
         uint val__id = (uint)obj.id;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteUInt32(val__id, writer);
       }
       ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)obj, writer);
@@ -337,7 +337,7 @@ namespace DorneLix
       if(obj.hero_indexSpecified)
       {
         int val__hero_index = (int)obj.hero_index;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(val__hero_index, writer);
       }
       ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)obj, writer);
@@ -376,7 +376,7 @@ namespace DorneLix
       if(obj.indexSpecified)
       {
         uint val__index = (uint)obj.index;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteUInt32(val__index, writer);
       }
       ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)obj, writer);
@@ -415,7 +415,7 @@ namespace DorneLix
       if(obj.part_idSpecified)
       {
         uint val__part_id = (uint)obj.part_id;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteUInt32(val__part_id, writer);
       }
       ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)obj, writer);
@@ -456,7 +456,7 @@ namespace DorneLix
       if(obj.input_frameSpecified)
       {
         int val__input_frame = (int)obj.input_frame;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(val__input_frame, writer);
       }
       var tmp__input_data = obj.input_data;
@@ -527,7 +527,7 @@ namespace DorneLix
       if(obj.idSpecified)
       {
         int val__id = (int)obj.id;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(val__id, writer);
       }
       ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)obj, writer);
@@ -689,7 +689,7 @@ namespace DorneLix
       if(obj.skill_typeSpecified)
       {
         int val__skill_type = (int)obj.skill_type;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(val__skill_type, writer);
       }
       if(obj.skill_indexSpecified)
@@ -697,7 +697,7 @@ namespace DorneLix
         int val__skill_index = (int)obj.skill_index;
         // The header for field 2 with varint wire type is 0x10. A negative skill_index takes ten
         // bytes after it, as with field 1.
-        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(val__skill_index, writer);
       }
       ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)obj, writer);

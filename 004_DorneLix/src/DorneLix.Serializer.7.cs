@@ -140,7 +140,7 @@ namespace DorneLix
 			{
 				foreach (int fieldValue in achieve_ids)
 				{
-					ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+					ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
 					ProtoWriter.WriteInt32(fieldValue, b);
 				}
 			}
@@ -149,7 +149,7 @@ namespace DorneLix
 			{
 				foreach (int fieldValue2 in achieve_subids)
 				{
-					ProtoWriter.WriteFieldHeader(2, WireType.Varint, b);
+					ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
 					ProtoWriter.WriteInt32(fieldValue2, b);
 				}
 			}
@@ -187,7 +187,7 @@ namespace DorneLix
 					{
 						SubItemToken token = ProtoReader.StartSubItem(b);
 						// Packed values are read until the block's length prefix is used up.
-						while (ProtoReader.HasSubValue(WireType.Varint, b))
+						while (ProtoReader.HasSubValue(WireType.Variant, b))
 						{
 							achieve_ids.Add(b.ReadInt32());
 						}
@@ -232,7 +232,7 @@ namespace DorneLix
 					if (b.WireType == WireType.String)
 					{
 						SubItemToken token2 = ProtoReader.StartSubItem(b);
-						while (ProtoReader.HasSubValue(WireType.Varint, b))
+						while (ProtoReader.HasSubValue(WireType.Variant, b))
 						{
 							achieve_subids.Add(b.ReadInt32());
 						}
@@ -273,7 +273,7 @@ namespace DorneLix
 			if (a.close_timeSpecified)
 			{
 				uint fieldValue = a.close_time;
-				ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+				ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
 				ProtoWriter.WriteUInt32(fieldValue, b);
 			}
 			List<RankInfo> rankers = a.rankers;
@@ -293,7 +293,7 @@ namespace DorneLix
 			if (a.my_rankSpecified)
 			{
 				int fieldValue2 = a.my_rank;
-				ProtoWriter.WriteFieldHeader(3, WireType.Varint, b);
+				ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
 				ProtoWriter.WriteInt32(fieldValue2, b);
 			}
 			if (a.scoreSpecified)
@@ -301,19 +301,19 @@ namespace DorneLix
 				// score is 64-bit and is written with WriteInt64, so values beyond the int range
 				// keep their full width.
 				long fieldValue3 = a.score;
-				ProtoWriter.WriteFieldHeader(4, WireType.Varint, b);
+				ProtoWriter.WriteFieldHeader(4, WireType.Variant, b);
 				ProtoWriter.WriteInt64(fieldValue3, b);
 			}
 			if (a.end_timeSpecified)
 			{
 				uint fieldValue4 = a.end_time;
-				ProtoWriter.WriteFieldHeader(5, WireType.Varint, b);
+				ProtoWriter.WriteFieldHeader(5, WireType.Variant, b);
 				ProtoWriter.WriteUInt32(fieldValue4, b);
 			}
 			if (a.had_endSpecified)
 			{
 				bool fieldValue5 = a.had_end;
-				ProtoWriter.WriteFieldHeader(6, WireType.Varint, b);
+				ProtoWriter.WriteFieldHeader(6, WireType.Variant, b);
 				ProtoWriter.WriteBoolean(fieldValue5, b);
 			}
 			ProtoWriter.AppendExtensionData(a, b);
@@ -469,7 +469,7 @@ namespace DorneLix
 			if (a.retSpecified)
 			{
 				ErrorCode fieldValue = a.ret;
-				ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+				ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
 				ErrorCode errorCode = fieldValue;
 				// ERR_UNKNOWN is sent as -1. As a 32-bit varint it is sign-extended to 10 bytes,
 				// while 0 through 10 take one byte each.
@@ -531,7 +531,7 @@ namespace DorneLix
 			if (a.idSpecified)
 			{
 				int fieldValue2 = a.id;
-				ProtoWriter.WriteFieldHeader(2, WireType.Varint, b);
+				ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
 				ProtoWriter.WriteInt32(fieldValue2, b);
 			}
 			ActivityCommand cmd = a.cmd;
@@ -699,7 +699,7 @@ namespace DorneLix
 			{
 				foreach (uint fieldValue in gift_open_time)
 				{
-					ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+					ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
 					ProtoWriter.WriteUInt32(fieldValue, b);
 				}
 			}
@@ -744,7 +744,7 @@ namespace DorneLix
 					if (b.WireType == WireType.String)
 					{
 						SubItemToken token = ProtoReader.StartSubItem(b);
-						while (ProtoReader.HasSubValue(WireType.Varint, b))
+						while (ProtoReader.HasSubValue(WireType.Variant, b))
 						{
 							gift_open_time.Add(b.ReadUInt32());
 						}
@@ -785,7 +785,7 @@ namespace DorneLix
 			if (a.close_timeSpecified)
 			{
 				uint fieldValue = a.close_time;
-				ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+				ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
 				ProtoWriter.WriteUInt32(fieldValue, b);
 			}
 			List<HeroRankInfo> rankers = a.rankers;
@@ -802,13 +802,13 @@ namespace DorneLix
 			if (a.end_timeSpecified)
 			{
 				uint fieldValue2 = a.end_time;
-				ProtoWriter.WriteFieldHeader(3, WireType.Varint, b);
+				ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
 				ProtoWriter.WriteUInt32(fieldValue2, b);
 			}
 			if (a.had_endSpecified)
 			{
 				bool fieldValue3 = a.had_end;
-				ProtoWriter.WriteFieldHeader(4, WireType.Varint, b);
+				ProtoWriter.WriteFieldHeader(4, WireType.Variant, b);
 				ProtoWriter.WriteBoolean(fieldValue3, b);
 			}
 			ProtoWriter.AppendExtensionData(a, b);
@@ -928,13 +928,13 @@ namespace DorneLix
 			if (a.versionSpecified)
 			{
 				uint fieldValue = a.version;
-				ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+				ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
 				ProtoWriter.WriteUInt32(fieldValue, b);
 			}
 			if (a.fullSpecified)
 			{
 				bool fieldValue2 = a.full;
-				ProtoWriter.WriteFieldHeader(2, WireType.Varint, b);
+				ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
 				ProtoWriter.WriteBoolean(fieldValue2, b);
 			}
 			List<ActivityInfo> infos = a.infos;

@@ -25,13 +25,13 @@ namespace DorneLix
 				global::System.UInt32 val = obj.version;
 				// Tags for fields 1 to 15 fit in one byte, for example field 1 gives 8. From field
 				// 16 on they take two bytes, for example field 16 gives 128.
-				ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 				ProtoWriter.WriteUInt32(val, writer);
 			}
 			if(obj.is_suit_exchange_fullSpecified)
 			{
 				global::System.Boolean val = obj.is_suit_exchange_full;
-				ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 				ProtoWriter.WriteBoolean(val, writer);
 			}
 			// Lists carry no Specified flag, so only null suppresses them.
@@ -58,7 +58,7 @@ namespace DorneLix
 			if(obj.is_goblin_buy_fullSpecified)
 			{
 				global::System.Boolean val = obj.is_goblin_buy_full;
-				ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
 				ProtoWriter.WriteBoolean(val, writer);
 			}
 			if(obj.goblin_store_items != null)
@@ -80,13 +80,13 @@ namespace DorneLix
 			if (obj.next_auto_refresh_timeSpecified)
 			{
 				global::System.UInt32 val = obj.next_auto_refresh_time;
-				ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
 				ProtoWriter.WriteUInt32(val, writer);
 			}
 			if(obj.is_pit_buy_fullSpecified)
 			{
 				global::System.Boolean val = obj.is_pit_buy_full;
-				ProtoWriter.WriteFieldHeader(7, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
 				ProtoWriter.WriteBoolean(val, writer);
 			}
 			if(obj.pit_store_items != null)
@@ -105,7 +105,7 @@ namespace DorneLix
 			if(obj.is_vip_buy_fullSpecified)
 			{
 				global::System.Boolean val = obj.is_vip_buy_full;
-				ProtoWriter.WriteFieldHeader(9, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader(9, WireType.Variant, writer);
 				ProtoWriter.WriteBoolean(val, writer);
 			}
 			if(obj.vip_buy_times != null)
@@ -124,13 +124,13 @@ namespace DorneLix
 			if(obj.is_vip_daily_awardSpecified)
 			{
 				global::System.Boolean val = obj.is_vip_daily_award;
-				ProtoWriter.WriteFieldHeader(11, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader(11, WireType.Variant, writer);
 				ProtoWriter.WriteBoolean(val, writer);
 			}
 			if(obj.is_money_buy_fullSpecified)
 			{
 				global::System.Boolean val = obj.is_money_buy_full;
-				ProtoWriter.WriteFieldHeader(12, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader(12, WireType.Variant, writer);
 				ProtoWriter.WriteBoolean(val, writer);
 			}
 			if(obj.money_buy_info != null)
@@ -149,13 +149,13 @@ namespace DorneLix
 			if(obj.money_buy_timesSpecified)
 			{
 				global::System.UInt32 val = obj.money_buy_times;
-				ProtoWriter.WriteFieldHeader(14, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader(14, WireType.Variant, writer);
 				ProtoWriter.WriteUInt32(val, writer);
 			}
 			if(obj.is_vip_box_items_fullSpecified)
 			{
 				global::System.Boolean val = obj.is_vip_box_items_full;
-				ProtoWriter.WriteFieldHeader(15, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader(15, WireType.Variant, writer);
 				ProtoWriter.WriteBoolean(val, writer);
 			}
 			if(obj.vip_box_items != null)
@@ -176,7 +176,7 @@ namespace DorneLix
 			if(obj.melt_typeSpecified)
 			{
 				global::System.Int32 val = obj.melt_type;
-				ProtoWriter.WriteFieldHeader(17, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader(17, WireType.Variant, writer);
 				// WriteInt32 sign-extends, so a negative value encodes as a ten-byte varint.
 				// Non-negative values stay small, for example 5 takes one byte.
 				ProtoWriter.WriteInt32(val, writer);
@@ -184,13 +184,13 @@ namespace DorneLix
 			if(obj.melt_next_refresh_timeSpecified)
 			{
 				global::System.UInt32 val = obj.melt_next_refresh_time;
-				ProtoWriter.WriteFieldHeader(18, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader(18, WireType.Variant, writer);
 				ProtoWriter.WriteUInt32(val, writer);
 			}
 			if(obj.is_store_buy_fullSpecified)
 			{
 				global::System.Boolean val = obj.is_store_buy_full;
-				ProtoWriter.WriteFieldHeader(19, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader(19, WireType.Variant, writer);
 				ProtoWriter.WriteBoolean(val, writer);
 			}
 			if(obj.store_buy_times != null)
@@ -209,55 +209,55 @@ namespace DorneLix
 			if(obj.draw_card_info_existSpecified)
 			{
 				global::System.Boolean val = obj.draw_card_info_exist;
-				ProtoWriter.WriteFieldHeader(21, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader(21, WireType.Variant, writer);
 				ProtoWriter.WriteBoolean(val, writer);
 			}
 			if(obj.draw_card_next_free_draw_timeSpecified)
 			{
 				global::System.UInt32 val = obj.draw_card_next_free_draw_time;
-				ProtoWriter.WriteFieldHeader(22, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader(22, WireType.Variant, writer);
 				ProtoWriter.WriteUInt32(val, writer);
 			}
 			if(obj.draw_card_equip_draw_timesSpecified)
 			{
 				global::System.UInt32 val = obj.draw_card_equip_draw_times;
-				ProtoWriter.WriteFieldHeader(23, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader(23, WireType.Variant, writer);
 				ProtoWriter.WriteUInt32(val, writer);
 			}
 			if(obj.draw_card_equip_lucky_pointsSpecified)
 			{
 				global::System.UInt32 val = obj.draw_card_equip_lucky_points;
-				ProtoWriter.WriteFieldHeader(24, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader(24, WireType.Variant, writer);
 				ProtoWriter.WriteUInt32(val, writer);
 			}
 			if(obj.draw_card_equip_box_lucky_pointsSpecified)
 			{
 				global::System.UInt32 val = obj.draw_card_equip_box_lucky_points;
-				ProtoWriter.WriteFieldHeader(25, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader(25, WireType.Variant, writer);
 				ProtoWriter.WriteUInt32(val, writer);
 			}
 			if(obj.draw_card_equip_can_draw_timesSpecified)
 			{
 				global::System.UInt32 val = obj.draw_card_equip_can_draw_times;
-				ProtoWriter.WriteFieldHeader(26, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader(26, WireType.Variant, writer);
 				ProtoWriter.WriteUInt32(val, writer);
 			}
 			if(obj.vip_box_idSpecified)
 			{
 				global::System.Int32 val = obj.vip_box_id;
-				ProtoWriter.WriteFieldHeader(27, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader(27, WireType.Variant, writer);
 				ProtoWriter.WriteInt32(val, writer);
 			}
 			if(obj.soul_clone_timesSpecified)
 			{
 				global::System.Int32 val = obj.soul_clone_times;
-				ProtoWriter.WriteFieldHeader(28, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader(28, WireType.Variant, writer);
 				ProtoWriter.WriteInt32(val, writer);
 			}
 			if(obj.max_base_soul_clone_timesSpecified)
 			{
 				global::System.Int32 val = obj.max_base_soul_clone_times;
-				ProtoWriter.WriteFieldHeader(29, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader(29, WireType.Variant, writer);
 				ProtoWriter.WriteInt32(val, writer);
 			}
 			if(obj.vip_redpacket_award_flags != null)
@@ -269,7 +269,7 @@ namespace DorneLix
 						// Repeated bools are written unpacked, with one header per element. Field
 						// 30's tag is 30*8+0 = 240, a two-byte varint, so each flag costs three
 						// bytes and three flags cost nine.
-						ProtoWriter.WriteFieldHeader(30, WireType.Varint, writer);
+						ProtoWriter.WriteFieldHeader(30, WireType.Variant, writer);
 						ProtoWriter.WriteBoolean(subItem, writer);
 					}
 				}
@@ -295,7 +295,7 @@ namespace DorneLix
 					{
 						// Field 32's tag is 256, also two bytes, so each flag here costs three
 						// bytes too.
-						ProtoWriter.WriteFieldHeader(32, WireType.Varint, writer);
+						ProtoWriter.WriteFieldHeader(32, WireType.Variant, writer);
 						ProtoWriter.WriteBoolean(subItem, writer);
 					}
 				}
@@ -303,31 +303,31 @@ namespace DorneLix
 			if(obj.is_month_card_info_fullSpecified)
 			{
 				global::System.Boolean val = obj.is_month_card_info_full;
-				ProtoWriter.WriteFieldHeader(33, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader(33, WireType.Variant, writer);
 				ProtoWriter.WriteBoolean(val, writer);
 			}
 			if(obj.vip_daily_award_lvlSpecified)
 			{
 				global::System.Int32 val = obj.vip_daily_award_lvl;
-				ProtoWriter.WriteFieldHeader(34, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader(34, WireType.Variant, writer);
 				ProtoWriter.WriteInt32(val, writer);
 			}
 			if(obj.pit_refresh_timesSpecified)
 			{
 				global::System.Int32 val = obj.pit_refresh_times;
-				ProtoWriter.WriteFieldHeader(35, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader(35, WireType.Variant, writer);
 				ProtoWriter.WriteInt32(val, writer);
 			}
 			if(obj.draw_card_bingo_left_timesSpecified)
 			{
 				global::System.UInt32 val = obj.draw_card_bingo_left_times;
-				ProtoWriter.WriteFieldHeader(36, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader(36, WireType.Variant, writer);
 				ProtoWriter.WriteUInt32(val, writer);
 			}
 			if(obj.is_island_buy_fullSpecified)
 			{
 				global::System.Boolean val = obj.is_island_buy_full;
-				ProtoWriter.WriteFieldHeader(37, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader(37, WireType.Variant, writer);
 				ProtoWriter.WriteBoolean(val, writer);
 			}
 			if(obj.island_store_items != null)
@@ -347,7 +347,7 @@ namespace DorneLix
 			if(obj.island_refresh_timesSpecified)
 			{
 				global::System.Int32 val = obj.island_refresh_times;
-				ProtoWriter.WriteFieldHeader(39, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader(39, WireType.Variant, writer);
 				ProtoWriter.WriteInt32(val, writer);
 			}
 

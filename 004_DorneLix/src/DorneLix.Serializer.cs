@@ -14,17 +14,17 @@ namespace DorneLix {
             // zero be sent and told apart from an absent field.
             if (value.idSpecified) {
                 uint id = value.id;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteUInt32(id, writer);
             }
             if (value.cntSpecified) {
                 uint cnt = value.cnt;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteUInt32(cnt, writer);
             }
             if (value.cnt_extSpecified) {
                 uint cntExt = value.cnt_ext;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteUInt32(cntExt, writer);
             }
             if (value.sub_award_flagsSpecified) {
@@ -125,7 +125,7 @@ namespace DorneLix {
         private static void Write(global::proto.ActivityBattleType value, global::ProtoBuf.ProtoWriter writer) {
             // The enum is written as field 1 with its wire number. NORMAL_BATTLE maps to 0 and
             // DOUBLE_EXP maps to 1.
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             switch (value) {
                 case global::proto.ActivityBattleType.NORMAL_BATTLE: {
                     global::ProtoBuf.ProtoWriter.WriteInt32(0, writer);
@@ -171,7 +171,7 @@ namespace DorneLix {
             }
             if (value.cmd_idSpecified) {
                 int cmdId = value.cmd_id;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(cmdId, writer);
             }
             List<long> cmdParams = value.cmd_params;
@@ -182,7 +182,7 @@ namespace DorneLix {
                     // Each parameter gets its own header, so a list of 3 values writes 3 headers
                     // and 3 varints. An empty list writes nothing, which reads back the same as a
                     // null list.
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
                     global::ProtoBuf.ProtoWriter.WriteInt64(item, writer);
                 }
             }
@@ -230,7 +230,7 @@ namespace DorneLix {
                             } while (reader.TryReadFieldHeader(fieldNumber));
                         } else {
                             global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(reader);
-                            while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Varint, reader)) {
+                            while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, reader)) {
                                 cmdParams.Add(reader.ReadInt64());
                             }
                             global::ProtoBuf.ProtoReader.EndSubItem(token, reader);

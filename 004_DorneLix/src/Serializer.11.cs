@@ -28,7 +28,7 @@ namespace DorneLix
                 uint num_cast_id = obj.cast_id;
                 // Field 1 as a varint takes one header byte ((1 << 3) | 0 = 8). A cast_id of 300
                 // then takes two more bytes, 0xAC 0x02.
-                ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteUInt32(num_cast_id, writer);
             }
             proto.EquipItemInfo lock_equip = obj.lock_equip;
@@ -47,7 +47,7 @@ namespace DorneLix
             if (obj.stage_indexSpecified)
             {
                 uint num_stage_index = obj.stage_index;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteUInt32(num_stage_index, writer);
             }
             // Re-emits fields that an earlier read kept but this type does not know, so a relayed
@@ -146,7 +146,7 @@ namespace DorneLix
         /// </summary>
         private static void Write(proto.EquipDamageAttr obj, ProtoWriter writer)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             if (obj == proto.EquipDamageAttr.EDA_UNKNOW)
             {
                 ProtoBuf.ProtoWriter.WriteInt32(0, writer);
@@ -218,7 +218,7 @@ namespace DorneLix
             if (obj.grid_indexSpecified)
             {
                 uint num_grid_index = obj.grid_index;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 // An unsigned varint takes one byte for values up to 127 and five bytes for
                 // 4294967295.
                 ProtoBuf.ProtoWriter.WriteUInt32(num_grid_index, writer);
@@ -226,7 +226,7 @@ namespace DorneLix
             if (obj.remove_flagSpecified)
             {
                 bool remove_flag = obj.remove_flag;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
                 // A bool is a one-byte varint, 0 or 1. A remove_flag of false is still sent when
                 // remove_flagSpecified is set.
                 ProtoBuf.ProtoWriter.WriteBoolean(remove_flag, writer);
@@ -234,31 +234,31 @@ namespace DorneLix
             if (obj.equip_item_idSpecified)
             {
                 int num_equip_item_id = obj.equip_item_id;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(num_equip_item_id, writer);
             }
             if (obj.timeoutSpecified)
             {
                 int num_timeout = obj.timeout;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(num_timeout, writer);
             }
             if (obj.solid_levelSpecified)
             {
                 int num_solid_level = obj.solid_level;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(num_solid_level, writer);
             }
             if (obj.refine_levelSpecified)
             {
                 int num_refine_level = obj.refine_level;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(num_refine_level, writer);
             }
             if (obj.solid_moneySpecified)
             {
                 int num_solid_money = obj.solid_money;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(7, WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(num_solid_money, writer);
             }
             proto.EquipItemInfo.HolyExtra holy_extra = obj.holy_extra;
@@ -444,7 +444,7 @@ namespace DorneLix
             if (obj.factor_random_indexSpecified)
             {
                 int num_factor_random_index = obj.factor_random_index;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(num_factor_random_index, writer);
             }
             ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
@@ -534,7 +534,7 @@ namespace DorneLix
             if (obj.random_idSpecified)
             {
                 int num_random_id = obj.random_id;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(num_random_id, writer);
             }
             ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
@@ -586,7 +586,7 @@ namespace DorneLix
         /// </summary>
         private static void Write(proto.EquipItemOperType obj, ProtoWriter writer)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             if (obj == proto.EquipItemOperType.EIO_INLAY)
             {
                 ProtoBuf.ProtoWriter.WriteInt32(-1, writer);
@@ -721,7 +721,7 @@ namespace DorneLix
         /// </summary>
         private static void Write(proto.ErrorCode obj, ProtoWriter writer)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             if (obj == proto.ErrorCode.WRONGCODE)
             {
                 // -1 is encoded as a ten-byte varint, the longest value in this mapping.
@@ -920,13 +920,13 @@ namespace DorneLix
             if (obj.section_indexSpecified)
             {
                 int num_section_index = obj.section_index;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(num_section_index, writer);
             }
             if (obj.map_typeSpecified)
             {
                 int num_map_type = obj.map_type;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(num_map_type, writer);
             }
             if (obj.stage_indexSpecified)
@@ -935,19 +935,19 @@ namespace DorneLix
                 // stage_index as a uint. The two encodings agree only for values from 0 to
                 // int.MaxValue.
                 int num_stage_index = obj.stage_index;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(num_stage_index, writer);
             }
             if (obj.fight_timesSpecified)
             {
                 int num_fight_times = obj.fight_times;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(num_fight_times, writer);
             }
             if (obj.reset_timesSpecified)
             {
                 int num_reset_times = obj.reset_times;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(num_reset_times, writer);
             }
             ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
@@ -1051,7 +1051,7 @@ namespace DorneLix
         /// </summary>
         private static void Write(proto.ExploreDefine obj, ProtoWriter writer)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             if (obj == proto.ExploreDefine.AWARD_Multiple)
             {
                 ProtoBuf.ProtoWriter.WriteInt32(20, writer);
@@ -1088,7 +1088,7 @@ namespace DorneLix
         /// </summary>
         private static void Write(proto.ExploreMapAwardType obj, ProtoWriter writer)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             if (obj == proto.ExploreMapAwardType.MAT_EXPERT)
             {
                 ProtoBuf.ProtoWriter.WriteInt32(0, writer);
@@ -1151,7 +1151,7 @@ namespace DorneLix
         /// </summary>
         private static void Write(proto.ExploreMapType obj, ProtoWriter writer)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             if (obj == proto.ExploreMapType.MT_NORMAL)
             {
                 ProtoBuf.ProtoWriter.WriteInt32(0, writer);

@@ -115,13 +115,13 @@ namespace DorneLix
       {
         if(obj.guild_idSpecified) {
           int optionValue = obj.guild_id;
-          ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+          ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
           ProtoWriter.WriteInt32(optionValue, dest);
         }
         
         if(obj.guild_guidSpecified) {
           System.UInt64 optionValue0 = obj.guild_guid;
-          ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+          ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
           ProtoWriter.WriteUInt64(optionValue0, dest);
         }
         
@@ -138,13 +138,13 @@ namespace DorneLix
         
         if(obj.levelSpecified) {
           int optionValue2 = obj.level;
-          ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+          ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
           ProtoWriter.WriteInt32(optionValue2, dest);
         }
         
         if(obj.flourishSpecified) {
           int optionValue3 = obj.flourish;
-          ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+          ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
           ProtoWriter.WriteInt32(optionValue3, dest);
         }
         
@@ -170,7 +170,7 @@ namespace DorneLix
           proto.GuildJoinCondition optionValue6 = obj.join_condition;
           // The header goes out before the value is checked. An unknown condition throws with the
           // header already in dest, so that output must be discarded.
-          ProtoWriter.WriteFieldHeader(8, WireType.Varint, dest);
+          ProtoWriter.WriteFieldHeader(8, WireType.Variant, dest);
           
           switch(optionValue6) {
             default:{
@@ -197,19 +197,19 @@ namespace DorneLix
         
         if(obj.join_level_limitSpecified) {
           int optionValue7 = obj.join_level_limit;
-          ProtoWriter.WriteFieldHeader(9, WireType.Varint, dest);
+          ProtoWriter.WriteFieldHeader(9, WireType.Variant, dest);
           ProtoWriter.WriteInt32(optionValue7, dest);
         }
         
         if(obj.member_countSpecified) {
           int optionValue8 = obj.member_count;
-          ProtoWriter.WriteFieldHeader(10, WireType.Varint, dest);
+          ProtoWriter.WriteFieldHeader(10, WireType.Variant, dest);
           ProtoWriter.WriteInt32(optionValue8, dest);
         }
         
         if(obj.rankSpecified) {
           int optionValue9 = obj.rank;
-          ProtoWriter.WriteFieldHeader(11, WireType.Varint, dest);
+          ProtoWriter.WriteFieldHeader(11, WireType.Variant, dest);
           ProtoWriter.WriteInt32(optionValue9, dest);
         }
         
@@ -218,25 +218,25 @@ namespace DorneLix
         // 64 bits.
         if(obj.signSpecified) {
           System.UInt32 optionValue10 = obj.sign;
-          ProtoWriter.WriteFieldHeader(12, WireType.Varint, dest);
+          ProtoWriter.WriteFieldHeader(12, WireType.Variant, dest);
           ProtoWriter.WriteUInt32(optionValue10, dest);
         }
         
         if(obj.war_pointSpecified) {
           System.UInt32 optionValue11 = obj.war_point;
-          ProtoWriter.WriteFieldHeader(13, WireType.Varint, dest);
+          ProtoWriter.WriteFieldHeader(13, WireType.Variant, dest);
           ProtoWriter.WriteUInt32(optionValue11, dest);
         }
         
         if(obj.war_join_timesSpecified) {
           System.UInt32 optionValue12 = obj.war_join_times;
-          ProtoWriter.WriteFieldHeader(14, WireType.Varint, dest);
+          ProtoWriter.WriteFieldHeader(14, WireType.Variant, dest);
           ProtoWriter.WriteUInt32(optionValue12, dest);
         }
         
         if(obj.war_win_timesSpecified) {
           System.UInt32 optionValue13 = obj.war_win_times;
-          ProtoWriter.WriteFieldHeader(15, WireType.Varint, dest);
+          ProtoWriter.WriteFieldHeader(15, WireType.Variant, dest);
           ProtoWriter.WriteUInt32(optionValue13, dest);
         }
         
@@ -494,7 +494,7 @@ namespace DorneLix
       {
         if(obj.guild_idSpecified) {
           int optionValue = obj.guild_id;
-          ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+          ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
           ProtoWriter.WriteInt32(optionValue, dest);
         }
         
@@ -509,25 +509,25 @@ namespace DorneLix
         
         if(obj.levelSpecified) {
           int optionValue1 = obj.level;
-          ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+          ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
           ProtoWriter.WriteInt32(optionValue1, dest);
         }
         
         if(obj.flourishSpecified) {
           int optionValue2 = obj.flourish;
-          ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+          ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
           ProtoWriter.WriteInt32(optionValue2, dest);
         }
         
         if(obj.member_countSpecified) {
           int optionValue3 = obj.member_count;
-          ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+          ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
           ProtoWriter.WriteInt32(optionValue3, dest);
         }
         
         if(obj.signSpecified) {
           System.UInt32 optionValue4 = obj.sign;
-          ProtoWriter.WriteFieldHeader(6, WireType.Varint, dest);
+          ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
           ProtoWriter.WriteUInt32(optionValue4, dest);
         }
         
@@ -553,19 +553,19 @@ namespace DorneLix
         // extension data.
         if(obj.war_pointSpecified) {
           System.UInt32 optionValue7 = obj.war_point;
-          ProtoWriter.WriteFieldHeader(13, WireType.Varint, dest);
+          ProtoWriter.WriteFieldHeader(13, WireType.Variant, dest);
           ProtoWriter.WriteUInt32(optionValue7, dest);
         }
         
         if(obj.war_join_timesSpecified) {
           System.UInt32 optionValue8 = obj.war_join_times;
-          ProtoWriter.WriteFieldHeader(14, WireType.Varint, dest);
+          ProtoWriter.WriteFieldHeader(14, WireType.Variant, dest);
           ProtoWriter.WriteUInt32(optionValue8, dest);
         }
         
         if(obj.war_win_timesSpecified) {
           System.UInt32 optionValue9 = obj.war_win_times;
-          ProtoWriter.WriteFieldHeader(15, WireType.Varint, dest);
+          ProtoWriter.WriteFieldHeader(15, WireType.Variant, dest);
           ProtoWriter.WriteUInt32(optionValue9, dest);
         }
         
@@ -740,7 +740,7 @@ namespace DorneLix
     /// 8.
     /// </summary>
     private static void Write(proto.GuildJoinCondition x, ProtoWriter dest) {
-      ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+      ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
       
       switch(x) {
         // An out-of-range value throws after the header has already been written.
@@ -798,7 +798,7 @@ namespace DorneLix
     /// Same layout as the join condition: field 1, varint, explicit values 0 to 2.
     /// </summary>
     private static void Write(proto.GuildJoinRequest x, ProtoWriter dest) {
-      ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+      ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
       
       switch(x) {
         default:{
@@ -863,7 +863,7 @@ namespace DorneLix
       {
         if(obj.player_guidSpecified) {
           System.UInt64 optionValue = obj.player_guid;
-          ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+          ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
           ProtoWriter.WriteUInt64(optionValue, dest);
         }
         
@@ -880,38 +880,38 @@ namespace DorneLix
         // alters the bytes written for large or negative values.
         if(obj.levelSpecified) {
           System.UInt32 optionValue1 = obj.level;
-          ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+          ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
           ProtoWriter.WriteUInt32(optionValue1, dest);
         }
         
         if(obj.titleSpecified) {
           int optionValue2 = obj.title;
-          ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+          ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
           ProtoWriter.WriteInt32(optionValue2, dest);
         }
         
         if(obj.flourish_contributeSpecified) {
           System.UInt32 optionValue3 = obj.flourish_contribute;
-          ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+          ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
           ProtoWriter.WriteUInt32(optionValue3, dest);
         }
         
         if(obj.join_activity_timesSpecified) {
           System.UInt32 optionValue4 = obj.join_activity_times;
-          ProtoWriter.WriteFieldHeader(6, WireType.Varint, dest);
+          ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
           ProtoWriter.WriteUInt32(optionValue4, dest);
         }
         
         if(obj.last_login_timeSpecified) {
           System.UInt32 optionValue5 = obj.last_login_time;
-          ProtoWriter.WriteFieldHeader(7, WireType.Varint, dest);
+          ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
           ProtoWriter.WriteUInt32(optionValue5, dest);
         }
         
         // Written as varint 0 or 1. A false value still gets written whenever the flag is set.
         if(obj.is_onlineSpecified) {
           bool optionValue6 = obj.is_online;
-          ProtoWriter.WriteFieldHeader(8, WireType.Varint, dest);
+          ProtoWriter.WriteFieldHeader(8, WireType.Variant, dest);
           ProtoWriter.WriteBoolean(optionValue6, dest);
         }
         
@@ -946,31 +946,31 @@ namespace DorneLix
         
         if(obj.combat_powerSpecified) {
           int optionValue7 = obj.combat_power;
-          ProtoWriter.WriteFieldHeader(11, WireType.Varint, dest);
+          ProtoWriter.WriteFieldHeader(11, WireType.Variant, dest);
           ProtoWriter.WriteInt32(optionValue7, dest);
         }
         
         if(obj.vip_levelSpecified) {
           int optionValue8 = obj.vip_level;
-          ProtoWriter.WriteFieldHeader(12, WireType.Varint, dest);
+          ProtoWriter.WriteFieldHeader(12, WireType.Variant, dest);
           ProtoWriter.WriteInt32(optionValue8, dest);
         }
         
         if(obj.cur_flourishSpecified) {
           int optionValue9 = obj.cur_flourish;
-          ProtoWriter.WriteFieldHeader(13, WireType.Varint, dest);
+          ProtoWriter.WriteFieldHeader(13, WireType.Variant, dest);
           ProtoWriter.WriteInt32(optionValue9, dest);
         }
         
         if(obj.military_rankSpecified) {
           System.UInt32 optionValue10 = obj.military_rank;
-          ProtoWriter.WriteFieldHeader(14, WireType.Varint, dest);
+          ProtoWriter.WriteFieldHeader(14, WireType.Variant, dest);
           ProtoWriter.WriteUInt32(optionValue10, dest);
         }
         
         if(obj.war_pointSpecified) {
           System.UInt32 optionValue11 = obj.war_point;
-          ProtoWriter.WriteFieldHeader(15, WireType.Varint, dest);
+          ProtoWriter.WriteFieldHeader(15, WireType.Variant, dest);
           ProtoWriter.WriteUInt32(optionValue11, dest);
         }
         
@@ -978,13 +978,13 @@ namespace DorneLix
         // varint byte, while field 15 gives 120 and still does.
         if(obj.war_join_timesSpecified) {
           System.UInt32 optionValue12 = obj.war_join_times;
-          ProtoWriter.WriteFieldHeader(16, WireType.Varint, dest);
+          ProtoWriter.WriteFieldHeader(16, WireType.Variant, dest);
           ProtoWriter.WriteUInt32(optionValue12, dest);
         }
         
         if(obj.war_win_timesSpecified) {
           System.UInt32 optionValue13 = obj.war_win_times;
-          ProtoWriter.WriteFieldHeader(17, WireType.Varint, dest);
+          ProtoWriter.WriteFieldHeader(17, WireType.Variant, dest);
           ProtoWriter.WriteUInt32(optionValue13, dest);
         }
         

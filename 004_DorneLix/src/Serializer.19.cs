@@ -93,7 +93,7 @@ namespace DorneLix {
       {
         int id = instance.id;
         // Header byte is (1 << 3) | 0 = 0x08. For example, id 150 is encoded as 08 96 01.
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         // A negative Int32 is written as a 10-byte varint under standard protobuf encoding, so
         // negative ids cost more bytes.
         ProtoWriter.WriteInt32(id, dest);
@@ -152,19 +152,19 @@ namespace DorneLix {
       if (instance.keySpecified)
       {
         int key = instance.key;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(key, dest);
       }
       if (instance.idSpecified)
       {
         int id = instance.id;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         ProtoWriter.WriteInt32(id, dest);
       }
       if (instance.stateSpecified)
       {
         proto.MissionState state = instance.state;
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
         // The enum is mapped to its wire number explicitly, so reordering the C# enum members does
         // not change the encoding.
         switch (state)
@@ -199,7 +199,7 @@ namespace DorneLix {
       {
         foreach (int num in objects)
         {
-          ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+          ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
           ProtoWriter.WriteInt32(num, dest);
         }
       }
@@ -305,7 +305,7 @@ namespace DorneLix {
             // Packed form is one length-delimited block of back-to-back varints. HasSubValue stops
             // at the block end, so an empty block adds nothing.
             SubItemToken token = ProtoReader.StartSubItem(source);
-            while (ProtoReader.HasSubValue(WireType.Varint, source))
+            while (ProtoReader.HasSubValue(WireType.Variant, source))
               objects.Add(source.ReadInt32());
             // EndSubItem must match the token from StartSubItem, or the reader's position falls
             // out of step with the nesting.
@@ -337,7 +337,7 @@ namespace DorneLix {
     /// </summary>
     private static void Write(proto.MissionState instance, ProtoWriter dest)
     {
-      ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+      ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
       switch (instance)
       {
         case proto.MissionState.STATE_NOT_ACCEPT:
@@ -392,7 +392,7 @@ namespace DorneLix {
     /// </summary>
     private static void Write(proto.MissionType instance, ProtoWriter dest)
     {
-      ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+      ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
       switch (instance)
       {
         case proto.MissionType.MISSION_INVALID:
@@ -452,19 +452,19 @@ namespace DorneLix {
       if (instance.diamondSpecified)
       {
         int diamond = instance.diamond;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(diamond, dest);
       }
       if (instance.goldSpecified)
       {
         int gold = instance.gold;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         ProtoWriter.WriteInt32(gold, dest);
       }
       if (instance.multipleSpecified)
       {
         int multiple = instance.multiple;
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
         ProtoWriter.WriteInt32(multiple, dest);
       }
       ProtoWriter.AppendExtensionData((IExtensible) instance, dest);
@@ -544,25 +544,25 @@ namespace DorneLix {
       if (instance.idSpecified)
       {
         int id = instance.id;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(id, dest);
       }
       if (instance.has_buySpecified)
       {
         bool has_buy = instance.has_buy;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         ProtoWriter.WriteBoolean(has_buy, dest);
       }
       if (instance.effective_daysSpecified)
       {
         int effectiveDays = instance.effective_days;
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
         ProtoWriter.WriteInt32(effectiveDays, dest);
       }
       if (instance.has_awardSpecified)
       {
         bool hasAward = instance.has_award;
-        ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
         ProtoWriter.WriteBoolean(hasAward, dest);
       }
       ProtoWriter.AppendExtensionData((IExtensible) instance, dest);
@@ -651,7 +651,7 @@ namespace DorneLix {
       if (instance.keySpecified)
       {
         int key = instance.key;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(key, dest);
       }
       proto.V3 v3Value = instance.v3_value;
@@ -674,19 +674,19 @@ namespace DorneLix {
       if (instance.int_valueSpecified)
       {
         int intValue = instance.int_value;
-        ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
         ProtoWriter.WriteInt32(intValue, dest);
       }
       if (instance.bool_valueSpecified)
       {
         bool boolValue = instance.bool_value;
-        ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
         ProtoWriter.WriteBoolean(boolValue, dest);
       }
       if (instance.sync_objectSpecified)
       {
         int syncObject = instance.sync_object;
-        ProtoWriter.WriteFieldHeader(6, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
         ProtoWriter.WriteInt32(syncObject, dest);
       }
       ProtoWriter.AppendExtensionData((IExtensible) instance, dest);
@@ -811,7 +811,7 @@ namespace DorneLix {
       if (instance.activeSpecified)
       {
         bool active = instance.active;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteBoolean(active, dest);
       }
       System.Collections.Generic.List<bool> activeFlags = instance.active_flags;
@@ -819,7 +819,7 @@ namespace DorneLix {
       {
         foreach (bool flag in activeFlags)
         {
-          ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+          ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
           ProtoWriter.WriteBoolean(flag, dest);
         }
       }
@@ -873,7 +873,7 @@ namespace DorneLix {
             // Packed branch: read bools until the block length is used up. The block's byte count
             // equals the number of flags added.
             SubItemToken token = ProtoReader.StartSubItem(source);
-            while (ProtoReader.HasSubValue(WireType.Varint, source))
+            while (ProtoReader.HasSubValue(WireType.Variant, source))
               activeFlags.Add(source.ReadBoolean());
             ProtoReader.EndSubItem(token, source);
             continue;
@@ -908,7 +908,7 @@ namespace DorneLix {
       if (instance.hero_indexSpecified)
       {
         int heroIndex = instance.hero_index;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(heroIndex, dest);
       }
       proto.V3 position = instance.position;

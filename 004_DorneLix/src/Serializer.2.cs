@@ -35,7 +35,7 @@ namespace DorneLix {
                             // Passing null makes the nested Read create a new receipt for every
                             // entry. This way no two list items share an instance, even when an
                             // entry on the wire has no fields and comes back as an empty object.
-                            disk_data.StoreReceipt item = Read(null, reader);
+                            disk_data.StoreReceipt item = Read((disk_data.StoreReceipt)null, reader);
                             ProtoBuf.ProtoReader.EndSubItem(token, reader);
                             hps_storereceipt_list_tmp_80009_tmp_80031.Add(item);
                         }
@@ -179,7 +179,7 @@ namespace DorneLix {
                             // A fresh UserTransportFriend is built for each entry because null is
                             // passed, so an empty sub-message still adds one default item to the
                             // list.
-                            disk_data.UserTransportFriend item = Read(null, reader);
+                            disk_data.UserTransportFriend item = Read((disk_data.UserTransportFriend)null, reader);
                             ProtoBuf.ProtoReader.EndSubItem(token, reader);
                             hps_friend_list_tmp_170009_tmp_170033.Add(item);
                         }

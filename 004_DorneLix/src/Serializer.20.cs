@@ -22,7 +22,7 @@ namespace DorneLix
                 int hero_index__ = obj.hero_index;
                 // Field number 1 and the varint wire type make up the wire contract with the peer;
                 // changing either breaks compatibility with existing senders and receivers.
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
                 // Int32 values go out as plain varints, not zigzag: 300 takes two bytes, but any
                 // negative value such as -1 takes ten.
                 ProtoWriter.WriteInt32(hero_index__, dest);
@@ -72,7 +72,7 @@ namespace DorneLix
             if(obj.indexSpecified)
             {
                 int index__ = obj.index;
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(index__, dest);
             }
             ProtoWriter.AppendExtensionData(obj, dest);
@@ -104,13 +104,13 @@ namespace DorneLix
             if(obj.hpSpecified)
             {
                 int hp__ = obj.hp;
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(hp__, dest);
             }
             if(obj.targetObjectEnabledSpecified)
             {
                 bool targetObjectEnabled__ = obj.targetObjectEnabled;
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
                 // A boolean goes out as a one-byte varint, 0 or 1.
                 ProtoWriter.WriteBoolean(targetObjectEnabled__, dest);
             }
@@ -158,13 +158,13 @@ namespace DorneLix
             if(obj.fullSpecified)
             {
                 bool full__ = obj.full;
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
                 ProtoWriter.WriteBoolean(full__, dest);
             }
             if(obj.current_campSpecified)
             {
                 int current_camp__ = obj.current_camp;
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(current_camp__, dest);
             }
             // A null list writes nothing, and so does an empty one. A reader cannot tell the two
@@ -265,13 +265,13 @@ namespace DorneLix
             if(obj.campSpecified)
             {
                 int camp__ = obj.camp;
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(camp__, dest);
             }
             if(obj.capture_progressSpecified)
             {
                 int capture_progress__ = obj.capture_progress;
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(capture_progress__, dest);
             }
             ProtoWriter.AppendExtensionData(obj, dest);
@@ -382,19 +382,19 @@ namespace DorneLix
             if(obj.campSpecified)
             {
                 int camp__ = obj.camp;
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(camp__, dest);
             }
             if(obj.scoreSpecified)
             {
                 int score__ = obj.score;
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(score__, dest);
             }
             if(obj.sourceSpecified)
             {
                 int source__ = obj.source;
-                ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(source__, dest);
             }
             // The sequence numbers are always written unpacked, with one header per value. Three
@@ -408,7 +408,7 @@ namespace DorneLix
                     while (en.MoveNext())
                     {
                         int _item = en.Current;
-                        ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+                        ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
                         ProtoWriter.WriteInt32(_item, dest);
                     }
                 }
@@ -463,7 +463,7 @@ namespace DorneLix
                             SubItemToken token = ProtoReader.StartSubItem(source);
                             // Inside a packed block, values are read until the block's length is
                             // used up. A zero-length block adds nothing.
-                            while (ProtoReader.HasSubValue(WireType.Varint, source))
+                            while (ProtoReader.HasSubValue(WireType.Variant, source))
                             {
                                 cz_seqs__.Add(source.ReadInt32());
                             }
@@ -513,7 +513,7 @@ namespace DorneLix
             if(obj.next_targetSpecified)
             {
                 int next_target__ = obj.next_target;
-                ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(next_target__, dest);
             }
             ProtoWriter.AppendExtensionData(obj, dest);
@@ -574,7 +574,7 @@ namespace DorneLix
                     while (en.MoveNext())
                     {
                         int _item = en.Current;
-                        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+                        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
                         ProtoWriter.WriteInt32(_item, dest);
                     }
                 }
@@ -602,7 +602,7 @@ namespace DorneLix
                         if (source.WireType == WireType.String)
                         {
                             SubItemToken token = ProtoReader.StartSubItem(source);
-                            while (ProtoReader.HasSubValue(WireType.Varint, source))
+                            while (ProtoReader.HasSubValue(WireType.Variant, source))
                             {
                                 count__.Add(source.ReadInt32());
                             }
@@ -638,7 +638,7 @@ namespace DorneLix
             if(obj.target_idSpecified)
             {
                 int target_id__ = obj.target_id;
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(target_id__, dest);
             }
             // The effect ids keep their list order on the wire, and duplicates are written as they
@@ -652,7 +652,7 @@ namespace DorneLix
                     while (en.MoveNext())
                     {
                         int _item = en.Current;
-                        ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+                        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
                         ProtoWriter.WriteInt32(_item, dest);
                     }
                 }
@@ -688,7 +688,7 @@ namespace DorneLix
                         if (source.WireType == WireType.String)
                         {
                             SubItemToken token = ProtoReader.StartSubItem(source);
-                            while (ProtoReader.HasSubValue(WireType.Varint, source))
+                            while (ProtoReader.HasSubValue(WireType.Variant, source))
                             {
                                 eids__.Add(source.ReadInt32());
                             }
@@ -723,7 +723,7 @@ namespace DorneLix
             if(obj.visibleSpecified)
             {
                 bool visible__ = obj.visible;
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
                 ProtoWriter.WriteBoolean(visible__, dest);
             }
             ProtoWriter.AppendExtensionData(obj, dest);

@@ -25,7 +25,7 @@ namespace DorneLix
 				int tempProtoValue = message.id;
 				// The header is (field << 3) | wire type, so field 1 as a varint is the single
 				// byte 0x08. An id of 300 then follows as the two bytes 0xAC 0x02.
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 				// WriteInt32 writes negative numbers as sign-extended varints. Any negative id
 				// takes ten bytes on the wire.
 				global::ProtoBuf.ProtoWriter.WriteInt32(tempProtoValue, writer);
@@ -137,7 +137,7 @@ namespace DorneLix
 			if (message.activity_idSpecified)
 			{
 				int tempProtoValue = message.activity_id;
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 				global::ProtoBuf.ProtoWriter.WriteInt32(tempProtoValue, writer);
 			}
 			ProtoWriter.AppendExtensionData(message, writer);
@@ -345,7 +345,7 @@ namespace DorneLix
 			if (message.idSpecified)
 			{
 				int tempProtoValue = message.id;
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 				global::ProtoBuf.ProtoWriter.WriteInt32(tempProtoValue, writer);
 			}
 			ProtoWriter.AppendExtensionData(message, writer);
@@ -403,7 +403,7 @@ namespace DorneLix
 			if (message.award_indexSpecified)
 			{
 				int tempProtoValue = message.award_index;
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 				global::ProtoBuf.ProtoWriter.WriteInt32(tempProtoValue, writer);
 			}
 			ProtoWriter.AppendExtensionData(message, writer);
@@ -535,13 +535,13 @@ namespace DorneLix
 			if (message.self_rankSpecified)
 			{
 				int tempProtoValue = message.self_rank;
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 				global::ProtoBuf.ProtoWriter.WriteInt32(tempProtoValue, writer);
 			}
 			if (message.rankSpecified)
 			{
 				int tempProtoValue = message.rank;
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 				global::ProtoBuf.ProtoWriter.WriteInt32(tempProtoValue, writer);
 			}
 			proto.LineUpInfo lineup_info = message.lineup_info;
@@ -639,7 +639,7 @@ namespace DorneLix
 			if (message.is_querySpecified)
 			{
 				bool tempProtoValue = message.is_query;
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 				global::ProtoBuf.ProtoWriter.WriteBoolean(tempProtoValue, writer);
 			}
 			ProtoWriter.AppendExtensionData(message, writer);
@@ -695,7 +695,7 @@ namespace DorneLix
 			if (message.is_refresh_challenge_listSpecified)
 			{
 				bool tempProtoValue = message.is_refresh_challenge_list;
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 				global::ProtoBuf.ProtoWriter.WriteBoolean(tempProtoValue, writer);
 			}
 			ProtoWriter.AppendExtensionData(message, writer);
@@ -752,7 +752,7 @@ namespace DorneLix
 			if (message.idSpecified)
 			{
 				int tempProtoValue = message.id;
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 				global::ProtoBuf.ProtoWriter.WriteInt32(tempProtoValue, writer);
 			}
 			ProtoWriter.AppendExtensionData(message, writer);
@@ -847,13 +847,13 @@ namespace DorneLix
 			if (message.hero_pos_indexSpecified)
 			{
 				int tempProtoValue = message.hero_pos_index;
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 				global::ProtoBuf.ProtoWriter.WriteInt32(tempProtoValue, writer);
 			}
 			if (message.revive_timesSpecified)
 			{
 				int tempProtoValue = message.revive_times;
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 				global::ProtoBuf.ProtoWriter.WriteInt32(tempProtoValue, writer);
 			}
 			ProtoWriter.AppendExtensionData(message, writer);
@@ -923,7 +923,7 @@ namespace DorneLix
 			if (message.daySpecified)
 			{
 				int tempProtoValue = message.day;
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 				global::ProtoBuf.ProtoWriter.WriteInt32(tempProtoValue, writer);
 			}
 			ProtoWriter.AppendExtensionData(message, writer);

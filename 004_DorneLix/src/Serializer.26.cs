@@ -8,7 +8,7 @@ namespace DorneLix
  /// fields in ascending field-number order, then any kept extension data. Each Read accepts fields
  /// in any order and fills either the supplied instance or a new one.
  /// </summary>
- public sealed class Serializer : global::ProtoBuf.Meta.TypeModel
+ public sealed partial class Serializer : global::ProtoBuf.Meta.TypeModel
     {
         /// <summary>
         /// Writes field 1 (id) and field 2 (stage_index) as unsigned varints, each only when its
@@ -31,7 +31,7 @@ namespace DorneLix
                 uint val = obj.id;
                 // The tag byte is (field number << 3) | wire type, so field 1 as a varint is 0x08
                 // and field 2 is 0x10. For example, id = 300 encodes as 08 AC 02.
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
                 // An unsigned varint takes one byte for values up to 127 and five bytes for
                 // uint.MaxValue.
                 global::ProtoBuf.ProtoWriter.WriteUInt32(val, writer);
@@ -39,7 +39,7 @@ namespace DorneLix
             if(obj.stage_indexSpecified)
             {
                 uint val = obj.stage_index;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteUInt32(val, writer);
             }
             // Unknown fields kept during a read are written again after the known ones. A message
@@ -123,7 +123,7 @@ namespace DorneLix
                 // The header is written before the enum value is checked. If the switch throws,
                 // the output already holds a header with no value after it, so that partial output
                 // is not a valid message.
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
                 // Only the declared members -1 through 6 are written. Any other number cast into
                 // the enum throws instead of being sent as a raw integer.
                 switch((int)val)
@@ -171,14 +171,14 @@ namespace DorneLix
                     uint val = list[i];
                     // Each element gets its own header (unpacked form). The ids 1, 2, 3 become 10
                     // 01 10 02 10 03, six bytes; packed they would be 12 03 01 02 03, five bytes.
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
                     global::ProtoBuf.ProtoWriter.WriteUInt32(val, writer);
                 }
             }
             if(obj.auto_solidSpecified)
             {
                 bool val = obj.auto_solid;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
                 // WriteBoolean emits a single varint 0 or 1, so auto_solid = true becomes 18 01.
                 global::ProtoBuf.ProtoWriter.WriteBoolean(val, writer);
             }
@@ -187,13 +187,13 @@ namespace DorneLix
                 // hero_lineup_pos and lineup_index are signed int32 written as plain varints, not
                 // zigzag. Any negative value therefore costs ten bytes.
                 int val = obj.hero_lineup_pos;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
             }
             if(obj.lineup_indexSpecified)
             {
                 int val = obj.lineup_index;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
             }
             global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
@@ -275,7 +275,7 @@ namespace DorneLix
                         if(reader.WireType == global::ProtoBuf.WireType.String)
                         {
                             global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(reader);
-                            while(global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Varint, reader))
+                            while(global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, reader))
                             {
                                 list.Add(((uint)reader.ReadUInt32()));
                             }
@@ -360,13 +360,13 @@ namespace DorneLix
             if(obj.grid_idSpecified)
             {
                 uint val = obj.grid_id;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteUInt32(val, writer);
             }
             if(obj.changeSpecified)
             {
                 bool val = obj.change;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteBoolean(val, writer);
             }
             // The two material lists are written as separate runs, and nothing here checks that
@@ -378,7 +378,7 @@ namespace DorneLix
                 for(int i = 0; i < list.Count; i++)
                 {
                     uint val = list[i];
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
                     global::ProtoBuf.ProtoWriter.WriteUInt32(val, writer);
                 }
             }
@@ -389,7 +389,7 @@ namespace DorneLix
                 for(int i = 0; i < list.Count; i++)
                 {
                     uint val = list[i];
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, writer);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
                     global::ProtoBuf.ProtoWriter.WriteUInt32(val, writer);
                 }
             }
@@ -444,7 +444,7 @@ namespace DorneLix
                         if(reader.WireType == global::ProtoBuf.WireType.String)
                         {
                             global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(reader);
-                            while(global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Varint, reader))
+                            while(global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, reader))
                             {
                                 list.Add(((uint)reader.ReadUInt32()));
                             }
@@ -477,7 +477,7 @@ namespace DorneLix
                         if(reader.WireType == global::ProtoBuf.WireType.String)
                         {
                             global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(reader);
-                            while(global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Varint, reader))
+                            while(global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, reader))
                             {
                                 list.Add(((uint)reader.ReadUInt32()));
                             }
@@ -567,25 +567,25 @@ namespace DorneLix
             if(obj.section_indexSpecified)
             {
                 int val = obj.section_index;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
             }
             if(obj.map_typeSpecified)
             {
                 int val = obj.map_type;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
             }
             if(obj.stage_indexSpecified)
             {
                 int val = obj.stage_index;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
             }
             if(obj.bat_timesSpecified)
             {
                 int val = obj.bat_times;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
             }
             global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
@@ -673,19 +673,19 @@ namespace DorneLix
             if(obj.section_indexSpecified)
             {
                 int val = obj.section_index;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
             }
             if(obj.map_typeSpecified)
             {
                 int val = obj.map_type;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
             }
             if(obj.award_typeSpecified)
             {
                 global::proto.ExploreMapAwardType val = obj.award_type;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
                 // Declared award types are 0 to 2. Any other value throws after the field 3 header
                 // has already been written.
                 switch((int)val)
@@ -707,7 +707,7 @@ namespace DorneLix
             if(obj.award_indexSpecified)
             {
                 int val = obj.award_index;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
             }
             global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
@@ -816,19 +816,19 @@ namespace DorneLix
             if(obj.section_indexSpecified)
             {
                 int val = obj.section_index;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
             }
             if(obj.map_typeSpecified)
             {
                 int val = obj.map_type;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
             }
             if(obj.stage_indexSpecified)
             {
                 int val = obj.stage_index;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
             }
             global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
@@ -911,7 +911,7 @@ namespace DorneLix
                 for(int i = 0; i < list.Count; i++)
                 {
                     uint val = list[i];
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
                     global::ProtoBuf.ProtoWriter.WriteUInt32(val, writer);
                 }
             }
@@ -922,7 +922,7 @@ namespace DorneLix
                 for(int i = 0; i < list.Count; i++)
                 {
                     uint val = list[i];
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
                     global::ProtoBuf.ProtoWriter.WriteUInt32(val, writer);
                 }
             }
@@ -931,7 +931,7 @@ namespace DorneLix
             if(obj.target_hero_idSpecified)
             {
                 uint val = obj.target_hero_id;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteUInt32(val, writer);
             }
             global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);

@@ -43,7 +43,7 @@ namespace DorneLix
         proto.PraiseType value = instance.type;
         // The tag is (field << 3) | wire type. Field 1 as a varint is 0x08, field 2 is 0x10, field
         // 3 is 0x18 and field 4 is 0x20.
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
         // Wire numbers are fixed literals, not casts of the enum, so renumbering PraiseType
         // members would not change the bytes sent. The literal -1 is written as -1, and Read turns
         // -1 back into PT_ERROR.
@@ -77,7 +77,7 @@ namespace DorneLix
         uint value = instance.id;
         // Here id is unsigned, read with ReadUInt32, while the Prestige messages below carry a
         // signed int32 id. A negative value cannot be sent in this field.
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteUInt32(value, dest);
       }
       if (instance.praise_target_guidSpecified)
@@ -85,13 +85,13 @@ namespace DorneLix
         // A ulong varint takes 1 to 10 bytes. For example, 300 encodes as AC 02, and values of
         // 2^63 and above take the full 10.
         ulong value = instance.praise_target_guid;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteUInt64(value, dest);
       }
       if (instance.guild_guidSpecified)
       {
         ulong value = instance.guild_guid;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteUInt64(value, dest);
       }
       // Extension data goes after the known fields. Unknown fields kept by Read therefore survive
@@ -204,7 +204,7 @@ namespace DorneLix
       if (instance.typeSpecified)
       {
         proto.PraiseType value = instance.type;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
         switch ((int)value)
         {
           case -1:
@@ -296,7 +296,7 @@ namespace DorneLix
         // The flag, not the value, decides whether the field is sent. A specified false is written
         // as 08 00, while an unspecified one is omitted entirely.
         bool value = instance.is_query;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteBoolean(value, dest);
       }
       global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
@@ -343,7 +343,7 @@ namespace DorneLix
         // grid_index is signed, so a negative index is written as a 10-byte varint, the same as -1
         // above.
         int value = instance.grid_index;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(value, dest);
       }
       global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
@@ -479,13 +479,13 @@ namespace DorneLix
         // force and level are independent. Either may be sent without the other, and Read sets
         // each flag only for the field it saw.
         int value = instance.force;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(value, dest);
       }
       if (instance.levelSpecified)
       {
         int value = instance.level;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(value, dest);
       }
       global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
@@ -543,7 +543,7 @@ namespace DorneLix
       if (instance.idSpecified)
       {
         int value = instance.id;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(value, dest);
       }
       global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
@@ -588,7 +588,7 @@ namespace DorneLix
       if (instance.idSpecified)
       {
         int value = instance.id;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(value, dest);
       }
       global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
@@ -661,7 +661,7 @@ namespace DorneLix
       if (instance.idSpecified)
       {
         int value = instance.id;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(value, dest);
       }
       // is_double is field 2 and is optional apart from id. A submit without it sends only field
@@ -669,7 +669,7 @@ namespace DorneLix
       if (instance.is_doubleSpecified)
       {
         bool value = instance.is_double;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteBoolean(value, dest);
       }
       global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
@@ -755,19 +755,19 @@ namespace DorneLix
       if (instance.forceSpecified)
       {
         int value = instance.force;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(value, dest);
       }
       if (instance.idSpecified)
       {
         int value = instance.id;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(value, dest);
       }
       if (instance.numSpecified)
       {
         int value = instance.num;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(value, dest);
       }
       global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);

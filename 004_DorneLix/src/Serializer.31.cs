@@ -79,7 +79,7 @@ namespace DorneLix {
             proto.PropItemOperType num;
             if (a.typeSpecified) {
                 proto.PropItemOperType type = a.type;
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
                 num = type;
                 // Same -1 through 4 range as on read, so an out-of-range cast value fails here
                 // rather than being sent.
@@ -108,7 +108,7 @@ namespace DorneLix {
                     try {
                         while (enumerator.MoveNext()) {
                             uint num2 = enumerator.Current;
-                            ProtoWriter.WriteFieldHeader(2, WireType.Varint, b);
+                            ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
                             ProtoWriter.WriteUInt32(num2, b);
                         }
                     } finally {
@@ -118,7 +118,7 @@ namespace DorneLix {
             }
             if (a.use_timesSpecified) {
                 uint use_times = a.use_times;
-                ProtoWriter.WriteFieldHeader(3, WireType.Varint, b);
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
                 ProtoWriter.WriteUInt32(use_times, b);
             }
             {
@@ -130,7 +130,7 @@ namespace DorneLix {
                     try {
                         while (enumerator2.MoveNext()) {
                             uint num3 = enumerator2.Current;
-                            ProtoWriter.WriteFieldHeader(4, WireType.Varint, b);
+                            ProtoWriter.WriteFieldHeader(4, WireType.Variant, b);
                             ProtoWriter.WriteUInt32(num3, b);
                         }
                     } finally {
@@ -147,7 +147,7 @@ namespace DorneLix {
                     try {
                         while (enumerator3.MoveNext()) {
                             int num4 = enumerator3.Current;
-                            ProtoWriter.WriteFieldHeader(5, WireType.Varint, b);
+                            ProtoWriter.WriteFieldHeader(5, WireType.Variant, b);
                             ProtoWriter.WriteInt32(num4, b);
                         }
                     } finally {
@@ -223,7 +223,7 @@ namespace DorneLix {
                         // per-item headers; both this and the repeated-header form below are
                         // accepted for the same field.
                         SubItemToken token = ProtoReader.StartSubItem(b);
-                        while (ProtoReader.HasSubValue(WireType.Varint, b)) {
+                        while (ProtoReader.HasSubValue(WireType.Variant, b)) {
                             grid_ids.Add(b.ReadUInt32());
                         }
                         ProtoReader.EndSubItem(token, b);
@@ -261,7 +261,7 @@ namespace DorneLix {
                         } while (b.TryReadFieldHeader(num2));
                     } else {
                         SubItemToken token2 = ProtoReader.StartSubItem(b);
-                        while (ProtoReader.HasSubValue(WireType.Varint, b)) {
+                        while (ProtoReader.HasSubValue(WireType.Variant, b)) {
                             grid_cnts.Add(b.ReadUInt32());
                         }
                         ProtoReader.EndSubItem(token2, b);
@@ -289,7 +289,7 @@ namespace DorneLix {
                         } while (b.TryReadFieldHeader(num2));
                     } else {
                         SubItemToken token3 = ProtoReader.StartSubItem(b);
-                        while (ProtoReader.HasSubValue(WireType.Varint, b)) {
+                        while (ProtoReader.HasSubValue(WireType.Variant, b)) {
                             use_params.Add(b.ReadInt32());
                         }
                         ProtoReader.EndSubItem(token3, b);
@@ -320,7 +320,7 @@ namespace DorneLix {
             }
             if (a.typeSpecified) {
                 proto.PropItemOperType type = a.type;
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
                 proto.PropItemOperType num = type;
                 switch ((int)num) {
                     case -1:
@@ -345,7 +345,7 @@ namespace DorneLix {
                     try {
                         while (enumerator.MoveNext()) {
                             uint num2 = enumerator.Current;
-                            ProtoWriter.WriteFieldHeader(2, WireType.Varint, b);
+                            ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
                             ProtoWriter.WriteUInt32(num2, b);
                         }
                     } finally {
@@ -355,7 +355,7 @@ namespace DorneLix {
             }
             if (a.use_timesSpecified) {
                 uint use_times = a.use_times;
-                ProtoWriter.WriteFieldHeader(3, WireType.Varint, b);
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
                 ProtoWriter.WriteUInt32(use_times, b);
             }
             {
@@ -367,7 +367,7 @@ namespace DorneLix {
                     try {
                         while (enumerator2.MoveNext()) {
                             int num3 = enumerator2.Current;
-                            ProtoWriter.WriteFieldHeader(4, WireType.Varint, b);
+                            ProtoWriter.WriteFieldHeader(4, WireType.Variant, b);
                             ProtoWriter.WriteInt32(num3, b);
                         }
                     } finally {
@@ -429,7 +429,7 @@ namespace DorneLix {
                         } while (b.TryReadFieldHeader(num2));
                     } else {
                         SubItemToken token = ProtoReader.StartSubItem(b);
-                        while (ProtoReader.HasSubValue(WireType.Varint, b)) {
+                        while (ProtoReader.HasSubValue(WireType.Variant, b)) {
                             ids.Add(b.ReadUInt32());
                         }
                         ProtoReader.EndSubItem(token, b);
@@ -467,7 +467,7 @@ namespace DorneLix {
                         } while (b.TryReadFieldHeader(num2));
                     } else {
                         SubItemToken token2 = ProtoReader.StartSubItem(b);
-                        while (ProtoReader.HasSubValue(WireType.Varint, b)) {
+                        while (ProtoReader.HasSubValue(WireType.Variant, b)) {
                             use_params.Add(b.ReadInt32());
                         }
                         ProtoReader.EndSubItem(token2, b);
@@ -548,7 +548,7 @@ namespace DorneLix {
             }
             if (a.rank_idSpecified) {
                 int rank_id = a.rank_id;
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
                 ProtoWriter.WriteInt32(rank_id, b);
             }
             ProtoWriter.AppendExtensionData((IExtensible)a, b);
@@ -591,12 +591,12 @@ namespace DorneLix {
             }
             if (a.rank_idSpecified) {
                 int rank_id = a.rank_id;
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
                 ProtoWriter.WriteInt32(rank_id, b);
             }
             if (a.query_typeSpecified) {
                 proto.RankQueryType query_type = a.query_type;
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, b);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
                 proto.RankQueryType num = query_type;
                 // Only 0 and 1 are valid; any other value throws before the varint is written.
                 switch ((int)num) {
@@ -680,7 +680,7 @@ namespace DorneLix {
                     try {
                         while (enumerator.MoveNext()) {
                             int num = enumerator.Current;
-                            ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+                            ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
                             ProtoWriter.WriteInt32(num, b);
                         }
                     } finally {
@@ -712,7 +712,7 @@ namespace DorneLix {
                         } while (b.TryReadFieldHeader(num2));
                     } else {
                         SubItemToken token = ProtoReader.StartSubItem(b);
-                        while (ProtoReader.HasSubValue(WireType.Varint, b)) {
+                        while (ProtoReader.HasSubValue(WireType.Variant, b)) {
                             rank_id_list.Add(b.ReadInt32());
                         }
                         ProtoReader.EndSubItem(token, b);
@@ -743,7 +743,7 @@ namespace DorneLix {
             }
             if (a.send_guidSpecified) {
                 ulong send_guid = a.send_guid;
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
                 ProtoWriter.WriteUInt64(send_guid, b);
             }
             {
@@ -826,12 +826,12 @@ namespace DorneLix {
             }
             if (a.guidSpecified) {
                 ulong guid = a.guid;
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
                 ProtoWriter.WriteUInt64(guid, b);
             }
             if (a.send_guidSpecified) {
                 ulong send_guid = a.send_guid;
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, b);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
                 ProtoWriter.WriteUInt64(send_guid, b);
             }
             ProtoWriter.AppendExtensionData((IExtensible)a, b);

@@ -19,7 +19,7 @@ namespace DorneLix
 			if (obj.readySpecified)
 			{
 				bool val = obj.ready;
-				ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 				ProtoWriter.WriteBoolean(val, writer);
 			}
 			// Unknown fields kept from an earlier Read are written after the known ones. This lets
@@ -129,7 +129,7 @@ namespace DorneLix
 			if (obj.auto_startSpecified)
 			{
 				bool val = obj.auto_start;
-				ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 				ProtoWriter.WriteBoolean(val, writer);
 			}
 			ProtoWriter.AppendExtensionData(obj, writer);
@@ -222,7 +222,7 @@ namespace DorneLix
 			if (obj.confirmSpecified)
 			{
 				bool val = obj.confirm;
-				ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 				ProtoWriter.WriteBoolean(val, writer);
 			}
 			ProtoWriter.AppendExtensionData(obj, writer);
@@ -400,7 +400,7 @@ namespace DorneLix
 				// A negative id is sign-extended to 64 bits, so it takes 10 bytes. For example, -1
 				// takes 10 bytes, 5 takes 1 and 300 takes 2.
 				int val = obj.id;
-				ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 				ProtoWriter.WriteInt32(val, writer);
 			}
 			ProtoWriter.AppendExtensionData(obj, writer);
@@ -487,7 +487,7 @@ namespace DorneLix
 				// An unsigned varint holds 7 bits per byte. A guid of 2^63 or more therefore takes
 				// 10 bytes, while 127 or less takes 1.
 				ulong val = obj.invitee_guid;
-				ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 				ProtoWriter.WriteUInt64(val, writer);
 			}
 			ProtoWriter.AppendExtensionData(obj, writer);
@@ -573,7 +573,7 @@ namespace DorneLix
 			if (obj.idSpecified)
 			{
 				int val = obj.id;
-				ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 				ProtoWriter.WriteInt32(val, writer);
 			}
 			ProtoWriter.AppendExtensionData(obj, writer);
@@ -660,13 +660,13 @@ namespace DorneLix
 			if (obj.goods_levelSpecified)
 			{
 				int val = obj.goods_level;
-				ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 				ProtoWriter.WriteInt32(val, writer);
 			}
 			if (obj.is_refreshSpecified)
 			{
 				bool val2 = obj.is_refresh;
-				ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 				ProtoWriter.WriteBoolean(val2, writer);
 			}
 			ProtoWriter.AppendExtensionData(obj, writer);
@@ -732,7 +732,7 @@ namespace DorneLix
 			if (obj.indexSpecified)
 			{
 				int val = obj.index;
-				ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 				ProtoWriter.WriteInt32(val, writer);
 			}
 			ProtoWriter.AppendExtensionData(obj, writer);
@@ -787,7 +787,7 @@ namespace DorneLix
 			if (obj.idSpecified)
 			{
 				int val = obj.id;
-				ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 				ProtoWriter.WriteInt32(val, writer);
 			}
 			// lineup_info has no Specified flag. It is written whenever it is non-null and skipped
@@ -807,7 +807,7 @@ namespace DorneLix
 			if (obj.invitee_guidSpecified)
 			{
 				ulong val2 = obj.invitee_guid;
-				ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
 				ProtoWriter.WriteUInt64(val2, writer);
 			}
 			ProtoWriter.AppendExtensionData(obj, writer);

@@ -31,7 +31,7 @@ namespace DorneLix {
       // set is still written, so presence survives a round trip.
       if (msg.sequenceSpecified) {
         int sequence = msg.sequence;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
         ProtoWriter.WriteInt32(sequence, writer);
       }
       // Unknown fields captured by Read are re-emitted last. This lets messages carrying fields
@@ -105,7 +105,7 @@ namespace DorneLix {
       }
       if (msg.guide_idSpecified) {
         uint guideId = msg.guide_id;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteUInt32(guideId, writer);
       }
       ProtoWriter.AppendExtensionData((IExtensible) msg, writer);
@@ -172,7 +172,7 @@ namespace DorneLix {
       // Store item id as a signed varint, written only when idSpecified is set.
       if (msg.idSpecified) {
         int id = msg.id;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteInt32(id, writer);
       }
       ProtoWriter.AppendExtensionData((IExtensible) msg, writer);
@@ -211,7 +211,7 @@ namespace DorneLix {
       // grid_id is unsigned. Values below 128 take one byte after the tag.
       if (msg.grid_idSpecified) {
         uint gridId = msg.grid_id;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteUInt32(gridId, writer);
       }
       ProtoWriter.AppendExtensionData((IExtensible) msg, writer);
@@ -254,14 +254,14 @@ namespace DorneLix {
       List<ulong> kickGuids = msg.kick_guids;
       if (kickGuids != null) {
         foreach (ulong current in kickGuids) {
-          ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+          ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
           // A ulong varint takes 1 to 10 bytes. For example, 2^63 takes 10.
           ProtoWriter.WriteUInt64(current, writer);
         }
       }
       if (msg.battlefield_idSpecified) {
         int battlefieldId = msg.battlefield_id;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
         ProtoWriter.WriteInt32(battlefieldId, writer);
       }
       ProtoWriter.AppendExtensionData((IExtensible) msg, writer);
@@ -295,7 +295,7 @@ namespace DorneLix {
               SubItemToken token = ProtoReader.StartSubItem(reader);
               // Values are read until the packed block's length is used up. An empty block adds
               // nothing.
-              while (ProtoReader.HasSubValue(WireType.Varint, reader)) {
+              while (ProtoReader.HasSubValue(WireType.Variant, reader)) {
                 kickGuids.Add(reader.ReadUInt64());
               }
               ProtoReader.EndSubItem(token, reader);
@@ -334,7 +334,7 @@ namespace DorneLix {
       }
       if (msg.guidSpecified) {
         ulong guid = msg.guid;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteUInt64(guid, writer);
       }
       if (msg.progressSpecified) {
@@ -348,7 +348,7 @@ namespace DorneLix {
         int battlefieldId = msg.battlefield_id;
         // A negative int32 varint is sign-extended to 64 bits. A battlefield_id of -1 therefore
         // takes 10 bytes plus the tag.
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
         ProtoWriter.WriteInt32(battlefieldId, writer);
       }
       ProtoWriter.AppendExtensionData((IExtensible) msg, writer);
@@ -419,7 +419,7 @@ namespace DorneLix {
       }
       if (msg.battlefield_idSpecified) {
         int battlefieldId = msg.battlefield_id;
-        ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
         ProtoWriter.WriteInt32(battlefieldId, writer);
       }
       ProtoWriter.AppendExtensionData((IExtensible) msg, writer);
@@ -486,7 +486,7 @@ namespace DorneLix {
       }
       if (msg.issue_seqSpecified) {
         int issueSeq = msg.issue_seq;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteInt32(issueSeq, writer);
       }
       List<proto.BattlePlayer> battlePlayers = msg.battle_players;
@@ -529,12 +529,12 @@ namespace DorneLix {
       }
       if (msg.battlefield_idSpecified) {
         int battlefieldId = msg.battlefield_id;
-        ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
         ProtoWriter.WriteInt32(battlefieldId, writer);
       }
       if (msg.battlefield_phaseSpecified) {
         int battlefieldPhase = msg.battlefield_phase;
-        ProtoWriter.WriteFieldHeader(7, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
         ProtoWriter.WriteInt32(battlefieldPhase, writer);
       }
       ProtoWriter.AppendExtensionData((IExtensible) msg, writer);
@@ -672,7 +672,7 @@ namespace DorneLix {
       }
       if (msg.idSpecified) {
         int id = msg.id;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteInt32(id, writer);
       }
       if (msg.time_leftSpecified) {

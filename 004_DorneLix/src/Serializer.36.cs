@@ -24,13 +24,13 @@ namespace DorneLix
 			{
 				uint version = obj.version;
 				// Header byte is (1 << 3) | 0 = 0x08.
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 				global::ProtoBuf.ProtoWriter.WriteUInt32(version, writer);
 			}
 			if (obj.is_fullSpecified)
 			{
 				bool isFull = obj.is_full;
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 				// A boolean goes out as a one-byte varint, 0 or 1.
 				global::ProtoBuf.ProtoWriter.WriteBoolean(isFull, writer);
 			}
@@ -69,7 +69,7 @@ namespace DorneLix
 			if (obj.is_respect_fullSpecified)
 			{
 				bool isRespectFull = obj.is_respect_full;
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
 				global::ProtoBuf.ProtoWriter.WriteBoolean(isRespectFull, writer);
 			}
 			List<ulong> respectGuids = obj.respect_guids;
@@ -81,50 +81,50 @@ namespace DorneLix
 				for (int i = 0, guidCount = guidList.Count; i < guidCount; i++)
 				{
 					ulong guid = guidList[i];
-					global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
+					global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
 					global::ProtoBuf.ProtoWriter.WriteUInt64(guid, writer);
 				}
 			}
 			if (obj.respect_total_timesSpecified)
 			{
 				uint respectTotalTimes = obj.respect_total_times;
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, WireType.Varint, writer);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
 				global::ProtoBuf.ProtoWriter.WriteUInt32(respectTotalTimes, writer);
 			}
 			if (obj.respected_timesSpecified)
 			{
 				uint respectedTimes = obj.respected_times;
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, WireType.Varint, writer);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, WireType.Variant, writer);
 				global::ProtoBuf.ProtoWriter.WriteUInt32(respectedTimes, writer);
 			}
 			if (obj.respected_total_timesSpecified)
 			{
 				uint respectedTotalTimes = obj.respected_total_times;
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, WireType.Varint, writer);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, WireType.Variant, writer);
 				global::ProtoBuf.ProtoWriter.WriteUInt32(respectedTotalTimes, writer);
 			}
 			if (obj.respected_award_flagSpecified)
 			{
 				bool respectedAwardFlag = obj.respected_award_flag;
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, WireType.Varint, writer);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, WireType.Variant, writer);
 				global::ProtoBuf.ProtoWriter.WriteBoolean(respectedAwardFlag, writer);
 			}
 			if (obj.praise_timesSpecified)
 			{
 				uint praiseTimes = obj.praise_times;
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(11, WireType.Varint, writer);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(11, WireType.Variant, writer);
 				global::ProtoBuf.ProtoWriter.WriteUInt32(praiseTimes, writer);
 			}
 			if (obj.praised_timesSpecified)
 			{
 				uint praisedTimes = obj.praised_times;
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(12, WireType.Varint, writer);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(12, WireType.Variant, writer);
 				global::ProtoBuf.ProtoWriter.WriteUInt32(praisedTimes, writer);
 			}
 			if (obj.praised_total_timesSpecified)
 			{
 				uint praisedTotalTimes = obj.praised_total_times;
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(13, WireType.Varint, writer);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(13, WireType.Variant, writer);
 				global::ProtoBuf.ProtoWriter.WriteUInt32(praisedTotalTimes, writer);
 			}
 			// Re-emits unknown fields captured on read, after all known fields. On the wire, known
@@ -267,7 +267,7 @@ namespace DorneLix
 						SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(reader);
 						// Reads varints until the packed block's length is used up. An empty block
 						// adds nothing.
-						while (global::ProtoBuf.ProtoReader.HasSubValue(WireType.Varint, reader))
+						while (global::ProtoBuf.ProtoReader.HasSubValue(WireType.Variant, reader))
 						{
 							respectGuids.Add(reader.ReadUInt64());
 						}
@@ -394,7 +394,7 @@ namespace DorneLix
 			if (obj.retSpecified)
 			{
 				proto.ErrorCode ret = obj.ret;
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 				// Only codes -1 through 10 may go out. Any other value throws after the field
 				// header is already written, leaving the output incomplete.
 				switch (ret)
@@ -544,7 +544,7 @@ namespace DorneLix
 			if (obj.retSpecified)
 			{
 				proto.ErrorCode ret = obj.ret;
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 				switch (ret)
 				{
 					case unchecked((proto.ErrorCode)(-1)):
@@ -687,7 +687,7 @@ namespace DorneLix
 			if (obj.retSpecified)
 			{
 				proto.ErrorCode ret = obj.ret;
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 				switch (ret)
 				{
 					case unchecked((proto.ErrorCode)(-1)):
@@ -831,7 +831,7 @@ namespace DorneLix
 			if (obj.retSpecified)
 			{
 				proto.ErrorCode ret = obj.ret;
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 				switch (ret)
 				{
 					case unchecked((proto.ErrorCode)(-1)):

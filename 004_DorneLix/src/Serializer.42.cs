@@ -22,7 +22,7 @@ namespace DorneLix
 			if (message.draw_typeSpecified)
 			{
 				DrawType drawType = message.draw_type;
-				ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+				ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 				DrawType value = drawType;
 				// Wire numbers are fixed here per member (Single is 0, Multiple is 1) rather than
 				// cast from the enum, so they do not depend on the enum's underlying values.
@@ -62,7 +62,7 @@ namespace DorneLix
 			if (message.activity_idSpecified)
 			{
 				int activity_id = message.activity_id;
-				ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, writer);
+				ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
 				ProtoBuf.ProtoWriter.WriteInt32(activity_id, writer);
 			}
 			// Unknown fields go out last, after the known ones, so data added by a newer peer
@@ -187,7 +187,7 @@ namespace DorneLix
 			if (message.versionSpecified)
 			{
 				uint version = message.version;
-				ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+				ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 				// Written as an unsigned varint, so the whole uint range round-trips; 4294967295,
 				// for example, takes five bytes.
 				ProtoBuf.ProtoWriter.WriteUInt32(version, writer);
@@ -195,7 +195,7 @@ namespace DorneLix
 			if (message.is_fullSpecified)
 			{
 				bool isFull = message.is_full;
-				ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+				ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
 				ProtoBuf.ProtoWriter.WriteBoolean(isFull, writer);
 			}
 			System.Collections.Generic.List<MissionAcceptedInfo> missions = message.mission;
@@ -304,7 +304,7 @@ namespace DorneLix
 			if (message.resultSpecified)
 			{
 				BattleResultType battleResultType = message.result;
-				ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+				ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 				BattleResultType value = battleResultType;
 				// Wire numbers run from -1 to 3, with Fail the only negative one.
 				switch (value)
@@ -343,19 +343,19 @@ namespace DorneLix
 			if (message.finish_timeSpecified)
 			{
 				int finish_time = message.finish_time;
-				ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, writer);
+				ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
 				ProtoBuf.ProtoWriter.WriteInt32(finish_time, writer);
 			}
 			if (message.failed_conditionSpecified)
 			{
 				int failed_condition = message.failed_condition;
-				ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, writer);
+				ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
 				ProtoBuf.ProtoWriter.WriteInt32(failed_condition, writer);
 			}
 			if (message.team_idSpecified)
 			{
 				int team_id = message.team_id;
-				ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Varint, writer);
+				ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, writer);
 				ProtoBuf.ProtoWriter.WriteInt32(team_id, writer);
 			}
 			System.Collections.Generic.List<PlayStatistic> player_statistics = message.player_statistics;
@@ -373,13 +373,13 @@ namespace DorneLix
 			if (message.sequenceSpecified)
 			{
 				int sequence = message.sequence;
-				ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Varint, writer);
+				ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, writer);
 				ProtoBuf.ProtoWriter.WriteInt32(sequence, writer);
 			}
 			if (message.final_star_flagSpecified)
 			{
 				int final_star_flag = message.final_star_flag;
-				ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Varint, writer);
+				ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Variant, writer);
 				ProtoBuf.ProtoWriter.WriteInt32(final_star_flag, writer);
 			}
 			ProtoBuf.ProtoWriter.AppendExtensionData(message, writer);
@@ -575,7 +575,7 @@ namespace DorneLix
 			if (message.battlefield_idSpecified)
 			{
 				int battlefield_id = message.battlefield_id;
-				ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+				ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 				ProtoBuf.ProtoWriter.WriteInt32(battlefield_id, writer);
 			}
 			ProtoBuf.ProtoWriter.AppendExtensionData(message, writer);
@@ -633,7 +633,7 @@ namespace DorneLix
 			if (message.resultSpecified)
 			{
 				BattleResultType battleResultType = message.result;
-				ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+				ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 				BattleResultType value = battleResultType;
 				switch (value)
 				{
@@ -837,13 +837,13 @@ namespace DorneLix
 			if (message.reconnectSpecified)
 			{
 				bool reconnect = message.reconnect;
-				ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+				ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 				ProtoBuf.ProtoWriter.WriteBoolean(reconnect, writer);
 			}
 			if (message.step_idSpecified)
 			{
 				int step_id = message.step_id;
-				ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, writer);
+				ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
 				ProtoBuf.ProtoWriter.WriteInt32(step_id, writer);
 			}
 			ProtoBuf.ProtoWriter.AppendExtensionData(message, writer);

@@ -127,7 +127,7 @@ namespace DorneLix
                 uint version = obj.version;
                 // version is an unsigned varint. Values up to 127 fit in one byte, and 300 takes
                 // two.
-                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteUInt32(version, writer);
             }
 
@@ -188,7 +188,7 @@ namespace DorneLix
             if (obj.sweep_timesSpecified)
             {
                 int sweepTimes = obj.sweep_times;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, writer);
                 // sweep_times is a signed Int32 varint. A negative value is sign-extended to 64
                 // bits and always takes ten bytes; for example, -1 becomes ten bytes, while 0
                 // takes one.
@@ -207,7 +207,7 @@ namespace DorneLix
             if (obj.next_sweep_reset_timeSpecified)
             {
                 int resetTime = obj.next_sweep_reset_time;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(resetTime, writer);
             }
 
@@ -426,21 +426,21 @@ namespace DorneLix
             if (obj.section_indexSpecified)
             {
                 int sectionIndex = obj.section_index;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(sectionIndex, writer);
             }
 
             if (obj.map_typeSpecified)
             {
                 int mapType = obj.map_type;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(mapType, writer);
             }
 
             if (obj.award_typeSpecified)
             {
                 proto.ExploreMapAwardType awardType = obj.award_type;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
                 proto.ExploreMapAwardType type = awardType;
                 // Enum members map to fixed wire numbers: EMAT_Normal=0, EMAT_PastEvent=1,
                 // EMAT_WorldBoss=2. These match the field-3 switch in Read, and any other value
@@ -468,7 +468,7 @@ namespace DorneLix
             if (obj.ret_typeSpecified)
             {
                 proto.MSG_SC_ExploreMapAward.RetType retType = obj.ret_type;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
                 // RetType uses the same 0..2 numbering as the field-4 switch in Read and the
                 // standalone RetType writer. An undefined value throws.
                 switch (retType)
@@ -491,7 +491,7 @@ namespace DorneLix
             if (obj.award_indexSpecified)
             {
                 int awardIndex = obj.award_index;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(awardIndex, writer);
             }
 
@@ -649,7 +649,7 @@ namespace DorneLix
         /// </summary>
         private static void Write(proto.MSG_SC_ExploreMapAward.RetType value, ProtoBuf.ProtoWriter writer)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
             switch (value)
             {
                 case MSG_SC_ExploreMapAward.RetType.Success:
@@ -705,7 +705,7 @@ namespace DorneLix
             if (obj.versionSpecified)
             {
                 uint version = obj.version;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteUInt32(version, writer);
             }
 
@@ -739,14 +739,14 @@ namespace DorneLix
             if (obj.sweep_timesSpecified)
             {
                 int sweepTimes = obj.sweep_times;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(sweepTimes, writer);
             }
 
             if (obj.next_sweep_reset_timeSpecified)
             {
                 int resetTime = obj.next_sweep_reset_time;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(resetTime, writer);
             }
 
@@ -885,7 +885,7 @@ namespace DorneLix
             if (obj.retSpecified)
             {
                 proto.ErrorCode ret = obj.ret;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
                 switch (ret)
                 {
                     // ErrorCode is written with the same -1..10 numbering that the

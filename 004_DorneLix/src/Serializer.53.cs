@@ -24,7 +24,7 @@ namespace DorneLix
             if (message.event_idSpecified)
             {
                 int value = message.event_id;
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(value, writer);
             }
             // Extension data captured on read goes out after the known fields, so fields this type
@@ -102,7 +102,7 @@ namespace DorneLix
             if (message.retSpecified)
             {
                 proto.ErrorCode value = message.ret;
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 // ErrorCode goes out as explicit wire numbers, InvalidClient = -1 through
                 // IllegalOrder = 10. This table must match the Read switch in every message that
                 // carries ErrorCode. A negative int32 is sign-extended to 64 bits in a varint, so
@@ -168,7 +168,7 @@ namespace DorneLix
             if (message.lineup_indexSpecified)
             {
                 uint value = message.lineup_index;
-                ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
                 ProtoWriter.WriteUInt32(value, writer);
             }
             ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)message, writer);
@@ -318,7 +318,7 @@ namespace DorneLix
             if (message.versionSpecified)
             {
                 uint value = message.version;
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 ProtoWriter.WriteUInt32(value, writer);
             }
             global::System.Collections.Generic.List<proto.LineUpInfo> lineup_infos = message.lineup_infos;
@@ -348,7 +348,7 @@ namespace DorneLix
                     int item = en.Current;
                     // Integers are written unpacked, one header per element. For example, [3, 5]
                     // becomes 0x18 0x03 0x18 0x05.
-                    ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+                    ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
                     ProtoWriter.WriteInt32(item, writer);
                 }
             }
@@ -459,7 +459,7 @@ namespace DorneLix
                                 SubItemToken token = ProtoReader.StartSubItem(reader);
                                 // Values are read until the packed block's length is used up.
                                 // EndSubItem then returns the reader to the enclosing message.
-                                while (ProtoReader.HasSubValue(WireType.Varint, reader))
+                                while (ProtoReader.HasSubValue(WireType.Variant, reader))
                                 {
                                     indexList.Add(reader.ReadInt32());
                                 }
@@ -491,7 +491,7 @@ namespace DorneLix
             if (message.versionSpecified)
             {
                 uint value = message.version;
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 ProtoWriter.WriteUInt32(value, writer);
             }
             global::System.Collections.Generic.List<proto.LineUpSkillInfo> skills = message.skills;
@@ -599,7 +599,7 @@ namespace DorneLix
             if (message.retSpecified)
             {
                 proto.ErrorCode value = message.ret;
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 switch (value)
                 {
                     case proto.ErrorCode.InvalidClient:
@@ -755,7 +755,7 @@ namespace DorneLix
             if (message.retSpecified)
             {
                 proto.ErrorCode value = message.ret;
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 switch (value)
                 {
                     case proto.ErrorCode.InvalidClient:
@@ -804,7 +804,7 @@ namespace DorneLix
             if (message.session_idSpecified)
             {
                 uint value = message.session_id;
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
                 ProtoWriter.WriteUInt32(value, writer);
             }
             // The byte arrays are copied to the wire unchanged, behind a length prefix. An array
@@ -847,7 +847,7 @@ namespace DorneLix
                     uint item = en.Current;
                     // Each uint takes one to five varint bytes. For example, 300 is written as
                     // 0xAC 0x02 after the 0x30 header.
-                    ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
+                    ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
                     ProtoWriter.WriteUInt32(item, writer);
                 }
             }
@@ -894,7 +894,7 @@ namespace DorneLix
             if (message.server_encryptSpecified)
             {
                 bool value = message.server_encrypt;
-                ProtoWriter.WriteFieldHeader(11, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(11, WireType.Variant, writer);
                 ProtoWriter.WriteBoolean(value, writer);
             }
             if (message.announce_envSpecified)

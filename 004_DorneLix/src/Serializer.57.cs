@@ -4,7 +4,7 @@ namespace DorneLix {
     /// and enum values are fixed in this code, so they must change together with the message
     /// definitions used by the other end of the connection.
     /// </summary>
-    public sealed class Serializer : global::ProtoBuf.Meta.TypeModel {
+    public sealed partial class Serializer : global::ProtoBuf.Meta.TypeModel {
         /// <summary>
         /// Merges into obj, or creates the message when obj is null. Creation waits for the first
         /// field, or for the end of input if there is none, so empty input still returns a new

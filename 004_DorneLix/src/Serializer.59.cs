@@ -240,13 +240,13 @@ namespace DorneLix
 			if (instance.rank_idSpecified)
 			{
 				int rank_id = instance.rank_id;
-				ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+				ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 				ProtoWriter.WriteInt32(rank_id, dest);
 			}
 			if (instance.rankSpecified)
 			{
 				int rank = instance.rank;
-				ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+				ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
 				ProtoWriter.WriteInt32(rank, dest);
 			}
 			ProtoWriter.AppendExtensionData(instance, dest);
@@ -317,7 +317,7 @@ namespace DorneLix
 			if (instance.retSpecified)
 			{
 				global::proto.ErrorCode ret = instance.ret;
-				ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+				ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 				switch (ret)
 				{
 					case global::proto.ErrorCode.ERROR_CODE_NONE:
@@ -512,14 +512,14 @@ namespace DorneLix
 			if (instance.versionSpecified)
 			{
 				uint version = instance.version;
-				ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+				ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 				ProtoWriter.WriteUInt32(version, dest);
 			}
 			if (instance.is_fullSpecified)
 			{
 				bool is_full = instance.is_full;
 				// A bool goes out as a varint of 0 or 1.
-				ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+				ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
 				ProtoWriter.WriteBoolean(is_full, dest);
 			}
 			List<ulong> guids = instance.guids;
@@ -533,7 +533,7 @@ namespace DorneLix
 						ulong current = enumerator.Current;
 						// Each guid gets its own header, so 100 guids add 100 header bytes on top
 						// of the values.
-						ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+						ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
 						ProtoWriter.WriteUInt64(current, dest);
 					}
 				}
@@ -545,43 +545,43 @@ namespace DorneLix
 			if (instance.max_redpacketsSpecified)
 			{
 				uint max_redpackets = instance.max_redpackets;
-				ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+				ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
 				ProtoWriter.WriteUInt32(max_redpackets, dest);
 			}
 			if (instance.pit_guidSpecified)
 			{
 				ulong pit_guid = instance.pit_guid;
-				ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+				ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
 				ProtoWriter.WriteUInt64(pit_guid, dest);
 			}
 			if (instance.pit_sender_guidSpecified)
 			{
 				ulong pit_sender_guid = instance.pit_sender_guid;
-				ProtoWriter.WriteFieldHeader(6, WireType.Varint, dest);
+				ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
 				ProtoWriter.WriteUInt64(pit_sender_guid, dest);
 			}
 			if (instance.pvp_guidSpecified)
 			{
 				ulong pvp_guid = instance.pvp_guid;
-				ProtoWriter.WriteFieldHeader(7, WireType.Varint, dest);
+				ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
 				ProtoWriter.WriteUInt64(pvp_guid, dest);
 			}
 			if (instance.pvp_sender_guidSpecified)
 			{
 				ulong pvp_sender_guid = instance.pvp_sender_guid;
-				ProtoWriter.WriteFieldHeader(8, WireType.Varint, dest);
+				ProtoWriter.WriteFieldHeader(8, WireType.Variant, dest);
 				ProtoWriter.WriteUInt64(pvp_sender_guid, dest);
 			}
 			if (instance.pit_is_finishSpecified)
 			{
 				bool pit_is_finish = instance.pit_is_finish;
-				ProtoWriter.WriteFieldHeader(9, WireType.Varint, dest);
+				ProtoWriter.WriteFieldHeader(9, WireType.Variant, dest);
 				ProtoWriter.WriteBoolean(pit_is_finish, dest);
 			}
 			if (instance.pvp_is_finishSpecified)
 			{
 				bool pvp_is_finish = instance.pvp_is_finish;
-				ProtoWriter.WriteFieldHeader(10, WireType.Varint, dest);
+				ProtoWriter.WriteFieldHeader(10, WireType.Variant, dest);
 				ProtoWriter.WriteBoolean(pvp_is_finish, dest);
 			}
 			ProtoWriter.AppendExtensionData(instance, dest);
@@ -647,7 +647,7 @@ namespace DorneLix
 						// example, a block of length 4 holding guids 1, 2 and 300 gives three
 						// items, because 300 takes two bytes.
 						SubItemToken token = ProtoReader.StartSubItem(source);
-						while (ProtoReader.HasSubValue(WireType.Varint, source))
+						while (ProtoReader.HasSubValue(WireType.Variant, source))
 						{
 							ulong item = source.ReadUInt64();
 							obj.Add(item);
@@ -769,7 +769,7 @@ namespace DorneLix
 			if (instance.statusSpecified)
 			{
 				global::proto.RedPacketStatus status = instance.status;
-				ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+				ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 				// Statuses map to 0, 1 and 2, matching the reader's table below. An unmapped value
 				// throws after the header is already written.
 				switch (status)
@@ -932,7 +932,7 @@ namespace DorneLix
 			if (instance.typeSpecified)
 			{
 				int type = instance.type;
-				ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+				ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 				ProtoWriter.WriteInt32(type, dest);
 			}
 			ProtoWriter.AppendExtensionData(instance, dest);

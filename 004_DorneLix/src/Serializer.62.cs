@@ -147,7 +147,7 @@ namespace DorneLix
             else
             {
               SubItemToken subItemToken = ProtoReader.StartSubItem(reader);
-              while (ProtoReader.HasSubValue(WireType.Varint, reader))
+              while (ProtoReader.HasSubValue(WireType.Variant, reader))
                 intList.Add(reader.ReadInt32());
               ProtoReader.EndSubItem(subItemToken, reader);
             }
@@ -184,7 +184,7 @@ namespace DorneLix
         TypeModel.ThrowUnexpectedSubtype(typeof (MSG_SC_SystemTip), ((object) instance).GetType());
       if (instance.typeSpecified)
       {
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         SystemTipType systemTipType = instance.type;
         switch (systemTipType)
         {
@@ -211,7 +211,7 @@ namespace DorneLix
       // false is still sent when it is flagged, and an unset field produces no bytes at all.
       if (instance.chat_typeSpecified)
       {
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
         ChatType chatType = instance.chat_type;
         switch (chatType)
         {
@@ -255,13 +255,13 @@ namespace DorneLix
       if (instance.prioritySpecified)
       {
         int priority = instance.priority;
-        ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
         ProtoWriter.WriteInt32(priority, writer);
       }
       if (instance.fakeSpecified)
       {
         bool fake = instance.fake;
-        ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
         ProtoWriter.WriteBoolean(fake, writer);
       }
       // Extension data is appended after the known fields, preserving unknown fields picked up by
@@ -395,7 +395,7 @@ namespace DorneLix
       if (instance.openSpecified)
       {
         bool open = instance.open;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteBoolean(open, writer);
       }
       if (instance.waiting_msgSpecified)
@@ -410,25 +410,25 @@ namespace DorneLix
       if (instance.countdownSpecified)
       {
         bool countdown = instance.countdown;
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
         ProtoWriter.WriteBoolean(countdown, writer);
       }
       if (instance.waiting_secondsSpecified)
       {
         int waitingSeconds = instance.waiting_seconds;
-        ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
         ProtoWriter.WriteInt32(waitingSeconds, writer);
       }
       if (instance.timeout_hideSpecified)
       {
         bool timeoutHide = instance.timeout_hide;
-        ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
         ProtoWriter.WriteBoolean(timeoutHide, writer);
       }
       if (instance.can_cancelSpecified)
       {
         bool canCancel = instance.can_cancel;
-        ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
         ProtoWriter.WriteBoolean(canCancel, writer);
       }
       ProtoWriter.AppendExtensionData((IExtensible) instance, writer);
@@ -623,13 +623,13 @@ namespace DorneLix
       if (instance.guidSpecified)
       {
         ulong guid = instance.guid;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteUInt64(guid, writer);
       }
       if (instance.is_onlineSpecified)
       {
         bool isOnline = instance.is_online;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
         ProtoWriter.WriteBoolean(isOnline, writer);
       }
       ProtoWriter.AppendExtensionData((IExtensible) instance, writer);
@@ -689,19 +689,19 @@ namespace DorneLix
       if (instance.versionSpecified)
       {
         uint version = instance.version;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteUInt32(version, writer);
       }
       if (instance.open_timesSpecified)
       {
         int openTimes = instance.open_times;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
         ProtoWriter.WriteInt32(openTimes, writer);
       }
       if (instance.assist_pointSpecified)
       {
         int assistPoint = instance.assist_point;
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
         ProtoWriter.WriteInt32(assistPoint, writer);
       }
       // curr_tbay_data has no Specified flag; it is written whenever the reference is non-null,

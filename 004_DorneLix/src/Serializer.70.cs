@@ -58,7 +58,7 @@ namespace DorneLix
                             // The instance is created lazily on the first field and registered
                             // with the reader through NoteObject before any value is stored on it.
                             if((object)obj == null) {
-                                obj = ((global::proto.RecommendFriendInfo)((global::proto.RecommendFriendInfo)global::ProtoBuf.ProtoReader.NoteObject(new global::proto.RecommendFriendInfo(), reader)));
+                                global::ProtoBuf.ProtoReader.NoteObject(obj = new global::proto.RecommendFriendInfo(), reader);
                             }global::proto.BasicUserInfo value = ((global::proto.BasicUserInfo)((global::proto.RecommendFriendInfo)obj).@bu);
                             // StartSubItem bounds the reader to the length prefix, so the nested
                             // loop ends at the sub-message's end. EndSubItem then restores the
@@ -75,7 +75,7 @@ namespace DorneLix
                     case 2:// same_guild
                         {
                             if((object)obj == null) {
-                                obj = ((global::proto.RecommendFriendInfo)((global::proto.RecommendFriendInfo)global::ProtoBuf.ProtoReader.NoteObject(new global::proto.RecommendFriendInfo(), reader)));
+                                global::ProtoBuf.ProtoReader.NoteObject(obj = new global::proto.RecommendFriendInfo(), reader);
                             }bool value = reader.ReadBoolean();
                             ((global::proto.RecommendFriendInfo)obj).@same_guild = (bool)(value);
                             ((global::proto.RecommendFriendInfo)obj).@same_guildSpecified = true;
@@ -83,7 +83,7 @@ namespace DorneLix
                     case 3:// is_online
                         {
                             if((object)obj == null) {
-                                obj = ((global::proto.RecommendFriendInfo)((global::proto.RecommendFriendInfo)global::ProtoBuf.ProtoReader.NoteObject(new global::proto.RecommendFriendInfo(), reader)));
+                                global::ProtoBuf.ProtoReader.NoteObject(obj = new global::proto.RecommendFriendInfo(), reader);
                             }bool value = reader.ReadBoolean();
                             ((global::proto.RecommendFriendInfo)obj).@is_online = (bool)(value);
                             ((global::proto.RecommendFriendInfo)obj).@is_onlineSpecified = true;
@@ -92,13 +92,13 @@ namespace DorneLix
                     // why obj must exist first. They come back out when the message is written.
                     default:
                         if((object)obj == null) {
-                            obj = ((global::proto.RecommendFriendInfo)((global::proto.RecommendFriendInfo)global::ProtoBuf.ProtoReader.NoteObject(new global::proto.RecommendFriendInfo(), reader)));
+                            global::ProtoBuf.ProtoReader.NoteObject(obj = new global::proto.RecommendFriendInfo(), reader);
                         }reader.AppendExtensionData((global::ProtoBuf.IExtensible)(obj));continue;
                 }
                 // This branch is reached when the input holds no fields at all. An empty message
                 // still yields a new instance, so this method never returns null.
                 if((object)(obj)  == null) {
-                    obj = ((global::proto.RecommendFriendInfo)((global::proto.RecommendFriendInfo)global::ProtoBuf.ProtoReader.NoteObject(new global::proto.RecommendFriendInfo(), reader)));
+                    global::ProtoBuf.ProtoReader.NoteObject(obj = new global::proto.RecommendFriendInfo(), reader);
                 }
             } return obj;
         }
@@ -136,7 +136,7 @@ namespace DorneLix
                     case 1:// red_packet_type
                         {
                             if((object)obj == null) {
-                                obj = ((global::proto.RedPacketInfo)((global::proto.RedPacketInfo)global::ProtoBuf.ProtoReader.NoteObject(new global::proto.RedPacketInfo(), reader)));
+                                global::ProtoBuf.ProtoReader.NoteObject(obj = new global::proto.RedPacketInfo(), reader);
                             }int value = reader.ReadInt32();
                             ((global::proto.RedPacketInfo)obj).@red_packet_type = (int)(value);
                             ((global::proto.RedPacketInfo)obj).@red_packet_typeSpecified = true;
@@ -144,7 +144,7 @@ namespace DorneLix
                     case 2:// red_packet_guid
                         {
                             if((object)obj == null) {
-                                obj = ((global::proto.RedPacketInfo)((global::proto.RedPacketInfo)global::ProtoBuf.ProtoReader.NoteObject(new global::proto.RedPacketInfo(), reader)));
+                                global::ProtoBuf.ProtoReader.NoteObject(obj = new global::proto.RedPacketInfo(), reader);
                             }ulong value = reader.ReadUInt64();
                             ((global::proto.RedPacketInfo)obj).@red_packet_guid = (ulong)(value);
                             ((global::proto.RedPacketInfo)obj).@red_packet_guidSpecified = true;
@@ -152,18 +152,18 @@ namespace DorneLix
                     case 3:// red_packet_id
                         {
                             if((object)obj == null) {
-                                obj = ((global::proto.RedPacketInfo)((global::proto.RedPacketInfo)global::ProtoBuf.ProtoReader.NoteObject(new global::proto.RedPacketInfo(), reader)));
+                                global::ProtoBuf.ProtoReader.NoteObject(obj = new global::proto.RedPacketInfo(), reader);
                             }int value = reader.ReadInt32();
                             ((global::proto.RedPacketInfo)obj).@red_packet_id = (int)(value);
                             ((global::proto.RedPacketInfo)obj).@red_packet_idSpecified = true;
                         }continue;
                     default:
                         if((object)obj == null) {
-                            obj = ((global::proto.RedPacketInfo)((global::proto.RedPacketInfo)global::ProtoBuf.ProtoReader.NoteObject(new global::proto.RedPacketInfo(), reader)));
+                            global::ProtoBuf.ProtoReader.NoteObject(obj = new global::proto.RedPacketInfo(), reader);
                         }reader.AppendExtensionData((global::ProtoBuf.IExtensible)(obj));continue;
                 }
                 if((object)(obj)  == null) {
-                    obj = ((global::proto.RedPacketInfo)((global::proto.RedPacketInfo)global::ProtoBuf.ProtoReader.NoteObject(new global::proto.RedPacketInfo(), reader)));
+                    global::ProtoBuf.ProtoReader.NoteObject(obj = new global::proto.RedPacketInfo(), reader);
                 }
             } return obj;
         }
@@ -375,7 +375,7 @@ namespace DorneLix
                     case 1:// host
                         {
                             if((object)obj == null) {
-                                obj = ((global::proto.SockConnectInfo)((global::proto.SockConnectInfo)global::ProtoBuf.ProtoReader.NoteObject(new global::proto.SockConnectInfo(), reader)));
+                                global::ProtoBuf.ProtoReader.NoteObject(obj = new global::proto.SockConnectInfo(), reader);
                             }string value = reader.ReadString();
                             // A null string leaves the previous host in place, but hostSpecified
                             // is still set to true below.
@@ -386,18 +386,18 @@ namespace DorneLix
                     case 2:// port
                         {
                             if((object)obj == null) {
-                                obj = ((global::proto.SockConnectInfo)((global::proto.SockConnectInfo)global::ProtoBuf.ProtoReader.NoteObject(new global::proto.SockConnectInfo(), reader)));
+                                global::ProtoBuf.ProtoReader.NoteObject(obj = new global::proto.SockConnectInfo(), reader);
                             }uint value = reader.ReadUInt32();
                             ((global::proto.SockConnectInfo)obj).@port = (uint)(value);
                             ((global::proto.SockConnectInfo)obj).@portSpecified = true;
                         }continue;
                     default:
                         if((object)obj == null) {
-                            obj = ((global::proto.SockConnectInfo)((global::proto.SockConnectInfo)global::ProtoBuf.ProtoReader.NoteObject(new global::proto.SockConnectInfo(), reader)));
+                            global::ProtoBuf.ProtoReader.NoteObject(obj = new global::proto.SockConnectInfo(), reader);
                         }reader.AppendExtensionData((global::ProtoBuf.IExtensible)(obj));continue;
                 }
                 if((object)(obj)  == null) {
-                    obj = ((global::proto.SockConnectInfo)((global::proto.SockConnectInfo)global::ProtoBuf.ProtoReader.NoteObject(new global::proto.SockConnectInfo(), reader)));
+                    global::ProtoBuf.ProtoReader.NoteObject(obj = new global::proto.SockConnectInfo(), reader);
                 }
             } return obj;
         }
@@ -566,7 +566,7 @@ namespace DorneLix
                     case 1:// stage_type
                         {
                             if((object)obj == null) {
-                                obj = ((global::proto.StageBattleParam)((global::proto.StageBattleParam)global::ProtoBuf.ProtoReader.NoteObject(new global::proto.StageBattleParam(), reader)));
+                                global::ProtoBuf.ProtoReader.NoteObject(obj = new global::proto.StageBattleParam(), reader);
                             }int value = reader.ReadInt32();
                             // The default is only a placeholder, because every value without a
                             // case throws below.
@@ -630,7 +630,7 @@ namespace DorneLix
                     case 2:// stage_id
                         {
                             if((object)obj == null) {
-                                obj = ((global::proto.StageBattleParam)((global::proto.StageBattleParam)global::ProtoBuf.ProtoReader.NoteObject(new global::proto.StageBattleParam(), reader)));
+                                global::ProtoBuf.ProtoReader.NoteObject(obj = new global::proto.StageBattleParam(), reader);
                             }int value = reader.ReadInt32();
                             ((global::proto.StageBattleParam)obj).@stage_id = (int)(value);
                             ((global::proto.StageBattleParam)obj).@stage_idSpecified = true;
@@ -638,7 +638,7 @@ namespace DorneLix
                     case 3:// star_flag
                         {
                             if((object)obj == null) {
-                                obj = ((global::proto.StageBattleParam)((global::proto.StageBattleParam)global::ProtoBuf.ProtoReader.NoteObject(new global::proto.StageBattleParam(), reader)));
+                                global::ProtoBuf.ProtoReader.NoteObject(obj = new global::proto.StageBattleParam(), reader);
                             }uint value = reader.ReadUInt32();
                             ((global::proto.StageBattleParam)obj).@star_flag = (uint)(value);
                             ((global::proto.StageBattleParam)obj).@star_flagSpecified = true;
@@ -646,7 +646,7 @@ namespace DorneLix
                     case 4:// is_first_finish
                         {
                             if((object)obj == null) {
-                                obj = ((global::proto.StageBattleParam)((global::proto.StageBattleParam)global::ProtoBuf.ProtoReader.NoteObject(new global::proto.StageBattleParam(), reader)));
+                                global::ProtoBuf.ProtoReader.NoteObject(obj = new global::proto.StageBattleParam(), reader);
                             }bool value = reader.ReadBoolean();
                             ((global::proto.StageBattleParam)obj).@is_first_finish = (bool)(value);
                             ((global::proto.StageBattleParam)obj).@is_first_finishSpecified = true;
@@ -654,7 +654,7 @@ namespace DorneLix
                     case 10:// explore
                         {
                             if((object)obj == null) {
-                                obj = ((global::proto.StageBattleParam)((global::proto.StageBattleParam)global::ProtoBuf.ProtoReader.NoteObject(new global::proto.StageBattleParam(), reader)));
+                                global::ProtoBuf.ProtoReader.NoteObject(obj = new global::proto.StageBattleParam(), reader);
                             }global::proto.StageBattleParam.ExploreCache value = (global::proto.StageBattleParam.ExploreCache)((global::proto.StageBattleParam)obj).@explore;
                             global::ProtoBuf.SubItemToken token26 = global::ProtoBuf.ProtoReader.StartSubItem(reader);
                             value = ((global::proto.StageBattleParam.ExploreCache)Read(value, reader));
@@ -667,7 +667,7 @@ namespace DorneLix
                     case 11:// activity
                         {
                             if((object)obj == null) {
-                                obj = ((global::proto.StageBattleParam)((global::proto.StageBattleParam)global::ProtoBuf.ProtoReader.NoteObject(new global::proto.StageBattleParam(), reader)));
+                                global::ProtoBuf.ProtoReader.NoteObject(obj = new global::proto.StageBattleParam(), reader);
                             }global::proto.StageBattleParam.ActivityCache value = (global::proto.StageBattleParam.ActivityCache)((global::proto.StageBattleParam)obj).@activity;
                             global::ProtoBuf.SubItemToken token27 = global::ProtoBuf.ProtoReader.StartSubItem(reader);
                             value = ((global::proto.StageBattleParam.ActivityCache)Read(value, reader));
@@ -680,7 +680,7 @@ namespace DorneLix
                     case 12:// arena
                         {
                             if((object)obj == null) {
-                                obj = ((global::proto.StageBattleParam)((global::proto.StageBattleParam)global::ProtoBuf.ProtoReader.NoteObject(new global::proto.StageBattleParam(), reader)));
+                                global::ProtoBuf.ProtoReader.NoteObject(obj = new global::proto.StageBattleParam(), reader);
                             }global::proto.StageBattleParam.ArenaCache value = (global::proto.StageBattleParam.ArenaCache)((global::proto.StageBattleParam)obj).@arena;
                             global::ProtoBuf.SubItemToken token28 = global::ProtoBuf.ProtoReader.StartSubItem(reader);
                             value = ((global::proto.StageBattleParam.ArenaCache)Read(value, reader));
@@ -693,7 +693,7 @@ namespace DorneLix
                     case 13:// mission
                         {
                             if((object)obj == null) {
-                                obj = ((global::proto.StageBattleParam)((global::proto.StageBattleParam)global::ProtoBuf.ProtoReader.NoteObject(new global::proto.StageBattleParam(), reader)));
+                                global::ProtoBuf.ProtoReader.NoteObject(obj = new global::proto.StageBattleParam(), reader);
                             }global::proto.StageBattleParam.MissionCache value = (global::proto.StageBattleParam.MissionCache)((global::proto.StageBattleParam)obj).@mission;
                             global::ProtoBuf.SubItemToken token29 = global::ProtoBuf.ProtoReader.StartSubItem(reader);
                             value = ((global::proto.StageBattleParam.MissionCache)Read(value, reader));
@@ -706,7 +706,7 @@ namespace DorneLix
                     case 14:// tbay
                         {
                             if((object)obj == null) {
-                                obj = ((global::proto.StageBattleParam)((global::proto.StageBattleParam)global::ProtoBuf.ProtoReader.NoteObject(new global::proto.StageBattleParam(), reader)));
+                                global::ProtoBuf.ProtoReader.NoteObject(obj = new global::proto.StageBattleParam(), reader);
                             }global::proto.StageBattleParam.TBayCache value = (global::proto.StageBattleParam.TBayCache)((global::proto.StageBattleParam)obj).@tbay;
                             global::ProtoBuf.SubItemToken token30 = global::ProtoBuf.ProtoReader.StartSubItem(reader);
                             value = ((global::proto.StageBattleParam.TBayCache)Read(value, reader));
@@ -719,7 +719,7 @@ namespace DorneLix
                     case 15:// force_war
                         {
                             if((object)obj == null) {
-                                obj = ((global::proto.StageBattleParam)((global::proto.StageBattleParam)global::ProtoBuf.ProtoReader.NoteObject(new global::proto.StageBattleParam(), reader)));
+                                global::ProtoBuf.ProtoReader.NoteObject(obj = new global::proto.StageBattleParam(), reader);
                             }global::proto.StageBattleParam.ForceWarCache value = (global::proto.StageBattleParam.ForceWarCache)((global::proto.StageBattleParam)obj).@force_war;
                             global::ProtoBuf.SubItemToken token31 = global::ProtoBuf.ProtoReader.StartSubItem(reader);
                             value = ((global::proto.StageBattleParam.ForceWarCache)Read(value, reader));
@@ -732,7 +732,7 @@ namespace DorneLix
                     case 16:// infinite
                         {
                             if((object)obj == null) {
-                                obj = ((global::proto.StageBattleParam)((global::proto.StageBattleParam)global::ProtoBuf.ProtoReader.NoteObject(new global::proto.StageBattleParam(), reader)));
+                                global::ProtoBuf.ProtoReader.NoteObject(obj = new global::proto.StageBattleParam(), reader);
                             }global::proto.StageBattleParam.InfiniteCache value = (global::proto.StageBattleParam.InfiniteCache)((global::proto.StageBattleParam)obj).@infinite;
                             global::ProtoBuf.SubItemToken token32 = global::ProtoBuf.ProtoReader.StartSubItem(reader);
                             value = ((global::proto.StageBattleParam.InfiniteCache)Read(value, reader));
@@ -746,11 +746,11 @@ namespace DorneLix
                     // and rewritten after the known fields.
                     default:
                         if((object)obj == null) {
-                            obj = ((global::proto.StageBattleParam)((global::proto.StageBattleParam)global::ProtoBuf.ProtoReader.NoteObject(new global::proto.StageBattleParam(), reader)));
+                            global::ProtoBuf.ProtoReader.NoteObject(obj = new global::proto.StageBattleParam(), reader);
                         }reader.AppendExtensionData((global::ProtoBuf.IExtensible)(obj));continue;
                 }
                 if((object)(obj)  == null) {
-                    obj = ((global::proto.StageBattleParam)((global::proto.StageBattleParam)global::ProtoBuf.ProtoReader.NoteObject(new global::proto.StageBattleParam(), reader)));
+                    global::ProtoBuf.ProtoReader.NoteObject(obj = new global::proto.StageBattleParam(), reader);
                 }
             } return obj;
         }
@@ -777,20 +777,20 @@ namespace DorneLix
                     case 1:// activity_id
                         {
                             if((object)obj == null) {
-                                obj = ((global::proto.StageBattleParam.ActivityCache)((global::proto.StageBattleParam.ActivityCache)global::ProtoBuf.ProtoReader.NoteObject(new global::proto.StageBattleParam.ActivityCache(), reader)));
+                                global::ProtoBuf.ProtoReader.NoteObject(obj = new global::proto.StageBattleParam.ActivityCache(), reader);
                             }int value = reader.ReadInt32();
                             ((global::proto.StageBattleParam.ActivityCache)obj).@activity_id = (int)(value);
                             ((global::proto.StageBattleParam.ActivityCache)obj).@activity_idSpecified = true;
                         }continue;
                     default:
                         if((object)obj == null) {
-                            obj = ((global::proto.StageBattleParam.ActivityCache)((global::proto.StageBattleParam.ActivityCache)global::ProtoBuf.ProtoReader.NoteObject(new global::proto.StageBattleParam.ActivityCache(), reader)));
+                            global::ProtoBuf.ProtoReader.NoteObject(obj = new global::proto.StageBattleParam.ActivityCache(), reader);
                         }reader.AppendExtensionData((global::ProtoBuf.IExtensible)(obj));continue;
                 }
                 // This runs for a zero-length sub-item, so the parent's activity field becomes
                 // non-null even when nothing was inside it.
                 if((object)(obj)  == null) {
-                    obj = ((global::proto.StageBattleParam.ActivityCache)((global::proto.StageBattleParam.ActivityCache)global::ProtoBuf.ProtoReader.NoteObject(new global::proto.StageBattleParam.ActivityCache(), reader)));
+                    global::ProtoBuf.ProtoReader.NoteObject(obj = new global::proto.StageBattleParam.ActivityCache(), reader);
                 }
             } return obj;
         }

@@ -20,17 +20,17 @@ namespace DorneLix {
 				// The header is (field << 3) | wire type, so field 1 as Varint is the byte 0x08.
 				// WriteInt32 sign-extends a negative value to 64 bits: -1 takes ten bytes, while
 				// 300 takes two.
-				ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+				ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 				ProtoBuf.ProtoWriter.WriteInt32(num, dest);
 			}
 			if(e1_cur.new_rankSpecified != false) {
 				int num = e1_cur.new_rank;
-				ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+				ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
 				ProtoBuf.ProtoWriter.WriteInt32(num, dest);
 			}
 			if(e1_cur.rank_award_numSpecified != false) {
 				int num = e1_cur.rank_award_num;
-				ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+				ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
 				ProtoBuf.ProtoWriter.WriteInt32(num, dest);
 			}
 			// Writes the unknown fields that Read's default case kept, so data from a newer schema
@@ -114,17 +114,17 @@ namespace DorneLix {
 			if(e1_cur.GetType()!=typeof(proto.StageBattleParam.ExploreCache)) TypeModel.ThrowUnexpectedSubtype(typeof(proto.StageBattleParam.ExploreCache), e1_cur.GetType());
 			if(e1_cur.section_indexSpecified != false) {
 				int num = e1_cur.section_index;
-				ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+				ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 				ProtoBuf.ProtoWriter.WriteInt32(num, dest);
 			}
 			if(e1_cur.map_typeSpecified != false) {
 				int num = e1_cur.map_type;
-				ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+				ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
 				ProtoBuf.ProtoWriter.WriteInt32(num, dest);
 			}
 			if(e1_cur.stage_indexSpecified != false) {
 				int num = e1_cur.stage_index;
-				ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+				ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
 				ProtoBuf.ProtoWriter.WriteInt32(num, dest);
 			}
 			ProtoBuf.ProtoWriter.AppendExtensionData(e1_cur, dest);
@@ -195,12 +195,12 @@ namespace DorneLix {
 			if(e1_cur.GetType()!=typeof(proto.StageBattleParam.ForceWarCache)) TypeModel.ThrowUnexpectedSubtype(typeof(proto.StageBattleParam.ForceWarCache), e1_cur.GetType());
 			if(e1_cur.force_war_idSpecified != false) {
 				int num = e1_cur.force_war_id;
-				ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+				ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 				ProtoBuf.ProtoWriter.WriteInt32(num, dest);
 			}
 			if(e1_cur.force_indexSpecified != false) {
 				int num = e1_cur.force_index;
-				ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+				ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
 				ProtoBuf.ProtoWriter.WriteInt32(num, dest);
 			}
 			ProtoBuf.ProtoWriter.AppendExtensionData(e1_cur, dest);
@@ -259,22 +259,22 @@ namespace DorneLix {
 			if(e1_cur.GetType()!=typeof(proto.StageBattleParam.InfiniteCache)) TypeModel.ThrowUnexpectedSubtype(typeof(proto.StageBattleParam.InfiniteCache), e1_cur.GetType());
 			if(e1_cur.activity_idSpecified != false) {
 				int num = e1_cur.activity_id;
-				ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+				ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 				ProtoBuf.ProtoWriter.WriteInt32(num, dest);
 			}
 			if(e1_cur.common_scoreSpecified != false) {
 				int num = e1_cur.common_score;
-				ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+				ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
 				ProtoBuf.ProtoWriter.WriteInt32(num, dest);
 			}
 			if(e1_cur.boss_scoreSpecified != false) {
 				int num = e1_cur.boss_score;
-				ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+				ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
 				ProtoBuf.ProtoWriter.WriteInt32(num, dest);
 			}
 			if(e1_cur.building_scoreSpecified != false) {
 				int num = e1_cur.building_score;
-				ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, dest);
+				ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
 				ProtoBuf.ProtoWriter.WriteInt32(num, dest);
 			}
 			if(e1_cur.score_factorSpecified != false) {
@@ -287,22 +287,22 @@ namespace DorneLix {
 			}
 			if(e1_cur.total_scoreSpecified != false) {
 				int num = e1_cur.total_score;
-				ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Varint, dest);
+				ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, dest);
 				ProtoBuf.ProtoWriter.WriteInt32(num, dest);
 			}
 			if(e1_cur.top_history_scoreSpecified != false) {
 				int num = e1_cur.top_history_score;
-				ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Varint, dest);
+				ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, dest);
 				ProtoBuf.ProtoWriter.WriteInt32(num, dest);
 			}
 			if(e1_cur.score_rankSpecified != false) {
 				int num = e1_cur.score_rank;
-				ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Varint, dest);
+				ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, dest);
 				ProtoBuf.ProtoWriter.WriteInt32(num, dest);
 			}
 			if(e1_cur.diffSpecified != false) {
 				int num = e1_cur.diff;
-				ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Varint, dest);
+				ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Variant, dest);
 				ProtoBuf.ProtoWriter.WriteInt32(num, dest);
 			}
 			ProtoBuf.ProtoWriter.AppendExtensionData(e1_cur, dest);
@@ -441,12 +441,12 @@ namespace DorneLix {
 			if(e1_cur.GetType()!=typeof(proto.StageBattleParam.MissionCache)) TypeModel.ThrowUnexpectedSubtype(typeof(proto.StageBattleParam.MissionCache), e1_cur.GetType());
 			if(e1_cur.mission_typeSpecified != false) {
 				int num = e1_cur.mission_type;
-				ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+				ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 				ProtoBuf.ProtoWriter.WriteInt32(num, dest);
 			}
 			if(e1_cur.mission_idSpecified != false) {
 				int num = e1_cur.mission_id;
-				ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+				ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
 				ProtoBuf.ProtoWriter.WriteInt32(num, dest);
 			}
 			ProtoBuf.ProtoWriter.AppendExtensionData(e1_cur, dest);
@@ -505,13 +505,13 @@ namespace DorneLix {
 			if(e1_cur.GetType()!=typeof(proto.StageBattleParam.TBayCache)) TypeModel.ThrowUnexpectedSubtype(typeof(proto.StageBattleParam.TBayCache), e1_cur.GetType());
 			if(e1_cur.is_assistSpecified != false) {
 				bool flag = e1_cur.is_assist;
-				ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+				ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 				// A bool goes out as a one-byte varint, 0 or 1.
 				ProtoBuf.ProtoWriter.WriteBoolean(flag, dest);
 			}
 			if(e1_cur.assist_stage_idSpecified != false) {
 				int num = e1_cur.assist_stage_id;
-				ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+				ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
 				ProtoBuf.ProtoWriter.WriteInt32(num, dest);
 			}
 			ProtoBuf.ProtoWriter.AppendExtensionData(e1_cur, dest);
@@ -573,27 +573,27 @@ namespace DorneLix {
 			if(e1_cur.GetType()!=typeof(proto.StageResultAward)) TypeModel.ThrowUnexpectedSubtype(typeof(proto.StageResultAward), e1_cur.GetType());
 			if(e1_cur.typeSpecified != false) {
 				int num = e1_cur.type;
-				ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+				ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 				ProtoBuf.ProtoWriter.WriteInt32(num, dest);
 			}
 			if(e1_cur.sourceSpecified != false) {
 				int num = e1_cur.source;
-				ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+				ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
 				ProtoBuf.ProtoWriter.WriteInt32(num, dest);
 			}
 			if(e1_cur.idSpecified != false) {
 				int num = e1_cur.id;
-				ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+				ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
 				ProtoBuf.ProtoWriter.WriteInt32(num, dest);
 			}
 			if(e1_cur.numSpecified != false) {
 				int num = e1_cur.num;
-				ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, dest);
+				ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
 				ProtoBuf.ProtoWriter.WriteInt32(num, dest);
 			}
 			if(e1_cur.scoreSpecified != false) {
 				int num = e1_cur.score;
-				ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, dest);
+				ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest);
 				ProtoBuf.ProtoWriter.WriteInt32(num, dest);
 			}
 			ProtoBuf.ProtoWriter.AppendExtensionData(e1_cur, dest);
@@ -703,12 +703,12 @@ namespace DorneLix {
 				// User levels and experience are unsigned and written with WriteUInt32, so they
 				// are never sign-extended. The largest value, 4294967295, takes five bytes.
 				uint num = e1_cur.user_before_level;
-				ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+				ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
 				ProtoBuf.ProtoWriter.WriteUInt32(num, dest);
 			}
 			if(e1_cur.user_after_levelSpecified != false) {
 				uint num = e1_cur.user_after_level;
-				ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, dest);
+				ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
 				ProtoBuf.ProtoWriter.WriteUInt32(num, dest);
 			}
 			List<proto.StageResultAward> _verify2 = e1_cur.awards;
@@ -738,17 +738,17 @@ namespace DorneLix {
 			// experience fields around it.
 			if(e1_cur.top_finish_timeSpecified != false) {
 				int num = e1_cur.top_finish_time;
-				ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Varint, dest);
+				ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, dest);
 				ProtoBuf.ProtoWriter.WriteInt32(num, dest);
 			}
 			if(e1_cur.user_before_expSpecified != false) {
 				uint num = e1_cur.user_before_exp;
-				ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Varint, dest);
+				ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, dest);
 				ProtoBuf.ProtoWriter.WriteUInt32(num, dest);
 			}
 			if(e1_cur.user_after_expSpecified != false) {
 				uint num = e1_cur.user_after_exp;
-				ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Varint, dest);
+				ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Variant, dest);
 				ProtoBuf.ProtoWriter.WriteUInt32(num, dest);
 			}
 			// Unknown fields are written after the lists as well, so they stay last on the wire.

@@ -14,24 +14,24 @@ namespace DorneLix{
 			// distinguishable.
 			if(value.guidSpecified){
 				global::System.UInt64 guid = (value.guid);
-				ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 				// A varint carries 7 bits per byte. For example, a guid of 300 is written as 0xAC
 				// 0x02.
 				ProtoWriter.WriteUInt64((global::System.UInt64)guid, writer);
 			}
 			if(value.readySpecified){
 				global::System.Boolean ready = (value.ready);
-				ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 				ProtoWriter.WriteBoolean((global::System.Boolean)ready, writer);
 			}
 			if(value.offlineSpecified){
 				global::System.Boolean offline = (value.offline);
-				ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
 				ProtoWriter.WriteBoolean((global::System.Boolean)offline, writer);
 			}
 			if(value.confirmSpecified){
 				global::proto.TeamConfirmState confirm = (value.confirm);
-				ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
 				// Enum members are mapped to fixed wire numbers one by one rather than cast, so
 				// renumbering the C# enum does not change the wire format. Any value outside the
 				// three listed members throws.
@@ -63,14 +63,14 @@ namespace DorneLix{
 			}
 			if(value.levelSpecified){
 				global::System.Int32 level = (value.level);
-				ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
 				// Negative values are sign-extended to 64 bits before varint encoding, so a level
 				// of -1 takes ten bytes while 1 takes one.
 				ProtoWriter.WriteInt32((global::System.Int32)level, writer);
 			}
 			if(value.showheroidSpecified){
 				global::System.Int32 showHeroId = (value.showheroid);
-				ProtoWriter.WriteFieldHeader(7, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
 				ProtoWriter.WriteInt32((global::System.Int32)showHeroId, writer);
 			}
 			// This is written after all known fields and re-emits any unknown fields captured when
@@ -204,7 +204,7 @@ namespace DorneLix{
 		/// the varint, so its caller must already have consumed the header.
 		/// </summary>
 		private static void Write(global::proto.TeamState value, ProtoWriter writer){
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			switch(value){
 			default:
 				ProtoWriter.ThrowEnumException(writer, (object)(value));
@@ -331,22 +331,22 @@ namespace DorneLix{
 			}
 			if(value.idSpecified){
 				global::System.Int32 id = (value.id);
-				ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 				ProtoWriter.WriteInt32((global::System.Int32)id, writer);
 			}
 			if(value.goods_idSpecified){
 				global::System.Int32 goodsId = (value.goods_id);
-				ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 				ProtoWriter.WriteInt32((global::System.Int32)goodsId, writer);
 			}
 			if(value.random_award_idSpecified){
 				global::System.Int32 randomAwardId = (value.random_award_id);
-				ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
 				ProtoWriter.WriteInt32((global::System.Int32)randomAwardId, writer);
 			}
 			if(value.money_robbed_numSpecified){
 				global::System.Int32 moneyRobbed = (value.money_robbed_num);
-				ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
 				ProtoWriter.WriteInt32((global::System.Int32)moneyRobbed, writer);
 			}
 			// Repeated ints are written unpacked, with one header per element. For example, [3, 5]
@@ -354,20 +354,20 @@ namespace DorneLix{
 			global::System.Collections.Generic.List<global::System.Int32> goodsItems = (value.goods_item_robbed_num);
 			if(goodsItems != null){
 				foreach(var item in (global::System.Collections.Generic.IEnumerable<global::System.Int32>)goodsItems){
-					ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+					ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
 					ProtoWriter.WriteInt32((global::System.Int32)item, writer);
 				}
 			}
 			global::System.Collections.Generic.List<global::System.Int32> randomItems = (value.random_item_robbed_num);
 			if(randomItems != null){
 				foreach(var item in (global::System.Collections.Generic.IEnumerable<global::System.Int32>)randomItems){
-					ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
+					ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
 					ProtoWriter.WriteInt32((global::System.Int32)item, writer);
 				}
 			}
 			if(value.expire_timeSpecified){
 				global::System.Int32 expireTime = (value.expire_time);
-				ProtoWriter.WriteFieldHeader(7, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
 				ProtoWriter.WriteInt32((global::System.Int32)expireTime, writer);
 			}
 			global::proto.PVPLineUpMetaInfo lineup = (value.lineup);
@@ -381,12 +381,12 @@ namespace DorneLix{
 			}
 			if(value.hp_addSpecified){
 				global::System.Int32 hpAdd = (value.hp_add);
-				ProtoWriter.WriteFieldHeader(9, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader(9, WireType.Variant, writer);
 				ProtoWriter.WriteInt32((global::System.Int32)hpAdd, writer);
 			}
 			if(value.has_robbedSpecified){
 				global::System.Boolean hasRobbed = (value.has_robbed);
-				ProtoWriter.WriteFieldHeader(10, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader(10, WireType.Variant, writer);
 				ProtoWriter.WriteBoolean((global::System.Boolean)hasRobbed, writer);
 			}
 			ProtoWriter.AppendExtensionData((IExtensible)(value), (ProtoWriter)(writer));
@@ -459,7 +459,7 @@ namespace DorneLix{
 					// Writers may use either, so both branches must stay.
 					if(reader.WireType == WireType.String){
 						global::ProtoBuf.SubItemToken goodsToken = ProtoReader.StartSubItem(reader);
-						while(ProtoReader.HasSubValue(WireType.Varint, reader)){
+						while(ProtoReader.HasSubValue(WireType.Variant, reader)){
 							list.Add(reader.ReadInt32());
 						}
 						ProtoReader.EndSubItem(goodsToken, reader);
@@ -488,7 +488,7 @@ namespace DorneLix{
 					// unpacked headers.
 					if(reader.WireType == WireType.String){
 						global::ProtoBuf.SubItemToken randomToken = ProtoReader.StartSubItem(reader);
-						while(ProtoReader.HasSubValue(WireType.Varint, reader)){
+						while(ProtoReader.HasSubValue(WireType.Variant, reader)){
 							list.Add(reader.ReadInt32());
 						}
 						ProtoReader.EndSubItem(randomToken, reader);
@@ -560,7 +560,7 @@ namespace DorneLix{
 			}
 			if(value.guidSpecified){
 				global::System.UInt64 guid = (value.guid);
-				ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 				ProtoWriter.WriteUInt64((global::System.UInt64)guid, writer);
 			}
 			if(value.nameSpecified){
@@ -588,27 +588,27 @@ namespace DorneLix{
 			}
 			if(value.is_enemySpecified){
 				global::System.Boolean isEnemy = (value.is_enemy);
-				ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
 				ProtoWriter.WriteBoolean((global::System.Boolean)isEnemy, writer);
 			}
 			if(value.goods_levelSpecified){
 				global::System.Int32 goodsLevel = (value.goods_level);
-				ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
 				ProtoWriter.WriteInt32((global::System.Int32)goodsLevel, writer);
 			}
 			if(value.goods_idSpecified){
 				global::System.Int32 goodsId = (value.goods_id);
-				ProtoWriter.WriteFieldHeader(7, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
 				ProtoWriter.WriteInt32((global::System.Int32)goodsId, writer);
 			}
 			if(value.random_award_idSpecified){
 				global::System.Int32 randomAwardId = (value.random_award_id);
-				ProtoWriter.WriteFieldHeader(8, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader(8, WireType.Variant, writer);
 				ProtoWriter.WriteInt32((global::System.Int32)randomAwardId, writer);
 			}
 			if(value.money_robbed_numSpecified){
 				global::System.Int32 moneyRobbed = (value.money_robbed_num);
-				ProtoWriter.WriteFieldHeader(9, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader(9, WireType.Variant, writer);
 				ProtoWriter.WriteInt32((global::System.Int32)moneyRobbed, writer);
 			}
 			// This uses the same unpacked layout for field 10, with a header of (10 << 3) | 0 =
@@ -616,25 +616,25 @@ namespace DorneLix{
 			global::System.Collections.Generic.List<global::System.Int32> goodsItems = (value.goods_item_robbed_num);
 			if(goodsItems != null){
 				foreach(var item in (global::System.Collections.Generic.IEnumerable<global::System.Int32>)goodsItems){
-					ProtoWriter.WriteFieldHeader(10, WireType.Varint, writer);
+					ProtoWriter.WriteFieldHeader(10, WireType.Variant, writer);
 					ProtoWriter.WriteInt32((global::System.Int32)item, writer);
 				}
 			}
 			global::System.Collections.Generic.List<global::System.Int32> randomItems = (value.random_item_robbed_num);
 			if(randomItems != null){
 				foreach(var item in (global::System.Collections.Generic.IEnumerable<global::System.Int32>)randomItems){
-					ProtoWriter.WriteFieldHeader(11, WireType.Varint, writer);
+					ProtoWriter.WriteFieldHeader(11, WireType.Variant, writer);
 					ProtoWriter.WriteInt32((global::System.Int32)item, writer);
 				}
 			}
 			if(value.carry_idSpecified){
 				global::System.Int32 carryId = (value.carry_id);
-				ProtoWriter.WriteFieldHeader(12, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader(12, WireType.Variant, writer);
 				ProtoWriter.WriteInt32((global::System.Int32)carryId, writer);
 			}
 			if(value.main_hero_indexSpecified){
 				global::System.Int32 mainHeroIndex = (value.main_hero_index);
-				ProtoWriter.WriteFieldHeader(13, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader(13, WireType.Variant, writer);
 				ProtoWriter.WriteInt32((global::System.Int32)mainHeroIndex, writer);
 			}
 			ProtoWriter.AppendExtensionData((IExtensible)(value), (ProtoWriter)(writer));

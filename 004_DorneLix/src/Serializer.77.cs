@@ -211,7 +211,7 @@ namespace DorneLix
                 {
                     int value = (int)(instance.reward_index);
                     // For field 1 with wire type Varint the header byte is (1 << 3) | 0 = 8.
-                    ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
                     // WriteInt32 uses a plain varint, so 300 takes two bytes (0xAC 0x02), while
                     // any negative value takes ten because it is sign-extended to 64 bits.
                     ProtoWriter.WriteInt32(value, dest);
@@ -295,7 +295,7 @@ namespace DorneLix
                 if (instance.collider_typeSpecified)
                 {
                     int value = (int)(instance.collider_type);
-                    ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(value, dest);
                 }
                 {	
@@ -327,7 +327,7 @@ namespace DorneLix
                 if (instance.directionSpecified)
                 {
                     int value = (int)(instance.direction);
-                    ProtoWriter.WriteFieldHeader(7, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(value, dest);
                 }
                 {	
@@ -566,13 +566,13 @@ namespace DorneLix
                 if (instance.rig_evSpecified)
                 {
                     int value = (int)(instance.rig_ev);
-                    ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(value, dest);
                 }
                 if (instance.idSpecified)
                 {
                     int value = (int)(instance.id);
-                    ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(value, dest);
                 }
             }

@@ -15,7 +15,7 @@ namespace DorneLix
         /// base type's overload. A null value passes a cast to a class type and reaches the
         /// overload as null; what is written then is up to that overload.
         /// </summary>
-        protected internal override void Serialize(int key, object value, ProtoWriter dest)
+        protected override void Serialize(int key, object value, ProtoWriter dest)
         {
 			// There is no default branch, which is what makes unknown keys a silent no-op. Adding
 			// a throwing default would turn every key outside 0..770 into an error. The order of

@@ -9,7 +9,7 @@ namespace DorneLix
 		/// the instance to fill or null, and `source` is the open reader. The result is whatever
 		/// the chosen Read overload returns. An unrecognised key gives null rather than throwing.
 		/// </summary>
-		protected internal override object Deserialize(int key, object value, ProtoBuf.ProtoReader source)
+		protected override object Deserialize(int key, object value, ProtoBuf.ProtoReader source)
 		{
 			// Keys run densely from 0 to 770, one per type, with no gaps. They are grouped by
 			// namespace (bs, disk_data, proto, swc) and sorted by type name within each group,

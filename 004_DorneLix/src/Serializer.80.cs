@@ -8,7 +8,7 @@ namespace DorneLix
     /// Each wrapper adapts one enum type to a single object-based signature, so one delegate shape
     /// can serve every enum; the result comes back boxed as object.
     /// </summary>
-    internal static object _16(object value, ProtoBuf.ProtoReader reader)
+    internal static object ReadKey16(object value, ProtoBuf.ProtoReader reader)
     {
       // Only null takes the default path. A boxed 0 still goes through the cast branch, and both
       // branches call the same Read overload, so they differ only in the starting value passed in.
@@ -24,7 +24,7 @@ namespace DorneLix
       return Read(default(global::proto.AccountType), reader);
     }
     
-    internal static object _19(object value, ProtoBuf.ProtoReader reader)
+    internal static object ReadKey19(object value, ProtoBuf.ProtoReader reader)
     {
       if (value != null)
       {
@@ -36,7 +36,7 @@ namespace DorneLix
       return Read(default(global::proto.ActivityBattleType), reader);
     }
     
-    internal static object _21(object value, ProtoBuf.ProtoReader reader)
+    internal static object ReadKey21(object value, ProtoBuf.ProtoReader reader)
     {
       if (value != null)
       {
@@ -45,7 +45,7 @@ namespace DorneLix
       return Read(default(global::proto.ActivityCommandDefine), reader);
     }
     
-    internal static object _22(object value, ProtoBuf.ProtoReader reader)
+    internal static object ReadKey22(object value, ProtoBuf.ProtoReader reader)
     {
       if (value != null)
       {
@@ -54,7 +54,7 @@ namespace DorneLix
       return Read(default(global::proto.ActivityCounterDefine), reader);
     }
     
-    internal static object _24(object value, ProtoBuf.ProtoReader reader)
+    internal static object ReadKey24(object value, ProtoBuf.ProtoReader reader)
     {
       if (value != null)
       {
@@ -63,7 +63,7 @@ namespace DorneLix
       return Read(default(global::proto.ActivityStateFlag), reader);
     }
     
-    internal static object _28(object value, ProtoBuf.ProtoReader reader)
+    internal static object ReadKey28(object value, ProtoBuf.ProtoReader reader)
     {
       if (value != null)
       {
@@ -72,7 +72,7 @@ namespace DorneLix
       return Read(default(global::proto.ArenaLineUpType), reader);
     }
     
-    internal static object _32(object value, ProtoBuf.ProtoReader reader)
+    internal static object ReadKey32(object value, ProtoBuf.ProtoReader reader)
     {
       if (value != null)
       {
@@ -81,7 +81,7 @@ namespace DorneLix
       return Read(default(global::proto.AutoMatchState), reader);
     }
     
-    internal static object _33(object value, ProtoBuf.ProtoReader reader)
+    internal static object ReadKey33(object value, ProtoBuf.ProtoReader reader)
     {
       if (value != null)
       {
@@ -90,7 +90,7 @@ namespace DorneLix
       return Read(default(global::proto.AwardSourceType), reader);
     }
     
-    internal static object _34(object value, ProtoBuf.ProtoReader reader)
+    internal static object ReadKey34(object value, ProtoBuf.ProtoReader reader)
     {
       if (value != null)
       {
@@ -99,7 +99,7 @@ namespace DorneLix
       return Read(default(global::proto.BarrelAwardState), reader);
     }
     
-    internal static object _37(object value, ProtoBuf.ProtoReader reader)
+    internal static object ReadKey37(object value, ProtoBuf.ProtoReader reader)
     {
       if (value != null)
       {
@@ -108,7 +108,7 @@ namespace DorneLix
       return Read(default(global::proto.BasicUserInfoType), reader);
     }
     
-    internal static object _41(object value, ProtoBuf.ProtoReader reader)
+    internal static object ReadKey41(object value, ProtoBuf.ProtoReader reader)
     {
       if (value != null)
       {
@@ -117,7 +117,7 @@ namespace DorneLix
       return Read(default(global::proto.BattleCamp), reader);
     }
     
-    internal static object _50(object value, ProtoBuf.ProtoReader reader)
+    internal static object ReadKey50(object value, ProtoBuf.ProtoReader reader)
     {
       if (value != null)
       {
@@ -126,7 +126,7 @@ namespace DorneLix
       return Read(default(global::proto.BattlePlayerCntType), reader);
     }
     
-    internal static object _52(object value, ProtoBuf.ProtoReader reader)
+    internal static object ReadKey52(object value, ProtoBuf.ProtoReader reader)
     {
       if (value != null)
       {
@@ -137,7 +137,7 @@ namespace DorneLix
       return Read(default(global::proto.BattlePlayerConnectState.ChangeReason), reader);
     }
     
-    internal static object _53(object value, ProtoBuf.ProtoReader reader)
+    internal static object ReadKey53(object value, ProtoBuf.ProtoReader reader)
     {
       if (value != null)
       {
@@ -148,7 +148,7 @@ namespace DorneLix
       return Read(default(global::proto.BattlePlayerConnectState.State), reader);
     }
     
-    internal static object _55(object value, ProtoBuf.ProtoReader reader)
+    internal static object ReadKey55(object value, ProtoBuf.ProtoReader reader)
     {
       if (value != null)
       {
@@ -157,7 +157,7 @@ namespace DorneLix
       return Read(default(global::proto.BattleResultType), reader);
     }
     
-    internal static object _60(object value, ProtoBuf.ProtoReader reader)
+    internal static object ReadKey60(object value, ProtoBuf.ProtoReader reader)
     {
       if (value != null)
       {
@@ -166,7 +166,7 @@ namespace DorneLix
       return Read(default(global::proto.BattleType), reader);
     }
     
-    internal static object _61(object value, ProtoBuf.ProtoReader reader)
+    internal static object ReadKey61(object value, ProtoBuf.ProtoReader reader)
     {
       if (value != null)
       {
@@ -175,7 +175,7 @@ namespace DorneLix
       return Read(default(global::proto.BattleVictoryConditionType), reader);
     }
     
-    internal static object _64(object value, ProtoBuf.ProtoReader reader)
+    internal static object ReadKey64(object value, ProtoBuf.ProtoReader reader)
     {
       if (value != null)
       {
@@ -184,7 +184,7 @@ namespace DorneLix
       return Read(default(global::proto.ChatType), reader);
     }
     
-    internal static object _66(object value, ProtoBuf.ProtoReader reader)
+    internal static object ReadKey66(object value, ProtoBuf.ProtoReader reader)
     {
       if (value != null)
       {
@@ -193,7 +193,7 @@ namespace DorneLix
       return Read(default(global::proto.ConstDefine), reader);
     }
     
-    internal static object _70(object value, ProtoBuf.ProtoReader reader)
+    internal static object ReadKey70(object value, ProtoBuf.ProtoReader reader)
     {
       if (value != null)
       {
@@ -202,7 +202,7 @@ namespace DorneLix
       return Read(default(global::proto.DicContentType), reader);
     }
     
-    internal static object _71(object value, ProtoBuf.ProtoReader reader)
+    internal static object ReadKey71(object value, ProtoBuf.ProtoReader reader)
     {
       if (value != null)
       {
@@ -211,7 +211,7 @@ namespace DorneLix
       return Read(default(global::proto.DicParamType), reader);
     }
     
-    internal static object _74(object value, ProtoBuf.ProtoReader reader)
+    internal static object ReadKey74(object value, ProtoBuf.ProtoReader reader)
     {
       if (value != null)
       {
@@ -220,7 +220,7 @@ namespace DorneLix
       return Read(default(global::proto.DrawType), reader);
     }
     
-    internal static object _75(object value, ProtoBuf.ProtoReader reader)
+    internal static object ReadKey75(object value, ProtoBuf.ProtoReader reader)
     {
       if (value != null)
       {
@@ -229,7 +229,7 @@ namespace DorneLix
       return Read(default(global::proto.DynamicDataType), reader);
     }
     
-    internal static object _77(object value, ProtoBuf.ProtoReader reader)
+    internal static object ReadKey77(object value, ProtoBuf.ProtoReader reader)
     {
       if (value != null)
       {
@@ -238,7 +238,7 @@ namespace DorneLix
       return Read(default(global::proto.EffectLevel), reader);
     }
     
-    internal static object _78(object value, ProtoBuf.ProtoReader reader)
+    internal static object ReadKey78(object value, ProtoBuf.ProtoReader reader)
     {
       if (value != null)
       {
@@ -247,7 +247,7 @@ namespace DorneLix
       return Read(default(global::proto.ElementType), reader);
     }
     
-    internal static object _79(object value, ProtoBuf.ProtoReader reader)
+    internal static object ReadKey79(object value, ProtoBuf.ProtoReader reader)
     {
       if (value != null)
       {
@@ -256,7 +256,7 @@ namespace DorneLix
       return Read(default(global::proto.eQBuyItemLogicType), reader);
     }
     
-    internal static object _80(object value, ProtoBuf.ProtoReader reader)
+    internal static object ReadKey80(object value, ProtoBuf.ProtoReader reader)
     {
       if (value != null)
       {
@@ -265,7 +265,7 @@ namespace DorneLix
       return Read(default(global::proto.eQBuyValueLogicType), reader);
     }
     
-    internal static object _82(object value, ProtoBuf.ProtoReader reader)
+    internal static object ReadKey82(object value, ProtoBuf.ProtoReader reader)
     {
       if (value != null)
       {
@@ -274,7 +274,7 @@ namespace DorneLix
       return Read(default(global::proto.EquipDamageAttr), reader);
     }
     
-    internal static object _86(object value, ProtoBuf.ProtoReader reader)
+    internal static object ReadKey86(object value, ProtoBuf.ProtoReader reader)
     {
       if (value != null)
       {
@@ -283,7 +283,7 @@ namespace DorneLix
       return Read(default(global::proto.EquipItemOperType), reader);
     }
     
-    internal static object _87(object value, ProtoBuf.ProtoReader reader)
+    internal static object ReadKey87(object value, ProtoBuf.ProtoReader reader)
     {
       if (value != null)
       {
@@ -297,7 +297,7 @@ namespace DorneLix
       return Read(default(global::proto.ErrorCode), reader);
     }
     
-    internal static object _89(object value, ProtoBuf.ProtoReader reader)
+    internal static object ReadKey89(object value, ProtoBuf.ProtoReader reader)
     {
       if (value != null)
       {
@@ -306,7 +306,7 @@ namespace DorneLix
       return Read(default(global::proto.ExploreDefine), reader);
     }
     
-    internal static object _90(object value, ProtoBuf.ProtoReader reader)
+    internal static object ReadKey90(object value, ProtoBuf.ProtoReader reader)
     {
       if (value != null)
       {
@@ -315,7 +315,7 @@ namespace DorneLix
       return Read(default(global::proto.ExploreMapAwardType), reader);
     }
     
-    internal static object _91(object value, ProtoBuf.ProtoReader reader)
+    internal static object ReadKey91(object value, ProtoBuf.ProtoReader reader)
     {
       if (value != null)
       {
@@ -324,7 +324,7 @@ namespace DorneLix
       return Read(default(global::proto.ExploreMapType), reader);
     }
     
-    internal static object _92(object value, ProtoBuf.ProtoReader reader)
+    internal static object ReadKey92(object value, ProtoBuf.ProtoReader reader)
     {
       if (value != null)
       {
@@ -333,7 +333,7 @@ namespace DorneLix
       return Read(default(global::proto.ExploreStageForm), reader);
     }
     
-    internal static object _95(object value, ProtoBuf.ProtoReader reader)
+    internal static object ReadKey95(object value, ProtoBuf.ProtoReader reader)
     {
       if (value != null)
       {
@@ -342,7 +342,7 @@ namespace DorneLix
       return Read(default(global::proto.ExploreStageType), reader);
     }
     
-    internal static object _96(object value, ProtoBuf.ProtoReader reader)
+    internal static object ReadKey96(object value, ProtoBuf.ProtoReader reader)
     {
       if (value != null)
       {
@@ -351,7 +351,7 @@ namespace DorneLix
       return Read(default(global::proto.ExploreSynFlag), reader);
     }
     
-    internal static object _98(object value, ProtoBuf.ProtoReader reader)
+    internal static object ReadKey98(object value, ProtoBuf.ProtoReader reader)
     {
       if (value != null)
       {
@@ -360,7 +360,7 @@ namespace DorneLix
       return Read(default(global::proto.Faction), reader);
     }
     
-    internal static object _103(object value, ProtoBuf.ProtoReader reader)
+    internal static object ReadKey103(object value, ProtoBuf.ProtoReader reader)
     {
       if (value != null)
       {
@@ -369,7 +369,7 @@ namespace DorneLix
       return Read(default(global::proto.FriendInfoType), reader);
     }
     
-    internal static object _105(object value, ProtoBuf.ProtoReader reader)
+    internal static object ReadKey105(object value, ProtoBuf.ProtoReader reader)
     {
       if (value != null)
       {
@@ -378,7 +378,7 @@ namespace DorneLix
       return Read(default(global::proto.FriendNewsType), reader);
     }
     
-    internal static object _106(object value, ProtoBuf.ProtoReader reader)
+    internal static object ReadKey106(object value, ProtoBuf.ProtoReader reader)
     {
       if (value != null)
       {
@@ -387,7 +387,7 @@ namespace DorneLix
       return Read(default(global::proto.FriendOperType), reader);
     }
     
-    internal static object _107(object value, ProtoBuf.ProtoReader reader)
+    internal static object ReadKey107(object value, ProtoBuf.ProtoReader reader)
     {
       if (value != null)
       {
@@ -396,7 +396,7 @@ namespace DorneLix
       return Read(default(global::proto.FriendSearchRetType), reader);
     }
     
-    internal static object _111(object value, ProtoBuf.ProtoReader reader)
+    internal static object ReadKey111(object value, ProtoBuf.ProtoReader reader)
     {
       if (value != null)
       {
@@ -405,7 +405,7 @@ namespace DorneLix
       return Read(default(global::proto.GuildDBLogType), reader);
     }
     
-    internal static object _114(object value, ProtoBuf.ProtoReader reader)
+    internal static object ReadKey114(object value, ProtoBuf.ProtoReader reader)
     {
       if (value != null)
       {
@@ -414,7 +414,7 @@ namespace DorneLix
       return Read(default(global::proto.GuildJoinCondition), reader);
     }
     
-    internal static object _115(object value, ProtoBuf.ProtoReader reader)
+    internal static object ReadKey115(object value, ProtoBuf.ProtoReader reader)
     {
       if (value != null)
       {
@@ -425,7 +425,7 @@ namespace DorneLix
       return Read(default(global::proto.GuildJoinRequest), reader);
     }
     
-    internal static object _117(object value, ProtoBuf.ProtoReader reader)
+    internal static object ReadKey117(object value, ProtoBuf.ProtoReader reader)
     {
       if (value != null)
       {
@@ -434,7 +434,7 @@ namespace DorneLix
       return Read(default(global::proto.HeroBattleAttrType), reader);
     }
     
-    internal static object _121(object value, ProtoBuf.ProtoReader reader)
+    internal static object ReadKey121(object value, ProtoBuf.ProtoReader reader)
     {
       if (value != null)
       {
@@ -445,7 +445,7 @@ namespace DorneLix
       return Read(default(global::proto.HeroInfo.LockType), reader);
     }
     
-    internal static object _122(object value, ProtoBuf.ProtoReader reader)
+    internal static object ReadKey122(object value, ProtoBuf.ProtoReader reader)
     {
       if (value != null)
       {
@@ -454,7 +454,7 @@ namespace DorneLix
       return Read(default(global::proto.HeroRace), reader);
     }
     
-    internal static object _126(object value, ProtoBuf.ProtoReader reader)
+    internal static object ReadKey126(object value, ProtoBuf.ProtoReader reader)
     {
       if (value != null)
       {
@@ -463,7 +463,7 @@ namespace DorneLix
       return Read(default(global::proto.HighlightMsgType), reader);
     }
     
-    internal static object _128(object value, ProtoBuf.ProtoReader reader)
+    internal static object ReadKey128(object value, ProtoBuf.ProtoReader reader)
     {
       if (value != null)
       {
@@ -472,7 +472,7 @@ namespace DorneLix
       return Read(default(global::proto.IncForcePrestigeType), reader);
     }
     
-    internal static object _131(object value, ProtoBuf.ProtoReader reader)
+    internal static object ReadKey131(object value, ProtoBuf.ProtoReader reader)
     {
       if (value != null)
       {
@@ -481,7 +481,7 @@ namespace DorneLix
       return Read(default(global::proto.KickType), reader);
     }
     
-    internal static object _132(object value, ProtoBuf.ProtoReader reader)
+    internal static object ReadKey132(object value, ProtoBuf.ProtoReader reader)
     {
       if (value != null)
       {
@@ -490,7 +490,7 @@ namespace DorneLix
       return Read(default(global::proto.KinglyOrderNeedItemState), reader);
     }
     
-    internal static object _133(object value, ProtoBuf.ProtoReader reader)
+    internal static object ReadKey133(object value, ProtoBuf.ProtoReader reader)
     {
       if (value != null)
       {
@@ -499,7 +499,7 @@ namespace DorneLix
       return Read(default(global::proto.LevelRankAwardState), reader);
     }
     
-    internal static object _137(object value, ProtoBuf.ProtoReader reader)
+    internal static object ReadKey137(object value, ProtoBuf.ProtoReader reader)
     {
       if (value != null)
       {
@@ -508,7 +508,7 @@ namespace DorneLix
       return Read(default(global::proto.LineUpType), reader);
     }
     
-    internal static object _142(object value, ProtoBuf.ProtoReader reader)
+    internal static object ReadKey142(object value, ProtoBuf.ProtoReader reader)
     {
       if (value != null)
       {
@@ -517,7 +517,7 @@ namespace DorneLix
       return Read(default(global::proto.MailStatus), reader);
     }
     
-    internal static object _143(object value, ProtoBuf.ProtoReader reader)
+    internal static object ReadKey143(object value, ProtoBuf.ProtoReader reader)
     {
       if (value != null)
       {
@@ -526,7 +526,7 @@ namespace DorneLix
       return Read(default(global::proto.MailSystemID), reader);
     }
     
-    internal static object _144(object value, ProtoBuf.ProtoReader reader)
+    internal static object ReadKey144(object value, ProtoBuf.ProtoReader reader)
     {
       if (value != null)
       {
@@ -535,7 +535,7 @@ namespace DorneLix
       return Read(default(global::proto.MailType), reader);
     }
     
-    internal static object _151(object value, ProtoBuf.ProtoReader reader)
+    internal static object ReadKey151(object value, ProtoBuf.ProtoReader reader)
     {
       if (value != null)
       {
@@ -544,7 +544,7 @@ namespace DorneLix
       return Read(default(global::proto.MissionState), reader);
     }
     
-    internal static object _152(object value, ProtoBuf.ProtoReader reader)
+    internal static object ReadKey152(object value, ProtoBuf.ProtoReader reader)
     {
       if (value != null)
       {
@@ -553,7 +553,7 @@ namespace DorneLix
       return Read(default(global::proto.MissionType), reader);
     }
     
-    internal static object _263(object value, ProtoBuf.ProtoReader reader)
+    internal static object ReadKey263(object value, ProtoBuf.ProtoReader reader)
     {
       if (value != null)
       {
@@ -564,7 +564,7 @@ namespace DorneLix
       return Read(default(global::proto.MSG_CS_GuildBroadCastMsg.MsgType), reader);
     }
     
-    internal static object _461(object value, ProtoBuf.ProtoReader reader)
+    internal static object ReadKey461(object value, ProtoBuf.ProtoReader reader)
     {
       if (value != null)
       {
@@ -575,7 +575,7 @@ namespace DorneLix
       return Read(default(global::proto.MSG_SC_ExploreMapAward.RetType), reader);
     }
     
-    internal static object _639(object value, ProtoBuf.ProtoReader reader)
+    internal static object ReadKey639(object value, ProtoBuf.ProtoReader reader)
     {
       if (value != null)
       {
@@ -584,7 +584,7 @@ namespace DorneLix
       return Read(default(global::proto.OsType), reader);
     }
     
-    internal static object _642(object value, ProtoBuf.ProtoReader reader)
+    internal static object ReadKey642(object value, ProtoBuf.ProtoReader reader)
     {
       if (value != null)
       {
@@ -593,7 +593,7 @@ namespace DorneLix
       return Read(default(global::proto.PartStatus), reader);
     }
     
-    internal static object _643(object value, ProtoBuf.ProtoReader reader)
+    internal static object ReadKey643(object value, ProtoBuf.ProtoReader reader)
     {
       if (value != null)
       {
@@ -602,7 +602,7 @@ namespace DorneLix
       return Read(default(global::proto.PayType), reader);
     }
     
-    internal static object _646(object value, ProtoBuf.ProtoReader reader)
+    internal static object ReadKey646(object value, ProtoBuf.ProtoReader reader)
     {
       if (value != null)
       {
@@ -611,7 +611,7 @@ namespace DorneLix
       return Read(default(global::proto.PitPatrolState), reader);
     }
     
-    internal static object _651(object value, ProtoBuf.ProtoReader reader)
+    internal static object ReadKey651(object value, ProtoBuf.ProtoReader reader)
     {
       if (value != null)
       {
@@ -620,7 +620,7 @@ namespace DorneLix
       return Read(default(global::proto.PraiseType), reader);
     }
     
-    internal static object _657(object value, ProtoBuf.ProtoReader reader)
+    internal static object ReadKey657(object value, ProtoBuf.ProtoReader reader)
     {
       if (value != null)
       {
@@ -629,7 +629,7 @@ namespace DorneLix
       return Read(default(global::proto.PropItemOperType), reader);
     }
     
-    internal static object _664(object value, ProtoBuf.ProtoReader reader)
+    internal static object ReadKey664(object value, ProtoBuf.ProtoReader reader)
     {
       if (value != null)
       {
@@ -638,7 +638,7 @@ namespace DorneLix
       return Read(default(global::proto.RankQueryType), reader);
     }
     
-    internal static object _667(object value, ProtoBuf.ProtoReader reader)
+    internal static object ReadKey667(object value, ProtoBuf.ProtoReader reader)
     {
       if (value != null)
       {
@@ -647,7 +647,7 @@ namespace DorneLix
       return Read(default(global::proto.RedPacketStatus), reader);
     }
     
-    internal static object _668(object value, ProtoBuf.ProtoReader reader)
+    internal static object ReadKey668(object value, ProtoBuf.ProtoReader reader)
     {
       if (value != null)
       {
@@ -656,7 +656,7 @@ namespace DorneLix
       return Read(default(global::proto.RoleGender), reader);
     }
     
-    internal static object _669(object value, ProtoBuf.ProtoReader reader)
+    internal static object ReadKey669(object value, ProtoBuf.ProtoReader reader)
     {
       if (value != null)
       {
@@ -665,7 +665,7 @@ namespace DorneLix
       return Read(default(global::proto.RoleVocation), reader);
     }
     
-    internal static object _682(object value, ProtoBuf.ProtoReader reader)
+    internal static object ReadKey682(object value, ProtoBuf.ProtoReader reader)
     {
       if (value != null)
       {
@@ -674,7 +674,7 @@ namespace DorneLix
       return Read(default(global::proto.StageType), reader);
     }
     
-    internal static object _689(object value, ProtoBuf.ProtoReader reader)
+    internal static object ReadKey689(object value, ProtoBuf.ProtoReader reader)
     {
       if (value != null)
       {
@@ -683,7 +683,7 @@ namespace DorneLix
       return Read(default(global::proto.SystemDialogueParamIndexDefine), reader);
     }
     
-    internal static object _690(object value, ProtoBuf.ProtoReader reader)
+    internal static object ReadKey690(object value, ProtoBuf.ProtoReader reader)
     {
       if (value != null)
       {
@@ -692,7 +692,7 @@ namespace DorneLix
       return Read(default(global::proto.SystemDialogueType), reader);
     }
     
-    internal static object _691(object value, ProtoBuf.ProtoReader reader)
+    internal static object ReadKey691(object value, ProtoBuf.ProtoReader reader)
     {
       if (value != null)
       {
@@ -701,7 +701,7 @@ namespace DorneLix
       return Read(default(global::proto.SystemDlgRecycleKey), reader);
     }
     
-    internal static object _692(object value, ProtoBuf.ProtoReader reader)
+    internal static object ReadKey692(object value, ProtoBuf.ProtoReader reader)
     {
       if (value != null)
       {
@@ -710,7 +710,7 @@ namespace DorneLix
       return Read(default(global::proto.SystemTipType), reader);
     }
     
-    internal static object _694(object value, ProtoBuf.ProtoReader reader)
+    internal static object ReadKey694(object value, ProtoBuf.ProtoReader reader)
     {
       if (value != null)
       {
@@ -719,7 +719,7 @@ namespace DorneLix
       return Read(default(global::proto.TeamConfirmState), reader);
     }
     
-    internal static object _697(object value, ProtoBuf.ProtoReader reader)
+    internal static object ReadKey697(object value, ProtoBuf.ProtoReader reader)
     {
       if (value != null)
       {
@@ -731,7 +731,7 @@ namespace DorneLix
       return Read(default(global::proto.TeamLogicID), reader);
     }
     
-    internal static object _699(object value, ProtoBuf.ProtoReader reader)
+    internal static object ReadKey699(object value, ProtoBuf.ProtoReader reader)
     {
       if (value != null)
       {
@@ -740,7 +740,7 @@ namespace DorneLix
       return Read(default(global::proto.TeamState), reader);
     }
     
-    internal static object _703(object value, ProtoBuf.ProtoReader reader)
+    internal static object ReadKey703(object value, ProtoBuf.ProtoReader reader)
     {
       if (value != null)
       {
@@ -749,7 +749,7 @@ namespace DorneLix
       return Read(default(global::proto.TreasureBayActivityCounter), reader);
     }
     
-    internal static object _705(object value, ProtoBuf.ProtoReader reader)
+    internal static object ReadKey705(object value, ProtoBuf.ProtoReader reader)
     {
       if (value != null)
       {
@@ -758,7 +758,7 @@ namespace DorneLix
       return Read(default(global::proto.UserBarrelState), reader);
     }
     
-    internal static object _706(object value, ProtoBuf.ProtoReader reader)
+    internal static object ReadKey706(object value, ProtoBuf.ProtoReader reader)
     {
       if (value != null)
       {
@@ -767,7 +767,7 @@ namespace DorneLix
       return Read(default(global::proto.UserInfoSynFlag), reader);
     }
     
-    internal static object _713(object value, ProtoBuf.ProtoReader reader)
+    internal static object ReadKey713(object value, ProtoBuf.ProtoReader reader)
     {
       if (value != null)
       {

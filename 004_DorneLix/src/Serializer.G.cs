@@ -8,13 +8,13 @@ namespace DorneLix
             // Field #1 'id'
             if(obj.idSpecified) {
                 int tmp_2  = ((int)obj.id);
-                ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteInt32(tmp_2, dest);
             }
             // Field #2 'mission_refresh_cooldown'
             if(obj.mission_refresh_cooldownSpecified) {
                 int tmp_5  = ((int)obj.mission_refresh_cooldown);
-                ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteInt32(tmp_5, dest);
             }
             ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
@@ -61,13 +61,13 @@ namespace DorneLix
             // Field #2 'mission_refresh_cooldown'
             if(obj.mission_refresh_cooldownSpecified) {
                 int tmp_2  = ((int)obj.mission_refresh_cooldown);
-                ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteInt32(tmp_2, dest);
             }
             // Field #3 'force_war_index_of_day'
             if(obj.force_war_index_of_daySpecified) {
                 int tmp_11  = ((int)obj.force_war_index_of_day);
-                ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteInt32(tmp_11, dest);
             }
             ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
@@ -116,13 +116,13 @@ namespace DorneLix
             // Field #1 'id'
             if(obj.idSpecified) {
                 int tmp_2  = ((int)obj.id);
-                ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteInt32(tmp_2, dest);
             }
             // Field #2 'num'
             if(obj.numSpecified) {
                 int tmp_5  = ((int)obj.num);
-                ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteInt32(tmp_5, dest);
             }
             ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
@@ -160,7 +160,7 @@ namespace DorneLix
             // Field #1 'ret'
             if(obj.retSpecified) {
                 proto.ErrorCode tmp_2  = ((proto.ErrorCode)obj.ret);
-                ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
                 switch (tmp_2) {
                     default: global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, tmp_2); break;
                     case proto.ErrorCode.__UNSET: global::ProtoBuf.ProtoWriter.WriteInt32((int) (-1), dest); break;
@@ -180,7 +180,7 @@ namespace DorneLix
             // Field #2 'type'
             if(obj.typeSpecified) {
                 proto.PropItemOperType tmp_8  = ((proto.PropItemOperType)obj.type);
-                ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
                 switch (tmp_8) {
                     default: global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, tmp_8); break;
                     case proto.PropItemOperType.__UNSET: global::ProtoBuf.ProtoWriter.WriteInt32((int) (-1), dest); break;
@@ -285,7 +285,7 @@ namespace DorneLix
             System.Collections.Generic.List<uint> tmp_8  = obj.history_part_id_list;
             if(tmp_8 != null)
             foreach (var objR__20 in tmp_8) {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteUInt32(objR__20, dest);
             }
             // Field #4 'share_key'
@@ -328,7 +328,7 @@ namespace DorneLix
                         do tmp_6 .Add(source.ReadUInt32());
                         while(source.TryReadFieldHeader(fieldNumber));
                     } else {
-                        ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source); while(ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Varint, source)) tmp_6.Add(source.ReadUInt32());
+                        ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source); while(ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, source)) tmp_6.Add(source.ReadUInt32());
                         ProtoBuf.ProtoReader.EndSubItem(token, source);
                     }
                 } break;
@@ -355,13 +355,13 @@ namespace DorneLix
             // Field #1 'rank_id'
             if(obj.rank_idSpecified) {
                 int tmp_2  = ((int)obj.rank_id);
-                ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteInt32(tmp_2, dest);
             }
             // Field #2 'my_rank'
             if(obj.my_rankSpecified) {
                 int tmp_5  = ((int)obj.my_rank);
-                ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteInt32(tmp_5, dest);
             }
             ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
@@ -399,13 +399,13 @@ namespace DorneLix
             // Field #1 'rank_id'
             if(obj.rank_idSpecified) {
                 int tmp_2  = ((int)obj.rank_id);
-                ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteInt32(tmp_2, dest);
             }
             // Field #2 'query_type'
             if(obj.query_typeSpecified) {
                 proto.RankQueryType tmp_5  = ((proto.RankQueryType)obj.query_type);
-                ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
                 switch (tmp_5) {
                     default: global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, tmp_5); break;
                     case proto.RankQueryType.RQT_TOP5: global::ProtoBuf.ProtoWriter.WriteInt32((int) 0, dest); break;
@@ -424,13 +424,13 @@ namespace DorneLix
             // Field #4 'my_rank'
             if(obj.my_rankSpecified) {
                 int tmp_11  = ((int)obj.my_rank);
-                ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteInt32(tmp_11, dest);
             }
             // Field #5 'score'
             if(obj.scoreSpecified) {
                 long tmp_14  = ((long)obj.score);
-                ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteInt64(tmp_14, dest);
             }
             ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);

@@ -17,7 +17,7 @@ namespace DorneLix {
 				uint index = value.index;
 				// Example: index 300 is written as 08 AC 02. 08 is the header for field 1 with
 				// varint type, and AC 02 is 300 in base-128 groups.
-				ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 				ProtoWriter.WriteUInt32(index, writer);
 			}
 			// Re-emits the unknown fields captured on read, so a message passed through this code
@@ -75,7 +75,7 @@ namespace DorneLix {
 			if (value.input_frameSpecified)
 			{
 				int inputFrame = value.input_frame;
-				ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 				ProtoWriter.WriteInt32(inputFrame, writer);
 			}
 			if(value.player_guids != null) {
@@ -83,7 +83,7 @@ namespace DorneLix {
 				foreach(ulong playerGuid in playerGuids) {
 					// Each guid gets its own field header (unpacked). Example: guids {1, 2} become
 					// 10 01 10 02.
-					ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+					ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 					ProtoWriter.WriteUInt64(playerGuid, writer);
 				}
 			}
@@ -137,7 +137,7 @@ namespace DorneLix {
 						} while(reader.TryReadFieldHeader(guidField));
 					} else {
 						SubItemToken packedToken = ProtoReader.StartSubItem(reader);
-						while(ProtoReader.HasSubValue(WireType.Varint, reader)) {
+						while(ProtoReader.HasSubValue(WireType.Variant, reader)) {
 							playerGuids.Add(reader.ReadUInt64());
 						}
 						ProtoReader.EndSubItem(packedToken, reader);
@@ -215,7 +215,7 @@ namespace DorneLix {
 			if (value.retSpecified)
 			{
 				global::proto.ErrorCode ret = value.ret;
-				ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 				switch(ret) {
 				// The unnamed value -1 gets its own case so it stays distinct from Success (0) on
 				// the wire. As a negative int32 it is sign-extended to 64 bits, so it costs ten
@@ -235,7 +235,7 @@ namespace DorneLix {
 				case global::proto.ErrorCode.ExistAccount:
 					ProtoWriter.WriteInt32(3, writer);
 					break;
-				case global::proto.ErrorCode.DBError:
+				case (global::proto.ErrorCode)(4):
 					ProtoWriter.WriteInt32(4, writer);
 					break;
 				case global::proto.ErrorCode.AccoutForbidden:
@@ -347,7 +347,7 @@ namespace DorneLix {
 			if (value.retSpecified)
 			{
 				global::proto.ErrorCode ret = value.ret;
-				ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 				switch(ret) {
 				// Same mapping as the store-buy reply. Both write switches and both read switches
 				// must list the same codes, or one message type will reject values the other
@@ -367,7 +367,7 @@ namespace DorneLix {
 				case global::proto.ErrorCode.ExistAccount:
 					ProtoWriter.WriteInt32(3, writer);
 					break;
-				case global::proto.ErrorCode.DBError:
+				case (global::proto.ErrorCode)(4):
 					ProtoWriter.WriteInt32(4, writer);
 					break;
 				case global::proto.ErrorCode.AccoutForbidden:
@@ -476,7 +476,7 @@ namespace DorneLix {
 			if (value.prop_versionSpecified)
 			{
 				uint propVersion = value.prop_version;
-				ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 				ProtoWriter.WriteUInt32(propVersion, writer);
 			}
 			if(value.prop_items != null) {
@@ -491,13 +491,13 @@ namespace DorneLix {
 			if (value.prop_grid_cntSpecified)
 			{
 				uint propGridCount = value.prop_grid_cnt;
-				ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
 				ProtoWriter.WriteUInt32(propGridCount, writer);
 			}
 			if (value.equip_versionSpecified)
 			{
 				uint equipVersion = value.equip_version;
-				ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
 				ProtoWriter.WriteUInt32(equipVersion, writer);
 			}
 			if(value.equip_items != null) {
@@ -512,7 +512,7 @@ namespace DorneLix {
 			if (value.equip_grid_cntSpecified)
 			{
 				uint equipGridCount = value.equip_grid_cnt;
-				ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
 				ProtoWriter.WriteUInt32(equipGridCount, writer);
 			}
 			ProtoWriter.AppendExtensionData((IExtensible)value, writer);
@@ -627,7 +627,7 @@ namespace DorneLix {
 			if (value.typeSpecified)
 			{
 				global::proto.KickType kickType = value.type;
-				ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 				switch(kickType) {
 				// -1 has no name in KickType but is still a valid wire value, mirrored by the -1
 				// case on read.
@@ -679,7 +679,7 @@ namespace DorneLix {
 			if (value.enable_change_accountSpecified)
 			{
 				bool enableChangeAccount = value.enable_change_account;
-				ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
 				// The boolean goes out as a varint: 1 for true, 0 for false.
 				ProtoWriter.WriteBoolean(enableChangeAccount, writer);
 			}

@@ -147,12 +147,12 @@ namespace DorneLix
             // value costs two bytes: the tag and a 0.
             if(obj.cast_skillSpecified)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteBoolean(obj.cast_skill, writer);
             }
             if(obj.switch_inSpecified)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteBoolean(obj.switch_in, writer);
             }
             global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
@@ -200,7 +200,7 @@ namespace DorneLix
             // The int has no null check. The specified flag alone decides whether it is written.
             if(obj.reinit_with_data_idSpecified)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
                 // WriteInt32 uses a plain varint. For example, 150 takes 2 bytes (0x96 0x01),
                 // while a negative value is sign-extended and takes 10 bytes.
                 global::ProtoBuf.ProtoWriter.WriteInt32(obj.reinit_with_data_id, writer);
@@ -290,12 +290,12 @@ namespace DorneLix
             // the wire.
             if(obj.friendly_colorSpecified)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(obj.friendly_color, writer);
             }
             if(obj.hostile_colorSpecified)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(obj.hostile_color, writer);
             }
             global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
@@ -333,7 +333,7 @@ namespace DorneLix
             // Only one known field exists here. Anything else on read becomes extension data.
             if(obj.guild_apply_red_dotSpecified)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteBoolean(obj.guild_apply_red_dot, writer);
             }
             global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
@@ -366,7 +366,7 @@ namespace DorneLix
                 global::System.Collections.Generic.List<uint> list = obj.function_id;
                 foreach(uint item in list)
                 {
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
                     global::ProtoBuf.ProtoWriter.WriteUInt32(item, writer);
                 }
             }
@@ -399,7 +399,7 @@ namespace DorneLix
                         // In the packed form, one length-prefixed block holds all the values.
                         // HasSubValue reads varints until the block length is used up.
                         var tmp0 = global::ProtoBuf.ProtoReader.StartSubItem(reader);
-                        while(global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Varint, reader)) tmp.Add(reader.ReadUInt32());
+                        while(global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, reader)) tmp.Add(reader.ReadUInt32());
                         global::ProtoBuf.ProtoReader.EndSubItem(tmp0, reader);
                     }
                     continue;
@@ -438,19 +438,19 @@ namespace DorneLix
                 global::System.Collections.Generic.List<int> list0 = obj.battle_panel_layout;
                 foreach(int item in list0)
                 {
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
                     global::ProtoBuf.ProtoWriter.WriteInt32(item, writer);
                 }
             }
             // The bool is written whenever it is marked specified, even when it is false.
             if(obj.cast_skill_cameraSpecified)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteBoolean(obj.cast_skill_camera, writer);
             }
             if(obj.battle_delegateSpecified)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteBoolean(obj.battle_delegate, writer);
             }
             global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
@@ -504,7 +504,7 @@ namespace DorneLix
                     else
                     {
                         var tmp11 = global::ProtoBuf.ProtoReader.StartSubItem(reader);
-                        while(global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Varint, reader)) tmp9.Add(reader.ReadInt32());
+                        while(global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, reader)) tmp9.Add(reader.ReadInt32());
                         global::ProtoBuf.ProtoReader.EndSubItem(tmp11, reader);
                     }
                     continue;
@@ -540,7 +540,7 @@ namespace DorneLix
             }
             if(obj.receipt_idSpecified)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
                 // receipt_id has no null guard. Its specified flag alone controls output, so a
                 // value of 0 is written if it is flagged.
                 global::ProtoBuf.ProtoWriter.WriteInt32(obj.receipt_id, writer);
@@ -554,14 +554,14 @@ namespace DorneLix
             }
             if(obj.is_cancelSpecified)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteBoolean(obj.is_cancel, writer);
             }
             // is_unknown is an ordinary bool at field 5. It is written when specified, as with
             // is_cancel.
             if(obj.is_unknownSpecified)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteBoolean(obj.is_unknown, writer);
             }
             global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
