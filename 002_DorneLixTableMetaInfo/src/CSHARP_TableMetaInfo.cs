@@ -1,6 +1,5 @@
 using System.Linq;
 using System.Xml.XPath;
-using UnityEngine;
 using ICSharpCode.SharpZipLib.Lzw;
 using ICSharpCode.SharpZipLib.Zip.Compression.Streams;
 

@@ -85,8 +85,40 @@ namespace table
     }
     private bool ShouldSerializerecord_key() { return record_keySpecified; }
     private void Resetrecord_key() { record_keySpecified = false; }
+    private int? _id;
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int id
+    {
+      get { return _id ?? default(int); }
+      set { _id = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool idSpecified
+    {
+      get { return _id != null; }
+      set { if (value == (_id== null)) _id= value ? this.id : (int?)null; }
+    }
+    private bool ShouldSerializeid() { return idSpecified; }
+    private void Resetid() { idSpecified = false; }
+    private int? _sub_id;
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"sub_id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int sub_id
+    {
+      get { return _sub_id ?? default(int); }
+      set { _sub_id = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool sub_idSpecified
+    {
+      get { return _sub_id != null; }
+      set { if (value == (_sub_id== null)) _sub_id= value ? this.sub_id : (int?)null; }
+    }
+    private bool ShouldSerializesub_id() { return sub_idSpecified; }
+    private void Resetsub_id() { sub_idSpecified = false; }
     private int? _module_id;
-    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"module_id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"module_id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int module_id
     {
       get { return _module_id ?? default(int); }
@@ -102,7 +134,7 @@ namespace table
     private bool ShouldSerializemodule_id() { return module_idSpecified; }
     private void Resetmodule_id() { module_idSpecified = false; }
     private int? _order;
-    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"order", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"order", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int order
     {
       get { return _order ?? default(int); }
@@ -118,7 +150,7 @@ namespace table
     private bool ShouldSerializeorder() { return orderSpecified; }
     private void Resetorder() { orderSpecified = false; }
     private int? _cnt;
-    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"cnt", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"cnt", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int cnt
     {
       get { return _cnt ?? default(int); }
@@ -134,7 +166,7 @@ namespace table
     private bool ShouldSerializecnt() { return cntSpecified; }
     private void Resetcnt() { cntSpecified = false; }
     private int? _point;
-    [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"point", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(7, IsRequired = false, Name=@"point", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int point
     {
       get { return _point ?? default(int); }
@@ -149,24 +181,8 @@ namespace table
     }
     private bool ShouldSerializepoint() { return pointSpecified; }
     private void Resetpoint() { pointSpecified = false; }
-    private long? _id;
-    [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    public long id
-    {
-      get { return _id ?? default(long); }
-      set { _id = value; }
-    }
-    [global::System.Xml.Serialization.XmlIgnore]
-    [global::System.ComponentModel.Browsable(false)]
-    public bool idSpecified
-    {
-      get { return _id != null; }
-      set { if (value == (_id== null)) _id= value ? this.id : (long?)null; }
-    }
-    private bool ShouldSerializeid() { return idSpecified; }
-    private void Resetid() { idSpecified = false; }
     private string _link;
-    [global::ProtoBuf.ProtoMember(7, IsRequired = false, Name=@"link", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::ProtoBuf.ProtoMember(8, IsRequired = false, Name=@"link", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public string link
     {
       get { return _link ?? ""; }
@@ -182,7 +198,7 @@ namespace table
     private bool ShouldSerializelink() { return linkSpecified; }
     private void Resetlink() { linkSpecified = false; }
     private string _name;
-    [global::ProtoBuf.ProtoMember(8, IsRequired = false, Name=@"name", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::ProtoBuf.ProtoMember(9, IsRequired = false, Name=@"name", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public string name
     {
       get { return _name ?? ""; }
@@ -198,7 +214,7 @@ namespace table
     private bool ShouldSerializename() { return nameSpecified; }
     private void Resetname() { nameSpecified = false; }
     private string _desc;
-    [global::ProtoBuf.ProtoMember(9, IsRequired = false, Name=@"desc", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::ProtoBuf.ProtoMember(10, IsRequired = false, Name=@"desc", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public string desc
     {
       get { return _desc ?? ""; }
@@ -214,7 +230,7 @@ namespace table
     private bool ShouldSerializedesc() { return descSpecified; }
     private void Resetdesc() { descSpecified = false; }
     private int? _award_type;
-    [global::ProtoBuf.ProtoMember(10, IsRequired = false, Name=@"award_type", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(11, IsRequired = false, Name=@"award_type", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int award_type
     {
       get { return _award_type ?? default(int); }
@@ -230,7 +246,7 @@ namespace table
     private bool ShouldSerializeaward_type() { return award_typeSpecified; }
     private void Resetaward_type() { award_typeSpecified = false; }
     private int? _award_id;
-    [global::ProtoBuf.ProtoMember(11, IsRequired = false, Name=@"award_id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(12, IsRequired = false, Name=@"award_id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int award_id
     {
       get { return _award_id ?? default(int); }
@@ -246,7 +262,7 @@ namespace table
     private bool ShouldSerializeaward_id() { return award_idSpecified; }
     private void Resetaward_id() { award_idSpecified = false; }
     private int? _award_cnt;
-    [global::ProtoBuf.ProtoMember(12, IsRequired = false, Name=@"award_cnt", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(13, IsRequired = false, Name=@"award_cnt", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int award_cnt
     {
       get { return _award_cnt ?? default(int); }

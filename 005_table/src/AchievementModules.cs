@@ -85,8 +85,40 @@ namespace table
     }
     private bool ShouldSerializerecord_key() { return record_keySpecified; }
     private void Resetrecord_key() { record_keySpecified = false; }
+    private int? _id;
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int id
+    {
+      get { return _id ?? default(int); }
+      set { _id = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool idSpecified
+    {
+      get { return _id != null; }
+      set { if (value == (_id== null)) _id= value ? this.id : (int?)null; }
+    }
+    private bool ShouldSerializeid() { return idSpecified; }
+    private void Resetid() { idSpecified = false; }
+    private int? _sub_id;
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"sub_id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int sub_id
+    {
+      get { return _sub_id ?? default(int); }
+      set { _sub_id = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool sub_idSpecified
+    {
+      get { return _sub_id != null; }
+      set { if (value == (_sub_id== null)) _sub_id= value ? this.sub_id : (int?)null; }
+    }
+    private bool ShouldSerializesub_id() { return sub_idSpecified; }
+    private void Resetsub_id() { sub_idSpecified = false; }
     private string _name;
-    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"name", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"name", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public string name
     {
       get { return _name ?? ""; }
@@ -102,7 +134,7 @@ namespace table
     private bool ShouldSerializename() { return nameSpecified; }
     private void Resetname() { nameSpecified = false; }
     private int? _point;
-    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"point", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"point", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int point
     {
       get { return _point ?? default(int); }
@@ -118,29 +150,13 @@ namespace table
     private bool ShouldSerializepoint() { return pointSpecified; }
     private void Resetpoint() { pointSpecified = false; }
     private readonly global::System.Collections.Generic.List<AchievementModulesStruct.Award> _award = new global::System.Collections.Generic.List<AchievementModulesStruct.Award>();
-    [global::ProtoBuf.ProtoMember(4, Name=@"award", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::ProtoBuf.ProtoMember(6, Name=@"award", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public global::System.Collections.Generic.List<AchievementModulesStruct.Award> award
     {
       get { return _award; }
     }
-    private int? _id;
-    [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    public int id
-    {
-      get { return _id ?? default(int); }
-      set { _id = value; }
-    }
-    [global::System.Xml.Serialization.XmlIgnore]
-    [global::System.ComponentModel.Browsable(false)]
-    public bool idSpecified
-    {
-      get { return _id != null; }
-      set { if (value == (_id== null)) _id= value ? this.id : (int?)null; }
-    }
-    private bool ShouldSerializeid() { return idSpecified; }
-    private void Resetid() { idSpecified = false; }
     private int? _package_id;
-    [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"package_id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(7, IsRequired = false, Name=@"package_id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int package_id
     {
       get { return _package_id ?? default(int); }
@@ -156,7 +172,7 @@ namespace table
     private bool ShouldSerializepackage_id() { return package_idSpecified; }
     private void Resetpackage_id() { package_idSpecified = false; }
     private string _icon;
-    [global::ProtoBuf.ProtoMember(7, IsRequired = false, Name=@"icon", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::ProtoBuf.ProtoMember(8, IsRequired = false, Name=@"icon", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public string icon
     {
       get { return _icon ?? ""; }

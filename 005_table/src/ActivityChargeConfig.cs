@@ -101,24 +101,8 @@ namespace table
     }
     private bool ShouldSerializeid() { return idSpecified; }
     private void Resetid() { idSpecified = false; }
-    private int? _lower_limit;
-    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"lower_limit", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    public int lower_limit
-    {
-      get { return _lower_limit ?? default(int); }
-      set { _lower_limit = value; }
-    }
-    [global::System.Xml.Serialization.XmlIgnore]
-    [global::System.ComponentModel.Browsable(false)]
-    public bool lower_limitSpecified
-    {
-      get { return _lower_limit != null; }
-      set { if (value == (_lower_limit== null)) _lower_limit= value ? this.lower_limit : (int?)null; }
-    }
-    private bool ShouldSerializelower_limit() { return lower_limitSpecified; }
-    private void Resetlower_limit() { lower_limitSpecified = false; }
     private int? _index;
-    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"index", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"index", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int index
     {
       get { return _index ?? default(int); }
@@ -133,6 +117,22 @@ namespace table
     }
     private bool ShouldSerializeindex() { return indexSpecified; }
     private void Resetindex() { indexSpecified = false; }
+    private int? _lower_limit;
+    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"lower_limit", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int lower_limit
+    {
+      get { return _lower_limit ?? default(int); }
+      set { _lower_limit = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool lower_limitSpecified
+    {
+      get { return _lower_limit != null; }
+      set { if (value == (_lower_limit== null)) _lower_limit= value ? this.lower_limit : (int?)null; }
+    }
+    private bool ShouldSerializelower_limit() { return lower_limitSpecified; }
+    private void Resetlower_limit() { lower_limitSpecified = false; }
     private readonly global::System.Collections.Generic.List<ActivityChargeConfigStruct.Award> _award = new global::System.Collections.Generic.List<ActivityChargeConfigStruct.Award>();
     [global::ProtoBuf.ProtoMember(5, Name=@"award", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public global::System.Collections.Generic.List<ActivityChargeConfigStruct.Award> award

@@ -85,11 +85,27 @@ namespace table
     }
     private bool ShouldSerializerecord_key() { return record_keySpecified; }
     private void Resetrecord_key() { record_keySpecified = false; }
-    private uint? _sub_id;
-    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"sub_id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    public uint sub_id
+    private int? _id;
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int id
     {
-      get { return _sub_id ?? default(uint); }
+      get { return _id ?? default(int); }
+      set { _id = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool idSpecified
+    {
+      get { return _id != null; }
+      set { if (value == (_id== null)) _id= value ? this.id : (int?)null; }
+    }
+    private bool ShouldSerializeid() { return idSpecified; }
+    private void Resetid() { idSpecified = false; }
+    private int? _sub_id;
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"sub_id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int sub_id
+    {
+      get { return _sub_id ?? default(int); }
       set { _sub_id = value; }
     }
     [global::System.Xml.Serialization.XmlIgnore]
@@ -97,12 +113,12 @@ namespace table
     public bool sub_idSpecified
     {
       get { return _sub_id != null; }
-      set { if (value == (_sub_id== null)) _sub_id= value ? this.sub_id : (uint?)null; }
+      set { if (value == (_sub_id== null)) _sub_id= value ? this.sub_id : (int?)null; }
     }
     private bool ShouldSerializesub_id() { return sub_idSpecified; }
     private void Resetsub_id() { sub_idSpecified = false; }
     private int? _value;
-    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"value", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"value", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int value
     {
       get { return _value ?? default(int); }
@@ -118,7 +134,7 @@ namespace table
     private bool ShouldSerializevalue() { return valueSpecified; }
     private void Resetvalue() { valueSpecified = false; }
     private readonly global::System.Collections.Generic.List<ActivityGiftAwardConfigStruct.Awards> _awards = new global::System.Collections.Generic.List<ActivityGiftAwardConfigStruct.Awards>();
-    [global::ProtoBuf.ProtoMember(4, Name=@"awards", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::ProtoBuf.ProtoMember(5, Name=@"awards", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public global::System.Collections.Generic.List<ActivityGiftAwardConfigStruct.Awards> awards
     {
       get { return _awards; }

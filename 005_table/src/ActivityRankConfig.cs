@@ -101,24 +101,8 @@ namespace table
     }
     private bool ShouldSerializeid() { return idSpecified; }
     private void Resetid() { idSpecified = false; }
-    private int? _condition_min;
-    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"condition_min", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    public int condition_min
-    {
-      get { return _condition_min ?? default(int); }
-      set { _condition_min = value; }
-    }
-    [global::System.Xml.Serialization.XmlIgnore]
-    [global::System.ComponentModel.Browsable(false)]
-    public bool condition_minSpecified
-    {
-      get { return _condition_min != null; }
-      set { if (value == (_condition_min== null)) _condition_min= value ? this.condition_min : (int?)null; }
-    }
-    private bool ShouldSerializecondition_min() { return condition_minSpecified; }
-    private void Resetcondition_min() { condition_minSpecified = false; }
     private int? _index;
-    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"index", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"index", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int index
     {
       get { return _index ?? default(int); }
@@ -133,6 +117,22 @@ namespace table
     }
     private bool ShouldSerializeindex() { return indexSpecified; }
     private void Resetindex() { indexSpecified = false; }
+    private int? _condition_min;
+    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"condition_min", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int condition_min
+    {
+      get { return _condition_min ?? default(int); }
+      set { _condition_min = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool condition_minSpecified
+    {
+      get { return _condition_min != null; }
+      set { if (value == (_condition_min== null)) _condition_min= value ? this.condition_min : (int?)null; }
+    }
+    private bool ShouldSerializecondition_min() { return condition_minSpecified; }
+    private void Resetcondition_min() { condition_minSpecified = false; }
     private readonly global::System.Collections.Generic.List<ActivityRankConfigStruct.Award> _award = new global::System.Collections.Generic.List<ActivityRankConfigStruct.Award>();
     [global::ProtoBuf.ProtoMember(5, Name=@"award", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public global::System.Collections.Generic.List<ActivityRankConfigStruct.Award> award

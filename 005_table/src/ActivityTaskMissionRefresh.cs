@@ -85,8 +85,24 @@ namespace table
     }
     private bool ShouldSerializerecord_key() { return record_keySpecified; }
     private void Resetrecord_key() { record_keySpecified = false; }
+    private int? _id;
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int id
+    {
+      get { return _id ?? default(int); }
+      set { _id = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool idSpecified
+    {
+      get { return _id != null; }
+      set { if (value == (_id== null)) _id= value ? this.id : (int?)null; }
+    }
+    private bool ShouldSerializeid() { return idSpecified; }
+    private void Resetid() { idSpecified = false; }
     private int? _type;
-    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"type", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"type", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int type
     {
       get { return _type ?? default(int); }
@@ -102,7 +118,7 @@ namespace table
     private bool ShouldSerializetype() { return typeSpecified; }
     private void Resettype() { typeSpecified = false; }
     private string _time_desc;
-    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"time_desc", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"time_desc", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public string time_desc
     {
       get { return _time_desc ?? ""; }
@@ -118,7 +134,7 @@ namespace table
     private bool ShouldSerializetime_desc() { return time_descSpecified; }
     private void Resettime_desc() { time_descSpecified = false; }
     private int? _award_value;
-    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"award_value", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"award_value", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int award_value
     {
       get { return _award_value ?? default(int); }
@@ -134,7 +150,7 @@ namespace table
     private bool ShouldSerializeaward_value() { return award_valueSpecified; }
     private void Resetaward_value() { award_valueSpecified = false; }
     private string _award_detail;
-    [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"award_detail", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"award_detail", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public string award_detail
     {
       get { return _award_detail ?? ""; }
@@ -149,22 +165,6 @@ namespace table
     }
     private bool ShouldSerializeaward_detail() { return award_detailSpecified; }
     private void Resetaward_detail() { award_detailSpecified = false; }
-    private int? _id;
-    [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    public int id
-    {
-      get { return _id ?? default(int); }
-      set { _id = value; }
-    }
-    [global::System.Xml.Serialization.XmlIgnore]
-    [global::System.ComponentModel.Browsable(false)]
-    public bool idSpecified
-    {
-      get { return _id != null; }
-      set { if (value == (_id== null)) _id= value ? this.id : (int?)null; }
-    }
-    private bool ShouldSerializeid() { return idSpecified; }
-    private void Resetid() { idSpecified = false; }
     private int? _activity_id;
     [global::ProtoBuf.ProtoMember(7, IsRequired = false, Name=@"activity_id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int activity_id

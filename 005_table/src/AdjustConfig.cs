@@ -85,6 +85,22 @@ namespace table
     }
     private bool ShouldSerializerecord_key() { return record_keySpecified; }
     private void Resetrecord_key() { record_keySpecified = false; }
+    private string _token_event;
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"token_event", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    public string token_event
+    {
+      get { return _token_event ?? ""; }
+      set { _token_event = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool token_eventSpecified
+    {
+      get { return _token_event != null; }
+      set { if (value == (_token_event== null)) _token_event= value ? this.token_event : (string)null; }
+    }
+    private bool ShouldSerializetoken_event() { return token_eventSpecified; }
+    private void Resettoken_event() { token_eventSpecified = false; }
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
       { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

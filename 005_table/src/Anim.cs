@@ -85,14 +85,30 @@ namespace table
     }
     private bool ShouldSerializerecord_key() { return record_keySpecified; }
     private void Resetrecord_key() { record_keySpecified = false; }
+    private int? _id;
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int id
+    {
+      get { return _id ?? default(int); }
+      set { _id = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool idSpecified
+    {
+      get { return _id != null; }
+      set { if (value == (_id== null)) _id= value ? this.id : (int?)null; }
+    }
+    private bool ShouldSerializeid() { return idSpecified; }
+    private void Resetid() { idSpecified = false; }
     private readonly global::System.Collections.Generic.List<string> _exhibit_clips = new global::System.Collections.Generic.List<string>();
-    [global::ProtoBuf.ProtoMember(2, Name=@"exhibit_clips", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::ProtoBuf.ProtoMember(3, Name=@"exhibit_clips", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public global::System.Collections.Generic.List<string> exhibit_clips
     {
       get { return _exhibit_clips; }
     }
     private string _anim_prefix;
-    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"anim_prefix", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"anim_prefix", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public string anim_prefix
     {
       get { return _anim_prefix ?? ""; }
@@ -108,7 +124,7 @@ namespace table
     private bool ShouldSerializeanim_prefix() { return anim_prefixSpecified; }
     private void Resetanim_prefix() { anim_prefixSpecified = false; }
     private string _prefab;
-    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"prefab", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"prefab", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public string prefab
     {
       get { return _prefab ?? ""; }
@@ -124,7 +140,7 @@ namespace table
     private bool ShouldSerializeprefab() { return prefabSpecified; }
     private void Resetprefab() { prefabSpecified = false; }
     private string _exhibit_prefab;
-    [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"exhibit_prefab", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"exhibit_prefab", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public string exhibit_prefab
     {
       get { return _exhibit_prefab ?? ""; }
@@ -140,7 +156,7 @@ namespace table
     private bool ShouldSerializeexhibit_prefab() { return exhibit_prefabSpecified; }
     private void Resetexhibit_prefab() { exhibit_prefabSpecified = false; }
     private int? _exhibit_scale;
-    [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"exhibit_scale", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(7, IsRequired = false, Name=@"exhibit_scale", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int exhibit_scale
     {
       get { return _exhibit_scale ?? default(int); }
@@ -155,22 +171,6 @@ namespace table
     }
     private bool ShouldSerializeexhibit_scale() { return exhibit_scaleSpecified; }
     private void Resetexhibit_scale() { exhibit_scaleSpecified = false; }
-    private int? _id;
-    [global::ProtoBuf.ProtoMember(7, IsRequired = false, Name=@"id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    public int id
-    {
-      get { return _id ?? default(int); }
-      set { _id = value; }
-    }
-    [global::System.Xml.Serialization.XmlIgnore]
-    [global::System.ComponentModel.Browsable(false)]
-    public bool idSpecified
-    {
-      get { return _id != null; }
-      set { if (value == (_id== null)) _id= value ? this.id : (int?)null; }
-    }
-    private bool ShouldSerializeid() { return idSpecified; }
-    private void Resetid() { idSpecified = false; }
     private float? _strike_factor;
     [global::ProtoBuf.ProtoMember(8, IsRequired = false, Name=@"strike_factor", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
     public float strike_factor

@@ -85,8 +85,24 @@ namespace table
     }
     private bool ShouldSerializerecord_key() { return record_keySpecified; }
     private void Resetrecord_key() { record_keySpecified = false; }
+    private int? _rank;
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"rank", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int rank
+    {
+      get { return _rank ?? default(int); }
+      set { _rank = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool rankSpecified
+    {
+      get { return _rank != null; }
+      set { if (value == (_rank== null)) _rank= value ? this.rank : (int?)null; }
+    }
+    private bool ShouldSerializerank() { return rankSpecified; }
+    private void Resetrank() { rankSpecified = false; }
     private int? _arena_coin_award;
-    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"arena_coin_award", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"arena_coin_award", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int arena_coin_award
     {
       get { return _arena_coin_award ?? default(int); }
@@ -102,7 +118,7 @@ namespace table
     private bool ShouldSerializearena_coin_award() { return arena_coin_awardSpecified; }
     private void Resetarena_coin_award() { arena_coin_awardSpecified = false; }
     private int? _diamond_award;
-    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"diamond_award", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"diamond_award", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int diamond_award
     {
       get { return _diamond_award ?? default(int); }
@@ -118,27 +134,11 @@ namespace table
     private bool ShouldSerializediamond_award() { return diamond_awardSpecified; }
     private void Resetdiamond_award() { diamond_awardSpecified = false; }
     private readonly global::System.Collections.Generic.List<ArenaRankAwardStruct.Award> _award = new global::System.Collections.Generic.List<ArenaRankAwardStruct.Award>();
-    [global::ProtoBuf.ProtoMember(4, Name=@"award", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::ProtoBuf.ProtoMember(5, Name=@"award", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public global::System.Collections.Generic.List<ArenaRankAwardStruct.Award> award
     {
       get { return _award; }
     }
-    private int? _rank;
-    [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"rank", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    public int rank
-    {
-      get { return _rank ?? default(int); }
-      set { _rank = value; }
-    }
-    [global::System.Xml.Serialization.XmlIgnore]
-    [global::System.ComponentModel.Browsable(false)]
-    public bool rankSpecified
-    {
-      get { return _rank != null; }
-      set { if (value == (_rank== null)) _rank= value ? this.rank : (int?)null; }
-    }
-    private bool ShouldSerializerank() { return rankSpecified; }
-    private void Resetrank() { rankSpecified = false; }
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
       { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

@@ -85,8 +85,40 @@ namespace table
     }
     private bool ShouldSerializerecord_key() { return record_keySpecified; }
     private void Resetrecord_key() { record_keySpecified = false; }
+    private int? _id;
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int id
+    {
+      get { return _id ?? default(int); }
+      set { _id = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool idSpecified
+    {
+      get { return _id != null; }
+      set { if (value == (_id== null)) _id= value ? this.id : (int?)null; }
+    }
+    private bool ShouldSerializeid() { return idSpecified; }
+    private void Resetid() { idSpecified = false; }
+    private int? _level;
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"level", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int level
+    {
+      get { return _level ?? default(int); }
+      set { _level = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool levelSpecified
+    {
+      get { return _level != null; }
+      set { if (value == (_level== null)) _level= value ? this.level : (int?)null; }
+    }
+    private bool ShouldSerializelevel() { return levelSpecified; }
+    private void Resetlevel() { levelSpecified = false; }
     private float? _timeout;
-    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"timeout", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"timeout", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
     public float timeout
     {
       get { return _timeout ?? default(float); }
@@ -102,7 +134,7 @@ namespace table
     private bool ShouldSerializetimeout() { return timeoutSpecified; }
     private void Resettimeout() { timeoutSpecified = false; }
     private int? _add_bufs;
-    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"add_bufs", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"add_bufs", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int add_bufs
     {
       get { return _add_bufs ?? default(int); }
@@ -118,13 +150,13 @@ namespace table
     private bool ShouldSerializeadd_bufs() { return add_bufsSpecified; }
     private void Resetadd_bufs() { add_bufsSpecified = false; }
     private readonly global::System.Collections.Generic.List<int> _remove_bufs = new global::System.Collections.Generic.List<int>();
-    [global::ProtoBuf.ProtoMember(4, Name=@"remove_bufs", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(6, Name=@"remove_bufs", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public global::System.Collections.Generic.List<int> remove_bufs
     {
       get { return _remove_bufs; }
     }
     private float? _cd;
-    [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"cd", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+    [global::ProtoBuf.ProtoMember(7, IsRequired = false, Name=@"cd", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
     public float cd
     {
       get { return _cd ?? default(float); }
@@ -140,7 +172,7 @@ namespace table
     private bool ShouldSerializecd() { return cdSpecified; }
     private void Resetcd() { cdSpecified = false; }
     private int? _consume_sp;
-    [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"consume_sp", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(8, IsRequired = false, Name=@"consume_sp", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int consume_sp
     {
       get { return _consume_sp ?? default(int); }

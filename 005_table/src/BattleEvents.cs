@@ -85,24 +85,8 @@ namespace table
     }
     private bool ShouldSerializerecord_key() { return record_keySpecified; }
     private void Resetrecord_key() { record_keySpecified = false; }
-    private string _type;
-    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"type", DataFormat = global::ProtoBuf.DataFormat.Default)]
-    public string type
-    {
-      get { return _type ?? ""; }
-      set { _type = value; }
-    }
-    [global::System.Xml.Serialization.XmlIgnore]
-    [global::System.ComponentModel.Browsable(false)]
-    public bool typeSpecified
-    {
-      get { return _type != null; }
-      set { if (value == (_type== null)) _type= value ? this.type : (string)null; }
-    }
-    private bool ShouldSerializetype() { return typeSpecified; }
-    private void Resettype() { typeSpecified = false; }
     private int? _id;
-    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int id
     {
       get { return _id ?? default(int); }
@@ -117,6 +101,22 @@ namespace table
     }
     private bool ShouldSerializeid() { return idSpecified; }
     private void Resetid() { idSpecified = false; }
+    private string _type;
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"type", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    public string type
+    {
+      get { return _type ?? ""; }
+      set { _type = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool typeSpecified
+    {
+      get { return _type != null; }
+      set { if (value == (_type== null)) _type= value ? this.type : (string)null; }
+    }
+    private bool ShouldSerializetype() { return typeSpecified; }
+    private void Resettype() { typeSpecified = false; }
     private string _expected_result;
     [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"expected_result", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public string expected_result

@@ -85,8 +85,24 @@ namespace table
     }
     private bool ShouldSerializerecord_key() { return record_keySpecified; }
     private void Resetrecord_key() { record_keySpecified = false; }
+    private int? _id;
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int id
+    {
+      get { return _id ?? default(int); }
+      set { _id = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool idSpecified
+    {
+      get { return _id != null; }
+      set { if (value == (_id== null)) _id= value ? this.id : (int?)null; }
+    }
+    private bool ShouldSerializeid() { return idSpecified; }
+    private void Resetid() { idSpecified = false; }
     private int? _spawn_index;
-    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"spawn_index", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"spawn_index", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int spawn_index
     {
       get { return _spawn_index ?? default(int); }
@@ -102,7 +118,7 @@ namespace table
     private bool ShouldSerializespawn_index() { return spawn_indexSpecified; }
     private void Resetspawn_index() { spawn_indexSpecified = false; }
     private int? _revive_enable;
-    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"revive_enable", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"revive_enable", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int revive_enable
     {
       get { return _revive_enable ?? default(int); }
@@ -118,7 +134,7 @@ namespace table
     private bool ShouldSerializerevive_enable() { return revive_enableSpecified; }
     private void Resetrevive_enable() { revive_enableSpecified = false; }
     private int? _battle_events;
-    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"battle_events", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"battle_events", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int battle_events
     {
       get { return _battle_events ?? default(int); }
@@ -134,7 +150,7 @@ namespace table
     private bool ShouldSerializebattle_events() { return battle_eventsSpecified; }
     private void Resetbattle_events() { battle_eventsSpecified = false; }
     private string _battle_gameplay;
-    [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"battle_gameplay", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"battle_gameplay", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public string battle_gameplay
     {
       get { return _battle_gameplay ?? ""; }

@@ -85,14 +85,30 @@ namespace table
     }
     private bool ShouldSerializerecord_key() { return record_keySpecified; }
     private void Resetrecord_key() { record_keySpecified = false; }
+    private int? _id;
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int id
+    {
+      get { return _id ?? default(int); }
+      set { _id = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool idSpecified
+    {
+      get { return _id != null; }
+      set { if (value == (_id== null)) _id= value ? this.id : (int?)null; }
+    }
+    private bool ShouldSerializeid() { return idSpecified; }
+    private void Resetid() { idSpecified = false; }
     private readonly global::System.Collections.Generic.List<int> _npc = new global::System.Collections.Generic.List<int>();
-    [global::ProtoBuf.ProtoMember(2, Name=@"npc", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(3, Name=@"npc", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public global::System.Collections.Generic.List<int> npc
     {
       get { return _npc; }
     }
     private int? _ai_group;
-    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"ai_group", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"ai_group", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int ai_group
     {
       get { return _ai_group ?? default(int); }
@@ -108,7 +124,7 @@ namespace table
     private bool ShouldSerializeai_group() { return ai_groupSpecified; }
     private void Resetai_group() { ai_groupSpecified = false; }
     private int? _level;
-    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"level", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"level", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int level
     {
       get { return _level ?? default(int); }
@@ -124,7 +140,7 @@ namespace table
     private bool ShouldSerializelevel() { return levelSpecified; }
     private void Resetlevel() { levelSpecified = false; }
     private float? _hp_factor;
-    [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"hp_factor", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+    [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"hp_factor", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
     public float hp_factor
     {
       get { return _hp_factor ?? default(float); }
@@ -140,7 +156,7 @@ namespace table
     private bool ShouldSerializehp_factor() { return hp_factorSpecified; }
     private void Resethp_factor() { hp_factorSpecified = false; }
     private float? _atk_factor;
-    [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"atk_factor", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+    [global::ProtoBuf.ProtoMember(7, IsRequired = false, Name=@"atk_factor", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
     public float atk_factor
     {
       get { return _atk_factor ?? default(float); }
@@ -156,7 +172,7 @@ namespace table
     private bool ShouldSerializeatk_factor() { return atk_factorSpecified; }
     private void Resetatk_factor() { atk_factorSpecified = false; }
     private float? _def_factor;
-    [global::ProtoBuf.ProtoMember(7, IsRequired = false, Name=@"def_factor", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+    [global::ProtoBuf.ProtoMember(8, IsRequired = false, Name=@"def_factor", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
     public float def_factor
     {
       get { return _def_factor ?? default(float); }
@@ -172,7 +188,7 @@ namespace table
     private bool ShouldSerializedef_factor() { return def_factorSpecified; }
     private void Resetdef_factor() { def_factorSpecified = false; }
     private float? _crt_factor;
-    [global::ProtoBuf.ProtoMember(8, IsRequired = false, Name=@"crt_factor", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+    [global::ProtoBuf.ProtoMember(9, IsRequired = false, Name=@"crt_factor", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
     public float crt_factor
     {
       get { return _crt_factor ?? default(float); }
@@ -188,7 +204,7 @@ namespace table
     private bool ShouldSerializecrt_factor() { return crt_factorSpecified; }
     private void Resetcrt_factor() { crt_factorSpecified = false; }
     private float? _tou_factor;
-    [global::ProtoBuf.ProtoMember(9, IsRequired = false, Name=@"tou_factor", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+    [global::ProtoBuf.ProtoMember(10, IsRequired = false, Name=@"tou_factor", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
     public float tou_factor
     {
       get { return _tou_factor ?? default(float); }

@@ -85,8 +85,24 @@ namespace table
     }
     private bool ShouldSerializerecord_key() { return record_keySpecified; }
     private void Resetrecord_key() { record_keySpecified = false; }
+    private int? _id;
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int id
+    {
+      get { return _id ?? default(int); }
+      set { _id = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool idSpecified
+    {
+      get { return _id != null; }
+      set { if (value == (_id== null)) _id= value ? this.id : (int?)null; }
+    }
+    private bool ShouldSerializeid() { return idSpecified; }
+    private void Resetid() { idSpecified = false; }
     private string _res_name;
-    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"res_name", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"res_name", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public string res_name
     {
       get { return _res_name ?? ""; }
@@ -102,7 +118,7 @@ namespace table
     private bool ShouldSerializeres_name() { return res_nameSpecified; }
     private void Resetres_name() { res_nameSpecified = false; }
     private string _minimap_name;
-    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"minimap_name", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"minimap_name", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public string minimap_name
     {
       get { return _minimap_name ?? ""; }
@@ -118,7 +134,7 @@ namespace table
     private bool ShouldSerializeminimap_name() { return minimap_nameSpecified; }
     private void Resetminimap_name() { minimap_nameSpecified = false; }
     private string _aim;
-    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"aim", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"aim", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public string aim
     {
       get { return _aim ?? ""; }
@@ -134,7 +150,7 @@ namespace table
     private bool ShouldSerializeaim() { return aimSpecified; }
     private void Resetaim() { aimSpecified = false; }
     private int? _battle_events;
-    [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"battle_events", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"battle_events", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int battle_events
     {
       get { return _battle_events ?? default(int); }

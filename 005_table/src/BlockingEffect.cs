@@ -85,8 +85,24 @@ namespace table
     }
     private bool ShouldSerializerecord_key() { return record_keySpecified; }
     private void Resetrecord_key() { record_keySpecified = false; }
+    private int? _id;
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int id
+    {
+      get { return _id ?? default(int); }
+      set { _id = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool idSpecified
+    {
+      get { return _id != null; }
+      set { if (value == (_id== null)) _id= value ? this.id : (int?)null; }
+    }
+    private bool ShouldSerializeid() { return idSpecified; }
+    private void Resetid() { idSpecified = false; }
     private int? _break_fx;
-    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"break_fx", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"break_fx", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int break_fx
     {
       get { return _break_fx ?? default(int); }
@@ -102,7 +118,7 @@ namespace table
     private bool ShouldSerializebreak_fx() { return break_fxSpecified; }
     private void Resetbreak_fx() { break_fxSpecified = false; }
     private readonly global::System.Collections.Generic.List<BlockingEffectStruct.Data> _data = new global::System.Collections.Generic.List<BlockingEffectStruct.Data>();
-    [global::ProtoBuf.ProtoMember(3, Name=@"data", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::ProtoBuf.ProtoMember(4, Name=@"data", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public global::System.Collections.Generic.List<BlockingEffectStruct.Data> data
     {
       get { return _data; }

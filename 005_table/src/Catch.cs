@@ -85,8 +85,24 @@ namespace table
     }
     private bool ShouldSerializerecord_key() { return record_keySpecified; }
     private void Resetrecord_key() { record_keySpecified = false; }
+    private int? _id;
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int id
+    {
+      get { return _id ?? default(int); }
+      set { _id = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool idSpecified
+    {
+      get { return _id != null; }
+      set { if (value == (_id== null)) _id= value ? this.id : (int?)null; }
+    }
+    private bool ShouldSerializeid() { return idSpecified; }
+    private void Resetid() { idSpecified = false; }
     private string _attach_point;
-    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"attach_point", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"attach_point", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public string attach_point
     {
       get { return _attach_point ?? ""; }
@@ -102,7 +118,7 @@ namespace table
     private bool ShouldSerializeattach_point() { return attach_pointSpecified; }
     private void Resetattach_point() { attach_pointSpecified = false; }
     private int? _selector;
-    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"selector", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"selector", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int selector
     {
       get { return _selector ?? default(int); }
@@ -118,7 +134,7 @@ namespace table
     private bool ShouldSerializeselector() { return selectorSpecified; }
     private void Resetselector() { selectorSpecified = false; }
     private float? _attach_start;
-    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"attach_start", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+    [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"attach_start", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
     public float attach_start
     {
       get { return _attach_start ?? default(float); }
@@ -134,7 +150,7 @@ namespace table
     private bool ShouldSerializeattach_start() { return attach_startSpecified; }
     private void Resetattach_start() { attach_startSpecified = false; }
     private float? _attach_end;
-    [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"attach_end", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+    [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"attach_end", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
     public float attach_end
     {
       get { return _attach_end ?? default(float); }
@@ -150,13 +166,13 @@ namespace table
     private bool ShouldSerializeattach_end() { return attach_endSpecified; }
     private void Resetattach_end() { attach_endSpecified = false; }
     private readonly global::System.Collections.Generic.List<int> _drop_position = new global::System.Collections.Generic.List<int>();
-    [global::ProtoBuf.ProtoMember(6, Name=@"drop_position", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(7, Name=@"drop_position", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public global::System.Collections.Generic.List<int> drop_position
     {
       get { return _drop_position; }
     }
     private readonly global::System.Collections.Generic.List<CatchStruct.Data> _data = new global::System.Collections.Generic.List<CatchStruct.Data>();
-    [global::ProtoBuf.ProtoMember(7, Name=@"data", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::ProtoBuf.ProtoMember(8, Name=@"data", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public global::System.Collections.Generic.List<CatchStruct.Data> data
     {
       get { return _data; }

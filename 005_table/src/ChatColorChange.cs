@@ -85,6 +85,22 @@ namespace table
     }
     private bool ShouldSerializerecord_key() { return record_keySpecified; }
     private void Resetrecord_key() { record_keySpecified = false; }
+    private string _start_color;
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"start_color", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    public string start_color
+    {
+      get { return _start_color ?? ""; }
+      set { _start_color = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool start_colorSpecified
+    {
+      get { return _start_color != null; }
+      set { if (value == (_start_color== null)) _start_color= value ? this.start_color : (string)null; }
+    }
+    private bool ShouldSerializestart_color() { return start_colorSpecified; }
+    private void Resetstart_color() { start_colorSpecified = false; }
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
       { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

@@ -85,8 +85,24 @@ namespace table
     }
     private bool ShouldSerializerecord_key() { return record_keySpecified; }
     private void Resetrecord_key() { record_keySpecified = false; }
+    private int? _id;
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int id
+    {
+      get { return _id ?? default(int); }
+      set { _id = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool idSpecified
+    {
+      get { return _id != null; }
+      set { if (value == (_id== null)) _id= value ? this.id : (int?)null; }
+    }
+    private bool ShouldSerializeid() { return idSpecified; }
+    private void Resetid() { idSpecified = false; }
     private int? _need_tips;
-    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"need_tips", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"need_tips", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int need_tips
     {
       get { return _need_tips ?? default(int); }
@@ -102,7 +118,7 @@ namespace table
     private bool ShouldSerializeneed_tips() { return need_tipsSpecified; }
     private void Resetneed_tips() { need_tipsSpecified = false; }
     private int? _accept_level;
-    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"accept_level", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"accept_level", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int accept_level
     {
       get { return _accept_level ?? default(int); }
@@ -118,7 +134,7 @@ namespace table
     private bool ShouldSerializeaccept_level() { return accept_levelSpecified; }
     private void Resetaccept_level() { accept_levelSpecified = false; }
     private int? _show_tips_level;
-    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"show_tips_level", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"show_tips_level", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int show_tips_level
     {
       get { return _show_tips_level ?? default(int); }
@@ -134,7 +150,7 @@ namespace table
     private bool ShouldSerializeshow_tips_level() { return show_tips_levelSpecified; }
     private void Resetshow_tips_level() { show_tips_levelSpecified = false; }
     private long? _tips_index;
-    [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"tips_index", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"tips_index", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public long tips_index
     {
       get { return _tips_index ?? default(long); }
@@ -150,7 +166,7 @@ namespace table
     private bool ShouldSerializetips_index() { return tips_indexSpecified; }
     private void Resettips_index() { tips_indexSpecified = false; }
     private string _tips;
-    [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"tips", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::ProtoBuf.ProtoMember(7, IsRequired = false, Name=@"tips", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public string tips
     {
       get { return _tips ?? ""; }

@@ -85,8 +85,24 @@ namespace table
     }
     private bool ShouldSerializerecord_key() { return record_keySpecified; }
     private void Resetrecord_key() { record_keySpecified = false; }
+    private int? _id;
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int id
+    {
+      get { return _id ?? default(int); }
+      set { _id = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool idSpecified
+    {
+      get { return _id != null; }
+      set { if (value == (_id== null)) _id= value ? this.id : (int?)null; }
+    }
+    private bool ShouldSerializeid() { return idSpecified; }
+    private void Resetid() { idSpecified = false; }
     private int? _selector;
-    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"selector", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"selector", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int selector
     {
       get { return _selector ?? default(int); }
@@ -102,7 +118,7 @@ namespace table
     private bool ShouldSerializeselector() { return selectorSpecified; }
     private void Resetselector() { selectorSpecified = false; }
     private float? _start;
-    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"start", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"start", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
     public float start
     {
       get { return _start ?? default(float); }
@@ -118,7 +134,7 @@ namespace table
     private bool ShouldSerializestart() { return startSpecified; }
     private void Resetstart() { startSpecified = false; }
     private float? _duration;
-    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"duration", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+    [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"duration", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
     public float duration
     {
       get { return _duration ?? default(float); }
@@ -134,7 +150,7 @@ namespace table
     private bool ShouldSerializeduration() { return durationSpecified; }
     private void Resetduration() { durationSpecified = false; }
     private int? _sound;
-    [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"sound", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"sound", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int sound
     {
       get { return _sound ?? default(int); }
@@ -150,7 +166,7 @@ namespace table
     private bool ShouldSerializesound() { return soundSpecified; }
     private void Resetsound() { soundSpecified = false; }
     private float? _speed;
-    [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"speed", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+    [global::ProtoBuf.ProtoMember(7, IsRequired = false, Name=@"speed", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
     public float speed
     {
       get { return _speed ?? default(float); }
@@ -166,7 +182,7 @@ namespace table
     private bool ShouldSerializespeed() { return speedSpecified; }
     private void Resetspeed() { speedSpecified = false; }
     private float? _valid_weight;
-    [global::ProtoBuf.ProtoMember(7, IsRequired = false, Name=@"valid_weight", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+    [global::ProtoBuf.ProtoMember(8, IsRequired = false, Name=@"valid_weight", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
     public float valid_weight
     {
       get { return _valid_weight ?? default(float); }

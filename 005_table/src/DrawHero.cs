@@ -85,6 +85,38 @@ namespace table
     }
     private bool ShouldSerializerecord_key() { return record_keySpecified; }
     private void Resetrecord_key() { record_keySpecified = false; }
+    private int? _pkg_id;
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"pkg_id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int pkg_id
+    {
+      get { return _pkg_id ?? default(int); }
+      set { _pkg_id = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool pkg_idSpecified
+    {
+      get { return _pkg_id != null; }
+      set { if (value == (_pkg_id== null)) _pkg_id= value ? this.pkg_id : (int?)null; }
+    }
+    private bool ShouldSerializepkg_id() { return pkg_idSpecified; }
+    private void Resetpkg_id() { pkg_idSpecified = false; }
+    private int? _index_in_pkg;
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"index_in_pkg", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int index_in_pkg
+    {
+      get { return _index_in_pkg ?? default(int); }
+      set { _index_in_pkg = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool index_in_pkgSpecified
+    {
+      get { return _index_in_pkg != null; }
+      set { if (value == (_index_in_pkg== null)) _index_in_pkg= value ? this.index_in_pkg : (int?)null; }
+    }
+    private bool ShouldSerializeindex_in_pkg() { return index_in_pkgSpecified; }
+    private void Resetindex_in_pkg() { index_in_pkgSpecified = false; }
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
       { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

@@ -85,8 +85,24 @@ namespace table
     }
     private bool ShouldSerializerecord_key() { return record_keySpecified; }
     private void Resetrecord_key() { record_keySpecified = false; }
+    private int? _id;
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int id
+    {
+      get { return _id ?? default(int); }
+      set { _id = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool idSpecified
+    {
+      get { return _id != null; }
+      set { if (value == (_id== null)) _id= value ? this.id : (int?)null; }
+    }
+    private bool ShouldSerializeid() { return idSpecified; }
+    private void Resetid() { idSpecified = false; }
     private int? _suit_id;
-    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"suit_id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"suit_id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int suit_id
     {
       get { return _suit_id ?? default(int); }
@@ -102,7 +118,7 @@ namespace table
     private bool ShouldSerializesuit_id() { return suit_idSpecified; }
     private void Resetsuit_id() { suit_idSpecified = false; }
     private int? _solid_rule_id;
-    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"solid_rule_id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"solid_rule_id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int solid_rule_id
     {
       get { return _solid_rule_id ?? default(int); }
@@ -118,7 +134,7 @@ namespace table
     private bool ShouldSerializesolid_rule_id() { return solid_rule_idSpecified; }
     private void Resetsolid_rule_id() { solid_rule_idSpecified = false; }
     private int? _refine_rule_id;
-    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"refine_rule_id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"refine_rule_id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int refine_rule_id
     {
       get { return _refine_rule_id ?? default(int); }
@@ -133,22 +149,6 @@ namespace table
     }
     private bool ShouldSerializerefine_rule_id() { return refine_rule_idSpecified; }
     private void Resetrefine_rule_id() { refine_rule_idSpecified = false; }
-    private int? _id;
-    [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    public int id
-    {
-      get { return _id ?? default(int); }
-      set { _id = value; }
-    }
-    [global::System.Xml.Serialization.XmlIgnore]
-    [global::System.ComponentModel.Browsable(false)]
-    public bool idSpecified
-    {
-      get { return _id != null; }
-      set { if (value == (_id== null)) _id= value ? this.id : (int?)null; }
-    }
-    private bool ShouldSerializeid() { return idSpecified; }
-    private void Resetid() { idSpecified = false; }
     private int? _quality;
     [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"quality", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int quality

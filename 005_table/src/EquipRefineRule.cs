@@ -85,22 +85,22 @@ namespace table
     }
     private bool ShouldSerializerecord_key() { return record_keySpecified; }
     private void Resetrecord_key() { record_keySpecified = false; }
-    private int? _cost_refine_value;
-    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"cost_refine_value", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    public int cost_refine_value
+    private int? _rule_id;
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"rule_id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int rule_id
     {
-      get { return _cost_refine_value ?? default(int); }
-      set { _cost_refine_value = value; }
+      get { return _rule_id ?? default(int); }
+      set { _rule_id = value; }
     }
     [global::System.Xml.Serialization.XmlIgnore]
     [global::System.ComponentModel.Browsable(false)]
-    public bool cost_refine_valueSpecified
+    public bool rule_idSpecified
     {
-      get { return _cost_refine_value != null; }
-      set { if (value == (_cost_refine_value== null)) _cost_refine_value= value ? this.cost_refine_value : (int?)null; }
+      get { return _rule_id != null; }
+      set { if (value == (_rule_id== null)) _rule_id= value ? this.rule_id : (int?)null; }
     }
-    private bool ShouldSerializecost_refine_value() { return cost_refine_valueSpecified; }
-    private void Resetcost_refine_value() { cost_refine_valueSpecified = false; }
+    private bool ShouldSerializerule_id() { return rule_idSpecified; }
+    private void Resetrule_id() { rule_idSpecified = false; }
     private int? _refine_level;
     [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"refine_level", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int refine_level
@@ -117,8 +117,24 @@ namespace table
     }
     private bool ShouldSerializerefine_level() { return refine_levelSpecified; }
     private void Resetrefine_level() { refine_levelSpecified = false; }
+    private int? _cost_refine_value;
+    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"cost_refine_value", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int cost_refine_value
+    {
+      get { return _cost_refine_value ?? default(int); }
+      set { _cost_refine_value = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool cost_refine_valueSpecified
+    {
+      get { return _cost_refine_value != null; }
+      set { if (value == (_cost_refine_value== null)) _cost_refine_value= value ? this.cost_refine_value : (int?)null; }
+    }
+    private bool ShouldSerializecost_refine_value() { return cost_refine_valueSpecified; }
+    private void Resetcost_refine_value() { cost_refine_valueSpecified = false; }
     private int? _solid_level_limit;
-    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"solid_level_limit", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"solid_level_limit", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int solid_level_limit
     {
       get { return _solid_level_limit ?? default(int); }
@@ -134,7 +150,7 @@ namespace table
     private bool ShouldSerializesolid_level_limit() { return solid_level_limitSpecified; }
     private void Resetsolid_level_limit() { solid_level_limitSpecified = false; }
     private float? _health;
-    [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"health", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+    [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"health", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
     public float health
     {
       get { return _health ?? default(float); }
@@ -150,7 +166,7 @@ namespace table
     private bool ShouldSerializehealth() { return healthSpecified; }
     private void Resethealth() { healthSpecified = false; }
     private float? _energy;
-    [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"energy", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+    [global::ProtoBuf.ProtoMember(7, IsRequired = false, Name=@"energy", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
     public float energy
     {
       get { return _energy ?? default(float); }
@@ -166,7 +182,7 @@ namespace table
     private bool ShouldSerializeenergy() { return energySpecified; }
     private void Resetenergy() { energySpecified = false; }
     private float? _attack;
-    [global::ProtoBuf.ProtoMember(7, IsRequired = false, Name=@"attack", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+    [global::ProtoBuf.ProtoMember(8, IsRequired = false, Name=@"attack", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
     public float attack
     {
       get { return _attack ?? default(float); }
@@ -182,7 +198,7 @@ namespace table
     private bool ShouldSerializeattack() { return attackSpecified; }
     private void Resetattack() { attackSpecified = false; }
     private float? _defence;
-    [global::ProtoBuf.ProtoMember(8, IsRequired = false, Name=@"defence", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+    [global::ProtoBuf.ProtoMember(9, IsRequired = false, Name=@"defence", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
     public float defence
     {
       get { return _defence ?? default(float); }
@@ -198,7 +214,7 @@ namespace table
     private bool ShouldSerializedefence() { return defenceSpecified; }
     private void Resetdefence() { defenceSpecified = false; }
     private float? _crack;
-    [global::ProtoBuf.ProtoMember(9, IsRequired = false, Name=@"crack", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+    [global::ProtoBuf.ProtoMember(10, IsRequired = false, Name=@"crack", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
     public float crack
     {
       get { return _crack ?? default(float); }
@@ -214,7 +230,7 @@ namespace table
     private bool ShouldSerializecrack() { return crackSpecified; }
     private void Resetcrack() { crackSpecified = false; }
     private float? _tough;
-    [global::ProtoBuf.ProtoMember(10, IsRequired = false, Name=@"tough", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+    [global::ProtoBuf.ProtoMember(11, IsRequired = false, Name=@"tough", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
     public float tough
     {
       get { return _tough ?? default(float); }

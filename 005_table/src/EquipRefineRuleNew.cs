@@ -85,8 +85,40 @@ namespace table
     }
     private bool ShouldSerializerecord_key() { return record_keySpecified; }
     private void Resetrecord_key() { record_keySpecified = false; }
+    private int? _rule_id;
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"rule_id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int rule_id
+    {
+      get { return _rule_id ?? default(int); }
+      set { _rule_id = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool rule_idSpecified
+    {
+      get { return _rule_id != null; }
+      set { if (value == (_rule_id== null)) _rule_id= value ? this.rule_id : (int?)null; }
+    }
+    private bool ShouldSerializerule_id() { return rule_idSpecified; }
+    private void Resetrule_id() { rule_idSpecified = false; }
+    private int? _refine_level;
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"refine_level", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int refine_level
+    {
+      get { return _refine_level ?? default(int); }
+      set { _refine_level = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool refine_levelSpecified
+    {
+      get { return _refine_level != null; }
+      set { if (value == (_refine_level== null)) _refine_level= value ? this.refine_level : (int?)null; }
+    }
+    private bool ShouldSerializerefine_level() { return refine_levelSpecified; }
+    private void Resetrefine_level() { refine_levelSpecified = false; }
     private float? _hp_inc;
-    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"hp_inc", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"hp_inc", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
     public float hp_inc
     {
       get { return _hp_inc ?? default(float); }
@@ -102,7 +134,7 @@ namespace table
     private bool ShouldSerializehp_inc() { return hp_incSpecified; }
     private void Resethp_inc() { hp_incSpecified = false; }
     private float? _atk_inc;
-    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"atk_inc", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+    [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"atk_inc", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
     public float atk_inc
     {
       get { return _atk_inc ?? default(float); }
@@ -118,7 +150,7 @@ namespace table
     private bool ShouldSerializeatk_inc() { return atk_incSpecified; }
     private void Resetatk_inc() { atk_incSpecified = false; }
     private float? _def_inc;
-    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"def_inc", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+    [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"def_inc", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
     public float def_inc
     {
       get { return _def_inc ?? default(float); }
@@ -134,13 +166,13 @@ namespace table
     private bool ShouldSerializedef_inc() { return def_incSpecified; }
     private void Resetdef_inc() { def_incSpecified = false; }
     private readonly global::System.Collections.Generic.List<EquipRefineRuleNewStruct.Attr_inc> _attr_inc = new global::System.Collections.Generic.List<EquipRefineRuleNewStruct.Attr_inc>();
-    [global::ProtoBuf.ProtoMember(5, Name=@"attr_inc", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::ProtoBuf.ProtoMember(7, Name=@"attr_inc", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public global::System.Collections.Generic.List<EquipRefineRuleNewStruct.Attr_inc> attr_inc
     {
       get { return _attr_inc; }
     }
     private int? _gold_consume;
-    [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"gold_consume", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(8, IsRequired = false, Name=@"gold_consume", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int gold_consume
     {
       get { return _gold_consume ?? default(int); }
@@ -156,13 +188,13 @@ namespace table
     private bool ShouldSerializegold_consume() { return gold_consumeSpecified; }
     private void Resetgold_consume() { gold_consumeSpecified = false; }
     private readonly global::System.Collections.Generic.List<EquipRefineRuleNewStruct.Materials> _materials = new global::System.Collections.Generic.List<EquipRefineRuleNewStruct.Materials>();
-    [global::ProtoBuf.ProtoMember(7, Name=@"materials", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::ProtoBuf.ProtoMember(9, Name=@"materials", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public global::System.Collections.Generic.List<EquipRefineRuleNewStruct.Materials> materials
     {
       get { return _materials; }
     }
     private int? _level_required;
-    [global::ProtoBuf.ProtoMember(8, IsRequired = false, Name=@"level_required", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(10, IsRequired = false, Name=@"level_required", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int level_required
     {
       get { return _level_required ?? default(int); }
@@ -177,22 +209,6 @@ namespace table
     }
     private bool ShouldSerializelevel_required() { return level_requiredSpecified; }
     private void Resetlevel_required() { level_requiredSpecified = false; }
-    private int? _refine_level;
-    [global::ProtoBuf.ProtoMember(9, IsRequired = false, Name=@"refine_level", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    public int refine_level
-    {
-      get { return _refine_level ?? default(int); }
-      set { _refine_level = value; }
-    }
-    [global::System.Xml.Serialization.XmlIgnore]
-    [global::System.ComponentModel.Browsable(false)]
-    public bool refine_levelSpecified
-    {
-      get { return _refine_level != null; }
-      set { if (value == (_refine_level== null)) _refine_level= value ? this.refine_level : (int?)null; }
-    }
-    private bool ShouldSerializerefine_level() { return refine_levelSpecified; }
-    private void Resetrefine_level() { refine_levelSpecified = false; }
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
       { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

@@ -85,8 +85,40 @@ namespace table
     }
     private bool ShouldSerializerecord_key() { return record_keySpecified; }
     private void Resetrecord_key() { record_keySpecified = false; }
+    private int? _curve_id;
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"curve_id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int curve_id
+    {
+      get { return _curve_id ?? default(int); }
+      set { _curve_id = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool curve_idSpecified
+    {
+      get { return _curve_id != null; }
+      set { if (value == (_curve_id== null)) _curve_id= value ? this.curve_id : (int?)null; }
+    }
+    private bool ShouldSerializecurve_id() { return curve_idSpecified; }
+    private void Resetcurve_id() { curve_idSpecified = false; }
+    private int? _solid_level;
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"solid_level", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int solid_level
+    {
+      get { return _solid_level ?? default(int); }
+      set { _solid_level = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool solid_levelSpecified
+    {
+      get { return _solid_level != null; }
+      set { if (value == (_solid_level== null)) _solid_level= value ? this.solid_level : (int?)null; }
+    }
+    private bool ShouldSerializesolid_level() { return solid_levelSpecified; }
+    private void Resetsolid_level() { solid_levelSpecified = false; }
     private int? _cost_id;
-    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"cost_id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"cost_id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int cost_id
     {
       get { return _cost_id ?? default(int); }
@@ -102,7 +134,7 @@ namespace table
     private bool ShouldSerializecost_id() { return cost_idSpecified; }
     private void Resetcost_id() { cost_idSpecified = false; }
     private int? _cost_cnt;
-    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"cost_cnt", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"cost_cnt", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int cost_cnt
     {
       get { return _cost_cnt ?? default(int); }
@@ -118,7 +150,7 @@ namespace table
     private bool ShouldSerializecost_cnt() { return cost_cntSpecified; }
     private void Resetcost_cnt() { cost_cntSpecified = false; }
     private int? _cost_money;
-    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"cost_money", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"cost_money", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int cost_money
     {
       get { return _cost_money ?? default(int); }
@@ -134,7 +166,7 @@ namespace table
     private bool ShouldSerializecost_money() { return cost_moneySpecified; }
     private void Resetcost_money() { cost_moneySpecified = false; }
     private int? _cost_holy_id;
-    [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"cost_holy_id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(7, IsRequired = false, Name=@"cost_holy_id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int cost_holy_id
     {
       get { return _cost_holy_id ?? default(int); }
@@ -150,7 +182,7 @@ namespace table
     private bool ShouldSerializecost_holy_id() { return cost_holy_idSpecified; }
     private void Resetcost_holy_id() { cost_holy_idSpecified = false; }
     private int? _cost_holy_cnt;
-    [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"cost_holy_cnt", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(8, IsRequired = false, Name=@"cost_holy_cnt", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int cost_holy_cnt
     {
       get { return _cost_holy_cnt ?? default(int); }
@@ -165,22 +197,6 @@ namespace table
     }
     private bool ShouldSerializecost_holy_cnt() { return cost_holy_cntSpecified; }
     private void Resetcost_holy_cnt() { cost_holy_cntSpecified = false; }
-    private int? _solid_level;
-    [global::ProtoBuf.ProtoMember(7, IsRequired = false, Name=@"solid_level", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    public int solid_level
-    {
-      get { return _solid_level ?? default(int); }
-      set { _solid_level = value; }
-    }
-    [global::System.Xml.Serialization.XmlIgnore]
-    [global::System.ComponentModel.Browsable(false)]
-    public bool solid_levelSpecified
-    {
-      get { return _solid_level != null; }
-      set { if (value == (_solid_level== null)) _solid_level= value ? this.solid_level : (int?)null; }
-    }
-    private bool ShouldSerializesolid_level() { return solid_levelSpecified; }
-    private void Resetsolid_level() { solid_levelSpecified = false; }
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
       { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

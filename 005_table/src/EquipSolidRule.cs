@@ -85,6 +85,22 @@ namespace table
     }
     private bool ShouldSerializerecord_key() { return record_keySpecified; }
     private void Resetrecord_key() { record_keySpecified = false; }
+    private int? _curve_id;
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"curve_id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int curve_id
+    {
+      get { return _curve_id ?? default(int); }
+      set { _curve_id = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool curve_idSpecified
+    {
+      get { return _curve_id != null; }
+      set { if (value == (_curve_id== null)) _curve_id= value ? this.curve_id : (int?)null; }
+    }
+    private bool ShouldSerializecurve_id() { return curve_idSpecified; }
+    private void Resetcurve_id() { curve_idSpecified = false; }
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
       { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

@@ -85,8 +85,24 @@ namespace table
     }
     private bool ShouldSerializerecord_key() { return record_keySpecified; }
     private void Resetrecord_key() { record_keySpecified = false; }
+    private int? _id;
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int id
+    {
+      get { return _id ?? default(int); }
+      set { _id = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool idSpecified
+    {
+      get { return _id != null; }
+      set { if (value == (_id== null)) _id= value ? this.id : (int?)null; }
+    }
+    private bool ShouldSerializeid() { return idSpecified; }
+    private void Resetid() { idSpecified = false; }
     private int? _health;
-    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"health", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"health", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int health
     {
       get { return _health ?? default(int); }
@@ -102,7 +118,7 @@ namespace table
     private bool ShouldSerializehealth() { return healthSpecified; }
     private void Resethealth() { healthSpecified = false; }
     private float? _hp_inc;
-    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"hp_inc", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"hp_inc", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
     public float hp_inc
     {
       get { return _hp_inc ?? default(float); }
@@ -118,7 +134,7 @@ namespace table
     private bool ShouldSerializehp_inc() { return hp_incSpecified; }
     private void Resethp_inc() { hp_incSpecified = false; }
     private int? _attack;
-    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"attack", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"attack", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int attack
     {
       get { return _attack ?? default(int); }
@@ -134,7 +150,7 @@ namespace table
     private bool ShouldSerializeattack() { return attackSpecified; }
     private void Resetattack() { attackSpecified = false; }
     private float? _atk_inc;
-    [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"atk_inc", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+    [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"atk_inc", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
     public float atk_inc
     {
       get { return _atk_inc ?? default(float); }
@@ -150,7 +166,7 @@ namespace table
     private bool ShouldSerializeatk_inc() { return atk_incSpecified; }
     private void Resetatk_inc() { atk_incSpecified = false; }
     private int? _defence;
-    [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"defence", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(7, IsRequired = false, Name=@"defence", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int defence
     {
       get { return _defence ?? default(int); }
@@ -166,7 +182,7 @@ namespace table
     private bool ShouldSerializedefence() { return defenceSpecified; }
     private void Resetdefence() { defenceSpecified = false; }
     private float? _def_inc;
-    [global::ProtoBuf.ProtoMember(7, IsRequired = false, Name=@"def_inc", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+    [global::ProtoBuf.ProtoMember(8, IsRequired = false, Name=@"def_inc", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
     public float def_inc
     {
       get { return _def_inc ?? default(float); }

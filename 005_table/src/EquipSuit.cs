@@ -85,36 +85,24 @@ namespace table
     }
     private bool ShouldSerializerecord_key() { return record_keySpecified; }
     private void Resetrecord_key() { record_keySpecified = false; }
-    private readonly global::System.Collections.Generic.List<int> _suit_ids = new global::System.Collections.Generic.List<int>();
-    [global::ProtoBuf.ProtoMember(2, Name=@"suit_ids", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    public global::System.Collections.Generic.List<int> suit_ids
+    private int? _id;
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int id
     {
-      get { return _suit_ids; }
-    }
-    private readonly global::System.Collections.Generic.List<EquipSuitStruct.Fix_attr> _fix_attr = new global::System.Collections.Generic.List<EquipSuitStruct.Fix_attr>();
-    [global::ProtoBuf.ProtoMember(3, Name=@"fix_attr", DataFormat = global::ProtoBuf.DataFormat.Default)]
-    public global::System.Collections.Generic.List<EquipSuitStruct.Fix_attr> fix_attr
-    {
-      get { return _fix_attr; }
-    }
-    private int? _passive_skill_id;
-    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"passive_skill_id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    public int passive_skill_id
-    {
-      get { return _passive_skill_id ?? default(int); }
-      set { _passive_skill_id = value; }
+      get { return _id ?? default(int); }
+      set { _id = value; }
     }
     [global::System.Xml.Serialization.XmlIgnore]
     [global::System.ComponentModel.Browsable(false)]
-    public bool passive_skill_idSpecified
+    public bool idSpecified
     {
-      get { return _passive_skill_id != null; }
-      set { if (value == (_passive_skill_id== null)) _passive_skill_id= value ? this.passive_skill_id : (int?)null; }
+      get { return _id != null; }
+      set { if (value == (_id== null)) _id= value ? this.id : (int?)null; }
     }
-    private bool ShouldSerializepassive_skill_id() { return passive_skill_idSpecified; }
-    private void Resetpassive_skill_id() { passive_skill_idSpecified = false; }
+    private bool ShouldSerializeid() { return idSpecified; }
+    private void Resetid() { idSpecified = false; }
     private int? _condition;
-    [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"condition", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"condition", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int condition
     {
       get { return _condition ?? default(int); }
@@ -129,8 +117,36 @@ namespace table
     }
     private bool ShouldSerializecondition() { return conditionSpecified; }
     private void Resetcondition() { conditionSpecified = false; }
+    private readonly global::System.Collections.Generic.List<int> _suit_ids = new global::System.Collections.Generic.List<int>();
+    [global::ProtoBuf.ProtoMember(4, Name=@"suit_ids", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public global::System.Collections.Generic.List<int> suit_ids
+    {
+      get { return _suit_ids; }
+    }
+    private readonly global::System.Collections.Generic.List<EquipSuitStruct.Fix_attr> _fix_attr = new global::System.Collections.Generic.List<EquipSuitStruct.Fix_attr>();
+    [global::ProtoBuf.ProtoMember(5, Name=@"fix_attr", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    public global::System.Collections.Generic.List<EquipSuitStruct.Fix_attr> fix_attr
+    {
+      get { return _fix_attr; }
+    }
+    private int? _passive_skill_id;
+    [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"passive_skill_id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int passive_skill_id
+    {
+      get { return _passive_skill_id ?? default(int); }
+      set { _passive_skill_id = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool passive_skill_idSpecified
+    {
+      get { return _passive_skill_id != null; }
+      set { if (value == (_passive_skill_id== null)) _passive_skill_id= value ? this.passive_skill_id : (int?)null; }
+    }
+    private bool ShouldSerializepassive_skill_id() { return passive_skill_idSpecified; }
+    private void Resetpassive_skill_id() { passive_skill_idSpecified = false; }
     private string _desc;
-    [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"desc", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::ProtoBuf.ProtoMember(7, IsRequired = false, Name=@"desc", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public string desc
     {
       get { return _desc ?? ""; }

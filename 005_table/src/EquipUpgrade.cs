@@ -85,8 +85,24 @@ namespace table
     }
     private bool ShouldSerializerecord_key() { return record_keySpecified; }
     private void Resetrecord_key() { record_keySpecified = false; }
+    private int? _curve_id;
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"curve_id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int curve_id
+    {
+      get { return _curve_id ?? default(int); }
+      set { _curve_id = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool curve_idSpecified
+    {
+      get { return _curve_id != null; }
+      set { if (value == (_curve_id== null)) _curve_id= value ? this.curve_id : (int?)null; }
+    }
+    private bool ShouldSerializecurve_id() { return curve_idSpecified; }
+    private void Resetcurve_id() { curve_idSpecified = false; }
     private int? _upgrade_level;
-    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"upgrade_level", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"upgrade_level", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int upgrade_level
     {
       get { return _upgrade_level ?? default(int); }

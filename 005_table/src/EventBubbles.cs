@@ -85,14 +85,30 @@ namespace table
     }
     private bool ShouldSerializerecord_key() { return record_keySpecified; }
     private void Resetrecord_key() { record_keySpecified = false; }
+    private int? _id;
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int id
+    {
+      get { return _id ?? default(int); }
+      set { _id = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool idSpecified
+    {
+      get { return _id != null; }
+      set { if (value == (_id== null)) _id= value ? this.id : (int?)null; }
+    }
+    private bool ShouldSerializeid() { return idSpecified; }
+    private void Resetid() { idSpecified = false; }
     private readonly global::System.Collections.Generic.List<int> _rnd_bubble_list = new global::System.Collections.Generic.List<int>();
-    [global::ProtoBuf.ProtoMember(2, Name=@"rnd_bubble_list", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(3, Name=@"rnd_bubble_list", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public global::System.Collections.Generic.List<int> rnd_bubble_list
     {
       get { return _rnd_bubble_list; }
     }
     private int? _prob;
-    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"prob", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"prob", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int prob
     {
       get { return _prob ?? default(int); }
@@ -108,7 +124,7 @@ namespace table
     private bool ShouldSerializeprob() { return probSpecified; }
     private void Resetprob() { probSpecified = false; }
     private string _ev;
-    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"ev", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"ev", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public string ev
     {
       get { return _ev ?? ""; }
@@ -124,7 +140,7 @@ namespace table
     private bool ShouldSerializeev() { return evSpecified; }
     private void Resetev() { evSpecified = false; }
     private int? _trigger_count;
-    [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"trigger_count", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"trigger_count", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int trigger_count
     {
       get { return _trigger_count ?? default(int); }

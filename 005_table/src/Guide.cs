@@ -85,8 +85,40 @@ namespace table
     }
     private bool ShouldSerializerecord_key() { return record_keySpecified; }
     private void Resetrecord_key() { record_keySpecified = false; }
+    private int? _id;
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int id
+    {
+      get { return _id ?? default(int); }
+      set { _id = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool idSpecified
+    {
+      get { return _id != null; }
+      set { if (value == (_id== null)) _id= value ? this.id : (int?)null; }
+    }
+    private bool ShouldSerializeid() { return idSpecified; }
+    private void Resetid() { idSpecified = false; }
+    private int? _step;
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"step", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int step
+    {
+      get { return _step ?? default(int); }
+      set { _step = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool stepSpecified
+    {
+      get { return _step != null; }
+      set { if (value == (_step== null)) _step= value ? this.step : (int?)null; }
+    }
+    private bool ShouldSerializestep() { return stepSpecified; }
+    private void Resetstep() { stepSpecified = false; }
     private string _guide_ui;
-    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"guide_ui", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"guide_ui", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public string guide_ui
     {
       get { return _guide_ui ?? ""; }
@@ -102,43 +134,11 @@ namespace table
     private bool ShouldSerializeguide_ui() { return guide_uiSpecified; }
     private void Resetguide_ui() { guide_uiSpecified = false; }
     private readonly global::System.Collections.Generic.List<int> _guide_ui_params = new global::System.Collections.Generic.List<int>();
-    [global::ProtoBuf.ProtoMember(3, Name=@"guide_ui_params", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(5, Name=@"guide_ui_params", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public global::System.Collections.Generic.List<int> guide_ui_params
     {
       get { return _guide_ui_params; }
     }
-    private int? _step;
-    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"step", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    public int step
-    {
-      get { return _step ?? default(int); }
-      set { _step = value; }
-    }
-    [global::System.Xml.Serialization.XmlIgnore]
-    [global::System.ComponentModel.Browsable(false)]
-    public bool stepSpecified
-    {
-      get { return _step != null; }
-      set { if (value == (_step== null)) _step= value ? this.step : (int?)null; }
-    }
-    private bool ShouldSerializestep() { return stepSpecified; }
-    private void Resetstep() { stepSpecified = false; }
-    private int? _id;
-    [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    public int id
-    {
-      get { return _id ?? default(int); }
-      set { _id = value; }
-    }
-    [global::System.Xml.Serialization.XmlIgnore]
-    [global::System.ComponentModel.Browsable(false)]
-    public bool idSpecified
-    {
-      get { return _id != null; }
-      set { if (value == (_id== null)) _id= value ? this.id : (int?)null; }
-    }
-    private bool ShouldSerializeid() { return idSpecified; }
-    private void Resetid() { idSpecified = false; }
     private int? _restart_step;
     [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"restart_step", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int restart_step

@@ -85,14 +85,30 @@ namespace table
     }
     private bool ShouldSerializerecord_key() { return record_keySpecified; }
     private void Resetrecord_key() { record_keySpecified = false; }
+    private int? _id;
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int id
+    {
+      get { return _id ?? default(int); }
+      set { _id = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool idSpecified
+    {
+      get { return _id != null; }
+      set { if (value == (_id== null)) _id= value ? this.id : (int?)null; }
+    }
+    private bool ShouldSerializeid() { return idSpecified; }
+    private void Resetid() { idSpecified = false; }
     private readonly global::System.Collections.Generic.List<GuildMissionStruct.Events> _events = new global::System.Collections.Generic.List<GuildMissionStruct.Events>();
-    [global::ProtoBuf.ProtoMember(2, Name=@"events", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::ProtoBuf.ProtoMember(3, Name=@"events", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public global::System.Collections.Generic.List<GuildMissionStruct.Events> events
     {
       get { return _events; }
     }
     private int? _duration;
-    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"duration", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"duration", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int duration
     {
       get { return _duration ?? default(int); }
@@ -108,7 +124,7 @@ namespace table
     private bool ShouldSerializeduration() { return durationSpecified; }
     private void Resetduration() { durationSpecified = false; }
     private int? _level;
-    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"level", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"level", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int level
     {
       get { return _level ?? default(int); }
@@ -124,7 +140,7 @@ namespace table
     private bool ShouldSerializelevel() { return levelSpecified; }
     private void Resetlevel() { levelSpecified = false; }
     private string _desc;
-    [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"desc", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"desc", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public string desc
     {
       get { return _desc ?? ""; }
@@ -140,7 +156,7 @@ namespace table
     private bool ShouldSerializedesc() { return descSpecified; }
     private void Resetdesc() { descSpecified = false; }
     private string _name;
-    [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"name", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::ProtoBuf.ProtoMember(7, IsRequired = false, Name=@"name", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public string name
     {
       get { return _name ?? ""; }
@@ -156,7 +172,7 @@ namespace table
     private bool ShouldSerializename() { return nameSpecified; }
     private void Resetname() { nameSpecified = false; }
     private string _special_condition_desc;
-    [global::ProtoBuf.ProtoMember(7, IsRequired = false, Name=@"special_condition_desc", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::ProtoBuf.ProtoMember(8, IsRequired = false, Name=@"special_condition_desc", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public string special_condition_desc
     {
       get { return _special_condition_desc ?? ""; }
@@ -172,7 +188,7 @@ namespace table
     private bool ShouldSerializespecial_condition_desc() { return special_condition_descSpecified; }
     private void Resetspecial_condition_desc() { special_condition_descSpecified = false; }
     private int? _type;
-    [global::ProtoBuf.ProtoMember(8, IsRequired = false, Name=@"type", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(9, IsRequired = false, Name=@"type", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int type
     {
       get { return _type ?? default(int); }
@@ -188,7 +204,7 @@ namespace table
     private bool ShouldSerializetype() { return typeSpecified; }
     private void Resettype() { typeSpecified = false; }
     private int? _special_condition_id;
-    [global::ProtoBuf.ProtoMember(9, IsRequired = false, Name=@"special_condition_id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(10, IsRequired = false, Name=@"special_condition_id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int special_condition_id
     {
       get { return _special_condition_id ?? default(int); }
@@ -204,7 +220,7 @@ namespace table
     private bool ShouldSerializespecial_condition_id() { return special_condition_idSpecified; }
     private void Resetspecial_condition_id() { special_condition_idSpecified = false; }
     private int? _hero_num_limit;
-    [global::ProtoBuf.ProtoMember(10, IsRequired = false, Name=@"hero_num_limit", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(11, IsRequired = false, Name=@"hero_num_limit", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int hero_num_limit
     {
       get { return _hero_num_limit ?? default(int); }

@@ -85,14 +85,46 @@ namespace table
     }
     private bool ShouldSerializerecord_key() { return record_keySpecified; }
     private void Resetrecord_key() { record_keySpecified = false; }
+    private int? _id;
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int id
+    {
+      get { return _id ?? default(int); }
+      set { _id = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool idSpecified
+    {
+      get { return _id != null; }
+      set { if (value == (_id== null)) _id= value ? this.id : (int?)null; }
+    }
+    private bool ShouldSerializeid() { return idSpecified; }
+    private void Resetid() { idSpecified = false; }
+    private int? _index;
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"index", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int index
+    {
+      get { return _index ?? default(int); }
+      set { _index = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool indexSpecified
+    {
+      get { return _index != null; }
+      set { if (value == (_index== null)) _index= value ? this.index : (int?)null; }
+    }
+    private bool ShouldSerializeindex() { return indexSpecified; }
+    private void Resetindex() { indexSpecified = false; }
     private readonly global::System.Collections.Generic.List<HeroCvStruct.Sfx> _sfx = new global::System.Collections.Generic.List<HeroCvStruct.Sfx>();
-    [global::ProtoBuf.ProtoMember(2, Name=@"sfx", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::ProtoBuf.ProtoMember(4, Name=@"sfx", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public global::System.Collections.Generic.List<HeroCvStruct.Sfx> sfx
     {
       get { return _sfx; }
     }
     private string _ev;
-    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"ev", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"ev", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public string ev
     {
       get { return _ev ?? ""; }

@@ -85,72 +85,8 @@ namespace table
     }
     private bool ShouldSerializerecord_key() { return record_keySpecified; }
     private void Resetrecord_key() { record_keySpecified = false; }
-    private int? _hero_id;
-    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"hero_id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    public int hero_id
-    {
-      get { return _hero_id ?? default(int); }
-      set { _hero_id = value; }
-    }
-    [global::System.Xml.Serialization.XmlIgnore]
-    [global::System.ComponentModel.Browsable(false)]
-    public bool hero_idSpecified
-    {
-      get { return _hero_id != null; }
-      set { if (value == (_hero_id== null)) _hero_id= value ? this.hero_id : (int?)null; }
-    }
-    private bool ShouldSerializehero_id() { return hero_idSpecified; }
-    private void Resethero_id() { hero_idSpecified = false; }
-    private string _preview_model;
-    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"preview_model", DataFormat = global::ProtoBuf.DataFormat.Default)]
-    public string preview_model
-    {
-      get { return _preview_model ?? ""; }
-      set { _preview_model = value; }
-    }
-    [global::System.Xml.Serialization.XmlIgnore]
-    [global::System.ComponentModel.Browsable(false)]
-    public bool preview_modelSpecified
-    {
-      get { return _preview_model != null; }
-      set { if (value == (_preview_model== null)) _preview_model= value ? this.preview_model : (string)null; }
-    }
-    private bool ShouldSerializepreview_model() { return preview_modelSpecified; }
-    private void Resetpreview_model() { preview_modelSpecified = false; }
-    private string _preview_anim_prefix;
-    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"preview_anim_prefix", DataFormat = global::ProtoBuf.DataFormat.Default)]
-    public string preview_anim_prefix
-    {
-      get { return _preview_anim_prefix ?? ""; }
-      set { _preview_anim_prefix = value; }
-    }
-    [global::System.Xml.Serialization.XmlIgnore]
-    [global::System.ComponentModel.Browsable(false)]
-    public bool preview_anim_prefixSpecified
-    {
-      get { return _preview_anim_prefix != null; }
-      set { if (value == (_preview_anim_prefix== null)) _preview_anim_prefix= value ? this.preview_anim_prefix : (string)null; }
-    }
-    private bool ShouldSerializepreview_anim_prefix() { return preview_anim_prefixSpecified; }
-    private void Resetpreview_anim_prefix() { preview_anim_prefixSpecified = false; }
-    private int? _flag;
-    [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"flag", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    public int flag
-    {
-      get { return _flag ?? default(int); }
-      set { _flag = value; }
-    }
-    [global::System.Xml.Serialization.XmlIgnore]
-    [global::System.ComponentModel.Browsable(false)]
-    public bool flagSpecified
-    {
-      get { return _flag != null; }
-      set { if (value == (_flag== null)) _flag= value ? this.flag : (int?)null; }
-    }
-    private bool ShouldSerializeflag() { return flagSpecified; }
-    private void Resetflag() { flagSpecified = false; }
     private int? _occupation;
-    [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"occupation", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"occupation", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int occupation
     {
       get { return _occupation ?? default(int); }
@@ -166,7 +102,7 @@ namespace table
     private bool ShouldSerializeoccupation() { return occupationSpecified; }
     private void Resetoccupation() { occupationSpecified = false; }
     private int? _gender;
-    [global::ProtoBuf.ProtoMember(7, IsRequired = false, Name=@"gender", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"gender", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int gender
     {
       get { return _gender ?? default(int); }
@@ -181,6 +117,70 @@ namespace table
     }
     private bool ShouldSerializegender() { return genderSpecified; }
     private void Resetgender() { genderSpecified = false; }
+    private int? _hero_id;
+    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"hero_id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int hero_id
+    {
+      get { return _hero_id ?? default(int); }
+      set { _hero_id = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool hero_idSpecified
+    {
+      get { return _hero_id != null; }
+      set { if (value == (_hero_id== null)) _hero_id= value ? this.hero_id : (int?)null; }
+    }
+    private bool ShouldSerializehero_id() { return hero_idSpecified; }
+    private void Resethero_id() { hero_idSpecified = false; }
+    private string _preview_model;
+    [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"preview_model", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    public string preview_model
+    {
+      get { return _preview_model ?? ""; }
+      set { _preview_model = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool preview_modelSpecified
+    {
+      get { return _preview_model != null; }
+      set { if (value == (_preview_model== null)) _preview_model= value ? this.preview_model : (string)null; }
+    }
+    private bool ShouldSerializepreview_model() { return preview_modelSpecified; }
+    private void Resetpreview_model() { preview_modelSpecified = false; }
+    private string _preview_anim_prefix;
+    [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"preview_anim_prefix", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    public string preview_anim_prefix
+    {
+      get { return _preview_anim_prefix ?? ""; }
+      set { _preview_anim_prefix = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool preview_anim_prefixSpecified
+    {
+      get { return _preview_anim_prefix != null; }
+      set { if (value == (_preview_anim_prefix== null)) _preview_anim_prefix= value ? this.preview_anim_prefix : (string)null; }
+    }
+    private bool ShouldSerializepreview_anim_prefix() { return preview_anim_prefixSpecified; }
+    private void Resetpreview_anim_prefix() { preview_anim_prefixSpecified = false; }
+    private int? _flag;
+    [global::ProtoBuf.ProtoMember(7, IsRequired = false, Name=@"flag", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int flag
+    {
+      get { return _flag ?? default(int); }
+      set { _flag = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool flagSpecified
+    {
+      get { return _flag != null; }
+      set { if (value == (_flag== null)) _flag= value ? this.flag : (int?)null; }
+    }
+    private bool ShouldSerializeflag() { return flagSpecified; }
+    private void Resetflag() { flagSpecified = false; }
     private int? _default_weapon_id;
     [global::ProtoBuf.ProtoMember(8, IsRequired = false, Name=@"default_weapon_id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int default_weapon_id

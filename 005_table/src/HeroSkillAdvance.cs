@@ -85,8 +85,56 @@ namespace table
     }
     private bool ShouldSerializerecord_key() { return record_keySpecified; }
     private void Resetrecord_key() { record_keySpecified = false; }
+    private int? _hero_aptitude;
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"hero_aptitude", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int hero_aptitude
+    {
+      get { return _hero_aptitude ?? default(int); }
+      set { _hero_aptitude = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool hero_aptitudeSpecified
+    {
+      get { return _hero_aptitude != null; }
+      set { if (value == (_hero_aptitude== null)) _hero_aptitude= value ? this.hero_aptitude : (int?)null; }
+    }
+    private bool ShouldSerializehero_aptitude() { return hero_aptitudeSpecified; }
+    private void Resethero_aptitude() { hero_aptitudeSpecified = false; }
+    private int? _active_skill_index;
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"active_skill_index", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int active_skill_index
+    {
+      get { return _active_skill_index ?? default(int); }
+      set { _active_skill_index = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool active_skill_indexSpecified
+    {
+      get { return _active_skill_index != null; }
+      set { if (value == (_active_skill_index== null)) _active_skill_index= value ? this.active_skill_index : (int?)null; }
+    }
+    private bool ShouldSerializeactive_skill_index() { return active_skill_indexSpecified; }
+    private void Resetactive_skill_index() { active_skill_indexSpecified = false; }
+    private int? _active_skill_level;
+    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"active_skill_level", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int active_skill_level
+    {
+      get { return _active_skill_level ?? default(int); }
+      set { _active_skill_level = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool active_skill_levelSpecified
+    {
+      get { return _active_skill_level != null; }
+      set { if (value == (_active_skill_level== null)) _active_skill_level= value ? this.active_skill_level : (int?)null; }
+    }
+    private bool ShouldSerializeactive_skill_level() { return active_skill_levelSpecified; }
+    private void Resetactive_skill_level() { active_skill_levelSpecified = false; }
     private int? _advance_require_star_total;
-    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"advance_require_star_total", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"advance_require_star_total", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int advance_require_star_total
     {
       get { return _advance_require_star_total ?? default(int); }
@@ -102,7 +150,7 @@ namespace table
     private bool ShouldSerializeadvance_require_star_total() { return advance_require_star_totalSpecified; }
     private void Resetadvance_require_star_total() { advance_require_star_totalSpecified = false; }
     private int? _advance_prop_num;
-    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"advance_prop_num", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"advance_prop_num", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int advance_prop_num
     {
       get { return _advance_prop_num ?? default(int); }
@@ -118,7 +166,7 @@ namespace table
     private bool ShouldSerializeadvance_prop_num() { return advance_prop_numSpecified; }
     private void Resetadvance_prop_num() { advance_prop_numSpecified = false; }
     private int? _advance_require_level;
-    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"advance_require_level", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(7, IsRequired = false, Name=@"advance_require_level", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int advance_require_level
     {
       get { return _advance_require_level ?? default(int); }

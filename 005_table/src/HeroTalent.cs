@@ -85,14 +85,46 @@ namespace table
     }
     private bool ShouldSerializerecord_key() { return record_keySpecified; }
     private void Resetrecord_key() { record_keySpecified = false; }
+    private int? _id;
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int id
+    {
+      get { return _id ?? default(int); }
+      set { _id = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool idSpecified
+    {
+      get { return _id != null; }
+      set { if (value == (_id== null)) _id= value ? this.id : (int?)null; }
+    }
+    private bool ShouldSerializeid() { return idSpecified; }
+    private void Resetid() { idSpecified = false; }
+    private int? _level;
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"level", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int level
+    {
+      get { return _level ?? default(int); }
+      set { _level = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool levelSpecified
+    {
+      get { return _level != null; }
+      set { if (value == (_level== null)) _level= value ? this.level : (int?)null; }
+    }
+    private bool ShouldSerializelevel() { return levelSpecified; }
+    private void Resetlevel() { levelSpecified = false; }
     private readonly global::System.Collections.Generic.List<HeroTalentStruct.Need_material> _need_material = new global::System.Collections.Generic.List<HeroTalentStruct.Need_material>();
-    [global::ProtoBuf.ProtoMember(2, Name=@"need_material", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::ProtoBuf.ProtoMember(4, Name=@"need_material", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public global::System.Collections.Generic.List<HeroTalentStruct.Need_material> need_material
     {
       get { return _need_material; }
     }
     private int? _need_gold;
-    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"need_gold", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"need_gold", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int need_gold
     {
       get { return _need_gold ?? default(int); }
@@ -108,7 +140,7 @@ namespace table
     private bool ShouldSerializeneed_gold() { return need_goldSpecified; }
     private void Resetneed_gold() { need_goldSpecified = false; }
     private readonly global::System.Collections.Generic.List<HeroTalentStruct.Talent_point> _talent_point = new global::System.Collections.Generic.List<HeroTalentStruct.Talent_point>();
-    [global::ProtoBuf.ProtoMember(4, Name=@"talent_point", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::ProtoBuf.ProtoMember(6, Name=@"talent_point", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public global::System.Collections.Generic.List<HeroTalentStruct.Talent_point> talent_point
     {
       get { return _talent_point; }

@@ -85,14 +85,46 @@ namespace table
     }
     private bool ShouldSerializerecord_key() { return record_keySpecified; }
     private void Resetrecord_key() { record_keySpecified = false; }
+    private int? _id;
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int id
+    {
+      get { return _id ?? default(int); }
+      set { _id = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool idSpecified
+    {
+      get { return _id != null; }
+      set { if (value == (_id== null)) _id= value ? this.id : (int?)null; }
+    }
+    private bool ShouldSerializeid() { return idSpecified; }
+    private void Resetid() { idSpecified = false; }
+    private int? _talent_level;
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"talent_level", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int talent_level
+    {
+      get { return _talent_level ?? default(int); }
+      set { _talent_level = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool talent_levelSpecified
+    {
+      get { return _talent_level != null; }
+      set { if (value == (_talent_level== null)) _talent_level= value ? this.talent_level : (int?)null; }
+    }
+    private bool ShouldSerializetalent_level() { return talent_levelSpecified; }
+    private void Resettalent_level() { talent_levelSpecified = false; }
     private readonly global::System.Collections.Generic.List<HeroTalentNewStruct.Materials> _materials = new global::System.Collections.Generic.List<HeroTalentNewStruct.Materials>();
-    [global::ProtoBuf.ProtoMember(2, Name=@"materials", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::ProtoBuf.ProtoMember(4, Name=@"materials", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public global::System.Collections.Generic.List<HeroTalentNewStruct.Materials> materials
     {
       get { return _materials; }
     }
     private int? _level_required;
-    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"level_required", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"level_required", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int level_required
     {
       get { return _level_required ?? default(int); }
@@ -108,7 +140,7 @@ namespace table
     private bool ShouldSerializelevel_required() { return level_requiredSpecified; }
     private void Resetlevel_required() { level_requiredSpecified = false; }
     private int? _quality;
-    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"quality", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"quality", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int quality
     {
       get { return _quality ?? default(int); }
@@ -124,7 +156,7 @@ namespace table
     private bool ShouldSerializequality() { return qualitySpecified; }
     private void Resetquality() { qualitySpecified = false; }
     private int? _quality_level;
-    [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"quality_level", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(7, IsRequired = false, Name=@"quality_level", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int quality_level
     {
       get { return _quality_level ?? default(int); }
@@ -139,24 +171,8 @@ namespace table
     }
     private bool ShouldSerializequality_level() { return quality_levelSpecified; }
     private void Resetquality_level() { quality_levelSpecified = false; }
-    private int? _talent_level;
-    [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"talent_level", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    public int talent_level
-    {
-      get { return _talent_level ?? default(int); }
-      set { _talent_level = value; }
-    }
-    [global::System.Xml.Serialization.XmlIgnore]
-    [global::System.ComponentModel.Browsable(false)]
-    public bool talent_levelSpecified
-    {
-      get { return _talent_level != null; }
-      set { if (value == (_talent_level== null)) _talent_level= value ? this.talent_level : (int?)null; }
-    }
-    private bool ShouldSerializetalent_level() { return talent_levelSpecified; }
-    private void Resettalent_level() { talent_levelSpecified = false; }
     private int? _gold_consume;
-    [global::ProtoBuf.ProtoMember(7, IsRequired = false, Name=@"gold_consume", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(8, IsRequired = false, Name=@"gold_consume", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int gold_consume
     {
       get { return _gold_consume ?? default(int); }
@@ -172,7 +188,7 @@ namespace table
     private bool ShouldSerializegold_consume() { return gold_consumeSpecified; }
     private void Resetgold_consume() { gold_consumeSpecified = false; }
     private int? _skill_unlocked;
-    [global::ProtoBuf.ProtoMember(8, IsRequired = false, Name=@"skill_unlocked", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(9, IsRequired = false, Name=@"skill_unlocked", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int skill_unlocked
     {
       get { return _skill_unlocked ?? default(int); }
@@ -187,22 +203,6 @@ namespace table
     }
     private bool ShouldSerializeskill_unlocked() { return skill_unlockedSpecified; }
     private void Resetskill_unlocked() { skill_unlockedSpecified = false; }
-    private int? _id;
-    [global::ProtoBuf.ProtoMember(9, IsRequired = false, Name=@"id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    public int id
-    {
-      get { return _id ?? default(int); }
-      set { _id = value; }
-    }
-    [global::System.Xml.Serialization.XmlIgnore]
-    [global::System.ComponentModel.Browsable(false)]
-    public bool idSpecified
-    {
-      get { return _id != null; }
-      set { if (value == (_id== null)) _id= value ? this.id : (int?)null; }
-    }
-    private bool ShouldSerializeid() { return idSpecified; }
-    private void Resetid() { idSpecified = false; }
     private int? _passive_skill_unlocked;
     [global::ProtoBuf.ProtoMember(10, IsRequired = false, Name=@"passive_skill_unlocked", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int passive_skill_unlocked

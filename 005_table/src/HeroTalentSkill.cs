@@ -85,22 +85,22 @@ namespace table
     }
     private bool ShouldSerializerecord_key() { return record_keySpecified; }
     private void Resetrecord_key() { record_keySpecified = false; }
-    private int? _passive_skill_id;
-    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"passive_skill_id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    public int passive_skill_id
+    private int? _id;
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int id
     {
-      get { return _passive_skill_id ?? default(int); }
-      set { _passive_skill_id = value; }
+      get { return _id ?? default(int); }
+      set { _id = value; }
     }
     [global::System.Xml.Serialization.XmlIgnore]
     [global::System.ComponentModel.Browsable(false)]
-    public bool passive_skill_idSpecified
+    public bool idSpecified
     {
-      get { return _passive_skill_id != null; }
-      set { if (value == (_passive_skill_id== null)) _passive_skill_id= value ? this.passive_skill_id : (int?)null; }
+      get { return _id != null; }
+      set { if (value == (_id== null)) _id= value ? this.id : (int?)null; }
     }
-    private bool ShouldSerializepassive_skill_id() { return passive_skill_idSpecified; }
-    private void Resetpassive_skill_id() { passive_skill_idSpecified = false; }
+    private bool ShouldSerializeid() { return idSpecified; }
+    private void Resetid() { idSpecified = false; }
     private int? _level;
     [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"level", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int level
@@ -117,6 +117,22 @@ namespace table
     }
     private bool ShouldSerializelevel() { return levelSpecified; }
     private void Resetlevel() { levelSpecified = false; }
+    private int? _passive_skill_id;
+    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"passive_skill_id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int passive_skill_id
+    {
+      get { return _passive_skill_id ?? default(int); }
+      set { _passive_skill_id = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool passive_skill_idSpecified
+    {
+      get { return _passive_skill_id != null; }
+      set { if (value == (_passive_skill_id== null)) _passive_skill_id= value ? this.passive_skill_id : (int?)null; }
+    }
+    private bool ShouldSerializepassive_skill_id() { return passive_skill_idSpecified; }
+    private void Resetpassive_skill_id() { passive_skill_idSpecified = false; }
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
       { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

@@ -85,24 +85,8 @@ namespace table
     }
     private bool ShouldSerializerecord_key() { return record_keySpecified; }
     private void Resetrecord_key() { record_keySpecified = false; }
-    private string _hero_bg_sprite_name;
-    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"hero_bg_sprite_name", DataFormat = global::ProtoBuf.DataFormat.Default)]
-    public string hero_bg_sprite_name
-    {
-      get { return _hero_bg_sprite_name ?? ""; }
-      set { _hero_bg_sprite_name = value; }
-    }
-    [global::System.Xml.Serialization.XmlIgnore]
-    [global::System.ComponentModel.Browsable(false)]
-    public bool hero_bg_sprite_nameSpecified
-    {
-      get { return _hero_bg_sprite_name != null; }
-      set { if (value == (_hero_bg_sprite_name== null)) _hero_bg_sprite_name= value ? this.hero_bg_sprite_name : (string)null; }
-    }
-    private bool ShouldSerializehero_bg_sprite_name() { return hero_bg_sprite_nameSpecified; }
-    private void Resethero_bg_sprite_name() { hero_bg_sprite_nameSpecified = false; }
     private int? _id;
-    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int id
     {
       get { return _id ?? default(int); }
@@ -118,7 +102,7 @@ namespace table
     private bool ShouldSerializeid() { return idSpecified; }
     private void Resetid() { idSpecified = false; }
     private int? _level;
-    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"level", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"level", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int level
     {
       get { return _level ?? default(int); }
@@ -133,6 +117,22 @@ namespace table
     }
     private bool ShouldSerializelevel() { return levelSpecified; }
     private void Resetlevel() { levelSpecified = false; }
+    private string _hero_bg_sprite_name;
+    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"hero_bg_sprite_name", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    public string hero_bg_sprite_name
+    {
+      get { return _hero_bg_sprite_name ?? ""; }
+      set { _hero_bg_sprite_name = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool hero_bg_sprite_nameSpecified
+    {
+      get { return _hero_bg_sprite_name != null; }
+      set { if (value == (_hero_bg_sprite_name== null)) _hero_bg_sprite_name= value ? this.hero_bg_sprite_name : (string)null; }
+    }
+    private bool ShouldSerializehero_bg_sprite_name() { return hero_bg_sprite_nameSpecified; }
+    private void Resethero_bg_sprite_name() { hero_bg_sprite_nameSpecified = false; }
     private int? _soul_need;
     [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"soul_need", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int soul_need

@@ -85,8 +85,40 @@ namespace table
     }
     private bool ShouldSerializerecord_key() { return record_keySpecified; }
     private void Resetrecord_key() { record_keySpecified = false; }
+    private int? _id;
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int id
+    {
+      get { return _id ?? default(int); }
+      set { _id = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool idSpecified
+    {
+      get { return _id != null; }
+      set { if (value == (_id== null)) _id= value ? this.id : (int?)null; }
+    }
+    private bool ShouldSerializeid() { return idSpecified; }
+    private void Resetid() { idSpecified = false; }
+    private int? _level;
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"level", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int level
+    {
+      get { return _level ?? default(int); }
+      set { _level = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool levelSpecified
+    {
+      get { return _level != null; }
+      set { if (value == (_level== null)) _level= value ? this.level : (int?)null; }
+    }
+    private bool ShouldSerializelevel() { return levelSpecified; }
+    private void Resetlevel() { levelSpecified = false; }
     private int? _soul_need;
-    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"soul_need", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"soul_need", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int soul_need
     {
       get { return _soul_need ?? default(int); }
@@ -102,7 +134,7 @@ namespace table
     private bool ShouldSerializesoul_need() { return soul_needSpecified; }
     private void Resetsoul_need() { soul_needSpecified = false; }
     private int? _hp_inc;
-    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"hp_inc", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"hp_inc", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int hp_inc
     {
       get { return _hp_inc ?? default(int); }
@@ -118,7 +150,7 @@ namespace table
     private bool ShouldSerializehp_inc() { return hp_incSpecified; }
     private void Resethp_inc() { hp_incSpecified = false; }
     private int? _atk_inc;
-    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"atk_inc", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"atk_inc", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int atk_inc
     {
       get { return _atk_inc ?? default(int); }
@@ -134,7 +166,7 @@ namespace table
     private bool ShouldSerializeatk_inc() { return atk_incSpecified; }
     private void Resetatk_inc() { atk_incSpecified = false; }
     private int? _def_inc;
-    [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"def_inc", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(7, IsRequired = false, Name=@"def_inc", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int def_inc
     {
       get { return _def_inc ?? default(int); }
@@ -150,7 +182,7 @@ namespace table
     private bool ShouldSerializedef_inc() { return def_incSpecified; }
     private void Resetdef_inc() { def_incSpecified = false; }
     private int? _gold_need;
-    [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"gold_need", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(8, IsRequired = false, Name=@"gold_need", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int gold_need
     {
       get { return _gold_need ?? default(int); }
@@ -165,24 +197,8 @@ namespace table
     }
     private bool ShouldSerializegold_need() { return gold_needSpecified; }
     private void Resetgold_need() { gold_needSpecified = false; }
-    private int? _level;
-    [global::ProtoBuf.ProtoMember(7, IsRequired = false, Name=@"level", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    public int level
-    {
-      get { return _level ?? default(int); }
-      set { _level = value; }
-    }
-    [global::System.Xml.Serialization.XmlIgnore]
-    [global::System.ComponentModel.Browsable(false)]
-    public bool levelSpecified
-    {
-      get { return _level != null; }
-      set { if (value == (_level== null)) _level= value ? this.level : (int?)null; }
-    }
-    private bool ShouldSerializelevel() { return levelSpecified; }
-    private void Resetlevel() { levelSpecified = false; }
     private int? _upgrade_skill_type;
-    [global::ProtoBuf.ProtoMember(8, IsRequired = false, Name=@"upgrade_skill_type", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(9, IsRequired = false, Name=@"upgrade_skill_type", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int upgrade_skill_type
     {
       get { return _upgrade_skill_type ?? default(int); }
@@ -198,7 +214,7 @@ namespace table
     private bool ShouldSerializeupgrade_skill_type() { return upgrade_skill_typeSpecified; }
     private void Resetupgrade_skill_type() { upgrade_skill_typeSpecified = false; }
     private string _upgrade_skill_desc;
-    [global::ProtoBuf.ProtoMember(9, IsRequired = false, Name=@"upgrade_skill_desc", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::ProtoBuf.ProtoMember(10, IsRequired = false, Name=@"upgrade_skill_desc", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public string upgrade_skill_desc
     {
       get { return _upgrade_skill_desc ?? ""; }

@@ -85,14 +85,30 @@ namespace table
     }
     private bool ShouldSerializerecord_key() { return record_keySpecified; }
     private void Resetrecord_key() { record_keySpecified = false; }
+    private int? _id;
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int id
+    {
+      get { return _id ?? default(int); }
+      set { _id = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool idSpecified
+    {
+      get { return _id != null; }
+      set { if (value == (_id== null)) _id= value ? this.id : (int?)null; }
+    }
+    private bool ShouldSerializeid() { return idSpecified; }
+    private void Resetid() { idSpecified = false; }
     private readonly global::System.Collections.Generic.List<int> _solid_level_add = new global::System.Collections.Generic.List<int>();
-    [global::ProtoBuf.ProtoMember(2, Name=@"solid_level_add", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(3, Name=@"solid_level_add", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public global::System.Collections.Generic.List<int> solid_level_add
     {
       get { return _solid_level_add; }
     }
     private int? _fix;
-    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"fix", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"fix", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int fix
     {
       get { return _fix ?? default(int); }
@@ -108,7 +124,7 @@ namespace table
     private bool ShouldSerializefix() { return fixSpecified; }
     private void Resetfix() { fixSpecified = false; }
     private int? _stype;
-    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"stype", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"stype", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int stype
     {
       get { return _stype ?? default(int); }
@@ -124,7 +140,7 @@ namespace table
     private bool ShouldSerializestype() { return stypeSpecified; }
     private void Resetstype() { stypeSpecified = false; }
     private float? _base_value;
-    [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"base_value", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+    [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"base_value", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
     public float base_value
     {
       get { return _base_value ?? default(float); }
@@ -140,7 +156,7 @@ namespace table
     private bool ShouldSerializebase_value() { return base_valueSpecified; }
     private void Resetbase_value() { base_valueSpecified = false; }
     private float? _growth;
-    [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"growth", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+    [global::ProtoBuf.ProtoMember(7, IsRequired = false, Name=@"growth", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
     public float growth
     {
       get { return _growth ?? default(float); }
@@ -156,7 +172,7 @@ namespace table
     private bool ShouldSerializegrowth() { return growthSpecified; }
     private void Resetgrowth() { growthSpecified = false; }
     private int? _sid;
-    [global::ProtoBuf.ProtoMember(7, IsRequired = false, Name=@"sid", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(8, IsRequired = false, Name=@"sid", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int sid
     {
       get { return _sid ?? default(int); }
@@ -172,7 +188,7 @@ namespace table
     private bool ShouldSerializesid() { return sidSpecified; }
     private void Resetsid() { sidSpecified = false; }
     private float? _score;
-    [global::ProtoBuf.ProtoMember(8, IsRequired = false, Name=@"score", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+    [global::ProtoBuf.ProtoMember(9, IsRequired = false, Name=@"score", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
     public float score
     {
       get { return _score ?? default(float); }

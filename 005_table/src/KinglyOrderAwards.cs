@@ -85,8 +85,40 @@ namespace table
     }
     private bool ShouldSerializerecord_key() { return record_keySpecified; }
     private void Resetrecord_key() { record_keySpecified = false; }
+    private int? _id;
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int id
+    {
+      get { return _id ?? default(int); }
+      set { _id = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool idSpecified
+    {
+      get { return _id != null; }
+      set { if (value == (_id== null)) _id= value ? this.id : (int?)null; }
+    }
+    private bool ShouldSerializeid() { return idSpecified; }
+    private void Resetid() { idSpecified = false; }
+    private int? _level;
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"level", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int level
+    {
+      get { return _level ?? default(int); }
+      set { _level = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool levelSpecified
+    {
+      get { return _level != null; }
+      set { if (value == (_level== null)) _level= value ? this.level : (int?)null; }
+    }
+    private bool ShouldSerializelevel() { return levelSpecified; }
+    private void Resetlevel() { levelSpecified = false; }
     private int? _award_type;
-    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"award_type", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"award_type", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int award_type
     {
       get { return _award_type ?? default(int); }
@@ -102,7 +134,7 @@ namespace table
     private bool ShouldSerializeaward_type() { return award_typeSpecified; }
     private void Resetaward_type() { award_typeSpecified = false; }
     private int? _award_id;
-    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"award_id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"award_id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int award_id
     {
       get { return _award_id ?? default(int); }
@@ -118,7 +150,7 @@ namespace table
     private bool ShouldSerializeaward_id() { return award_idSpecified; }
     private void Resetaward_id() { award_idSpecified = false; }
     private int? _award_cnt;
-    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"award_cnt", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"award_cnt", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int award_cnt
     {
       get { return _award_cnt ?? default(int); }
@@ -134,7 +166,7 @@ namespace table
     private bool ShouldSerializeaward_cnt() { return award_cntSpecified; }
     private void Resetaward_cnt() { award_cntSpecified = false; }
     private int? _condition_cnt;
-    [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"condition_cnt", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(7, IsRequired = false, Name=@"condition_cnt", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int condition_cnt
     {
       get { return _condition_cnt ?? default(int); }

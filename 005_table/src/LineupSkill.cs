@@ -85,40 +85,8 @@ namespace table
     }
     private bool ShouldSerializerecord_key() { return record_keySpecified; }
     private void Resetrecord_key() { record_keySpecified = false; }
-    private int? _curve_id;
-    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"curve_id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    public int curve_id
-    {
-      get { return _curve_id ?? default(int); }
-      set { _curve_id = value; }
-    }
-    [global::System.Xml.Serialization.XmlIgnore]
-    [global::System.ComponentModel.Browsable(false)]
-    public bool curve_idSpecified
-    {
-      get { return _curve_id != null; }
-      set { if (value == (_curve_id== null)) _curve_id= value ? this.curve_id : (int?)null; }
-    }
-    private bool ShouldSerializecurve_id() { return curve_idSpecified; }
-    private void Resetcurve_id() { curve_idSpecified = false; }
-    private string _icon;
-    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"icon", DataFormat = global::ProtoBuf.DataFormat.Default)]
-    public string icon
-    {
-      get { return _icon ?? ""; }
-      set { _icon = value; }
-    }
-    [global::System.Xml.Serialization.XmlIgnore]
-    [global::System.ComponentModel.Browsable(false)]
-    public bool iconSpecified
-    {
-      get { return _icon != null; }
-      set { if (value == (_icon== null)) _icon= value ? this.icon : (string)null; }
-    }
-    private bool ShouldSerializeicon() { return iconSpecified; }
-    private void Reseticon() { iconSpecified = false; }
     private int? _id;
-    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int id
     {
       get { return _id ?? default(int); }
@@ -134,7 +102,7 @@ namespace table
     private bool ShouldSerializeid() { return idSpecified; }
     private void Resetid() { idSpecified = false; }
     private int? _type;
-    [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"type", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"type", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int type
     {
       get { return _type ?? default(int); }
@@ -149,6 +117,38 @@ namespace table
     }
     private bool ShouldSerializetype() { return typeSpecified; }
     private void Resettype() { typeSpecified = false; }
+    private int? _curve_id;
+    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"curve_id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int curve_id
+    {
+      get { return _curve_id ?? default(int); }
+      set { _curve_id = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool curve_idSpecified
+    {
+      get { return _curve_id != null; }
+      set { if (value == (_curve_id== null)) _curve_id= value ? this.curve_id : (int?)null; }
+    }
+    private bool ShouldSerializecurve_id() { return curve_idSpecified; }
+    private void Resetcurve_id() { curve_idSpecified = false; }
+    private string _icon;
+    [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"icon", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    public string icon
+    {
+      get { return _icon ?? ""; }
+      set { _icon = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool iconSpecified
+    {
+      get { return _icon != null; }
+      set { if (value == (_icon== null)) _icon= value ? this.icon : (string)null; }
+    }
+    private bool ShouldSerializeicon() { return iconSpecified; }
+    private void Reseticon() { iconSpecified = false; }
     private string _name;
     [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"name", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public string name

@@ -85,8 +85,40 @@ namespace table
     }
     private bool ShouldSerializerecord_key() { return record_keySpecified; }
     private void Resetrecord_key() { record_keySpecified = false; }
+    private int? _id;
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int id
+    {
+      get { return _id ?? default(int); }
+      set { _id = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool idSpecified
+    {
+      get { return _id != null; }
+      set { if (value == (_id== null)) _id= value ? this.id : (int?)null; }
+    }
+    private bool ShouldSerializeid() { return idSpecified; }
+    private void Resetid() { idSpecified = false; }
+    private int? _level;
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"level", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int level
+    {
+      get { return _level ?? default(int); }
+      set { _level = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool levelSpecified
+    {
+      get { return _level != null; }
+      set { if (value == (_level== null)) _level= value ? this.level : (int?)null; }
+    }
+    private bool ShouldSerializelevel() { return levelSpecified; }
+    private void Resetlevel() { levelSpecified = false; }
     private int? _level_require;
-    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"level_require", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"level_require", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int level_require
     {
       get { return _level_require ?? default(int); }
@@ -102,13 +134,13 @@ namespace table
     private bool ShouldSerializelevel_require() { return level_requireSpecified; }
     private void Resetlevel_require() { level_requireSpecified = false; }
     private readonly global::System.Collections.Generic.List<LineupSkillLevelStruct.Cost_materials> _cost_materials = new global::System.Collections.Generic.List<LineupSkillLevelStruct.Cost_materials>();
-    [global::ProtoBuf.ProtoMember(3, Name=@"cost_materials", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::ProtoBuf.ProtoMember(5, Name=@"cost_materials", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public global::System.Collections.Generic.List<LineupSkillLevelStruct.Cost_materials> cost_materials
     {
       get { return _cost_materials; }
     }
     private int? _quality;
-    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"quality", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"quality", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int quality
     {
       get { return _quality ?? default(int); }
@@ -123,24 +155,8 @@ namespace table
     }
     private bool ShouldSerializequality() { return qualitySpecified; }
     private void Resetquality() { qualitySpecified = false; }
-    private int? _level;
-    [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"level", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    public int level
-    {
-      get { return _level ?? default(int); }
-      set { _level = value; }
-    }
-    [global::System.Xml.Serialization.XmlIgnore]
-    [global::System.ComponentModel.Browsable(false)]
-    public bool levelSpecified
-    {
-      get { return _level != null; }
-      set { if (value == (_level== null)) _level= value ? this.level : (int?)null; }
-    }
-    private bool ShouldSerializelevel() { return levelSpecified; }
-    private void Resetlevel() { levelSpecified = false; }
     private int? _prop_add_value;
-    [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"prop_add_value", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(7, IsRequired = false, Name=@"prop_add_value", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int prop_add_value
     {
       get { return _prop_add_value ?? default(int); }
@@ -156,7 +172,7 @@ namespace table
     private bool ShouldSerializeprop_add_value() { return prop_add_valueSpecified; }
     private void Resetprop_add_value() { prop_add_valueSpecified = false; }
     private int? _cost_money;
-    [global::ProtoBuf.ProtoMember(7, IsRequired = false, Name=@"cost_money", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(8, IsRequired = false, Name=@"cost_money", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int cost_money
     {
       get { return _cost_money ?? default(int); }

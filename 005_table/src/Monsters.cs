@@ -85,8 +85,24 @@ namespace table
     }
     private bool ShouldSerializerecord_key() { return record_keySpecified; }
     private void Resetrecord_key() { record_keySpecified = false; }
+    private int? _id;
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int id
+    {
+      get { return _id ?? default(int); }
+      set { _id = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool idSpecified
+    {
+      get { return _id != null; }
+      set { if (value == (_id== null)) _id= value ? this.id : (int?)null; }
+    }
+    private bool ShouldSerializeid() { return idSpecified; }
+    private void Resetid() { idSpecified = false; }
     private int? _reference;
-    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"reference", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"reference", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int reference
     {
       get { return _reference ?? default(int); }
@@ -102,7 +118,7 @@ namespace table
     private bool ShouldSerializereference() { return referenceSpecified; }
     private void Resetreference() { referenceSpecified = false; }
     private int? _is_boss;
-    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"is_boss", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"is_boss", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int is_boss
     {
       get { return _is_boss ?? default(int); }
@@ -118,7 +134,7 @@ namespace table
     private bool ShouldSerializeis_boss() { return is_bossSpecified; }
     private void Resetis_boss() { is_bossSpecified = false; }
     private string _name;
-    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"name", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"name", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public string name
     {
       get { return _name ?? ""; }
@@ -134,7 +150,7 @@ namespace table
     private bool ShouldSerializename() { return nameSpecified; }
     private void Resetname() { nameSpecified = false; }
     private int? _event_bubble;
-    [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"event_bubble", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"event_bubble", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int event_bubble
     {
       get { return _event_bubble ?? default(int); }

@@ -85,22 +85,22 @@ namespace table
     }
     private bool ShouldSerializerecord_key() { return record_keySpecified; }
     private void Resetrecord_key() { record_keySpecified = false; }
-    private int? _type;
-    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"type", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    public int type
+    private int? _id;
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int id
     {
-      get { return _type ?? default(int); }
-      set { _type = value; }
+      get { return _id ?? default(int); }
+      set { _id = value; }
     }
     [global::System.Xml.Serialization.XmlIgnore]
     [global::System.ComponentModel.Browsable(false)]
-    public bool typeSpecified
+    public bool idSpecified
     {
-      get { return _type != null; }
-      set { if (value == (_type== null)) _type= value ? this.type : (int?)null; }
+      get { return _id != null; }
+      set { if (value == (_id== null)) _id= value ? this.id : (int?)null; }
     }
-    private bool ShouldSerializetype() { return typeSpecified; }
-    private void Resettype() { typeSpecified = false; }
+    private bool ShouldSerializeid() { return idSpecified; }
+    private void Resetid() { idSpecified = false; }
     private int? _phase_index;
     [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"phase_index", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int phase_index
@@ -117,14 +117,30 @@ namespace table
     }
     private bool ShouldSerializephase_index() { return phase_indexSpecified; }
     private void Resetphase_index() { phase_indexSpecified = false; }
+    private int? _type;
+    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"type", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int type
+    {
+      get { return _type ?? default(int); }
+      set { _type = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool typeSpecified
+    {
+      get { return _type != null; }
+      set { if (value == (_type== null)) _type= value ? this.type : (int?)null; }
+    }
+    private bool ShouldSerializetype() { return typeSpecified; }
+    private void Resettype() { typeSpecified = false; }
     private readonly global::System.Collections.Generic.List<PitPhasesStruct.Stages> _stages = new global::System.Collections.Generic.List<PitPhasesStruct.Stages>();
-    [global::ProtoBuf.ProtoMember(4, Name=@"stages", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::ProtoBuf.ProtoMember(5, Name=@"stages", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public global::System.Collections.Generic.List<PitPhasesStruct.Stages> stages
     {
       get { return _stages; }
     }
     private int? _color;
-    [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"color", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"color", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int color
     {
       get { return _color ?? default(int); }

@@ -85,8 +85,24 @@ namespace table
     }
     private bool ShouldSerializerecord_key() { return record_keySpecified; }
     private void Resetrecord_key() { record_keySpecified = false; }
+    private int? _index;
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"index", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int index
+    {
+      get { return _index ?? default(int); }
+      set { _index = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool indexSpecified
+    {
+      get { return _index != null; }
+      set { if (value == (_index== null)) _index= value ? this.index : (int?)null; }
+    }
+    private bool ShouldSerializeindex() { return indexSpecified; }
+    private void Resetindex() { indexSpecified = false; }
     private string _prefab_regex;
-    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"prefab_regex", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"prefab_regex", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public string prefab_regex
     {
       get { return _prefab_regex ?? ""; }
@@ -102,7 +118,7 @@ namespace table
     private bool ShouldSerializeprefab_regex() { return prefab_regexSpecified; }
     private void Resetprefab_regex() { prefab_regexSpecified = false; }
     private int? _preload_amount;
-    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"preload_amount", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"preload_amount", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int preload_amount
     {
       get { return _preload_amount ?? default(int); }

@@ -85,8 +85,24 @@ namespace table
     }
     private bool ShouldSerializerecord_key() { return record_keySpecified; }
     private void Resetrecord_key() { record_keySpecified = false; }
+    private int? _mission_id;
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"mission_id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int mission_id
+    {
+      get { return _mission_id ?? default(int); }
+      set { _mission_id = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool mission_idSpecified
+    {
+      get { return _mission_id != null; }
+      set { if (value == (_mission_id== null)) _mission_id= value ? this.mission_id : (int?)null; }
+    }
+    private bool ShouldSerializemission_id() { return mission_idSpecified; }
+    private void Resetmission_id() { mission_idSpecified = false; }
     private int? _world_prestige;
-    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"world_prestige", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"world_prestige", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int world_prestige
     {
       get { return _world_prestige ?? default(int); }
@@ -102,7 +118,7 @@ namespace table
     private bool ShouldSerializeworld_prestige() { return world_prestigeSpecified; }
     private void Resetworld_prestige() { world_prestigeSpecified = false; }
     private string _model_name;
-    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"model_name", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"model_name", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public string model_name
     {
       get { return _model_name ?? ""; }
@@ -118,7 +134,7 @@ namespace table
     private bool ShouldSerializemodel_name() { return model_nameSpecified; }
     private void Resetmodel_name() { model_nameSpecified = false; }
     private int? _model;
-    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"model", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"model", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int model
     {
       get { return _model ?? default(int); }
@@ -134,7 +150,7 @@ namespace table
     private bool ShouldSerializemodel() { return modelSpecified; }
     private void Resetmodel() { modelSpecified = false; }
     private int? _knowledge;
-    [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"knowledge", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"knowledge", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int knowledge
     {
       get { return _knowledge ?? default(int); }
@@ -150,7 +166,7 @@ namespace table
     private bool ShouldSerializeknowledge() { return knowledgeSpecified; }
     private void Resetknowledge() { knowledgeSpecified = false; }
     private int? _force_id;
-    [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"force_id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(7, IsRequired = false, Name=@"force_id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int force_id
     {
       get { return _force_id ?? default(int); }
@@ -166,7 +182,7 @@ namespace table
     private bool ShouldSerializeforce_id() { return force_idSpecified; }
     private void Resetforce_id() { force_idSpecified = false; }
     private int? _force_prestige;
-    [global::ProtoBuf.ProtoMember(7, IsRequired = false, Name=@"force_prestige", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(8, IsRequired = false, Name=@"force_prestige", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int force_prestige
     {
       get { return _force_prestige ?? default(int); }
@@ -182,7 +198,7 @@ namespace table
     private bool ShouldSerializeforce_prestige() { return force_prestigeSpecified; }
     private void Resetforce_prestige() { force_prestigeSpecified = false; }
     private int? _anti_force_id;
-    [global::ProtoBuf.ProtoMember(8, IsRequired = false, Name=@"anti_force_id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(9, IsRequired = false, Name=@"anti_force_id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int anti_force_id
     {
       get { return _anti_force_id ?? default(int); }
@@ -198,7 +214,7 @@ namespace table
     private bool ShouldSerializeanti_force_id() { return anti_force_idSpecified; }
     private void Resetanti_force_id() { anti_force_idSpecified = false; }
     private int? _anti_force_prestige;
-    [global::ProtoBuf.ProtoMember(9, IsRequired = false, Name=@"anti_force_prestige", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(10, IsRequired = false, Name=@"anti_force_prestige", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int anti_force_prestige
     {
       get { return _anti_force_prestige ?? default(int); }

@@ -21,8 +21,24 @@ namespace table
     }
     private bool ShouldSerializerecord_key() { return record_keySpecified; }
     private void Resetrecord_key() { record_keySpecified = false; }
+    private int? _id;
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int id
+    {
+      get { return _id ?? default(int); }
+      set { _id = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool idSpecified
+    {
+      get { return _id != null; }
+      set { if (value == (_id== null)) _id= value ? this.id : (int?)null; }
+    }
+    private bool ShouldSerializeid() { return idSpecified; }
+    private void Resetid() { idSpecified = false; }
     private int? _type;
-    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"type", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"type", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int type
     {
       get { return _type ?? default(int); }
@@ -38,7 +54,7 @@ namespace table
     private bool ShouldSerializetype() { return typeSpecified; }
     private void Resettype() { typeSpecified = false; }
     private int? _sub_type;
-    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"sub_type", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"sub_type", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int sub_type
     {
       get { return _sub_type ?? default(int); }
@@ -54,7 +70,7 @@ namespace table
     private bool ShouldSerializesub_type() { return sub_typeSpecified; }
     private void Resetsub_type() { sub_typeSpecified = false; }
     private int? _use_gen_type;
-    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"use_gen_type", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"use_gen_type", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int use_gen_type
     {
       get { return _use_gen_type ?? default(int); }
@@ -70,7 +86,7 @@ namespace table
     private bool ShouldSerializeuse_gen_type() { return use_gen_typeSpecified; }
     private void Resetuse_gen_type() { use_gen_typeSpecified = false; }
     private int? _quality;
-    [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"quality", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"quality", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int quality
     {
       get { return _quality ?? default(int); }
@@ -86,7 +102,7 @@ namespace table
     private bool ShouldSerializequality() { return qualitySpecified; }
     private void Resetquality() { qualitySpecified = false; }
     private int? _use_level;
-    [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"use_level", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(7, IsRequired = false, Name=@"use_level", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int use_level
     {
       get { return _use_level ?? default(int); }
@@ -102,27 +118,11 @@ namespace table
     private bool ShouldSerializeuse_level() { return use_levelSpecified; }
     private void Resetuse_level() { use_levelSpecified = false; }
     private readonly global::System.Collections.Generic.List<PropItemStruct.Use_gen_param> _use_gen_param = new global::System.Collections.Generic.List<PropItemStruct.Use_gen_param>();
-    [global::ProtoBuf.ProtoMember(7, Name=@"use_gen_param", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::ProtoBuf.ProtoMember(8, Name=@"use_gen_param", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public global::System.Collections.Generic.List<PropItemStruct.Use_gen_param> use_gen_param
     {
       get { return _use_gen_param; }
     }
-    private int? _id;
-    [global::ProtoBuf.ProtoMember(8, IsRequired = false, Name=@"id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    public int id
-    {
-      get { return _id ?? default(int); }
-      set { _id = value; }
-    }
-    [global::System.Xml.Serialization.XmlIgnore]
-    [global::System.ComponentModel.Browsable(false)]
-    public bool idSpecified
-    {
-      get { return _id != null; }
-      set { if (value == (_id== null)) _id= value ? this.id : (int?)null; }
-    }
-    private bool ShouldSerializeid() { return idSpecified; }
-    private void Resetid() { idSpecified = false; }
     private int? _sort_id;
     [global::ProtoBuf.ProtoMember(9, IsRequired = false, Name=@"sort_id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int sort_id

@@ -85,8 +85,24 @@ namespace table
     }
     private bool ShouldSerializerecord_key() { return record_keySpecified; }
     private void Resetrecord_key() { record_keySpecified = false; }
+    private int? _id;
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int id
+    {
+      get { return _id ?? default(int); }
+      set { _id = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool idSpecified
+    {
+      get { return _id != null; }
+      set { if (value == (_id== null)) _id= value ? this.id : (int?)null; }
+    }
+    private bool ShouldSerializeid() { return idSpecified; }
+    private void Resetid() { idSpecified = false; }
     private string _fire_point;
-    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"fire_point", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"fire_point", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public string fire_point
     {
       get { return _fire_point ?? ""; }
@@ -102,7 +118,7 @@ namespace table
     private bool ShouldSerializefire_point() { return fire_pointSpecified; }
     private void Resetfire_point() { fire_pointSpecified = false; }
     private readonly global::System.Collections.Generic.List<RangedFireStruct.Data> _data = new global::System.Collections.Generic.List<RangedFireStruct.Data>();
-    [global::ProtoBuf.ProtoMember(3, Name=@"data", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::ProtoBuf.ProtoMember(4, Name=@"data", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public global::System.Collections.Generic.List<RangedFireStruct.Data> data
     {
       get { return _data; }

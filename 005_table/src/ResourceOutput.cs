@@ -85,20 +85,52 @@ namespace table
     }
     private bool ShouldSerializerecord_key() { return record_keySpecified; }
     private void Resetrecord_key() { record_keySpecified = false; }
+    private int? _type;
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"type", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int type
+    {
+      get { return _type ?? default(int); }
+      set { _type = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool typeSpecified
+    {
+      get { return _type != null; }
+      set { if (value == (_type== null)) _type= value ? this.type : (int?)null; }
+    }
+    private bool ShouldSerializetype() { return typeSpecified; }
+    private void Resettype() { typeSpecified = false; }
+    private int? _id;
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int id
+    {
+      get { return _id ?? default(int); }
+      set { _id = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool idSpecified
+    {
+      get { return _id != null; }
+      set { if (value == (_id== null)) _id= value ? this.id : (int?)null; }
+    }
+    private bool ShouldSerializeid() { return idSpecified; }
+    private void Resetid() { idSpecified = false; }
     private readonly global::System.Collections.Generic.List<ResourceOutputStruct.Explore_output> _explore_output = new global::System.Collections.Generic.List<ResourceOutputStruct.Explore_output>();
-    [global::ProtoBuf.ProtoMember(2, Name=@"explore_output", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::ProtoBuf.ProtoMember(4, Name=@"explore_output", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public global::System.Collections.Generic.List<ResourceOutputStruct.Explore_output> explore_output
     {
       get { return _explore_output; }
     }
     private readonly global::System.Collections.Generic.List<ResourceOutputStruct.Activity_output> _activity_output = new global::System.Collections.Generic.List<ResourceOutputStruct.Activity_output>();
-    [global::ProtoBuf.ProtoMember(3, Name=@"activity_output", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::ProtoBuf.ProtoMember(5, Name=@"activity_output", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public global::System.Collections.Generic.List<ResourceOutputStruct.Activity_output> activity_output
     {
       get { return _activity_output; }
     }
     private readonly global::System.Collections.Generic.List<ResourceOutputStruct.Normal_des> _normal_des = new global::System.Collections.Generic.List<ResourceOutputStruct.Normal_des>();
-    [global::ProtoBuf.ProtoMember(4, Name=@"normal_des", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::ProtoBuf.ProtoMember(6, Name=@"normal_des", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public global::System.Collections.Generic.List<ResourceOutputStruct.Normal_des> normal_des
     {
       get { return _normal_des; }

@@ -85,8 +85,24 @@ namespace table
     }
     private bool ShouldSerializerecord_key() { return record_keySpecified; }
     private void Resetrecord_key() { record_keySpecified = false; }
+    private int? _id;
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int id
+    {
+      get { return _id ?? default(int); }
+      set { _id = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool idSpecified
+    {
+      get { return _id != null; }
+      set { if (value == (_id== null)) _id= value ? this.id : (int?)null; }
+    }
+    private bool ShouldSerializeid() { return idSpecified; }
+    private void Resetid() { idSpecified = false; }
     private int? _hp;
-    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"hp", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"hp", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int hp
     {
       get { return _hp ?? default(int); }
@@ -102,7 +118,7 @@ namespace table
     private bool ShouldSerializehp() { return hpSpecified; }
     private void Resethp() { hpSpecified = false; }
     private int? _atk;
-    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"atk", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"atk", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int atk
     {
       get { return _atk ?? default(int); }
@@ -118,7 +134,7 @@ namespace table
     private bool ShouldSerializeatk() { return atkSpecified; }
     private void Resetatk() { atkSpecified = false; }
     private int? _def;
-    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"def", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"def", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int def
     {
       get { return _def ?? default(int); }
@@ -134,7 +150,7 @@ namespace table
     private bool ShouldSerializedef() { return defSpecified; }
     private void Resetdef() { defSpecified = false; }
     private float? _critical;
-    [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"critical", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+    [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"critical", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
     public float critical
     {
       get { return _critical ?? default(float); }
@@ -150,7 +166,7 @@ namespace table
     private bool ShouldSerializecritical() { return criticalSpecified; }
     private void Resetcritical() { criticalSpecified = false; }
     private float? _toughness;
-    [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"toughness", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+    [global::ProtoBuf.ProtoMember(7, IsRequired = false, Name=@"toughness", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
     public float toughness
     {
       get { return _toughness ?? default(float); }
@@ -166,7 +182,7 @@ namespace table
     private bool ShouldSerializetoughness() { return toughnessSpecified; }
     private void Resettoughness() { toughnessSpecified = false; }
     private int? _level;
-    [global::ProtoBuf.ProtoMember(7, IsRequired = false, Name=@"level", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(8, IsRequired = false, Name=@"level", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int level
     {
       get { return _level ?? default(int); }

@@ -85,8 +85,40 @@ namespace table
     }
     private bool ShouldSerializerecord_key() { return record_keySpecified; }
     private void Resetrecord_key() { record_keySpecified = false; }
+    private int? _month;
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"month", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int month
+    {
+      get { return _month ?? default(int); }
+      set { _month = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool monthSpecified
+    {
+      get { return _month != null; }
+      set { if (value == (_month== null)) _month= value ? this.month : (int?)null; }
+    }
+    private bool ShouldSerializemonth() { return monthSpecified; }
+    private void Resetmonth() { monthSpecified = false; }
+    private int? _times;
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"times", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int times
+    {
+      get { return _times ?? default(int); }
+      set { _times = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool timesSpecified
+    {
+      get { return _times != null; }
+      set { if (value == (_times== null)) _times= value ? this.times : (int?)null; }
+    }
+    private bool ShouldSerializetimes() { return timesSpecified; }
+    private void Resettimes() { timesSpecified = false; }
     private int? _award_type;
-    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"award_type", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"award_type", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int award_type
     {
       get { return _award_type ?? default(int); }
@@ -102,7 +134,7 @@ namespace table
     private bool ShouldSerializeaward_type() { return award_typeSpecified; }
     private void Resetaward_type() { award_typeSpecified = false; }
     private int? _award_id;
-    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"award_id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"award_id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int award_id
     {
       get { return _award_id ?? default(int); }
@@ -118,7 +150,7 @@ namespace table
     private bool ShouldSerializeaward_id() { return award_idSpecified; }
     private void Resetaward_id() { award_idSpecified = false; }
     private int? _award_cnt;
-    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"award_cnt", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"award_cnt", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int award_cnt
     {
       get { return _award_cnt ?? default(int); }
@@ -134,7 +166,7 @@ namespace table
     private bool ShouldSerializeaward_cnt() { return award_cntSpecified; }
     private void Resetaward_cnt() { award_cntSpecified = false; }
     private int? _double_vip_level;
-    [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"double_vip_level", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(7, IsRequired = false, Name=@"double_vip_level", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int double_vip_level
     {
       get { return _double_vip_level ?? default(int); }
@@ -149,22 +181,6 @@ namespace table
     }
     private bool ShouldSerializedouble_vip_level() { return double_vip_levelSpecified; }
     private void Resetdouble_vip_level() { double_vip_levelSpecified = false; }
-    private int? _times;
-    [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"times", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    public int times
-    {
-      get { return _times ?? default(int); }
-      set { _times = value; }
-    }
-    [global::System.Xml.Serialization.XmlIgnore]
-    [global::System.ComponentModel.Browsable(false)]
-    public bool timesSpecified
-    {
-      get { return _times != null; }
-      set { if (value == (_times== null)) _times= value ? this.times : (int?)null; }
-    }
-    private bool ShouldSerializetimes() { return timesSpecified; }
-    private void Resettimes() { timesSpecified = false; }
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
       { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

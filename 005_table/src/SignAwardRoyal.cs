@@ -85,14 +85,46 @@ namespace table
     }
     private bool ShouldSerializerecord_key() { return record_keySpecified; }
     private void Resetrecord_key() { record_keySpecified = false; }
+    private int? _month;
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"month", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int month
+    {
+      get { return _month ?? default(int); }
+      set { _month = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool monthSpecified
+    {
+      get { return _month != null; }
+      set { if (value == (_month== null)) _month= value ? this.month : (int?)null; }
+    }
+    private bool ShouldSerializemonth() { return monthSpecified; }
+    private void Resetmonth() { monthSpecified = false; }
+    private int? _times;
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"times", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int times
+    {
+      get { return _times ?? default(int); }
+      set { _times = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool timesSpecified
+    {
+      get { return _times != null; }
+      set { if (value == (_times== null)) _times= value ? this.times : (int?)null; }
+    }
+    private bool ShouldSerializetimes() { return timesSpecified; }
+    private void Resettimes() { timesSpecified = false; }
     private readonly global::System.Collections.Generic.List<SignAwardRoyalStruct.Award> _award = new global::System.Collections.Generic.List<SignAwardRoyalStruct.Award>();
-    [global::ProtoBuf.ProtoMember(2, Name=@"award", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::ProtoBuf.ProtoMember(4, Name=@"award", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public global::System.Collections.Generic.List<SignAwardRoyalStruct.Award> award
     {
       get { return _award; }
     }
     private int? _diamond;
-    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"diamond", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"diamond", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int diamond
     {
       get { return _diamond ?? default(int); }
@@ -108,7 +140,7 @@ namespace table
     private bool ShouldSerializediamond() { return diamondSpecified; }
     private void Resetdiamond() { diamondSpecified = false; }
     private int? _value;
-    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"value", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"value", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int value
     {
       get { return _value ?? default(int); }
@@ -123,24 +155,8 @@ namespace table
     }
     private bool ShouldSerializevalue() { return valueSpecified; }
     private void Resetvalue() { valueSpecified = false; }
-    private int? _times;
-    [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"times", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    public int times
-    {
-      get { return _times ?? default(int); }
-      set { _times = value; }
-    }
-    [global::System.Xml.Serialization.XmlIgnore]
-    [global::System.ComponentModel.Browsable(false)]
-    public bool timesSpecified
-    {
-      get { return _times != null; }
-      set { if (value == (_times== null)) _times= value ? this.times : (int?)null; }
-    }
-    private bool ShouldSerializetimes() { return timesSpecified; }
-    private void Resettimes() { timesSpecified = false; }
     private int? _buy_id;
-    [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"buy_id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(7, IsRequired = false, Name=@"buy_id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int buy_id
     {
       get { return _buy_id ?? default(int); }

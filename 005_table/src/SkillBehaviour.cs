@@ -85,8 +85,24 @@ namespace table
     }
     private bool ShouldSerializerecord_key() { return record_keySpecified; }
     private void Resetrecord_key() { record_keySpecified = false; }
+    private int? _id;
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int id
+    {
+      get { return _id ?? default(int); }
+      set { _id = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool idSpecified
+    {
+      get { return _id != null; }
+      set { if (value == (_id== null)) _id= value ? this.id : (int?)null; }
+    }
+    private bool ShouldSerializeid() { return idSpecified; }
+    private void Resetid() { idSpecified = false; }
     private int? _start_at;
-    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"start_at", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"start_at", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int start_at
     {
       get { return _start_at ?? default(int); }
@@ -102,13 +118,13 @@ namespace table
     private bool ShouldSerializestart_at() { return start_atSpecified; }
     private void Resetstart_at() { start_atSpecified = false; }
     private readonly global::System.Collections.Generic.List<SkillBehaviourStruct.Behaviours> _behaviours = new global::System.Collections.Generic.List<SkillBehaviourStruct.Behaviours>();
-    [global::ProtoBuf.ProtoMember(3, Name=@"behaviours", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::ProtoBuf.ProtoMember(4, Name=@"behaviours", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public global::System.Collections.Generic.List<SkillBehaviourStruct.Behaviours> behaviours
     {
       get { return _behaviours; }
     }
     private readonly global::System.Collections.Generic.List<SkillBehaviourStruct.Reactions> _reactions = new global::System.Collections.Generic.List<SkillBehaviourStruct.Reactions>();
-    [global::ProtoBuf.ProtoMember(4, Name=@"reactions", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::ProtoBuf.ProtoMember(5, Name=@"reactions", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public global::System.Collections.Generic.List<SkillBehaviourStruct.Reactions> reactions
     {
       get { return _reactions; }

@@ -85,20 +85,8 @@ namespace table
     }
     private bool ShouldSerializerecord_key() { return record_keySpecified; }
     private void Resetrecord_key() { record_keySpecified = false; }
-    private readonly global::System.Collections.Generic.List<string> _deactive_status = new global::System.Collections.Generic.List<string>();
-    [global::ProtoBuf.ProtoMember(2, Name=@"deactive_status", DataFormat = global::ProtoBuf.DataFormat.Default)]
-    public global::System.Collections.Generic.List<string> deactive_status
-    {
-      get { return _deactive_status; }
-    }
-    private readonly global::System.Collections.Generic.List<string> _active_status = new global::System.Collections.Generic.List<string>();
-    [global::ProtoBuf.ProtoMember(3, Name=@"active_status", DataFormat = global::ProtoBuf.DataFormat.Default)]
-    public global::System.Collections.Generic.List<string> active_status
-    {
-      get { return _active_status; }
-    }
     private int? _id;
-    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int id
     {
       get { return _id ?? default(int); }
@@ -113,6 +101,18 @@ namespace table
     }
     private bool ShouldSerializeid() { return idSpecified; }
     private void Resetid() { idSpecified = false; }
+    private readonly global::System.Collections.Generic.List<string> _deactive_status = new global::System.Collections.Generic.List<string>();
+    [global::ProtoBuf.ProtoMember(3, Name=@"deactive_status", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    public global::System.Collections.Generic.List<string> deactive_status
+    {
+      get { return _deactive_status; }
+    }
+    private readonly global::System.Collections.Generic.List<string> _active_status = new global::System.Collections.Generic.List<string>();
+    [global::ProtoBuf.ProtoMember(4, Name=@"active_status", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    public global::System.Collections.Generic.List<string> active_status
+    {
+      get { return _active_status; }
+    }
     private string _custom_data;
     [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"custom_data", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public string custom_data

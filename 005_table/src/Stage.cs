@@ -85,8 +85,24 @@ namespace table
     }
     private bool ShouldSerializerecord_key() { return record_keySpecified; }
     private void Resetrecord_key() { record_keySpecified = false; }
+    private int? _id;
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int id
+    {
+      get { return _id ?? default(int); }
+      set { _id = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool idSpecified
+    {
+      get { return _id != null; }
+      set { if (value == (_id== null)) _id= value ? this.id : (int?)null; }
+    }
+    private bool ShouldSerializeid() { return idSpecified; }
+    private void Resetid() { idSpecified = false; }
     private string _desc_aim;
-    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"desc_aim", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"desc_aim", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public string desc_aim
     {
       get { return _desc_aim ?? ""; }
@@ -102,7 +118,7 @@ namespace table
     private bool ShouldSerializedesc_aim() { return desc_aimSpecified; }
     private void Resetdesc_aim() { desc_aimSpecified = false; }
     private int? _consume_id;
-    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"consume_id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"consume_id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int consume_id
     {
       get { return _consume_id ?? default(int); }
@@ -118,7 +134,7 @@ namespace table
     private bool ShouldSerializeconsume_id() { return consume_idSpecified; }
     private void Resetconsume_id() { consume_idSpecified = false; }
     private int? _limit_id;
-    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"limit_id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"limit_id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int limit_id
     {
       get { return _limit_id ?? default(int); }
@@ -134,7 +150,7 @@ namespace table
     private bool ShouldSerializelimit_id() { return limit_idSpecified; }
     private void Resetlimit_id() { limit_idSpecified = false; }
     private string _name;
-    [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"name", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"name", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public string name
     {
       get { return _name ?? ""; }
@@ -150,7 +166,7 @@ namespace table
     private bool ShouldSerializename() { return nameSpecified; }
     private void Resetname() { nameSpecified = false; }
     private int? _award_id;
-    [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"award_id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(7, IsRequired = false, Name=@"award_id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int award_id
     {
       get { return _award_id ?? default(int); }

@@ -85,8 +85,24 @@ namespace table
     }
     private bool ShouldSerializerecord_key() { return record_keySpecified; }
     private void Resetrecord_key() { record_keySpecified = false; }
+    private int? _id;
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int id
+    {
+      get { return _id ?? default(int); }
+      set { _id = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool idSpecified
+    {
+      get { return _id != null; }
+      set { if (value == (_id== null)) _id= value ? this.id : (int?)null; }
+    }
+    private bool ShouldSerializeid() { return idSpecified; }
+    private void Resetid() { idSpecified = false; }
     private int? _guild_coin;
-    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"guild_coin", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"guild_coin", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int guild_coin
     {
       get { return _guild_coin ?? default(int); }
@@ -102,7 +118,7 @@ namespace table
     private bool ShouldSerializeguild_coin() { return guild_coinSpecified; }
     private void Resetguild_coin() { guild_coinSpecified = false; }
     private int? _pvp_coin;
-    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"pvp_coin", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"pvp_coin", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int pvp_coin
     {
       get { return _pvp_coin ?? default(int); }
@@ -118,7 +134,7 @@ namespace table
     private bool ShouldSerializepvp_coin() { return pvp_coinSpecified; }
     private void Resetpvp_coin() { pvp_coinSpecified = false; }
     private int? _pve_coin;
-    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"pve_coin", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"pve_coin", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int pve_coin
     {
       get { return _pve_coin ?? default(int); }
@@ -134,7 +150,7 @@ namespace table
     private bool ShouldSerializepve_coin() { return pve_coinSpecified; }
     private void Resetpve_coin() { pve_coinSpecified = false; }
     private int? _force_prestige;
-    [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"force_prestige", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"force_prestige", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int force_prestige
     {
       get { return _force_prestige ?? default(int); }
@@ -150,7 +166,7 @@ namespace table
     private bool ShouldSerializeforce_prestige() { return force_prestigeSpecified; }
     private void Resetforce_prestige() { force_prestigeSpecified = false; }
     private int? _force_id;
-    [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"force_id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(7, IsRequired = false, Name=@"force_id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int force_id
     {
       get { return _force_id ?? default(int); }
@@ -166,7 +182,7 @@ namespace table
     private bool ShouldSerializeforce_id() { return force_idSpecified; }
     private void Resetforce_id() { force_idSpecified = false; }
     private int? _world_prestige;
-    [global::ProtoBuf.ProtoMember(7, IsRequired = false, Name=@"world_prestige", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(8, IsRequired = false, Name=@"world_prestige", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int world_prestige
     {
       get { return _world_prestige ?? default(int); }
@@ -182,7 +198,7 @@ namespace table
     private bool ShouldSerializeworld_prestige() { return world_prestigeSpecified; }
     private void Resetworld_prestige() { world_prestigeSpecified = false; }
     private int? _gold;
-    [global::ProtoBuf.ProtoMember(8, IsRequired = false, Name=@"gold", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(9, IsRequired = false, Name=@"gold", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int gold
     {
       get { return _gold ?? default(int); }
@@ -198,19 +214,19 @@ namespace table
     private bool ShouldSerializegold() { return goldSpecified; }
     private void Resetgold() { goldSpecified = false; }
     private readonly global::System.Collections.Generic.List<StageAwardStruct.First_award> _first_award = new global::System.Collections.Generic.List<StageAwardStruct.First_award>();
-    [global::ProtoBuf.ProtoMember(9, Name=@"first_award", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::ProtoBuf.ProtoMember(10, Name=@"first_award", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public global::System.Collections.Generic.List<StageAwardStruct.First_award> first_award
     {
       get { return _first_award; }
     }
     private readonly global::System.Collections.Generic.List<StageAwardStruct.Star_award> _star_award = new global::System.Collections.Generic.List<StageAwardStruct.Star_award>();
-    [global::ProtoBuf.ProtoMember(10, Name=@"star_award", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::ProtoBuf.ProtoMember(11, Name=@"star_award", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public global::System.Collections.Generic.List<StageAwardStruct.Star_award> star_award
     {
       get { return _star_award; }
     }
     private int? _random_package_award_id;
-    [global::ProtoBuf.ProtoMember(11, IsRequired = false, Name=@"random_package_award_id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(12, IsRequired = false, Name=@"random_package_award_id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int random_package_award_id
     {
       get { return _random_package_award_id ?? default(int); }
@@ -226,7 +242,7 @@ namespace table
     private bool ShouldSerializerandom_package_award_id() { return random_package_award_idSpecified; }
     private void Resetrandom_package_award_id() { random_package_award_idSpecified = false; }
     private int? _soul_money;
-    [global::ProtoBuf.ProtoMember(12, IsRequired = false, Name=@"soul_money", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(13, IsRequired = false, Name=@"soul_money", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int soul_money
     {
       get { return _soul_money ?? default(int); }

@@ -21,8 +21,24 @@ namespace table
     }
     private bool ShouldSerializerecord_key() { return record_keySpecified; }
     private void Resetrecord_key() { record_keySpecified = false; }
+    private int? _id;
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int id
+    {
+      get { return _id ?? default(int); }
+      set { _id = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool idSpecified
+    {
+      get { return _id != null; }
+      set { if (value == (_id== null)) _id= value ? this.id : (int?)null; }
+    }
+    private bool ShouldSerializeid() { return idSpecified; }
+    private void Resetid() { idSpecified = false; }
     private int? _element_type;
-    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"element_type", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"element_type", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int element_type
     {
       get { return _element_type ?? default(int); }
@@ -38,13 +54,13 @@ namespace table
     private bool ShouldSerializeelement_type() { return element_typeSpecified; }
     private void Resetelement_type() { element_typeSpecified = false; }
     private readonly global::System.Collections.Generic.List<int> _ele_atk = new global::System.Collections.Generic.List<int>();
-    [global::ProtoBuf.ProtoMember(3, Name=@"ele_atk", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(4, Name=@"ele_atk", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public global::System.Collections.Generic.List<int> ele_atk
     {
       get { return _ele_atk; }
     }
     private int? _hp;
-    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"hp", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"hp", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int hp
     {
       get { return _hp ?? default(int); }
@@ -60,7 +76,7 @@ namespace table
     private bool ShouldSerializehp() { return hpSpecified; }
     private void Resethp() { hpSpecified = false; }
     private int? _atk;
-    [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"atk", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"atk", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int atk
     {
       get { return _atk ?? default(int); }
@@ -76,7 +92,7 @@ namespace table
     private bool ShouldSerializeatk() { return atkSpecified; }
     private void Resetatk() { atkSpecified = false; }
     private int? _def;
-    [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"def", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(7, IsRequired = false, Name=@"def", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int def
     {
       get { return _def ?? default(int); }
@@ -92,7 +108,7 @@ namespace table
     private bool ShouldSerializedef() { return defSpecified; }
     private void Resetdef() { defSpecified = false; }
     private float? _critical;
-    [global::ProtoBuf.ProtoMember(7, IsRequired = false, Name=@"critical", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+    [global::ProtoBuf.ProtoMember(8, IsRequired = false, Name=@"critical", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
     public float critical
     {
       get { return _critical ?? default(float); }
@@ -108,7 +124,7 @@ namespace table
     private bool ShouldSerializecritical() { return criticalSpecified; }
     private void Resetcritical() { criticalSpecified = false; }
     private float? _toughness;
-    [global::ProtoBuf.ProtoMember(8, IsRequired = false, Name=@"toughness", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+    [global::ProtoBuf.ProtoMember(9, IsRequired = false, Name=@"toughness", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
     public float toughness
     {
       get { return _toughness ?? default(float); }
@@ -124,7 +140,7 @@ namespace table
     private bool ShouldSerializetoughness() { return toughnessSpecified; }
     private void Resettoughness() { toughnessSpecified = false; }
     private int? _level;
-    [global::ProtoBuf.ProtoMember(9, IsRequired = false, Name=@"level", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(10, IsRequired = false, Name=@"level", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int level
     {
       get { return _level ?? default(int); }
@@ -140,7 +156,7 @@ namespace table
     private bool ShouldSerializelevel() { return levelSpecified; }
     private void Resetlevel() { levelSpecified = false; }
     private int? _hero_id;
-    [global::ProtoBuf.ProtoMember(10, IsRequired = false, Name=@"hero_id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(11, IsRequired = false, Name=@"hero_id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int hero_id
     {
       get { return _hero_id ?? default(int); }
@@ -156,7 +172,7 @@ namespace table
     private bool ShouldSerializehero_id() { return hero_idSpecified; }
     private void Resethero_id() { hero_idSpecified = false; }
     private string _class_icon;
-    [global::ProtoBuf.ProtoMember(11, IsRequired = false, Name=@"class_icon", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::ProtoBuf.ProtoMember(12, IsRequired = false, Name=@"class_icon", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public string class_icon
     {
       get { return _class_icon ?? ""; }
@@ -172,7 +188,7 @@ namespace table
     private bool ShouldSerializeclass_icon() { return class_iconSpecified; }
     private void Resetclass_icon() { class_iconSpecified = false; }
     private string _head_icon;
-    [global::ProtoBuf.ProtoMember(12, IsRequired = false, Name=@"head_icon", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::ProtoBuf.ProtoMember(13, IsRequired = false, Name=@"head_icon", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public string head_icon
     {
       get { return _head_icon ?? ""; }
@@ -188,7 +204,7 @@ namespace table
     private bool ShouldSerializehead_icon() { return head_iconSpecified; }
     private void Resethead_icon() { head_iconSpecified = false; }
     private int? _sp;
-    [global::ProtoBuf.ProtoMember(13, IsRequired = false, Name=@"sp", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(14, IsRequired = false, Name=@"sp", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int sp
     {
       get { return _sp ?? default(int); }
@@ -204,7 +220,7 @@ namespace table
     private bool ShouldSerializesp() { return spSpecified; }
     private void Resetsp() { spSpecified = false; }
     private int? _sp_regen;
-    [global::ProtoBuf.ProtoMember(14, IsRequired = false, Name=@"sp_regen", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(15, IsRequired = false, Name=@"sp_regen", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int sp_regen
     {
       get { return _sp_regen ?? default(int); }
@@ -220,19 +236,19 @@ namespace table
     private bool ShouldSerializesp_regen() { return sp_regenSpecified; }
     private void Resetsp_regen() { sp_regenSpecified = false; }
     private readonly global::System.Collections.Generic.List<float> _ele_def = new global::System.Collections.Generic.List<float>();
-    [global::ProtoBuf.ProtoMember(15, Name=@"ele_def", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+    [global::ProtoBuf.ProtoMember(16, Name=@"ele_def", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
     public global::System.Collections.Generic.List<float> ele_def
     {
       get { return _ele_def; }
     }
     private readonly global::System.Collections.Generic.List<float> _class_atk_resist = new global::System.Collections.Generic.List<float>();
-    [global::ProtoBuf.ProtoMember(16, Name=@"class_atk_resist", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+    [global::ProtoBuf.ProtoMember(17, Name=@"class_atk_resist", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
     public global::System.Collections.Generic.List<float> class_atk_resist
     {
       get { return _class_atk_resist; }
     }
     private int? _klass;
-    [global::ProtoBuf.ProtoMember(17, IsRequired = false, Name=@"klass", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(18, IsRequired = false, Name=@"klass", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int klass
     {
       get { return _klass ?? default(int); }
@@ -248,7 +264,7 @@ namespace table
     private bool ShouldSerializeklass() { return klassSpecified; }
     private void Resetklass() { klassSpecified = false; }
     private int? _combo_level;
-    [global::ProtoBuf.ProtoMember(18, IsRequired = false, Name=@"combo_level", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(19, IsRequired = false, Name=@"combo_level", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int combo_level
     {
       get { return _combo_level ?? default(int); }
@@ -264,7 +280,7 @@ namespace table
     private bool ShouldSerializecombo_level() { return combo_levelSpecified; }
     private void Resetcombo_level() { combo_levelSpecified = false; }
     private int? _camp;
-    [global::ProtoBuf.ProtoMember(19, IsRequired = false, Name=@"camp", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(20, IsRequired = false, Name=@"camp", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int camp
     {
       get { return _camp ?? default(int); }
@@ -280,7 +296,7 @@ namespace table
     private bool ShouldSerializecamp() { return campSpecified; }
     private void Resetcamp() { campSpecified = false; }
     private string _name;
-    [global::ProtoBuf.ProtoMember(20, IsRequired = false, Name=@"name", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::ProtoBuf.ProtoMember(21, IsRequired = false, Name=@"name", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public string name
     {
       get { return _name ?? ""; }
@@ -296,7 +312,7 @@ namespace table
     private bool ShouldSerializename() { return nameSpecified; }
     private void Resetname() { nameSpecified = false; }
     private int? _ais;
-    [global::ProtoBuf.ProtoMember(21, IsRequired = false, Name=@"ais", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(22, IsRequired = false, Name=@"ais", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int ais
     {
       get { return _ais ?? default(int); }

@@ -85,8 +85,40 @@ namespace table
     }
     private bool ShouldSerializerecord_key() { return record_keySpecified; }
     private void Resetrecord_key() { record_keySpecified = false; }
+    private int? _id;
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int id
+    {
+      get { return _id ?? default(int); }
+      set { _id = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool idSpecified
+    {
+      get { return _id != null; }
+      set { if (value == (_id== null)) _id= value ? this.id : (int?)null; }
+    }
+    private bool ShouldSerializeid() { return idSpecified; }
+    private void Resetid() { idSpecified = false; }
+    private int? _sub_id;
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"sub_id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int sub_id
+    {
+      get { return _sub_id ?? default(int); }
+      set { _sub_id = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool sub_idSpecified
+    {
+      get { return _sub_id != null; }
+      set { if (value == (_sub_id== null)) _sub_id= value ? this.sub_id : (int?)null; }
+    }
+    private bool ShouldSerializesub_id() { return sub_idSpecified; }
+    private void Resetsub_id() { sub_idSpecified = false; }
     private int? _type;
-    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"type", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"type", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int type
     {
       get { return _type ?? default(int); }
@@ -102,7 +134,7 @@ namespace table
     private bool ShouldSerializetype() { return typeSpecified; }
     private void Resettype() { typeSpecified = false; }
     private int? _store_item_id;
-    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"store_item_id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"store_item_id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int store_item_id
     {
       get { return _store_item_id ?? default(int); }
@@ -118,7 +150,7 @@ namespace table
     private bool ShouldSerializestore_item_id() { return store_item_idSpecified; }
     private void Resetstore_item_id() { store_item_idSpecified = false; }
     private int? _store_item_cnt;
-    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"store_item_cnt", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"store_item_cnt", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int store_item_cnt
     {
       get { return _store_item_cnt ?? default(int); }
@@ -134,7 +166,7 @@ namespace table
     private bool ShouldSerializestore_item_cnt() { return store_item_cntSpecified; }
     private void Resetstore_item_cnt() { store_item_cntSpecified = false; }
     private int? _total_price;
-    [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"total_price", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(7, IsRequired = false, Name=@"total_price", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int total_price
     {
       get { return _total_price ?? default(int); }
@@ -150,7 +182,7 @@ namespace table
     private bool ShouldSerializetotal_price() { return total_priceSpecified; }
     private void Resettotal_price() { total_priceSpecified = false; }
     private int? _money_type;
-    [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"money_type", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(8, IsRequired = false, Name=@"money_type", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int money_type
     {
       get { return _money_type ?? default(int); }

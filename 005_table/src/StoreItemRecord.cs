@@ -21,8 +21,24 @@ namespace table
     }
     private bool ShouldSerializerecord_key() { return record_keySpecified; }
     private void Resetrecord_key() { record_keySpecified = false; }
+    private int? _id;
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int id
+    {
+      get { return _id ?? default(int); }
+      set { _id = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool idSpecified
+    {
+      get { return _id != null; }
+      set { if (value == (_id== null)) _id= value ? this.id : (int?)null; }
+    }
+    private bool ShouldSerializeid() { return idSpecified; }
+    private void Resetid() { idSpecified = false; }
     private int? _buy_unique;
-    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"buy_unique", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"buy_unique", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int buy_unique
     {
       get { return _buy_unique ?? default(int); }
@@ -38,7 +54,7 @@ namespace table
     private bool ShouldSerializebuy_unique() { return buy_uniqueSpecified; }
     private void Resetbuy_unique() { buy_uniqueSpecified = false; }
     private int? _buy_times_addtion_id;
-    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"buy_times_addtion_id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"buy_times_addtion_id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int buy_times_addtion_id
     {
       get { return _buy_times_addtion_id ?? default(int); }
@@ -54,7 +70,7 @@ namespace table
     private bool ShouldSerializebuy_times_addtion_id() { return buy_times_addtion_idSpecified; }
     private void Resetbuy_times_addtion_id() { buy_times_addtion_idSpecified = false; }
     private int? _buy_times;
-    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"buy_times", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"buy_times", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int buy_times
     {
       get { return _buy_times ?? default(int); }
@@ -70,7 +86,7 @@ namespace table
     private bool ShouldSerializebuy_times() { return buy_timesSpecified; }
     private void Resetbuy_times() { buy_timesSpecified = false; }
     private int? _once_buy_max_num;
-    [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"once_buy_max_num", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"once_buy_max_num", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int once_buy_max_num
     {
       get { return _once_buy_max_num ?? default(int); }
@@ -86,7 +102,7 @@ namespace table
     private bool ShouldSerializeonce_buy_max_num() { return once_buy_max_numSpecified; }
     private void Resetonce_buy_max_num() { once_buy_max_numSpecified = false; }
     private int? _sort_id;
-    [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"sort_id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(7, IsRequired = false, Name=@"sort_id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int sort_id
     {
       get { return _sort_id ?? default(int); }
@@ -101,22 +117,6 @@ namespace table
     }
     private bool ShouldSerializesort_id() { return sort_idSpecified; }
     private void Resetsort_id() { sort_idSpecified = false; }
-    private int? _id;
-    [global::ProtoBuf.ProtoMember(7, IsRequired = false, Name=@"id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    public int id
-    {
-      get { return _id ?? default(int); }
-      set { _id = value; }
-    }
-    [global::System.Xml.Serialization.XmlIgnore]
-    [global::System.ComponentModel.Browsable(false)]
-    public bool idSpecified
-    {
-      get { return _id != null; }
-      set { if (value == (_id== null)) _id= value ? this.id : (int?)null; }
-    }
-    private bool ShouldSerializeid() { return idSpecified; }
-    private void Resetid() { idSpecified = false; }
     private int? _level_require;
     [global::ProtoBuf.ProtoMember(8, IsRequired = false, Name=@"level_require", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int level_require

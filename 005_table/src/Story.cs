@@ -85,6 +85,38 @@ namespace table
     }
     private bool ShouldSerializerecord_key() { return record_keySpecified; }
     private void Resetrecord_key() { record_keySpecified = false; }
+    private int? _story_id;
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"story_id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int story_id
+    {
+      get { return _story_id ?? default(int); }
+      set { _story_id = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool story_idSpecified
+    {
+      get { return _story_id != null; }
+      set { if (value == (_story_id== null)) _story_id= value ? this.story_id : (int?)null; }
+    }
+    private bool ShouldSerializestory_id() { return story_idSpecified; }
+    private void Resetstory_id() { story_idSpecified = false; }
+    private int? _step_id;
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"step_id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int step_id
+    {
+      get { return _step_id ?? default(int); }
+      set { _step_id = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool step_idSpecified
+    {
+      get { return _step_id != null; }
+      set { if (value == (_step_id== null)) _step_id= value ? this.step_id : (int?)null; }
+    }
+    private bool ShouldSerializestep_id() { return step_idSpecified; }
+    private void Resetstep_id() { step_idSpecified = false; }
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
       { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

@@ -85,8 +85,24 @@ namespace table
     }
     private bool ShouldSerializerecord_key() { return record_keySpecified; }
     private void Resetrecord_key() { record_keySpecified = false; }
+    private int? _motion_phase_key;
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"motion_phase_key", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int motion_phase_key
+    {
+      get { return _motion_phase_key ?? default(int); }
+      set { _motion_phase_key = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool motion_phase_keySpecified
+    {
+      get { return _motion_phase_key != null; }
+      set { if (value == (_motion_phase_key== null)) _motion_phase_key= value ? this.motion_phase_key : (int?)null; }
+    }
+    private bool ShouldSerializemotion_phase_key() { return motion_phase_keySpecified; }
+    private void Resetmotion_phase_key() { motion_phase_keySpecified = false; }
     private readonly global::System.Collections.Generic.List<int> _motion_type = new global::System.Collections.Generic.List<int>();
-    [global::ProtoBuf.ProtoMember(2, Name=@"motion_type", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(3, Name=@"motion_type", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public global::System.Collections.Generic.List<int> motion_type
     {
       get { return _motion_type; }

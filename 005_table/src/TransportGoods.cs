@@ -85,14 +85,30 @@ namespace table
     }
     private bool ShouldSerializerecord_key() { return record_keySpecified; }
     private void Resetrecord_key() { record_keySpecified = false; }
+    private int? _id;
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int id
+    {
+      get { return _id ?? default(int); }
+      set { _id = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool idSpecified
+    {
+      get { return _id != null; }
+      set { if (value == (_id== null)) _id= value ? this.id : (int?)null; }
+    }
+    private bool ShouldSerializeid() { return idSpecified; }
+    private void Resetid() { idSpecified = false; }
     private readonly global::System.Collections.Generic.List<TransportGoodsStruct.Award_item> _award_item = new global::System.Collections.Generic.List<TransportGoodsStruct.Award_item>();
-    [global::ProtoBuf.ProtoMember(2, Name=@"award_item", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::ProtoBuf.ProtoMember(3, Name=@"award_item", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public global::System.Collections.Generic.List<TransportGoodsStruct.Award_item> award_item
     {
       get { return _award_item; }
     }
     private int? _award_gold;
-    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"award_gold", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"award_gold", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int award_gold
     {
       get { return _award_gold ?? default(int); }

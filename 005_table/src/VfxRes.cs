@@ -85,8 +85,24 @@ namespace table
     }
     private bool ShouldSerializerecord_key() { return record_keySpecified; }
     private void Resetrecord_key() { record_keySpecified = false; }
+    private int? _id;
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int id
+    {
+      get { return _id ?? default(int); }
+      set { _id = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool idSpecified
+    {
+      get { return _id != null; }
+      set { if (value == (_id== null)) _id= value ? this.id : (int?)null; }
+    }
+    private bool ShouldSerializeid() { return idSpecified; }
+    private void Resetid() { idSpecified = false; }
     private string _prefab;
-    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"prefab", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"prefab", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public string prefab
     {
       get { return _prefab ?? ""; }
@@ -102,7 +118,7 @@ namespace table
     private bool ShouldSerializeprefab() { return prefabSpecified; }
     private void Resetprefab() { prefabSpecified = false; }
     private string _attach_point;
-    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"attach_point", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"attach_point", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public string attach_point
     {
       get { return _attach_point ?? ""; }
@@ -118,7 +134,7 @@ namespace table
     private bool ShouldSerializeattach_point() { return attach_pointSpecified; }
     private void Resetattach_point() { attach_pointSpecified = false; }
     private int? _detach_after_created;
-    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"detach_after_created", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"detach_after_created", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int detach_after_created
     {
       get { return _detach_after_created ?? default(int); }

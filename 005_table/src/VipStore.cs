@@ -85,24 +85,8 @@ namespace table
     }
     private bool ShouldSerializerecord_key() { return record_keySpecified; }
     private void Resetrecord_key() { record_keySpecified = false; }
-    private int? _vip_level;
-    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"vip_level", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    public int vip_level
-    {
-      get { return _vip_level ?? default(int); }
-      set { _vip_level = value; }
-    }
-    [global::System.Xml.Serialization.XmlIgnore]
-    [global::System.ComponentModel.Browsable(false)]
-    public bool vip_levelSpecified
-    {
-      get { return _vip_level != null; }
-      set { if (value == (_vip_level== null)) _vip_level= value ? this.vip_level : (int?)null; }
-    }
-    private bool ShouldSerializevip_level() { return vip_levelSpecified; }
-    private void Resetvip_level() { vip_levelSpecified = false; }
     private int? _id;
-    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int id
     {
       get { return _id ?? default(int); }
@@ -117,6 +101,22 @@ namespace table
     }
     private bool ShouldSerializeid() { return idSpecified; }
     private void Resetid() { idSpecified = false; }
+    private int? _vip_level;
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"vip_level", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int vip_level
+    {
+      get { return _vip_level ?? default(int); }
+      set { _vip_level = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool vip_levelSpecified
+    {
+      get { return _vip_level != null; }
+      set { if (value == (_vip_level== null)) _vip_level= value ? this.vip_level : (int?)null; }
+    }
+    private bool ShouldSerializevip_level() { return vip_levelSpecified; }
+    private void Resetvip_level() { vip_levelSpecified = false; }
     private int? _one_time;
     [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"one_time", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int one_time

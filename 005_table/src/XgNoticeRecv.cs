@@ -117,11 +117,11 @@ namespace table
     }
     private bool ShouldSerializename() { return nameSpecified; }
     private void Resetname() { nameSpecified = false; }
-    private uint? _id;
+    private int? _id;
     [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    public uint id
+    public int id
     {
-      get { return _id ?? default(uint); }
+      get { return _id ?? default(int); }
       set { _id = value; }
     }
     [global::System.Xml.Serialization.XmlIgnore]
@@ -129,7 +129,7 @@ namespace table
     public bool idSpecified
     {
       get { return _id != null; }
-      set { if (value == (_id== null)) _id= value ? this.id : (uint?)null; }
+      set { if (value == (_id== null)) _id= value ? this.id : (int?)null; }
     }
     private bool ShouldSerializeid() { return idSpecified; }
     private void Resetid() { idSpecified = false; }
