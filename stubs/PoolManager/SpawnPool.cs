@@ -141,7 +141,7 @@ namespace PathologicalGames
         public Transform Spawn(Transform prefab, Vector3 position, Quaternion rotation, Transform parent)
         {
             PrefabPool pool = GetPrefabPool(prefab);
-            if (pool == null)
+            if (pool == null && !prefabPools.TryGetValue(prefab.name, out pool))
             {
                 pool = new PrefabPool(prefab, prefab.name);
                 CreatePrefabPool(pool);
@@ -155,6 +155,34 @@ namespace PathologicalGames
             instance.gameObject.SetActive(true);
             instance.gameObject.BroadcastMessage("OnSpawned", this, SendMessageOptions.DontRequireReceiver);
             return instance;
+        }
+
+        /// <summary>
+        /// Takes an instance made elsewhere into the prefab pool of that name (made with the
+        /// instance as its prefab when there is none), either as despawned (deactivated) or as
+        /// spawned, and under this pool's object when parent is set.
+        /// </summary>
+        public void Add(Transform instance, string prefabName, bool despawn, bool parent)
+        {
+            PrefabPool pool;
+            if (!prefabPools.TryGetValue(prefabName, out pool))
+            {
+                pool = new PrefabPool(instance, prefabName);
+                pool.preloadAmount = 0;
+                CreatePrefabPool(pool);
+            }
+            if (parent)
+                instance.SetParent(transform, false);
+            if (despawn)
+            {
+                instance.gameObject.SetActive(false);
+                pool.AddDespawned(instance);
+            }
+            else
+            {
+                pool.AddSpawned(instance);
+                mSpawnedFrom[instance] = pool;
+            }
         }
 
         public void Despawn(Transform instance)
@@ -272,6 +300,16 @@ namespace PathologicalGames
                 instance = Make();
             mSpawned.Add(instance);
             return instance;
+        }
+
+        internal void AddDespawned(Transform instance)
+        {
+            despawned.Add(instance);
+        }
+
+        internal void AddSpawned(Transform instance)
+        {
+            mSpawned.Add(instance);
         }
 
         internal void Return(Transform instance)

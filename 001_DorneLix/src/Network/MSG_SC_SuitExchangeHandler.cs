@@ -1,7 +1,5 @@
 using proto;
 using UI;
-using Core.Logic.RAIN;
-using AI;
 using DataTable;
 using UnityEngine;
 using DorneLix.UI;

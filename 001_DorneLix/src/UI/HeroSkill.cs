@@ -5,7 +5,6 @@ using table;
 using DorneLix.Table;
 using DorneLix.TableMetaInfo;
 using DorneLix.Locale;
-using Rain.Core;
 
 
 namespace DorneLix.UI
