@@ -53,11 +53,6 @@ public class FingerGestures : MonoBehaviour
     {
         private readonly List<Finger> mFingers;
 
-        public FingerList()
-        {
-            mFingers = new List<Finger>();
-        }
-
         internal FingerList(List<Finger> fingers)
         {
             mFingers = fingers;

@@ -33,7 +33,6 @@ namespace Lidgren.Network
         public long Position
         {
             get { return mReadBits; }
-            set { mReadBits = value; }
         }
 
         private void Ensure(int more)

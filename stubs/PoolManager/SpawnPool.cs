@@ -138,7 +138,7 @@ namespace PathologicalGames
         /// pool's object when null) at the given world position and rotation, activates it and
         /// sends it OnSpawned.
         /// </summary>
-        public Transform Spawn(Transform prefab, Vector3 position, Quaternion rotation, Transform parent)
+        private Transform Spawn(Transform prefab, Vector3 position, Quaternion rotation, Transform parent)
         {
             PrefabPool pool = GetPrefabPool(prefab);
             if (pool == null && !prefabPools.TryGetValue(prefab.name, out pool))
@@ -250,11 +250,11 @@ namespace PathologicalGames
             this.name = name;
         }
 
-        public Transform prefab { get; private set; }
+        internal Transform prefab { get; private set; }
 
-        public string name { get; private set; }
+        internal string name { get; private set; }
 
-        public SpawnPool spawnPool { get; internal set; }
+        internal SpawnPool spawnPool { get; set; }
 
         /// <summary>Instances made, inactive, when the pool is created.</summary>
         public int preloadAmount = 1;
