@@ -6,6 +6,7 @@ using DorneLix.Network;
 using DorneLix;
 using DorneLix.UI;
 using DorneLix.Util;
+using HeroRace = proto.HeroRace;
 
 namespace DorneLix
 {

@@ -7,7 +7,6 @@ using disk_data;
 using DorneLix.Table;
 using DorneLix.Locale;
 using DorneLix.Network;
-using DorneLix.Serializer;
 using DorneLix.Util;
 using UnityEngine;
 
