@@ -4,7 +4,6 @@ namespace DorneLix
 	using System.Collections.Generic;
 	using System.IO;
 	using DorneLix.Network;
-	using DorneLix.Serializer;
 	using DorneLix.Util;
 	using ProtoBuf;
 	using proto;

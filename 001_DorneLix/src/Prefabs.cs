@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
 
-using DorneLix.Serializer;
 using DorneLix.Tables0;
 
 namespace DorneLix

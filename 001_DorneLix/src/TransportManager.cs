@@ -9,7 +9,6 @@ using DorneLix.TableEntry;
 using DorneLix.Locale;
 using DorneLix.Network;
 using DorneLix.MainMenu;
-using DorneLix.Serializer;
 using DorneLix.Sound;
 using DorneLix.Util;
 using UnityEngine;

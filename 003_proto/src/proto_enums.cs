@@ -11,11 +11,21 @@ namespace proto
     {
     }
 
+    [global::ProtoBuf.ProtoContract(Name=@"ActivityCounterTypeClient")]
+    public enum ActivityCounterTypeClient
+    {
+        // Not in the serializer's model: numbered in the order the game first names them.
+        [global::ProtoBuf.ProtoEnum(Name=@"CHargeNewUserFreeCounter", Value=0)]
+        CHargeNewUserFreeCounter = 0,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"ChargeNewUserValueCounter", Value=1)]
+        ChargeNewUserValueCounter = 1
+    }
+
     [global::ProtoBuf.ProtoContract(Name=@"ActivityStateFlag")]
     public enum ActivityStateFlag
     {
-        // Named only by the game: the serializer has no number for these, so they take
-        // the numbers after the last one it knows.
+        // Not in the serializer's model: numbered in the order the game first names them.
         [global::ProtoBuf.ProtoEnum(Name=@"AS_INVALID", Value=0)]
         AS_INVALID = 0,
 
@@ -87,6 +97,14 @@ namespace proto
 
         [global::ProtoBuf.ProtoEnum(Name=@"kFinished", Value=23)]
         kFinished = 23
+    }
+
+    [global::ProtoBuf.ProtoContract(Name=@"ActorGoodsMainType")]
+    public enum ActorGoodsMainType
+    {
+        // Not in the serializer's model: numbered in the order the game first names them.
+        [global::ProtoBuf.ProtoEnum(Name=@"STORE_ITEM", Value=0)]
+        STORE_ITEM = 0
     }
 
     [global::ProtoBuf.ProtoContract(Name=@"ArenaLineUpType")]
@@ -549,6 +567,50 @@ namespace proto
 
         [global::ProtoBuf.ProtoEnum(Name=@"PVE", Value=11)]
         PVE = 11
+    }
+
+    [global::ProtoBuf.ProtoContract(Name=@"EventEntryType")]
+    public enum EventEntryType
+    {
+        // Not in the serializer's model: numbered in the order the game first names them.
+        [global::ProtoBuf.ProtoEnum(Name=@"EET_LEADER_BOARD5", Value=0)]
+        EET_LEADER_BOARD5 = 0
+    }
+
+    [global::ProtoBuf.ProtoContract(Name=@"FUNCTION_LIST")]
+    public enum FUNCTION_LIST
+    {
+        // Not in the serializer's model: numbered in the order the game first names them.
+        [global::ProtoBuf.ProtoEnum(Name=@"RESPECT", Value=0)]
+        RESPECT = 0,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"EQUIP", Value=1)]
+        EQUIP = 1,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"TALENT", Value=2)]
+        TALENT = 2,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"HERO_FORGET", Value=3)]
+        HERO_FORGET = 3
+    }
+
+    [global::ProtoBuf.ProtoContract(Name=@"FunctionID")]
+    public enum FunctionID
+    {
+        // Not in the serializer's model: numbered in the order the game first names them.
+        [global::ProtoBuf.ProtoEnum(Name=@"CHOICE_ARTIFACT_CASTING", Value=0)]
+        CHOICE_ARTIFACT_CASTING = 0,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"EQUIP_SMELTING", Value=1)]
+        EQUIP_SMELTING = 1
+    }
+
+    [global::ProtoBuf.ProtoContract(Name=@"ItemUseGen")]
+    public enum ItemUseGen
+    {
+        // Not in the serializer's model: numbered in the order the game first names them.
+        [global::ProtoBuf.ProtoEnum(Name=@"RoleExpCrystal", Value=0)]
+        RoleExpCrystal = 0
     }
 
     [global::ProtoBuf.ProtoContract(Name=@"PraiseType")]

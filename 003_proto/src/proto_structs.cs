@@ -1989,6 +1989,33 @@ namespace proto
             { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
     }
 
+    [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"Constant")]
+    public partial class Constant : global::ProtoBuf.IExtensible
+    {
+        public Constant() {}
+
+        [global::ProtoBuf.ProtoContract(Name=@"EAWARD")]
+        public enum EAWARD
+        {
+            // Not in the serializer's model: numbered in the order the game first names them.
+            [global::ProtoBuf.ProtoEnum(Name=@"ITEM_TYPE_HERO", Value=0)]
+            ITEM_TYPE_HERO = 0,
+
+            [global::ProtoBuf.ProtoEnum(Name=@"ITEM", Value=1)]
+            ITEM = 1,
+
+            [global::ProtoBuf.ProtoEnum(Name=@"SOUL", Value=2)]
+            SOUL = 2,
+
+            [global::ProtoBuf.ProtoEnum(Name=@"GOLD", Value=3)]
+            GOLD = 3
+        }
+
+        private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+            { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"DesertIslandEnemyInfo")]
     public partial class DesertIslandEnemyInfo : global::ProtoBuf.IExtensible
     {

@@ -15,9 +15,9 @@ namespace DorneLix.Tests
             written.records.Add(new StoreIslandRefreshRecord { record_key = 2, times = 2 });
 
             var stream = new MemoryStream();
-            Serializer.Serialize(stream, written);
+            ProtoBuf.Serializer.Serialize(stream, written);
             stream.Position = 0;
-            var read = Serializer.Deserialize<StoreIslandRefresh>(stream);
+            var read = ProtoBuf.Serializer.Deserialize<StoreIslandRefresh>(stream);
 
             Assert.Equal("1.0.3", read.version);
             Assert.Equal(2u, read.max_index);

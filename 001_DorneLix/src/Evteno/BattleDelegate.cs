@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 
-using proto = global::proto;
 
 namespace DorneLix.Evteno
 {

@@ -1,4 +1,3 @@
-using proto = global::proto;
 
 namespace DorneLix.Evteno
 {

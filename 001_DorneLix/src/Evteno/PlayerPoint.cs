@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Collections.Generic;
 using proto;
 using DorneLix.Network;
-using DorneLix.Serializer;
 
 namespace DorneLix.Evteno
 {

@@ -1,5 +1,4 @@
 using Lidgren.Network;
-using DorneLix.Serializer;
 using DorneLix.UI;
 using DorneLix.Multiplayer;
 using proto;

@@ -1,6 +1,5 @@
 using DorneLix.GameModel;
 using DorneLix.Numerical;
-using DorneLix.Serializer;
 using DorneLix.UI;
 using proto;
 using UnityEngine;

@@ -1,7 +1,7 @@
 using System;
 using UnityEngine;
 using proto;
-using Pb = global::Proto;
+using Pb = global::proto;
 using table = global::DorneLix.TableMetaInfo;
 namespace DorneLix.UI
 {

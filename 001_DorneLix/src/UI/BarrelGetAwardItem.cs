@@ -1,6 +1,6 @@
 using UnityEngine;
 using proto;
-using Pb = global::Proto;
+using Pb = global::proto;
 using table = global::DorneLix.TableMetaInfo;
 namespace DorneLix.UI
 {

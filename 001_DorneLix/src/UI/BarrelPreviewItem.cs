@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using proto;
-using Pb = global::Proto;
+using Pb = global::proto;
 using table = global::DorneLix.TableMetaInfo;
 namespace DorneLix.UI
 {

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using proto;
 using DorneLix.Network;
-using Pb = global::Proto;
+using Pb = global::proto;
 using table = global::DorneLix.TableMetaInfo;
 namespace DorneLix.UI
 {

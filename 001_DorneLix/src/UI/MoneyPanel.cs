@@ -1,6 +1,5 @@
 namespace DorneLix.UI {
 using System.Collections.Generic;
-using DorneLix.Serializer;
 using DorneLix.Evteno;
 using StructType;
 using System;

@@ -2,7 +2,6 @@ using UnityEngine;
 using table;
 using proto;
 using DorneLix.Locale;
-using DorneLix.Serializer;
 using DorneLix.Network;
 
 namespace DorneLix.UI

@@ -11,7 +11,6 @@ using DorneLix.Scene;
 using DorneLix.Table;
 using DorneLix.Tables;
 using UnityEngine;
-using DorneLix.Serializer;
 using proto;
 
 

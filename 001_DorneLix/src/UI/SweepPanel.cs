@@ -24,7 +24,7 @@ namespace DorneLix.UI
 
         UnityEngine.GameObject slotOk = null;
 
-        DorneLix.proto.MSG_SC_EndStageSweep message_;
+        proto.MSG_SC_EndStageSweep message_;
         bool ifAnime = true;
         public SweepPanel()
         {
@@ -150,7 +150,7 @@ namespace DorneLix.UI
             table_.Reposition();
             ifAnime = false;
         }
-        public void Open(DorneLix.proto.MSG_SC_EndStageSweep message)
+        public void Open(proto.MSG_SC_EndStageSweep message)
         {
             // Set before Show, since OnVisible builds the rows from message_.
             this.message_ = message;

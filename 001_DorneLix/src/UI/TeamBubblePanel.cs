@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using DorneLix.Network;
-using DorneLix.Serializer;
 using DorneLix.Table;
 using DorneLix.UI.Battle;
 using proto;

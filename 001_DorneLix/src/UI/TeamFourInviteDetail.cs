@@ -5,7 +5,6 @@ using DorneLix.Evteno;
 using DorneLix.Util;
 using DorneLix.Network;
 using DorneLix.Table;
-using DorneLix.Serializer;
 
 namespace DorneLix.UI
 {

@@ -4,7 +4,6 @@ using DorneLix;
 using DorneLix.Network;
 using table;
 using DorneLix.Table;
-using DorneLix.Serializer;
 using DorneLix.Locale;
 using DorneLix.UI;
 using proto;

@@ -9,7 +9,6 @@ using DorneLix.Evteno;
 using DorneLix.Evteno.RAIN;
 using DorneLix.Evteno.SkillEffect;
 using DorneLix.Evteno.Sync;
-using DorneLix.Serializer;
 
 namespace DorneLix.Evteno.SceneWidgets {
 	[AddComponentMenu("Scene Widgets/SW CombatTarget")]

@@ -8,7 +8,6 @@ using DorneLix.UI;
 using DorneLix.Evteno;
 using DorneLix.Evteno.RAIN;
 using DorneLix.Evteno.Sync;
-using DorneLix.Serializer;
 
 namespace DorneLix.Evteno.SceneWidgets {
 	[AddComponentMenu("Scene Widgets/SW ConflictZoneScore")]

@@ -6,7 +6,6 @@ using DorneLix;
 using DorneLix.UI;
 using DorneLix.Evteno.RAIN;
 using DorneLix.CustomEffects;
-using DorneLix.Serializer;
 
 namespace DorneLix.Evteno.SceneWidgets {
 	[AddComponentMenu("Scene Widgets/SW Conveyer")]

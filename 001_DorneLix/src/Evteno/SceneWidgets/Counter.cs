@@ -8,7 +8,6 @@ using DorneLix.UI;
 using DorneLix.Evteno;
 using DorneLix.Evteno.RAIN;
 using DorneLix.Evteno.Sync;
-using DorneLix.Serializer;
 using DorneLix.Table;
 using DorneLix.Util;
 

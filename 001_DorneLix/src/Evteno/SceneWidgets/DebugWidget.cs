@@ -3,7 +3,6 @@ using DorneLix;
 using DorneLix.UI;
 using DorneLix.Evteno;
 using DorneLix.Evteno.RAIN;
-using DorneLix.Serializer;
 
 namespace DorneLix.Evteno.SceneWidgets {
 	[AddComponentMenu("Scene Widgets/SW DebugWidget")]

@@ -1,5 +1,4 @@
 using ProtoBuf;
-using swc = DorneLix.Evteno.SceneWidgets.Conf;
 using UnityEngine;
 using System.Collections.Generic;
 

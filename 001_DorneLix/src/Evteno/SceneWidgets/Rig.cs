@@ -5,7 +5,6 @@ using DorneLix.Evteno.Sync.Stub;
 using DorneLix.Util;
 using System;
 using ProtoBuf;
-using swc = Evteno.SceneWidgetsProtoInternal;
 
 namespace DorneLix.Evteno.SceneWidgets {
 	[ RequireComponent( typeof( SyncObject ) ) ]

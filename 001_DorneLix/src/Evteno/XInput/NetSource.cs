@@ -6,7 +6,6 @@ using Lidgren.Network;
 using System.IO;
 
 using DorneLix.Network;
-using DorneLix.Serializer;
 using ProtoBuf;
 
 namespace DorneLix.Evteno.XInput

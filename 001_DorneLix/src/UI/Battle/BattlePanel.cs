@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using DorneLix.Evteno;
-using DorneLix.Serializer;
 using SceneDirector = DorneLix.Evteno.SceneDirectors.SceneDirector;
 using disk_data;
 namespace DorneLix.UI.Battle
