@@ -33,6 +33,8 @@ namespace table
     /// </summary>
     [global::ProtoBuf.ProtoEnum(Name=@"ACTIVITY_CONFIG_MAX", Value=9)]
     ACTIVITY_CONFIG_MAX = 9,
+    // Named by the game code only; where no Read/Write code gives a number they follow the
+    // members above.
     [global::ProtoBuf.ProtoEnum(Name=@"ACT_TYPE_ENDLESS", Value=10)]
     ACT_TYPE_ENDLESS = 10,
     [global::ProtoBuf.ProtoEnum(Name=@"ACT_BATTLE", Value=11)]

@@ -27,6 +27,8 @@ namespace table
     /// </summary>
     [global::ProtoBuf.ProtoEnum(Name=@"ACTIVITY_DISPLAY_TYPE_MAX", Value=7)]
     ACTIVITY_DISPLAY_TYPE_MAX = 7,
+    // Named by the game code only; where no Read/Write code gives a number they follow the
+    // members above.
     [global::ProtoBuf.ProtoEnum(Name=@"kMainPanelRank", Value=8)]
     kMainPanelRank = 8,
     [global::ProtoBuf.ProtoEnum(Name=@"ACTIVITY_DISPLAY_LOTTERY", Value=9)]

@@ -108,6 +108,8 @@ namespace table
     /// </summary>
     [global::ProtoBuf.ProtoEnum(Name=@"ACTIVITY_ID_OCCUPATION_MUSHI", Value=47)]
     ACTIVITY_ID_OCCUPATION_MUSHI = 47,
+    // Named by the game code only; where no Read/Write code gives a number they follow the
+    // members above.
     [global::ProtoBuf.ProtoEnum(Name=@"LUCKY_BARREL", Value=48)]
     LUCKY_BARREL = 48,
     [global::ProtoBuf.ProtoEnum(Name=@"KING_ORDER", Value=49)]

@@ -149,6 +149,8 @@ namespace table
         /// </summary>
         [global::ProtoBuf.ProtoEnum(Name=@"PROPITEMTYPE_MAX", Value=10)]
         PROPITEMTYPE_MAX = 10,
+        // Named by the game code only; where no Read/Write code gives a number they follow the
+        // members above.
         [global::ProtoBuf.ProtoEnum(Name=@"FRAGMENT", Value=11)]
         FRAGMENT = 11,
         [global::ProtoBuf.ProtoEnum(Name=@"CONSUME", Value=12)]
@@ -331,6 +333,8 @@ namespace table
         /// </summary>
         [global::ProtoBuf.ProtoEnum(Name=@"RANK_ID_ARENA", Value=100)]
         RANK_ID_ARENA = 100,
+        // Named by the game code only; where no Read/Write code gives a number they follow the
+        // members above.
         [global::ProtoBuf.ProtoEnum(Name=@"RANK_ID_GUILD_WAR_POINT", Value=101)]
         RANK_ID_GUILD_WAR_POINT = 101,
         [global::ProtoBuf.ProtoEnum(Name=@"RANK_ID_GUILD_WAR_MVP", Value=102)]
@@ -361,6 +365,8 @@ namespace table
         /// </summary>
         [global::ProtoBuf.ProtoEnum(Name=@"RED_PACKET_ID_PIT_CHAMPION_ONLINE", Value=12)]
         RED_PACKET_ID_PIT_CHAMPION_ONLINE = 12,
+        // Named by the game code only; where no Read/Write code gives a number they follow the
+        // members above.
         [global::ProtoBuf.ProtoEnum(Name=@"RED_PACKET_ARENA_PVP", Value=13)]
         RED_PACKET_ARENA_PVP = 13,
         [global::ProtoBuf.ProtoEnum(Name=@"RED_PACKET_TYPE_NORMAL", Value=10)]
@@ -395,6 +401,8 @@ namespace table
         /// </summary>
         [global::ProtoBuf.ProtoEnum(Name=@"SCENEIDDEFINE_USERHOME", Value=11)]
         SCENEIDDEFINE_USERHOME = 11,
+        // Named by the game code only; where no Read/Write code gives a number they follow the
+        // members above.
         [global::ProtoBuf.ProtoEnum(Name=@"Test_map_101", Value=0)]
         Test_map_101 = 0,
         [global::ProtoBuf.ProtoEnum(Name=@"City_map001", Value=10)]
@@ -433,6 +441,8 @@ namespace table
         /// </summary>
         [global::ProtoBuf.ProtoEnum(Name=@"SCENETYPE_USERHOME", Value=3)]
         SCENETYPE_USERHOME = 3,
+        // Named by the game code only; where no Read/Write code gives a number they follow the
+        // members above.
         [global::ProtoBuf.ProtoEnum(Name=@"Test_map", Value=0)]
         Test_map = 0,
         [global::ProtoBuf.ProtoEnum(Name=@"City_map", Value=1)]
@@ -574,6 +584,8 @@ namespace table
         /// </summary>
         [global::ProtoBuf.ProtoEnum(Name=@"STAGE_EVALUTE_DESTORY_ALL_TRAP", Value=11)]
         STAGE_EVALUTE_DESTORY_ALL_TRAP = 11,
+        // Named by the game code only; where no Read/Write code gives a number they follow the
+        // members above.
         [global::ProtoBuf.ProtoEnum(Name=@"NO_HERO_KILLED", Value=12)]
         NO_HERO_KILLED = 12,
         [global::ProtoBuf.ProtoEnum(Name=@"KILL_ALL_MONSTER", Value=13)]
@@ -657,6 +669,8 @@ namespace table
         /// </summary>
         [global::ProtoBuf.ProtoEnum(Name=@"TEAM_INVITE_TYPE_MAX", Value=3)]
         TEAM_INVITE_TYPE_MAX = 3,
+        // Named by the game code only; where no Read/Write code gives a number they follow the
+        // members above.
         [global::ProtoBuf.ProtoEnum(Name=@"TEAM_INVITE_REALTIME", Value=4)]
         TEAM_INVITE_REALTIME = 4,
         [global::ProtoBuf.ProtoEnum(Name=@"TEAM_INVITE_ALL", Value=5)]
@@ -699,6 +713,8 @@ namespace table
         /// </summary>
         [global::ProtoBuf.ProtoEnum(Name=@"BeKilled", Value=1)]
         BeKilled = 1,
+        // Named by the game code only; where no Read/Write code gives a number they follow the
+        // members above.
         [global::ProtoBuf.ProtoEnum(Name=@"AT_LEAST", Value=2)]
         AT_LEAST = 2,
         [global::ProtoBuf.ProtoEnum(Name=@"NO_MORE_THAN", Value=3)]
@@ -977,6 +993,8 @@ namespace table
         /// </summary>
         [global::ProtoBuf.ProtoEnum(Name=@"VIP_ID_SIGN", Value=42)]
         VIP_ID_SIGN = 42,
+        // Named by the game code only; where no Read/Write code gives a number they follow the
+        // members above.
         [global::ProtoBuf.ProtoEnum(Name=@"VID_BAL_CLONE_NUM", Value=43)]
         VID_BAL_CLONE_NUM = 43,
         [global::ProtoBuf.ProtoEnum(Name=@"VIPTREASURE_BAYTIMES", Value=44)]

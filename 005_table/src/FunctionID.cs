@@ -1,202 +1,206 @@
 namespace table
 {
+  /// <summary>
+  /// Members as the game code names them. No Read/Write code gives their numbers, so they run
+  /// from 0 in the order the code first uses them (a none-like member first, a count last).
+  /// </summary>
   [global::ProtoBuf.ProtoContract(Name=@"FunctionID")]
   public enum FunctionID
   {
-    [global::ProtoBuf.ProtoEnum(Name=@"ACTIVITY_TEAM_PVE", Value=0)]
-    ACTIVITY_TEAM_PVE = 0,
-    [global::ProtoBuf.ProtoEnum(Name=@"Elite", Value=1)]
-    Elite = 1,
-    [global::ProtoBuf.ProtoEnum(Name=@"kMyDetail", Value=2)]
-    kMyDetail = 2,
-    [global::ProtoBuf.ProtoEnum(Name=@"kEquipBag", Value=3)]
-    kEquipBag = 3,
-    [global::ProtoBuf.ProtoEnum(Name=@"backpack", Value=4)]
-    backpack = 4,
-    [global::ProtoBuf.ProtoEnum(Name=@"kBag", Value=5)]
-    kBag = 5,
-    [global::ProtoBuf.ProtoEnum(Name=@"back_card", Value=6)]
-    back_card = 6,
-    [global::ProtoBuf.ProtoEnum(Name=@"back_card1", Value=7)]
-    back_card1 = 7,
-    [global::ProtoBuf.ProtoEnum(Name=@"back_hero", Value=8)]
-    back_hero = 8,
-    [global::ProtoBuf.ProtoEnum(Name=@"back_line_up", Value=9)]
-    back_line_up = 9,
-    [global::ProtoBuf.ProtoEnum(Name=@"kStageTeamPredefined", Value=10)]
-    kStageTeamPredefined = 10,
-    [global::ProtoBuf.ProtoEnum(Name=@"kPvePredefinedTeam", Value=11)]
-    kPvePredefinedTeam = 11,
-    [global::ProtoBuf.ProtoEnum(Name=@"kPveChallenge", Value=12)]
-    kPveChallenge = 12,
-    [global::ProtoBuf.ProtoEnum(Name=@"kPveHunt", Value=13)]
-    kPveHunt = 13,
-    [global::ProtoBuf.ProtoEnum(Name=@"kPveHuntLevel", Value=14)]
-    kPveHuntLevel = 14,
-    [global::ProtoBuf.ProtoEnum(Name=@"kPveFriendLineup", Value=15)]
-    kPveFriendLineup = 15,
-    [global::ProtoBuf.ProtoEnum(Name=@"kPveFriendInvite", Value=16)]
-    kPveFriendInvite = 16,
-    [global::ProtoBuf.ProtoEnum(Name=@"kArenaPredefinedTeam", Value=17)]
-    kArenaPredefinedTeam = 17,
-    [global::ProtoBuf.ProtoEnum(Name=@"kStage", Value=18)]
-    kStage = 18,
-    [global::ProtoBuf.ProtoEnum(Name=@"kPvePoint", Value=19)]
-    kPvePoint = 19,
-    [global::ProtoBuf.ProtoEnum(Name=@"kDiJing", Value=20)]
-    kDiJing = 20,
-    [global::ProtoBuf.ProtoEnum(Name=@"kDiJing_dust", Value=21)]
-    kDiJing_dust = 21,
-    [global::ProtoBuf.ProtoEnum(Name=@"kRank", Value=22)]
-    kRank = 22,
-    [global::ProtoBuf.ProtoEnum(Name=@"kShenShi", Value=23)]
-    kShenShi = 23,
-    [global::ProtoBuf.ProtoEnum(Name=@"kVIP", Value=24)]
-    kVIP = 24,
-    [global::ProtoBuf.ProtoEnum(Name=@"kColiseum", Value=25)]
-    kColiseum = 25,
-    [global::ProtoBuf.ProtoEnum(Name=@"shengwang", Value=26)]
-    shengwang = 26,
-    [global::ProtoBuf.ProtoEnum(Name=@"prestige", Value=27)]
-    prestige = 27,
-    [global::ProtoBuf.ProtoEnum(Name=@"kShenJiSkills", Value=28)]
-    kShenJiSkills = 28,
-    [global::ProtoBuf.ProtoEnum(Name=@"kCharacterPorp", Value=29)]
-    kCharacterPorp = 29,
-    [global::ProtoBuf.ProtoEnum(Name=@"strengthen", Value=30)]
-    strengthen = 30,
-    [global::ProtoBuf.ProtoEnum(Name=@"kMeltEquip", Value=31)]
-    kMeltEquip = 31,
-    [global::ProtoBuf.ProtoEnum(Name=@"kEliteExplore", Value=32)]
-    kEliteExplore = 32,
-    [global::ProtoBuf.ProtoEnum(Name=@"Explore", Value=33)]
-    Explore = 33,
-    [global::ProtoBuf.ProtoEnum(Name=@"magic_padocia", Value=34)]
-    magic_padocia = 34,
-    [global::ProtoBuf.ProtoEnum(Name=@"kTreasure", Value=35)]
-    kTreasure = 35,
-    [global::ProtoBuf.ProtoEnum(Name=@"kGuild", Value=36)]
-    kGuild = 36,
-    [global::ProtoBuf.ProtoEnum(Name=@"guild", Value=37)]
-    guild = 37,
-    [global::ProtoBuf.ProtoEnum(Name=@"guild_list", Value=38)]
-    guild_list = 38,
-    [global::ProtoBuf.ProtoEnum(Name=@"ActivityRank", Value=39)]
-    ActivityRank = 39,
-    [global::ProtoBuf.ProtoEnum(Name=@"kPhalanx", Value=40)]
-    kPhalanx = 40,
-    [global::ProtoBuf.ProtoEnum(Name=@"bag", Value=41)]
-    bag = 41,
-    [global::ProtoBuf.ProtoEnum(Name=@"arena", Value=42)]
-    arena = 42,
-    [global::ProtoBuf.ProtoEnum(Name=@"treasure", Value=43)]
-    treasure = 43,
-    [global::ProtoBuf.ProtoEnum(Name=@"everyday_task", Value=44)]
-    everyday_task = 44,
-    [global::ProtoBuf.ProtoEnum(Name=@"transport", Value=45)]
-    transport = 45,
-    [global::ProtoBuf.ProtoEnum(Name=@"transport_rob", Value=46)]
-    transport_rob = 46,
-    [global::ProtoBuf.ProtoEnum(Name=@"dijing_store", Value=47)]
-    dijing_store = 47,
-    [global::ProtoBuf.ProtoEnum(Name=@"kFirstPayGift", Value=48)]
-    kFirstPayGift = 48,
-    [global::ProtoBuf.ProtoEnum(Name=@"kMagicStore", Value=49)]
-    kMagicStore = 49,
-    [global::ProtoBuf.ProtoEnum(Name=@"kMyriadPetPhantomCall", Value=50)]
-    kMyriadPetPhantomCall = 50,
-    [global::ProtoBuf.ProtoEnum(Name=@"kShop", Value=51)]
-    kShop = 51,
-    [global::ProtoBuf.ProtoEnum(Name=@"kDesertIsland", Value=52)]
-    kDesertIsland = 52,
-    [global::ProtoBuf.ProtoEnum(Name=@"kDungeons", Value=53)]
-    kDungeons = 53,
-    [global::ProtoBuf.ProtoEnum(Name=@"kActivityTaskOpen", Value=54)]
-    kActivityTaskOpen = 54,
-    [global::ProtoBuf.ProtoEnum(Name=@"HeroAwake", Value=55)]
-    HeroAwake = 55,
-    [global::ProtoBuf.ProtoEnum(Name=@"HeroTalent", Value=56)]
-    HeroTalent = 56,
-    [global::ProtoBuf.ProtoEnum(Name=@"ACTIVITY_SINGLE_PVE", Value=57)]
-    ACTIVITY_SINGLE_PVE = 57,
-    [global::ProtoBuf.ProtoEnum(Name=@"INGE_ACTIVE", Value=58)]
-    INGE_ACTIVE = 58,
-    [global::ProtoBuf.ProtoEnum(Name=@"Recharge", Value=59)]
-    Recharge = 59,
-    [global::ProtoBuf.ProtoEnum(Name=@"OPEN_SERVICE_PEIZI", Value=60)]
-    OPEN_SERVICE_PEIZI = 60,
-    [global::ProtoBuf.ProtoEnum(Name=@"FID_AUTO_BATTLE", Value=61)]
-    FID_AUTO_BATTLE = 61,
-    [global::ProtoBuf.ProtoEnum(Name=@"FunctionID_Solid", Value=62)]
-    FunctionID_Solid = 62,
-    [global::ProtoBuf.ProtoEnum(Name=@"FunctionID_Refine", Value=63)]
-    FunctionID_Refine = 63,
-    [global::ProtoBuf.ProtoEnum(Name=@"STONE", Value=64)]
-    STONE = 64,
-    [global::ProtoBuf.ProtoEnum(Name=@"CHARGE_RETURN", Value=65)]
-    CHARGE_RETURN = 65,
-    [global::ProtoBuf.ProtoEnum(Name=@"SIGN_IN", Value=66)]
-    SIGN_IN = 66,
-    [global::ProtoBuf.ProtoEnum(Name=@"GOLD_MEDAL_TASK", Value=67)]
-    GOLD_MEDAL_TASK = 67,
-    [global::ProtoBuf.ProtoEnum(Name=@"FUNC_ACHIEVEMENTS", Value=68)]
-    FUNC_ACHIEVEMENTS = 68,
-    [global::ProtoBuf.ProtoEnum(Name=@"FUNC_GUILD_ATTACK_CITY", Value=69)]
-    FUNC_GUILD_ATTACK_CITY = 69,
-    [global::ProtoBuf.ProtoEnum(Name=@"EXPORE", Value=70)]
-    EXPORE = 70,
-    [global::ProtoBuf.ProtoEnum(Name=@"SUMMON", Value=71)]
-    SUMMON = 71,
-    [global::ProtoBuf.ProtoEnum(Name=@"ADVENTURE", Value=72)]
-    ADVENTURE = 72,
-    [global::ProtoBuf.ProtoEnum(Name=@"TAVERN", Value=73)]
-    TAVERN = 73,
-    [global::ProtoBuf.ProtoEnum(Name=@"PVP", Value=74)]
-    PVP = 74,
-    [global::ProtoBuf.ProtoEnum(Name=@"ACTIVITY", Value=75)]
-    ACTIVITY = 75,
-    [global::ProtoBuf.ProtoEnum(Name=@"GUILD", Value=76)]
-    GUILD = 76,
-    [global::ProtoBuf.ProtoEnum(Name=@"STORE", Value=77)]
-    STORE = 77,
-    [global::ProtoBuf.ProtoEnum(Name=@"CAVE", Value=78)]
-    CAVE = 78,
-    [global::ProtoBuf.ProtoEnum(Name=@"HERO_EQUIP", Value=79)]
-    HERO_EQUIP = 79,
-    [global::ProtoBuf.ProtoEnum(Name=@"CARRY_TASK", Value=80)]
-    CARRY_TASK = 80,
-    [global::ProtoBuf.ProtoEnum(Name=@"DESERT_ISLAND", Value=81)]
-    DESERT_ISLAND = 81,
-    [global::ProtoBuf.ProtoEnum(Name=@"PRESTIGE", Value=82)]
-    PRESTIGE = 82,
-    [global::ProtoBuf.ProtoEnum(Name=@"TASK", Value=83)]
-    TASK = 83,
-    [global::ProtoBuf.ProtoEnum(Name=@"SPECIAL_PACKAGE", Value=84)]
-    SPECIAL_PACKAGE = 84,
-    [global::ProtoBuf.ProtoEnum(Name=@"IDLE_EXPLORE_ACTIVITY", Value=85)]
-    IDLE_EXPLORE_ACTIVITY = 85,
-    [global::ProtoBuf.ProtoEnum(Name=@"ACTIVITY_KEG", Value=86)]
-    ACTIVITY_KEG = 86,
-    [global::ProtoBuf.ProtoEnum(Name=@"ACTIVITY_KEG_KINGDOM", Value=87)]
-    ACTIVITY_KEG_KINGDOM = 87,
-    [global::ProtoBuf.ProtoEnum(Name=@"TREASURE_BAY", Value=88)]
-    TREASURE_BAY = 88,
-    [global::ProtoBuf.ProtoEnum(Name=@"HERO_EQUIP_CAST", Value=89)]
-    HERO_EQUIP_CAST = 89,
-    [global::ProtoBuf.ProtoEnum(Name=@"HERO_ORNAMENTS", Value=90)]
-    HERO_ORNAMENTS = 90,
-    [global::ProtoBuf.ProtoEnum(Name=@"PATRIARCH_RANK", Value=91)]
-    PATRIARCH_RANK = 91,
-    [global::ProtoBuf.ProtoEnum(Name=@"ROYAL_STORE", Value=92)]
-    ROYAL_STORE = 92,
-    [global::ProtoBuf.ProtoEnum(Name=@"HERO_FORGET", Value=93)]
-    HERO_FORGET = 93,
-    [global::ProtoBuf.ProtoEnum(Name=@"eFunctionID_HERO_SKILL_ADVANCE", Value=94)]
-    eFunctionID_HERO_SKILL_ADVANCE = 94,
-    [global::ProtoBuf.ProtoEnum(Name=@"VIP_RETURN", Value=95)]
-    VIP_RETURN = 95,
-    [global::ProtoBuf.ProtoEnum(Name=@"FUNCTION_ID_UNKNOWN", Value=96)]
-    FUNCTION_ID_UNKNOWN = 96,
+    [global::ProtoBuf.ProtoEnum(Name=@"FUNCTION_ID_UNKNOWN", Value=0)]
+    FUNCTION_ID_UNKNOWN = 0,
+    [global::ProtoBuf.ProtoEnum(Name=@"ACTIVITY_TEAM_PVE", Value=1)]
+    ACTIVITY_TEAM_PVE = 1,
+    [global::ProtoBuf.ProtoEnum(Name=@"Elite", Value=2)]
+    Elite = 2,
+    [global::ProtoBuf.ProtoEnum(Name=@"kMyDetail", Value=3)]
+    kMyDetail = 3,
+    [global::ProtoBuf.ProtoEnum(Name=@"kEquipBag", Value=4)]
+    kEquipBag = 4,
+    [global::ProtoBuf.ProtoEnum(Name=@"backpack", Value=5)]
+    backpack = 5,
+    [global::ProtoBuf.ProtoEnum(Name=@"kBag", Value=6)]
+    kBag = 6,
+    [global::ProtoBuf.ProtoEnum(Name=@"back_card", Value=7)]
+    back_card = 7,
+    [global::ProtoBuf.ProtoEnum(Name=@"back_card1", Value=8)]
+    back_card1 = 8,
+    [global::ProtoBuf.ProtoEnum(Name=@"back_hero", Value=9)]
+    back_hero = 9,
+    [global::ProtoBuf.ProtoEnum(Name=@"back_line_up", Value=10)]
+    back_line_up = 10,
+    [global::ProtoBuf.ProtoEnum(Name=@"kStageTeamPredefined", Value=11)]
+    kStageTeamPredefined = 11,
+    [global::ProtoBuf.ProtoEnum(Name=@"kPvePredefinedTeam", Value=12)]
+    kPvePredefinedTeam = 12,
+    [global::ProtoBuf.ProtoEnum(Name=@"kPveChallenge", Value=13)]
+    kPveChallenge = 13,
+    [global::ProtoBuf.ProtoEnum(Name=@"kPveHunt", Value=14)]
+    kPveHunt = 14,
+    [global::ProtoBuf.ProtoEnum(Name=@"kPveHuntLevel", Value=15)]
+    kPveHuntLevel = 15,
+    [global::ProtoBuf.ProtoEnum(Name=@"kPveFriendLineup", Value=16)]
+    kPveFriendLineup = 16,
+    [global::ProtoBuf.ProtoEnum(Name=@"kPveFriendInvite", Value=17)]
+    kPveFriendInvite = 17,
+    [global::ProtoBuf.ProtoEnum(Name=@"kArenaPredefinedTeam", Value=18)]
+    kArenaPredefinedTeam = 18,
+    [global::ProtoBuf.ProtoEnum(Name=@"kStage", Value=19)]
+    kStage = 19,
+    [global::ProtoBuf.ProtoEnum(Name=@"kPvePoint", Value=20)]
+    kPvePoint = 20,
+    [global::ProtoBuf.ProtoEnum(Name=@"kDiJing", Value=21)]
+    kDiJing = 21,
+    [global::ProtoBuf.ProtoEnum(Name=@"kDiJing_dust", Value=22)]
+    kDiJing_dust = 22,
+    [global::ProtoBuf.ProtoEnum(Name=@"kRank", Value=23)]
+    kRank = 23,
+    [global::ProtoBuf.ProtoEnum(Name=@"kShenShi", Value=24)]
+    kShenShi = 24,
+    [global::ProtoBuf.ProtoEnum(Name=@"kVIP", Value=25)]
+    kVIP = 25,
+    [global::ProtoBuf.ProtoEnum(Name=@"kColiseum", Value=26)]
+    kColiseum = 26,
+    [global::ProtoBuf.ProtoEnum(Name=@"shengwang", Value=27)]
+    shengwang = 27,
+    [global::ProtoBuf.ProtoEnum(Name=@"prestige", Value=28)]
+    prestige = 28,
+    [global::ProtoBuf.ProtoEnum(Name=@"kShenJiSkills", Value=29)]
+    kShenJiSkills = 29,
+    [global::ProtoBuf.ProtoEnum(Name=@"kCharacterPorp", Value=30)]
+    kCharacterPorp = 30,
+    [global::ProtoBuf.ProtoEnum(Name=@"strengthen", Value=31)]
+    strengthen = 31,
+    [global::ProtoBuf.ProtoEnum(Name=@"kMeltEquip", Value=32)]
+    kMeltEquip = 32,
+    [global::ProtoBuf.ProtoEnum(Name=@"kEliteExplore", Value=33)]
+    kEliteExplore = 33,
+    [global::ProtoBuf.ProtoEnum(Name=@"Explore", Value=34)]
+    Explore = 34,
+    [global::ProtoBuf.ProtoEnum(Name=@"magic_padocia", Value=35)]
+    magic_padocia = 35,
+    [global::ProtoBuf.ProtoEnum(Name=@"kTreasure", Value=36)]
+    kTreasure = 36,
+    [global::ProtoBuf.ProtoEnum(Name=@"kGuild", Value=37)]
+    kGuild = 37,
+    [global::ProtoBuf.ProtoEnum(Name=@"guild", Value=38)]
+    guild = 38,
+    [global::ProtoBuf.ProtoEnum(Name=@"guild_list", Value=39)]
+    guild_list = 39,
+    [global::ProtoBuf.ProtoEnum(Name=@"ActivityRank", Value=40)]
+    ActivityRank = 40,
+    [global::ProtoBuf.ProtoEnum(Name=@"kPhalanx", Value=41)]
+    kPhalanx = 41,
+    [global::ProtoBuf.ProtoEnum(Name=@"bag", Value=42)]
+    bag = 42,
+    [global::ProtoBuf.ProtoEnum(Name=@"arena", Value=43)]
+    arena = 43,
+    [global::ProtoBuf.ProtoEnum(Name=@"treasure", Value=44)]
+    treasure = 44,
+    [global::ProtoBuf.ProtoEnum(Name=@"everyday_task", Value=45)]
+    everyday_task = 45,
+    [global::ProtoBuf.ProtoEnum(Name=@"transport", Value=46)]
+    transport = 46,
+    [global::ProtoBuf.ProtoEnum(Name=@"transport_rob", Value=47)]
+    transport_rob = 47,
+    [global::ProtoBuf.ProtoEnum(Name=@"dijing_store", Value=48)]
+    dijing_store = 48,
+    [global::ProtoBuf.ProtoEnum(Name=@"kFirstPayGift", Value=49)]
+    kFirstPayGift = 49,
+    [global::ProtoBuf.ProtoEnum(Name=@"kMagicStore", Value=50)]
+    kMagicStore = 50,
+    [global::ProtoBuf.ProtoEnum(Name=@"kMyriadPetPhantomCall", Value=51)]
+    kMyriadPetPhantomCall = 51,
+    [global::ProtoBuf.ProtoEnum(Name=@"kShop", Value=52)]
+    kShop = 52,
+    [global::ProtoBuf.ProtoEnum(Name=@"kDesertIsland", Value=53)]
+    kDesertIsland = 53,
+    [global::ProtoBuf.ProtoEnum(Name=@"kDungeons", Value=54)]
+    kDungeons = 54,
+    [global::ProtoBuf.ProtoEnum(Name=@"kActivityTaskOpen", Value=55)]
+    kActivityTaskOpen = 55,
+    [global::ProtoBuf.ProtoEnum(Name=@"HeroAwake", Value=56)]
+    HeroAwake = 56,
+    [global::ProtoBuf.ProtoEnum(Name=@"HeroTalent", Value=57)]
+    HeroTalent = 57,
+    [global::ProtoBuf.ProtoEnum(Name=@"ACTIVITY_SINGLE_PVE", Value=58)]
+    ACTIVITY_SINGLE_PVE = 58,
+    [global::ProtoBuf.ProtoEnum(Name=@"INGE_ACTIVE", Value=59)]
+    INGE_ACTIVE = 59,
+    [global::ProtoBuf.ProtoEnum(Name=@"Recharge", Value=60)]
+    Recharge = 60,
+    [global::ProtoBuf.ProtoEnum(Name=@"OPEN_SERVICE_PEIZI", Value=61)]
+    OPEN_SERVICE_PEIZI = 61,
+    [global::ProtoBuf.ProtoEnum(Name=@"FID_AUTO_BATTLE", Value=62)]
+    FID_AUTO_BATTLE = 62,
+    [global::ProtoBuf.ProtoEnum(Name=@"FunctionID_Solid", Value=63)]
+    FunctionID_Solid = 63,
+    [global::ProtoBuf.ProtoEnum(Name=@"FunctionID_Refine", Value=64)]
+    FunctionID_Refine = 64,
+    [global::ProtoBuf.ProtoEnum(Name=@"STONE", Value=65)]
+    STONE = 65,
+    [global::ProtoBuf.ProtoEnum(Name=@"CHARGE_RETURN", Value=66)]
+    CHARGE_RETURN = 66,
+    [global::ProtoBuf.ProtoEnum(Name=@"SIGN_IN", Value=67)]
+    SIGN_IN = 67,
+    [global::ProtoBuf.ProtoEnum(Name=@"GOLD_MEDAL_TASK", Value=68)]
+    GOLD_MEDAL_TASK = 68,
+    [global::ProtoBuf.ProtoEnum(Name=@"FUNC_ACHIEVEMENTS", Value=69)]
+    FUNC_ACHIEVEMENTS = 69,
+    [global::ProtoBuf.ProtoEnum(Name=@"FUNC_GUILD_ATTACK_CITY", Value=70)]
+    FUNC_GUILD_ATTACK_CITY = 70,
+    [global::ProtoBuf.ProtoEnum(Name=@"EXPORE", Value=71)]
+    EXPORE = 71,
+    [global::ProtoBuf.ProtoEnum(Name=@"SUMMON", Value=72)]
+    SUMMON = 72,
+    [global::ProtoBuf.ProtoEnum(Name=@"ADVENTURE", Value=73)]
+    ADVENTURE = 73,
+    [global::ProtoBuf.ProtoEnum(Name=@"TAVERN", Value=74)]
+    TAVERN = 74,
+    [global::ProtoBuf.ProtoEnum(Name=@"PVP", Value=75)]
+    PVP = 75,
+    [global::ProtoBuf.ProtoEnum(Name=@"ACTIVITY", Value=76)]
+    ACTIVITY = 76,
+    [global::ProtoBuf.ProtoEnum(Name=@"GUILD", Value=77)]
+    GUILD = 77,
+    [global::ProtoBuf.ProtoEnum(Name=@"STORE", Value=78)]
+    STORE = 78,
+    [global::ProtoBuf.ProtoEnum(Name=@"CAVE", Value=79)]
+    CAVE = 79,
+    [global::ProtoBuf.ProtoEnum(Name=@"HERO_EQUIP", Value=80)]
+    HERO_EQUIP = 80,
+    [global::ProtoBuf.ProtoEnum(Name=@"CARRY_TASK", Value=81)]
+    CARRY_TASK = 81,
+    [global::ProtoBuf.ProtoEnum(Name=@"DESERT_ISLAND", Value=82)]
+    DESERT_ISLAND = 82,
+    [global::ProtoBuf.ProtoEnum(Name=@"PRESTIGE", Value=83)]
+    PRESTIGE = 83,
+    [global::ProtoBuf.ProtoEnum(Name=@"TASK", Value=84)]
+    TASK = 84,
+    [global::ProtoBuf.ProtoEnum(Name=@"SPECIAL_PACKAGE", Value=85)]
+    SPECIAL_PACKAGE = 85,
+    [global::ProtoBuf.ProtoEnum(Name=@"IDLE_EXPLORE_ACTIVITY", Value=86)]
+    IDLE_EXPLORE_ACTIVITY = 86,
+    [global::ProtoBuf.ProtoEnum(Name=@"ACTIVITY_KEG", Value=87)]
+    ACTIVITY_KEG = 87,
+    [global::ProtoBuf.ProtoEnum(Name=@"ACTIVITY_KEG_KINGDOM", Value=88)]
+    ACTIVITY_KEG_KINGDOM = 88,
+    [global::ProtoBuf.ProtoEnum(Name=@"TREASURE_BAY", Value=89)]
+    TREASURE_BAY = 89,
+    [global::ProtoBuf.ProtoEnum(Name=@"HERO_EQUIP_CAST", Value=90)]
+    HERO_EQUIP_CAST = 90,
+    [global::ProtoBuf.ProtoEnum(Name=@"HERO_ORNAMENTS", Value=91)]
+    HERO_ORNAMENTS = 91,
+    [global::ProtoBuf.ProtoEnum(Name=@"PATRIARCH_RANK", Value=92)]
+    PATRIARCH_RANK = 92,
+    [global::ProtoBuf.ProtoEnum(Name=@"ROYAL_STORE", Value=93)]
+    ROYAL_STORE = 93,
+    [global::ProtoBuf.ProtoEnum(Name=@"HERO_FORGET", Value=94)]
+    HERO_FORGET = 94,
+    [global::ProtoBuf.ProtoEnum(Name=@"eFunctionID_HERO_SKILL_ADVANCE", Value=95)]
+    eFunctionID_HERO_SKILL_ADVANCE = 95,
+    [global::ProtoBuf.ProtoEnum(Name=@"VIP_RETURN", Value=96)]
+    VIP_RETURN = 96,
     [global::ProtoBuf.ProtoEnum(Name=@"FUNCTION_ID_EQUIP_REFINE", Value=97)]
     FUNCTION_ID_EQUIP_REFINE = 97,
     [global::ProtoBuf.ProtoEnum(Name=@"FUNCTION_ID_HERO_TALENT", Value=98)]

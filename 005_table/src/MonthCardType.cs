@@ -1,5 +1,9 @@
 namespace table
 {
+  /// <summary>
+  /// Members as the game code names them. No Read/Write code gives their numbers, so they run
+  /// from 0 in the order the code first uses them (a none-like member first, a count last).
+  /// </summary>
   [global::ProtoBuf.ProtoContract(Name=@"MonthCardType")]
   public enum MonthCardType
   {

@@ -395,18 +395,26 @@ namespace table
     }
     private bool ShouldSerializenext_step_id() { return next_step_idSpecified; }
     private void Resetnext_step_id() { next_step_idSpecified = false; }
+    /// <summary>
+    /// Members as the game code names them. No Read/Write code gives their numbers, so they run
+    /// from 0 in the order the code first uses them (a none-like member first, a count last).
+    /// </summary>
     [global::ProtoBuf.ProtoContract(Name=@"ClickType")]
     public enum ClickType
     {
-      [global::ProtoBuf.ProtoEnum(Name=@"Mask", Value=0)]
-      Mask = 0,
-      [global::ProtoBuf.ProtoEnum(Name=@"TextTwo", Value=1)]
-      TextTwo = 1,
-      [global::ProtoBuf.ProtoEnum(Name=@"Text", Value=2)]
-      Text = 2,
-      [global::ProtoBuf.ProtoEnum(Name=@"None", Value=3)]
-      None = 3
+      [global::ProtoBuf.ProtoEnum(Name=@"None", Value=0)]
+      None = 0,
+      [global::ProtoBuf.ProtoEnum(Name=@"Mask", Value=1)]
+      Mask = 1,
+      [global::ProtoBuf.ProtoEnum(Name=@"TextTwo", Value=2)]
+      TextTwo = 2,
+      [global::ProtoBuf.ProtoEnum(Name=@"Text", Value=3)]
+      Text = 3
     }
+    /// <summary>
+    /// Members as the game code names them. No Read/Write code gives their numbers, so they run
+    /// from 0 in the order the code first uses them (a none-like member first, a count last).
+    /// </summary>
     [global::ProtoBuf.ProtoContract(Name=@"BackgroundMusicType")]
     public enum BackgroundMusicType
     {

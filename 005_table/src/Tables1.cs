@@ -115,6 +115,8 @@ namespace table
             
     [global::ProtoBuf.ProtoEnum(Name=@"ACTIVITY_PUSH_LIMIT_STORE", Value=3)]
     ACTIVITY_PUSH_LIMIT_STORE = 3,
+    // Named by the game code only; where no Read/Write code gives a number they follow the
+    // members above.
     [global::ProtoBuf.ProtoEnum(Name=@"PUSH_TYPE_FIRST_RECHARGE", Value=4)]
     PUSH_TYPE_FIRST_RECHARGE = 4,
     [global::ProtoBuf.ProtoEnum(Name=@"PUSH_TYPE_SUPER_RECHARGE", Value=5)]
@@ -231,6 +233,8 @@ namespace table
     /// </summary>
     [global::ProtoBuf.ProtoEnum(Name=@"AWARD_TYPE_MAX", Value=21)]
     AWARD_TYPE_MAX = 21,
+    // Named by the game code only; where no Read/Write code gives a number they follow the
+    // members above.
     [global::ProtoBuf.ProtoEnum(Name=@"NONE", Value=22)]
     NONE = 22,
     [global::ProtoBuf.ProtoEnum(Name=@"AT_ITEM", Value=23)]
@@ -490,6 +494,8 @@ namespace table
     /// </summary>
     [global::ProtoBuf.ProtoEnum(Name=@"EQUIPITEMTYPE_MAX", Value=6)]
     EQUIPITEMTYPE_MAX = 6,
+    // Named by the game code only; where no Read/Write code gives a number they follow the
+    // members above.
     [global::ProtoBuf.ProtoEnum(Name=@"SacrificeObject", Value=7)]
     SacrificeObject = 7,
     [global::ProtoBuf.ProtoEnum(Name=@"Weapon", Value=8)]
