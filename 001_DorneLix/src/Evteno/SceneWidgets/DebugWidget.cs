@@ -2,11 +2,6 @@ using UnityEngine;
 using DorneLix;
 using DorneLix.UI;
 using DorneLix.Evteno;
-<<<<<<< HEAD
-using DorneLix.Evteno.RAIN;
-=======
-using DorneLix.Serializer;
->>>>>>> libs
 
 namespace DorneLix.Evteno.SceneWidgets {
 	[AddComponentMenu("Scene Widgets/SW DebugWidget")]
