@@ -7,7 +7,6 @@ using DorneLix;
 using DorneLix.UI;
 using DorneLix.Evteno;
 using DorneLix.Evteno.Sync;
-using DorneLix.Serializer;
 
 namespace DorneLix.Evteno.SceneWidgets {
 	[AddComponentMenu("Scene Widgets/SW ConflictZoneScore")]
