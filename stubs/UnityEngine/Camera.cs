@@ -255,6 +255,7 @@ namespace UnityEngine
         public int depth { get; set; }
         public RenderTextureFormat format { get; set; }
         public int antiAliasing { get; set; } = 1;
+        public bool useMipMap { get; set; }
         public bool isCreated { get; private set; }
 
         public static RenderTexture active { get; set; }
