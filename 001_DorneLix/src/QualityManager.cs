@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using UnityEngine;
 using table;
+using QualitySettings = UnityEngine.QualitySettings;
 
 namespace DorneLix
 {

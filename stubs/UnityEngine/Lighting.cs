@@ -66,10 +66,9 @@ namespace UnityEngine
     {
         static int sLevel = 3;
 
-        public static string[] names { get { return new[] { "Fastest", "Fast", "Simple", "Good", "Beautiful", "Fantastic" }; } }
         public static int GetQualityLevel() { return sLevel; }
         public static void SetQualityLevel(int index) { SetQualityLevel(index, true); }
-        public static void SetQualityLevel(int index, bool applyExpensiveChanges) { sLevel = Mathf.Clamp(index, 0, names.Length - 1); }
+        public static void SetQualityLevel(int index, bool applyExpensiveChanges) { sLevel = Mathf.Max(0, index); }
         public static AnisotropicFiltering anisotropicFiltering { get; set; } = AnisotropicFiltering.Enable;
         public static int antiAliasing { get; set; }
         public static BlendWeights blendWeights { get; set; } = BlendWeights.TwoBones;

@@ -122,15 +122,28 @@ namespace UnityEngine
 
         public static AsyncOperation UnloadUnusedAssets() { return new AsyncOperation(true); }
 
+        // Paths are matched without regard to case, as the engine does; the extension is left out.
         static string FindFile(string path)
         {
-            string full = Path.Combine(Root, path);
-            string dir = Path.GetDirectoryName(full);
+            string dir = Root;
+            string[] parts = path.Replace('\\', '/').Trim('/').Split('/');
+            for (int i = 0; i < parts.Length - 1; i++)
+            {
+                if (!Directory.Exists(dir)) return null;
+                string next = null;
+                foreach (string d in Directory.GetDirectories(dir))
+                    if (string.Equals(Path.GetFileName(d), parts[i], StringComparison.OrdinalIgnoreCase)) { next = d; break; }
+                if (next == null) return null;
+                dir = next;
+            }
             if (!Directory.Exists(dir)) return null;
-            if (File.Exists(full)) return full;
-            string name = Path.GetFileName(full);
-            foreach (string f in Directory.GetFiles(dir, name + ".*"))
-                if (!f.EndsWith(".meta", StringComparison.OrdinalIgnoreCase) && Path.GetFileNameWithoutExtension(f) == name) return f;
+            string name = parts[parts.Length - 1];
+            foreach (string f in Directory.GetFiles(dir))
+            {
+                if (f.EndsWith(".meta", StringComparison.OrdinalIgnoreCase)) continue;
+                if (string.Equals(Path.GetFileName(f), name, StringComparison.OrdinalIgnoreCase)
+                    || string.Equals(Path.GetFileNameWithoutExtension(f), name, StringComparison.OrdinalIgnoreCase)) return f;
+            }
             return null;
         }
 
