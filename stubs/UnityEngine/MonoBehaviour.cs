@@ -68,6 +68,19 @@ namespace UnityEngine
 
         public bool IsInvoking(string methodName) { return EngineLoop.IsInvoking(this, methodName); }
 
+        // A copy (Instantiate) is a new instance of the script's class with the values of its
+        // serialized fields (public or [SerializeField]) copied over, as the engine does; other fields
+        // keep what the class's own initialisers give them.
+        internal override Component CloneFor(GameObject owner)
+        {
+            MonoBehaviour copy = (MonoBehaviour)Activator.CreateInstance(GetType(), true);
+            Serialization.CopyFields(this, copy, typeof(MonoBehaviour), 0);
+            copy.mGameObject = owner;
+            copy.enabled = enabled;
+            copy.useGUILayout = useGUILayout;
+            return copy;
+        }
+
         // The engine stops a script's coroutines when its GameObject is deactivated or destroyed.
         internal override void OnDeactivated()
         {

@@ -42,9 +42,8 @@ namespace UnityEngine
 
         public override bool Equals(object other)
         {
-            Object o = other as Object;
-            if (o == null && other != null && !(other is Object)) return false;
-            return this == o;
+            if (other != null && !(other is Object)) return false;
+            return this == (Object)other;
         }
 
         public override string ToString()
@@ -171,9 +170,8 @@ namespace UnityEngine
             FieldInfo[] fields;
             if (sFields.TryGetValue(type, out fields)) return fields;
             var list = new List<FieldInfo>();
-            for (Type t = type; t != null && t != typeof(Object); t = t.BaseType)
+            for (Type t = type; t != null && t != typeof(MonoBehaviour) && t != typeof(Behaviour) && t != typeof(Component) && t != typeof(Object); t = t.BaseType)
             {
-                if (t.Assembly == typeof(Object).Assembly) continue;
                 foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                 {
                     Type ft = f.FieldType;
@@ -187,6 +185,7 @@ namespace UnityEngine
 
         static void RemapFields(Object o, Dictionary<Object, Object> map)
         {
+            if (o is Transform || o is GameObject) return;
             foreach (FieldInfo f in FieldsOf(o.GetType()))
             {
                 object v = f.GetValue(o);
