@@ -1,8 +1,9 @@
 // Stand-in for the Unity engine (UnityEngine): the frame loop. The engine itself runs this; here
 // whatever starts the game (or a test) calls EngineLoop.RunFrame once a frame.
-// Order of a frame: Time advances, Start for new scripts, FixedUpdate steps, Update (and the
-// engine's own components), Invoke calls that are due, coroutines, LateUpdate, coroutines waiting
-// for the end of the frame, then objects destroyed during the frame go.
+// Order of a frame: Time advances, Start for new scripts, FixedUpdate steps (each followed by the
+// trigger messages), Update (and the engine's own components), Invoke calls that are due,
+// coroutines, LateUpdate, coroutines waiting for the end of the frame, then objects destroyed
+// during the frame go.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -94,6 +95,7 @@ namespace UnityEngine
             {
                 Time.sFixedTime += Time.fixedDeltaTime;
                 ForEachScript(c => { if (c is MonoBehaviour) Messages.Call((MonoBehaviour)c, "FixedUpdate"); });
+                Triggers.Step();
                 if (Time.fixedDeltaTime <= 0f) break;
             }
         }

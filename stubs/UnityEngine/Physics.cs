@@ -1,6 +1,6 @@
-// Stand-in for the Unity engine (UnityEngine): Physics queries and the character controller.
-// Queries test the boxes around the enabled colliders of the active objects; no bodies are
-// simulated.
+// Stand-in for the Unity engine (UnityEngine): Physics queries, trigger messages and the character
+// controller. Queries and triggers test the boxes around the enabled colliders of the active
+// objects; no bodies are simulated.
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -166,6 +166,75 @@ namespace UnityEngine
         {
             Move(new Vector3(speed.x, 0f, speed.z) * Time.deltaTime);
             return isGrounded;
+        }
+    }
+}
+
+namespace UnityEngine
+{
+    // Trigger messages: after each fixed step, a trigger collider and another collider whose boxes
+    // overlap get OnTriggerEnter (first step of the overlap), OnTriggerStay (each later step) and
+    // OnTriggerExit (when it ends), sent to the scripts on both objects.
+    internal static class Triggers
+    {
+        static HashSet<(Collider, Collider)> sTouching = new HashSet<(Collider, Collider)>();
+
+        static bool Listens(GameObject go)
+        {
+            foreach (Component c in go.mComponents)
+            {
+                MonoBehaviour mb = c as MonoBehaviour;
+                if (mb == null || mb.mDestroyed) continue;
+                if (Messages.Find(mb.GetType(), "OnTriggerEnter", 1) != null || Messages.Find(mb.GetType(), "OnTriggerExit", 1) != null
+                    || Messages.Find(mb.GetType(), "OnTriggerStay", 1) != null) return true;
+            }
+            return false;
+        }
+
+        internal static void Step()
+        {
+            var all = new List<Collider>();
+            var bounds = new Dictionary<Collider, Bounds>();
+            var listening = new List<Collider>();
+            foreach (GameObject go in GameObject.sAll.ToArray())
+            {
+                if (go.mDestroyed || !go.activeInHierarchy) continue;
+                bool listens = Listens(go);
+                foreach (Component c in go.mComponents)
+                {
+                    Collider col = c as Collider;
+                    if (col == null || col.mDestroyed || !col.enabled) continue;
+                    all.Add(col);
+                    if (listens) listening.Add(col);
+                }
+            }
+            var now = new HashSet<(Collider, Collider)>();
+            foreach (Collider a in listening)
+            {
+                Bounds ba;
+                if (!bounds.TryGetValue(a, out ba)) bounds[a] = ba = a.bounds;
+                foreach (Collider b in all)
+                {
+                    if (b == a || b.gameObject == a.gameObject || !(a.isTrigger || b.isTrigger)) continue;
+                    var key = a.GetInstanceID() < b.GetInstanceID() ? (a, b) : (b, a);
+                    if (now.Contains(key)) continue;
+                    Bounds bb;
+                    if (!bounds.TryGetValue(b, out bb)) bounds[b] = bb = b.bounds;
+                    if (ba.Intersects(bb)) now.Add(key);
+                }
+            }
+            var before = sTouching;
+            sTouching = now;
+            foreach (var pair in now) Send(pair, before.Contains(pair) ? "OnTriggerStay" : "OnTriggerEnter");
+            foreach (var pair in before)
+                if (!now.Contains(pair)) Send(pair, "OnTriggerExit");
+        }
+
+        static void Send((Collider, Collider) pair, string message)
+        {
+            Collider a = pair.Item1, b = pair.Item2;
+            if (a.gameObject != null && !a.mDestroyed) a.gameObject.SendMessage(message, b, SendMessageOptions.DontRequireReceiver);
+            if (b.gameObject != null && !b.mDestroyed) b.gameObject.SendMessage(message, a, SendMessageOptions.DontRequireReceiver);
         }
     }
 }
