@@ -61,7 +61,7 @@ namespace UnityEngine
     {
         readonly List<AnimationEvent> mEvents = new List<AnimationEvent>();
 
-        public AnimationClip() { frameRate = 30f; length = 1f; }
+        public AnimationClip() { frameRate = 60f; }
 
         public float length { get; set; }
         public float frameRate { get; set; }
@@ -79,7 +79,8 @@ namespace UnityEngine
 
         public void ClearCurves() { }
 
-        // Curves pose the model; the stand-in poses nothing, but the clip is as long as its curves.
+        // Curves pose the model; the stand-in poses nothing, but the clip is as long as its curves
+        // (a clip with none is empty).
         public void SetCurve(string relativePath, System.Type type, string propertyName, AnimationCurve curve)
         {
             if (curve != null && curve.length > 0) length = Mathf.Max(length, curve[curve.length - 1].time);

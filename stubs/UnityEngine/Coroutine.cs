@@ -74,13 +74,15 @@ namespace UnityEngine
         // A coroutine that waits on this one goes on when this one ends (or is stopped).
         internal override bool KeepWaiting(Coroutine waiter) { return !mDone; }
 
+        // Whether the routine goes on in this phase of the frame: after `yield return null` (or any
+        // other value) in the next frame's update, after WaitForEndOfFrame at the end of the frame,
+        // after a YieldInstruction once it stops waiting.
         internal bool Ready(bool endOfFrame)
         {
-            if (mWait == null) return !endOfFrame && mYieldFrame < Time.frameCount;
             YieldInstruction yi = mWait as YieldInstruction;
-            if (yi == null) return !endOfFrame && mYieldFrame < Time.frameCount;
             if (yi is WaitForEndOfFrame) return endOfFrame;
             if (endOfFrame) return false;
+            if (yi == null) return mYieldFrame < Time.frameCount;
             return !yi.KeepWaiting(this);
         }
 
