@@ -3829,7 +3829,7 @@ namespace proto
         private void Resetgrid_index() { grid_indexSpecified = false; }
 
         private int? _id;
-        [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"id", DataFormat = global::ProtoBuf.DataFormat.ZigZag)]
         public int id
         {
             get { return _id ?? default(int); }
