@@ -1,7 +1,6 @@
 namespace DorneLix.UI {
 using proto;
 using Network;
-using Serializer;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
