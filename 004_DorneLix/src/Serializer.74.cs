@@ -7,6 +7,7 @@ using swc;
 
 namespace DorneLix
 {
+	using EventDelegate = swc.EventDelegate;
 	public sealed partial class Serializer : TypeModel
 	{
 		/// <summary>
