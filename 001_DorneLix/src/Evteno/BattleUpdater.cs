@@ -5,8 +5,6 @@ using System.Collections;
 using System.Collections.Generic;
 using DorneLix.Network;
 using DorneLix;
-using RAIN.Core;
-using RAIN.States;
 using DorneLix.Evteno.XInput;
 
 namespace DorneLix.Evteno

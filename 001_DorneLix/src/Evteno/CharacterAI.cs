@@ -1,11 +1,9 @@
 using System;
 using System.Collections.Generic;
 using proto;
-using RAIN.BehaviorTrees;
 using RAIN.Core;
 using UnityEngine;
 using PathologicalGames;
-using SVGame;
 
 namespace DorneLix.Evteno {
 	using table;

@@ -2,9 +2,6 @@ using System.Collections.Generic;
 using System;
 using DorneLix.Evteno.Motion;
 using DorneLix.Util;
-using RAIN.Minds;
-using RAIN.Agents;
-using RAIN.Serialization;
 
 
 

@@ -1,7 +1,5 @@
 using UnityEngine;
 
-using DorneLix.GameLogic;
-using DorneLix.Tables;
 
 namespace DorneLix.Evteno {
 [RequireComponent(typeof(AOAttr))]

@@ -5,7 +5,6 @@ using DorneLix.Evteno.Sync;
 using DorneLix.UI;
 using DorneLix.Evteno.Motion;
 using DorneLix.Util;
-using DorneLix.ObjectPool;
 
 namespace DorneLix.Evteno
 {

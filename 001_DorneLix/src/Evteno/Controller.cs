@@ -5,8 +5,6 @@ using DorneLix.Evteno.Sync;
 using DorneLix.Util;
 using DorneLix.Evteno.XInput;
 using DorneLix.Evteno.Motion;
-using DorneLix.Misc;
-using Game.Battle;
 
 namespace DorneLix.Evteno
 {

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using Spine;
 using DorneLix.Evteno.SkillEffect;
 
 namespace  DorneLix.Evteno

@@ -4,7 +4,6 @@ namespace DorneLix.Evteno
     using System.Text;
     using UnityEngine;
     using DorneLix.Network;
-    using IFSpy;
     using proto;
 
     public class Spy : MonoBehaviour

@@ -3,7 +3,6 @@ using System.Collections;
 using UnityEngine;
 
 using proto;
-using Network;
 using DorneLix.Table;
 
 

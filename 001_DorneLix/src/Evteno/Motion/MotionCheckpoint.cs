@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using IFEngine;
 using UnityEngine;
 
 namespace DorneLix.Evteno.Motion

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Reflection;
 
 using table;
-using Ifs = IFSpy.Spy;
 
 using proto;
 using ProtoBuf;

@@ -1,4 +1,3 @@
-using Serializer.Runtime;
 using UnityEngine;
 using System;
 

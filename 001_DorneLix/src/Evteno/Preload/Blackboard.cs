@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using table;
-using Tables = table.TableManager;
 
 namespace DorneLix.Evteno.Preload {
 

@@ -1,9 +1,5 @@
 using System.Collections.Generic;
 using DorneLix;
-using DorneLix.Entry.Tables;
-using DorneLix.Entry.Tables.Unit;
-using DorneLix.Tables1;
-using DorneLix.Tables0;
 
 namespace DorneLix.Evteno.Preload {
     /// <summary>

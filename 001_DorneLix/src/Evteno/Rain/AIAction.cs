@@ -3,8 +3,6 @@ using System;
 using RAIN.Core;
 using RAIN.Action;
 using RAIN.Representation;
-using RAIN.Perception.Sensors;
-using XmlSerializer = IFSpy.Serializer;
 
 namespace DorneLix.Evteno.Rain
 {

@@ -1,7 +1,6 @@
 using DorneLix;
 using RAIN.Action;
 using RAIN.Core;
-using RAIN.Representation;
 using UnityEngine;
 
 namespace DorneLix.Evteno.Rain

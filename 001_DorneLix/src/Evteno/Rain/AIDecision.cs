@@ -1,7 +1,6 @@
 using DorneLix.Util;
 using RAIN.Action;
 using RAIN.Core;
-using RAIN.BehaviorTrees;
 using System;
 using UnityEngine;
 

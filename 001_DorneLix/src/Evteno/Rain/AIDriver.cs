@@ -1,4 +1,3 @@
-using RAIN.Action;
 using RAIN.Core;
 using SysType = System.Type;
 using ActionResult = RAIN.Action.RAINAction.ActionResult;

@@ -1,8 +1,5 @@
 using UnityEngine;
 using RAIN.Action;
-using RAIN.Representation;
-using RAIN.Core;
-using RAIN.Serialization;
 
 namespace DorneLix.Evteno.Rain {
 /// <summary>

@@ -5,7 +5,6 @@ using System;
 using RAIN.Representation;
 using System.Collections.Generic;
 using UnityEngine;
-using IF;
 
 namespace DorneLix.Evteno.Rain
 {

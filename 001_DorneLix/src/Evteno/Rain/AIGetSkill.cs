@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using RAIN.Action;
 using RAIN.Core;
-using RAIN.Representation;
 
 namespace DorneLix.Evteno.Rain {
 

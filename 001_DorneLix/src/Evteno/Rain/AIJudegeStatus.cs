@@ -2,7 +2,6 @@ using System;
 using UnityEngine;
 using RAIN.Action;
 using RAIN.Core;
-using RAIN.Representation;
 
 namespace DorneLix.Evteno.Rain {
 

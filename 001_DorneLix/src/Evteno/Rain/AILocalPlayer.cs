@@ -2,7 +2,6 @@ using RAIN.Action;
 using RAIN.Core;
 
 
-using RAIN.Representation;
 using UnityEngine;
 
 namespace DorneLix.Evteno.Rain

@@ -1,8 +1,6 @@
 using System;
 using UnityEngine;
 using RAIN.Action;
-using RAIN.Core;
-using RAIN.Representation;
 
 using DorneLix.Evteno.SceneWidgets;
 

@@ -1,7 +1,5 @@
 using UnityEngine;
 using RAIN.Action;
-using RAIN.Core;
-using RAIN.Representation;
 
 using DorneLix.Evteno.Motion;
 using DorneLix.Util;

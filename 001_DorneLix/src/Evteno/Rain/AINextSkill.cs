@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using RAIN.Action;
 using RAIN.Core;
-using RAIN.Representation;
 
 namespace DorneLix.Evteno.Rain {
 

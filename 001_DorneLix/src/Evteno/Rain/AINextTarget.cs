@@ -1,9 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
 using RAIN.Action;
-using RAIN.Representation;
-using RAIN.Core;
-using RAIN.Serialization;
 
 namespace DorneLix.Evteno.Rain {
 

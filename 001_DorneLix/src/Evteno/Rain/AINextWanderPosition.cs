@@ -3,8 +3,6 @@ using UnityEngine;
 using RAIN.Action;
 using RAIN.Core;
 using RAIN.Representation;
-using RAIN.Serialization;
-using RAIN.BehaviorTrees;
 using System;
 
 namespace DorneLix.Evteno.Rain

@@ -1,7 +1,6 @@
 using UnityEngine;
 using RAIN.Core;
 using RAIN.Action;
-using RAIN.BehaviorTrees;
 
 namespace DorneLix.Evteno.Rain
 {

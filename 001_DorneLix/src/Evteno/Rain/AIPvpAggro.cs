@@ -1,7 +1,6 @@
 using DorneLix;
 using RAIN.Core;
 using RAIN.Action;
-using RAIN.Representation;
 
 namespace DorneLix.Evteno.Rain
 {

@@ -3,7 +3,6 @@ using RAIN.Action;
 using RAIN.Representation;
 
 
-using MiniMap;
 using UnityEngine;
 
 namespace DorneLix.Evteno.Rain

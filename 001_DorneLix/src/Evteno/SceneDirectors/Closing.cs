@@ -1,5 +1,4 @@
 using System.Collections;
-using UnityEngine = global::UnityEngine;
 
 using Evteno = DorneLix.Evteno;
 

@@ -4,13 +4,11 @@ using Evteno = DorneLix.Evteno;
 namespace DorneLix.Evteno.SceneDirectors {
 
 	using Characters = Character;
-	using Skills = Skill;
 	using UnityEngine;
 	using UI;
 
 	using table;
 	using proto;
-	using PlayerLevelRecord = table.PlayerLevelRecord;
 
 	public class CreateCharacter : SceneDirector.Director {
 

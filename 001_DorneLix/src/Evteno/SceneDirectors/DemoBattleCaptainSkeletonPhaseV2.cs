@@ -8,10 +8,6 @@ using UnityEngine;
 
 namespace DorneLix.Evteno.SceneDirectors {
 
-	using Motions = Character.Motions;
-	using Skills = Skill;
-	using Events = Event;
-	using Vocations = Character.Vocations;
 
 	/// <summary>
 	/// Scripted phase: rescue cut scene, a skill wipe of the captain wave, then earthquake and

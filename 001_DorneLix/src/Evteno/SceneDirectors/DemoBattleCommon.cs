@@ -7,8 +7,6 @@ using Evteno = DorneLix.Evteno;
 namespace DorneLix.Evteno.SceneDirectors {
 
 	using Characters = Character;
-	using Skills = Skill;
-	using Events = Event;
 
 	abstract public class DemoBattleCommon : DorneLix.Evteno.SceneGuide {
 

@@ -9,7 +9,6 @@ using ResourceManager = DorneLix.ResourceManager;
 
 namespace DorneLix.Evteno.SceneDirectors
 {
-	using Utility;
 	
 	public class DemoBattleDragonPhase : DemoBattleCommon
 	{

@@ -7,7 +7,6 @@ using DorneLix.Evteno.Motion;
 using DorneLix.Evteno.XInput;
 using DorneLix.UI;
 using DorneLix.UI.Battle;
-using DorneLix.BattleLogic;
 
 namespace DorneLix.Evteno.SceneDirectors
 {

@@ -2,16 +2,10 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
-using Vectrosity;
-using UI.FX;
-using DorneLix.Data;
-using DorneLix.Protocols;
-using DorneLix.Components.AvatarCreator;
 using DorneLix.Evteno;
 using DorneLix.Evteno.Motion;
 using DorneLix.Evteno.SceneWidgets;
 using DorneLix.Evteno.SkillEffect;
-using DorneLix.Widgets;
 using DorneLix.UI;
 
 namespace DorneLix.Evteno.SceneDirectors

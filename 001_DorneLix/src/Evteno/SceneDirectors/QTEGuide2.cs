@@ -5,7 +5,6 @@ using System.Collections;
 using DorneLix.Evteno.Motion;
 using DorneLix.Evteno.SceneWidgets;
 using DorneLix.Evteno.XInput;
-using DorneLix.BattleLogic;
 using DorneLix.UI;
 using UnityEngine;
 

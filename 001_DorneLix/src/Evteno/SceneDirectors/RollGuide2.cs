@@ -2,7 +2,6 @@ namespace DorneLix.Evteno.SceneDirectors
 {
 using System;
 using System.Collections;
-using DorneLix.BattleLogic;
 using DorneLix.Evteno.SceneWidgets;
 using DorneLix.Evteno.Motion;
 using DorneLix.Evteno.XInput;

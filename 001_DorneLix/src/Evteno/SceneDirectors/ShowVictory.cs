@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using DorneLix.Evteno.AI;
 using DorneLix.Evteno.SceneWidgets;
 using DorneLix.UI;
 using proto;

@@ -6,7 +6,6 @@ using DorneLix.UI;
 using DorneLix.Evteno.Motion;
 using DorneLix.Evteno.SceneWidgets;
 using DorneLix.Evteno.XInput;
-using DorneLix.BattleLogic;
 
 using UnityEngine;
 

@@ -4,8 +4,6 @@ using System.Collections.Generic;
 using ProtoBuf;
 using DorneLix;
 using DorneLix.UI;
-using DorneLix.Evteno.RAIN;
-using DorneLix.CustomEffects;
 using DorneLix.Serializer;
 
 namespace DorneLix.Evteno.SceneWidgets {

@@ -6,7 +6,6 @@ using proto;
 using DorneLix;
 using DorneLix.UI;
 using DorneLix.Evteno;
-using DorneLix.Evteno.RAIN;
 using DorneLix.Evteno.Sync;
 using DorneLix.Serializer;
 using DorneLix.Table;

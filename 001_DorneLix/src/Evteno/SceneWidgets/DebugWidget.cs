@@ -2,7 +2,6 @@ using UnityEngine;
 using DorneLix;
 using DorneLix.UI;
 using DorneLix.Evteno;
-using DorneLix.Evteno.RAIN;
 using DorneLix.Serializer;
 
 namespace DorneLix.Evteno.SceneWidgets {

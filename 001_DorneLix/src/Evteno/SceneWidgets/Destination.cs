@@ -1,6 +1,5 @@
 using ProtoBuf;
 using UnityEngine;
-using swc = DorneLix.Evteno.SceneWidgets.Conf;
 
 namespace DorneLix.Evteno.SceneWidgets
 {

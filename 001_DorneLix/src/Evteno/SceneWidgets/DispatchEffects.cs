@@ -1,11 +1,9 @@
 using ProtoBuf;
-using swc = DorneLix.Evteno.SceneWidgets.Conf;
 using UnityEngine;
 using System.Collections.Generic;
 
 namespace DorneLix.Evteno.SceneWidgets
 {
-	using SSO = DorneLix.Evteno.Sync.Stub.ObjectMessageSerializer;
 	
 	using SkillEffect;
 

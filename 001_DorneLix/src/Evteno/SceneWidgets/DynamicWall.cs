@@ -1,6 +1,5 @@
 using System;
 using ProtoBuf;
-using swc = DorneLix.Evteno.SceneWidgets.Conf;
 using UnityEngine;
 
 namespace DorneLix.Evteno.SceneWidgets

@@ -1,7 +1,6 @@
 using System;
 using ProtoBuf;
 using UnityEngine;
-using swc = DorneLix.Evteno.SceneWidgets.Conf;
 
 namespace DorneLix.Evteno.SceneWidgets
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using ProtoBuf;
 using UnityEngine;
-using swc = DorneLix.Evteno.SceneWidgets.Conf;
 
 namespace DorneLix.Evteno.SceneWidgets
 {

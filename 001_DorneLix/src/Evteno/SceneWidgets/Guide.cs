@@ -1,6 +1,5 @@
 using DorneLix.Evteno.SceneDirectors;
 using ProtoBuf;
-using swc = DorneLix.Evteno.SceneWidgets.Conf;
 using UnityEngine;
 
 namespace DorneLix.Evteno.SceneWidgets

@@ -14,7 +14,6 @@ using DorneLix;
 using DorneLix.Evteno;
 using DorneLix.Evteno.Sync;
 using DorneLix.UI;
-using DorneLix.UI.ExtensionMethods;
 
 namespace DorneLix.Evteno.SceneWidgets
 {

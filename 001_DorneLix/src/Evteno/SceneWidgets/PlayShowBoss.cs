@@ -1,5 +1,4 @@
 using UnityEngine;
-using DorneLix.Evteno.NS;
 using DorneLix.Evteno.SceneDirectors;
 using DorneLix.Table;
 

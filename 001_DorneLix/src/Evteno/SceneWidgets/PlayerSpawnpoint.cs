@@ -1,7 +1,6 @@
 using System;
 using UnityEngine;
 using DorneLix.Evteno.Sync;
-using DorneLix.Evteno.Logic;
 
 namespace DorneLix.Evteno.SceneWidgets
 {

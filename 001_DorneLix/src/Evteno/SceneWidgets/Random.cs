@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using DorneLix.Evteno.Sync;
-using DorneLix.Evteno.Logic;
 
 namespace DorneLix.Evteno.SceneWidgets
 {

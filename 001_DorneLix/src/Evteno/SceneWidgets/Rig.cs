@@ -1,11 +1,9 @@
 using UnityEngine;
 using System.Collections.Generic;
 using DorneLix.Evteno.Sync;
-using DorneLix.Evteno.Sync.Stub;
 using DorneLix.Util;
 using System;
 using ProtoBuf;
-using swc = Evteno.SceneWidgetsProtoInternal;
 
 namespace DorneLix.Evteno.SceneWidgets {
 	[ RequireComponent( typeof( SyncObject ) ) ]

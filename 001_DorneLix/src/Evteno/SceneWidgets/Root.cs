@@ -1,10 +1,8 @@
 using UnityEngine;
 using System.Collections.Generic;
 using DorneLix.Evteno.Sync;
-using swc = Evteno.SceneWidgetsProtoInternal;
 using DorneLix.Evteno.BattleEvents;
 using DorneLix.Util;
-using DorneLix.Evteno.Stats;
 
 namespace DorneLix.Evteno.SceneWidgets {
 	[ RequireComponent( typeof( EventSetObject ) ) ]

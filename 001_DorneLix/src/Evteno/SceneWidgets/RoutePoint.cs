@@ -1,7 +1,6 @@
 using System;
 using UnityEngine;
 using System.Collections.Generic;
-using DorneLix.Evteno.NS;
 
 namespace DorneLix.Evteno.SceneWidgets
 {

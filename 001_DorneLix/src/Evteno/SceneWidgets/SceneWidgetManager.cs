@@ -233,15 +233,15 @@ namespace DorneLix.Evteno.SceneWidgets
 
         public BattleResult battleResult { get { return mEventSet.eventSet.battleResult; } }
 
-        public bool allTreasureChestOpened { get { return TrueForAll<global::swc.TreasureChestReward>((tcr) => { return tcr.rewardDispatched; }); } }
+        public bool allTreasureChestOpened { get { return TrueForAll<TreasureChestReward>((tcr) => { return tcr.rewardDispatched; }); } }
 
         /// <summary>
         /// Targets outside the Blue/Self relation always pass. A matching target passes only while
         /// its health is above 0 and its targetObject is disabled.
         /// </summary>
-        public bool allCombatTargetDestroyed { get { return TrueForAll<global::swc.CombatTarget>((ct) => { return !Relation.Is(ct.camp, Camp.Blue, Camp.Self) || (ct.combatBase.attr.GetAttr(Attr.Health) > 0 && !ct.targetObject.enabled); }); } }
+        public bool allCombatTargetDestroyed { get { return TrueForAll<CombatTarget>((ct) => { return !Relation.Is(ct.camp, Camp.Blue, Camp.Self) || (ct.combatBase.attr.GetAttr(Attr.Health) > 0 && !ct.targetObject.enabled); }); } }
 
-        public bool allMonstersDead { get { return TrueForAll<global::swc.MonsterSpawnpoint>((sp) => { return sp.allDead; }); } }
+        public bool allMonstersDead { get { return TrueForAll<MonsterSpawnpoint>((sp) => { return sp.allDead; }); } }
 
         void OnBattleResultChanged(BattleResult battleResult, EventNode keyNode)
         {

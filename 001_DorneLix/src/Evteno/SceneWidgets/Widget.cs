@@ -7,7 +7,6 @@ using System.IO;
 using DorneLix.Evteno;
 using DorneLix.Evteno.Sync;
 using UnityEngine;
-using Object = UnityEngine.Object;
 
 using ProtoBuf;
 namespace DorneLix.Evteno.SceneWidgets

@@ -2,8 +2,6 @@ using UnityEngine;
 using System.Collections.Generic;
 using System;
 using DorneLix.Evteno.Motion;
-using DorneLix.Misc;
-using Game.Battle;
 
 namespace DorneLix.Evteno.XInput
 {
