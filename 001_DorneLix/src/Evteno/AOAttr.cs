@@ -1,6 +1,5 @@
 namespace DorneLix.Evteno
 {
-using Attr = SyncAttrKey;
 using HeroClass = table.HeroClass;
 using ElementType = proto.ElementType;
 

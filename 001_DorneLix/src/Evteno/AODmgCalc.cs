@@ -3,7 +3,6 @@ using UnityEngine;
 
 namespace DorneLix.Evteno
 {
-using Attr = SyncAttrKey;
 using ElementType = proto.ElementType;
 
 public class AODmgCalc : EvtenoObject

@@ -4,7 +4,6 @@ using UnityEngine;
 
 namespace DorneLix.Evteno
 {
-using Attr = SyncAttrKey;
 
 public class AOStatus : EvtenoObject
 {

@@ -3,7 +3,7 @@ using RAIN.Action;
 using RAIN.Representation;
 
 
-using MiniMap;
+using Icon = DorneLix.Evteno.MiniMap.Icon;
 using DorneLix.Util;
 
 namespace DorneLix.Evteno.Rain

@@ -8,7 +8,7 @@ namespace DorneLix.Evteno.SceneDirectors {
 
 	using Characters = Character;
 
-	abstract public class DemoBattleCommon : DorneLix.Evteno.SceneGuide {
+	abstract public class DemoBattleCommon : SceneGuide {
 
 		/// <summary>
 		/// Saves the current fog distances when built and restores them on Dispose. Use it with

@@ -4,6 +4,7 @@ using System;
 
 using DorneLix.Evteno.SceneWidgets;
 using DorneLix.Evteno.XInput;
+using DorneLix.UI;
 using PathologicalGames;
 using ResourceManager = DorneLix.ResourceManager;
 

@@ -200,13 +200,13 @@ namespace DorneLix.Evteno.SceneWidgets
             int[] attr = new int[AOAttr.AttrCount];
 
             float hp = reference.hp * mAttrFactor.hp;
-            attr[(int)(DorneLix.AOAttr.BaseHP)] = (int)hp;
+            attr[(int)(Attr.Health)] = (int)hp;
 
             float atk = reference.atk* mAttrFactor.atk;
-            attr[(int)(DorneLix.AOAttr.BaseATK)] = (int)atk;
+            attr[(int)(Attr.Attack)] = (int)atk;
 
             float def = reference.def * mAttrFactor.def;
-            attr[(int)(DorneLix.AOAttr.BaseDEF)] = (int)def;
+            attr[(int)(Attr.Defence)] = (int)def;
 
             DebuffResistRecord debuffResist = TableManager.Instance.debuff_resist_.GetRecord(TableMetaInfo.DebuffResistMeta.get_map_key(reference.debuff_resist, mAttrFactor.level));
             if (debuffResist == null)
@@ -233,10 +233,10 @@ namespace DorneLix.Evteno.SceneWidgets
             {
                 cfg.baseScale.Add(AOAttr.ClassBonus(i), reference.class_atk_resist[i]);
             }
-            cfg.baseScale.Add(DorneLix.Attr.GainSPScale, reference.gain_sp_scale);
+            cfg.baseScale.Add(Attr.GainSPScale, reference.gain_sp_scale);
             // Table values are percentages. For example, base_crt 25 with factor 1 gives 0.25.
-            cfg.baseScale.Add(DorneLix.Attr.BasicCrt, reference.base_crt * mAttrFactor.crt * 0.01f);
-            cfg.baseScale.Add(DorneLix.Attr.BasicTou, reference.base_tou * mAttrFactor.tou * 0.01f);
+            cfg.baseScale.Add(Attr.BasicCrt, reference.base_crt * mAttrFactor.crt * 0.01f);
+            cfg.baseScale.Add(Attr.BasicTou, reference.base_tou * mAttrFactor.tou * 0.01f);
 
             cfg.elementType = (proto.ElementType)reference.element_type;
             cfg.heroClass = (HeroClass)reference.klass;
@@ -320,13 +320,13 @@ namespace DorneLix.Evteno.SceneWidgets
                 return null;
             }
             float hp = reference.hp * mAttrFactor.hp;
-            cfg.baseAttr[(int)(DorneLix.AOAttr.BaseHP)] = (int)hp;
+            cfg.baseAttr[(int)(Attr.Health)] = (int)hp;
             float atk = reference.atk * mAttrFactor.atk;
-            cfg.baseAttr[(int)(DorneLix.AOAttr.BaseATK)] = (int)atk;
+            cfg.baseAttr[(int)(Attr.Attack)] = (int)atk;
             float def = reference.def * mAttrFactor.def;
-            cfg.baseAttr[(int)(DorneLix.AOAttr.BaseDEF)] = (int)def;
-            cfg.baseScale[DorneLix.Attr.BasicCrt] = reference.base_crt * mAttrFactor.crt * 0.01f;
-            cfg.baseScale[DorneLix.Attr.BasicTou] = reference.base_tou * mAttrFactor.tou * 0.01f;
+            cfg.baseAttr[(int)(Attr.Defence)] = (int)def;
+            cfg.baseScale[Attr.BasicCrt] = reference.base_crt * mAttrFactor.crt * 0.01f;
+            cfg.baseScale[Attr.BasicTou] = reference.base_tou * mAttrFactor.tou * 0.01f;
             DebuffResistRecord debuffResist = TableManager.Instance.debuff_resist_.GetRecord(TableMetaInfo.DebuffResistMeta.get_map_key(reference.debuff_resist, mAttrFactor.level));
             if (debuffResist == null)
             {

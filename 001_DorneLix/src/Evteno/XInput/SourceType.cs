@@ -1,0 +1,9 @@
+namespace DorneLix.Evteno.XInput
+{
+    public enum SourceType
+    {
+        DirectSource,
+        RecordSource,
+        Net,
+    }
+}
