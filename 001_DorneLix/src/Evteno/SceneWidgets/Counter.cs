@@ -58,7 +58,7 @@ namespace DorneLix.Evteno.SceneWidgets {
 			}
 			Character character = go.GetComponent<Character>();
 			// Only characters marked MustKill count.
-			if (null == character || character.indicator.topMark != TopMark.Type.MustKill) {
+			if (null == character || character.indicator.topMark != DorneLix.UI.TopMark.Type.MustKill) {
 				return;
 			}
 			int key = RigEvent.ToKey(sourceRig, e);

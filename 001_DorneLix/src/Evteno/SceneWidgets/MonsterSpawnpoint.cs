@@ -42,7 +42,7 @@ namespace DorneLix.Evteno.SceneWidgets
         public bool playEffect = true;
         public MiniMap.Icon minimapIcon = MiniMap.Icon.Monster;
 		public List<Point> points = new List<Point>();
-        public TopMark.Type topMark;
+        public DorneLix.UI.TopMark.Type topMark;
 
         private List<Character.Configuration> mCfgs = new List<Character.Configuration>();
         private int mAiGroup;
@@ -150,7 +150,7 @@ namespace DorneLix.Evteno.SceneWidgets
             }
         }
 
-        public void SetTopMark(TopMark.Type topMark)
+        public void SetTopMark(DorneLix.UI.TopMark.Type topMark)
         {
             this.topMark = topMark;
             for (int i = 0; i < mMonsters.Count; ++i)
@@ -608,7 +608,7 @@ namespace DorneLix.Evteno.SceneWidgets
             playSound = msp.play_sound;
             playEffect = msp.play_effect;
             minimapIcon = (MiniMap.Icon)msp.minimap_icon;
-            if (msp.top_markSpecified) topMark = (TopMark.Type)msp.top_mark;
+            if (msp.top_markSpecified) topMark = (DorneLix.UI.TopMark.Type)msp.top_mark;
 			points.Clear();
 			for (int i = 0; i < msp.points.Count; ++i)
 			{
