@@ -71,6 +71,8 @@ namespace DorneLix.Evteno
         #endregion
 
         #region Event Operations
+        public const Event NoEvent = Event.None;
+
         public static Event ToEvent(string e)
         {
             return Util.EnumCvt<Event>.Get(e, false);
