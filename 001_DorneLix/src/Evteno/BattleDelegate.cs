@@ -78,7 +78,7 @@ namespace DorneLix.Evteno
 		
 		public void Save()
 		{
-			if( battlefield.battlePhase != Scene.BattlePhase.Init && canDelegate ) {
+			if( battlefield.battlePhase != BattlefieldManager.BattlePhase.None && canDelegate ) {
 				proto.BattleType type = battlefield.battleType;
 				if( type == proto.BattleType.BATTLE_TYPE_NPCFIGHT ) {
 					bool save = mState;

@@ -7,6 +7,7 @@ using DorneLix.Evteno.Motion;
 using DorneLix.Evteno.XInput;
 using DorneLix.UI;
 using DorneLix.UI.Battle;
+using DorneLix.BattleLogic;
 
 namespace DorneLix.Evteno.SceneDirectors
 {

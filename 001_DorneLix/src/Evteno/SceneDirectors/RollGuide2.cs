@@ -2,6 +2,7 @@ namespace DorneLix.Evteno.SceneDirectors
 {
 using System;
 using System.Collections;
+using DorneLix.BattleLogic;
 using DorneLix.Evteno.SceneWidgets;
 using DorneLix.Evteno.Motion;
 using DorneLix.Evteno.XInput;

@@ -223,7 +223,7 @@ namespace DorneLix.Evteno
             if ( null != r ) {
                 // Objects on the Transparent layer count regardless of shader; others need at
                 // least one material whose shader name matches.
-                if ( t.gameObject.layer == (int)Layer.Transparent ) {
+                if ( t.gameObject.layer == (int)UI.Layer.Transparent ) {
                     renderers.Add( r );
                 } else {
                     for ( int i = 0; i < r.sharedMaterials.Length; ++i ) {
