@@ -1,11 +1,9 @@
 using UnityEngine;
 using DorneLix.Table;
 using table;
-using ILuaState = LuaInterface.ILuaState;
 using DorneLix.Network;
 using proto;
 using System.Collections.Generic;
-using LuaInterface;
 using System;
 using DorneLix.Guide;
 
