@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
 using DorneLix.Evteno.Sync;
-using DorneLix.Evteno.Sync.Stub;
 using DorneLix.Util;
 using System;
 using ProtoBuf;
