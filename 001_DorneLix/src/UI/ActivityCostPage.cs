@@ -6,7 +6,6 @@ using proto;
 using DorneLix;
 using DorneLix.Locale;
 using DorneLix.Table;
-using Fm;
 using DorneLix.Util;
 
 namespace DorneLix.UI

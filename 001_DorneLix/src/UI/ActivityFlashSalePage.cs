@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using table;
 using DorneLix;
-using Fm;
 using proto;
 using DorneLix.Locale;
 using DorneLix.Table;

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
 using proto;
-using Fm;
 using DorneLix.Locale;
 using DorneLix.Table;
 using table;

@@ -1,3 +1,4 @@
+using DorneLix.Network;
 using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;

@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
-using ACTIVITY_RESULT = DorneLix.ActivityManager.ACTIVITY_RESULT;
 
 using proto;
 using DorneLix.Locale;

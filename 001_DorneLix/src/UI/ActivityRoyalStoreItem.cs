@@ -1,8 +1,6 @@
 using System;
 using UnityEngine;
 using proto;
-using Pb = global::Proto;
-using table = global::DorneLix.TableMetaInfo;
 namespace DorneLix.UI
 {
 	/// <summary>

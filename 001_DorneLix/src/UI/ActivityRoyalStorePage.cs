@@ -3,7 +3,6 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using DorneLix.Network;
-using table = global::DorneLix.TableMetaInfo;
 
 namespace DorneLix.UI
 {
@@ -176,8 +175,8 @@ namespace DorneLix.UI
 			// NowID. Re-keying afterwards as 0..n-1 makes tab i show tier i.
 			list.Sort(delegate(KeyValuePair<int, RoyalStoreData> a, KeyValuePair<int, RoyalStoreData> b)
 			{
-				var astore = table.TableManager.Instance.royal_store_.GetRecord(a.Value.NowID);
-				var bstore = table.TableManager.Instance.royal_store_.GetRecord(b.Value.NowID);
+				var astore = TableManager.Instance.royal_store_.GetRecord(a.Value.NowID);
+				var bstore = TableManager.Instance.royal_store_.GetRecord(b.Value.NowID);
 				if (astore != null && bstore != null)
 				{
 					return astore.level_min.CompareTo(bstore.level_min);
@@ -200,13 +199,13 @@ namespace DorneLix.UI
 				{
 					toggles_[i].gameObject.SetActive(i==0);
 				}
-				var table_data = table.TableManager.Instance.royal_store_.GetRecord(day);
+				var table_data = TableManager.Instance.royal_store_.GetRecord(day);
 				if (table_data == null)
 				{
 					// With no record for the day, the previous day's items are shown, all marked
 					// bought, and the method ends here.
 					int num_day = day - 1;
-					var table_data2 = table.TableManager.Instance.royal_store_.GetRecord(num_day);
+					var table_data2 = TableManager.Instance.royal_store_.GetRecord(num_day);
 					if (table_data2 == null)
 					{
 						return;
@@ -254,7 +253,7 @@ namespace DorneLix.UI
 					toggles_[i].gameObject.SetActive(i < data_list.Count);
 					if (i < data_list.Count)
 					{
-						table.RoyalStoreRecord table_record = table.TableManager.Instance.royal_store_.GetRecord(data_list[i].NowID);
+						table.RoyalStoreRecord table_record = TableManager.Instance.royal_store_.GetRecord(data_list[i].NowID);
 						if (table_record == null)
 						{
 							continue;
@@ -274,7 +273,7 @@ namespace DorneLix.UI
 			StopAllCoroutines();
 			if (activity.ActivityState() == ActivityStateFlag.FINISH || data_list.Count == 0)
 			{
-				var table_data = table.TableManager.Instance.royal_store_.GetRecord(day);
+				var table_data = TableManager.Instance.royal_store_.GetRecord(day);
 				if (table_data == null)
 				{
 					return;
@@ -296,7 +295,7 @@ namespace DorneLix.UI
 				obj_unopen.SetActive(false);
 				obj_open_state.SetActive(true);
 
-				var table_data = table.TableManager.Instance.royal_store_.GetRecord(data.NowID);
+				var table_data = TableManager.Instance.royal_store_.GetRecord(data.NowID);
 				if (table_data == null)
 				{
 					return;
@@ -380,7 +379,7 @@ namespace DorneLix.UI
 		{
 			// 检查是否有未购买的物品
 			int now_id = data.NowID;
-			var record = table.TableManager.Instance.royal_store_.GetRecord(now_id);
+			var record = TableManager.Instance.royal_store_.GetRecord(now_id);
 			if (record == null)
 			{
 				return false;

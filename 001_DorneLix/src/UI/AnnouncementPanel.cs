@@ -1,8 +1,5 @@
 using System.Collections;
-using DorneLix.TableSafe;
 using UnityEngine;
-using RMTable = DorneLix.TableRes.ResType;
-using DorneLix.TableRes;
 
 namespace DorneLix.UI
 {

@@ -10,7 +10,7 @@ namespace DorneLix.UI {
 public class ApronTabs : MonoBehaviour
 {
 
-	[Range(2, 10)]
+	[UnityEngine.Range(2, 10)]
 		public int tabNum = 2;
 		[SerializeField]
 		public UIGrid tabGrid;

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using UnityEngine;
 using proto;
+using table;
 using System;
 
 namespace DorneLix.UI

@@ -1,6 +1,5 @@
 using UnityEngine;
 using proto;
-using Pb = global::Proto;
 using table = global::DorneLix.TableMetaInfo;
 namespace DorneLix.UI
 {

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using proto;
-using Pb = global::Proto;
-using table = global::DorneLix.TableMetaInfo;
 namespace DorneLix.UI
 {
 	/// <summary>

@@ -1,6 +1,5 @@
 using UnityEngine;
 using table;
-using Extensions;
 
 namespace DorneLix.UI
 {

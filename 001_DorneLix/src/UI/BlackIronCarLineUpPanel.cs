@@ -1,3 +1,4 @@
+using DorneLix.Network;
 using UnityEngine;
 using System.Collections.Generic;
 using DorneLix.Table;

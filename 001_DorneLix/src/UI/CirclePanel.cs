@@ -1,3 +1,4 @@
+using DorneLix.Network;
 using System;
 using System.Collections.Generic;
 using UnityEngine;

@@ -3,7 +3,6 @@ using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
 using System.Text;
-using DorneLix.UI.Event;
 
 namespace DorneLix.UI
 {

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using DorneLix.Client;
 
 namespace DorneLix.UI
 {

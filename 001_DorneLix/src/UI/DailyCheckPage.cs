@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using proto;
 using DorneLix.Network;
-using Pb = global::Proto;
-using table = global::DorneLix.TableMetaInfo;
 namespace DorneLix.UI
 {
 	public class DailyCheckPage : ActivityNormalCSharp
@@ -61,7 +59,7 @@ namespace DorneLix.UI
 			// number.
 			for (int j = 1; j <= 31; j++)
 			{
-				var data = table.TableManager.Instance.sign_award_.GetRecord(DorneLix.TableMetaInfo.SignAwardMeta.get_map_key(server_time, j));
+				var data = TableManager.Instance.sign_award_.GetRecord(DorneLix.TableMetaInfo.SignAwardMeta.get_map_key(server_time, j));
 				if (data != null)
 				{
 					item_list.Add(data);

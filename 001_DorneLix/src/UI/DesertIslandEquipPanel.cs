@@ -3,6 +3,7 @@ using System.Collections.Generic;
 
 using DorneLix.Table;
 using proto;
+using table;
 using UnityEngine;
 
 namespace DorneLix.UI

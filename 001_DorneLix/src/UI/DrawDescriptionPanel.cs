@@ -1,7 +1,5 @@
 using UnityEngine;
-using DorneLix.Client;
 using DorneLix.Network;
-using ifspy.data;
 
 namespace DorneLix.UI
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 
 using DorneLix.Locale;
 using DorneLix.Network;
-using DorneLix.Tables;
 using DorneLix.Table;
 using DorneLix.UI.DuelPrepare;
 

@@ -1,5 +1,4 @@
 using System.Collections;
-using DorneLix.Atlas;
 using DorneLix.Network;
 using DorneLix.Locale;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 
-using DorneLix.Sound;
 using DorneLix.Network;
 using DorneLix.Locale;
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using DorneLix;
 using DorneLix.Locale;
-using gs;
 
 namespace DorneLix.UI
 {

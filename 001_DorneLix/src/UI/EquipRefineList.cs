@@ -1,7 +1,6 @@
 using System;
 using UnityEngine;
 using System.Collections.Generic;
-using DorneLix.Sound;
 using DorneLix.Locale;
 using DorneLix.Table;
 using table;

@@ -2,10 +2,8 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 
-using IFGarvobex.Package.Protocol;
 using DorneLix.Table;
 using DorneLix.Locale;
-using Engine.Utility;
 using proto;
 
 namespace DorneLix.UI

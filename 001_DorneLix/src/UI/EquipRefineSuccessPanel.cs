@@ -3,7 +3,6 @@ using UnityEngine;
 using System.Collections.Generic;
 
 using DorneLix.Table;
-using IFGarvobex.Package.Protocol;
 using proto;
 
 namespace DorneLix.UI

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 
-using Engine.Utility;
 using proto;
 
 using DorneLix.Locale;

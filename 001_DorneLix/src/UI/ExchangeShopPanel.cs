@@ -8,8 +8,6 @@ using DorneLix.UI;
 using DorneLix.Network;
 using DorneLix.Locale;
 using DorneLix.Table;
-using Atlas;
-using ResourceManager;
 
 namespace DorneLix.UI
 {

@@ -9,7 +9,6 @@ using proto;
 using DorneLix;
 using DorneLix.UI;
 using DorneLix.UI.Explore;
-using DorneLix.Archive;
 using DorneLix.Evteno;
 using DorneLix.Table;
 

@@ -2,7 +2,6 @@ using UnityEngine;
 using DorneLix.Table;
 using DorneLix.Util;
 using DorneLix.TableMetaInfo;
-using Client.GameMain;
 
 
 namespace DorneLix.UI 

@@ -1,4 +1,3 @@
-using Log;
 using UnityEngine;
 
 namespace DorneLix.UI

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 using proto;
-using ngs.Types;
 using DorneLix.Locale;
 using DorneLix.UI;
 using DorneLix.Table;

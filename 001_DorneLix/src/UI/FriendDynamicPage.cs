@@ -3,10 +3,8 @@ using System;
 using System.Collections.Generic;
 
 using proto;
-using ngs.Types;
 using DorneLix.Locale;
 
-using DorneLix.Task;
 using DorneLix;
 using DorneLix.UI;
 

@@ -6,7 +6,6 @@ using DorneLix.Locale;
 using DorneLix.Util;
 using proto;
 using table;
-using DorneLix.EventSystem;
 
 namespace DorneLix.UI
 {

@@ -1,5 +1,4 @@
 using UnityEngine;
-using DorneLix.EventSystem;
 using DorneLix.Network;
 using DorneLix.Table;
 using System.Collections.Generic;

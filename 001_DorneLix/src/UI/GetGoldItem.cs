@@ -1,7 +1,6 @@
 using DorneLix.Locale;
 using table;
 using DorneLix.Table;
-using HyperlinkSystem;
 using UnityEngine;
 
 namespace DorneLix.UI

@@ -1,6 +1,6 @@
 using UnityEngine;
 using table;
-using HyperlinkSystem;
+using static HyperlinkSystem;
 using DorneLix.Locale;
 
 namespace DorneLix.UI

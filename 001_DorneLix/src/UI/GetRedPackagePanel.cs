@@ -1,8 +1,6 @@
 using UnityEngine;
 using DorneLix.Table;
-using Protocol.Message;
 using proto;
-using IM.Number;
 
 namespace DorneLix.UI
 {
@@ -94,7 +92,7 @@ namespace DorneLix.UI
             table.RedPacketsRecord rec = TableManager.Instance.red_package.GetRecord(red_package_id);
             if (rec != null)
             {
-                give_reason.text = table.StringTable.getValue(rec.source_recv);
+                give_reason.text = DorneLix.Table.StringTable.getValue(rec.source_recv);
             }
             // Shows today's claims over the daily limit, e.g. "3/5" after the prefix.
             get_num_today.text = Locale.Text.red_get_num + RedPackageManager.Instance.valid_get_guid_cnt + "/" + RedPackageManager.Instance.redPackageInfo.max_redpackets;

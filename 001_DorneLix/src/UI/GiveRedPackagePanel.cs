@@ -1,8 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
 using DorneLix.Table;
-using Protocol.Message;
-using IM.Number;
 using proto;
 
 namespace DorneLix.UI
@@ -76,7 +74,7 @@ namespace DorneLix.UI
             table.RedPacketsRecord rec = TableManager.Instance.red_package.GetRecord(id_reward_);
             if (rec != null)
             {
-                give_reason.text = table.StringTable.getValue(rec.source_send);
+                give_reason.text = DorneLix.Table.StringTable.getValue(rec.source_send);
                 give_friend.text = string.Format(Locale.Text.red_give_friend_num, rec.times);
                 give_association.text = string.Format(Locale.Text.red_give_association_num, rec.times);
                 List<table.RedPacketsStruct.Award> rewards_ = rec.award;

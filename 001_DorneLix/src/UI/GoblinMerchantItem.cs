@@ -1,9 +1,7 @@
 using UnityEngine;
-using Client.GameMain;
 using DorneLix.Table;
 using DorneLix.TableMetaInfo;
 using proto;
-using Client.NetworkA;
 using DorneLix.Network;
 using DorneLix.Util;
 using System.Collections.Generic;

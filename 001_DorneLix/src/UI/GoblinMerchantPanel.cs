@@ -1,8 +1,6 @@
 using System;
 using UnityEngine;
 using DorneLix.Table;
-using Client.GameMain;
-using Client.NetworkA;
 using proto;
 using DorneLix.Network;
 using DorneLix.Util;

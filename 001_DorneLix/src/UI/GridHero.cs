@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using table;
 using UnityEngine;
-using HeroTalentNewRecord = table.HeroTalentNewRecord;
 
 namespace DorneLix.UI
 {

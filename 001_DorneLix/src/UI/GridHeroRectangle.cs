@@ -1,5 +1,6 @@
 using UnityEngine;
 using table;
+using DorneLix.UI.Battle;
 
 namespace DorneLix.UI
 {

@@ -2,7 +2,6 @@ using UnityEngine;
 using DorneLix.Util;
 using DorneLix.Locale;
 using DorneLix.Network;
-using DorneLix.GameLogic;
 using proto;
 
 using System;

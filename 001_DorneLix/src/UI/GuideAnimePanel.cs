@@ -1,5 +1,4 @@
 using UnityEngine;
-using DorneLix.Tools;
 using System.Collections;
 
 namespace DorneLix.UI

@@ -128,7 +128,7 @@ namespace DorneLix.UI
         /// 当选择容器新建元素时
         /// </summary>
         /// <param name="slot_"></param>
-        private void InfiniteElementNewCallbackHero(DorneLix.ContainerElementTypeBase slot_)
+        private void InfiniteElementNewCallbackHero(DorneLix.UI.ContainerElementTypeBase slot_)
         {
             GuildSelectSendHeroItem slot_hero = (GuildSelectSendHeroItem)slot_;
             slot_hero.SetupPrefabGameObject();
@@ -216,7 +216,7 @@ namespace DorneLix.UI
             // asynchronously and filled in the callback.
             if (_message.special_condition_info != null)
             {
-                StartCoroutine(DorneLix.UIManager.Instance.AsyncGetPanel<GuildMissionSpecialConditionPanel>(delegate (Panel p)
+                StartCoroutine(DorneLix.UI.UIManager.Instance.AsyncGetPanel<GuildMissionSpecialConditionPanel>(delegate (Panel p)
                 {
                     ((GuildMissionSpecialConditionPanel)p).Open(conditionRecord.id, _message.special_condition_info);
                 }));

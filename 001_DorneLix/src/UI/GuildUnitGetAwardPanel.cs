@@ -4,7 +4,6 @@ using DorneLix.Network;
 using DorneLix.Table;
 using proto;
 using DorneLix.Util;
-using Text=DorneLix.Locale.Text;
 namespace DorneLix.UI
 {
 	internal sealed class GuildUnitGetAwardPanel : Panel

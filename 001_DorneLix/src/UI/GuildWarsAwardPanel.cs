@@ -1,13 +1,8 @@
 using UnityEngine;
-using Evteno.FrameAnimation;
-using Evteno;
 using DorneLix;
 using System.Collections.Generic;
-using DorneLix.Hub;
-using Evteno.Collection;
 using DorneLix.Evteno;
 using DorneLix.Table;
-using Evteno.Audio;
 using DorneLix.Network;
 
 namespace DorneLix.UI

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Evteno;
 using DorneLix.Evteno;
 using DorneLix.Network;
 using UnityEngine;

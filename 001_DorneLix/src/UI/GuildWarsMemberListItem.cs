@@ -1,4 +1,3 @@
-using Evteno;
 using DorneLix.Network;
 using DorneLix.Util;
 using UnityEngine;

@@ -4,7 +4,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using DorneLix.Locale;
-using ifs;
 using table;
 
 namespace DorneLix.UI

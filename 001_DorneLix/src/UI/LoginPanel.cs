@@ -4,8 +4,6 @@ using System.Collections.Generic;
 using DorneLix.Locale;
 using DorneLix.Table;
 using proto;
-using Elmero;
-using User;
 
 namespace DorneLix.UI
 {

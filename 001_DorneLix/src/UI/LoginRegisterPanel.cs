@@ -1,6 +1,5 @@
 using UnityEngine;
 using proto;
-using User;
 using DorneLix.Locale;
 
 namespace DorneLix.UI

@@ -5,7 +5,6 @@ using DorneLix.Network;
 using proto;
 using System.Collections.Generic;
 using System;
-using DorneLix.Guide;
 
 namespace DorneLix.UI
 {

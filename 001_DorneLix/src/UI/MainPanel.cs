@@ -6,9 +6,8 @@ using DorneLix.Evteno;
 using DorneLix.Network;
 using DorneLix.Locale;
 using DorneLix.Util;
-using Object = UnityEngine.Object;
 using DorneLix.Table;
-using HyperlinkSystem;
+using static HyperlinkSystem;
 using table;
 
 namespace DorneLix.UI

@@ -4,7 +4,6 @@ using DorneLix.Locale;
 using DorneLix.Table;
 using proto;
 using DorneLix.Util;
-using Text=DorneLix.Locale.Text;
 using DorneLix.Network;
 using System.Text;
 

@@ -1,7 +1,6 @@
 using DorneLix;
 using UnityEngine;
 using table;
-using DorneLix.Notify;
 using proto;
 using System.Collections.Generic;
 namespace DorneLix.UI

@@ -2,7 +2,6 @@ namespace DorneLix.UI {
 using System.Collections.Generic;
 using DorneLix.Serializer;
 using DorneLix.Evteno;
-using StructType;
 using System;
 using UnityEngine;
 

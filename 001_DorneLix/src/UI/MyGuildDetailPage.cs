@@ -7,7 +7,6 @@ using Text=DorneLix.Locale.Text;
 using DorneLix.Network;
 using DorneLix.Util;
 using System.Collections.Generic;
-using DorneLix.Noob;
 
 namespace DorneLix.UI
 {

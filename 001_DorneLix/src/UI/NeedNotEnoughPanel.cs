@@ -6,7 +6,6 @@ using proto;
 using table;
 using UnityEngine;
 using System.Linq;
-using DorneLix.Model;
 
 namespace DorneLix.UI
 {

@@ -4,6 +4,8 @@ using UnityEngine;
 using proto;
 using DorneLix.Network;
 using DorneLix.Locale;
+using DorneLix.Table;
+using DorneLix.UI.Strengthen;
 
 
 namespace DorneLix.UI{

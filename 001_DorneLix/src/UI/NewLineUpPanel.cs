@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using DorneLix;
-using DorneLix.Sound;
 using DorneLix.Evteno;
 using DorneLix.Locale;
 using DorneLix.Table;

@@ -2,7 +2,7 @@ using UnityEngine;
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using ResourceManager;
+using static DorneLix.ResourceManager;
 using DorneLix.UI;
 using DorneLix.Evteno;
 using DorneLix.Util;

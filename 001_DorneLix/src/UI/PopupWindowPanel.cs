@@ -1,3 +1,4 @@
+using DorneLix.Network;
 namespace DorneLix.UI {
 using proto;
 using Network;

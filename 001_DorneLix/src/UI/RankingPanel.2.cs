@@ -1,5 +1,4 @@
 using UnityEngine;
-using IM.Number;
 
 namespace DorneLix.UI
 {

@@ -1,6 +1,5 @@
 using proto;
 using System.Collections.Generic;
-using Protocol.Message;
 using table;
 using UnityEngine;
 using DorneLix.Network;

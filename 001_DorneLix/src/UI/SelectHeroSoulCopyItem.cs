@@ -1,6 +1,5 @@
 using UnityEngine;
 using DorneLix.Table;
-using Client.GameMain;
 using DorneLix.TableMetaInfo;
 
 namespace DorneLix.UI

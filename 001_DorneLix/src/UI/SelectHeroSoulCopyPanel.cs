@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using DorneLix.Table;
-using Client.GameMain;
 using proto;
 
 namespace DorneLix.UI

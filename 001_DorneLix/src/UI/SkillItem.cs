@@ -3,13 +3,8 @@ using System.Collections.Generic;
 using DorneLix.Locale;
 using DorneLix.Table;
 using DorneLix.TableMetaInfo;
-using Entry = ShowLabelItem.EntryData;
-using DorneLix.Json;
-using cc;
-using DorneLix.Event;
 using DorneLix;
 using table;
-using DorneLix.Event.GuildHall;
 
 namespace DorneLix.UI
 {

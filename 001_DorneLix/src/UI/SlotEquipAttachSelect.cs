@@ -3,7 +3,6 @@ using System;
 using UnityEngine;
 using proto;
 using table;
-using Equip = proto.Equipment;
 
 using DorneLix.UI;
 using DorneLix.Util;

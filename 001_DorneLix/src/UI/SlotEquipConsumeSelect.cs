@@ -1,7 +1,6 @@
 using UnityEngine;
 using proto;
 using table;
-using Equip = proto.Equipment;
 
 using DorneLix.UI;
 using DorneLix.Util;

@@ -1,11 +1,9 @@
 using UnityEngine;
 using proto;
 using table;
-using Equip = proto.Equipment;
 
 using DorneLix.UI;
 using DorneLix.Util;
-using Equipment = proto.Equipment;
 
 namespace DorneLix.UI
 {

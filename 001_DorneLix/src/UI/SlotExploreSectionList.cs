@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using table;
-using table.MetaInfo;
 using DorneLix.Table;
 using DorneLix;
 using UnityEngine;

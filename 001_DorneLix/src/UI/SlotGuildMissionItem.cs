@@ -1,16 +1,11 @@
 using UnityEngine;
 using System;
 using System.Collections;
-using Evteno.FrameAnimation;
-using Evteno;
 using DorneLix;
-using DorneLix.Hub;
 using System.Collections.Generic;
 using DorneLix.Util;
-using Evteno.Collection;
 using DorneLix.Evteno;
 using DorneLix.Table;
-using Evteno.Audio;
 using DorneLix.Network;
 
 namespace DorneLix.UI

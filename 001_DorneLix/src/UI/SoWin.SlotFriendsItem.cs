@@ -5,7 +5,6 @@ using DorneLix.Network;
 using DorneLix.Util;
 using proto;
 using table;
-using IFTable;
 
 namespace DorneLix.UI
 {

@@ -1,7 +1,6 @@
 using UnityEngine;
 using System;
 using proto;
-using IFTable;
 using DorneLix.Table;
 using DorneLix;
 using DorneLix.Network;

@@ -2,7 +2,6 @@ using System;
 using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
-using Object = UnityEngine.Object;
 using DorneLix.Table;
 using DorneLix.TableMetaInfo;
 

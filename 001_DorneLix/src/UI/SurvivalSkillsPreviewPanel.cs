@@ -1,8 +1,6 @@
-using DorneLix.New;
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using tutorial;
 
 namespace DorneLix.UI
 {

@@ -1,4 +1,3 @@
-using DorneLix.New;
 using System.Collections.Generic;
 using System.Collections;
 using UnityEngine;

@@ -6,7 +6,6 @@ using DorneLix.Serializer;
 using DorneLix.Table;
 using DorneLix.UI.Battle;
 using proto;
-using Science.Timeline;
 using table;
 using UnityEngine;
 

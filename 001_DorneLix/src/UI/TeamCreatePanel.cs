@@ -2,9 +2,7 @@ using UnityEngine;
 using System.Collections.Generic;
 using DorneLix.Network;
 using DorneLix.Locale;
-using DorneLix.Global;
 using DorneLix.Table;
-using DorneLix.Extern;
 
 namespace DorneLix.UI
 {

@@ -2,9 +2,7 @@ using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
 using DorneLix.Network;
-using DorneLix.Extern;
 using DorneLix.Locale;
-using DorneLix.Global;
 using DorneLix.Table;
 
 namespace DorneLix.UI

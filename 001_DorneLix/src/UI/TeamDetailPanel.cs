@@ -497,28 +497,28 @@ namespace DorneLix.UI
             {
                 if (!adapter.LevelOpened)
                 {
-                    DorneLix.UIManager.Instance.Notice(string.Format(DorneLix.Table.StringTable.getValue("D_ACTIVITY_SOLOTIPS03"), adapter.Record.open_min_level));
+                    DorneLix.UI.UIManager.Instance.Notice(string.Format(DorneLix.Table.StringTable.getValue("D_ACTIVITY_SOLOTIPS03"), adapter.Record.open_min_level));
                 }
                 else if (!adapter.SectionOpened)
                 {
-                    DorneLix.UIManager.Instance.Notice(DorneLix.Table.StringTable.getValue("D_ACTIVITY_SOLOTIPS04"));
+                    DorneLix.UI.UIManager.Instance.Notice(DorneLix.Table.StringTable.getValue("D_ACTIVITY_SOLOTIPS04"));
                 }
                 else
                 {
-                    DorneLix.UIManager.Instance.Notice("unopen server but open client not opened");
+                    DorneLix.UI.UIManager.Instance.Notice("unopen server but open client not opened");
                 }
                 return false;
             }
 
             if (adapter.Info.state == ActivityStateFlag.end)
             {
-                DorneLix.UIManager.Instance.Notice(DorneLix.Table.StringTable.getValue("D_ACTIVITY_SOLOTIPS01"));
+                DorneLix.UI.UIManager.Instance.Notice(DorneLix.Table.StringTable.getValue("D_ACTIVITY_SOLOTIPS01"));
                 return false;
             }
 
             if (adapter.Info.state == ActivityStateFlag.not_open)
             {
-                DorneLix.UIManager.Instance.Notice(DorneLix.Table.StringTable.getValue("D_ACTIVITY_SOLOTIPS02"));
+                DorneLix.UI.UIManager.Instance.Notice(DorneLix.Table.StringTable.getValue("D_ACTIVITY_SOLOTIPS02"));
                 return false;
             }
             return true;

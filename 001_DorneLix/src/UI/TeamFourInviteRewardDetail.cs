@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Collections.Generic;
 using DorneLix.Table;
 using DorneLix.Locale;
-using DorneLix.Atlas;
 
 namespace DorneLix.UI
 {

@@ -3,7 +3,6 @@ using DorneLix.Table;
 using DorneLix.Locale;
 using proto;
 using DorneLix.Network;
-using DorneLix.Data;
 
 namespace DorneLix.UI
 {

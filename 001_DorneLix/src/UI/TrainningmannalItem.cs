@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
 using DorneLix;
-using DorneLix.table;
 using DorneLix.Network;
 using DorneLix.UI;
 using DorneLix.Table;

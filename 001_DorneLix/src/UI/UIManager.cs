@@ -2,7 +2,6 @@ namespace DorneLix.UI
 {
 	using System.Collections.Generic;
 	using UnityEngine;
-	using Loading;
 	using com.adjust.sdk;
 
 	/// <summary>
@@ -1097,7 +1096,7 @@ namespace DorneLix.UI
             LoginPanel p = GetPanel<LoginPanel>();
             if (p != null)
             { 
-                p.btn_login_acount_manage.gameObject.SetActive(DorneLix.UI.LoginManager.Instance.HideAccountManageBtn());
+                p.btn_login_acount_manage.gameObject.SetActive(DorneLix.LoginManager.Instance.HideAccountManageBtn());
             }
 
             HideCircleLoading(CirclePanel.MaskType.kNetWork);

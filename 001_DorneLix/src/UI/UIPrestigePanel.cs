@@ -6,7 +6,6 @@ using UnityEngine;
 using DorneLix.Network;
 using DorneLix.Locale;
 using DorneLix.TableMetaInfo;
-using Equip.Build.Manager;
 using table;
 
 namespace DorneLix.UI

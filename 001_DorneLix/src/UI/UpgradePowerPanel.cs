@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using DorneLix;
 using UnityEngine;
-using MathUtility;
 using DorneLix.Network;
 namespace DorneLix.UI
 {

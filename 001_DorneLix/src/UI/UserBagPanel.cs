@@ -2,6 +2,7 @@ using System;
 using UnityEngine;
 using System.Collections.Generic;
 using proto;
+using table;
 using DorneLix.Table;
 using DorneLix.TableMetaInfo;
 using DorneLix.Locale;

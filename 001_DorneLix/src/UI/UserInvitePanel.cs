@@ -152,7 +152,7 @@ namespace DorneLix.UI
             script_container_userlist.HideAll();
             foreach (ulong guid in guids_)
             {
-                BasicUserInfo info = Manager.BasicUserManager.Instance.GetBasicUser(guid);
+                BasicUserInfo info = BasicUserManager.Instance.GetBasicUser(guid);
                 if (info == null)
                 {
                     continue;

@@ -2,7 +2,6 @@ using System;
 using UnityEngine;
 using System.Collections.Generic;
 using proto;
-using Manager;
 
 namespace DorneLix.UI
 {
@@ -119,7 +118,7 @@ namespace DorneLix.UI
             {
                 foreach (ulong guid in guids_)
                 {
-                    BasicUserInfo info = Manager.BasicUserManager.Instance.GetBasicUser(BasicUserInfoType.BUIT_COMPACT, guid);
+                    BasicUserInfo info = BasicUserManager.Instance.GetBasicUser(BasicUserInfoType.BUIT_COMPACT, guid);
                     if (info == null)
                     {
                         continue;

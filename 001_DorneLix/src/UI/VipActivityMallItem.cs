@@ -1,7 +1,6 @@
 using System;
 using UnityEngine;
 using DorneLix.Table;
-using DorneLix.TableSafe;
 
 namespace DorneLix.UI
 {

@@ -1,8 +1,6 @@
 using System;
 using System.Text;
 using System.Collections.Generic;
-using DorneLix.TableSafe;
-using DorneLix.TableExportSafe;
 using UnityEngine;
 using DorneLix.Locale;
 

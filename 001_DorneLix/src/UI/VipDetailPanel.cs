@@ -1,5 +1,4 @@
 using UnityEngine;
-using DorneLix.Msg;
 using proto;
 using System.Collections.Generic;
 using table;

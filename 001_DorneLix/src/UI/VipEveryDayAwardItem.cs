@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using DorneLix.TableSafe;
 using DorneLix.Locale;
 
 namespace DorneLix.UI

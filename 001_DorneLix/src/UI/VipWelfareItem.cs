@@ -1,7 +1,6 @@
 using UnityEngine;
 using proto;
 using table;
-using DorneLix.UI.Task;
 
 namespace DorneLix.UI
 {

@@ -1,7 +1,5 @@
-using DorneLix.Snow;
 using DorneLix.Table;
 using DorneLix.TableMetaInfo;
-using Snow;
 using System.Collections;
 using table;
 using UnityEngine;
