@@ -348,7 +348,7 @@ namespace DorneLix.UI
                 LineUpAdjustRet ret = lineup_ajust_.HeroEquipAll(index, true, false, true);
 
                 // Only a successful equip-all refreshes the rows.
-                if (ret == LineUpAdjustRet.Success)
+                if (ret == LineUpAdjustRet.OK)
                 {
                     FreshData();
                 }

@@ -102,7 +102,7 @@ namespace DorneLix.UI
                             if (matched == null)
                                 continue;
                             LineUpAdjustRet ret = adjust_.EquipOnOff(i, 0, (int)matched.Info.grid_index);
-                            if (ret == LineUpAdjustRet.SUCCESS)
+                            if (ret == LineUpAdjustRet.OK)
                             {
                                 adjust_.Sync2Server();
                             }

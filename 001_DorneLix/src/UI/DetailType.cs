@@ -1,0 +1,13 @@
+namespace DorneLix.UI
+{
+    /// <summary>
+    /// Kind of skill a hero detail row shows.
+    /// </summary>
+    public enum DetailType
+    {
+        HEROSKILL,
+        TALENTSKILL,
+        WAKESKILL,
+        SPECIALSKILL,
+    }
+}

@@ -1,0 +1,12 @@
+namespace DorneLix.UI
+{
+    /// <summary>
+    /// The three colosseum tabs of the exchange shop.
+    /// </summary>
+    public enum colosseumTabs
+    {
+        one,
+        two,
+        three,
+    }
+}
