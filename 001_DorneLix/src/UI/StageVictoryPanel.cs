@@ -8,7 +8,6 @@ using DorneLix.Evteno.XInput;
 using DorneLix.Scene;
 using DorneLix.Table;
 using UnityEngine;
-using DorneLix.Serializer;
 using proto;
 
 

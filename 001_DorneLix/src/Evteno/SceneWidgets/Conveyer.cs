@@ -5,7 +5,6 @@ using ProtoBuf;
 using DorneLix;
 using DorneLix.UI;
 using DorneLix.CustomEffects;
-using DorneLix.Serializer;
 
 namespace DorneLix.Evteno.SceneWidgets {
 	[AddComponentMenu("Scene Widgets/SW Conveyer")]
