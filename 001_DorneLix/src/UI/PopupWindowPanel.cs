@@ -2,7 +2,6 @@ using DorneLix.Network;
 namespace DorneLix.UI {
 using proto;
 using Network;
-using Serializer;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
