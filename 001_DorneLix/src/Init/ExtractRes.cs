@@ -10,7 +10,6 @@ using UnityEngine;
 using DorneLix.Util;
 using DorneLix.Serializer;
 using DorneLix.Evteno;
-using IFTable;
 using DorneLix.Locale;
 using System.Threading;
 

@@ -1,7 +1,5 @@
-using Lidgren.Network;
 using DorneLix.Serializer;
 using DorneLix.UI;
-using DorneLix.Multiplayer;
 using proto;
 using UnityEngine;
 

@@ -1,6 +1,5 @@
 using DorneLix.Serializer;
 using DorneLix.UI;
-using DorneLix.Multiplayer;
 using proto;
 using UnityEngine;
 

@@ -3,9 +3,6 @@ using UnityEngine;
 using DorneLix.UI;
 using DorneLix.Evteno;
 using DorneLix.Network;
-using DorneLix.Audio;
-using UI;
-using DorneLix.CGAnimation;
 
 
 namespace DorneLix.Network

@@ -1,8 +1,6 @@
 using proto;
 using System.Collections;
 using System.Collections.Generic;
-using UI;
-using DataTable;
 using UnityEngine;
 using DorneLix.UI;
 using DorneLix.Evteno;

@@ -1,6 +1,4 @@
 using proto;
-using UI;
-using DataTable;
 using UnityEngine;
 using DorneLix.UI;
 using DorneLix.Evteno;

@@ -1,8 +1,4 @@
 using proto;
-using UI;
-using Core.Logic.RAIN;
-using AI;
-using DataTable;
 using UnityEngine;
 using DorneLix.UI;
 using DorneLix.Evteno;

@@ -1,10 +1,6 @@
 using proto;
 using System.Collections;
 using System.Collections.Generic;
-using UI;
-using Core.Logic.RAIN;
-using AI;
-using DataTable;
 using UnityEngine;
 using DorneLix.UI;
 using DorneLix.Evteno;

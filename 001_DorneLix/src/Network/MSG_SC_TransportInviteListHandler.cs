@@ -1,5 +1,3 @@
-using DorneLix.GameModel;
-using DorneLix.Numerical;
 using DorneLix.UI;
 using UnityEngine;
 

@@ -1,7 +1,6 @@
 using DorneLix.UI;
 using System.Collections;
 using UnityEngine;
-using Data;
 using DorneLix.Network;
 
 namespace DorneLix.Scene

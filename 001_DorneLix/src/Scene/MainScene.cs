@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using DorneLix.Shared;
 using DorneLix.UI;
 using DorneLix.Util;
-using DorneLix.Context;
 using DorneLix.Network;
 using table;
 

@@ -2,7 +2,6 @@ using System.Collections;
 using System.Collections.Generic;
 using DorneLix.Shared;
 using DorneLix.UI;
-using DorneLix.Context;
 using DorneLix.Util;
 using DorneLix.Evteno;
 
