@@ -61,7 +61,7 @@ namespace DorneLix.Init
 		private ExtractRes mExtractRes;
 		private UpdateRes mUpdateRes;
 
-		public BuildConfig build_config;
+		public ResOper.BuildConfig build_config;
 		private float mTotalWeight = 0;
 		private List<Sequence> mSequences = new List<Sequence>();
 		private delegate System.Collections.IEnumerator Routine(int index);

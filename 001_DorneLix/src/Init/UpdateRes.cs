@@ -179,7 +179,7 @@ namespace DorneLix.Init
                     // domain list ends with NetWorkError.
                     for (int i = 0; i < server_login_info.login_domains.Count; i++)
                     {
-                        if (NetworkManager.CheckDomainDns(server_login_info.login_domains[i], out login_ip))
+                        if (NetworkManager.CheckDomainDns(server_login_info.login_domains[i], ref login_ip))
                         {
                             dns_success = true;
                             login_port = server_login_info.login_ports[i];

@@ -2,6 +2,7 @@ using System;
 using UnityEngine;
 using DorneLix.Evteno;
 using DorneLix.Evteno.XInput;
+using Motion = DorneLix.Evteno.Motion;
 
 namespace DorneLix.Interact
 {

@@ -26,7 +26,7 @@ namespace DorneLix.Network
         {
             if (net_status == NetworkManager.Status.START_LOGIN)
             {
-                return new ConnectState(ConnectState.ConnectType.LOGIN, false, GameSettings.Instance.loginIp,GameSettings.Instance.loginPort);
+                return new ConnectState(ConnectState.ConnectType.LOGIN, false, LoginState.loginIp,LoginState.loginPort);
             }
             return this;
         }

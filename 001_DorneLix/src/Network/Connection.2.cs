@@ -258,7 +258,7 @@ namespace DorneLix.Network
       return null;
     }
 
-    public void HideWaitCircle(bool hide)
+    public void HideWaitCircle(bool hide = true)
     {
       if (hide)
       {
