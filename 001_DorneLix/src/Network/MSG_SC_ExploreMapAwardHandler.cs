@@ -8,6 +8,11 @@ namespace DorneLix.Network
 		public static int Execute(MSG_SC_ExploreMapAward message)
 		{
 			ExploreManager.Instance.UpdateMapAward(message);
+			// The manager keeps the claimed flags; an open map panel redraws its award slider.
+			if (DorneLix.UI.UIManager.Instance.IsPanelVisible<DorneLix.UI.ExploreMapPanel>())
+			{
+				DorneLix.UI.UIManager.Instance.GetPanel<DorneLix.UI.ExploreMapPanel>().UpdateAwardSlider(message);
+			}
 			return 0;
 		}
 	}
