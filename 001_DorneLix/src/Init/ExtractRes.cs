@@ -8,7 +8,6 @@ using System.Timers;
 using UnityEngine;
 
 using DorneLix.Util;
-using DorneLix.Serializer;
 using DorneLix.Evteno;
 using DorneLix.Locale;
 using System.Threading;

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Reflection;
 using System;
 using System.Linq;
-using DorneLix.Serializer;
 using ICSharpCode.SharpZipLib.Zip;
 using proto;
 using DorneLix.Network;

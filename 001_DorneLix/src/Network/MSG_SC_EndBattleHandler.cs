@@ -1,4 +1,3 @@
-using DorneLix.Serializer;
 using DorneLix.UI;
 using DorneLix.Evteno;
 using proto;
