@@ -7,7 +7,6 @@ using DorneLix;
 using DorneLix.UI;
 using DorneLix.Evteno;
 using DorneLix.Evteno.Sync;
-using DorneLix.Serializer;
 using DorneLix.Table;
 using DorneLix.Util;
 
