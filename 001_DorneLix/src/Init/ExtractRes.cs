@@ -9,7 +9,6 @@ using UnityEngine;
 
 using DorneLix.Util;
 using DorneLix.Evteno;
-using IFTable;
 using DorneLix.Locale;
 using System.Threading;
 

@@ -1,5 +1,4 @@
 using DorneLix.UI;
-using DorneLix.Multiplayer;
 using proto;
 using UnityEngine;
 
