@@ -136,7 +136,7 @@ namespace DorneLix.Table
                         max_id_ = (uint)pb_type.InvokeMember(
                             "max_index",
                             System.Reflection.BindingFlags.GetProperty
-                            | System.Reflection.BindingFlags.Public,
+                            | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance,
                             null,
                             pb_, new object[] { });
 
@@ -164,7 +164,7 @@ namespace DorneLix.Table
                             int key = (int)type.InvokeMember(
                                 "record_key",
                                 System.Reflection.BindingFlags.GetProperty
-                                | System.Reflection.BindingFlags.Public,
+                                | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance,
                                 null,
                                 records_[i], new object[] { });
 
@@ -254,7 +254,7 @@ namespace DorneLix.Table
                         max_id_ = (uint)pb_type.InvokeMember(
                             "max_index",
                             System.Reflection.BindingFlags.GetProperty
-                            | System.Reflection.BindingFlags.Public,
+                            | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance,
                             null,
                             pb_, new object[] { });
 
@@ -280,7 +280,7 @@ namespace DorneLix.Table
                             int key = (int)type.InvokeMember(
                                 "record_key",
                                 System.Reflection.BindingFlags.GetProperty
-                                | System.Reflection.BindingFlags.Public,
+                                | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance,
                                 null,
                                 records_[i], new object[] { });
 
@@ -385,7 +385,7 @@ namespace DorneLix.Table
             max_id_ = (uint)pb_type.InvokeMember(
                 "max_index",
                 System.Reflection.BindingFlags.GetProperty
-                | System.Reflection.BindingFlags.Public,
+                | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance,
                 null,
                 pb_, new object[] { });
 
@@ -406,7 +406,7 @@ namespace DorneLix.Table
                 int key = (int)type.InvokeMember(
                     "record_key",
                     System.Reflection.BindingFlags.GetProperty
-                    | System.Reflection.BindingFlags.Public,
+                    | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance,
                     null,
                     records_[i], new object[] { });
 

@@ -110,7 +110,7 @@ namespace DorneLix.Table
                     TKey key = (TKey)rec_type.InvokeMember(
                         "record_key",
                         System.Reflection.BindingFlags.GetProperty
-                        | System.Reflection.BindingFlags.Public,
+                        | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance,
                         null,
                         records_[i], new object[] { });
                     // A repeated key overwrites silently, so the last record with that key wins. A
@@ -188,7 +188,7 @@ namespace DorneLix.Table
                             TKey key = (TKey)rec_type.InvokeMember(
                                 "record_key",
                                 System.Reflection.BindingFlags.GetProperty
-                                | System.Reflection.BindingFlags.Public,
+                                | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance,
                                 null,
                                 records_[i], new object[] { });
                             // A repeated key overwrites silently, so the last record wins, and
@@ -280,7 +280,7 @@ namespace DorneLix.Table
                             TKey key = (TKey)rec_type.InvokeMember(
                                 "record_key",
                                 System.Reflection.BindingFlags.GetProperty
-                                | System.Reflection.BindingFlags.Public,
+                                | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance,
                                 null,
                                 records_[i], new object[] { });
                             map_[key] = records_[i];
