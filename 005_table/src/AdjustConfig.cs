@@ -69,11 +69,11 @@ namespace table
   {
     public AdjustConfigRecord() {}
   
-    private int? _record_key;
-    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"record_key", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    public int record_key
+    private string _record_key;
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"record_key", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    public string record_key
     {
-      get { return _record_key ?? default(int); }
+      get { return _record_key ?? ""; }
       set { _record_key = value; }
     }
     [global::System.Xml.Serialization.XmlIgnore]
@@ -81,7 +81,7 @@ namespace table
     public bool record_keySpecified
     {
       get { return _record_key != null; }
-      set { if (value == (_record_key== null)) _record_key= value ? this.record_key : (int?)null; }
+      set { if (value == (_record_key== null)) _record_key= value ? this.record_key : (string)null; }
     }
     private bool ShouldSerializerecord_key() { return record_keySpecified; }
     private void Resetrecord_key() { record_keySpecified = false; }
@@ -101,6 +101,22 @@ namespace table
     }
     private bool ShouldSerializetoken_event() { return token_eventSpecified; }
     private void Resettoken_event() { token_eventSpecified = false; }
+        private string _token;
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"token", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    public string token
+    {
+      get { return _token ?? ""; }
+      set { _token = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool tokenSpecified
+    {
+      get { return _token != null; }
+      set { if (value == (_token== null)) _token= value ? this.token : (string)null; }
+    }
+    private bool ShouldSerializetoken() { return tokenSpecified; }
+    private void Resettoken() { tokenSpecified = false; }
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
       { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
