@@ -2,7 +2,6 @@ using UnityEngine;
 using System;
 using System.Collections.Generic;
 
-using table = global::table;
 
 using DorneLix.Network;
 using DorneLix.Evteno.SceneWidgets;

@@ -1,0 +1,13 @@
+using System.Collections.Generic;
+
+namespace DorneLix.Evteno.Preload
+{
+    /// <summary>
+    /// What a preload pass must load: the heroes' configurations and the scene ids.
+    /// </summary>
+    public interface IPreloadInput
+    {
+        List<BattlePlayer.CacheConfig> heroConfigs { get; }
+        List<int> scenes { get; }
+    }
+}

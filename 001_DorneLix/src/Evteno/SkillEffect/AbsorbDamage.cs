@@ -1,0 +1,28 @@
+using System;
+using DorneLix.Table;
+using UnityEngine;
+
+namespace DorneLix.Evteno.SkillEffect
+{
+	/// <summary>
+	/// Absorbs incoming damage up to an amount: val flat plus f times the receiver's maximum health.
+	/// </summary>
+	public class AbsorbDamage : EffectBase
+	{
+		[EffectSerializer.Serializable]
+		public class Data : EffectBase.ICustomData
+		{
+			public int val;
+			public float f;
+
+			public void PostDeserialize(){}
+		}
+
+		/// <summary>
+		/// Null when the record has no custom data, so the values below would then throw.
+		/// </summary>
+		public Data data { get { return (Data)customData; } }
+		public int value { get { return data.val; } }
+		public float factor { get { return data.f; } }
+	}
+}

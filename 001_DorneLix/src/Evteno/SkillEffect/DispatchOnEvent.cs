@@ -1,0 +1,29 @@
+using System;
+using System.Collections.Generic;
+using DorneLix.Table;
+using UnityEngine;
+
+namespace DorneLix.Evteno.SkillEffect
+{
+	/// <summary>
+	/// Sends effects when the receiver raises character event ev.
+	/// </summary>
+	public class DispatchOnEvent : EffectBase
+	{
+		[EffectSerializer.Serializable]
+		public class Data : EffectBase.ICustomData
+		{
+			public string ev;
+			public List<int> effects = new List<int>();
+
+			public void PostDeserialize(){}
+		}
+
+		/// <summary>
+		/// Null when the record has no custom data, so the values below would then throw.
+		/// </summary>
+		public Data data { get { return (Data)customData; } }
+		public CharacterEvents.Event ev { get { return CharacterEvents.ToEvent(data.ev); } }
+		public List<int> effects { get { return data.effects; } }
+	}
+}

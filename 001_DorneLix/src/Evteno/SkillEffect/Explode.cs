@@ -1,0 +1,29 @@
+using System;
+using System.Collections.Generic;
+using DorneLix.Table;
+using UnityEngine;
+
+namespace DorneLix.Evteno.SkillEffect
+{
+	/// <summary>
+	/// Sends effects to every target inside a selector around the receiver.
+	/// </summary>
+	public class Explode : EffectBase
+	{
+		[EffectSerializer.Serializable]
+		public class Data : EffectBase.ICustomData
+		{
+			public int selector = -1;
+			public List<int> effects = new List<int>();
+
+			public void PostDeserialize(){}
+		}
+
+		/// <summary>
+		/// Null when the record has no custom data, so the values below would then throw.
+		/// </summary>
+		public Data data { get { return (Data)customData; } }
+		public int selector { get { return data.selector; } }
+		public List<int> effects { get { return data.effects; } }
+	}
+}

@@ -1,0 +1,27 @@
+using System;
+using System.Collections.Generic;
+using DorneLix.Table;
+using UnityEngine;
+
+namespace DorneLix.Evteno.SkillEffect
+{
+	/// <summary>
+	/// Makes the receiver ignore effects of the listed types.
+	/// </summary>
+	public class Immune : EffectBase
+	{
+		[EffectSerializer.Serializable]
+		public class Data : EffectBase.ICustomData
+		{
+			public List<string> types = new List<string>();
+
+			public void PostDeserialize(){}
+		}
+
+		/// <summary>
+		/// Null when the record has no custom data, so the values below would then throw.
+		/// </summary>
+		public Data data { get { return (Data)customData; } }
+		public List<string> types { get { return data.types; } }
+	}
+}

@@ -1,0 +1,26 @@
+using System;
+using DorneLix.Table;
+using UnityEngine;
+
+namespace DorneLix.Evteno.SkillEffect
+{
+	/// <summary>
+	/// Heals the caster by f times the damage it deals.
+	/// </summary>
+	public class Leech : EffectBase
+	{
+		[EffectSerializer.Serializable]
+		public class Data : EffectBase.ICustomData
+		{
+			public float f;
+
+			public void PostDeserialize(){}
+		}
+
+		/// <summary>
+		/// Null when the record has no custom data, so the values below would then throw.
+		/// </summary>
+		public Data data { get { return (Data)customData; } }
+		public float factor { get { return data.f; } }
+	}
+}

@@ -1,0 +1,28 @@
+using System;
+using DorneLix.Table;
+using UnityEngine;
+
+namespace DorneLix.Evteno.SkillEffect
+{
+	/// <summary>
+	/// Opens a quick-time window of time seconds in which skill can be cast.
+	/// </summary>
+	public class QuickTimeEvent : EffectBase
+	{
+		[EffectSerializer.Serializable]
+		public class Data : EffectBase.ICustomData
+		{
+			public float time;
+			public int skill = -1;
+
+			public void PostDeserialize(){}
+		}
+
+		/// <summary>
+		/// Null when the record has no custom data, so the values below would then throw.
+		/// </summary>
+		public Data data { get { return (Data)customData; } }
+		public float time { get { return data.time; } }
+		public int skill { get { return data.skill; } }
+	}
+}

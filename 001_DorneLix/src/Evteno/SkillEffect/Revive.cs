@@ -1,0 +1,28 @@
+using System;
+using DorneLix.Table;
+using UnityEngine;
+
+namespace DorneLix.Evteno.SkillEffect
+{
+	/// <summary>
+	/// Brings a dead receiver back with hp and sp as shares of their maximum.
+	/// </summary>
+	public class Revive : EffectBase
+	{
+		[EffectSerializer.Serializable]
+		public class Data : EffectBase.ICustomData
+		{
+			public float hp = 1f;
+			public float sp = 0f;
+
+			public void PostDeserialize(){}
+		}
+
+		/// <summary>
+		/// Null when the record has no custom data, so the values below would then throw.
+		/// </summary>
+		public Data data { get { return (Data)customData; } }
+		public float hp { get { return data.hp; } }
+		public float sp { get { return data.sp; } }
+	}
+}

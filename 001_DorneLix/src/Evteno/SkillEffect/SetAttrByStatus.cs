@@ -1,0 +1,32 @@
+using System;
+using DorneLix.Table;
+using UnityEngine;
+
+namespace DorneLix.Evteno.SkillEffect
+{
+	/// <summary>
+	/// Modifies attribute attr by val and scale while the receiver has status flag status.
+	/// </summary>
+	public class SetAttrByStatus : EffectBase
+	{
+		[EffectSerializer.Serializable]
+		public class Data : EffectBase.ICustomData
+		{
+			public string attr;
+			public string status;
+			public int val;
+			public float scale;
+
+			public void PostDeserialize(){}
+		}
+
+		/// <summary>
+		/// Null when the record has no custom data, so the values below would then throw.
+		/// </summary>
+		public Data data { get { return (Data)customData; } }
+		public Attr attr { get { return AOAttr.ToAttr(data.attr); } }
+		public CharacterStatus.Flag flag { get { return CharacterStatus.ToFlag(data.status); } }
+		public int value { get { return data.val; } }
+		public float scale { get { return data.scale; } }
+	}
+}

@@ -1,0 +1,10 @@
+namespace DorneLix.Evteno.XInput
+{
+    /// <summary>
+    /// Receives every input sample taken by InputSystem.
+    /// </summary>
+    public interface ISink
+    {
+        void Sink(InputData inputData);
+    }
+}
