@@ -58,7 +58,7 @@ namespace DorneLix.UI
             // desList always grow together, which keeps indexing by desList.Count valid.
             for (int i = 0; i < tf_pos.Length; i++)
             {
-                var record = table.TableManager.Instance.energy_present_.GetRecord(i);
+                var record = TableManager.Instance.energy_present_.GetRecord(i);
                 if (record == null)
                 {
                     Debug.LogError(string.Format("record is null,num is {0}", i));
@@ -188,7 +188,7 @@ namespace DorneLix.UI
                         this.desList[i].script_state.text = text;
                         effect_en.text = text;
 
-                        var t = table.TableManager.Instance.energy_present_.GetRecord(i);
+                        var t = TableManager.Instance.energy_present_.GetRecord(i);
                         if (t != null)
                         {
                             // If several windows are claimable at once, the last one's energy sets

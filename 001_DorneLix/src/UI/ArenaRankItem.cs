@@ -78,7 +78,7 @@ namespace DorneLix.UI
 				int combat_power_value = 0;
 				for (int i = 0; i < Info.heros.Count; ++i)
 				{
-					StaticHerosRecord static_hero = table.TableManager.Instance.static_heros.GetRecord(Info.heros[i].monster_id);
+					StaticHerosRecord static_hero = TableManager.Instance.static_heros.GetRecord(Info.heros[i].monster_id);
 
 					if (null != static_hero)
 					{

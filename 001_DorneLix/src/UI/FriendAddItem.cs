@@ -142,7 +142,7 @@ namespace DorneLix.UI
             {
                 gameObject.SetActive(true);
 
-                table.HeroRecord player_hero_record = Table.TableManager.Instance.hero_.GetRecord(friend_search_result.info.show_hero.id);
+                table.HeroRecord player_hero_record = TableManager.Instance.hero_.GetRecord(friend_search_result.info.show_hero.id);
 
                 // If the hero record is unknown, the row stays active but its labels keep their
                 // previous values.

@@ -197,7 +197,7 @@ namespace DorneLix.UI
                 {
                     // The key combines sid with the slot value. If no record matches, the skill
                     // label stays hidden.
-                    table.BattlePassiveSkillRecord skill_record = Table.TableManager.Instance.battle_passive_skill_.GetRecord(TableMetaInfo.BattlePassiveSkillMeta.get_map_key(holy_slot.sid, (int)adapter.GetHolySlotValue(i,adapter.Info.solid_level,  adapter.Info.refine_level)));
+                    table.BattlePassiveSkillRecord skill_record = TableManager.Instance.battle_passive_skill_.GetRecord(TableMetaInfo.BattlePassiveSkillMeta.get_map_key(holy_slot.sid, (int)adapter.GetHolySlotValue(i,adapter.Info.solid_level,  adapter.Info.refine_level)));
                     if (skill_record != null)
                     {
                         skill_detail.gameObject.SetActive(true);

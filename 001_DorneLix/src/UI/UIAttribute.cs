@@ -7,7 +7,7 @@ namespace DorneLix.UI
 	/// UILayer the panel always sits in.
 	/// </summary>
 	[AttributeUsage(AttributeTargets.Class, Inherited = false)]
-	public sealed class UIAttribute : Attribute
+	public sealed class UIAttribute : System.Attribute
 	{
 		public readonly string path;
 		public int fixedLayer = -1;
