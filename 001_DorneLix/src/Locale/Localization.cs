@@ -107,7 +107,7 @@ namespace DorneLix.Locale
                     {
                         // A key without a matching field throws. The key is logged and loading
                         // continues with the rest.
-                        TextType.InvokeMember(kc.Key, System.Reflection.BindingFlags.SetField | System.Reflection.BindingFlags.Public, null, null, new object[] { arg });
+                        TextType.InvokeMember(kc.Key, System.Reflection.BindingFlags.SetField | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static, null, null, new object[] { arg });
                     }
                     catch (System.Exception)
                     {
