@@ -1132,9 +1132,9 @@ public class HyperlinkSystem
         public static void DoJumpStory(string str_data)
         {
             // The link data is not read; a click only advances the open story.
-            UIManager.Instance.StartCoroutine(UIManager.Instance.AsyncGetPanel<StoryPanel>(delegate(Panel p)
+            UIManager.Instance.StartCoroutine(UIManager.Instance.AsyncGetPanel<NewStoryPanel>(delegate(Panel p)
             {
-                (p as StoryPanel).OnClickLabelNextStep();
+                (p as NewStoryPanel).onPanelClick(null);
             }, false, false));
         }
     }
