@@ -2,6 +2,7 @@ using System;
 using DorneLix.UI;
 using proto;
 using table;
+using FunctionID = table.FunctionID;
 using UnityEngine;
 
 namespace DorneLix

@@ -1,5 +1,6 @@
 using proto;
 using table;
+using FunctionID = table.FunctionID;
 using DorneLix.UI;
 using System;
 using System.Collections.Generic;

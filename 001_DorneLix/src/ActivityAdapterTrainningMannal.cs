@@ -1,6 +1,7 @@
 using DorneLix.UI;
 using proto;
 using table;
+using FunctionID = table.FunctionID;
 
 namespace DorneLix
 {

@@ -16,6 +16,7 @@ using DorneLix.Locale;
 using DorneLix.Table;
 
 using Guid = DorneLix.Util.Guid;
+using FunctionID = table.FunctionID;
 
 public class HyperlinkSystem
 {

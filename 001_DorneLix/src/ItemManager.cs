@@ -5,6 +5,7 @@ using proto;
 using DorneLix.TableMetaInfo;
 using Atlas;
 using table;
+using FunctionID = table.FunctionID;
 
 namespace DorneLix
 {
