@@ -378,7 +378,7 @@ namespace DorneLix.Table
             load_status_ = 1;
 
             //  原版读取
-            Stream fin = ResourceHelper.GetRawFileStream(ResourceHelper.RawFileType.Table, filename);
+            Stream fin = ResourceHelper.GetRawFileStream(ResourceHelper.RawFileType.Table, filename, TableManager.Instance.extractTable);
             Type pb_type = typeof(TPB);
             //  Lite protobuf
             pb_ = TableManager.Instance.serializerHelper.Deserialize(fin, null, pb_type) as TPB;

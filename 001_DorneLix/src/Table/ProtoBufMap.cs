@@ -90,7 +90,7 @@ namespace DorneLix.Table
 			//如果没有加载，读取中也进行标记
             load_status_ = 1;
 
-            using (Stream fin = ResourceHelper.GetRawFileStream(ResourceHelper.RawFileType.Table,filename))
+            using (Stream fin = ResourceHelper.GetRawFileStream(ResourceHelper.RawFileType.Table,filename,TableManager.Instance.extractTable))
 			{
 			    Type pb_type = typeof(TPB);
                 //  Lite protobuf
