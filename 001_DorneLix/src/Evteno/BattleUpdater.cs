@@ -5,7 +5,6 @@ using System.Collections;
 using System.Collections.Generic;
 using DorneLix.Network;
 using DorneLix;
-using RAIN.Core;
 using DorneLix.Evteno.XInput;
 
 namespace DorneLix.Evteno

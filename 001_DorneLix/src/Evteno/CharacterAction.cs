@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System;
 using DorneLix.Evteno.Motion;
 using DorneLix.Util;
-using RAIN.Minds;
 
 
 

@@ -8,7 +8,6 @@ using ICSharpCode.SharpZipLib.Zip;
 using proto;
 using DorneLix.Network;
 using DorneLix.Locale;
-using DorneLix.Util.ResOper;
 using DorneLix.Util;
 using DorneLix.Evteno;
 using DorneLix.Evteno.XInput;
@@ -61,7 +60,7 @@ namespace DorneLix.Init
 		private ExtractRes mExtractRes;
 		private UpdateRes mUpdateRes;
 
-		public BuildConfig build_config;
+		public ResOper.BuildConfig build_config;
 		private float mTotalWeight = 0;
 		private List<Sequence> mSequences = new List<Sequence>();
 		private delegate System.Collections.IEnumerator Routine(int index);

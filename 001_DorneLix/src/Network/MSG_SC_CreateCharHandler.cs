@@ -1,6 +1,4 @@
-using Lidgren.Network;
 using DorneLix.UI;
-using DorneLix.Multiplayer;
 using proto;
 using UnityEngine;
 

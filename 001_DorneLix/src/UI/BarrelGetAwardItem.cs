@@ -1,6 +1,5 @@
 using UnityEngine;
 using proto;
-using Pb = global::proto;
 using table = global::DorneLix.TableMetaInfo;
 namespace DorneLix.UI
 {

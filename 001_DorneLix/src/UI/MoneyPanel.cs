@@ -1,7 +1,6 @@
 namespace DorneLix.UI {
 using System.Collections.Generic;
 using DorneLix.Evteno;
-using StructType;
 using System;
 using UnityEngine;
 

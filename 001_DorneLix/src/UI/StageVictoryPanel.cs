@@ -5,11 +5,8 @@ using System.Linq;
 using System.Text;
 using DorneLix.Evteno;
 using DorneLix.Evteno.XInput;
-using DorneLix.Config;
-using DorneLix.PerformanceTrack;
 using DorneLix.Scene;
 using DorneLix.Table;
-using DorneLix.Tables;
 using UnityEngine;
 using proto;
 

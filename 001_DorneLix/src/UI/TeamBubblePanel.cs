@@ -5,7 +5,6 @@ using DorneLix.Network;
 using DorneLix.Table;
 using DorneLix.UI.Battle;
 using proto;
-using Science.Timeline;
 using table;
 using UnityEngine;
 

@@ -1,7 +1,5 @@
 using UnityEngine;
 using RAIN.Action;
-using RAIN.Representation;
-using RAIN.Core;
 
 namespace DorneLix.Evteno.Rain {
 /// <summary>

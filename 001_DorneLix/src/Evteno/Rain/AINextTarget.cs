@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
 using RAIN.Action;
-using RAIN.Representation;
-using RAIN.Core;
 
 namespace DorneLix.Evteno.Rain {
 

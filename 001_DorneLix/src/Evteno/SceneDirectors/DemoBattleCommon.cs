@@ -7,10 +7,8 @@ using Evteno = DorneLix.Evteno;
 namespace DorneLix.Evteno.SceneDirectors {
 
 	using Characters = Character;
-	using Skills = Skill;
-	using Events = Event;
 
-	abstract public class DemoBattleCommon : DorneLix.Evteno.SceneGuide {
+	abstract public class DemoBattleCommon : SceneGuide {
 
 		/// <summary>
 		/// Saves the current fog distances when built and restores them on Dispose. Use it with

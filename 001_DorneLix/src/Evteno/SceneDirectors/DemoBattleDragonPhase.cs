@@ -4,12 +4,12 @@ using System;
 
 using DorneLix.Evteno.SceneWidgets;
 using DorneLix.Evteno.XInput;
+using DorneLix.UI;
 using PathologicalGames;
 using ResourceManager = DorneLix.ResourceManager;
 
 namespace DorneLix.Evteno.SceneDirectors
 {
-	using Utility;
 	
 	public class DemoBattleDragonPhase : DemoBattleCommon
 	{

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using ProtoBuf;
 using DorneLix;
 using DorneLix.UI;
-using DorneLix.CustomEffects;
 
 namespace DorneLix.Evteno.SceneWidgets {
 	[AddComponentMenu("Scene Widgets/SW Conveyer")]

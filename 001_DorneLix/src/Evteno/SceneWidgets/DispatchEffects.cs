@@ -4,7 +4,6 @@ using System.Collections.Generic;
 
 namespace DorneLix.Evteno.SceneWidgets
 {
-	using SSO = DorneLix.Evteno.Sync.Stub.ObjectMessageSerializer;
 	
 	using SkillEffect;
 

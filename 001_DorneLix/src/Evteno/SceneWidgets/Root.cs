@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using DorneLix.Evteno.Sync;
 using DorneLix.Evteno.BattleEvents;
 using DorneLix.Util;
-using DorneLix.Evteno.Stats;
 
 namespace DorneLix.Evteno.SceneWidgets {
 	[ RequireComponent( typeof( EventSetObject ) ) ]
