@@ -16,6 +16,7 @@ using DorneLix.Locale;
 using DorneLix.Table;
 
 using Guid = DorneLix.Util.Guid;
+using FunctionID = table.FunctionID;
 
 public class HyperlinkSystem
 {
@@ -1132,9 +1133,9 @@ public class HyperlinkSystem
         public static void DoJumpStory(string str_data)
         {
             // The link data is not read; a click only advances the open story.
-            UIManager.Instance.StartCoroutine(UIManager.Instance.AsyncGetPanel<StoryPanel>(delegate(Panel p)
+            UIManager.Instance.StartCoroutine(UIManager.Instance.AsyncGetPanel<NewStoryPanel>(delegate(Panel p)
             {
-                (p as StoryPanel).OnClickLabelNextStep();
+                (p as NewStoryPanel).onPanelClick(null);
             }, false, false));
         }
     }
