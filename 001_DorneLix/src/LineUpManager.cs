@@ -203,10 +203,10 @@ namespace DorneLix
                 if (need_change_equip)
                 {
                     //检测可穿脱装备
-                    LineUpAdjustRet ret = adjust.HeroEquipAll(lineup_pos_index, optimize_flag: false, silent: true, check_only: true);
-                    // Only HeroEquipRetOk lights the marker here. LineUpChangeRedPointOn counts
+                    LineUpAdjustRet ret = adjust.HeroEquipAll(lineup_pos_index, notify_tips: false, check_only: true);
+                    // Only OK lights the marker here. LineUpChangeRedPointOn counts
                     // any result other than Unchanged.
-                    if (ret == LineUpAdjustRet.HeroEquipRetOk)
+                    if (ret == LineUpAdjustRet.OK)
                         return true;
                 }
             }
@@ -235,8 +235,8 @@ namespace DorneLix
             else if (Equips != null)
             {
                 //检测可穿脱装备
-                LineUpAdjustRet ret = adjust.HeroEquipAll(lineup_pos_index, optimize_flag: false, silent: true, check_only:true);
-                // Any non-Unchanged result counts, including results other than HeroEquipRetOk.
+                LineUpAdjustRet ret = adjust.HeroEquipAll(lineup_pos_index, notify_tips: false, check_only:true);
+                // Any non-Unchanged result counts, including results other than OK.
                 if (ret != LineUpAdjustRet.Unchanged)
                     return true;
             }
