@@ -2,7 +2,6 @@ using System;
 using DorneLix.UI;
 using proto;
 using table;
-using FunctionID = table.FunctionID;
 using UnityEngine;
 
 namespace DorneLix

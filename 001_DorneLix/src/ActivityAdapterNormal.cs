@@ -1,6 +1,5 @@
 using proto;
 using table;
-using FunctionID = table.FunctionID;
 using DorneLix.UI;
 using System.Collections.Generic;
 

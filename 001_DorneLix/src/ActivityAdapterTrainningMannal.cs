@@ -1,7 +1,6 @@
 using DorneLix.UI;
 using proto;
 using table;
-using FunctionID = table.FunctionID;
 
 namespace DorneLix
 {

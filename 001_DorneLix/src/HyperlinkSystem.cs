@@ -16,7 +16,6 @@ using DorneLix.Locale;
 using DorneLix.Table;
 
 using Guid = DorneLix.Util.Guid;
-using FunctionID = table.FunctionID;
 
 public class HyperlinkSystem
 {

@@ -5,7 +5,6 @@ using proto;
 using DorneLix.TableMetaInfo;
 using Atlas;
 using table;
-using FunctionID = table.FunctionID;
 
 namespace DorneLix
 {

@@ -594,17 +594,6 @@ namespace proto
         HERO_FORGET = 3
     }
 
-    [global::ProtoBuf.ProtoContract(Name=@"FunctionID")]
-    public enum FunctionID
-    {
-        // Not in the serializer's model: numbered in the order the game first names them.
-        [global::ProtoBuf.ProtoEnum(Name=@"CHOICE_ARTIFACT_CASTING", Value=0)]
-        CHOICE_ARTIFACT_CASTING = 0,
-
-        [global::ProtoBuf.ProtoEnum(Name=@"EQUIP_SMELTING", Value=1)]
-        EQUIP_SMELTING = 1
-    }
-
     [global::ProtoBuf.ProtoContract(Name=@"ItemUseGen")]
     public enum ItemUseGen
     {

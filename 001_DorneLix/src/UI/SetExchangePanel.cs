@@ -86,8 +86,8 @@ namespace DorneLix.UI
             UIManager.Instance.moneyNotifyer.Register(this, OnUserInfoUpdate);
 
             // Red points show when the function is newly opened. Visiting the page clears them.
-            artifact_casting_red_point.gameObject.SetActive(UserManager.Instance.IsNewFunctionOpen((uint)proto.FunctionID.CHOICE_ARTIFACT_CASTING));
-            equip_smelt_red_point.gameObject.SetActive(UserManager.Instance.IsNewFunctionOpen((uint)proto.FunctionID.EQUIP_SMELTING));
+            artifact_casting_red_point.gameObject.SetActive(UserManager.Instance.IsNewFunctionOpen((uint)table.FunctionID.CHOICE_ARTIFACT_CASTING));
+            equip_smelt_red_point.gameObject.SetActive(UserManager.Instance.IsNewFunctionOpen((uint)table.FunctionID.EQUIP_SMELTING));
             // Coming from a task, the casting page starts at the manager's equip index with select
             // index 1, and the flag is used up. Otherwise both indices start at 0.
             if (!EquipCastManager.Instance.is_click_task)
@@ -171,7 +171,7 @@ namespace DorneLix.UI
                     if (UserManager.Instance.IsFuncOpen(table.FunctionID.EQUIP_SMELTING, true))
                     {
                         _equip_melt_page.FirstShow();
-                        UserManager.Instance.IsNewFunctionHadOpen((uint)proto.FunctionID.EQUIP_SMELTING);
+                        UserManager.Instance.IsNewFunctionHadOpen((uint)table.FunctionID.EQUIP_SMELTING);
                         equip_smelt_red_point.gameObject.SetActive(false);
                         for (int i = 0; i < obj_page.Length; ++i)
                         {
@@ -205,7 +205,7 @@ namespace DorneLix.UI
                         _artifact_casting_page.FreshData();
                         _artifact_casting_page.FreshEquipInfo();
 
-                        UserManager.Instance.IsNewFunctionHadOpen((uint)proto.FunctionID.CHOICE_ARTIFACT_CASTING);
+                        UserManager.Instance.IsNewFunctionHadOpen((uint)table.FunctionID.CHOICE_ARTIFACT_CASTING);
                         artifact_casting_red_point.gameObject.SetActive(false);
                         for (int i = 0; i < obj_page.Length; ++i)
                         {
