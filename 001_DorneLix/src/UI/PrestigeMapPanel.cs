@@ -2,6 +2,7 @@ using UnityEngine;
 using DorneLix.Table;
 using table;
 using proto;
+using HeroRace = proto.HeroRace;
 using DorneLix.Network;
 using System.Collections;
 using DorneLix.Locale;

@@ -1,5 +1,6 @@
 using DorneLix.Network;
 using proto;
+using HeroRace = proto.HeroRace;
 using System.Collections;
 using System.Collections.Generic;
 using table;

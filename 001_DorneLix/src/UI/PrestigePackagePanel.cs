@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using DorneLix.Network;
 using table;
 using proto;
+using HeroRace = proto.HeroRace;
 
 namespace DorneLix.UI
 {
