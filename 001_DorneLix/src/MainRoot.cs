@@ -637,7 +637,7 @@ namespace DorneLix
                                 yield return StartCoroutine(ManifestManager.Instance.CheckOptionalResFiles(optiona_res_files,
                                     (dfg) =>
                                     {
-                                        if (dfg.downloadingStatus != DownloadManager.DownloadFileState.Finished)
+                                        if (dfg.downloadingStatus != DownloadManager.DownloadFileState.Finish)
                                         {
                                             loading_param.target_res_state = eOptionalResState.Failed;
                                             List<PopupWindowPanel.BtnSetup> btns = new List<PopupWindowPanel.BtnSetup>();

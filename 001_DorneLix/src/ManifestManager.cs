@@ -208,7 +208,7 @@ namespace DorneLix
 
         private void DownloadResFilesCallback(DownloadManager.DownloadFileGroup dfg)
         {
-            if (dfg.errorFileList.Count > 0 || dfg.downloadingStatus != DownloadManager.DownloadState.Success)
+            if (dfg.errorFileList.Count > 0 || dfg.downloadingStatus != DownloadManager.DownloadFileState.Finish)
             {
                 Debug.LogWarning("check optional res fail");
                 return;

@@ -109,7 +109,7 @@ namespace DorneLix.Util
 
 			// The first start spawns the thread. A later start cancels an active transfer first
 			// but leaves a suspended one to be resumed by StartWork.
-			if (mThread == null)
+			if (mThread == null || work_state == (int)eDownloadState.Undefiend)
 			{
 				mControlState = (int)eControlState.Normal;
 				mThread = new Thread(DownloadFile);
@@ -243,8 +243,8 @@ namespace DorneLix.Util
 				AsyncDownloadState state = new AsyncDownloadState();
 
 				FileSystem.CheckTargetPath(info.path);
-				// OpenOrCreate does not truncate an existing file, and writing starts at offset 0.
-				fs = new FileStream(info.path, FileMode.OpenOrCreate);
+				// Create truncates what an earlier attempt left in the file.
+				fs = new FileStream(info.path, FileMode.Create);
 
 				httpRequest = (HttpWebRequest)WebRequest.Create(info.url);
 				httpRequest.ReadWriteTimeout = DownloadBase.WebRequest_ReadWriteTimeout;
@@ -255,11 +255,12 @@ namespace DorneLix.Util
 				DebugLog("BeginGetResponse()");
 				if (mDownLoadDelegate.delegate_start != null)
 					mDownLoadDelegate.delegate_start(info, this);
+				// Set before the request, so the callback's Start is not overwritten.
+				Interlocked.Exchange(ref download_state, (int)eDownloadState.Undefiend);
 				// Returns at once; the lambda carries the file stream into the callback.
 				ar = httpRequest.BeginGetResponse(
 					(m) => ResponseAsyncCallBack(m, fs), //方法不能写在参数处写死，匿名函数可以
 					state);
-				Interlocked.Exchange(ref download_state, (int)eDownloadState.Undefiend);
 
 				// If the handle is not signalled within WebRequest_Timeout milliseconds,
 				// TimeoutCallback aborts the request once; EndGetResponse then throws and the
@@ -275,11 +276,27 @@ namespace DorneLix.Util
 			catch (InvalidOperationException iex)
 			{
 				Debug.LogException(iex);
+				ReportEnd(fs, eDownloadState.Error);
 			}
 			catch (Exception e)
 			{
 				Debug.LogException(e);
+				ReportEnd(fs, eDownloadState.Error);
 			}
+		}
+
+		/// <summary>
+		/// Closes the file and tells the finish delegate how the transfer ended.
+		/// </summary>
+		private void ReportEnd(FileStream fs, eDownloadState end_state)
+		{
+			if (fs != null)
+			{
+				fs.Close();
+			}
+			Interlocked.Exchange(ref download_state, (int)end_state);
+			if (mDownLoadDelegate.delegate_finish != null)
+				mDownLoadDelegate.delegate_finish(end_state, info, this);
 		}
 
 		/// <summary>
@@ -296,6 +313,7 @@ namespace DorneLix.Util
 
 				HttpWebResponse response = (HttpWebResponse)request.EndGetResponse(ar);
 				state.httpResponse = response;
+				Interlocked.Exchange(ref total_size, response.ContentLength);
 
 				Stream stream = response.GetResponseStream();
 				state.stream = stream;
@@ -304,6 +322,7 @@ namespace DorneLix.Util
 				stream.BeginRead(state.bufferRead, 0, state.bufferRead.Length,
 					(m) => ReadCallBack(m, last_update_time),
 					state);
+				Interlocked.CompareExchange(ref download_state, (int)eDownloadState.Start, (int)eDownloadState.Undefiend);
 
 				last_update_time = DateTime.Now;
 			}
@@ -313,10 +332,11 @@ namespace DorneLix.Util
 			}
 			finally
 			{
-				// Any path that leaves the state Undefiend here is recorded as Error.
+				// Any path that leaves the state Undefiend here is recorded as Error and ends the
+				// transfer.
 				if (download_state == (int)eDownloadState.Undefiend)
 				{
-					Interlocked.Exchange(ref download_state, (int)eDownloadState.Error);
+					ReportEnd(fs, eDownloadState.Error);
 				}
 			}
 		}
@@ -357,13 +377,15 @@ namespace DorneLix.Util
 					{
 						// Stop and Finished write the current chunk, then end the read chain by
 						// issuing no further BeginRead.
-						Interlocked.Exchange(ref download_state, (int)eDownloadState.Cancel);
+						state.stream.Close();
+						ReportEnd(state.fileStream, eDownloadState.Cancel);
 						return;
 					}
 					// 取消
 					else if (mControlState == (int)eControlState.Finished)
 					{
-						Interlocked.Exchange(ref download_state, (int)eDownloadState.Cancel);
+						state.stream.Close();
+						ReportEnd(state.fileStream, eDownloadState.Cancel);
 						return;
 					}
 
@@ -381,17 +403,18 @@ namespace DorneLix.Util
 				{
 					// 下载完成后，触发下载文件用户事件
 					DebugLog(" finish read file : DoawnLoadAsync()");
-					// A zero-byte read means the response ended; the finish delegate receives
-					// whatever download_state currently holds.
-					if (mDownLoadDelegate.delegate_finish != null)
-						mDownLoadDelegate.delegate_finish((eDownloadState)download_state, info, this);
-
+					// A zero-byte read means the response ended: the file is complete.
 					state.stream.Close();
+					ReportEnd(state.fileStream, eDownloadState.Finished);
 				}
 			}
 			catch (Exception e)
 			{
 				Debug.LogException(e);
+				AsyncDownloadState failed = (AsyncDownloadState)ar.AsyncState;
+				if (failed.stream != null)
+					failed.stream.Close();
+				ReportEnd(failed.fileStream, eDownloadState.Error);
 			}
 		}
 
