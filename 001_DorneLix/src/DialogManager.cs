@@ -29,6 +29,47 @@ namespace DorneLix
         }
 
         /// <summary>
+        /// Hears how a push registration went, as the push service words it.
+        /// </summary>
+        public delegate void onRegisterResult(string msg);
+
+        private readonly System.Collections.Generic.HashSet<string> mPushTags = new System.Collections.Generic.HashSet<string>();
+        private string mDengtaUserId;
+
+        /// <summary>
+        /// There is no push service to register with here: the result says so and no token
+        /// arrives.
+        /// </summary>
+        public bool RegisterPush(string account, onRegisterResult orr)
+        {
+            if (orr != null)
+            {
+                orr("register push failed: no push service. account:" + account);
+            }
+            return false;
+        }
+
+        public void SetupPushNotification()
+        {
+            UnityEngine.Debug.Log("push notifications: no push service");
+        }
+
+        public void SetPushTag(string tagname)
+        {
+            mPushTags.Add(tagname);
+        }
+
+        public void DeletePushTag(string tagname)
+        {
+            mPushTags.Remove(tagname);
+        }
+
+        public void SetDengtaUserId(string userId)
+        {
+            mDengtaUserId = userId;
+        }
+
+        /// <summary>
         /// Managed memory in use, in megabytes.
         /// </summary>
         public float UsedMemory()

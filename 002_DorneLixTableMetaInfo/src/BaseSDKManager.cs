@@ -8,6 +8,7 @@ using System.Xml;
 using UnityEngine;
 
 using proto;
+using DorneLix;
 
 public abstract class BaseSDKManager : MonoBehaviour
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using DorneLix;
-using DorneLix.Network.Message;
 using proto;
 namespace DorneLix
 {
