@@ -54,7 +54,7 @@ namespace DorneLix.Evteno
 			mTopDamage = 0;
 			// mTopDamage is reset before subscribing, so each battle tracks its own best hit. The
 			// hit events are handled until Clear unsubscribes.
-			GameEvent.Subscribe((int)DorneLix.GameEvent.HERO_ATTACK_HIT, OnHeroAttackHit);
+			GameEvent.Subscribe((int)GameEvent.HERO_ATTACK_HIT, OnHeroAttackHit);
 		}
 
 		/// <summary>
@@ -66,7 +66,7 @@ namespace DorneLix.Evteno
 				mEvaluates[i].OnDestroy();
 			}
 			mEvaluates.Clear();
-			GameEvent.Unsubscribe((int)DorneLix.GameEvent.HERO_ATTACK_HIT, OnHeroAttackHit);
+			GameEvent.Unsubscribe((int)GameEvent.HERO_ATTACK_HIT, OnHeroAttackHit);
 		}
 
 		public BattleEvaluate Get(int index) {

@@ -18,11 +18,11 @@ namespace DorneLix.Evteno.BattleEval
 		}
 
 		public override void Start() {
-			GameEvent.Subscribe((int)DorneLix.GameEvent.ACCEPT_EFFECT, OnAcceptEffect);
+			GameEvent.Subscribe((int)GameEvent.ACCEPT_EFFECT, OnAcceptEffect);
 		}
 
 		public override void OnDestroy() {
-			GameEvent.Unsubscribe((int)DorneLix.GameEvent.ACCEPT_EFFECT, OnAcceptEffect);
+			GameEvent.Unsubscribe((int)GameEvent.ACCEPT_EFFECT, OnAcceptEffect);
 		}
 
 		public override void Fill(proto.BattleStatisticalData sd) {
@@ -133,11 +133,11 @@ namespace DorneLix.Evteno.BattleEval
 		// @公开方法
 
 		public override void Start() {
-			GameEvent.Subscribe((int)DorneLix.GameEvent.BATTLE_HERO_DEAD, OnHeroDead);
+			GameEvent.Subscribe((int)GameEvent.BATTLE_HERO_DEAD, OnHeroDead);
 		}
 
 		public override void OnDestroy() {
-			GameEvent.Unsubscribe((int)DorneLix.GameEvent.BATTLE_HERO_DEAD, OnHeroDead);
+			GameEvent.Unsubscribe((int)GameEvent.BATTLE_HERO_DEAD, OnHeroDead);
 		}
 
 		public override void Fill(proto.BattleStatisticalData sd) {
@@ -174,11 +174,11 @@ namespace DorneLix.Evteno.BattleEval
 		// @公开方法
 
 		public override void Start() {
-			GameEvent.Subscribe((int)DorneLix.GameEvent.ACCEPT_EFFECT, OnAcceptEffect);
+			GameEvent.Subscribe((int)GameEvent.ACCEPT_EFFECT, OnAcceptEffect);
 		}
 
 		public override void OnDestroy() {
-			GameEvent.Unsubscribe((int)DorneLix.GameEvent.ACCEPT_EFFECT, OnAcceptEffect);
+			GameEvent.Unsubscribe((int)GameEvent.ACCEPT_EFFECT, OnAcceptEffect);
 		}
 
 		public override void Fill(proto.BattleStatisticalData sd) {
