@@ -18,6 +18,24 @@ namespace DorneLix
             this.starFlag = starFlag;
         }
 
+        /// <summary>
+        /// The sprite telling what the stage drops, and its background (null when not set); null
+        /// when the stage shows no output tips.
+        /// </summary>
+        public string GetStageOutputTipsIcon(out string bg_path)
+        {
+            bg_path = null;
+            if (TBStage == null || string.IsNullOrEmpty(TBStage.output_tips_icon))
+            {
+                return null;
+            }
+            if (!string.IsNullOrEmpty(TBStage.output_tips_bg))
+            {
+                bg_path = TBStage.output_tips_bg;
+            }
+            return TBStage.output_tips_icon;
+        }
+
         public bool IsStarGet(int index)
         {
             return index >= 0 && index < 8 && (starFlag & (1 << index)) != 0;

@@ -117,6 +117,22 @@ namespace table
     }
     private bool ShouldSerializename() { return nameSpecified; }
     private void Resetname() { nameSpecified = false; }
+    private int? _hard_map_conf_id;
+    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"hard_map_conf_id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int hard_map_conf_id
+    {
+      get { return _hard_map_conf_id ?? default(int); }
+      set { _hard_map_conf_id = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool hard_map_conf_idSpecified
+    {
+      get { return _hard_map_conf_id != null; }
+      set { if (value == (_hard_map_conf_id== null)) _hard_map_conf_id= value ? this.hard_map_conf_id : (int?)null; }
+    }
+    private bool ShouldSerializehard_map_conf_id() { return hard_map_conf_idSpecified; }
+    private void Resethard_map_conf_id() { hard_map_conf_idSpecified = false; }
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
       { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

@@ -181,6 +181,86 @@ namespace table
     }
     private bool ShouldSerializeaward_id() { return award_idSpecified; }
     private void Resetaward_id() { award_idSpecified = false; }
+    private string _res;
+    [global::ProtoBuf.ProtoMember(12, IsRequired = false, Name=@"res", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    public string res
+    {
+      get { return _res ?? ""; }
+      set { _res = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool resSpecified
+    {
+      get { return _res != null; }
+      set { if (value == (_res== null)) _res= value ? this.res : (string)null; }
+    }
+    private bool ShouldSerializeres() { return resSpecified; }
+    private void Resetres() { resSpecified = false; }
+    private int? _story_id;
+    [global::ProtoBuf.ProtoMember(13, IsRequired = false, Name=@"story_id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int story_id
+    {
+      get { return _story_id ?? default(int); }
+      set { _story_id = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool story_idSpecified
+    {
+      get { return _story_id != null; }
+      set { if (value == (_story_id== null)) _story_id= value ? this.story_id : (int?)null; }
+    }
+    private bool ShouldSerializestory_id() { return story_idSpecified; }
+    private void Resetstory_id() { story_idSpecified = false; }
+    private int? _pre_story_id;
+    [global::ProtoBuf.ProtoMember(14, IsRequired = false, Name=@"pre_story_id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int pre_story_id
+    {
+      get { return _pre_story_id ?? default(int); }
+      set { _pre_story_id = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool pre_story_idSpecified
+    {
+      get { return _pre_story_id != null; }
+      set { if (value == (_pre_story_id== null)) _pre_story_id= value ? this.pre_story_id : (int?)null; }
+    }
+    private bool ShouldSerializepre_story_id() { return pre_story_idSpecified; }
+    private void Resetpre_story_id() { pre_story_idSpecified = false; }
+    private string _output_tips_icon;
+    [global::ProtoBuf.ProtoMember(15, IsRequired = false, Name=@"output_tips_icon", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    public string output_tips_icon
+    {
+      get { return _output_tips_icon ?? ""; }
+      set { _output_tips_icon = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool output_tips_iconSpecified
+    {
+      get { return _output_tips_icon != null; }
+      set { if (value == (_output_tips_icon== null)) _output_tips_icon= value ? this.output_tips_icon : (string)null; }
+    }
+    private bool ShouldSerializeoutput_tips_icon() { return output_tips_iconSpecified; }
+    private void Resetoutput_tips_icon() { output_tips_iconSpecified = false; }
+    private string _output_tips_bg;
+    [global::ProtoBuf.ProtoMember(16, IsRequired = false, Name=@"output_tips_bg", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    public string output_tips_bg
+    {
+      get { return _output_tips_bg ?? ""; }
+      set { _output_tips_bg = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool output_tips_bgSpecified
+    {
+      get { return _output_tips_bg != null; }
+      set { if (value == (_output_tips_bg== null)) _output_tips_bg= value ? this.output_tips_bg : (string)null; }
+    }
+    private bool ShouldSerializeoutput_tips_bg() { return output_tips_bgSpecified; }
+    private void Resetoutput_tips_bg() { output_tips_bgSpecified = false; }
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
       { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

@@ -305,7 +305,7 @@ namespace DorneLix.UI
                         }
                     }
 
-                    Map.stage_point_array[i].IsShow = ifShow;
+                    ((GuildExpeditionItem)Map.stage_point_array[i]).IsShow = ifShow;
                 }
             }
 
@@ -414,7 +414,7 @@ namespace DorneLix.UI
                     continue;
                 }
 
-                Map.stage_point_array[i].tf_op_panel.gameObject.SetActive(false);
+                ((GuildExpeditionItem)Map.stage_point_array[i]).tf_op_panel.gameObject.SetActive(false);
             }
         }
 

@@ -343,7 +343,7 @@ namespace DorneLix.UI.Explore
 		// Boss stages skip the detail panel. The battle cache is filled before the challenge is
 		// sent.
 		ExploreManager.Instance.BattleCache.Init((ExploreMapType)stage_data_.MapType, stage_data_.SectionIndex, stage_data_.StageIndex);
-		ExploreManager.Instance.Send_MSG_CS_ExploreChallenge(stage_data_.SectionIndex, stage_data_.MapType, stage_data_.StageIndex);
+		ExploreManager.Instance.Send_MSG_CS_ExploreChallenge(stage_data_.SectionIndex, stage_data_.MapType, stage_data_.StageIndex, 0);
 	    }
 	    else
 	    {
