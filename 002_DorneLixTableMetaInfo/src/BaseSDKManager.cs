@@ -800,6 +800,17 @@ public abstract class BaseSDKManager : MonoBehaviour
         }
     }
 
+    /// <summary>
+    /// Login steps reported through LantavexPlayerPoint. The numbers are not known; they follow
+    /// the start-up steps 2 to 6 that InitGame reports.
+    /// </summary>
+    public enum TPPoint
+    {
+        LOGIN_START = 7,
+        GSLOGIN_START = 8,
+        CREATE_ROLE_END = 9,
+    }
+
     public IEnumerator LantavexPlayerPoint(int step)
     {
 		if (channel_info.report_playerpoint)

@@ -172,10 +172,10 @@ namespace DorneLix.Network
             send.login_info = new proto.LoginInfo();
             send.login_info.account = SDKManager.Instance.loginRes.user_id;
             send.login_info.sign = System.Text.Encoding.ASCII.GetBytes(SDKManager.Instance.loginRes.user_pwd);
-            send.login_info.account_type = (uint)SDKManager.Instance.GetAccountType();
+            send.login_info.account_type = SDKManager.Instance.GetAccountType();
             send.login_info.channel_no = SDKManager.Instance.GetChannelNum();
-            send.login_info.pay_type = (uint)SDKManager.Instance.GetPayType();
-            send.login_info.os_type = (uint)SDKManager.Instance.GetOSType();
+            send.login_info.pay_type = SDKManager.Instance.GetPayType();
+            send.login_info.os_type = SDKManager.Instance.GetOSType();
             send.login_info.account_ex = SDKManager.Instance.UseLantavexLogin ? SDKManager.Instance.loginRes.account : SDKManager.Instance.loginRes.account_ex;
             send.login_info.uaid = SDKManager.Instance.LANTAVEX_UAID;
             send.login_info.uwid = SDKManager.Instance.LANTAVEX_UWID;

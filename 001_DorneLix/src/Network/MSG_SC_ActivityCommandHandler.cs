@@ -5,7 +5,7 @@ namespace DorneLix.Network
     {
         public static int Execute(proto.MSG_SC_ActivityCommand message)
         {
-            ActivityAdapter adapter= ActivityManager.Instance.GetActivity(message.id);
+            ActivityAdapter adapter= ActivityManager.Instance.GetActivity((uint)message.id);
             // Unknown or invalid activities and messages without a command are dropped silently.
             if ( adapter == null || adapter.Valid == false || message.cmd == null )
                 return 0;

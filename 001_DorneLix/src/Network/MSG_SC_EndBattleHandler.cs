@@ -21,7 +21,7 @@ namespace DorneLix.Network
 				return 0;
 			}
 			
-			if( BattlefieldManager.Instance.battlePhase != BattlePhase.kNone )
+			if( BattlefieldManager.Instance.battlePhase != BattlefieldManager.BattlePhase.None )
 			{
 				var seq = BattlefieldManager.Instance.sequence;
 				

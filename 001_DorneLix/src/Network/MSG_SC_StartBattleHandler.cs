@@ -146,11 +146,11 @@ namespace DorneLix.Network
                     {
                         try
                         {
-                            BattleConfig config = BattleConfig.Create(message);
+                            DorneLix.BattleConfig config = DorneLix.BattleConfig.Create(message);
                             BattleSceneManager.Instance.GoToBattle(config);
                             TeamManager.Instance.CacheTeamInfo();
                         }
-                        catch (BattleConfig.InitException ie)
+                        catch (DorneLix.BattleConfig.InitException ie)
                         {
                             // Only BattleConfig.InitException is caught here. The scene is ended
                             // and the error logged, while other exceptions propagate.

@@ -450,7 +450,7 @@ namespace DorneLix.Network
             net_state_ = new ConnectState(type, !MainRoot.Instance.InStartSceneState, host_target, port_target, 0.0f, 0, net_state_);
         }
 
-        public void AddReconnectTimes(bool is_auto)
+        public void AddReconnectTimes(bool is_auto = false)
         {
             if (is_auto)
             {

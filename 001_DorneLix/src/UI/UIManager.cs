@@ -980,7 +980,7 @@ namespace DorneLix.UI
         /// rejoin battle; otherwise, unless only_login, return-to-login plus retry; else
         /// return-to-login only. A null or empty msg falls back to a string-table text.
         /// </summary>
-        public void PopupReconnectWindow(bool only_login,bool kicked= false,string msg= null)
+        public void PopupReconnectWindow(bool only_login = false,bool kicked= false,string msg= null)
         {
 			bool is_battle = BattlefieldManager.Instance.inBattle;
 			bool empty_msg = (null == msg || msg == string.Empty);
