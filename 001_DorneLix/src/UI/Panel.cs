@@ -165,7 +165,7 @@ public abstract class Panel:MonoBehaviour
             var groupName = etor.Current.Value.groupName;
             // Loads run on the UIManager's coroutine runner, so they keep going even if this
             // panel's object is deactivated or destroyed.
-            UIManager.Instance.StartCoroutine(ResourceManager.ResourceManager.LoadAsset(path, type, (p, obj) => {
+            UIManager.Instance.StartCoroutine(ResourceManager.LoadAsset(path, type, (p, obj) => {
                 // Unity's null check is true once the panel is destroyed; zeroing the count then
                 // ends the wait loop below.
                 if (this != null)
@@ -366,7 +366,7 @@ public abstract class Panel:MonoBehaviour
                 }
 
                 UIManager.Instance.OnPanelShow(this, value);
-                MainRoot.Instance.updateStateFlag.MarkFlagByIndex((uint)MainRoot.EDirtyFlag.ONPANELSHOW);
+                MainRoot.Instance.updateStateFlag.MarkFlagByIndex((uint)MainRoot.UpdateStat.kUI);
                 GameEvent.Fire((int)EventID.OnPanelShow,this, value);
             }
             else if (value && level != null)
