@@ -8,5 +8,8 @@ namespace DorneLix
     {
         PIT = (int)table.ActivityIDDefine.ACTIVITY_ID_COLOSSEUM,
         AT_MONTH_CARD = (int)table.ActivityIDDefine.ACTIVITY_ID_MONTH_CARD,
+        /// <summary>The team activities that match by PK logic: the gold mine and the 3v3.</summary>
+        ATY_MINING = (int)table.ActivityIDDefine.ACTIVITY_ID_GOLD_MINE,
+        ATY_PK = (int)table.ActivityIDDefine.ACTIVITY_ID_3V3,
     }
 }

@@ -120,7 +120,7 @@ public class BattleSceneManager : MonoBehaviour
                 timer = 5f;
                 MSG_CS_FinishLoading msg = new MSG_CS_FinishLoading();
                 msg.battlefield_id = BattlefieldManager.Instance.battlefieldId;
-                NetworkManager.Instance.SendMessage(msg, false);
+                DorneLix.Network.NetworkManager.Instance.SendMessage(msg, false);
             }
             yield return null;
         }
@@ -244,7 +244,7 @@ public class BattleSceneManager : MonoBehaviour
             return;
         }
 
-        scene.AddComponent<BattleSceneFader>();
+        scene.AddComponent<DorneLix.BattleLogic.BattleSceneFader>();
     }
 
     #endregion

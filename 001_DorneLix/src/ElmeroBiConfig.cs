@@ -19,7 +19,8 @@ namespace DorneLix
             STARTUSERGUIDE,        //新手引导
             ENDUSERGUIDE,
             GETITEM,               //获得物品
-            DEMOBATTLE             //打过第几波了
+            DEMOBATTLE,             //打过第几波了
+            NOTICE                 //the announcement is opened from the login panel
         };
 
         /// <summary>
@@ -42,7 +43,8 @@ namespace DorneLix
             {MotionID.STARTUSERGUIDE, "StartUserGuide"},            //新手引导
             {MotionID.ENDUSERGUIDE, "EndUserGuide"},
             {MotionID.GETITEM, "GetItem"},               //获得物品
-            {MotionID.DEMOBATTLE, "DemoBattle"}             //打过第几波了
+            {MotionID.DEMOBATTLE, "DemoBattle"},             //打过第几波了
+            {MotionID.NOTICE, "Notice"}
         };
 
         public static string strChannel = "channel";

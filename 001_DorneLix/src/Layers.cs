@@ -19,6 +19,8 @@ public class Layers : MonoBehaviour
 	public const int Block				=	14;
 	public const int Trailing			=	15;
 	public const int WindWalk			=	16;
+	/// <summary>A wind-walking character passes through the others on the wind-walk layer.</summary>
+	public const int PassY				=	WindWalk;
 	public const int NGUINoMask			=	17;
 	public const int HalfBlock	=	18;
 	public const int Rig				=	19;

@@ -810,7 +810,7 @@ namespace DorneLix
         /// </summary>
         private bool achieve_open_solid_level()
         {
-            table.FunctionConfigRecord record = TableManager.Instance.function_config_.GetRecord((int)table.System.SOLID);
+            table.FunctionConfigRecord record = TableManager.Instance.function_config_.GetRecord((int)table.FunctionID.equip_solid);
             if (record == null)
             {
                 return false;

@@ -30,6 +30,12 @@ namespace DorneLix
 
 		public bool LineUpConditionEffect { get; set; }
 
+		/// <summary>
+		/// Heroes level up to the player's level times this; the experience panels cap them at
+		/// the player's level (level * 1).
+		/// </summary>
+		public int HeroLevelLimitMagnification { get { return 1; } }
+
 		public Dictionary<int, UserLineUpProxy> LineUpProxyDic = new Dictionary<int, UserLineUpProxy>();
 		/// <summary>
 		/// An existing proxy is re-initialised in place rather than replaced, so anything already

@@ -21,11 +21,12 @@ namespace DorneLix
 		public enum SmallTipsType
 		{
 			kGuideForce = 0,  // 0: type_force of guide
+			kGuide = 1,  // 1: tips shown while a forced guide runs
 			/// <summary>
 			/// Number of categories, used to size small_tips_category. As the default argument of
 			/// GetRandomSmallTips it means no category, so the pick comes from every filtered tip.
 			/// </summary>
-			kTypeNum = 1,
+			kTypeNum = 2,
 		}
 
 		/// <summary>

@@ -1025,32 +1025,32 @@ public abstract class BaseSDKManager : MonoBehaviour
 
     public delegate void GMCallBack(MyJson.JsonNode_Object jno);
     public delegate void LantaVexCallBack(MyJson.JsonNode_Object jno);
-    public bool RegisterPush(string account,DialogManager.onRegisterResult orr)
+    public bool RegisterPush(string account,DorneLix.DialogManager.onRegisterResult orr)
     {
         // The push account is stored as loginRes.guid. GMSystem later sends it as uid and signs
         // it.
         loginRes.guid = account;
-        return DialogManager.Instance.RegisterPush(account, orr);
+        return DorneLix.DialogManager.Instance.RegisterPush(account, orr);
     }
 
     public void SetupPushNotification()
     {
-        DialogManager.Instance.SetupPushNotification();
+        DorneLix.DialogManager.Instance.SetupPushNotification();
     }
 
     public void SetPushTag(string tagname)
     {
-        DialogManager.Instance.SetPushTag(tagname);
+        DorneLix.DialogManager.Instance.SetPushTag(tagname);
     }
 
     public void DeletePushTag(string tagname)
     {
-        DialogManager.Instance.DeletePushTag(tagname);
+        DorneLix.DialogManager.Instance.DeletePushTag(tagname);
     }
 
     public void SetDengtaUserId(string userId)
     {
-        DialogManager.Instance.SetDengtaUserId(userId);
+        DorneLix.DialogManager.Instance.SetDengtaUserId(userId);
     }
     #endregion PUSH
 

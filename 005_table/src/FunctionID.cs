@@ -286,6 +286,10 @@ namespace table
     [global::ProtoBuf.ProtoEnum(Name=@"CHARGE", Value=138)]
     CHARGE = 138,
     [global::ProtoBuf.ProtoEnum(Name=@"FuncActivity", Value=139)]
-    FuncActivity = 139
+    FuncActivity = 139,
+    [global::ProtoBuf.ProtoEnum(Name=@"FID_CHARGE", Value=140)]
+    FID_CHARGE = 140,
+    [global::ProtoBuf.ProtoEnum(Name=@"FID_VIP", Value=141)]
+    FID_VIP = 141
   }
 }

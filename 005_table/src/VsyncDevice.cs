@@ -85,11 +85,11 @@ namespace table
     }
     private bool ShouldSerializerecord_key() { return record_keySpecified; }
     private void Resetrecord_key() { record_keySpecified = false; }
-    private int? _deviceModel;
-    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"deviceModel", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    public int deviceModel
+    private string _deviceModel;
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"deviceModel", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    public string deviceModel
     {
-      get { return _deviceModel ?? default(int); }
+      get { return _deviceModel ?? ""; }
       set { _deviceModel = value; }
     }
     [global::System.Xml.Serialization.XmlIgnore]
@@ -97,15 +97,15 @@ namespace table
     public bool deviceModelSpecified
     {
       get { return _deviceModel != null; }
-      set { if (value == (_deviceModel== null)) _deviceModel= value ? this.deviceModel : (int?)null; }
+      set { if (value == (_deviceModel== null)) _deviceModel= value ? this.deviceModel : (string)null; }
     }
     private bool ShouldSerializedeviceModel() { return deviceModelSpecified; }
     private void ResetdeviceModel() { deviceModelSpecified = false; }
-    private int? _graphicsDeviceVendor;
-    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"graphicsDeviceVendor", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    public int graphicsDeviceVendor
+    private string _graphicsDeviceVendor;
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"graphicsDeviceVendor", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    public string graphicsDeviceVendor
     {
-      get { return _graphicsDeviceVendor ?? default(int); }
+      get { return _graphicsDeviceVendor ?? ""; }
       set { _graphicsDeviceVendor = value; }
     }
     [global::System.Xml.Serialization.XmlIgnore]
@@ -113,7 +113,7 @@ namespace table
     public bool graphicsDeviceVendorSpecified
     {
       get { return _graphicsDeviceVendor != null; }
-      set { if (value == (_graphicsDeviceVendor== null)) _graphicsDeviceVendor= value ? this.graphicsDeviceVendor : (int?)null; }
+      set { if (value == (_graphicsDeviceVendor== null)) _graphicsDeviceVendor= value ? this.graphicsDeviceVendor : (string)null; }
     }
     private bool ShouldSerializegraphicsDeviceVendor() { return graphicsDeviceVendorSpecified; }
     private void ResetgraphicsDeviceVendor() { graphicsDeviceVendorSpecified = false; }

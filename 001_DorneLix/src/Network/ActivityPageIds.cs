@@ -27,6 +27,14 @@ namespace DorneLix
 	{
 		kKingOrder = table.ActivityIDDefine.ACTIVITY_ID_KING_ORDER,
 	}
+
+	/// <summary>
+	/// Activity pages by their table.ActivityIDDefine id, the key ActivityNormalPanel.GetPage takes.
+	/// </summary>
+	public enum activity_tab
+	{
+		TRAINING_MANUAL = table.ActivityIDDefine.ACTIVITY_ID_TRAINNING,
+	}
 }
 
 namespace DorneLix.UI

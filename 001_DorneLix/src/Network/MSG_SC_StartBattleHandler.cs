@@ -33,7 +33,7 @@ namespace DorneLix.Network
                     }
 
                     // 非快速战斗时，战斗开始的消息，需要等待上一场战斗播放完成
-                    if (BattlefieldManager.Instance.inBattle && BattlefieldManager.Instance.battlePhase < BattlefieldManager.eBattlePhase.kVictory)
+                    if (BattlefieldManager.Instance.inBattle && BattlefieldManager.Instance.battlePhase < BattlefieldManager.BattlePhase.End)
                     {
                         // Only the latest waiting message is kept, so a newer one replaces an
                         // unplayed earlier one. The sequence is not advanced and no ack is sent
@@ -146,11 +146,11 @@ namespace DorneLix.Network
                     {
                         try
                         {
-                            BattleConfig config = BattleConfig.Create(message);
+                            DorneLix.BattleConfig config = DorneLix.BattleConfig.Create(message);
                             BattleSceneManager.Instance.GoToBattle(config);
                             TeamManager.Instance.CacheTeamInfo();
                         }
-                        catch (BattleConfig.InitException ie)
+                        catch (DorneLix.BattleConfig.InitException ie)
                         {
                             // Only BattleConfig.InitException is caught here. The scene is ended
                             // and the error logged, while other exceptions propagate.

@@ -108,7 +108,7 @@ namespace DorneLix.UI {
             bool isPut= false;
             for (int i = 0; i < lineup.Count; i++) {
                 if (lineup [i].IsValid ()) {
-                    if (lineupAdjust.HeroEquipAll (i, true, true, true) == LineUpAdjust.Result.OK) {
+                    if (lineupAdjust.HeroEquipAll (i, true, true, true) == LineUpAdjustRet.OK) {
                         isPut = true;
                         lineupAdjust.HeroEquipAll (i, true, false, true);
                     }
