@@ -127,7 +127,7 @@ namespace DorneLix.Evteno {
             // receiver must read them in this order.
             data.Write(0);
             data.Write(BattlefieldManager.Instance.player.battlePlayers.Count);
-            data.Write(NetworkManager.Instance.Guid);
+            data.Write(DorneLix.Network.NetworkManager.Instance.Guid);
             data.Write(UserManager.Instance.DynamicInfo.name);
             mClient.SendMessage(data, NetDeliveryMethod.ReliableOrdered);
         }
