@@ -2,16 +2,10 @@ namespace DorneLix
 {
     /// <summary>
     /// Keeps the push device token once the push registration reports it, and tells how much
-    /// memory is in use (for the scene loading logs). This build has no push service: a
-    /// registration is answered at once with a failure line, and tags and the user id are only kept.
+    /// memory is in use (for the scene loading logs).
     /// </summary>
     public class DialogManager
     {
-        /// <summary>
-        /// Receives the push registration's result line (a success carries "... sucess. token:"
-        /// followed by the token).
-        /// </summary>
-        public delegate void onRegisterResult(string msg);
         private static readonly DialogManager s_instance = new DialogManager();
 
         public static DialogManager Instance
@@ -32,48 +26,6 @@ namespace DorneLix
         public void OnGetToken(string token)
         {
             mDeviceToken = token;
-        }
-
-        private string mPushAccount;
-        private bool mPushSetUp;
-        private string mDengtaUserId;
-        private readonly System.Collections.Generic.List<string> mPushTags = new System.Collections.Generic.List<string>();
-
-        /// <summary>
-        /// Registers the account for push messages and reports the result through orr. With no
-        /// push service the registration fails: orr gets the failure line and false is returned.
-        /// </summary>
-        public bool RegisterPush(string account, onRegisterResult orr)
-        {
-            mPushAccount = account;
-            if (orr != null)
-            {
-                orr("register push failed: no push service. account:" + account);
-            }
-            return false;
-        }
-
-        public void SetupPushNotification()
-        {
-            mPushSetUp = true;
-        }
-
-        public void SetPushTag(string tagname)
-        {
-            if (!mPushTags.Contains(tagname))
-            {
-                mPushTags.Add(tagname);
-            }
-        }
-
-        public void DeletePushTag(string tagname)
-        {
-            mPushTags.Remove(tagname);
-        }
-
-        public void SetDengtaUserId(string userId)
-        {
-            mDengtaUserId = userId;
         }
 
         /// <summary>

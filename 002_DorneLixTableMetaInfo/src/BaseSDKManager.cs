@@ -1026,32 +1026,32 @@ public abstract class BaseSDKManager : MonoBehaviour
 
     public delegate void GMCallBack(MyJson.JsonNode_Object jno);
     public delegate void LantaVexCallBack(MyJson.JsonNode_Object jno);
-    public bool RegisterPush(string account,DorneLix.DialogManager.onRegisterResult orr)
+    public bool RegisterPush(string account,DialogManager.onRegisterResult orr)
     {
         // The push account is stored as loginRes.guid. GMSystem later sends it as uid and signs
         // it.
         loginRes.guid = account;
-        return DorneLix.DialogManager.Instance.RegisterPush(account, orr);
+        return DialogManager.Instance.RegisterPush(account, orr);
     }
 
     public void SetupPushNotification()
     {
-        DorneLix.DialogManager.Instance.SetupPushNotification();
+        DialogManager.Instance.SetupPushNotification();
     }
 
     public void SetPushTag(string tagname)
     {
-        DorneLix.DialogManager.Instance.SetPushTag(tagname);
+        DialogManager.Instance.SetPushTag(tagname);
     }
 
     public void DeletePushTag(string tagname)
     {
-        DorneLix.DialogManager.Instance.DeletePushTag(tagname);
+        DialogManager.Instance.DeletePushTag(tagname);
     }
 
     public void SetDengtaUserId(string userId)
     {
-        DorneLix.DialogManager.Instance.SetDengtaUserId(userId);
+        DialogManager.Instance.SetDengtaUserId(userId);
     }
     #endregion PUSH
 
