@@ -139,8 +139,18 @@ namespace proto {
       [global::ProtoBuf.ProtoEnum(Name=@"NotExist", Value=5)]
       NotExist = 5,
 
-      [global::ProtoBuf.ProtoEnum(Name=@"CONNECTED", Value=6)]
-      CONNECTED = 6,
+      // The game's upper-case names for Droped, Connected, Disconnected and FullSync.
+      [global::ProtoBuf.ProtoEnum(Name=@"CONNECTED", Value=1)]
+      CONNECTED = 1,
+
+      [global::ProtoBuf.ProtoEnum(Name=@"DROPED", Value=0)]
+      DROPED = 0,
+
+      [global::ProtoBuf.ProtoEnum(Name=@"DISCONNECTED", Value=2)]
+      DISCONNECTED = 2,
+
+      [global::ProtoBuf.ProtoEnum(Name=@"FULLSYNC", Value=3)]
+      FULLSYNC = 3,
 
       [global::ProtoBuf.ProtoEnum(Name=@"OFFLINE", Value=7)]
       OFFLINE = 7

@@ -566,7 +566,14 @@ namespace proto
         B_PVE = 10,
 
         [global::ProtoBuf.ProtoEnum(Name=@"PVE", Value=11)]
-        PVE = 11
+        PVE = 11,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"BATTLE_TYPE_NPCFIGHT", Value=12)]
+        BATTLE_TYPE_NPCFIGHT = 12,
+
+        // The serializer's BattleType_PVP under the name BattleDelegate reads it by.
+        [global::ProtoBuf.ProtoEnum(Name=@"BATTLE_TYPE_PVP", Value=1)]
+        BATTLE_TYPE_PVP = 1
     }
 
     [global::ProtoBuf.ProtoContract(Name=@"EventEntryType")]

@@ -101,6 +101,12 @@ namespace table
     }
     private bool ShouldSerializeid() { return idSpecified; }
     private void Resetid() { idSpecified = false; }
+    private readonly global::System.Collections.Generic.List<BattleAiDefaultParamsStruct.Param> _param = new global::System.Collections.Generic.List<BattleAiDefaultParamsStruct.Param>();
+    [global::ProtoBuf.ProtoMember(3, Name=@"param", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    public global::System.Collections.Generic.List<BattleAiDefaultParamsStruct.Param> param
+    {
+      get { return _param; }
+    }
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
       { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
@@ -111,6 +117,47 @@ namespace table
   {
     public BattleAiDefaultParamsStruct() {}
   
+    [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"Param")]
+    public partial class Param : global::ProtoBuf.IExtensible
+    {
+      public Param() {}
+    
+      private string _name;
+      [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"name", DataFormat = global::ProtoBuf.DataFormat.Default)]
+      public string name
+      {
+        get { return _name ?? ""; }
+        set { _name = value; }
+      }
+      [global::System.Xml.Serialization.XmlIgnore]
+      [global::System.ComponentModel.Browsable(false)]
+      public bool nameSpecified
+      {
+        get { return _name != null; }
+        set { if (value == (_name== null)) _name= value ? this.name : (string)null; }
+      }
+      private bool ShouldSerializename() { return nameSpecified; }
+      private void Resetname() { nameSpecified = false; }
+      private float? _value;
+      [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"value", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+      public float value
+      {
+        get { return _value ?? default(float); }
+        set { _value = value; }
+      }
+      [global::System.Xml.Serialization.XmlIgnore]
+      [global::System.ComponentModel.Browsable(false)]
+      public bool valueSpecified
+      {
+        get { return _value != null; }
+        set { if (value == (_value== null)) _value= value ? this.value : (float?)null; }
+      }
+      private bool ShouldSerializevalue() { return valueSpecified; }
+      private void Resetvalue() { valueSpecified = false; }
+      private global::ProtoBuf.IExtension extensionObject;
+      global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+        { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
       { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

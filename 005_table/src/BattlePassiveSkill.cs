@@ -149,6 +149,12 @@ namespace table
     }
     private bool ShouldSerializename() { return nameSpecified; }
     private void Resetname() { nameSpecified = false; }
+    private readonly global::System.Collections.Generic.List<int> _effects = new global::System.Collections.Generic.List<int>();
+    [global::ProtoBuf.ProtoMember(6, Name=@"effects", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public global::System.Collections.Generic.List<int> effects
+    {
+      get { return _effects; }
+    }
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
       { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

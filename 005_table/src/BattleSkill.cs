@@ -133,6 +133,54 @@ namespace table
     }
     private bool ShouldSerializerange() { return rangeSpecified; }
     private void Resetrange() { rangeSpecified = false; }
+    private string _icon;
+    [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"icon", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    public string icon
+    {
+      get { return _icon ?? ""; }
+      set { _icon = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool iconSpecified
+    {
+      get { return _icon != null; }
+      set { if (value == (_icon== null)) _icon= value ? this.icon : (string)null; }
+    }
+    private bool ShouldSerializeicon() { return iconSpecified; }
+    private void Reseticon() { iconSpecified = false; }
+    private int? _target_relation;
+    [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"target_relation", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int target_relation
+    {
+      get { return _target_relation ?? default(int); }
+      set { _target_relation = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool target_relationSpecified
+    {
+      get { return _target_relation != null; }
+      set { if (value == (_target_relation== null)) _target_relation= value ? this.target_relation : (int?)null; }
+    }
+    private bool ShouldSerializetarget_relation() { return target_relationSpecified; }
+    private void Resettarget_relation() { target_relationSpecified = false; }
+    private string _type;
+    [global::ProtoBuf.ProtoMember(7, IsRequired = false, Name=@"type", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    public string type
+    {
+      get { return _type ?? ""; }
+      set { _type = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool typeSpecified
+    {
+      get { return _type != null; }
+      set { if (value == (_type== null)) _type= value ? this.type : (string)null; }
+    }
+    private bool ShouldSerializetype() { return typeSpecified; }
+    private void Resettype() { typeSpecified = false; }
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
       { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

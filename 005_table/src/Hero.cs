@@ -577,22 +577,12 @@ namespace table
     }
     private bool ShouldSerializefaction() { return factionSpecified; }
     private void Resetfaction() { factionSpecified = false; }
-    private int? _ais;
-    [global::ProtoBuf.ProtoMember(34, IsRequired = false, Name=@"ais", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    public int ais
+    private readonly global::System.Collections.Generic.List<int> _ais = new global::System.Collections.Generic.List<int>();
+    [global::ProtoBuf.ProtoMember(34, Name=@"ais", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public global::System.Collections.Generic.List<int> ais
     {
-      get { return _ais ?? default(int); }
-      set { _ais = value; }
+      get { return _ais; }
     }
-    [global::System.Xml.Serialization.XmlIgnore]
-    [global::System.ComponentModel.Browsable(false)]
-    public bool aisSpecified
-    {
-      get { return _ais != null; }
-      set { if (value == (_ais== null)) _ais= value ? this.ais : (int?)null; }
-    }
-    private bool ShouldSerializeais() { return aisSpecified; }
-    private void Resetais() { aisSpecified = false; }
     private string _cv;
     [global::ProtoBuf.ProtoMember(35, IsRequired = false, Name=@"cv", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public string cv

@@ -101,38 +101,18 @@ namespace table
     }
     private bool ShouldSerializebehaviour() { return behaviourSpecified; }
     private void Resetbehaviour() { behaviourSpecified = false; }
-    private int? _base_skills;
-    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"base_skills", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    public int base_skills
+    private readonly global::System.Collections.Generic.List<int> _base_skills = new global::System.Collections.Generic.List<int>();
+    [global::ProtoBuf.ProtoMember(3, Name=@"base_skills", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public global::System.Collections.Generic.List<int> base_skills
     {
-      get { return _base_skills ?? default(int); }
-      set { _base_skills = value; }
+      get { return _base_skills; }
     }
-    [global::System.Xml.Serialization.XmlIgnore]
-    [global::System.ComponentModel.Browsable(false)]
-    public bool base_skillsSpecified
+    private readonly global::System.Collections.Generic.List<int> _base_passive_skills = new global::System.Collections.Generic.List<int>();
+    [global::ProtoBuf.ProtoMember(4, Name=@"base_passive_skills", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public global::System.Collections.Generic.List<int> base_passive_skills
     {
-      get { return _base_skills != null; }
-      set { if (value == (_base_skills== null)) _base_skills= value ? this.base_skills : (int?)null; }
+      get { return _base_passive_skills; }
     }
-    private bool ShouldSerializebase_skills() { return base_skillsSpecified; }
-    private void Resetbase_skills() { base_skillsSpecified = false; }
-    private int? _base_passive_skills;
-    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"base_passive_skills", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    public int base_passive_skills
-    {
-      get { return _base_passive_skills ?? default(int); }
-      set { _base_passive_skills = value; }
-    }
-    [global::System.Xml.Serialization.XmlIgnore]
-    [global::System.ComponentModel.Browsable(false)]
-    public bool base_passive_skillsSpecified
-    {
-      get { return _base_passive_skills != null; }
-      set { if (value == (_base_passive_skills== null)) _base_passive_skills= value ? this.base_passive_skills : (int?)null; }
-    }
-    private bool ShouldSerializebase_passive_skills() { return base_passive_skillsSpecified; }
-    private void Resetbase_passive_skills() { base_passive_skillsSpecified = false; }
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
       { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

@@ -91,6 +91,38 @@ namespace table
     {
       get { return _selector; }
     }
+    private int? _sight;
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"sight", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int sight
+    {
+      get { return _sight ?? default(int); }
+      set { _sight = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool sightSpecified
+    {
+      get { return _sight != null; }
+      set { if (value == (_sight== null)) _sight= value ? this.sight : (int?)null; }
+    }
+    private bool ShouldSerializesight() { return sightSpecified; }
+    private void Resetsight() { sightSpecified = false; }
+    private int? _target;
+    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"target", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int target
+    {
+      get { return _target ?? default(int); }
+      set { _target = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool targetSpecified
+    {
+      get { return _target != null; }
+      set { if (value == (_target== null)) _target= value ? this.target : (int?)null; }
+    }
+    private bool ShouldSerializetarget() { return targetSpecified; }
+    private void Resettarget() { targetSpecified = false; }
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
       { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

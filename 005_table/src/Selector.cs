@@ -186,6 +186,22 @@ namespace table
     {
       public Float_param() {}
     
+      private float? _value;
+      [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"value", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+      public float value
+      {
+        get { return _value ?? default(float); }
+        set { _value = value; }
+      }
+      [global::System.Xml.Serialization.XmlIgnore]
+      [global::System.ComponentModel.Browsable(false)]
+      public bool valueSpecified
+      {
+        get { return _value != null; }
+        set { if (value == (_value== null)) _value= value ? this.value : (float?)null; }
+      }
+      private bool ShouldSerializevalue() { return valueSpecified; }
+      private void Resetvalue() { valueSpecified = false; }
       private global::ProtoBuf.IExtension extensionObject;
       global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
         { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
@@ -195,6 +211,54 @@ namespace table
     {
       public Center_velocity() {}
     
+      private float? _x;
+      [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"x", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+      public float x
+      {
+        get { return _x ?? default(float); }
+        set { _x = value; }
+      }
+      [global::System.Xml.Serialization.XmlIgnore]
+      [global::System.ComponentModel.Browsable(false)]
+      public bool xSpecified
+      {
+        get { return _x != null; }
+        set { if (value == (_x== null)) _x= value ? this.x : (float?)null; }
+      }
+      private bool ShouldSerializex() { return xSpecified; }
+      private void Resetx() { xSpecified = false; }
+      private float? _y;
+      [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"y", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+      public float y
+      {
+        get { return _y ?? default(float); }
+        set { _y = value; }
+      }
+      [global::System.Xml.Serialization.XmlIgnore]
+      [global::System.ComponentModel.Browsable(false)]
+      public bool ySpecified
+      {
+        get { return _y != null; }
+        set { if (value == (_y== null)) _y= value ? this.y : (float?)null; }
+      }
+      private bool ShouldSerializey() { return ySpecified; }
+      private void Resety() { ySpecified = false; }
+      private float? _z;
+      [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"z", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+      public float z
+      {
+        get { return _z ?? default(float); }
+        set { _z = value; }
+      }
+      [global::System.Xml.Serialization.XmlIgnore]
+      [global::System.ComponentModel.Browsable(false)]
+      public bool zSpecified
+      {
+        get { return _z != null; }
+        set { if (value == (_z== null)) _z= value ? this.z : (float?)null; }
+      }
+      private bool ShouldSerializez() { return zSpecified; }
+      private void Resetz() { zSpecified = false; }
       private global::ProtoBuf.IExtension extensionObject;
       global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
         { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

@@ -181,6 +181,34 @@ namespace table
     }
     private bool ShouldSerializeaward_id() { return award_idSpecified; }
     private void Resetaward_id() { award_idSpecified = false; }
+    private readonly global::System.Collections.Generic.List<int> _evalute_id = new global::System.Collections.Generic.List<int>();
+    [global::ProtoBuf.ProtoMember(8, Name=@"evalute_id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public global::System.Collections.Generic.List<int> evalute_id
+    {
+      get { return _evalute_id; }
+    }
+    private readonly global::System.Collections.Generic.List<int> _recommend_fight_value = new global::System.Collections.Generic.List<int>();
+    [global::ProtoBuf.ProtoMember(9, Name=@"recommend_fight_value", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public global::System.Collections.Generic.List<int> recommend_fight_value
+    {
+      get { return _recommend_fight_value; }
+    }
+    private int? _use_fight_value;
+    [global::ProtoBuf.ProtoMember(10, IsRequired = false, Name=@"use_fight_value", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int use_fight_value
+    {
+      get { return _use_fight_value ?? default(int); }
+      set { _use_fight_value = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool use_fight_valueSpecified
+    {
+      get { return _use_fight_value != null; }
+      set { if (value == (_use_fight_value== null)) _use_fight_value= value ? this.use_fight_value : (int?)null; }
+    }
+    private bool ShouldSerializeuse_fight_value() { return use_fight_valueSpecified; }
+    private void Resetuse_fight_value() { use_fight_valueSpecified = false; }
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
       { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

@@ -311,22 +311,12 @@ namespace table
     }
     private bool ShouldSerializename() { return nameSpecified; }
     private void Resetname() { nameSpecified = false; }
-    private int? _ais;
-    [global::ProtoBuf.ProtoMember(22, IsRequired = false, Name=@"ais", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    public int ais
+    private readonly global::System.Collections.Generic.List<int> _ais = new global::System.Collections.Generic.List<int>();
+    [global::ProtoBuf.ProtoMember(22, Name=@"ais", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public global::System.Collections.Generic.List<int> ais
     {
-      get { return _ais ?? default(int); }
-      set { _ais = value; }
+      get { return _ais; }
     }
-    [global::System.Xml.Serialization.XmlIgnore]
-    [global::System.ComponentModel.Browsable(false)]
-    public bool aisSpecified
-    {
-      get { return _ais != null; }
-      set { if (value == (_ais== null)) _ais= value ? this.ais : (int?)null; }
-    }
-    private bool ShouldSerializeais() { return aisSpecified; }
-    private void Resetais() { aisSpecified = false; }
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
       { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

@@ -9,6 +9,8 @@ namespace DorneLix.Evteno
     
         public AIController(int aiIndex = 0) : base(aiIndex) { }
 
+        public AIController(Type aiSlot) : base((int)aiSlot) { }
+
         public override Type type
         {
             get

@@ -1217,6 +1217,10 @@ namespace DorneLix.Evteno {
             None = 0,                       //do nothing
             Processing = 1,                 //processing
             Refused = 2,                    //player refuse revive
+            // Giving up in ReviveChoosePanel (Disable when every hero is dead): both refuse the
+            // revive, so others stop waiting for this player.
+            Abandon = Refused,
+            Disable = Refused,
         }
     }
 }

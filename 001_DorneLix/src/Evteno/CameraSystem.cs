@@ -204,6 +204,12 @@ namespace DorneLix.Evteno
 
 		public UpdateHeroD updateHero;
 		public bool forceFollow;
+		/// <summary>
+		/// Scene fog start and end distances at the nearest (x) and farthest (y) manual camera
+		/// distance; LateUpdate sets the fog between them. Zero ranges leave the fog alone.
+		/// </summary>
+		public Vector2 fogStartDistanceRange;
+		public Vector2 fogEndDistanceRange;
 
 		private Transform mHero;
 		private Transform mHeroTarget;
@@ -297,6 +303,29 @@ namespace DorneLix.Evteno
 			}
 		}
 
+		/// <summary>
+		/// Asks updateHero again for what to follow, and aims the camera there.
+		/// </summary>
+		public void UpdateTarget()
+		{
+			UpdateHero();
+			if (null != mHero)
+			{
+				mDesired = DesiredPosition(0f);
+			}
+		}
+
+		private void UpdateFog()
+		{
+			if (fogStartDistanceRange == Vector2.zero && fogEndDistanceRange == Vector2.zero)
+			{
+				return;
+			}
+			float t = Mathf.InverseLerp(axis.manual.minDistance, axis.manual.maxDistance, axis.manual.current);
+			RenderSettings.fogStartDistance = Mathf.Lerp(fogStartDistanceRange.x, fogStartDistanceRange.y, t);
+			RenderSettings.fogEndDistance = Mathf.Lerp(fogEndDistanceRange.x, fogEndDistanceRange.y, t);
+		}
+
 		private void UpdateHero()
 		{
 			Transform h = mHero;
@@ -349,6 +378,7 @@ namespace DorneLix.Evteno
 			float k = forceFollow ? 1f : Mathf.Clamp01(followSpeed * dt);
 			transform.position = Vector3.Lerp(transform.position, mDesired, k) + shake.offset;
 			transform.rotation = DesiredRotation();
+			UpdateFog();
 		}
 	}
 }

@@ -62,6 +62,12 @@ namespace DorneLix.Evteno
         }
 
         #region Buff VFX
+        /// <summary>
+        /// Vfx id of the blink a revived hero shows. Its own id is not known; this is the vfx a
+        /// hero shows when it switches or jumps in.
+        /// </summary>
+        public const int WinkInvincible = 7;
+
         public int Add(int id, float speed = 1.0f)
         {
             return (mVfx.Add(id, speed));

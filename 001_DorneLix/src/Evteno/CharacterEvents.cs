@@ -78,7 +78,7 @@ namespace DorneLix.Evteno
             return Util.EnumCvt<Event>.Get(e, false);
         }
 
-        public void Fire(Event e, TargetObject targetObject, params int[] p)
+        public void Fire(Event e, TargetObject targetObject = null, params int[] p)
         {
             // Every non-null list from BeginList is handed back through EndList after the loop.
             var list                                = mEvents.BeginList((int)e);

@@ -27,7 +27,9 @@ namespace DorneLix.Evteno
             ShieldBashing,
             Underground,            // in underground
             // Status Effect
-            Posion, Burn, Blind, Paralyze, Freeze, Slow, Weak, Coma, Wound, Lethal
+            Posion, Burn, Blind, Paralyze, Freeze, Slow, Weak, Coma, Wound, Lethal,
+            // The base the effect runner adds an effect's debuffType to (debuff 0 is Posion).
+            Mute = Posion,
         }
         /// <summary>
         /// Sizes flags and mOnFlagChanged. With this enum it is 19, and the debuffs run from index

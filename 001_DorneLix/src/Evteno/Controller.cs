@@ -17,7 +17,14 @@ namespace DorneLix.Evteno
         public enum Type
         {
             PlayerController,
-            AIController
+            AIController,
+
+            // AI slots: which entry of the character's ais list a controller runs (its aiIndex).
+            // The numbers are not known; they follow the order of first use.
+            Local = 0,
+            Partner = 1,
+            Monster = 2,
+            PvpPartner = 3,
         }
 
         public ControllerSystem controllerSystem;

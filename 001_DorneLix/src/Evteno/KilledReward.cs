@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using DorneLix.TableMetaInfo;
 using DorneLix.Evteno.SceneWidgets;
+using DorneLix.Evteno.BattleEvents;
 
 namespace DorneLix.Evteno
 {

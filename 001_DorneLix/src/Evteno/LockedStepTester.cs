@@ -24,6 +24,26 @@ namespace DorneLix.Evteno {
             set {if(null != Instance) { Instance.activated = value; } }
         }
 
+        /// <summary>
+        /// The Lidgren client with the tags of the packets the tester sends. The numbers are not
+        /// known; 0 is left to the join request StartGame writes.
+        /// </summary>
+        public class NetClient : Lidgren.Network.NetClient {
+            public enum PacketProtocol {
+                /// <summary>An input frame: Int32 length, then the MSG_CS_InputData bytes.</summary>
+                REQ = 1,
+            }
+            public NetClient(NetPeerConfiguration config) : base(config) { }
+        }
+
+        /// <summary>
+        /// Tags of the server's data messages, in order of first use (the numbers are not known).
+        /// </summary>
+        public enum MessageType {
+            Connected,
+            Data,
+        }
+
         public NetClient netClient {
             get { return mClient; }
         }

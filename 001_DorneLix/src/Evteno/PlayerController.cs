@@ -34,6 +34,11 @@ namespace DorneLix.Evteno
             SpawnFxs();
         }
 
+        public PlayerController(ulong playerGuid, Type aiSlot)
+            : this(playerGuid, (int)aiSlot)
+        {
+        }
+
         public static void SpawnFxs()
         {
             if (null == aimFx)

@@ -39,6 +39,11 @@ namespace DorneLix.UI
 			
 			Num,
 			None = Num,
+
+			// Names the loading screens use: they fade in to black, and out from it.
+			CrossFadeIn = Clear_Black,
+			CrossFadeOut = Black_Clear,
+			Black_Visible = Clear_Black,
 		}
 		
 		public UITexture texture;

@@ -22,6 +22,21 @@ namespace DorneLix.Evteno.Motion
 	/// </summary>
 	public class Parameter : IDisposable, IPooling
 	{
+		/// <summary>Keys by what the reading motion takes from them (see ParameterName).</summary>
+		public static class Name
+		{
+			/// <summary>Facing reads it as the direction to start from (a Vector3).</summary>
+			public const int Direction = ParameterName.strikeDirection;
+			/// <summary>Dying reads it as the source of the death (a TargetObject).</summary>
+			public const int TargetObject = ParameterName.attacker;
+		}
+
+		public enum Type
+		{
+			/// <summary>Facing snaps a roll to this direction (a Vector3).</summary>
+			MoveDirection = ParameterName.inputDirection,
+		}
+
 		public struct Box
 		{
 			/// <summary>

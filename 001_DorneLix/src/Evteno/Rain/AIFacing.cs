@@ -1,4 +1,5 @@
 using UnityEngine;
+using DorneLix.Evteno.Motion;
 using RAIN.Action;
 
 namespace DorneLix.Evteno.Rain {

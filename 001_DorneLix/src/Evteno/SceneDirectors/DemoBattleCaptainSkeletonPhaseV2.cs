@@ -5,6 +5,7 @@ using DorneLix.UI;
 using Evteno = DorneLix.Evteno;
 
 using UnityEngine;
+using DorneLix.Evteno.Motion;
 
 namespace DorneLix.Evteno.SceneDirectors {
 

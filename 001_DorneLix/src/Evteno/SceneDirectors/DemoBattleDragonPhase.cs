@@ -279,7 +279,7 @@ namespace DorneLix.Evteno.SceneDirectors
 			if (null != mEruptFx) {
 				for (int i = 0; i < mEruptFx.Length; ++i) {
 					if (null != mEruptFx[i]) {
-						Destroy(mEruptFx[i]);
+						UnityEngine.Object.Destroy(mEruptFx[i]);
 						mEruptFx[i] = null;
 					}
 				}

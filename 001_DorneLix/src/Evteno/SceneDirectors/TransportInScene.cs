@@ -59,7 +59,7 @@ namespace DorneLix.Evteno.SceneDirectors
                 player.callPartner.enabled = false;
             }
             
-            if (mType == Transport.Type.FadeTo)
+            if (mType == Transport.Type.FadeToPoint)
             {
                 yield return StartCoroutine(FadeTo());
             }

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Collections;
 
 using UnityEngine;
+using DorneLix.Evteno.Motion;
 using PathologicalGames;
 
 using proto;

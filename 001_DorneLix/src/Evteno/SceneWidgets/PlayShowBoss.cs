@@ -1,4 +1,5 @@
 using UnityEngine;
+using DorneLix.Evteno.Motion;
 using DorneLix.Evteno.SceneDirectors;
 using DorneLix.Table;
 

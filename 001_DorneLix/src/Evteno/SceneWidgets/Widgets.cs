@@ -3,6 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using DorneLix;
 using UnityEngine;
+using DorneLix.Evteno.Motion;
 using ProtoBuf;
 using DorneLix.Evteno.Sync;
 

@@ -1,5 +1,6 @@
 using UnityEngine;
 using System;
+using System.Collections.Generic;
 using DorneLix.Evteno.TargetComparer;
 using DorneLix.Evteno.Motion;
 
