@@ -138,11 +138,11 @@ namespace table
       }
       private bool ShouldSerializelength() { return lengthSpecified; }
       private void Resetlength() { lengthSpecified = false; }
-      private int? _phase;
-      [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"phase", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-      public int phase
+      private string _phase;
+      [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"phase", DataFormat = global::ProtoBuf.DataFormat.Default)]
+      public string phase
       {
-        get { return _phase ?? default(int); }
+        get { return _phase ?? ""; }
         set { _phase = value; }
       }
       [global::System.Xml.Serialization.XmlIgnore]
@@ -150,7 +150,7 @@ namespace table
       public bool phaseSpecified
       {
         get { return _phase != null; }
-        set { if (value == (_phase== null)) _phase= value ? this.phase : (int?)null; }
+        set { if (value == (_phase== null)) _phase= value ? this.phase : (string)null; }
       }
       private bool ShouldSerializephase() { return phaseSpecified; }
       private void Resetphase() { phaseSpecified = false; }

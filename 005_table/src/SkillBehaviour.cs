@@ -144,11 +144,11 @@ namespace table
     {
       public Behaviours() {}
     
-      private int? _motion_type;
-      [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"motion_type", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-      public int motion_type
+      private string _motion_type;
+      [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"motion_type", DataFormat = global::ProtoBuf.DataFormat.Default)]
+      public string motion_type
       {
-        get { return _motion_type ?? default(int); }
+        get { return _motion_type ?? ""; }
         set { _motion_type = value; }
       }
       [global::System.Xml.Serialization.XmlIgnore]
@@ -156,7 +156,7 @@ namespace table
       public bool motion_typeSpecified
       {
         get { return _motion_type != null; }
-        set { if (value == (_motion_type== null)) _motion_type= value ? this.motion_type : (int?)null; }
+        set { if (value == (_motion_type== null)) _motion_type= value ? this.motion_type : (string)null; }
       }
       private bool ShouldSerializemotion_type() { return motion_typeSpecified; }
       private void Resetmotion_type() { motion_typeSpecified = false; }
@@ -175,11 +175,11 @@ namespace table
     {
       public Reactions() {}
     
-      private int? _motion_type;
-      [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"motion_type", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-      public int motion_type
+      private string _motion_type;
+      [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"motion_type", DataFormat = global::ProtoBuf.DataFormat.Default)]
+      public string motion_type
       {
-        get { return _motion_type ?? default(int); }
+        get { return _motion_type ?? ""; }
         set { _motion_type = value; }
       }
       [global::System.Xml.Serialization.XmlIgnore]
@@ -187,7 +187,7 @@ namespace table
       public bool motion_typeSpecified
       {
         get { return _motion_type != null; }
-        set { if (value == (_motion_type== null)) _motion_type= value ? this.motion_type : (int?)null; }
+        set { if (value == (_motion_type== null)) _motion_type= value ? this.motion_type : (string)null; }
       }
       private bool ShouldSerializemotion_type() { return motion_typeSpecified; }
       private void Resetmotion_type() { motion_typeSpecified = false; }

@@ -88,6 +88,8 @@ namespace UnityEngine
             return Load(p, type);
         }
 
+        public static T LoadAssetAtPath<T>(string assetPath) where T : Object { return LoadAssetAtPath(assetPath, typeof(T)) as T; }
+
         public static Object[] LoadAll(string path) { return LoadAll(path, typeof(Object)); }
 
         public static T[] LoadAll<T>(string path) where T : Object

@@ -1,5 +1,4 @@
 using UnityEngine;
-using DorneLix.Evteno.SceneWidgets;
 
 namespace DorneLix.Evteno
 {

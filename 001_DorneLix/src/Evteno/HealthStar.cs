@@ -167,7 +167,7 @@ namespace  DorneLix.Evteno
 				EffectBase eb = EffectBase.CreateEffect(mEffect);
 				if(null != eb)
 				{
-					eb.ctx.Capture(mHealthChest);
+					eb.ctx.Capture(mHealthChest, mCamp, null);
 					character.targetObject.Accept(eb);
 				}
 			}

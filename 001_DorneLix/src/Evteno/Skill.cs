@@ -236,9 +236,17 @@ namespace DorneLix.Evteno
       }
     }
 
-    public void FireOnHitEvent(TargetObject target)
+    /// <summary>
+    /// Raised by DamageSystem for each hit that dealt damage: the skill's own hit event and, for
+    /// every kind, OnAttackHit, whose listeners (statistics, evaluation) read p[1] as the damage.
+    /// </summary>
+    public void FireOnHitEvent(TargetObject target, float damage)
     {
-      this.character.events.Fire(hitEvent, target, this.level);
+      this.character.events.Fire(hitEvent, target, this.level, (int)damage);
+      if (CharacterEvents.Event.OnAttackHit != hitEvent)
+      {
+        this.character.events.Fire(CharacterEvents.Event.OnAttackHit, target, this.level, (int)damage);
+      }
     }
 
     public void FireOnEndEvent()

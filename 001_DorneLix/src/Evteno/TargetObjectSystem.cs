@@ -98,7 +98,7 @@ namespace DorneLix.Evteno
 		/// Returns -1 when the selector has no shape, otherwise the match count. list is optional
 		/// and is cleared first. Overlap is tested at time 0.
 		/// </summary>
-		public int Select(Selector selector, ITargetPredicate pred, Transform reference, List<TargetObject> list, float scale = 1.0f)
+		public int Select(Selector selector, ITargetPredicate pred, Transform reference, List<TargetObject> list = null, float scale = 1.0f)
 		{
 			if(null == selector.shape) {
 				return -1;

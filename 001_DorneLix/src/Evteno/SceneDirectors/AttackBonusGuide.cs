@@ -129,7 +129,7 @@ public class AttackBonusGuide : SceneGuide
     /// </summary>
     private bool disableAtkBonusNofity
     {
-        set { this.battlePlayer.disableSwitch = value; }
+        set { battlePlayer.disableSwitch = value; }
     }
 
     private void PhaseCallback(int index)

@@ -26,7 +26,7 @@ namespace DorneLix.Evteno.SceneDirectors {
 			RenderSettings.fog = false;
 
 
-			MainRoot.InitPrefab2Holder("Prefabs_System/Scenes_Xuanrenjiemian");
+			MainRoot.InitPrefab2Holder("Prefabs_System/Scenes_Xuanrenjiemian", null);
 			
 			yield return StartCoroutine(OpenPanel());
 

@@ -31,7 +31,7 @@ namespace DorneLix.Evteno.SceneDirectors
         
         public override IEnumerator Play()
         {
-            BattlefieldManager.Instance.Peace();
+            BattlefieldManager.Instance.Peace(true);
             BattleTimeManager.Instance.pauseTimers = true;
             BattlefieldManager.Instance.enableSkyBox = true;
             

@@ -21,7 +21,7 @@ namespace DorneLix.Evteno.SceneDirectors
         public override IEnumerator Play()
         {
             BattleTimeManager.Instance.pauseTimers = true;
-            if (mSetPeace) { BattlefieldManager.Instance.Peace(); }
+            if (mSetPeace) { BattlefieldManager.Instance.Peace(true); }
             UIManager ui = UIManager.Instance;
             NewStoryPanel panel = null;
             // The next line relies on this callback having set panel.

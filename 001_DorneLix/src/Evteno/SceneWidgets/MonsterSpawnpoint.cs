@@ -15,6 +15,7 @@ using DorneLix;
 using DorneLix.Evteno;
 using DorneLix.Evteno.Sync;
 using DorneLix.UI;
+using FloatingText = DorneLix.UI.FloatingText;
 
 namespace DorneLix.Evteno.SceneWidgets
 {

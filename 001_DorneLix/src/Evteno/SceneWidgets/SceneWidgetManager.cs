@@ -9,6 +9,9 @@ using UnityEngine;
 
 namespace DorneLix.Evteno.SceneWidgets
 {
+    // The sync messages here are proto.SyncObject, not the character component of that name.
+    using SyncObject = proto.SyncObject;
+
     /// <summary>
     /// Builds one Root per battle scene, keyed by scene id, and merges each scene's event set into
     /// one shared event set.
@@ -239,7 +242,7 @@ namespace DorneLix.Evteno.SceneWidgets
         /// Targets outside the Blue/Self relation always pass. A matching target passes only while
         /// its health is above 0 and its targetObject is disabled.
         /// </summary>
-        public bool allCombatTargetDestroyed { get { return TrueForAll<CombatTarget>((ct) => { return !Relation.Is(ct.camp, Camp.Blue, Camp.Self) || (ct.combatBase.attr.GetAttr(Attr.Health) > 0 && !ct.targetObject.enabled); }); } }
+        public bool allCombatTargetDestroyed { get { return TrueForAll<CombatTarget>((ct) => { return !Relation.Is((int)ct.camp, Camp.Blue, Camp.Self) || (ct.combatBase.attr.GetAttr(Attr.Health) > 0 && !ct.targetObject.enabled); }); } }
 
         public bool allMonstersDead { get { return TrueForAll<MonsterSpawnpoint>((sp) => { return sp.allDead; }); } }
 

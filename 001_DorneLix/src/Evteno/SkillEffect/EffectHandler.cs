@@ -14,7 +14,7 @@ namespace DorneLix.Evteno.SkillEffect
        
         public EffectHandler () {}
        
-        public void Setup (FuncD onStart, OnUpdateD onUpdate, FuncD onEnd)
+        public void Setup (FuncD onStart, OnUpdateD onUpdate = null, FuncD onEnd = null)
         {
             this.onStart  = onStart;
             this.onUpdate = onUpdate;
