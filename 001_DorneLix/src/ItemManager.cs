@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using proto;
 using DorneLix.TableMetaInfo;
-using Atlas;
+using DorneLix.Atlas;
 using table;
 
 namespace DorneLix

@@ -43,6 +43,11 @@ public sealed class PanelCacheInfo
         }
     }
 
+    public PanelCollection.PanelInfo info
+    {
+        get { return m_panel_info; }
+    }
+
     public Module module
     {
         get { return m_panel_info.module; }
