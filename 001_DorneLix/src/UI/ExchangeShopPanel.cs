@@ -90,7 +90,7 @@ namespace DorneLix.UI
 								tab_colosseum_toggles [i].group = tg2;
 						}
 
-						FunctionConfigRecord function_config_huodong_vip = TableManager.Instance.function_config_.GetRecord ((int)function_flag_id.melt);
+						FunctionConfigRecord function_config_huodong_vip = TableManager.Instance.function_config_.GetRecord ((int)table.FunctionID.EQUIP_SMELTING);
 						if (function_config_huodong_vip != null) {
 								tab_toggles [0].gameObject.SetActive (UserManager.Instance.DynamicInfo.level >= function_config_huodong_vip.open_level);
 
@@ -99,19 +99,19 @@ namespace DorneLix.UI
 								// before level 100.
 								tab_toggles [0].name = "tab_" + string.Format ("slot{0:D12}", function_config_huodong_vip.open_level);
 						}
-						FunctionConfigRecord function_config_JingJiChang = TableManager.Instance.function_config_.GetRecord ((int)function_flag_id.pvp);
+						FunctionConfigRecord function_config_JingJiChang = TableManager.Instance.function_config_.GetRecord ((int)table.FunctionID.PVP);
 						if (function_config_JingJiChang != null) {
 								tab_toggles [1].gameObject.SetActive (UserManager.Instance.DynamicInfo.level >= function_config_JingJiChang.open_level);
         
 								tab_toggles [1].name = "tab_" + string.Format ("slot{0:D12}", function_config_JingJiChang.open_level);
 						}
-						FunctionConfigRecord function_config_XiaoYingTuan = TableManager.Instance.function_config_.GetRecord ((int)function_flag_id.guild_store);
+						FunctionConfigRecord function_config_XiaoYingTuan = TableManager.Instance.function_config_.GetRecord ((int)table.FunctionID.GUILD);
 						if (function_config_XiaoYingTuan != null) {
 								tab_toggles [2].gameObject.SetActive (UserManager.Instance.DynamicInfo.level >= function_config_XiaoYingTuan.open_level && GuildManager.Instance.IsHaveGuild ());
 
 								tab_toggles [2].name = "tab_" + string.Format ("slot{0:D12}", function_config_XiaoYingTuan.open_level);
 						}
-						FunctionConfigRecord function_config_DesertLand = TableManager.Instance.function_config_.GetRecord (((int)function_flag_id.island));
+						FunctionConfigRecord function_config_DesertLand = TableManager.Instance.function_config_.GetRecord (((int)table.FunctionID.DESERT_ISLAND));
 						if (function_config_DesertLand != null) {
 								tab_toggles [3].gameObject.SetActive (UserManager.Instance.DynamicInfo.level >= function_config_DesertLand.open_level);
 						

@@ -19,12 +19,20 @@ namespace DorneLix.UI
 			public int type;
 			public int id;
 			public int count;
+			/// <summary>The holy score of an equipment award, summed when awards are merged.</summary>
+			public int score;
 
 			public AwardInfo(int type, int id, int count = 1)
 			{
 				this.type = type;
 				this.id = id;
 				this.count = count;
+			}
+
+			public AwardInfo(int type, int id, int count, int score)
+				: this(type, id, count)
+			{
+				this.score = score;
 			}
 
 			public AwardInfo(AwardType type, int id, int count = 1)
@@ -65,6 +73,14 @@ namespace DorneLix.UI
 			set
 			{
 				UIEventListener.Get(gameObject).onClick = value;
+			}
+		}
+
+		public UIEventListener.BoolDelegate IconOnPress
+		{
+			set
+			{
+				UIEventListener.Get(gameObject).onPress = value;
 			}
 		}
 

@@ -17,7 +17,11 @@ namespace DorneLix.UI
 		public GameObject obj_empty;
 		public GameObject obj_holy_icon;
 		public UISprite sp_element;
+		/// <summary>Inner frame of the slot; its sprite names the slot's equipment type.</summary>
+		public UISprite script_bg;
 		public EquipItemType eequiptype;
+
+		public delegate void IconClickDelegate(GameObject go, GridItemEquip grid);
 
 		public bool LoadIconSync = true;
 
@@ -25,6 +29,8 @@ namespace DorneLix.UI
 		bool display_holy_icon_ = true;
 		bool display_element_ = false;
 		bool empty_ = false;
+		bool display_inner_frame_ = false;
+		IconClickDelegate icon_click_delegate_;
 
 		public EquipItemAdapter EquipItemData
 		{
@@ -34,6 +40,32 @@ namespace DorneLix.UI
 		public UIEventListener.VoidDelegate IconClick
 		{
 			set { UIEventListener.Get(gameObject).onClick = value; }
+		}
+
+		/// <summary>A click on the cell calls the delegate with the cell itself.</summary>
+		public IconClickDelegate iconClickDelegate
+		{
+			set
+			{
+				icon_click_delegate_ = value;
+				UIEventListener.Get(gameObject).onClick = OnIconClick;
+			}
+		}
+
+		void OnIconClick(GameObject go)
+		{
+			if (icon_click_delegate_ != null)
+				icon_click_delegate_(go, this);
+		}
+
+		public bool DisPlayInnerFrame
+		{
+			get { return display_inner_frame_; }
+			set
+			{
+				display_inner_frame_ = value;
+				Refresh();
+			}
 		}
 
 		public bool DisplayLevel
@@ -105,6 +137,7 @@ namespace DorneLix.UI
 			if (script_refine != null) script_refine.gameObject.SetActive(has && display_level_ && EquipItemData.Info.refine_level != 0);
 			if (obj_holy_icon != null) obj_holy_icon.SetActive(has && display_holy_icon_ && EquipItemData.IsHoly);
 			if (sp_element != null) sp_element.gameObject.SetActive(has && display_element_);
+			if (script_bg != null) script_bg.gameObject.SetActive(display_inner_frame_);
 			if (!has)
 				return;
 

@@ -35,7 +35,7 @@ namespace DorneLix.UI
                 return;
             }
 
-            List<MissionSendHeroInfo> self_send_hero_list = message.self_send_hero_list;
+            List<MSG_SC_GuildMissionInfo.SelfSendHeroInfo> self_send_hero_list = message.self_send_hero_list;
             UserHero itemData = null;
             for (int i = 0; i < heros.Length; i++)
             {

@@ -4,6 +4,7 @@ using DorneLix.Locale;
 using System.Collections.Generic;
 using proto;
 using DorneLix.Table;
+using table;
 
 namespace DorneLix.UI
 {

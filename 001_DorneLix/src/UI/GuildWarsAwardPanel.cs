@@ -29,7 +29,7 @@ namespace DorneLix.UI
         {
             Show = true;
 
-            table.RankListRecord rlr = TableManager.Instance.rank_list_.GetRecord((uint)refer.RankID.GUILD_WARS);
+            table.RankListRecord rlr = TableManager.Instance.rank_list_.GetRecord((int)table.RankIDType.RANK_ID_GUILD_WAR_POINT);
 
             var award_record = TableManager.Instance.rank_award_.GetRecord(TableMetaInfo.RankAwardMeta.get_map_key(rlr.award_id, 0));
             var award_count = award_record.award.Count;

@@ -3,6 +3,7 @@ using proto;
 using UnityEngine;
 using DorneLix.Locale;
 using DorneLix;
+using table;
 
 namespace DorneLix.UI
 {

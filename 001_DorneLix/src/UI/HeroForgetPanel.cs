@@ -337,7 +337,7 @@ namespace DorneLix.UI {
 				PropItemRecord record_ = TableManager.Instance.prop_item_.GetRecord (cur_prop_item_id);
 				// The item must add role exp through a single param with cnt > 0. That cnt is the
 				// exp per item, and the check keeps the division below from using zero.
-				if(record_ == null || record_.use_gen_type != USE_GEN_TYPE.USE_GEN_TYPE_ADD_ROLE_E
+				if(record_ == null || record_.use_gen_type != (int)PropItemUseGenType.PROPITEMUSEGENTYPE_HERO_EXP
 				   || record_.use_gen_param.Count != 1 || record_.use_gen_param[0].cnt <= 0)
 				{
 					goto over;
@@ -366,7 +366,7 @@ namespace DorneLix.UI {
 				// value is not shown. If the first pass already chose id[0], this count is 0.
 				cur_prop_item_id = propItemID.value[0];
 				record_ = TableManager.Instance.prop_item_.GetRecord (cur_prop_item_id);
-				if(record_ == null || record_.use_gen_type != USE_GEN_TYPE.USE_GEN_TYPE_ADD_ROLE_E
+				if(record_ == null || record_.use_gen_type != (int)PropItemUseGenType.PROPITEMUSEGENTYPE_HERO_EXP
 				   || record_.use_gen_param.Count != 1 || record_.use_gen_param[0].cnt <= 0)
 				{
 					goto over;
