@@ -443,15 +443,14 @@ namespace DorneLix.UI
             }
             else
             {
-                // Below the open level a tips panel opens instead of a notice. It takes a
-                // FunctionType value, not a FunctionID.
+                // Below the open level a tips panel opens instead of a notice.
                 UIManager.Instance.StartCoroutine
                 (
                     UIManager.Instance.AsyncGetPanel<MainTipsPanel>
                     (
                         (p) =>
                         {
-                            MainTipsPanel _p = p as MainTipsPanel; _p.Open((int)FunctionType.FUNCTION_ID_SURVIVAL_SKILL);
+                            MainTipsPanel _p = p as MainTipsPanel; _p.Open((int)FunctionID.FUNCTION_ID_SURVIVAL_SKILLS);
                         }
                         ,
                         false,

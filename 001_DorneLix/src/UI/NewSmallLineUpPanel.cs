@@ -655,9 +655,9 @@ namespace DorneLix.UI
                 {
                     continue;
                 }
-                // The second call runs only when the first one returns TOR_Successed, and it
+                // The second call runs only when the first one returns OK, and it
                 // differs only in the third argument. Invalid positions are skipped.
-                if (lineup_adjust_.HeroEquipAll(i, true, true, true) == TrainOpRst.TOR_Successed)
+                if (lineup_adjust_.HeroEquipAll(i, true, true, true) == LineUpAdjustRet.OK)
                 {
                     lineup_adjust_.HeroEquipAll(i, true, false, true);
                 }

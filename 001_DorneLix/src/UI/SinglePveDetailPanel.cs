@@ -122,7 +122,7 @@ namespace DorneLix.UI
                 // Infinite activities read InfiniteConfigRecord and check InfiniteConfigValid. All
                 // others read BattleConfigRecord and check Valid. The flag passed to OnStartClick
                 // follows this split.
-                if (adapter.Record.config_type == (int)ActivityConfigType.Infinite)
+                if (adapter.Record.config_type == (int)table.ActivityConfigType.ACT_INFINITE)
                 {
                     if (adapter.InfiniteConfigRecord != null)
                     {
