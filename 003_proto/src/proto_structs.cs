@@ -4758,6 +4758,11 @@ namespace proto
     {
         public MissionAcceptedInfo() {}
 
+        /// <summary>
+        /// The state from which the mission's reward has been taken (submitted).
+        /// </summary>
+        public const global::proto.MissionState MISSION_REWARD = global::proto.MissionState.MISSION_STATE_SUBMITED;
+
         private int? _key;
         [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"key", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public int key

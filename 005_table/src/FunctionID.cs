@@ -286,6 +286,8 @@ namespace table
     [global::ProtoBuf.ProtoEnum(Name=@"CHARGE", Value=138)]
     CHARGE = 138,
     [global::ProtoBuf.ProtoEnum(Name=@"FuncActivity", Value=139)]
-    FuncActivity = 139
+    FuncActivity = 139,
+    [global::ProtoBuf.ProtoEnum(Name=@"TASK_AWARD", Value=142)]
+    TASK_AWARD = 142
   }
 }

@@ -181,6 +181,22 @@ namespace table
     }
     private bool ShouldSerializeaward_id() { return award_idSpecified; }
     private void Resetaward_id() { award_idSpecified = false; }
+    private int? _max_fight_times;
+    [global::ProtoBuf.ProtoMember(11, IsRequired = false, Name=@"max_fight_times", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int max_fight_times
+    {
+      get { return _max_fight_times ?? default(int); }
+      set { _max_fight_times = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool max_fight_timesSpecified
+    {
+      get { return _max_fight_times != null; }
+      set { if (value == (_max_fight_times== null)) _max_fight_times= value ? this.max_fight_times : (int?)null; }
+    }
+    private bool ShouldSerializemax_fight_times() { return max_fight_timesSpecified; }
+    private void Resetmax_fight_times() { max_fight_timesSpecified = false; }
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
       { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

@@ -815,7 +815,7 @@ namespace DorneLix.Evteno {
             }
             int wakeLevel = 0;
             int key = TableMetaInfo.HeroWakeMeta.get_map_key(hero.wake_conf_id, wakeLevel);
-            DorneLix.table.HeroWakeRecord heroWake = TableManager.Instance.hero_wake_.GetRecord(key);
+            table.HeroWakeRecord heroWake = TableManager.Instance.hero_wake_.GetRecord(key);
             if (heroWake == null) {
                 return null;
             }

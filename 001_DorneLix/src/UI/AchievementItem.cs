@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using UnityEngine;
+using DorneLix.Locale;
 using DorneLix;
 using DorneLix.Util;
 using DorneLix.Table;

@@ -1,5 +1,6 @@
 using DorneLix;
 using UnityEngine;
+using DorneLix.Locale;
 using table;
 using proto;
 using System.Collections.Generic;

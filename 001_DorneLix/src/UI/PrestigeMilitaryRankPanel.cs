@@ -116,7 +116,7 @@ namespace DorneLix.UI
                 data.record_index = i;
                 // Zero-padding keeps name order equal to index order, for example "0000000002"
                 // sorts before "0000000010".
-                slot_focus_map_prestige_item.game_object.name = string.Format("{0:D10}", i);
+                slot_focus_map_prestige_item.gameObject.name = string.Format("{0:D10}", i);
                 slot_focus_map_prestige_item.BindData(data);
             }
             SlotContainer.Reposition(true);

@@ -298,7 +298,7 @@ namespace DorneLix.UI
             // Each slot gets its grid item only once; later calls rebind the existing one.
             if (left_icon_position.childCount <= 0)
             {
-                GameObject newItem = UICommon.InstantiatePrefab(grid_award_item.gameObject, (Component)left_icon_position, 1.0f, 1.0f, 1.0f);
+                GameObject newItem = UICommon.InstantiatePrefab(grid_award_item.gameObject, left_icon_position, 1.0f, 1.0f, 1.0f);
                 if (newItem != null)
                 {
                     left_hero = newItem.GetComponent<GridAward>();
@@ -319,7 +319,7 @@ namespace DorneLix.UI
 
             if (right_icon_position.childCount <= 0)
             {
-                GameObject newItem = UICommon.InstantiatePrefab(grid_award_item.gameObject, (Component)right_icon_position, 1.0f, 1.0f, 1.0f);
+                GameObject newItem = UICommon.InstantiatePrefab(grid_award_item.gameObject, right_icon_position, 1.0f, 1.0f, 1.0f);
                 if (newItem != null)
                 {
                     right_hero = newItem.GetComponent<GridAward>();

@@ -732,7 +732,7 @@ namespace DorneLix.UI {
                 ExploreManager.Instance.Send_MSG_CS_ExploreChallenge(
                     cache.section_index,
                     (int)cache.map_type,
-                    cache.stage_index);
+                    cache.stage_index, 0);
             }
             else
             {

@@ -92,7 +92,10 @@ namespace DorneLix.UI
             Yellow,
             Red,
             Green,
-            None
+            None,
+            // Colours by relation to the local player: enemies red, every other side blue.
+            Enemy = Red,
+            Ally = Blue
         }
 
         public enum SliderType

@@ -67,7 +67,7 @@ namespace DorneLix.UI
             {
                 // Keys are row positions, not stage types, so a reused row can be rebound to a
                 // different type.
-                System.Object key = i.ToString();
+                string key = i.ToString();
                 SlotSurvivalSkillPreviewItem temp_element = container_scroll_view.GetElement<SlotSurvivalSkillPreviewItem>(key);
 
                 if (temp_element == null)

@@ -124,7 +124,7 @@ namespace DorneLix.UI
             // Live settings are read once, here. Later changes made elsewhere don't show until the
             // value is set through this panel.
             this.Register(SwitchOnoffKey.VSYNC_VALUE, delegate {
-                return QualitySettings.vSyncCount;
+                return UnityEngine.QualitySettings.vSyncCount;
             });
             this.Register(SwitchOnoffKey.ENABLE_UI_CACHE, delegate {
                 return 1;
@@ -246,8 +246,8 @@ namespace DorneLix.UI
                     return;
 
                 case SwitchOnoffKey.VSYNC_VALUE:
-                    Debug.Log("QualitySettings.vSyncCount from :" + QualitySettings.vSyncCount + "to: " + value);
-                    QualitySettings.vSyncCount = value;
+                    Debug.Log("QualitySettings.vSyncCount from :" + UnityEngine.QualitySettings.vSyncCount + "to: " + value);
+                    UnityEngine.QualitySettings.vSyncCount = value;
                     return;
 
                 case SwitchOnoffKey.ENABLE_UI_CACHE:

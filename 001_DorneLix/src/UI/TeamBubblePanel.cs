@@ -7,6 +7,7 @@ using DorneLix.UI.Battle;
 using proto;
 using table;
 using UnityEngine;
+using DorneLix.Locale;
 
 namespace DorneLix.UI
 {

@@ -415,7 +415,7 @@ namespace DorneLix.UI
                 logic_data_.logic_id = TeamLogicID.LOGIC_GUILD_NORMAL;
                 logic_data_.adapter = localAdater;
                 TeamCustomInfo customInfo = new TeamCustomInfo();
-                logic_data_.GenCustomData(ref customInfo);
+                logic_data_.GenCustomData(ref customInfo, 0);
                 TeamManager.Instance.Send_MSG_CS_TeamCreate(customInfo, string.Format(DorneLix.Locale.Text.team_name, UserManager.Instance.DynamicInfo.name), false, false, true);
             }
             else

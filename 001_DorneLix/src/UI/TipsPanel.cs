@@ -17,6 +17,8 @@ namespace DorneLix.UI
         {
             hyperlink,   //超链接增加文本
             tips,
+            // Shows the tip on a click instead of while pressed.
+            on_click,
         }
         eHyperlink hyperlinkt_tips;
 
@@ -29,7 +31,11 @@ namespace DorneLix.UI
             left,
             right,
             up,
-            down
+            down,
+            // Below the button, lined up with its left edge, its right edge, or its centre.
+            Left = right_down,
+            Right = left_down,
+            Center = down
         }
         public enum eType
         {

@@ -51,7 +51,7 @@ namespace DorneLix.UI
 		}
 		void OpenAwardPanel(GameObject go)
 		{
-			if(UserManager.Instance.IsFuncOpen((DorneLix.table.FunctionID)(DorneLix.table.FunctionID.TASK_AWARD),true))
+			if(UserManager.Instance.IsFuncOpen((table.FunctionID)(table.FunctionID.TASK_AWARD),true))
 			{
 				UIManager.Instance.StartCoroutine(UIManager.Instance.AsyncGetPanel<DorneLix.UI.TrainningMannalAwardPanel>(
 					(Panel panel) => {				

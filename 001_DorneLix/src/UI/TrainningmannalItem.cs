@@ -4,6 +4,7 @@ using DorneLix;
 using DorneLix.Network;
 using DorneLix.UI;
 using DorneLix.Table;
+using table;
 namespace DorneLix.UI
 {
 	/// <summary>

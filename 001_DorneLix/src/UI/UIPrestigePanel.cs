@@ -7,6 +7,7 @@ using DorneLix.Network;
 using DorneLix.Locale;
 using DorneLix.TableMetaInfo;
 using table;
+using HeroRace = proto.HeroRace;
 
 namespace DorneLix.UI
 {

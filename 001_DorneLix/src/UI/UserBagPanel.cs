@@ -223,7 +223,7 @@ namespace DorneLix.UI
         public void InfiniteElementNewCallbackProp(ContainerElementTypeBase element)
         {
             SlotItem slot = (SlotItem)element;
-            UnityEngine.GameObject go = slot.SetupPrefabGameObject(this.template_grid_item_prop);
+            UnityEngine.GameObject go = slot.SetupPrefabGameObject(this.template_grid_item_prop).gameObject;
             // Both tabs build slots from the same template. Only the prop tab turns DisplayOne
             // off.
             GridPropSquare grid = go.GetComponent<GridPropSquare>();
@@ -239,7 +239,7 @@ namespace DorneLix.UI
         public void InfiniteElementNewCallbackFrag(ContainerElementTypeBase element)
         {
             SlotItem slot = (SlotItem)element;
-            UnityEngine.GameObject go = slot.SetupPrefabGameObject(this.template_grid_item_prop);
+            UnityEngine.GameObject go = slot.SetupPrefabGameObject(this.template_grid_item_prop).gameObject;
             GridPropSquare grid = go.GetComponent<GridPropSquare>();
             grid.DeltaDepth = 30;
             
@@ -451,7 +451,7 @@ namespace DorneLix.UI
             
             List<uint> grid_indexes = new List<uint>();
             grid_indexes.Add((uint)confirm_data.oper_id);
-            ItemManager.Send_MSG_CS_PropItemOperByID(PropItemOperType.USE, grid_indexes, (uint)select_num);
+            ItemManager.Send_MSG_CS_PropItemOperByID(PropItemOperType.USE, grid_indexes, (uint)select_num, null);
         }
 
         public void OnItemOperButtonClick(UnityEngine.GameObject go)
@@ -513,7 +513,7 @@ namespace DorneLix.UI
             }
 
             //红包珍品宝箱
-            if(adapter.Record.type == (int)PropItemType.BOX && adapter.Record.use_gen_type == (int)AwardGenType.VIP_CHEST)
+            if(adapter.Record.type == (int)PropItemType.PROPITEMTYPE_TREASUREBOX && adapter.Record.use_gen_type == (int)PropItemUseGenType.PROPITEMUSEGENTYPE_VIP_BOX)
             {
                 ItemManager.Instance.OperVipBoxItem = adapter;
             }
@@ -526,7 +526,7 @@ namespace DorneLix.UI
             // returns false.
             if (adapter.Record.use_target == 0) {
                 //批量道具使用
-                if (adapter.Record.type == (int)PropItemType.MATERIAL) {
+                if (adapter.Record.type == (int)PropItemType.PROPITEMTYPE_MATERIAL) {
                     // The material count picker ranges from 1 to the owned count of this id.
                     int cnt = ItemManager.Instance.GetPropItemCountByID(adapter.Record.id);
                     UIManager.Instance.StartCoroutine(UIManager.Instance.AsyncGetPanel<SelectNumPanel>(delegate (Panel p) {
@@ -538,7 +538,7 @@ namespace DorneLix.UI
                     // Non-material items are used one at a time by grid index.
                     List<uint> grid_indexes = new List<uint>();
                     grid_indexes.Add(adapter.Info.grid_index);
-                    ItemManager.Send_MSG_CS_PropItemOper(PropItemOperType.USE, grid_indexes, 1);
+                    ItemManager.Send_MSG_CS_PropItemOper(PropItemOperType.USE, grid_indexes, 1, null);
                 }
             }
             return false;

@@ -245,7 +245,7 @@ namespace DorneLix.UI
                 // buy_times is below the total.
                 if (buy_info.buy_times < BuyManager.Instance.GetStoreItemTotalBuyTimes(tb_store_item) || BuyManager.Instance.GetStoreItemTotalBuyTimes(tb_store_item) == -1)
                 {
-                    BuyManager.Instance.Send_MSG_CS_ClientQuickBuy_Item(prop_item_id);
+                    BuyManager.Instance.Send_MSG_CS_ClientQuickBuy_Item(prop_item_id, 1);
                    
                   
                 }

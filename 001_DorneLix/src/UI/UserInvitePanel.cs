@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using proto;
 using table;
 using DorneLix.Locale;
+using DorneLix.Table;
 
 namespace DorneLix.UI
 {

@@ -580,7 +580,7 @@ namespace DorneLix.UI.Strengthen
 
         private void OnClickForMore(ConsumableItem ci)
         {
-            UIManager.Instance.OpenNeedNotEnoughPanel(ci.id);
+            UIManager.Instance.OpenNeedNotEnoughPanel(ci.id, table.AwardType.AWARD_TYPE_ITEM);
         }
 
         private void OnQuickUseClicked()

@@ -144,7 +144,7 @@ namespace DorneLix.UI.Strengthen
                     {
                         int id = mAvatarToLoad.heroRecord.id;
                         int weapon = mAvatarToLoad.ExclusiveWeapon;
-                        mAvatarRenderer.Load(new AvatarLoader(id, weapon, playEntering: showEnteringClips, playSound: mShowPlaySound));
+                        mAvatarRenderer.Load(new AvatarLoader(id, weapon, showEnteringClips: showEnteringClips, showPlaySound: mShowPlaySound));
                         mCurrentAvatar = mAvatarToLoad;
                     }
                 }

@@ -1,5 +1,7 @@
+using DorneLix.Evteno;
 using DorneLix.Table;
 using DorneLix.TableMetaInfo;
+using table;
 using UnityEngine;
 
 namespace DorneLix.UI.Strengthen

@@ -60,7 +60,7 @@ namespace DorneLix.UI.Strengthen
 				KVText item = activateStatus[i++];
                 item.gameObject.SetActive(true);
                 string color = (activated ? "ffba00" : ColorConst.grey_color);
-				item.SetKey(StringTable.formatUiValue("D_UI_NEW_HERO_STRENGTHEN_PANEL_16", record.level), color);
+				item.SetKey(StringTable.formatUiValue("D_UI_NEW_HERO_STRENGTHEN_PANEL_16", record.level), color, null);
 
 				string talentDesc = StringTable.getValue(record.upgrade_skill_desc);
 				item.SetValue(activated ? talentDesc : talentDesc.BBCodeGreyscaled());
