@@ -815,7 +815,7 @@ namespace DorneLix.Evteno {
             }
             int wakeLevel = 0;
             int key = TableMetaInfo.HeroWakeMeta.get_map_key(hero.wake_conf_id, wakeLevel);
-            DorneLix.table.HeroWakeRecord heroWake = TableManager.Instance.hero_wake_.GetRecord(key);
+            table.HeroWakeRecord heroWake = TableManager.Instance.hero_wake_.GetRecord(key);
             if (heroWake == null) {
                 return null;
             }
@@ -1217,6 +1217,10 @@ namespace DorneLix.Evteno {
             None = 0,                       //do nothing
             Processing = 1,                 //processing
             Refused = 2,                    //player refuse revive
+            // Giving up in ReviveChoosePanel (Disable when every hero is dead): both refuse the
+            // revive, so others stop waiting for this player.
+            Abandon = Refused,
+            Disable = Refused,
         }
     }
 }

@@ -33,7 +33,7 @@ namespace DorneLix.Network
                     }
 
                     // 非快速战斗时，战斗开始的消息，需要等待上一场战斗播放完成
-                    if (BattlefieldManager.Instance.inBattle && BattlefieldManager.Instance.battlePhase < BattlefieldManager.eBattlePhase.kVictory)
+                    if (BattlefieldManager.Instance.inBattle && BattlefieldManager.Instance.battlePhase < BattlefieldManager.BattlePhase.End)
                     {
                         // Only the latest waiting message is kept, so a newer one replaces an
                         // unplayed earlier one. The sequence is not advanced and no ack is sent

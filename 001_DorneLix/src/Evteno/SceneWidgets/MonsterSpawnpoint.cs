@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Collections;
 
 using UnityEngine;
+using DorneLix.Evteno.Motion;
 using PathologicalGames;
 
 using proto;
@@ -14,6 +15,7 @@ using DorneLix;
 using DorneLix.Evteno;
 using DorneLix.Evteno.Sync;
 using DorneLix.UI;
+using FloatingText = DorneLix.UI.FloatingText;
 
 namespace DorneLix.Evteno.SceneWidgets
 {
