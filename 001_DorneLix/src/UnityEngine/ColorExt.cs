@@ -9,7 +9,7 @@ namespace UnityEngine
         /// Six digits are RGB with full alpha, eight are RGBA; a leading '#' is skipped.
         /// Anything else gives white.
         /// </summary>
-        public static Color FromHex(string hex)
+        public static Color FromHex(this string hex)
         {
             if (hex != null && hex.StartsWith("#"))
             {
