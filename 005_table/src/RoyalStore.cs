@@ -85,13 +85,11 @@ namespace table
     }
     private bool ShouldSerializerecord_key() { return record_keySpecified; }
     private void Resetrecord_key() { record_keySpecified = false; }
-    private RoyalStoreStruct.Items _items = null;
-    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"items", DataFormat = global::ProtoBuf.DataFormat.Default)]
-    [global::System.ComponentModel.DefaultValue(null)]
-    public RoyalStoreStruct.Items items
+    private readonly global::System.Collections.Generic.List<RoyalStoreStruct.Items> _items = new global::System.Collections.Generic.List<RoyalStoreStruct.Items>();
+    [global::ProtoBuf.ProtoMember(2, Name=@"items", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    public global::System.Collections.Generic.List<RoyalStoreStruct.Items> items
     {
       get { return _items; }
-      set { _items = value; }
     }
     private int? _level_min;
     [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"level_min", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
@@ -109,6 +107,22 @@ namespace table
     }
     private bool ShouldSerializelevel_min() { return level_minSpecified; }
     private void Resetlevel_min() { level_minSpecified = false; }
+    private int? _id;
+    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int id
+    {
+      get { return _id ?? default(int); }
+      set { _id = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool idSpecified
+    {
+      get { return _id != null; }
+      set { if (value == (_id== null)) _id= value ? this.id : (int?)null; }
+    }
+    private bool ShouldSerializeid() { return idSpecified; }
+    private void Resetid() { idSpecified = false; }
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
       { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
@@ -140,6 +154,118 @@ namespace table
       }
       private bool ShouldSerializeCount() { return CountSpecified; }
       private void ResetCount() { CountSpecified = false; }
+      private int? _type;
+      [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"type", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+      public int type
+      {
+        get { return _type ?? default(int); }
+        set { _type = value; }
+      }
+      [global::System.Xml.Serialization.XmlIgnore]
+      [global::System.ComponentModel.Browsable(false)]
+      public bool typeSpecified
+      {
+        get { return _type != null; }
+        set { if (value == (_type== null)) _type= value ? this.type : (int?)null; }
+      }
+      private bool ShouldSerializetype() { return typeSpecified; }
+      private void Resettype() { typeSpecified = false; }
+      private int? _id;
+      [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+      public int id
+      {
+        get { return _id ?? default(int); }
+        set { _id = value; }
+      }
+      [global::System.Xml.Serialization.XmlIgnore]
+      [global::System.ComponentModel.Browsable(false)]
+      public bool idSpecified
+      {
+        get { return _id != null; }
+        set { if (value == (_id== null)) _id= value ? this.id : (int?)null; }
+      }
+      private bool ShouldSerializeid() { return idSpecified; }
+      private void Resetid() { idSpecified = false; }
+      private int? _cnt;
+      [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"cnt", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+      public int cnt
+      {
+        get { return _cnt ?? default(int); }
+        set { _cnt = value; }
+      }
+      [global::System.Xml.Serialization.XmlIgnore]
+      [global::System.ComponentModel.Browsable(false)]
+      public bool cntSpecified
+      {
+        get { return _cnt != null; }
+        set { if (value == (_cnt== null)) _cnt= value ? this.cnt : (int?)null; }
+      }
+      private bool ShouldSerializecnt() { return cntSpecified; }
+      private void Resetcnt() { cntSpecified = false; }
+      private int? _money;
+      [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"money", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+      public int money
+      {
+        get { return _money ?? default(int); }
+        set { _money = value; }
+      }
+      [global::System.Xml.Serialization.XmlIgnore]
+      [global::System.ComponentModel.Browsable(false)]
+      public bool moneySpecified
+      {
+        get { return _money != null; }
+        set { if (value == (_money== null)) _money= value ? this.money : (int?)null; }
+      }
+      private bool ShouldSerializemoney() { return moneySpecified; }
+      private void Resetmoney() { moneySpecified = false; }
+      private int? _price;
+      [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"price", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+      public int price
+      {
+        get { return _price ?? default(int); }
+        set { _price = value; }
+      }
+      [global::System.Xml.Serialization.XmlIgnore]
+      [global::System.ComponentModel.Browsable(false)]
+      public bool priceSpecified
+      {
+        get { return _price != null; }
+        set { if (value == (_price== null)) _price= value ? this.price : (int?)null; }
+      }
+      private bool ShouldSerializeprice() { return priceSpecified; }
+      private void Resetprice() { priceSpecified = false; }
+      private int? _display_price;
+      [global::ProtoBuf.ProtoMember(7, IsRequired = false, Name=@"display_price", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+      public int display_price
+      {
+        get { return _display_price ?? default(int); }
+        set { _display_price = value; }
+      }
+      [global::System.Xml.Serialization.XmlIgnore]
+      [global::System.ComponentModel.Browsable(false)]
+      public bool display_priceSpecified
+      {
+        get { return _display_price != null; }
+        set { if (value == (_display_price== null)) _display_price= value ? this.display_price : (int?)null; }
+      }
+      private bool ShouldSerializedisplay_price() { return display_priceSpecified; }
+      private void Resetdisplay_price() { display_priceSpecified = false; }
+      private int? _flag;
+      [global::ProtoBuf.ProtoMember(8, IsRequired = false, Name=@"flag", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+      public int flag
+      {
+        get { return _flag ?? default(int); }
+        set { _flag = value; }
+      }
+      [global::System.Xml.Serialization.XmlIgnore]
+      [global::System.ComponentModel.Browsable(false)]
+      public bool flagSpecified
+      {
+        get { return _flag != null; }
+        set { if (value == (_flag== null)) _flag= value ? this.flag : (int?)null; }
+      }
+      private bool ShouldSerializeflag() { return flagSpecified; }
+      private void Resetflag() { flagSpecified = false; }
       private global::ProtoBuf.IExtension extensionObject;
       global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
         { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

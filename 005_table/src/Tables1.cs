@@ -324,7 +324,11 @@ namespace table
     [global::ProtoBuf.ProtoEnum(Name=@"AWARD_TYPE_GUILD_MONEY", Value=65)]
     AWARD_TYPE_GUILD_MONEY = 65,
     [global::ProtoBuf.ProtoEnum(Name=@"TYPE_UPGRADE", Value=66)]
-    TYPE_UPGRADE = 66
+    TYPE_UPGRADE = 66,
+    [global::ProtoBuf.ProtoEnum(Name=@"AWARD_DIAMOND", Value=67)]
+    AWARD_DIAMOND = 67,
+    [global::ProtoBuf.ProtoEnum(Name=@"AWARD_ITEM", Value=68)]
+    AWARD_ITEM = 68
   }
   
   [global::ProtoBuf.ProtoContract(Name=@"BagScaleIndex")]

@@ -49,6 +49,7 @@ namespace UnityEngine
         public T[] GetComponentsInChildren<T>() { return mGameObject.GetComponentsInChildren<T>(); }
         public T[] GetComponentsInChildren<T>(bool includeInactive) { return mGameObject.GetComponentsInChildren<T>(includeInactive); }
         public void GetComponentsInChildren<T>(bool includeInactive, List<T> result) { mGameObject.GetComponentsInChildren(includeInactive, result); }
+        public void GetComponentsInChildren<T>(List<T> results) { mGameObject.GetComponentsInChildren(false, results); }
         public Component GetComponentInParent(Type t) { return mGameObject.GetComponentInParent(t); }
         public T GetComponentInParent<T>() { return mGameObject.GetComponentInParent<T>(); }
         public Component[] GetComponentsInParent(Type t, bool includeInactive = false) { return mGameObject.GetComponentsInParent(t, includeInactive); }

@@ -2,6 +2,7 @@ using DorneLix.Network;
 using UnityEngine;
 using System.Collections.Generic;
 using DorneLix.Table;
+using AwardType = table.AwardType;
 
 namespace DorneLix.UI
 {

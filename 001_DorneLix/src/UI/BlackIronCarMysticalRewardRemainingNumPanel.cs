@@ -2,6 +2,7 @@ using UnityEngine;
 using System.Collections.Generic;
 using DorneLix.Table;
 using proto;
+using AwardType = table.AwardType;
 namespace DorneLix.UI
 {
     /// <summary>

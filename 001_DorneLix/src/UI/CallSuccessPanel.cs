@@ -2,6 +2,7 @@ using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
 using proto;
+using EquipItemRecord = table.EquipItemRecord;
 
 namespace DorneLix.UI
 {

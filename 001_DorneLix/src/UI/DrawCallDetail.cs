@@ -6,6 +6,7 @@ using DorneLix.Util;
 using proto;
 using DorneLix;
 using DorneLix.Locale;
+using AwardType = table.AwardType;
 
 namespace DorneLix.UI
 {

@@ -676,7 +676,7 @@ namespace DorneLix.UI
 			PanelCollection.PanelInfo info = PanelCollection.Instance.GetPanelInfo(panel_type);
 			if (null != info)
 			{
-				ResourceManager.UnLoadAsset(info.Prefab, ResourceManager.AssetType.UI);
+				ResourceManager.UnLoadAsset(info.Prefab, ResourceManager.AssetType.UI, null, null);
 			}
 		}
 
