@@ -96,7 +96,10 @@ namespace proto
         kWaiting = 22,
 
         [global::ProtoBuf.ProtoEnum(Name=@"kFinished", Value=23)]
-        kFinished = 23
+        kFinished = 23,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"FINISH", Value=24)]
+        FINISH = 24
     }
 
     [global::ProtoBuf.ProtoContract(Name=@"ActorGoodsMainType")]

@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using DorneLix.Network;
+using ActivityStateFlag = proto.ActivityStateFlag;
 
 namespace DorneLix.UI
 {

@@ -8,6 +8,9 @@ namespace DorneLix.UI
 	/// </summary>
 	public class PowerUpgradeAnimationPlay:AnimationItem
 	{
+		public int combat_power_before;
+		public int combat_power_after;
+
 		public PowerUpgradeAnimationPlay ()
 		{
 
@@ -35,6 +38,8 @@ namespace DorneLix.UI
 	/// </summary>
 	public class TipsAwardAnimationPlay:AnimationItem
 	{
+		public List<string> Tips;
+
 		public TipsAwardAnimationPlay ()
 		{
 
@@ -63,6 +68,8 @@ namespace DorneLix.UI
 
 	public class PropRewardAnimationPlay:AnimationItem
 	{
+		public List<proto.UserAwardInfo> awardList;
+
 		public PropRewardAnimationPlay ()
 		{
 

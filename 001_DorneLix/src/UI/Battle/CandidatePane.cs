@@ -7,6 +7,7 @@ namespace DorneLix.UI.Battle
 	using Evteno.XInput;
 	using Locale;
 	using Table;
+	using Motion = DorneLix.Evteno.Motion;
 
 	/// <summary>
 	/// Pane of reserve heroes. Pressing the switch area slides it up, dragging over a frame selects
