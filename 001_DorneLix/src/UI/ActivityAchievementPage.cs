@@ -49,7 +49,7 @@ namespace DorneLix.UI {
 				OnAchievementDetailRefresh(open_module_id);
 			}
 
-			GuideManager.Instance.SpecialGuideTriggerCheck(this.GetType().Name);
+			GuideManager.Instance.SpecialGuideTriggerCheck(this.GetType().Name, new List<int>());
 		}
 
 		private void OnModuleRefresh(){

@@ -155,7 +155,7 @@ namespace DorneLix.UI
                         sp_talent.spriteName = wake_record.hero_bg_sprite_name;
                     }
                 }
-                int vip_level = rank_info.vip_level;
+                int vip_level = (int)rank_info.vip_level;
                 // Only two digits are drawn. For example, 15 gives sprites 1 and 5, and 123 gives
                 // 2 and 3. At 9 or below a single sprite is used, and level 0 hides the whole VIP
                 // block.

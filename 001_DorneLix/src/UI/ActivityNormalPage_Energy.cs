@@ -135,7 +135,7 @@ namespace DorneLix.UI
             ActivityCommand msg = new ActivityCommand();
             msg.cmd_id = 0;
             msg.cmd_params.Add(0);
-            ActivityManager.Instance.Send_MSG_CS_ActivityCommand((ulong)ActivityModel.kEnergy, msg);
+            ActivityManager.Instance.Send_MSG_CS_ActivityCommand((int)ActivityModel.kEnergy, msg);
         }
         /// <summary>
         /// 当前时间是否在可领取的时间段内

@@ -100,7 +100,7 @@ namespace DorneLix.UI
                     table.HeroUiRecord TmpRecord = TableManager.Instance.hero_ui_.RecordList[i];
                     // hero_type is matched as a substring of the instance name. Later matching
                     // records override earlier ones.
-                    if (go.name.Contains(TmpRecord.hero_type))
+                    if (go.name.Contains(TmpRecord.hero_type.ToString()))
                     {
                         rotation = new Vector3(TmpRecord.rot_x, TmpRecord.rot_y, TmpRecord.rot_z);
                     }

@@ -836,7 +836,7 @@ namespace DorneLix.UI
                         }
                         else
                         {
-                            ItemManager.Send_MSG_CS_EquipItemOper(EquipItemOperType.TO_SOLD, grids);
+                            ItemManager.Send_MSG_CS_EquipItemOper(EquipItemOperType.TO_SOLD, grids, false);
                         }
                         break;
                     case 1:

@@ -207,7 +207,7 @@ namespace DorneLix.UI
             {
                 List<uint> indexlist = new List<uint>();
                 indexlist.Add(adapter.Info.grid_index);
-                ItemManager.Send_MSG_CS_PropItemOper(proto.PropItemOperType.PROP_ITEM_OPER_TYPE_Use, indexlist, 1);
+                ItemManager.Send_MSG_CS_PropItemOper(proto.PropItemOperType.PROP_ITEM_OPER_TYPE_Use, indexlist, 1, null);
             }
             return false;
         }

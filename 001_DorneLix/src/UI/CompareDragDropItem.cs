@@ -105,7 +105,7 @@ namespace DorneLix.UI{
 						}
 						
 						if(compare_island_panel.OnHeroChangeDelegate(index, this_item_id)){
-							compare_island_panel.FreshData();
+							compare_island_panel.FreshData(false);
 							has_change_ = true;
 						}
 						

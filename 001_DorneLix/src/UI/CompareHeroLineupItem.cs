@@ -167,7 +167,7 @@ namespace DorneLix.UI{
 				tp_icon.gameObject.SetActive(true);
 				tp_icon.SetIcon (heroData.heroRecord.icon);
 				
-				HeroManager.Instance.SetHeroTalentLevel (talent_bg,talent_num,heroData);
+				HeroManager.Instance.SetHeroTalentLevel (talent_bg,talent_num,heroData,true);
 				occupation.spriteName = heroData.heroRecord.occupation_icon;
 				
 				// element_type is used directly as an index into the sprite name array.

@@ -142,7 +142,7 @@ namespace DorneLix.UI
 
         private void OnEquipOutputClick(GameObject go)
         {
-            UIManager.Instance.OpenNeedNotEnoughPanel(_record.id);
+            UIManager.Instance.OpenNeedNotEnoughPanel(_record.id, table.AwardType.Equip);
         }
 
         /// <summary>
@@ -453,7 +453,7 @@ namespace DorneLix.UI
                     UIManager.Instance.StartCoroutine(UIManager.Instance.AsyncGetPanel<HolySolidPanel>(
                         (Panel p) =>
                         {
-                            ((HolySolidPanel)p).Open((int)_info.grid_index);
+                            ((HolySolidPanel)p).Open((uint)_info.grid_index);
                         }));
                 }
                 else
@@ -465,7 +465,7 @@ namespace DorneLix.UI
                     UIManager.Instance.StartCoroutine(UIManager.Instance.AsyncGetPanel<EquipSolidPanel>(
                         (Panel p) =>
                         {
-                            ((EquipSolidPanel)p).Open((int)_info.grid_index);
+                            ((EquipSolidPanel)p).Open((uint)_info.grid_index);
                         }));
                 }
             }
@@ -508,7 +508,7 @@ namespace DorneLix.UI
                 UIManager.Instance.StartCoroutine(UIManager.Instance.AsyncGetPanel<EquipRefinePanel>(
                     (Panel p) =>
                     {
-                        ((EquipRefinePanel)p).Open((int)_info.grid_index);
+                        ((EquipRefinePanel)p).Open((uint)_info.grid_index);
                     }));
             }
         }

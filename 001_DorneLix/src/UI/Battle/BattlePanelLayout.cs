@@ -31,10 +31,10 @@ namespace DorneLix.UI.Battle
 		}				
 		public WidgetGroup[] widgetGroups;
 		
-		public static ShareGlobal data 
+		public static disk_data.ShareGlobal data 
 		{
 			get {			 
-			    ShareGlobal data = ShareGlobal.disk_share_global_;
+			    disk_data.ShareGlobal data = ShareGlobal.disk_share_global_;
 				List<int> layout = data.battle_panel_layout;
 				// A stored list whose length is not 2 is reset to Right for both parts.
 				if (layout.Count != 2) 
