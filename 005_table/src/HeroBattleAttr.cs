@@ -117,6 +117,102 @@ namespace table
     }
     private bool ShouldSerializestar() { return starSpecified; }
     private void Resetstar() { starSpecified = false; }
+    private int? _health;
+    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"health", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int health
+    {
+      get { return _health ?? default(int); }
+      set { _health = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool healthSpecified
+    {
+      get { return _health != null; }
+      set { if (value == (_health== null)) _health= value ? this.health : (int?)null; }
+    }
+    private bool ShouldSerializehealth() { return healthSpecified; }
+    private void Resethealth() { healthSpecified = false; }
+    private int? _attack;
+    [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"attack", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int attack
+    {
+      get { return _attack ?? default(int); }
+      set { _attack = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool attackSpecified
+    {
+      get { return _attack != null; }
+      set { if (value == (_attack== null)) _attack= value ? this.attack : (int?)null; }
+    }
+    private bool ShouldSerializeattack() { return attackSpecified; }
+    private void Resetattack() { attackSpecified = false; }
+    private int? _defence;
+    [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"defence", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int defence
+    {
+      get { return _defence ?? default(int); }
+      set { _defence = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool defenceSpecified
+    {
+      get { return _defence != null; }
+      set { if (value == (_defence== null)) _defence= value ? this.defence : (int?)null; }
+    }
+    private bool ShouldSerializedefence() { return defenceSpecified; }
+    private void Resetdefence() { defenceSpecified = false; }
+    private int? _hp_inc;
+    [global::ProtoBuf.ProtoMember(7, IsRequired = false, Name=@"hp_inc", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int hp_inc
+    {
+      get { return _hp_inc ?? default(int); }
+      set { _hp_inc = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool hp_incSpecified
+    {
+      get { return _hp_inc != null; }
+      set { if (value == (_hp_inc== null)) _hp_inc= value ? this.hp_inc : (int?)null; }
+    }
+    private bool ShouldSerializehp_inc() { return hp_incSpecified; }
+    private void Resethp_inc() { hp_incSpecified = false; }
+    private int? _atk_inc;
+    [global::ProtoBuf.ProtoMember(8, IsRequired = false, Name=@"atk_inc", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int atk_inc
+    {
+      get { return _atk_inc ?? default(int); }
+      set { _atk_inc = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool atk_incSpecified
+    {
+      get { return _atk_inc != null; }
+      set { if (value == (_atk_inc== null)) _atk_inc= value ? this.atk_inc : (int?)null; }
+    }
+    private bool ShouldSerializeatk_inc() { return atk_incSpecified; }
+    private void Resetatk_inc() { atk_incSpecified = false; }
+    private int? _def_inc;
+    [global::ProtoBuf.ProtoMember(9, IsRequired = false, Name=@"def_inc", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int def_inc
+    {
+      get { return _def_inc ?? default(int); }
+      set { _def_inc = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool def_incSpecified
+    {
+      get { return _def_inc != null; }
+      set { if (value == (_def_inc== null)) _def_inc= value ? this.def_inc : (int?)null; }
+    }
+    private bool ShouldSerializedef_inc() { return def_incSpecified; }
+    private void Resetdef_inc() { def_incSpecified = false; }
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
       { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
