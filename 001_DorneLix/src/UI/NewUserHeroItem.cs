@@ -12,7 +12,16 @@ namespace DorneLix.UI
 		HERO_DEFAULT = 0,
 		HERO_ONLINE		= 1,
 		HERO_SKYSURFING = 2,
-		HERO_HASGET		= 4
+		HERO_HASGET		= 4,
+		// The hero list's states (NewUserHeroPanel.GetHeroOnLineType), numbered after the above in
+		// order of first use; the original numbers are not known.
+		onLineMainFlag	= 5,
+		onLineHelpFlag	= 6,
+		onLineNotFlag	= 7,
+		canCallOut		= 8,
+		canCollet		= 9,
+		colletHaveCnt	= 10,
+		init			= 11
 	};
 	
 	//又是个adapter为了填充数据
