@@ -293,12 +293,22 @@ namespace table
     }
     private bool ShouldSerializehead_name() { return head_nameSpecified; }
     private void Resethead_name() { head_nameSpecified = false; }
-    private readonly global::System.Collections.Generic.List<int> _msg = new global::System.Collections.Generic.List<int>();
-    [global::ProtoBuf.ProtoMember(15, Name=@"msg", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    public global::System.Collections.Generic.List<int> msg
+    private string _msg;
+    [global::ProtoBuf.ProtoMember(15, IsRequired = false, Name=@"msg", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    public string msg
     {
-      get { return _msg; }
+      get { return _msg ?? ""; }
+      set { _msg = value; }
     }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool msgSpecified
+    {
+      get { return _msg != null; }
+      set { if (value == (_msg== null)) _msg= value ? this.msg : (string)null; }
+    }
+    private bool ShouldSerializemsg() { return msgSpecified; }
+    private void Resetmsg() { msgSpecified = false; }
     private int? _type_print_time;
     [global::ProtoBuf.ProtoMember(16, IsRequired = false, Name=@"type_print_time", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int type_print_time

@@ -189,7 +189,7 @@ namespace DorneLix.UI
                 // them.
                 LoginManager.Instance.CurrentAccount = input_new_acount_label.value;
                 LoginManager.Instance.CurrentPwd = input_password.value;
-                UIManager.Instance.RevertLogin();
+                UIManager.Instance.RevertLogin(true);
                 Show = false;
             }
         }

@@ -109,7 +109,7 @@ namespace DorneLix.UI
             {
                 LoginManager.Instance.CurrentAccount = input_acount_label.value;
                 LoginManager.Instance.CurrentPwd = input_password_label.value;
-                UIManager.Instance.RevertLogin();
+                UIManager.Instance.RevertLogin(true);
                 Show = false;
 
             }

@@ -274,7 +274,7 @@ namespace DorneLix.UI
 				UIManager.Instance.StartCoroutine(UIManager.Instance.AsyncGetPanel<LoginInfoPanel>((Panel p) => (p as LoginInfoPanel).Open()));
 			}else
 			{
-				LoginManager.Instance.LogOut();
+				LoginManager.Instance.LogOut(go);
 			}
         }
 

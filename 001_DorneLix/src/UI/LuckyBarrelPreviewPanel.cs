@@ -52,7 +52,7 @@ namespace DorneLix.UI
         public void InfinitElementAward(ContainerElementTypeBase element)
         {
             BarrelPreviewItem item = (BarrelPreviewItem)element;
-            item.InstanciatePrefab(grid_slot_item);
+            item.InstanciatePrefab(grid_slot_item, 1f);
         }
 
         private void FreshData()

@@ -330,7 +330,7 @@ namespace DorneLix.UI
                     (p) =>
                     {
                         UserBagPanel _p = p as UserBagPanel;
-                        _p.Open(is_will_send_msg: true);
+                        _p.Open(true);
                     }
                     ,
                     false,
@@ -397,7 +397,7 @@ namespace DorneLix.UI
 
         private void OnNewMainLineUpButtonClick(GameObject go)
         {
-            LineUpManager.Instance.OpenLineUp();
+            LineUpManager.Instance.OpenLineUp(LineUpType.LineUpType_Normal);
         }
 
         private void OnSetBtnClick(GameObject go)

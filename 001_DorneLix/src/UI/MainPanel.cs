@@ -860,7 +860,7 @@ namespace DorneLix.UI
             bool equip = UserManager.Instance.IsNewFunctionOpen((uint)FunctionID.HERO_EQUIP) ||
                 (UserManager.Instance.IsNewFunctionOpen((uint)FunctionID.HERO_EQUIP_CAST) && UserManager.Instance.DynamicInfo.vip_level >= vip_level) ||
                 UserManager.Instance.IsNewFunctionOpen((uint)FunctionID.HERO_ORNAMENTS) ||
-                ItemManager.Instance.IsRedPointOnExchangeEquipPage();
+                ItemManager.Instance.IsRedPointOnExchangeEquipPage(-1, -1); // -1: no quality or occupation filter
             if (dic_buildings_reds.ContainsKey(msObjects.blacksmith.gameObject))
             {
                 SetBuildRed(dic_buildings_reds[msObjects.blacksmith.gameObject], equip ? 0 : -1);

@@ -140,7 +140,7 @@ namespace DorneLix.UI
 
         public void GuideCheck()
         {
-            GuideManager.Instance.GuideResumeCheck(GetType().Name);
+            GuideManager.Instance.GuideResumeCheck(GetType().Name, new System.Collections.Generic.List<int>());
         }
 
         private void OnHeroSelected(UserHero hero)

@@ -436,7 +436,7 @@ namespace DorneLix.UI
             // This must run before the proxy is built. It moves selectedTeamIndex to the pending
             // team, and the line-up below is read by that index.
             ClickTeamBthCallBack();
-            GuideManager.Instance.GuideResumeCheck(this.GetType().Name);
+            GuideManager.Instance.GuideResumeCheck(this.GetType().Name, new List<int>());
 
             UserLineUpProxy proxy = new UserLineUpProxy();
             proxy.InitLineUp(LineUpManager.Instance.GetLineUpInfoByIndex(selectedTeamIndex),

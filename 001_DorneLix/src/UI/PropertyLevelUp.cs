@@ -13,7 +13,7 @@ public class PropertyLevelUp : MonoBehaviour {
 	public UISprite arrow;
 	public UILabel value_add;
 
-	Dictionary<BasicPropType, int> PropUpSpriteNameIndex = new Dictionary<BasicPropType, int>() {
+	Dictionary<BasicPropType, string> PropUpSpriteNameIndex = new Dictionary<BasicPropType, string>() {
 		{BasicPropType.Health, Locale.Text.prop_health_value_up_index}, 
 		{BasicPropType.Energy, Locale.Text.prop_energy_value_up_index}, 
 		{BasicPropType.Attack, Locale.Text.prop_attack_value_up_index}, 
@@ -21,7 +21,7 @@ public class PropertyLevelUp : MonoBehaviour {
 		{BasicPropType.Critical, Locale.Text.prop_critical_value_up_index}, 
 		{BasicPropType.Tough, Locale.Text.prop_tough_value_up_index}
 	};
-	Dictionary<BasicPropType, int> PropUpNameIndex = new Dictionary<BasicPropType, int>() {
+	Dictionary<BasicPropType, string> PropUpNameIndex = new Dictionary<BasicPropType, string>() {
 		{BasicPropType.Health, Locale.Text.prop_health_text_index}, 
 		{BasicPropType.Energy, Locale.Text.prop_energy_text_index}, 
 		{BasicPropType.Attack, Locale.Text.prop_attack_text_index}, 
@@ -77,7 +77,7 @@ public class PropertyLevelUp : MonoBehaviour {
 			float next_value = _property_levelup.GetNextValue(_property_type);
 			// _property_type must be one of the six keys in PropUpNameIndex, or the lookup throws
 			// KeyNotFoundException.
-			desc_label.text = Locale.Text.basic_property_up_names[PropUpNameIndex[_property_type]] + ":";
+			desc_label.text = Locale.Text.basic_property_up_names[int.Parse(PropUpNameIndex[_property_type])] + ":";
 			// Values are truncated toward zero, so 2.9 shows "+2".
 			value_label.text = "+" + (int)value;
 			next_value_label.text = "+" + (int)next_value;

@@ -203,7 +203,7 @@ namespace DorneLix.UI
                     if (!ActivityManager.Instance.GetFlag(item.return_item_adapter.day_num, ALL_GET_FLAG))
                     {
                         proto.ActivityCommand msg = new ActivityCommand();
-                        msg.cmd_id = (uint)eActivityReturnRechargeCommand.kGet;
+                        msg.cmd_id = (int)eActivityReturnRechargeCommand.kGet;
                         msg.cmd_params.Add(0L);
                         ActivityManager.Instance.Send_MSG_CS_ActivityCommand(adapter.Record.id, msg);
                     }
@@ -230,7 +230,7 @@ namespace DorneLix.UI
                     return;
                 }
                 proto.ActivityCommand msg = new ActivityCommand();
-                msg.cmd_id = (uint)eActivityReturnRechargeCommand.kGet;
+                msg.cmd_id = (int)eActivityReturnRechargeCommand.kGet;
                 msg.cmd_params.Add(0L);
                 ActivityManager.Instance.Send_MSG_CS_ActivityCommand(adapter.Record.id, msg);
             }

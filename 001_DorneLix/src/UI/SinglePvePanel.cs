@@ -167,7 +167,7 @@ namespace DorneLix.UI
         private void OpenSelectDifficultyPanel(ActivityAdapter adapter)
         {
             // 3v3 activities request a team list instead of opening TeamCreatePanel.
-            if (ActivityManager.Instance.ActivityIs3V3Type((uint)adapter.Info.id))
+            if (ActivityManager.Instance.ActivityIs3V3Type(adapter.Info.id))
             {
                 OpenTeamDetailPanel(adapter);
             }

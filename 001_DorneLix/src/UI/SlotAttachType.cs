@@ -60,7 +60,7 @@ namespace DorneLix.UI
             lackGold = gold < record.cost_gold;
             // Owned gold goes through FormatClipValueString, but the required amount is printed as
             // is.
-            lb_gold_consume.text = (lackGold ? "[EC2D21]" : "[803615]") + UICommon.FormatClipValueString(gold) + "[-][803615]/" + record.cost_gold + "[-]";
+            lb_gold_consume.text = (lackGold ? "[EC2D21]" : "[803615]") + UICommon.FormatClipValueString((int)gold) + "[-][803615]/" + record.cost_gold + "[-]";
 
             // Both buttons lead to AttachClick, which checks the costs again against the current
             // counts instead of trusting the flags set at bind time.
