@@ -181,6 +181,130 @@ namespace table
     }
     private bool ShouldSerializeaward_id() { return award_idSpecified; }
     private void Resetaward_id() { award_idSpecified = false; }
+    private readonly global::System.Collections.Generic.List<int> _evalute_id = new global::System.Collections.Generic.List<int>();
+    [global::ProtoBuf.ProtoMember(8, Name=@"evalute_id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public global::System.Collections.Generic.List<int> evalute_id
+    {
+      get { return _evalute_id; }
+    }
+    private readonly global::System.Collections.Generic.List<int> _recommend_fight_value = new global::System.Collections.Generic.List<int>();
+    [global::ProtoBuf.ProtoMember(9, Name=@"recommend_fight_value", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public global::System.Collections.Generic.List<int> recommend_fight_value
+    {
+      get { return _recommend_fight_value; }
+    }
+    private int? _use_fight_value;
+    [global::ProtoBuf.ProtoMember(10, IsRequired = false, Name=@"use_fight_value", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int use_fight_value
+    {
+      get { return _use_fight_value ?? default(int); }
+      set { _use_fight_value = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool use_fight_valueSpecified
+    {
+      get { return _use_fight_value != null; }
+      set { if (value == (_use_fight_value== null)) _use_fight_value= value ? this.use_fight_value : (int?)null; }
+    }
+    private bool ShouldSerializeuse_fight_value() { return use_fight_valueSpecified; }
+    private void Resetuse_fight_value() { use_fight_valueSpecified = false; }
+    private int? _max_fight_times;
+    [global::ProtoBuf.ProtoMember(11, IsRequired = false, Name=@"max_fight_times", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int max_fight_times
+    {
+      get { return _max_fight_times ?? default(int); }
+      set { _max_fight_times = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool max_fight_timesSpecified
+    {
+      get { return _max_fight_times != null; }
+      set { if (value == (_max_fight_times== null)) _max_fight_times= value ? this.max_fight_times : (int?)null; }
+    }
+    private bool ShouldSerializemax_fight_times() { return max_fight_timesSpecified; }
+    private void Resetmax_fight_times() { max_fight_timesSpecified = false; }
+    private string _res;
+    [global::ProtoBuf.ProtoMember(12, IsRequired = false, Name=@"res", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    public string res
+    {
+      get { return _res ?? ""; }
+      set { _res = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool resSpecified
+    {
+      get { return _res != null; }
+      set { if (value == (_res== null)) _res= value ? this.res : (string)null; }
+    }
+    private bool ShouldSerializeres() { return resSpecified; }
+    private void Resetres() { resSpecified = false; }
+    private int? _story_id;
+    [global::ProtoBuf.ProtoMember(13, IsRequired = false, Name=@"story_id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int story_id
+    {
+      get { return _story_id ?? default(int); }
+      set { _story_id = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool story_idSpecified
+    {
+      get { return _story_id != null; }
+      set { if (value == (_story_id== null)) _story_id= value ? this.story_id : (int?)null; }
+    }
+    private bool ShouldSerializestory_id() { return story_idSpecified; }
+    private void Resetstory_id() { story_idSpecified = false; }
+    private int? _pre_story_id;
+    [global::ProtoBuf.ProtoMember(14, IsRequired = false, Name=@"pre_story_id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int pre_story_id
+    {
+      get { return _pre_story_id ?? default(int); }
+      set { _pre_story_id = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool pre_story_idSpecified
+    {
+      get { return _pre_story_id != null; }
+      set { if (value == (_pre_story_id== null)) _pre_story_id= value ? this.pre_story_id : (int?)null; }
+    }
+    private bool ShouldSerializepre_story_id() { return pre_story_idSpecified; }
+    private void Resetpre_story_id() { pre_story_idSpecified = false; }
+    private string _output_tips_icon;
+    [global::ProtoBuf.ProtoMember(15, IsRequired = false, Name=@"output_tips_icon", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    public string output_tips_icon
+    {
+      get { return _output_tips_icon ?? ""; }
+      set { _output_tips_icon = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool output_tips_iconSpecified
+    {
+      get { return _output_tips_icon != null; }
+      set { if (value == (_output_tips_icon== null)) _output_tips_icon= value ? this.output_tips_icon : (string)null; }
+    }
+    private bool ShouldSerializeoutput_tips_icon() { return output_tips_iconSpecified; }
+    private void Resetoutput_tips_icon() { output_tips_iconSpecified = false; }
+    private string _output_tips_bg;
+    [global::ProtoBuf.ProtoMember(16, IsRequired = false, Name=@"output_tips_bg", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    public string output_tips_bg
+    {
+      get { return _output_tips_bg ?? ""; }
+      set { _output_tips_bg = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool output_tips_bgSpecified
+    {
+      get { return _output_tips_bg != null; }
+      set { if (value == (_output_tips_bg== null)) _output_tips_bg= value ? this.output_tips_bg : (string)null; }
+    }
+    private bool ShouldSerializeoutput_tips_bg() { return output_tips_bgSpecified; }
+    private void Resetoutput_tips_bg() { output_tips_bgSpecified = false; }
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
       { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

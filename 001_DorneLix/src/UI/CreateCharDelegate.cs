@@ -1,8 +1,10 @@
+using proto;
+
 namespace DorneLix.UI
 {
-    /// <summary>
-    /// Sends a new character's name, gender and vocation once SelectCharacterPanel has checked the
-    /// name (the create-character director sends MSG_CS_CreateChar).
-    /// </summary>
-    public delegate void CreateCharDelegate(string name, proto.RoleGender gender, proto.RoleVocation vocation);
+	/// <summary>
+	/// What SelectCharacterPanel calls when the player confirms a new character: the chosen name,
+	/// gender and vocation.
+	/// </summary>
+	public delegate void CreateCharDelegate(string roleName, RoleGender roleGender, RoleVocation roleVocation);
 }
