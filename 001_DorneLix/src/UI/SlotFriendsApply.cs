@@ -103,7 +103,7 @@ namespace DorneLix.UI
             get_yet_btn.SetActive(false);
             // The accept button swaps to the "already" state once the sender is in the friends
             // list.
-            foreach (FriendInfo friend in FriendManager.Instance.Friends)
+            foreach (FriendInfo friend in FriendManager.Instance.Friends.Values)
             {
                 if (friend.guid == friendApplyInfo.guid)
                 {
