@@ -7,7 +7,7 @@ namespace DorneLix.Evteno
   /// castSkillId. Its battle_asst_skill record (SP cost, cooldown, buffs) is keyed by the hero id
   /// and the skill level, as CallPartner reads it.
   /// </summary>
-  public class AsstSkill
+  public class AsstSkill : ISkillData
   {
     public int id { get; private set; }
     public int level { get; private set; }
@@ -36,6 +36,32 @@ namespace DorneLix.Evteno
     public int castSkillId
     {
       get { return id; }
+    }
+
+    public SkillDataType type
+    {
+      get { return SkillDataType.Asst; }
+    }
+
+    // The tables hold no names, descriptions or icons of these skills: these stay blank.
+    public string typeName
+    {
+      get { return string.Empty; }
+    }
+
+    public string name
+    {
+      get { return string.Empty; }
+    }
+
+    public string desc
+    {
+      get { return string.Empty; }
+    }
+
+    public string icon
+    {
+      get { return string.Empty; }
     }
 
     public int spConsume

@@ -6,7 +6,7 @@ namespace DorneLix.Evteno
   /// The skill of a team's leading hero: once unlocked, BattlePlayer sends its effects to the
   /// active hero when the battle starts. Its battle_leader_skill record is keyed by id and level.
   /// </summary>
-  public class LeaderSkill
+  public class LeaderSkill : ISkillData
   {
     private static readonly List<int> sNoEffects = new List<int>();
 
@@ -25,6 +25,43 @@ namespace DorneLix.Evteno
     public void Init()
     {
       record = TableManager.Instance.battle_leader_skill_.GetRecord(TableMetaInfo.BattleLeaderSkillMeta.get_map_key(id, level));
+    }
+
+    public SkillDataType type
+    {
+      get { return SkillDataType.Leader; }
+    }
+
+    // The tables hold no names, descriptions or icons of these skills: these stay blank.
+    public string typeName
+    {
+      get { return string.Empty; }
+    }
+
+    public string name
+    {
+      get { return string.Empty; }
+    }
+
+    public string desc
+    {
+      get { return string.Empty; }
+    }
+
+    public string icon
+    {
+      get { return string.Empty; }
+    }
+
+    // A leader skill costs no SP.
+    public int spConsume
+    {
+      get { return 0; }
+    }
+
+    public string spConsumeText
+    {
+      get { return spConsume.ToString(); }
     }
 
     public List<int> skillEffects
