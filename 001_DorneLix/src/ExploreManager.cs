@@ -841,7 +841,7 @@ namespace DorneLix
                     UIManager.Instance.StartCoroutine(
                         UIManager.Instance.AsyncGetPanel<StageDetailPanel>((p) =>
                         {
-                            p.Open(stage, LineUpType.ChallengeMain);
+                            ((StageDetailPanel)p).Open(stage, LineUpType.ChallengeMain);
                         }));
                     break;
                 }

@@ -234,7 +234,9 @@ namespace table
     [global::ProtoBuf.ProtoEnum(Name=@"AWARD_TYPE_MAX", Value=21)]
     AWARD_TYPE_MAX = 21,
     // Named by the game code only; where no Read/Write code gives a number they follow the
-    // members above.
+    // members above, except the ones that name a kind above (EXP, GOLD, DIAMOND, ITEM, EQUIP,
+    // HERO, HERO_SOUL, WAKE_SOUL, AWARD_DIAMOND, AWARD_ITEM), which take its number: GridAward
+    // and the server give award kinds by those numbers.
     [global::ProtoBuf.ProtoEnum(Name=@"NONE", Value=22)]
     NONE = 22,
     [global::ProtoBuf.ProtoEnum(Name=@"AT_ITEM", Value=23)]
@@ -251,12 +253,12 @@ namespace table
     CLONE_HERO_ITEM = 28,
     [global::ProtoBuf.ProtoEnum(Name=@"AWARD_TYPE_MONEY", Value=29)]
     AWARD_TYPE_MONEY = 29,
-    [global::ProtoBuf.ProtoEnum(Name=@"GOLD", Value=30)]
-    GOLD = 30,
-    [global::ProtoBuf.ProtoEnum(Name=@"EXP", Value=31)]
-    EXP = 31,
-    [global::ProtoBuf.ProtoEnum(Name=@"DIAMOND", Value=32)]
-    DIAMOND = 32,
+    [global::ProtoBuf.ProtoEnum(Name=@"GOLD", Value=1)]
+    GOLD = 1,
+    [global::ProtoBuf.ProtoEnum(Name=@"EXP", Value=0)]
+    EXP = 0,
+    [global::ProtoBuf.ProtoEnum(Name=@"DIAMOND", Value=2)]
+    DIAMOND = 2,
     [global::ProtoBuf.ProtoEnum(Name=@"ACTIVE", Value=33)]
     ACTIVE = 33,
     [global::ProtoBuf.ProtoEnum(Name=@"AWARD_TYPE_FAIR_COIN", Value=34)]
@@ -273,16 +275,16 @@ namespace table
     PET_EXP = 39,
     [global::ProtoBuf.ProtoEnum(Name=@"EFFORT", Value=40)]
     EFFORT = 40,
-    [global::ProtoBuf.ProtoEnum(Name=@"EQUIP", Value=41)]
-    EQUIP = 41,
-    [global::ProtoBuf.ProtoEnum(Name=@"HERO_SOUL", Value=42)]
-    HERO_SOUL = 42,
-    [global::ProtoBuf.ProtoEnum(Name=@"HERO", Value=43)]
-    HERO = 43,
-    [global::ProtoBuf.ProtoEnum(Name=@"ITEM", Value=44)]
-    ITEM = 44,
-    [global::ProtoBuf.ProtoEnum(Name=@"WAKE_SOUL", Value=45)]
-    WAKE_SOUL = 45,
+    [global::ProtoBuf.ProtoEnum(Name=@"EQUIP", Value=5)]
+    EQUIP = 5,
+    [global::ProtoBuf.ProtoEnum(Name=@"HERO_SOUL", Value=7)]
+    HERO_SOUL = 7,
+    [global::ProtoBuf.ProtoEnum(Name=@"HERO", Value=6)]
+    HERO = 6,
+    [global::ProtoBuf.ProtoEnum(Name=@"ITEM", Value=4)]
+    ITEM = 4,
+    [global::ProtoBuf.ProtoEnum(Name=@"WAKE_SOUL", Value=10)]
+    WAKE_SOUL = 10,
     [global::ProtoBuf.ProtoEnum(Name=@"CHOOSE_EQUIP_PACKAGE", Value=46)]
     CHOOSE_EQUIP_PACKAGE = 46,
     [global::ProtoBuf.ProtoEnum(Name=@"AT_PROP_ITEM", Value=47)]
@@ -325,10 +327,10 @@ namespace table
     AWARD_TYPE_GUILD_MONEY = 65,
     [global::ProtoBuf.ProtoEnum(Name=@"TYPE_UPGRADE", Value=66)]
     TYPE_UPGRADE = 66,
-    [global::ProtoBuf.ProtoEnum(Name=@"AWARD_DIAMOND", Value=67)]
-    AWARD_DIAMOND = 67,
-    [global::ProtoBuf.ProtoEnum(Name=@"AWARD_ITEM", Value=68)]
-    AWARD_ITEM = 68
+    [global::ProtoBuf.ProtoEnum(Name=@"AWARD_DIAMOND", Value=2)]
+    AWARD_DIAMOND = 2,
+    [global::ProtoBuf.ProtoEnum(Name=@"AWARD_ITEM", Value=4)]
+    AWARD_ITEM = 4
   }
   
   [global::ProtoBuf.ProtoContract(Name=@"BagScaleIndex")]

@@ -22,7 +22,8 @@ namespace DorneLix.UI
         {
             CAST,
             LOCK,
-            UNLOCK
+            UNLOCK,
+            FINISH
         }
 
         /// <summary>

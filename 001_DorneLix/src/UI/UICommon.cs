@@ -23,6 +23,16 @@ namespace DorneLix.UI
         public const float not_active_alpha_value = 0.5f;
 
         /// <summary>
+        /// Layout sizes in pixels: the holy attribute background is HOLY_ATTRIBUTE_BG_DIS high plus
+        /// HOLY_ATTRIBUTE_DIS per line (HolyCompoundSuccess). The shipped values are not known.
+        /// </summary>
+        public static class Common
+        {
+            public const int HOLY_ATTRIBUTE_BG_DIS = 40;
+            public const int HOLY_ATTRIBUTE_DIS = 30;
+        }
+
+        /// <summary>
         /// 品质对应颜色
         /// </summary>
         public static Color32[] QualityColor = 
