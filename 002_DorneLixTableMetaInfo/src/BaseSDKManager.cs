@@ -8,6 +8,7 @@ using System.Xml;
 using UnityEngine;
 
 using proto;
+using DorneLix;
 
 public abstract class BaseSDKManager : MonoBehaviour
 {
@@ -797,6 +798,17 @@ public abstract class BaseSDKManager : MonoBehaviour
                 yield return new WaitForSeconds(10.0f);
             }
         }
+    }
+
+    /// <summary>
+    /// Login steps reported through LantavexPlayerPoint. The numbers are not known; they follow
+    /// the start-up steps 2 to 6 that InitGame reports.
+    /// </summary>
+    public enum TPPoint
+    {
+        LOGIN_START = 7,
+        GSLOGIN_START = 8,
+        CREATE_ROLE_END = 9,
     }
 
     public IEnumerator LantavexPlayerPoint(int step)

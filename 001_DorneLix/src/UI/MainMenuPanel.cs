@@ -330,7 +330,7 @@ namespace DorneLix.UI
                     (p) =>
                     {
                         UserBagPanel _p = p as UserBagPanel;
-                        _p.Open(is_will_send_msg: true);
+                        _p.Open(true);
                     }
                     ,
                     false,
@@ -397,7 +397,7 @@ namespace DorneLix.UI
 
         private void OnNewMainLineUpButtonClick(GameObject go)
         {
-            LineUpManager.Instance.OpenLineUp();
+            LineUpManager.Instance.OpenLineUp(LineUpType.LineUpType_Normal);
         }
 
         private void OnSetBtnClick(GameObject go)
@@ -443,15 +443,14 @@ namespace DorneLix.UI
             }
             else
             {
-                // Below the open level a tips panel opens instead of a notice. It takes a
-                // FunctionType value, not a FunctionID.
+                // Below the open level a tips panel opens instead of a notice.
                 UIManager.Instance.StartCoroutine
                 (
                     UIManager.Instance.AsyncGetPanel<MainTipsPanel>
                     (
                         (p) =>
                         {
-                            MainTipsPanel _p = p as MainTipsPanel; _p.Open((int)FunctionType.FUNCTION_ID_SURVIVAL_SKILL);
+                            MainTipsPanel _p = p as MainTipsPanel; _p.Open((int)FunctionID.FUNCTION_ID_SURVIVAL_SKILLS);
                         }
                         ,
                         false,
