@@ -101,11 +101,11 @@ namespace table
     }
     private bool ShouldSerializename() { return nameSpecified; }
     private void Resetname() { nameSpecified = false; }
-    private string _icon;
-    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"icon", DataFormat = global::ProtoBuf.DataFormat.Default)]
-    public string icon
+    private int? _icon;
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"icon", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int icon
     {
-      get { return _icon ?? ""; }
+      get { return _icon ?? default(int); }
       set { _icon = value; }
     }
     [global::System.Xml.Serialization.XmlIgnore]
@@ -113,7 +113,7 @@ namespace table
     public bool iconSpecified
     {
       get { return _icon != null; }
-      set { if (value == (_icon== null)) _icon= value ? this.icon : (string)null; }
+      set { if (value == (_icon== null)) _icon= value ? this.icon : (int?)null; }
     }
     private bool ShouldSerializeicon() { return iconSpecified; }
     private void Reseticon() { iconSpecified = false; }
