@@ -11,6 +11,9 @@ namespace DorneLix.UI
 	{
 		public LineUpHeroItem heroItem;
 		public TweenPosition itemTweenPosition;
+		/// <summary>
+		/// The line-up being edited; the red dot is checked against it.
+		/// </summary>
 		[HideInInspector]
 		public LineUpAdjust adjust;
 
@@ -25,12 +28,15 @@ namespace DorneLix.UI
 		}
 
 		/// <summary>
-		/// Always returns true and shows the slot, even with null data.
+		/// Always returns true and shows the slot, even with null data. With adjust set, the
+		/// hero's dot shows when it has something to do in that line-up (as on the small line-up).
 		/// </summary>
 		public override bool BindData(object data)
 		{
 			GridData = data;
 			heroItem.ShowHeroData(userHero, false);
+			if (heroItem.heroItem != null)
+				heroItem.heroItem.ShowRed = userHero != null && adjust != null && linePos.IsRedPointOn(adjust, true, true, true, true, 0, true);
 			gameObject.SetActive(true);
 			return true;
 		}

@@ -2,10 +2,10 @@ namespace DorneLix.UI
 {
     /// <summary>
     /// Relation masks PlayerLoadingFrame tests camps with (Relation.Is): kAlly is the player's own
-    /// camp or a friendly one (Relation's SELF 1 | FRIEND 2).
+    /// camp or a friendly one.
     /// </summary>
     public enum ModType
     {
-        kAlly = 3,
+        kAlly = DorneLix.Evteno.Relation.relation_mask__allied,
     }
 }
