@@ -669,15 +669,15 @@ namespace DorneLix.UI
             // color_index must index new_font_color.
             lb.applyGradient = false;
             lb.effectStyle = UILabel.Effect.None;
-            lb.color = ColorExt.FromHex(ColorConst.new_font_color[color_index]);
+            lb.color = ColorConst.new_font_color[color_index].FromHex();
         }
 
         public static void NewSetLabelColorHasEffect(int color_index, UILabel lb)
         {
             lb.applyGradient = false;
             lb.effectStyle = UILabel.Effect.Outline8;
-            lb.color = ColorExt.FromHex(ColorConst.new_font_color[color_index]);
-            lb.effectColor = ColorExt.FromHex(ColorConst.new_font_outine_color[color_index]);
+            lb.color = ColorConst.new_font_color[color_index].FromHex();
+            lb.effectColor = ColorConst.new_font_outine_color[color_index].FromHex();
         }
 
         public static string GetAwardName(int awardType, int itemID)
