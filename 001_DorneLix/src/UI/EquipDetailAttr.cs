@@ -231,7 +231,7 @@ namespace DorneLix.UI {
         }
 
         ///套装属性
-        public void ShowSuitAttr(EquipSuitRecord record, int listIndex, bool isActive) {
+        public void ShowSuitAttr(EquipSuitRecord record, int listIndex, bool isActive = false) {
             if (listIndex < suitAttr.Count) {
                 string colorAttr = "[ffba00]";
                 string greyColorAttr = "[9a9a9a]";
