@@ -257,22 +257,12 @@ namespace table
     }
     private bool ShouldSerializewait_timeout() { return wait_timeoutSpecified; }
     private void Resetwait_timeout() { wait_timeoutSpecified = false; }
-    private int? _wait_for_panels;
-    [global::ProtoBuf.ProtoMember(14, IsRequired = false, Name=@"wait_for_panels", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    public int wait_for_panels
+    private readonly global::System.Collections.Generic.List<string> _wait_for_panels = new global::System.Collections.Generic.List<string>();
+    [global::ProtoBuf.ProtoMember(14, Name=@"wait_for_panels", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    public global::System.Collections.Generic.List<string> wait_for_panels
     {
-      get { return _wait_for_panels ?? default(int); }
-      set { _wait_for_panels = value; }
+      get { return _wait_for_panels; }
     }
-    [global::System.Xml.Serialization.XmlIgnore]
-    [global::System.ComponentModel.Browsable(false)]
-    public bool wait_for_panelsSpecified
-    {
-      get { return _wait_for_panels != null; }
-      set { if (value == (_wait_for_panels== null)) _wait_for_panels= value ? this.wait_for_panels : (int?)null; }
-    }
-    private bool ShouldSerializewait_for_panels() { return wait_for_panelsSpecified; }
-    private void Resetwait_for_panels() { wait_for_panelsSpecified = false; }
     private readonly global::System.Collections.Generic.List<int> _click_pos = new global::System.Collections.Generic.List<int>();
     [global::ProtoBuf.ProtoMember(15, Name=@"click_pos", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public global::System.Collections.Generic.List<int> click_pos

@@ -277,11 +277,11 @@ namespace DorneLix.UI
             // panel closes at once without waiting for a server reply.
             if (is_refine_return)//精炼
             {
-                ItemManager.Send_MSG_CS_EquipItemOper(EquipItemOperType.refine, grids_);
+                ItemManager.Send_MSG_CS_EquipItemOper(EquipItemOperType.refine, grids_, false);
             }
             else
             {
-                ItemManager.Send_MSG_CS_EquipItemOper(EquipItemOperType.holy_refine, grids_);
+                ItemManager.Send_MSG_CS_EquipItemOper(EquipItemOperType.holy_refine, grids_, false);
 
             }
 

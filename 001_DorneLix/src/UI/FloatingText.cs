@@ -280,7 +280,7 @@ namespace DorneLix.UI
                 {
                     table.FloatingTextRecord tp = TableManager.Instance.floating_text_.GetRecord(i);
 					
-                    Transform t = SpawnPoolManager.Instance.uiPool.SpawnUI(tp.prefab, textRoot);
+                    Transform t = SpawnPoolManager.Instance.uiPool.Spawn(tp.prefab, textRoot);
                     var text = t.GetComponent<FloatingTextAnimation>();
                     float height = text.widget.height;
 					

@@ -111,7 +111,7 @@ namespace DorneLix.UI
         public void ShowFriendListPage()
         {
             _friend_list.script_friend_scroll_view.HideAll();
-            FriendManager.Instance.Send_MSG_CS_FriendInfo();
+            FriendManager.Instance.Send_MSG_CS_FriendInfo(FriendInfoType.FRIEND_INFO_TYPE_FRIEND_LIST);
         }
 
         public void ShowFriendNewsPage()

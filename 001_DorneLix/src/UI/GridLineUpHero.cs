@@ -345,7 +345,7 @@ namespace DorneLix.UI
                 occupation_.spriteName = hero_record == null ? string.Empty : hero_record.occupation_icon;
             }
 
-            HeroManager.Instance.SetHeroTalentLevel(talent_bg, talent_num, hero);
+            HeroManager.Instance.SetHeroTalentLevel(talent_bg, talent_num, hero, DisplayTalentLevel);
             if (hero_element != null) {
                  
                 // The element icon needs both DisplayElement and an active hero. It is tinted gray

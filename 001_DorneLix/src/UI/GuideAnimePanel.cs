@@ -344,7 +344,7 @@ namespace DorneLix.UI
             // The guide step advances only while GuidePanel is showing.
             if (UIManager.Instance.IsPanelVisible<GuidePanel>())
             {
-                var record = DorneLix.TableManager.Instance.guide_.GetRecord(GuideManager.Instance.GuideID, GuideManager.Instance.StepID);
+                var record = DorneLix.TableManager.Instance.guide_.GetRecord(TableMetaInfo.GuideMeta.get_map_key(GuideManager.Instance.GuideID, GuideManager.Instance.StepID));
                 // StepID advances in both branches. close_guide 0 reopens GuidePanel on the next
                 // step; any other value, or a missing record, hides it.
                 if (record != null && record.close_guide == 0)

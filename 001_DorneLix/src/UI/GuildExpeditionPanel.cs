@@ -391,7 +391,7 @@ namespace DorneLix.UI
                 UIManager.Instance.GetPanel<GuildMainPanel>().FreshExpeditionRedDot();
             }
 
-            GuideManager.Instance.SpecialGuideTriggerCheck(this.GetType().Name);
+            GuideManager.Instance.SpecialGuideTriggerCheck(this.GetType().Name, new List<int>());
         }
 
         public void Open()

@@ -176,7 +176,7 @@ namespace DorneLix.UI {
 				}
 
 				if (grid_award != null) {
-					grid_award.BindData (new GridAward.AwardInfo (proto.Constant.EAWARD.ITEM_TYPE_HERO, (int)index_, 1));
+					grid_award.BindData (new GridAward.AwardInfo ((int)proto.Constant.EAWARD.ITEM_TYPE_HERO, (int)index_, 1));
 				}
 			}
 			#endregion

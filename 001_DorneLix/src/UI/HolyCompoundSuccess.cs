@@ -97,7 +97,7 @@ namespace DorneLix.UI
             big_animation.gameObject.SetActive(false);
             small_animation.gameObject.SetActive(false);
 
-            grid_award.BindData(new GridAward.AwardInfo(5, (uint)record.id, 1));
+            grid_award.BindData(new GridAward.AwardInfo(5, record.id, 1));
 
             StartCoroutine(playLevel(adapter, record, level));
         }

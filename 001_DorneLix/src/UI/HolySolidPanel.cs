@@ -243,7 +243,7 @@ namespace DorneLix.UI
             {
                 ItemManager.Send_MSG_CS_EquipItemOper(
                     proto.EquipItemOperType.ITEM_OPER_HOLY_SOLID,
-                    grids);
+                    grids, false);
             }
         }
 

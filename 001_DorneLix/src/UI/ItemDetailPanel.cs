@@ -194,7 +194,7 @@ namespace DorneLix.UI
                     SlotNeedNotEnoughItem slot = script_container_scroll_view.GetElement<SlotNeedNotEnoughItem>(count.ToString());
                     if (slot == null) slot = script_container_scroll_view.NewElement<SlotNeedNotEnoughItem>(count.ToString());
 
-                    slot.BindData((int)table.SlotNeedNotEnoughType.SLOT_NOT_NEED_ACTIVE_ITEM_STATE, record.explore_output[i]);
+                    slot.BindData(record.explore_output[i]);
                     // Appends a zero-padded index to the element name. For example, index 7 adds
                     // "007".
                     slot.name += string.Format("{0:D3}", count);
@@ -206,7 +206,7 @@ namespace DorneLix.UI
                     SlotNeedNotEnoughItem slot = script_container_scroll_view.GetElement<SlotNeedNotEnoughItem>(count.ToString());
                     if (slot == null) slot = script_container_scroll_view.NewElement<SlotNeedNotEnoughItem>(count.ToString());
 
-                    slot.BindData((int)table.SlotNeedNotEnoughType.SLOT_NOT_NEED_ACTIVE_ITEM_STATE, record.activity_output[i]);
+                    slot.BindData(record.activity_output[i]);
                     slot.name += string.Format("{0:D3}", count);
                     count++;
                 }
@@ -215,7 +215,7 @@ namespace DorneLix.UI
                     SlotNeedNotEnoughItem slot = script_container_scroll_view.GetElement<SlotNeedNotEnoughItem>(count.ToString());
                     if (slot == null) slot = script_container_scroll_view.NewElement<SlotNeedNotEnoughItem>(count.ToString());
 
-                    slot.BindData((int)table.SlotNeedNotEnoughType.SLOT_NOT_NEED_NOT_ACTIVE_ITEM_STATE, record.normal_des[i]);
+                    slot.BindData(record.normal_des[i]);
                     slot.name += string.Format("{0:D3}", count);
                     count++;
                 } 

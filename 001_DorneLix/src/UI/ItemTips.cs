@@ -123,7 +123,7 @@ namespace DorneLix.UI
 
                 for (int i = 0; i < list.Count; ++i)
                 {
-                    equipAttr.ShowSuitAttr(list[i], i);
+                    equipAttr.ShowSuitAttr(list[i], i, false);
                 }
                 ShowSuit();
 
@@ -171,7 +171,7 @@ namespace DorneLix.UI
                     return;
                 }
 
-                var user_hero = HeroManager.Instance.GetUserHeroByID((uint)hero_info.id);
+                var user_hero = HeroManager.Instance.GetUserHeroByID(hero_info.id);
                 // 如果缺少英雄数据，则直接构建一个初始品质的英雄数据
                 if (user_hero == null)
                 {

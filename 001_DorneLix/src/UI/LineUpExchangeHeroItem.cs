@@ -139,7 +139,7 @@ namespace DorneLix.UI
             iconDrag.SetIcon(hero_.heroRecord.icon);
 
             //天赋等级
-            HeroManager.Instance.SetHeroTalentLevel(talent_bg, talent_num, HeroData);
+            HeroManager.Instance.SetHeroTalentLevel(talent_bg, talent_num, HeroData, true);
 
             var element_type = hero_.heroRecord.element_type;
             // element_type is used directly as an index into the sprite table, so it must fall

@@ -625,7 +625,7 @@ namespace DorneLix.UI
 			}
 
 			// Local change only; the message goes out in ConfirmUse on release or after the popup.
-			hero.IncExp(exp, level_limit);
+			hero.IncExp(exp, level_limit, false);
 
 			// Shrinks the shown stack by one only once the uncounted remainder fits in this stack.
 			// For example, with 25 owned and 20 counted, 5 remain; a stack overlap of 5 becomes 4.
