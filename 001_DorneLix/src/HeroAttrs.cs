@@ -94,6 +94,8 @@ namespace DorneLix
         /// </summary>
         public void CalcBattleAttrByHeroLevel(int hero_level, List<int> list)
         {
+            if (!CanPreview(list))
+                return;
             var level = new BattleAttrFixFloat(kAttrNum);
             UpdateAttrLevel(level, hero_level, hero_.RawInfo.star);
             RecalcAll(list, level, attr_inc_star_, attr_inc_talent_, attr_inc_scale_talent_);
@@ -104,6 +106,8 @@ namespace DorneLix
         /// </summary>
         public void CalcBattleAttrByHeroStar(int hero_star, List<int> list)
         {
+            if (!CanPreview(list))
+                return;
             var level = new BattleAttrFixFloat(kAttrNum);
             var star = new BattleAttrFixFloat(kAttrNum);
             UpdateAttrLevel(level, hero_.RawInfo.level, hero_star);
@@ -113,10 +117,26 @@ namespace DorneLix
 
         public void CalcBattleAttrByHeroTalent(int hero_talent, List<int> list)
         {
+            if (!CanPreview(list))
+                return;
             var talent = new BattleAttrFixFloat(kAttrNum);
             var talent_scale = new BattleAttrFixFloat(kAttrNum);
             UpdateAttrTalent(talent, talent_scale, hero_talent);
             RecalcAll(list, attr_inc_level_, attr_inc_star_, talent, talent_scale);
+        }
+
+        /// <summary>
+        /// A hero whose attributes came from the server was never given to Init: its previews
+        /// are all zero.
+        /// </summary>
+        private bool CanPreview(List<int> list)
+        {
+            if (hero_ != null)
+                return true;
+            list.Clear();
+            for (int i = 0; i < kAttrNum; ++i)
+                list.Add(0);
+            return false;
         }
 
         private void UpdateAttrLevel(BattleAttrFixFloat attr_inc_level, int hero_level, int hero_star)
