@@ -47,7 +47,8 @@ namespace DorneLix.UI
 
         private static readonly Dictionary<string, eUILevel> s_globalLevels = new Dictionary<string, eUILevel>
         {
-            {"ModalMaskPanel",          eUILevel.BASE},
+            // On no level: each level puts the mask under its own modal panel.
+            {"ModalMaskPanel",          eUILevel.NUM_UI_LEVELS},
             {"SceneBlockPanel",         eUILevel.BASE},
             {"CirclePanel",             eUILevel.LOADING},
             {"LoadingPanel2",           eUILevel.LOADING},

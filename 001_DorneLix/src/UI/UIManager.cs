@@ -556,6 +556,8 @@ namespace DorneLix.UI
 			if(pci!=null)
 			{
 				level= pci.info.FaderLevel;
+				// A new request clears the close of an earlier one, so an unloaded panel loads again.
+				pci.closedOnLoad = false;
 			}
 			// Panels without a cache entry load with no fader. KFaderCircle uses the circle mask;
 			// any other level fades to black when the fader exists.

@@ -1,0 +1,395 @@
+using System;
+using System.Collections.Generic;
+using DorneLix.UI;
+using UnityEngine;
+using Xunit;
+
+namespace DorneLix.Tests
+{
+    /// <summary>
+    /// Slice 3: the UI. The UI is started as the game starts it (UIManager.AwakeCoroutine on the
+    /// engine loop), with the panels' prefabs put where Resources finds them.
+    /// </summary>
+    [Collection("Engine")]
+    public class Slice3Tests : IDisposable
+    {
+        readonly List<GameObject> roots = new List<GameObject>();
+        UIManager ui;
+
+        // The prefab a panel's info names: an object with a UIPanel, as every panel prefab has.
+        static GameObject Prefab(Type panel)
+        {
+            GameObject go = (GameObject)Resources.Load(PanelCollection.Instance.GetPanelInfo(panel).Prefab);
+            if (go.GetComponent<UIPanel>() == null)
+                go.AddComponent<UIPanel>();
+            return go;
+        }
+
+        // The prefab with its panel script wired by set, as the prefab would carry it.
+        static void Wire<T>(Action<T> set) where T : Panel
+        {
+            GameObject go = Prefab(typeof(T));
+            T p = go.GetComponent<T>();
+            if (p == null)
+            {
+                p = go.AddComponent<T>();
+                set(p);
+            }
+        }
+
+        static C Child<C>(GameObject parent, string name) where C : Component
+        {
+            GameObject go = new GameObject(name);
+            go.SetActive(false);
+            go.transform.parent = parent.transform;
+            return go.GetComponent<C>() ?? go.AddComponent<C>();
+        }
+
+        static void Frames(int n)
+        {
+            for (int i = 0; i < n; i++)
+                EngineLoop.RunFrame(0.02f);
+        }
+
+        // An empty global table where the game looks for it, so every global value reads its default.
+        static void EmptyGlobalTable()
+        {
+            GC.KeepAlive(typeof(TableSerializer0).Assembly);
+            GC.KeepAlive(typeof(TableSerializer1).Assembly);
+            string path = DorneLix.Util.ResourceHelper.embedPath + "/Tables/global.dat";
+            if (System.IO.File.Exists(path))
+                return;
+            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(path));
+            using (var file = System.IO.File.Create(path))
+                TableManager.Instance.serializerHelper.Serialize(file, new table.Global());
+        }
+
+        UIManager Boot()
+        {
+            EmptyGlobalTable();
+            GameObject main = new GameObject("MainRoot");
+            main.AddComponent<GlobalVars>();
+            GlobalVars.Instance = main.GetComponent<GlobalVars>();
+            main.AddComponent<MainRoot>();
+            GlobalVars.Instance.ExtractResources = false;
+            GlobalVars.Instance.IsLoadUIPrefab = true;
+            roots.Add(main);
+
+            GameObject root = new GameObject("UIRoot");
+            root.AddComponent<UIRoot>();
+            root.AddComponent<UIPanel>();
+            GameObject cam = new GameObject("Camera");
+            cam.AddComponent<Camera>();
+            cam.AddComponent<UICamera>();
+            cam.transform.parent = root.transform;
+            UIManager.UIRootGo = root;
+
+            Wire<PopupWindowPanel>(p =>
+            {
+                p.none_title_root = Child<Transform>(p.gameObject, "none_title").gameObject;
+                p.title_root = Child<Transform>(p.gameObject, "title").gameObject;
+                p.text_bg = Child<UISprite>(p.gameObject, "text_bg");
+                p.title_text_bg = Child<UISprite>(p.gameObject, "title_text_bg");
+                p.text_label = Child<EmotionPanel>(p.gameObject, "text");
+                p.title_text_label = Child<EmotionPanel>(p.gameObject, "title_text");
+                p.text_label.ChatCell = p.title_text_label.ChatCell = new GameObject("cell");
+                p.title_title = Child<UILabel>(p.gameObject, "title_title");
+                p.btns_grid = Child<UIGrid>(p.gameObject, "grid");
+                p.title_btns_grid = Child<UIGrid>(p.gameObject, "title_grid");
+                p.btns_1 = new BtnYellow[3];
+                p.title_btns_2 = new BtnYellow[2];
+                for (int i = 0; i < 3; i++)
+                {
+                    p.btns_1[i] = Child<BtnYellow>(p.gameObject, "btn" + i);
+                    p.btns_1[i].script_label = Child<UILabel>(p.btns_1[i].gameObject, "label");
+                    if (i < 2)
+                        p.title_btns_2[i] = Child<BtnYellow>(p.gameObject, "title_btn" + i);
+                }
+            });
+            Wire<RewardControlPanel>(p =>
+            {
+                p.box_collider = Child<BoxCollider>(p.gameObject, "box_collider").gameObject;
+                p.box_collider.SetActive(true);
+                p.obj_power = Child<Transform>(p.gameObject, "power").gameObject;
+                p.lb_power_before = Child<UILabel>(p.obj_power, "before");
+                p.lb_power_after = Child<UILabel>(p.obj_power, "after");
+                p.lb_tips = Child<UILabel>(p.gameObject, "tips");
+            });
+            foreach (Type t in new[] { typeof(ModalMaskPanel), typeof(SceneBlockPanel), typeof(CirclePanel), typeof(LoadingPanel2),
+                typeof(SwitchOnoffPanel), typeof(ScreenFader), typeof(PopupWindowPanel), typeof(ReconnectWindowPanel), typeof(NoticePanel),
+                typeof(BroadcastMessagePanel), typeof(TeamBubblePanel), typeof(MoneyPanel) })
+                Prefab(t);
+            Wire<LoadingPanel2>(p => { p.gameLoading = Child<GameLoading>(p.gameObject, "game"); p.multiplayerLoading = Child<MultiplayerLoading>(p.gameObject, "multi"); });
+            Wire<SwitchOnoffPanel>(p => { p.script_scroll_view = Child<ContainerScrollView>(p.gameObject, "view"); p.script_scroll_view.script_view = Child<UIScrollView>(p.gameObject, "scroll"); p.script_btn_close = Child<UIButton>(p.gameObject, "close"); p.slot_item = new GameObject("slot"); });
+            Wire<ScreenFader>(p => p.texture = Child<UITexture>(p.gameObject, "tex"));
+            Wire<TeamBubblePanel>(p =>
+            {
+                // Every per-side array holds one entry a side.
+                foreach (var f in typeof(TeamBubblePanel).GetFields())
+                {
+                    Type e = f.FieldType.GetElementType();
+                    if (e == null || e == typeof(int))
+                        continue;
+                    Array a = Array.CreateInstance(e, 2);
+                    for (int i = 0; i < 2; i++)
+                    {
+                        Transform t = Child<Transform>(p.gameObject, f.Name + i);
+                        a.SetValue(e == typeof(GameObject) ? (object)t.gameObject : t.gameObject.AddComponent(e), i);
+                    }
+                    f.SetValue(p, a);
+                }
+            });
+            Wire<MoneyPanel>(p => { p.energy = Child<Transform>(p.gameObject, "energy").gameObject; p.gold = Child<Transform>(p.gameObject, "gold").gameObject; p.diamond = Child<Transform>(p.gameObject, "diamond").gameObject; });
+
+            GameObject mgr = new GameObject("UIManager");
+            roots.Add(mgr);
+            UIManager.s_instance = ui = mgr.AddComponent<UIManager>();
+            main.GetComponent<MainRoot>().StartCoroutine(ui.AwakeCoroutine());
+            Frames(10);
+            return ui;
+        }
+
+        public void Dispose()
+        {
+            foreach (GameObject go in roots)
+                UnityEngine.Object.DestroyImmediate(go);
+            UIManager.s_instance = null;
+            GlobalVars.Instance = null;
+            SystemAwardManager.Instance.CleanUp();
+        }
+
+        static PanelCollection.PanelInfo Info<T>() where T : Panel
+        {
+            return PanelCollection.Instance.GetPanelInfo(typeof(T));
+        }
+
+        T Open<T>() where T : Panel
+        {
+            ui.OpenPanel<T>();
+            Frames(2);
+            return ui.GetPanel<T>();
+        }
+
+        [Fact]
+        public void StartUpLoadsTheGlobalPanelsOnTheirLevels()
+        {
+            Boot();
+            Assert.True(GlobalVars.Instance.isRealUIReady);
+            Assert.Same(ui.GetUILevel(eUILevel.MESSAGE).transform, ui.popupWindowPanel.transform.parent);
+            Assert.Equal("MESSAGE_Level", ui.popupWindowPanel.transform.parent.name);
+            Assert.Same(ui.GetUILevel(eUILevel.LOADING).transform, ui.Loading.transform.parent);
+            // Only the broadcast bar starts shown.
+            Assert.True(ui.broadcastMsgPanel.Show);
+            Assert.False(ui.popupWindowPanel.Show);
+            Assert.False(ui.modalMaskPanel.Show);
+        }
+
+        [Fact]
+        public void OpenedPanelsStackOnTheirLevelAndCloseAgain()
+        {
+            Boot();
+            Prefab(typeof(DrawDescriptionPanel));
+            Prefab(typeof(HeroAttributeDetailPanel));
+            DrawDescriptionPanel first = Open<DrawDescriptionPanel>();
+            HeroAttributeDetailPanel second = Open<HeroAttributeDetailPanel>();
+
+            Assert.True(ui.IsPanelVisible<DrawDescriptionPanel>());
+            Assert.Same(ui.GetUILevel(eUILevel.BASE).transform, first.transform.parent);
+            // BASE owns depths 1000..1999; shown panels take slots of 100 from the second one up.
+            Assert.Equal(1200, first.Depth);
+            Assert.Equal(1300, second.Depth);
+            Assert.Same(second, ui.GetTopShowPanel());
+
+            ui.ClosePanel<HeroAttributeDetailPanel>();
+            Assert.False(second.Show);
+            Assert.Same(second, ui.GetPanel<HeroAttributeDetailPanel>());
+            Assert.Same(first, ui.GetTopShowPanel());
+
+            // Opening the cached panel again shows the same instance at once.
+            Assert.Null(ui.OpenPanel<HeroAttributeDetailPanel>());
+            Assert.True(second.Show);
+        }
+
+        [Fact]
+        public void ModalPanelGetsTheMaskBetweenItAndThePanelsBelow()
+        {
+            Boot();
+            Prefab(typeof(DrawDescriptionPanel));
+            Prefab(typeof(HeroAttributeDetailPanel));
+            Info<HeroAttributeDetailPanel>().modal = true;
+            try
+            {
+                DrawDescriptionPanel below = Open<DrawDescriptionPanel>();
+                HeroAttributeDetailPanel modal = Open<HeroAttributeDetailPanel>();
+
+                Assert.True(ui.modalMaskPanel.Show);
+                Assert.True(below.Depth < ui.modalMaskPanel.Depth && ui.modalMaskPanel.Depth < modal.Depth);
+
+                ui.ClosePanel<HeroAttributeDetailPanel>();
+                Assert.False(ui.modalMaskPanel.Show);
+            }
+            finally
+            {
+                Info<HeroAttributeDetailPanel>().modal = false;
+            }
+        }
+
+        [Fact]
+        public void CloseButtonHidesThePanelAndACloseDestroyPanelIsUnloaded()
+        {
+            Boot();
+            Wire<LineUpFateActivePanel>(p => { });
+            Wire<DrawDescriptionPanel>(p => p.panel_close_btn = Child<BoxCollider>(p.gameObject, "btn_close").gameObject);
+
+            DrawDescriptionPanel panel = Open<DrawDescriptionPanel>();
+            UICamera.Click(panel.panel_close_btn);
+            Assert.False(panel.Show);
+            Assert.True(ui.IsPanelExist<DrawDescriptionPanel>());
+
+            // A panel that goes on a close is dropped from the cache and its object destroyed.
+            Info<LineUpFateActivePanel>().closeDestroy = true;
+            try
+            {
+                LineUpFateActivePanel fate = Open<LineUpFateActivePanel>();
+                UICamera.Click(fate.gameObject);
+                Assert.False(ui.IsPanelExist<LineUpFateActivePanel>());
+                Frames(1);
+                Assert.True(fate == null);
+                Assert.NotNull(Open<LineUpFateActivePanel>());
+            }
+            finally
+            {
+                Info<LineUpFateActivePanel>().closeDestroy = false;
+            }
+        }
+
+        [Fact]
+        public void SceneEndUnloadsScenePanelsAndHidesTheGlobalOnes()
+        {
+            Boot();
+            Prefab(typeof(DrawDescriptionPanel));
+            DrawDescriptionPanel panel = Open<DrawDescriptionPanel>();
+            MainRoot.Instance.loading_param.target_scene_state = eSceneState.kMain;
+            MainRoot.Instance.loading_param.src_scene_state = eSceneState.kStart;
+            ui.PopupWindow(null, "hello", null);
+            Assert.True(ui.popupWindowPanel.Show);
+
+            ui.OnSceneEnd();
+            Frames(1);
+
+            Assert.True(panel == null);
+            Assert.False(ui.IsPanelExist<DrawDescriptionPanel>());
+            Assert.True(ui.IsPanelExist<PopupWindowPanel>());
+            Assert.False(ui.popupWindowPanel.Show);
+            Assert.Null(ui.GetTopShowPanel());
+        }
+
+        [Fact]
+        public void PopupWindowButtonClosesTheDialogAndCallsItsHandler()
+        {
+            Boot();
+            PopupWindowPanel popup = ui.popupWindowPanel;
+            string clicked = null;
+            ui.PopupWindow(null, "Leave the guild?", new List<PopupWindowPanel.BtnSetup>
+            {
+                new PopupWindowPanel.BtnSetup("No", go => clicked = "No"),
+                new PopupWindowPanel.BtnSetup("Yes", go => clicked = "Yes"),
+            });
+            Assert.True(popup.Show);
+            Assert.Equal("Yes", popup.btns_1[1].LabelText);
+            Assert.False(popup.btns_1[2].gameObject.activeSelf);
+
+            UICamera.Click(popup.btns_1[1].gameObject);
+            Assert.False(popup.Show);
+            Assert.Equal(1, popup.clickedBtnIndex);
+            Assert.Equal("Yes", clicked);
+        }
+
+        [Fact]
+        public void AwardTipsFromTheServerWaitTheirTurnInTheRewardPopup()
+        {
+            Boot();
+            var dispatcher = new DorneLix.Network.Dispatcher();
+            var first = new proto.MSG_SC_SystemAwardTips { compbat_power_before = 100, compbat_power_after = 130 };
+            first.tips.Add("Level up");
+            var second = new proto.MSG_SC_SystemAwardTips { compbat_power_before = 130, compbat_power_after = 130 };
+            second.tips.Add("New skill");
+            second.tips.Add("New title");
+
+            dispatcher.Execute(first);
+            Frames(2);
+            RewardControlPanel panel = ui.GetPanel<RewardControlPanel>();
+            Assert.True(panel.Show);
+            Assert.Equal("Level up", panel.lb_tips.text);
+            Assert.True(panel.obj_power.activeSelf);
+            Assert.Equal("130", panel.lb_power_after.text);
+
+            dispatcher.Execute(second);
+            Frames(2);
+            Assert.Equal("Level up", panel.lb_tips.text);
+
+            UICamera.Click(panel.box_collider);
+            Assert.True(panel.Show);
+            Assert.Equal("New skill\nNew title", panel.lb_tips.text);
+            Assert.False(panel.obj_power.activeSelf);
+
+            UICamera.Click(panel.box_collider);
+            Assert.False(panel.Show);
+        }
+
+        [Fact]
+        public void NumbersAndAwardQualitiesAreFormattedForLabels()
+        {
+            string unit = DorneLix.Locale.Text.s_GoldClipUnit;
+            DorneLix.Locale.Text.s_GoldClipUnit = "w";
+            try
+            {
+                Assert.Equal("99999", UICommon.FormatClipValueString(99999));
+                Assert.Equal("12w", UICommon.FormatClipValueString(120500));
+                Assert.Equal("12.34w", UICommon.FormatClipValueString(123456));
+                Assert.Equal("123.4w", UICommon.FormatClipValueString(1234567));
+                Assert.Equal("13181w", UICommon.FormatClipValueString(131815767));
+                Assert.Equal("[e7402a]5[-]/12w", UICommon.FormatValueNeed(5, 120000));
+                Assert.Equal("[fcfbfb]10[-]/10", UICommon.FormatValueNeed(10, 10));
+            }
+            finally
+            {
+                DorneLix.Locale.Text.s_GoldClipUnit = unit;
+            }
+            // Gold is orange (4), diamonds purple (3); ring sprites name the colour.
+            Assert.Equal(4, UICommon.GetAwardColor((int)table.AwardType.GOLD, 0));
+            Assert.Equal(3, UICommon.GetAwardColor((int)table.AwardType.DIAMOND, 0));
+            Assert.Equal(3, UICommon.GetItemColorIndex("ring_purple_big"));
+            Assert.Equal(0, UICommon.GetItemColorIndex("ring_grey"));
+            Assert.Equal("ahotb", UICommon.BBcodeReplace("a[ff0000]hot[/]b"));
+        }
+
+        [Fact]
+        public void ToggleGroupKeepsOneTabOnWhenTabsAreClicked()
+        {
+            GameObject go = new GameObject("tabs");
+            roots.Add(go);
+            UIToggleGroup group = go.AddComponent<UIToggleGroup>();
+            group.toggles = new List<UIToggle>();
+            for (int i = 0; i < 3; i++)
+            {
+                GameObject tab = new GameObject("tab" + i);
+                tab.transform.parent = go.transform;
+                tab.AddComponent<BoxCollider>();
+                group.toggles.Add(tab.AddComponent<UIToggle>());
+            }
+            Frames(1);
+            group.Select(0);
+            UICamera.Click(group.toggles[2].gameObject);
+
+            UIToggle selected;
+            Assert.Equal(2, group.GetSelected(out selected));
+            Assert.False(group.toggles[0].value);
+            // Clicking the tab that is on leaves it on; an index out of range changes nothing.
+            UICamera.Click(group.toggles[2].gameObject);
+            group.Select(3);
+            Assert.Equal(2, group.GetSelected(out selected));
+            Assert.Same(group.toggles[2], selected);
+        }
+    }
+}
