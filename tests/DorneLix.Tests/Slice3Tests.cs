@@ -391,5 +391,100 @@ namespace DorneLix.Tests
             Assert.Equal(2, group.GetSelected(out selected));
             Assert.Same(group.toggles[2], selected);
         }
+
+        [Fact]
+        public void TipsRegisteredByAPanelWaitUntilItPlaysThem()
+        {
+            Boot();
+            // As EquipRefinePanel does before it sends a refine.
+            SystemAwardManager.Instance.Register(new[] { typeof(PowerUpgradeAnimationPlay), typeof(TipsAwardAnimationPlay) });
+            var tips = new proto.MSG_SC_SystemAwardTips { compbat_power_before = 100, compbat_power_after = 150 };
+            tips.tips.Add("Refined");
+            new DorneLix.Network.Dispatcher().Execute(tips);
+            Frames(2);
+            Assert.False(ui.IsPanelVisible<RewardControlPanel>());
+
+            SystemAwardManager.Instance.PlayAnimations();
+            Frames(3);
+            RewardControlPanel panel = ui.GetPanel<RewardControlPanel>();
+            Assert.True(panel.Show);
+            Assert.Equal("150", panel.lb_power_after.text);
+            Assert.Equal("100", panel.lb_power_before.text);
+            UICamera.Click(panel.box_collider);
+            Assert.Equal("Refined", panel.lb_tips.text);
+            UICamera.Click(panel.box_collider);
+            Assert.False(panel.Show);
+
+            // Played once only.
+            SystemAwardManager.Instance.PlayAnimations();
+            Frames(2);
+            Assert.False(panel.Show);
+        }
+
+        [Fact]
+        public void TooltipSitsBelowItsButtonAndATapClosesItAndUnchecksTheButton()
+        {
+            Boot();
+            Wire<TipsPanel>(p =>
+            {
+                p.tips_label = Child<UILabel>(p.gameObject, "tips_label");
+                p.label_back = Child<UILabel>(p.gameObject, "label_back");
+                p.tips_bg = Child<UISprite>(p.gameObject, "tips_bg");
+            });
+            GameObject bar = new GameObject("bar");
+            roots.Add(bar);
+            bar.transform.localPosition = new Vector3(30, 200, 0);
+            GameObject btn = new GameObject("btn");
+            btn.transform.parent = bar.transform;
+            btn.transform.localPosition = new Vector3(10, 0, 0);
+            btn.AddComponent<BoxCollider>().size = new Vector3(100, 40, 0);
+            UIToggle toggle = btn.AddComponent<UIToggle>();
+            Frames(1);
+            toggle.value = true;
+
+            TipsPanel tips = Open<TipsPanel>();
+            tips.ShowTips(btn.transform, TipsPanel.ePivot.right_down, TipsPanel.eType.label, TipsPanel.eHyperlink.tips, "Gold buys stamina");
+            Assert.Equal("Gold buys stamina", tips.tips_label.text);
+            Assert.Equal(tips.tips_label.width + 70, tips.tips_bg.width);
+            // Left edges lined up, 5 below the button's bottom edge.
+            Vector3 expected = bar.transform.TransformPoint(new Vector3(10 + tips.tips_bg.width / 2 - 50, -tips.tips_bg.height / 2 - 20 - 5, 0));
+            Assert.True(Vector3.Distance(expected, tips.tips_bg.transform.position) < 0.01f);
+
+            UICamera.Click(tips.gameObject);
+            Assert.False(tips.Show);
+            Assert.False(toggle.value);
+
+            // A button without a collider gets no tip.
+            tips.ShowTips(bar.transform, TipsPanel.ePivot.down, TipsPanel.eType.label, TipsPanel.eHyperlink.tips, "x");
+            Assert.False(tips.Show);
+        }
+
+        [Fact]
+        public void TabGroupSelectsTheFirstTabAndAClickMovesTheSelection()
+        {
+            GameObject go = new GameObject("tab_group");
+            roots.Add(go);
+            ContainerTabGroup group = go.AddComponent<ContainerTabGroup>();
+            group.script_grid = go.AddComponent<UIGrid>();
+            for (int i = 0; i < 3; i++)
+            {
+                GameObject tab = new GameObject("tab" + i);
+                tab.transform.parent = go.transform;
+                tab.AddComponent<BoxCollider>();
+                tab.AddComponent<ToggleBtnTab>().script_toggle = tab.AddComponent<UIToggle>();
+            }
+            GameObject clicked = null;
+            group.Init<ToggleBtnTab>(true);
+            group.ElementClick = g => clicked = g;
+            Frames(1);
+            Assert.Equal(0, group.GetSelectedBtn<ToggleBtnTab>().GridData);
+
+            ToggleBtnTab second = group.GetTabBtn<ToggleBtnTab>(2);
+            UICamera.Click(second.gameObject);
+            Assert.Same(second.gameObject, clicked);
+            Assert.Same(second, group.GetSelectedBtn<ToggleBtnTab>());
+            Assert.False(group.GetTabBtn<ToggleBtnTab>(0).Selected);
+            Assert.Equal(3, group.GetTabCount<ToggleBtnTab>());
+        }
     }
 }
