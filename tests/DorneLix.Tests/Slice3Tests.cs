@@ -64,7 +64,7 @@ namespace DorneLix.Tests
                 TableManager.Instance.serializerHelper.Serialize(file, new table.Global());
         }
 
-        UIManager Boot()
+        void Boot()
         {
             EmptyGlobalTable();
             GameObject main = new GameObject("MainRoot");
@@ -92,7 +92,7 @@ namespace DorneLix.Tests
                 p.title_text_bg = Child<UISprite>(p.gameObject, "title_text_bg");
                 p.text_label = Child<EmotionPanel>(p.gameObject, "text");
                 p.title_text_label = Child<EmotionPanel>(p.gameObject, "title_text");
-                p.text_label.ChatCell = p.title_text_label.ChatCell = new GameObject("cell");
+                p.text_label.ChatCell = p.title_text_label.ChatCell = Child<Transform>(p.gameObject, "cell").gameObject;
                 p.title_title = Child<UILabel>(p.gameObject, "title_title");
                 p.btns_grid = Child<UIGrid>(p.gameObject, "grid");
                 p.title_btns_grid = Child<UIGrid>(p.gameObject, "title_grid");
@@ -120,7 +120,7 @@ namespace DorneLix.Tests
                 typeof(BroadcastMessagePanel), typeof(TeamBubblePanel), typeof(MoneyPanel) })
                 Prefab(t);
             Wire<LoadingPanel2>(p => { p.gameLoading = Child<GameLoading>(p.gameObject, "game"); p.multiplayerLoading = Child<MultiplayerLoading>(p.gameObject, "multi"); });
-            Wire<SwitchOnoffPanel>(p => { p.script_scroll_view = Child<ContainerScrollView>(p.gameObject, "view"); p.script_scroll_view.script_view = Child<UIScrollView>(p.gameObject, "scroll"); p.script_btn_close = Child<UIButton>(p.gameObject, "close"); p.slot_item = new GameObject("slot"); });
+            Wire<SwitchOnoffPanel>(p => { p.script_scroll_view = Child<ContainerScrollView>(p.gameObject, "view"); p.script_scroll_view.script_view = Child<UIScrollView>(p.gameObject, "scroll"); p.script_btn_close = Child<UIButton>(p.gameObject, "close"); p.slot_item = Child<Transform>(p.gameObject, "slot").gameObject; });
             Wire<ScreenFader>(p => p.texture = Child<UITexture>(p.gameObject, "tex"));
             Wire<TeamBubblePanel>(p =>
             {
@@ -146,7 +146,6 @@ namespace DorneLix.Tests
             UIManager.s_instance = ui = mgr.AddComponent<UIManager>();
             main.GetComponent<MainRoot>().StartCoroutine(ui.AwakeCoroutine());
             Frames(10);
-            return ui;
         }
 
         public void Dispose()
@@ -282,6 +281,42 @@ namespace DorneLix.Tests
             Assert.True(ui.IsPanelExist<PopupWindowPanel>());
             Assert.False(ui.popupWindowPanel.Show);
             Assert.Null(ui.GetTopShowPanel());
+        }
+
+        [Fact]
+        public void BackToMainClosesTheMenuPanelsButLeavesTheMessages()
+        {
+            Boot();
+            Prefab(typeof(DrawDescriptionPanel));
+            DrawDescriptionPanel menu = Open<DrawDescriptionPanel>();
+            ui.PopupWindow(null, "Server restarts soon", null);
+
+            ui.BackToMainPanel();
+            Assert.False(menu.Show);
+            Assert.True(ui.popupWindowPanel.Show);
+        }
+
+        [Fact]
+        public void DataChangesRefreshOnlyTheShownPanelsThatAskedForThem()
+        {
+            Boot();
+            Prefab(typeof(DrawDescriptionPanel));
+            DrawDescriptionPanel panel = Open<DrawDescriptionPanel>();
+            int refreshed = 0;
+            ui.moneyNotifyer.Register(panel, () => refreshed++);
+            ui.moneyNotifyer.Notify();
+            ui.diamondNotifyer.Notify();
+            Assert.Equal(1, refreshed);
+
+            ui.ClosePanel<DrawDescriptionPanel>();
+            ui.moneyNotifyer.Notify();
+            Assert.Equal(1, refreshed);
+
+            // An unloaded panel is dropped from the notifiers.
+            ui.UnLoadPanel<DrawDescriptionPanel>();
+            Open<DrawDescriptionPanel>();
+            ui.moneyNotifyer.Notify();
+            Assert.Equal(1, refreshed);
         }
 
         [Fact]
