@@ -121,6 +121,7 @@ namespace DorneLix.Tests
                 Prefab(t);
             Wire<LoadingPanel2>(p => { p.gameLoading = Child<GameLoading>(p.gameObject, "game"); p.multiplayerLoading = Child<MultiplayerLoading>(p.gameObject, "multi"); });
             Wire<SwitchOnoffPanel>(p => { p.script_scroll_view = Child<ContainerScrollView>(p.gameObject, "view"); p.script_scroll_view.script_view = Child<UIScrollView>(p.gameObject, "scroll"); p.script_btn_close = Child<UIButton>(p.gameObject, "close"); p.slot_item = Child<Transform>(p.gameObject, "slot").gameObject; });
+            Wire<CirclePanel>(p => { p.script_juhua_go = Child<Transform>(p.gameObject, "juhua").gameObject; p.script_label_msg = Child<UILabel>(p.gameObject, "msg"); });
             Wire<ScreenFader>(p => p.texture = Child<UITexture>(p.gameObject, "tex"));
             Wire<TeamBubblePanel>(p =>
             {
@@ -317,6 +318,29 @@ namespace DorneLix.Tests
             Open<DrawDescriptionPanel>();
             ui.moneyNotifyer.Notify();
             Assert.Equal(1, refreshed);
+        }
+
+        [Fact]
+        public void WaitingCircleStaysWhileAnyMaskHoldsIt()
+        {
+            Boot();
+            CirclePanel circle = ui.circlePanel;
+            ui.ShowCircleLoading(CirclePanel.MaskType.kLoadExploreMap);
+            Assert.True(circle.Show);
+            Assert.False(circle.script_juhua_go.activeSelf);
+
+            // The network wait shows its spinner after half a second.
+            ui.ShowCircleLoading(CirclePanel.MaskType.kNetWork);
+            Frames(10);
+            Assert.False(circle.script_juhua_go.activeSelf);
+            Frames(20);
+            Assert.True(circle.script_juhua_go.activeSelf);
+
+            ui.HideCircleLoading(CirclePanel.MaskType.kNetWork);
+            Assert.True(circle.Show);
+            Assert.False(circle.script_juhua_go.activeSelf);
+            ui.HideCircleLoading(CirclePanel.MaskType.kLoadExploreMap);
+            Assert.False(circle.Show);
         }
 
         [Fact]
