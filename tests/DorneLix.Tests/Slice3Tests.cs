@@ -122,6 +122,18 @@ namespace DorneLix.Tests
             Wire<LoadingPanel2>(p => { p.gameLoading = Child<GameLoading>(p.gameObject, "game"); p.multiplayerLoading = Child<MultiplayerLoading>(p.gameObject, "multi"); });
             Wire<SwitchOnoffPanel>(p => { p.script_scroll_view = Child<ContainerScrollView>(p.gameObject, "view"); p.script_scroll_view.script_view = Child<UIScrollView>(p.gameObject, "scroll"); p.script_btn_close = Child<UIButton>(p.gameObject, "close"); p.slot_item = Child<Transform>(p.gameObject, "slot").gameObject; });
             Wire<CirclePanel>(p => { p.script_juhua_go = Child<Transform>(p.gameObject, "juhua").gameObject; p.script_label_msg = Child<UILabel>(p.gameObject, "msg"); });
+            Wire<NoticePanel>(p =>
+            {
+                p.stayDuration = 1f;
+                GameObject bg = Child<UITexture>(p.gameObject, "background").gameObject;
+                bg.SetActive(true);
+                TweenAlpha fade = bg.AddComponent<TweenAlpha>();
+                fade.to = 0f;
+                fade.duration = 0.5f;
+                fade.enabled = false;
+                bg.AddComponent<TweenPosition>().enabled = false;
+                Child<UILabel>(bg, "text_area").gameObject.SetActive(true);
+            });
             Wire<ScreenFader>(p => p.texture = Child<UITexture>(p.gameObject, "tex"));
             Wire<TeamBubblePanel>(p =>
             {
@@ -341,6 +353,23 @@ namespace DorneLix.Tests
             Assert.False(circle.script_juhua_go.activeSelf);
             ui.HideCircleLoading(CirclePanel.MaskType.kLoadExploreMap);
             Assert.False(circle.Show);
+        }
+
+        [Fact]
+        public void NoticeShowsItsTextThenFadesAfterItsStay()
+        {
+            Boot();
+            ui.Notice("Not enough gold");
+            UITexture bg = ui.noticePanel.Widget<UITexture>("background");
+            Assert.Equal("Not enough gold", ui.noticePanel.Widget<UILabel>("background/text_area").text);
+            Frames(40);
+            Assert.Equal(1f, bg.alpha);
+            Frames(40);
+            Assert.Equal(0f, bg.alpha);
+
+            // A new notice starts fully visible again.
+            ui.Notice("Bag full");
+            Assert.Equal(1f, bg.alpha);
         }
 
         [Fact]
