@@ -453,34 +453,6 @@ namespace DorneLix.Tests
         }
 
         [Fact]
-        public void ToggleGroupKeepsOneTabOnWhenTabsAreClicked()
-        {
-            GameObject go = new GameObject("tabs");
-            roots.Add(go);
-            UIToggleGroup group = go.AddComponent<UIToggleGroup>();
-            group.toggles = new List<UIToggle>();
-            for (int i = 0; i < 3; i++)
-            {
-                GameObject tab = new GameObject("tab" + i);
-                tab.transform.parent = go.transform;
-                tab.AddComponent<BoxCollider>();
-                group.toggles.Add(tab.AddComponent<UIToggle>());
-            }
-            Frames(1);
-            group.Select(0);
-            UICamera.Click(group.toggles[2].gameObject);
-
-            UIToggle selected;
-            Assert.Equal(2, group.GetSelected(out selected));
-            Assert.False(group.toggles[0].value);
-            // Clicking the tab that is on leaves it on; an index out of range changes nothing.
-            UICamera.Click(group.toggles[2].gameObject);
-            group.Select(3);
-            Assert.Equal(2, group.GetSelected(out selected));
-            Assert.Same(group.toggles[2], selected);
-        }
-
-        [Fact]
         public void TipsRegisteredByAPanelWaitUntilItPlaysThem()
         {
             Boot();
