@@ -1,7 +1,8 @@
 // Stand-in for the Unity engine (UnityEngine): Resources, reading the folder "Resources" under the
-// working directory. Text and binary files come back as TextAsset; anything else (prefabs,
-// textures, sounds the stand-in can't read) as a blank object of the type asked for, named after
-// the path.
+// working directory. Text and binary files come back as TextAsset; a prefab written as a
+// ".prefab" text file (see PrefabFile) as its object tree; anything else (textures, sounds the
+// stand-in can't read, prefabs not written out) as a blank object of the type asked for, named
+// after the path.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -156,6 +157,11 @@ namespace UnityEngine
             if (file != null && (textFile || type == typeof(TextAsset)) && type.IsAssignableFrom(typeof(TextAsset)))
                 return new TextAsset(name, File.ReadAllBytes(file));
             if (type == typeof(TextAsset)) return null;
+            if (file != null && file.EndsWith(".prefab", StringComparison.OrdinalIgnoreCase))
+            {
+                if (type.IsAssignableFrom(typeof(GameObject))) return PrefabFile.Read(file, name);
+                if (typeof(Component).IsAssignableFrom(type)) return PrefabFile.Read(file, name).GetComponent(type);
+            }
             return Placeholder(type, name);
         }
 

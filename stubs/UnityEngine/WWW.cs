@@ -63,7 +63,7 @@ namespace UnityEngine
                 Uri uri;
                 if (Uri.TryCreate(url, UriKind.Absolute, out uri) && uri.IsFile)
                 {
-                    mBytes = await File.ReadAllBytesAsync(uri.LocalPath).ConfigureAwait(false);
+                    mBytes = await File.ReadAllBytesAsync(LocalPath(url)).ConfigureAwait(false);
                     return;
                 }
                 if (uri == null || (uri.Scheme != "http" && uri.Scheme != "https"))
@@ -95,6 +95,14 @@ namespace UnityEngine
             {
                 mError = e.GetBaseException().Message;
             }
+        }
+
+        // The file a file:// URL names. The engine takes "file:///" + an absolute path
+        // ("file:////home/…") as that path, where Uri would read a network share.
+        static string LocalPath(string url)
+        {
+            string path = Uri.UnescapeDataString(url.Substring("file://".Length)).TrimStart('/');
+            return OperatingSystem.IsWindows() ? path : "/" + path;
         }
 
         public string url { get; private set; }
