@@ -61,7 +61,7 @@ static class Program
             if (ahead > 0) Thread.Sleep(ahead);
         }
 
-        if (finished != null) Console.WriteLine(finished);
+        if (finished != null) Console.WriteLine(finished == "Finished, Has Error:False" ? "Start-up finished" : "Start-up stopped on an error");
         else if (popup != null) Console.WriteLine("Start-up waits for the player at a popup: " + popup);
         else if (Application.quitRequested) Console.WriteLine("The game quit");
         else Console.WriteLine(string.Format("Start-up still running after {0} s", seconds));
