@@ -71,8 +71,11 @@ namespace DorneLix.Evteno
 		public const int HERO_ATTACK_HIT = (int)Event.HeroAttackHit;
 		public const int BATTLE_HERO_DEAD = (int)Event.HeroDead;
 		public const int ID_ON_BATTLE_PLAYER_HERO_DEAD = (int)Event.HeroDead;
-		/// <summary>The battle's heroes are ready, before the fighting starts.</summary>
-		public const int ID_ON_BATTLE_BEFORE_START = 1004;
+		/// <summary>
+		/// The battle's heroes are ready, before the fighting starts: raised with BATTLE_STRAT, the
+		/// only event fired when the intro ends.
+		/// </summary>
+		public const int ID_ON_BATTLE_BEFORE_START = (int)BattleEventDef.BATTLE_STRAT;
 		/// <summary>
 		/// Counter ids of BattleCounters (1100 to 1103, one label each). Arguments: caption,
 		/// total, current.
