@@ -1919,73 +1919,74 @@ namespace proto
     [global::ProtoBuf.ProtoEnum(Name=@"EMT_TIMELIMIT_GOLDEN", Value=2)]
     EMT_TIMELIMIT_GOLDEN = 2,
 
-    // Named only by the game: the serializer has no number for these, so they take
-    // the numbers after the last one it knows.
-    [global::ProtoBuf.ProtoEnum(Name=@"MT_NORMAL", Value=3)]
-    MT_NORMAL = 3,
+    // Named only by the game: MT_* take the numbers the serializer writes for them; the
+    // game's other names of the normal and hard maps are 0 and 1, the indexes of
+    // ExploreManager's per-type arrays; the rest take numbers after the last one known.
+    [global::ProtoBuf.ProtoEnum(Name=@"MT_NORMAL", Value=0)]
+    MT_NORMAL = 0,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"MT_ELITE", Value=4)]
-    MT_ELITE = 4,
+    [global::ProtoBuf.ProtoEnum(Name=@"MT_ELITE", Value=1)]
+    MT_ELITE = 1,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"MT_DIFFICULAGR", Value=5)]
-    MT_DIFFICULAGR = 5,
+    [global::ProtoBuf.ProtoEnum(Name=@"MT_DIFFICULAGR", Value=2)]
+    MT_DIFFICULAGR = 2,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"Normal", Value=6)]
-    Normal = 6,
+    [global::ProtoBuf.ProtoEnum(Name=@"Normal", Value=0)]
+    Normal = 0,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"Elite", Value=7)]
-    Elite = 7,
+    [global::ProtoBuf.ProtoEnum(Name=@"Elite", Value=1)]
+    Elite = 1,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"MAIN", Value=8)]
-    MAIN = 8,
+    [global::ProtoBuf.ProtoEnum(Name=@"MAIN", Value=0)]
+    MAIN = 0,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"HARD", Value=9)]
-    HARD = 9,
+    [global::ProtoBuf.ProtoEnum(Name=@"HARD", Value=1)]
+    HARD = 1,
 
     [global::ProtoBuf.ProtoEnum(Name=@"ExploreMapType_ExploreMap", Value=10)]
     ExploreMapType_ExploreMap = 10,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"ELITE", Value=11)]
-    ELITE = 11,
+    [global::ProtoBuf.ProtoEnum(Name=@"ELITE", Value=1)]
+    ELITE = 1,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"EMPT_MAIN", Value=12)]
-    EMPT_MAIN = 12,
+    [global::ProtoBuf.ProtoEnum(Name=@"EMPT_MAIN", Value=0)]
+    EMPT_MAIN = 0,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"RESOURE_MAP", Value=13)]
-    RESOURE_MAP = 13,
+    [global::ProtoBuf.ProtoEnum(Name=@"RESOURE_MAP", Value=0)]
+    RESOURE_MAP = 0,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"EXPLORE_MAP_TYPE_NORMAL", Value=14)]
-    EXPLORE_MAP_TYPE_NORMAL = 14,
+    [global::ProtoBuf.ProtoEnum(Name=@"EXPLORE_MAP_TYPE_NORMAL", Value=0)]
+    EXPLORE_MAP_TYPE_NORMAL = 0,
 
     [global::ProtoBuf.ProtoEnum(Name=@"EXPLORE_MAP_TYPE_ACTIVITY", Value=15)]
     EXPLORE_MAP_TYPE_ACTIVITY = 15,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"EMT_MAP_NORMAL", Value=16)]
-    EMT_MAP_NORMAL = 16,
+    [global::ProtoBuf.ProtoEnum(Name=@"EMT_MAP_NORMAL", Value=0)]
+    EMT_MAP_NORMAL = 0,
 
     [global::ProtoBuf.ProtoEnum(Name=@"NONE", Value=17)]
     NONE = 17,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"NORMAL", Value=18)]
-    NORMAL = 18,
+    [global::ProtoBuf.ProtoEnum(Name=@"NORMAL", Value=0)]
+    NORMAL = 0,
 
     [global::ProtoBuf.ProtoEnum(Name=@"EXPLORE_MAP_TYPE_SPECIAL", Value=19)]
     EXPLORE_MAP_TYPE_SPECIAL = 19,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"EMT_DEFAULT", Value=20)]
-    EMT_DEFAULT = 20,
+    [global::ProtoBuf.ProtoEnum(Name=@"EMT_DEFAULT", Value=0)]
+    EMT_DEFAULT = 0,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"EMT_ELITE", Value=21)]
-    EMT_ELITE = 21,
+    [global::ProtoBuf.ProtoEnum(Name=@"EMT_ELITE", Value=1)]
+    EMT_ELITE = 1,
 
     [global::ProtoBuf.ProtoEnum(Name=@"EMT_LevelRank", Value=22)]
     EMT_LevelRank = 22,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"NormalMap", Value=23)]
-    NormalMap = 23,
+    [global::ProtoBuf.ProtoEnum(Name=@"NormalMap", Value=0)]
+    NormalMap = 0,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"HardMap", Value=24)]
-    HardMap = 24,
+    [global::ProtoBuf.ProtoEnum(Name=@"HardMap", Value=1)]
+    HardMap = 1,
 
     [global::ProtoBuf.ProtoEnum(Name=@"ExploreMapType_HARDEST", Value=25)]
     ExploreMapType_HARDEST = 25

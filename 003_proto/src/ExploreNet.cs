@@ -254,13 +254,12 @@ namespace proto {
 			[global::ProtoBuf.ProtoEnum(Name=@"InvalidNoSweep", Value=2)]
 			InvalidNoSweep = 2,
 
-			// Named only by the game: the serializer has no number for these, so they take
-			// the numbers after the last one it knows.
-			[global::ProtoBuf.ProtoEnum(Name=@"OK", Value=3)]
-			OK = 3,
+			// Named only by the game: its names of RET_TYPE_SUCCESS and RET_TYPE_ALREADY_GET.
+			[global::ProtoBuf.ProtoEnum(Name=@"OK", Value=0)]
+			OK = 0,
 
-			[global::ProtoBuf.ProtoEnum(Name=@"ALREADY_GET", Value=4)]
-			ALREADY_GET = 4
+			[global::ProtoBuf.ProtoEnum(Name=@"ALREADY_GET", Value=2)]
+			ALREADY_GET = 2
 		}
 	
 		private int? _section_index;

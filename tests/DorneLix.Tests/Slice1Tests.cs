@@ -1,16 +1,152 @@
+using System.IO;
+using System.Linq;
 using DorneLix;
+using DorneLix.Network;
 using DorneLix.Shared;
 using DorneLix.Util;
+using proto;
 using Xunit;
 
 namespace DorneLix.Tests
 {
-    public class Slice1Tests
+    [Collection("Engine")]
+    public class Slice1Tests : System.IDisposable
     {
+        // The start-up puts GlobalVars and UIManager on the engine's objects before any message
+        // arrives; here they stand alone for each test and are taken away after it.
+        private readonly UnityEngine.GameObject root_;
+        private readonly bool own_globals_;
+
+        public Slice1Tests()
+        {
+            root_ = new UnityEngine.GameObject("slice1");
+            own_globals_ = MainRoot.Instance == null;
+            if (own_globals_)
+                GlobalVars.Instance = root_.AddComponent<GlobalVars>();
+            if (DorneLix.UI.UIManager.Instance == null)
+                DorneLix.UI.UIManager.s_instance = root_.AddComponent<DorneLix.UI.UIManager>();
+        }
+
+        public void Dispose()
+        {
+            if (own_globals_)
+                GlobalVars.Instance = null;
+            UnityEngine.Object.DestroyImmediate(root_);
+        }
+
         private class Pooled : IPooling
         {
             public int disposed;
             public void Dispose() { disposed++; }
+        }
+
+        // Tables the tests read, written as the game's table files (Tables/<name>.dat under the
+        // embedded resources) through the table models; TableManager loads each on first use.
+        static Slice1Tests()
+        {
+            System.GC.KeepAlive(typeof(TableSerializer0).Assembly);
+            System.GC.KeepAlive(typeof(TableSerializer1).Assembly);
+            TableManager.Instance.serializerHelper = new SerializerHelper("DorneLix.TableSerializer");
+
+            // Two sections; each map has two main stages, star awards at 2 and 4 stars.
+            var sections = new table.ExploreSection { max_index = 1 };
+            var maps = new table.ExploreMap { max_index = 201 };
+            for (int i = 0; i < 2; i++)
+            {
+                sections.records.Add(new table.ExploreSectionRecord { record_key = i, normal_map_conf_id = 100 + i, hard_map_conf_id = 200 + i });
+                foreach (int id in new[] { 100 + i, 200 + i })
+                {
+                    var map = new table.ExploreMapRecord { record_key = id, id = id };
+                    map.stage.Add(new table.ExploreMapStruct.Stage { id = id * 10, type = (int)ExploreStageType.EXPLORE_STAGE_MAIN });
+                    map.stage.Add(new table.ExploreMapStruct.Stage { id = id * 10 + 1, type = (int)ExploreStageType.EXPLORE_STAGE_MAIN });
+                    map.start_award.Add(new table.ExploreMapStruct.Start_award { star_num = 2 });
+                    map.start_award.Add(new table.ExploreMapStruct.Start_award { star_num = 4 });
+                    maps.records.Add(map);
+                }
+            }
+            WriteTable("explore_section", sections);
+            WriteTable("explore_map", maps);
+            WriteTable("stage", new table.Stage());
+        }
+
+        static void WriteTable(string name, object table)
+        {
+            string dir = ResourceHelper.embedPath + "/Tables";
+            Directory.CreateDirectory(dir);
+            using (var file = File.Create(dir + "/" + name + ".dat"))
+            {
+                Assert.True(TableManager.Instance.serializerHelper.Serialize(file, table));
+            }
+        }
+
+        // A message from the server: encoded into a packet, decoded and handed to its handler,
+        // as the network manager does.
+        static void Receive(ProtoBuf.IExtensible message)
+        {
+            var codec = new Codec();
+            byte[] packet = codec.Encode(message, 0, EncryptType.encrypt_fixres_key, null);
+            int length;
+            ushort seq;
+            Header header;
+            new Dispatcher().Execute(codec.Decode(packet, 0, packet.Length, out length, out seq, out header, null));
+        }
+
+        // ExploreManager is internal to the game's assembly: its public methods are called by name.
+        static T Explore<T>(string method, params object[] args)
+        {
+            System.Type type = typeof(ExploreMap).Assembly.GetType("DorneLix.ExploreManager");
+            object manager = type.GetProperty("Instance").GetValue(null);
+            return (T)type.GetMethod(method).Invoke(manager, args);
+        }
+
+        static MSG_SC_ExploreInfo ExploreInfo(byte normal0, byte normal1)
+        {
+            var info = new MSG_SC_ExploreInfo();
+            info.stage_status.Add(new byte[] { normal0, normal1 }.Concat(new byte[38]).ToArray());
+            info.stage_status.Add(new byte[40]);
+            info.map_award_flag.Add(new byte[1]);
+            info.map_award_flag.Add(new byte[1]);
+            return info;
+        }
+
+        [Fact]
+        public void ExploreInfoFromTheServerOpensTheSectionsItsProgressReaches()
+        {
+            Explore<object>("CleanUp");
+            // Section 0: both stages finished, with 3 stars (bits 1-3) and 1 star.
+            Receive(ExploreInfo(0x01 | 0x0E, 0x01 | 0x02));
+
+            Assert.Equal(1, Explore<int>("CurrChallengeMapIndex", ExploreMapType.MAIN));
+            Assert.Equal(0, Explore<int>("CurrChallengeMapIndex", ExploreMapType.HARD));
+            Assert.True(Explore<bool>("CheckStageOpen", ExploreMapType.MAIN, 1, 0, false));
+            Assert.False(Explore<bool>("CheckStageOpen", ExploreMapType.MAIN, 1, 1, false));
+            Assert.False(Explore<bool>("CheckStageOpen", ExploreMapType.HARD, 1, 0, false));
+            Assert.Equal(4, Explore<int>("TotalStarGetNum"));
+            Assert.Equal(0, Explore<int>("FiistCanGetAwardIndex", ExploreMapType.MAIN));
+        }
+
+        [Fact]
+        public void FinishedStageAndClaimedAwardFromTheServerUpdateTheMap()
+        {
+            Explore<object>("CleanUp");
+            Receive(ExploreInfo(0x01 | 0x0E, 0x01 | 0x02));
+
+            var syn = new MSG_SC_ExploreSyn();
+            syn.stages.Add(new ExploreStageSynInfo { map_type = 0, section_index = 1, stage_index = 0, is_finish = true, star_flag = 3 });
+            Receive(syn);
+            ExploreStage stage = Explore<ExploreStage>("GetStage", ExploreMapType.MAIN, 1, 0);
+            Assert.True(stage.Finish);
+            Assert.Equal(2, stage.StarNum);
+            Assert.True(Explore<ExploreStage>("GetStage", ExploreMapType.MAIN, 1, 1).IsFirstOpen);
+            Assert.True(Explore<bool>("CheckStageOpen", ExploreMapType.MAIN, 1, 1, false));
+
+            // Both awards of section 0 claimed: the first claimable one is then in section 1.
+            foreach (int award in new[] { 0, 1 })
+            {
+                Receive(new MSG_SC_ExploreMapAward { map_type = 0, section_index = 0, award_index = award, ret_type = MSG_SC_ExploreMapAward.RetType.OK });
+            }
+            Assert.True(Explore<ExploreMap>("GetMap", ExploreMapType.MAIN, 0).IsAllAwardGet());
+            Assert.Equal(1, Explore<int>("FiistCanGetAwardIndex", ExploreMapType.MAIN));
         }
 
         [Fact]
