@@ -137,25 +137,26 @@ namespace proto
     [global::ProtoBuf.ProtoEnum(Name=@"ChatType_Speaker", Value=5)]
     ChatType_Speaker = 5,
 
-    // Named only by the game: the serializer has no number for these, so they take
-    // the numbers after the last one it knows.
-    [global::ProtoBuf.ProtoEnum(Name=@"invalid", Value=6)]
-    invalid = 6,
+    // Named only by the game: its names of the chat channels (ChatManager keeps five,
+    // indexed by type, as CHAT_WORLD to CHAT_TEAM; its panels compare their channel with
+    // these) take those numbers; the rest take numbers after the last one known.
+    [global::ProtoBuf.ProtoEnum(Name=@"invalid", Value=-1)]
+    invalid = -1,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"world", Value=7)]
-    world = 7,
+    [global::ProtoBuf.ProtoEnum(Name=@"world", Value=0)]
+    world = 0,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"system", Value=8)]
-    system = 8,
+    [global::ProtoBuf.ProtoEnum(Name=@"system", Value=2)]
+    system = 2,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"guild", Value=9)]
-    guild = 9,
+    [global::ProtoBuf.ProtoEnum(Name=@"guild", Value=3)]
+    guild = 3,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"personal", Value=10)]
-    personal = 10,
+    [global::ProtoBuf.ProtoEnum(Name=@"personal", Value=1)]
+    personal = 1,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"team", Value=11)]
-    team = 11,
+    [global::ProtoBuf.ProtoEnum(Name=@"team", Value=4)]
+    team = 4,
 
     [global::ProtoBuf.ProtoEnum(Name=@"kGuild", Value=12)]
     kGuild = 12,
@@ -166,11 +167,11 @@ namespace proto
     [global::ProtoBuf.ProtoEnum(Name=@"ChatType_Guild", Value=14)]
     ChatType_Guild = 14,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"CHAT_TYPE_WORLD", Value=15)]
-    CHAT_TYPE_WORLD = 15,
+    [global::ProtoBuf.ProtoEnum(Name=@"CHAT_TYPE_WORLD", Value=0)]
+    CHAT_TYPE_WORLD = 0,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"CHAT_TYPE_GUILD", Value=16)]
-    CHAT_TYPE_GUILD = 16,
+    [global::ProtoBuf.ProtoEnum(Name=@"CHAT_TYPE_GUILD", Value=3)]
+    CHAT_TYPE_GUILD = 3,
 
     [global::ProtoBuf.ProtoEnum(Name=@"CT_NONE", Value=17)]
     CT_NONE = 17,
@@ -199,32 +200,32 @@ namespace proto
     [global::ProtoBuf.ProtoEnum(Name=@"VipChat", Value=25)]
     VipChat = 25,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"CHAT_TYPE_PRIVATE", Value=26)]
-    CHAT_TYPE_PRIVATE = 26,
+    [global::ProtoBuf.ProtoEnum(Name=@"CHAT_TYPE_PRIVATE", Value=1)]
+    CHAT_TYPE_PRIVATE = 1,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"CHAT_TYPE_TEAM", Value=27)]
-    CHAT_TYPE_TEAM = 27,
+    [global::ProtoBuf.ProtoEnum(Name=@"CHAT_TYPE_TEAM", Value=4)]
+    CHAT_TYPE_TEAM = 4,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"CHAT_TYPE_SYSTEM", Value=28)]
-    CHAT_TYPE_SYSTEM = 28,
+    [global::ProtoBuf.ProtoEnum(Name=@"CHAT_TYPE_SYSTEM", Value=2)]
+    CHAT_TYPE_SYSTEM = 2,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"INVALID", Value=29)]
-    INVALID = 29,
+    [global::ProtoBuf.ProtoEnum(Name=@"INVALID", Value=-1)]
+    INVALID = -1,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"PRIVATE", Value=30)]
-    PRIVATE = 30,
+    [global::ProtoBuf.ProtoEnum(Name=@"PRIVATE", Value=1)]
+    PRIVATE = 1,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"MAX", Value=31)]
-    MAX = 31,
+    [global::ProtoBuf.ProtoEnum(Name=@"MAX", Value=5)]
+    MAX = 5,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"SYSTEM", Value=32)]
-    SYSTEM = 32,
+    [global::ProtoBuf.ProtoEnum(Name=@"SYSTEM", Value=2)]
+    SYSTEM = 2,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"GUILD", Value=33)]
-    GUILD = 33,
+    [global::ProtoBuf.ProtoEnum(Name=@"GUILD", Value=3)]
+    GUILD = 3,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"WORLD", Value=34)]
-    WORLD = 34,
+    [global::ProtoBuf.ProtoEnum(Name=@"WORLD", Value=0)]
+    WORLD = 0,
 
     [global::ProtoBuf.ProtoEnum(Name=@"CHAT_GUILD", Value=35)]
     CHAT_GUILD = 35,

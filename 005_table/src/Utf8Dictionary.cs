@@ -69,11 +69,11 @@ namespace table
   {
     public Utf8DictionaryRecord() {}
   
-    private int? _record_key;
-    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"record_key", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    public int record_key
+    private string _record_key;
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"record_key", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    public string record_key
     {
-      get { return _record_key ?? default(int); }
+      get { return _record_key ?? ""; }
       set { _record_key = value; }
     }
     [global::System.Xml.Serialization.XmlIgnore]
@@ -81,7 +81,7 @@ namespace table
     public bool record_keySpecified
     {
       get { return _record_key != null; }
-      set { if (value == (_record_key== null)) _record_key= value ? this.record_key : (int?)null; }
+      set { if (value == (_record_key== null)) _record_key= value ? this.record_key : (string)null; }
     }
     private bool ShouldSerializerecord_key() { return record_keySpecified; }
     private void Resetrecord_key() { record_keySpecified = false; }

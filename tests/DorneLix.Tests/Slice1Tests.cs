@@ -67,6 +67,18 @@ namespace DorneLix.Tests
             WriteTable("explore_section", sections);
             WriteTable("explore_map", maps);
             WriteTable("stage", new table.Stage());
+
+            // Settings and texts are keyed by name.
+            var globals = new table.Global();
+            var world_cap = new table.GlobalRecord { record_key = "G_MAX_CACHE_WORLD_MSG", id = "G_MAX_CACHE_WORLD_MSG" };
+            world_cap.r_int.Add(2);
+            globals.records.Add(world_cap);
+            WriteTable("global", globals);
+            var texts = new table.Utf8Dictionary();
+            var locked = new table.Utf8DictionaryRecord { record_key = "D_MAP_UNLOCK_01", id = "D_MAP_UNLOCK_01" };
+            locked.text.Add("locked");
+            texts.records.Add(locked);
+            WriteTable("utf8_dictionary", texts);
         }
 
         static void WriteTable(string name, object table)
@@ -147,6 +159,46 @@ namespace DorneLix.Tests
             }
             Assert.True(Explore<ExploreMap>("GetMap", ExploreMapType.MAIN, 0).IsAllAwardGet());
             Assert.Equal(1, Explore<int>("FiistCanGetAwardIndex", ExploreMapType.MAIN));
+        }
+
+        [Fact]
+        public void TextsAndSettingsAreFoundByTheirNames()
+        {
+            Assert.Equal("locked", DorneLix.Table.StringTable.getValue("D_MAP_UNLOCK_01"));
+            Assert.Equal("", DorneLix.Table.StringTable.getValue("D_NO_SUCH_TEXT"));
+            Assert.Equal(2, TableManager.Instance.global_.GetRecord("G_MAX_CACHE_WORLD_MSG").r_int[0]);
+        }
+
+        static ChatMsg Chat(ChatType type, uint sequence, uint time)
+        {
+            return new ChatMsg { type = type, sequence = sequence, chat_time = time, content = "m" + sequence, src = new ChatUser { guid = 7, name = "p" } };
+        }
+
+        [Fact]
+        public void ChatFromTheServerIsKeptPerChannelInTimeOrderUpToTheCap()
+        {
+            ChatManager chat = ChatManager.Instance;
+            chat.CleanUp();
+            var cache = new MSG_SC_ChatCacheList();
+            cache.msglist.Add(Chat(ChatType.world, 2, 20));
+            cache.msglist.Add(Chat(ChatType.world, 3, 10));
+            cache.msglist.Add(Chat(ChatType.world, 3, 10));
+            cache.msglist.Add(Chat(ChatType.world, 4, 30));
+            cache.msglist.Add(Chat(ChatType.guild, 5, 5));
+            Receive(cache);
+
+            // Sorted by time (3, 2, 4), the repeat dropped, the oldest cut to the cap of 2.
+            Assert.Equal(new[] { "m2", "m4" }, chat.GetChannel(ChatType.world).msgs.Select(m => m.content));
+            Assert.Equal(4u, chat.GetChannel(ChatType.world).seq);
+            Assert.Single(chat.GetChannel(ChatType.guild).msgs);
+
+            // A private message marked for the world shows in both.
+            ChatMsg whisper = Chat(ChatType.personal, 1, 40);
+            whisper.world = true;
+            Receive(new MSG_SC_Chat { msg = whisper });
+            Assert.Single(chat.GetChannel(ChatType.personal).msgs);
+            Assert.Equal("m1", chat.GetChannel(ChatType.world).msgs.Last().content);
+            Assert.True(chat.chanenels_private_has_news);
         }
 
         [Fact]
