@@ -317,19 +317,21 @@ namespace proto
         [global::ProtoBuf.ProtoEnum(Name=@"kFortuneRate", Value=20)]
         kFortuneRate = 20,
 
-        // Named only by the game: the serializer has no number for these, so they take
-        // the numbers after the last one it knows.
+        // Named only by the game. Its names of the health, mana, attack, defence, critical,
+        // toughness, element and rate attributes take the numbers of the HERO_BATTLE_ATTR_
+        // members above (the index of the hero's battle_attr list; ActorAttrMax is their count);
+        // the rest take the numbers after the last one the serializer knows.
         [global::ProtoBuf.ProtoEnum(Name=@"MaxField", Value=21)]
         MaxField = 21,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"BaseAtk", Value=22)]
-        BaseAtk = 22,
+        [global::ProtoBuf.ProtoEnum(Name=@"BaseAtk", Value=2)]
+        BaseAtk = 2,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"BaseDef", Value=23)]
-        BaseDef = 23,
+        [global::ProtoBuf.ProtoEnum(Name=@"BaseDef", Value=3)]
+        BaseDef = 3,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"BaseHp", Value=24)]
-        BaseHp = 24,
+        [global::ProtoBuf.ProtoEnum(Name=@"BaseHp", Value=0)]
+        BaseHp = 0,
 
         [global::ProtoBuf.ProtoEnum(Name=@"CriticalRate", Value=25)]
         CriticalRate = 25,
@@ -343,125 +345,125 @@ namespace proto
         [global::ProtoBuf.ProtoEnum(Name=@"HBAT_END_OF_ITEM_ATTR", Value=28)]
         HBAT_END_OF_ITEM_ATTR = 28,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"HBAT_Health", Value=29)]
-        HBAT_Health = 29,
+        [global::ProtoBuf.ProtoEnum(Name=@"HBAT_Health", Value=0)]
+        HBAT_Health = 0,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"HBAT_BaseAttack", Value=30)]
-        HBAT_BaseAttack = 30,
+        [global::ProtoBuf.ProtoEnum(Name=@"HBAT_BaseAttack", Value=2)]
+        HBAT_BaseAttack = 2,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"HBAT_BaseDefence", Value=31)]
-        HBAT_BaseDefence = 31,
+        [global::ProtoBuf.ProtoEnum(Name=@"HBAT_BaseDefence", Value=3)]
+        HBAT_BaseDefence = 3,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"ActorAttrHP", Value=32)]
-        ActorAttrHP = 32,
+        [global::ProtoBuf.ProtoEnum(Name=@"ActorAttrHP", Value=0)]
+        ActorAttrHP = 0,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"ActorAttrMax", Value=33)]
-        ActorAttrMax = 33,
+        [global::ProtoBuf.ProtoEnum(Name=@"ActorAttrMax", Value=20)]
+        ActorAttrMax = 20,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"ActorAttrAtk", Value=34)]
-        ActorAttrAtk = 34,
+        [global::ProtoBuf.ProtoEnum(Name=@"ActorAttrAtk", Value=2)]
+        ActorAttrAtk = 2,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"ActorAttrDef", Value=35)]
-        ActorAttrDef = 35,
+        [global::ProtoBuf.ProtoEnum(Name=@"ActorAttrDef", Value=3)]
+        ActorAttrDef = 3,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"ActorAttrEleAtkMax", Value=36)]
-        ActorAttrEleAtkMax = 36,
+        [global::ProtoBuf.ProtoEnum(Name=@"ActorAttrEleAtkMax", Value=8)]
+        ActorAttrEleAtkMax = 8,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"ActorAttrCrit", Value=37)]
-        ActorAttrCrit = 37,
+        [global::ProtoBuf.ProtoEnum(Name=@"ActorAttrCrit", Value=4)]
+        ActorAttrCrit = 4,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"ActorAttrTough", Value=38)]
-        ActorAttrTough = 38,
+        [global::ProtoBuf.ProtoEnum(Name=@"ActorAttrTough", Value=5)]
+        ActorAttrTough = 5,
 
         [global::ProtoBuf.ProtoEnum(Name=@"HERO_BATTLE_ATTR_CRIT", Value=39)]
         HERO_BATTLE_ATTR_CRIT = 39,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"HeroBattleAttrHp", Value=40)]
-        HeroBattleAttrHp = 40,
+        [global::ProtoBuf.ProtoEnum(Name=@"HeroBattleAttrHp", Value=0)]
+        HeroBattleAttrHp = 0,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"HeroBattleAttrAtk", Value=41)]
-        HeroBattleAttrAtk = 41,
+        [global::ProtoBuf.ProtoEnum(Name=@"HeroBattleAttrAtk", Value=2)]
+        HeroBattleAttrAtk = 2,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"HeroBattleAttrDef", Value=42)]
-        HeroBattleAttrDef = 42,
+        [global::ProtoBuf.ProtoEnum(Name=@"HeroBattleAttrDef", Value=3)]
+        HeroBattleAttrDef = 3,
 
         [global::ProtoBuf.ProtoEnum(Name=@"Dodge", Value=43)]
         Dodge = 43,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"HBAT_MAX_HP", Value=44)]
-        HBAT_MAX_HP = 44,
+        [global::ProtoBuf.ProtoEnum(Name=@"HBAT_MAX_HP", Value=0)]
+        HBAT_MAX_HP = 0,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"HBAT_MAX_SP", Value=45)]
-        HBAT_MAX_SP = 45,
+        [global::ProtoBuf.ProtoEnum(Name=@"HBAT_MAX_SP", Value=1)]
+        HBAT_MAX_SP = 1,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"HBAT_PHY_ATK", Value=46)]
-        HBAT_PHY_ATK = 46,
+        [global::ProtoBuf.ProtoEnum(Name=@"HBAT_PHY_ATK", Value=2)]
+        HBAT_PHY_ATK = 2,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"HBAT_PHY_DEF", Value=47)]
-        HBAT_PHY_DEF = 47,
+        [global::ProtoBuf.ProtoEnum(Name=@"HBAT_PHY_DEF", Value=3)]
+        HBAT_PHY_DEF = 3,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"HBAT_CRT", Value=48)]
-        HBAT_CRT = 48,
+        [global::ProtoBuf.ProtoEnum(Name=@"HBAT_CRT", Value=4)]
+        HBAT_CRT = 4,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"HBAT_TOU", Value=49)]
-        HBAT_TOU = 49,
+        [global::ProtoBuf.ProtoEnum(Name=@"HBAT_TOU", Value=5)]
+        HBAT_TOU = 5,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"HBAT_SP_REGEN", Value=50)]
-        HBAT_SP_REGEN = 50,
+        [global::ProtoBuf.ProtoEnum(Name=@"HBAT_SP_REGEN", Value=7)]
+        HBAT_SP_REGEN = 7,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"HBAT_ELE_ATK", Value=51)]
-        HBAT_ELE_ATK = 51,
+        [global::ProtoBuf.ProtoEnum(Name=@"HBAT_ELE_ATK", Value=8)]
+        HBAT_ELE_ATK = 8,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"HBAT_CRT_RATE", Value=52)]
-        HBAT_CRT_RATE = 52,
+        [global::ProtoBuf.ProtoEnum(Name=@"HBAT_CRT_RATE", Value=9)]
+        HBAT_CRT_RATE = 9,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"HBAT_TOU_RATE", Value=53)]
-        HBAT_TOU_RATE = 53,
+        [global::ProtoBuf.ProtoEnum(Name=@"HBAT_TOU_RATE", Value=10)]
+        HBAT_TOU_RATE = 10,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"HBAT_CRT_RATING", Value=54)]
-        HBAT_CRT_RATING = 54,
+        [global::ProtoBuf.ProtoEnum(Name=@"HBAT_CRT_RATING", Value=12)]
+        HBAT_CRT_RATING = 12,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"HBAT_BACK_STAB", Value=55)]
-        HBAT_BACK_STAB = 55,
+        [global::ProtoBuf.ProtoEnum(Name=@"HBAT_BACK_STAB", Value=11)]
+        HBAT_BACK_STAB = 11,
 
         [global::ProtoBuf.ProtoEnum(Name=@"HBAT_C_SPEED", Value=56)]
         HBAT_C_SPEED = 56,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"HBAT_MOV_SPD", Value=57)]
-        HBAT_MOV_SPD = 57,
+        [global::ProtoBuf.ProtoEnum(Name=@"HBAT_MOV_SPD", Value=14)]
+        HBAT_MOV_SPD = 14,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"HBAT_C_ATK", Value=58)]
-        HBAT_C_ATK = 58,
+        [global::ProtoBuf.ProtoEnum(Name=@"HBAT_C_ATK", Value=17)]
+        HBAT_C_ATK = 17,
 
         [global::ProtoBuf.ProtoEnum(Name=@"HBAT_E_ATK", Value=59)]
         HBAT_E_ATK = 59,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"HBAT_S_ATK", Value=60)]
-        HBAT_S_ATK = 60,
+        [global::ProtoBuf.ProtoEnum(Name=@"HBAT_S_ATK", Value=15)]
+        HBAT_S_ATK = 15,
 
         [global::ProtoBuf.ProtoEnum(Name=@"HBAT_Q_ATK", Value=61)]
         HBAT_Q_ATK = 61,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"HBAT_HEAL_RATE", Value=62)]
-        HBAT_HEAL_RATE = 62,
+        [global::ProtoBuf.ProtoEnum(Name=@"HBAT_HEAL_RATE", Value=19)]
+        HBAT_HEAL_RATE = 19,
 
         [global::ProtoBuf.ProtoEnum(Name=@"ATTR_SPELL_HP", Value=63)]
         ATTR_SPELL_HP = 63,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"ATTR_Hp", Value=64)]
-        ATTR_Hp = 64,
+        [global::ProtoBuf.ProtoEnum(Name=@"ATTR_Hp", Value=0)]
+        ATTR_Hp = 0,
 
         [global::ProtoBuf.ProtoEnum(Name=@"ATTR_SPELL_SPEED", Value=65)]
         ATTR_SPELL_SPEED = 65,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"ATTACK", Value=66)]
-        ATTACK = 66,
+        [global::ProtoBuf.ProtoEnum(Name=@"ATTACK", Value=2)]
+        ATTACK = 2,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"HP", Value=67)]
-        HP = 67,
+        [global::ProtoBuf.ProtoEnum(Name=@"HP", Value=0)]
+        HP = 0,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"DEFENCE", Value=68)]
-        DEFENCE = 68,
+        [global::ProtoBuf.ProtoEnum(Name=@"DEFENCE", Value=3)]
+        DEFENCE = 3,
 
         [global::ProtoBuf.ProtoEnum(Name=@"SEALED_REDUCE_RATE", Value=69)]
         SEALED_REDUCE_RATE = 69

@@ -1997,18 +1997,19 @@ namespace proto
         [global::ProtoBuf.ProtoContract(Name=@"EAWARD")]
         public enum EAWARD
         {
-            // Not in the serializer's model: numbered in the order the game first names them.
-            [global::ProtoBuf.ProtoEnum(Name=@"ITEM_TYPE_HERO", Value=0)]
-            ITEM_TYPE_HERO = 0,
+            // Not in the serializer's model: the award kinds of table.AwardType the game gives by
+            // these names (hero 6, prop item 4, hero soul 7, gold 1), as award cells read them.
+            [global::ProtoBuf.ProtoEnum(Name=@"ITEM_TYPE_HERO", Value=6)]
+            ITEM_TYPE_HERO = 6,
 
-            [global::ProtoBuf.ProtoEnum(Name=@"ITEM", Value=1)]
-            ITEM = 1,
+            [global::ProtoBuf.ProtoEnum(Name=@"ITEM", Value=4)]
+            ITEM = 4,
 
-            [global::ProtoBuf.ProtoEnum(Name=@"SOUL", Value=2)]
-            SOUL = 2,
+            [global::ProtoBuf.ProtoEnum(Name=@"SOUL", Value=7)]
+            SOUL = 7,
 
-            [global::ProtoBuf.ProtoEnum(Name=@"GOLD", Value=3)]
-            GOLD = 3
+            [global::ProtoBuf.ProtoEnum(Name=@"GOLD", Value=1)]
+            GOLD = 1
         }
 
         private global::ProtoBuf.IExtension extensionObject;

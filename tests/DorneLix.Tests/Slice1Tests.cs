@@ -79,6 +79,21 @@ namespace DorneLix.Tests
             locked.text.Add("locked");
             texts.records.Add(locked);
             WriteTable("utf8_dictionary", texts);
+
+            // Hero 3: health 100, attack 20, defence 10 at level 1 and no star.
+            var heroes = new table.Hero { max_index = 3 };
+            heroes.records.Add(new table.HeroRecord { record_key = 3, id = 3, base_skill_conf_id = -1 });
+            WriteTable("hero", heroes);
+            var hero_attrs = new table.HeroBattleAttr();
+            hero_attrs.records.Add(new table.HeroBattleAttrRecord { record_key = DorneLix.TableMetaInfo.HeroBattleAttrMeta.get_map_key(3, 0), id = 3, health = 100, attack = 20, defence = 10, hp_inc = 20 });
+            WriteTable("hero_battle_attr", hero_attrs);
+            WriteTable("hero_base_skill", new table.HeroBaseSkill());
+            WriteTable("hero_fate", new table.HeroFate());
+            WriteTable("hero_wake_new", new table.HeroWakeNew());
+            WriteTable("hero_talent_new", new table.HeroTalentNew());
+            WriteTable("hero_skills", new table.HeroSkills());
+            WriteTable("anim", new table.Anim());
+            WriteTable("battle_leader_skill", new table.BattleLeaderSkill());
         }
 
         static void WriteTable(string name, object table)
@@ -199,6 +214,38 @@ namespace DorneLix.Tests
             Assert.Single(chat.GetChannel(ChatType.personal).msgs);
             Assert.Equal("m1", chat.GetChannel(ChatType.world).msgs.Last().content);
             Assert.True(chat.chanenels_private_has_news);
+        }
+
+        [Fact]
+        public void HeroMadeOnTheClientTakesItsAttributesAndPowerFromItsTables()
+        {
+            double[] saved = (double[])Calculation.combat_power_factor.Clone();
+            try
+            {
+                System.Array.Clear(Calculation.combat_power_factor, 0, Calculation.combat_power_factor.Length);
+                Calculation.combat_power_factor[(int)Calculation.CombatPawerFactor.CP_FACTOR_HP] = 1;
+                Calculation.combat_power_factor[(int)Calculation.CombatPawerFactor.CP_FACTOR_AP] = 10;
+                Calculation.combat_power_factor[(int)Calculation.CombatPawerFactor.CP_FACTOR_DP] = 30;
+                Calculation.combat_power_factor[(int)Calculation.CombatPawerFactor.CP_FACTOR_ALL] = 1;
+
+                var hero = new UserHero(3);
+                // What the battle reads for the hero.
+                Assert.Equal(100, hero.BattleAttr(HeroBattleAttrType.HBAT_MAX_HP));
+                Assert.Equal(20, hero.BattleAttr(HeroBattleAttrType.HBAT_PHY_ATK));
+                Assert.Equal(10, hero.BattleAttr(HeroBattleAttrType.HBAT_PHY_DEF));
+                // sqrt(100 + 10 * 20 + 30 * 10) = 24.49
+                Assert.Equal(24, hero.GetCombatPower());
+
+                // A preview two levels up adds the growth to health only.
+                var preview = new System.Collections.Generic.List<int>();
+                hero.attrs.CalcBattleAttrByHeroLevel(3, preview);
+                Assert.Equal(140, preview[(int)HeroBattleAttrType.HP]);
+                Assert.Equal(20, preview[(int)HeroBattleAttrType.ATTACK]);
+            }
+            finally
+            {
+                System.Array.Copy(saved, Calculation.combat_power_factor, saved.Length);
+            }
         }
 
         [Fact]
