@@ -94,6 +94,11 @@ namespace DorneLix.Tests
             WriteTable("hero_skills", new table.HeroSkills());
             WriteTable("anim", new table.Anim());
             WriteTable("battle_leader_skill", new table.BattleLeaderSkill());
+
+            var props = new table.PropItem();
+            props.records.Add(new table.PropItemRecord { record_key = 11, id = 11, type = 1 });
+            props.records.Add(new table.PropItemRecord { record_key = 12, id = 12, type = 1 });
+            WriteTable("prop_item", props);
         }
 
         static void WriteTable(string name, object table)
@@ -246,6 +251,35 @@ namespace DorneLix.Tests
             {
                 System.Array.Copy(saved, Calculation.combat_power_factor, saved.Length);
             }
+        }
+
+        static MSG_SC_ItemInfo Props(uint version, params PropItemInfo[] items)
+        {
+            var info = new MSG_SC_ItemInfo { prop_version = version, prop_grid_cnt = 3 };
+            info.prop_items.AddRange(items);
+            return info;
+        }
+
+        [Fact]
+        public void BagFromTheServerCountsItemsByIdAcrossGrids()
+        {
+            ItemManager bag = ItemManager.Instance;
+            bag.CleanUp();
+            Receive(Props(1,
+                new PropItemInfo { grid_index = 0, prop_item_id = 11, overlap = 20 },
+                new PropItemInfo { grid_index = 1, prop_item_id = 11, overlap = 5 },
+                new PropItemInfo { grid_index = 2, prop_item_id = 12, overlap = 1 }));
+            Assert.Equal(25, bag.GetPropItemCountByID(11));
+            Assert.Equal(1, bag.GetPropItemCountByID(12));
+            Assert.True(bag.GetPropItem(0).NewAddFlag);
+
+            // A later update changes one grid and empties another; the changed item stays new.
+            Receive(Props(2,
+                new PropItemInfo { grid_index = 0, prop_item_id = 11, overlap = 3 },
+                new PropItemInfo { grid_index = 2, remove_flag = true }));
+            Assert.Equal(8, bag.GetPropItemCountByID(11));
+            Assert.Equal(0, bag.GetPropItemCountByID(12));
+            Assert.True(bag.GetPropItem(0).NewAddFlag);
         }
 
         [Fact]
