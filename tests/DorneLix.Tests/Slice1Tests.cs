@@ -99,6 +99,13 @@ namespace DorneLix.Tests
             props.records.Add(new table.PropItemRecord { record_key = 11, id = 11, type = 1 });
             props.records.Add(new table.PropItemRecord { record_key = 12, id = 12, type = 1 });
             WriteTable("prop_item", props);
+
+            // Function 1 opens at level 5 after section 0, 2 at level 20, 3 after section 1.
+            var functions = new table.FunctionConfig { max_index = 3 };
+            functions.records.Add(new table.FunctionConfigRecord { record_key = 1, id = 1, open_level = 5, open_section = 0 });
+            functions.records.Add(new table.FunctionConfigRecord { record_key = 2, id = 2, open_level = 20, open_section = -1 });
+            functions.records.Add(new table.FunctionConfigRecord { record_key = 3, id = 3, open_level = 5, open_section = 1 });
+            WriteTable("function_config", functions);
         }
 
         static void WriteTable(string name, object table)
@@ -123,12 +130,18 @@ namespace DorneLix.Tests
             new Dispatcher().Execute(codec.Decode(packet, 0, packet.Length, out length, out seq, out header, null));
         }
 
-        // ExploreManager is internal to the game's assembly: its public methods are called by name.
+        // ExploreManager and UserManager are internal to the game's assembly: their public
+        // methods are called by name.
+        static T Call<T>(string manager, string method, params object[] args)
+        {
+            System.Type type = typeof(ExploreMap).Assembly.GetType("DorneLix." + manager);
+            object instance = type.GetProperty("Instance").GetValue(null);
+            return (T)type.GetMethod(method).Invoke(instance, args);
+        }
+
         static T Explore<T>(string method, params object[] args)
         {
-            System.Type type = typeof(ExploreMap).Assembly.GetType("DorneLix.ExploreManager");
-            object manager = type.GetProperty("Instance").GetValue(null);
-            return (T)type.GetMethod(method).Invoke(manager, args);
+            return Call<T>("ExploreManager", method, args);
         }
 
         static MSG_SC_ExploreInfo ExploreInfo(byte normal0, byte normal1)
@@ -250,6 +263,25 @@ namespace DorneLix.Tests
             finally
             {
                 System.Array.Copy(saved, Calculation.combat_power_factor, saved.Length);
+            }
+        }
+
+        [Fact]
+        public void FunctionsOpenWithTheUsersLevelAndExploreProgress()
+        {
+            Explore<object>("CleanUp");
+            Call<object>("UserManager", "CleanUp");
+            try
+            {
+                Receive(ExploreInfo(0x01, 0x01));
+                Receive(new MSG_SC_UserInfo { level = 10, name = "p" });
+                Assert.True(Call<bool>("UserManager", "IsFuncOpen", (table.FunctionID)1, false));
+                Assert.False(Call<bool>("UserManager", "IsFuncOpen", (table.FunctionID)2, false));
+                Assert.False(Call<bool>("UserManager", "IsFuncOpen", (table.FunctionID)3, false));
+            }
+            finally
+            {
+                Call<object>("UserManager", "CleanUp");
             }
         }
 
