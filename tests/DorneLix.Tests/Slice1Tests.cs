@@ -235,6 +235,28 @@ namespace DorneLix.Tests
         }
 
         [Fact]
+        public void ChatFromAPlayerOnTheBlacklistIsDropped()
+        {
+            ChatManager chat = ChatManager.Instance;
+            chat.CleanUp();
+            var black = new MSG_SC_FriendInfo { full_black = true };
+            black.black_list.Add(new FriendBlackInfo { grid_id = 1, guid = 7 });
+            Receive(black);
+            try
+            {
+                ChatMsg other = Chat(ChatType.world, 2, 2);
+                other.src.guid = 8;
+                Receive(new MSG_SC_Chat { msg = Chat(ChatType.world, 1, 1) });
+                Receive(new MSG_SC_Chat { msg = other });
+                Assert.Equal(new[] { "m2" }, chat.GetChannel(ChatType.world).msgs.Select(m => m.content));
+            }
+            finally
+            {
+                Receive(new MSG_SC_FriendInfo { full_black = true });
+            }
+        }
+
+        [Fact]
         public void HeroMadeOnTheClientTakesItsAttributesAndPowerFromItsTables()
         {
             double[] saved = (double[])Calculation.combat_power_factor.Clone();
