@@ -146,6 +146,7 @@ public class AOAttr : EvtenoObject
 		SetBaseAttr(Attr.AttackToElementDamage, 0);
 
 		SetBaseScale(Attr.DecreaseDamageRate, 0f);
+		SetBaseScale(Attr.DecreaseElementDamageRate, 0f);
 
 		SetBaseAttr(Attr.HealthRegen, 1);
 

@@ -1,0 +1,313 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using DorneLix.Evteno;
+using DorneLix.Evteno.BattleEval;
+using DorneLix.Evteno.SkillEffect;
+using DorneLix.Evteno.XInput;
+using DorneLix.Network;
+using DorneLix.Util;
+using UnityEngine;
+using Xunit;
+
+namespace DorneLix.Tests
+{
+    /// <summary>
+    /// The battle engine (Evteno): hits and their damage, HP and SP status, game events and the
+    /// battle goals listening to them, object sync and input samples.
+    /// </summary>
+    [Collection("Engine")]
+    public class Slice2Tests : System.IDisposable
+    {
+        private const int PlainHit = 1;     // skill effect: physical damage only
+        private const int ElementHit = 2;   // skill effect: damage of the attacker's element
+
+        private readonly List<GameObject> mObjects = new List<GameObject>();
+
+        // The skill-effect and element tables, written where TableManager reads them, and the
+        // pool manager the effects are allocated from (it outlives the tests, as the effect pools
+        // are registered in it once).
+        static Slice2Tests()
+        {
+            System.GC.KeepAlive(typeof(TableSerializer0).Assembly);
+            System.GC.KeepAlive(typeof(TableSerializer1).Assembly);
+            Object.DontDestroyOnLoad(new GameObject("object_pools").AddComponent<ObjectPoolManager>().gameObject);
+
+            var effects = new table.SkillEffect { max_index = ElementHit };
+            effects.records.Add(new table.SkillEffectRecord { record_key = PlainHit, id = PlainHit, type = "Damage", aspect = 1, custom_data = "" });
+            effects.records.Add(new table.SkillEffectRecord { record_key = ElementHit, id = ElementHit, type = "Damage", aspect = 1, custom_data = "{\"ele\":\"ET_HERO\"}" });
+            WriteTable("skill_effect", effects);
+
+            // Fire against water: 1.5.
+            var chart = new table.ElementVsChart { max_index = 1 };
+            var fire = new table.ElementVsChartRecord { record_key = (int)proto.ElementType.ET_FIRE };
+            fire.ele.AddRange(new[] { 1.5f, 1f, 1f, 1f, 1f });
+            chart.records.Add(fire);
+            WriteTable("element_vs_chart", chart);
+        }
+
+        private static void WriteTable(string name, object table)
+        {
+            Directory.CreateDirectory(ResourceHelper.embedPath + "/Tables");
+            using (var file = File.Create(ResourceHelper.embedPath + "/Tables/" + name + ".dat"))
+            {
+                Assert.True(new SerializerHelper("DorneLix.TableSerializer").Serialize(file, table));
+            }
+        }
+
+        public void Dispose()
+        {
+            foreach (GameObject go in mObjects) Object.DestroyImmediate(go);
+        }
+
+        // A fighter as the battle spawns it from its pool: attributes, status, damage calculator
+        // and a target object registered with the battle's target system.
+        private TargetObject Fighter(string tag, int[] attrs, proto.ElementType element, Dictionary<Attr, float> scale = null)
+        {
+            if (null == TargetObjectSystem.Instance)
+                mObjects.Add(new GameObject("target_objects").AddComponent<TargetObjectSystem>().gameObject);
+            var go = new GameObject(tag) { tag = tag };
+            mObjects.Add(go);
+            AOAttr attr = go.AddComponent<AOAttr>();
+            go.AddComponent<AOStatus>();
+            go.AddComponent<AODmgCalc>();
+            go.AddComponent<SyncObject>();
+            TargetObject to = go.AddComponent<TargetObject>();
+            go.SendMessage("OnSpawned", SendMessageOptions.DontRequireReceiver);
+            attr.Init(attrs, scale, 1, default(table.HeroClass), element);
+            to.Init(0, 1f, 0.5f);
+            return to;
+        }
+
+        private static Damage Hit(int effectId, TargetObject attacker)
+        {
+            var e = (Damage)EffectBase.CreateEffect(effectId);
+            e.ctx.Capture(attacker);
+            return e;
+        }
+
+        // A monster with attack 100 hits a water hero with defence 100:
+        // physical 0.5·100²/(100+3·100) = 12.5, times the bonus sum (element 1 + class 1);
+        // element (fire attack 40 · chart 1.5) = 60, reported as fire.
+        [Fact]
+        public void MonsterHitDealsThePhysicalAndElementDamageOfTheFormula()
+        {
+            TargetObject monster = Fighter("Monster", AOAttr.Build(Attr.Attack, 100, Attr.ElementAtkFire, 40), proto.ElementType.ET_FIRE);
+            TargetObject hero = Fighter("Player", AOAttr.Build(Attr.Health, 1000, Attr.Defence, 100), proto.ElementType.ET_WATER);
+
+            AODmgCalc calc = hero.GetComponent<AODmgCalc>();
+            calc.CalculateDamage(Hit(ElementHit, monster), hero);
+
+            Assert.Equal(25f, calc.dmg, 3);
+            Assert.Equal(60f, calc.edmg, 3);
+            Assert.Equal(proto.ElementType.ET_FIRE, calc.eleType);
+        }
+
+        // A sure critical adds the critical factor to the revise rate and scales the element
+        // share by (1 + factor); a hit that armour swallows still deals 1.
+        [Fact]
+        public void CriticalHitAndArmourFloor()
+        {
+            var sureCrit = new Dictionary<Attr, float> { { Attr.BasicCrt, 1f } };
+            TargetObject monster = Fighter("Monster", AOAttr.Build(Attr.Attack, 100, Attr.ElementAtkFire, 40), proto.ElementType.ET_FIRE, sureCrit);
+            TargetObject hero = Fighter("Player", AOAttr.Build(Attr.Health, 1000, Attr.Defence, 100), proto.ElementType.ET_WATER);
+            AODmgCalc calc = hero.GetComponent<AODmgCalc>();
+
+            calc.CalculateDamage(Hit(ElementHit, monster), hero);
+            Assert.Equal(1f, calc.crt);
+            Assert.Equal(50f, calc.dmg, 3);
+            Assert.Equal(120f, calc.edmg, 3);
+
+            TargetObject weakling = Fighter("Monster", AOAttr.Build(Attr.Attack, 1), proto.ElementType.ET_FIRE);
+            hero.aoAttr.SetBaseAttr(Attr.Defence, 100000);
+            calc.CalculateDamage(Hit(PlainHit, weakling), hero);
+            Assert.Equal(1f, calc.dmg);
+            Assert.Equal(0f, calc.edmg);
+        }
+
+        // A buff to max HP raises current HP by the same amount and its end takes it back; a
+        // large cut never kills (HP stays 1); a dead unit is not revived by a buff.
+        [Fact]
+        public void MaxHpBuffsCarryCurrentHpAlong()
+        {
+            AOAttr attr = Fighter("Player", AOAttr.Build(Attr.Health, 1000), proto.ElementType.ET_WATER).aoAttr;
+            AOStatus status = attr.GetComponent<AOStatus>();
+            status.Init(500);
+            object buff = new object(), curse = new object();
+
+            attr.AddModifier(buff, Attr.Health, 200, 0f);
+            Assert.Equal(700, status.hp);
+            attr.RemoveModifier(buff, Attr.Health);
+            Assert.Equal(500, status.hp);
+
+            attr.AddModifier(curse, Attr.Health, 0, -0.9f);
+            Assert.Equal(1, status.hp);
+            attr.RemoveModifier(curse, Attr.Health);
+
+            status.hp = -5;
+            Assert.Equal(0, status.hp);
+            attr.AddModifier(buff, Attr.Health, 500, 0f);
+            Assert.Equal(0, status.hp);
+        }
+
+        // The hero-HP battle goal's watch: a callback each time HP falls under 30%, not again
+        // while HP stays there.
+        [Fact]
+        public void HpThresholdCallbackFiresOnTheWayDown()
+        {
+            AOStatus status = Fighter("Player", AOAttr.Build(Attr.Health, 1000), proto.ElementType.ET_WATER).GetComponent<AOStatus>();
+            status.Init();
+            int fired = 0;
+            status.values[(int)Status.HP].Subscribe(StatusEvent.Less, 30, () => fired++, -1);
+
+            status.hp = 500;
+            Assert.Equal(0, fired);
+            status.hp = 250;
+            Assert.Equal(1, fired);
+            status.hp = 100;
+            Assert.Equal(1, fired);
+            status.hp = 800;
+            status.hp = 200;
+            Assert.Equal(2, fired);
+        }
+
+        // GameEvent: a trap's negative effect accepted by the player's hero is published, and the
+        // "avoid all traps" goal hears it; a monster's hit does not count, and once the goal is
+        // gone from the battle it hears nothing.
+        [Fact]
+        public void TrapHitOnThePlayerLosesTheAvoidAllTrapsGoal()
+        {
+            TargetObject hero = Fighter("Player", AOAttr.Build(Attr.Health, 1000), proto.ElementType.ET_WATER);
+            TargetObject monster = Fighter("Monster", AOAttr.Build(Attr.Attack, 10), proto.ElementType.ET_FIRE);
+            TargetObject trap = Fighter("AtkRig", AOAttr.Build(Attr.Attack, 10), proto.ElementType.ET_FIRE);
+            var goal = new AvoidAllTraps();
+            var sd = new proto.BattleStatisticalData();
+
+            goal.Start();
+            try
+            {
+                Assert.True(hero.Accept(Hit(PlainHit, monster)));
+                goal.Fill(sd);
+                Assert.True(sd.is_avoid_all_trap);
+
+                Assert.True(hero.Accept(Hit(PlainHit, trap)));
+                goal.Fill(sd);
+                Assert.False(sd.is_avoid_all_trap);
+            }
+            finally
+            {
+                goal.OnDestroy();
+            }
+
+            var later = new AvoidAllTraps();
+            later.Start();
+            later.OnDestroy();
+            hero.Accept(Hit(PlainHit, trap));
+            Assert.True(later.conditionMet);
+        }
+
+        // The engine's own GameEvent checks (TestGameEvent's context menu): argument arrays come
+        // back to the pool, nested fires, removal during dispatch, throwing handlers.
+        [Fact]
+        public void GameEventPassesItsOwnFunctionTest()
+        {
+            var failures = new List<string>();
+            Application.LogCallback onLog = (text, stack, type) => { if (text == "Assert") failures.Add(text); };
+            Application.logMessageReceived += onLog;
+            var go = new GameObject("game_event_test");
+            mObjects.Add(go);
+            try
+            {
+                System.Type type = typeof(GameEvent).Assembly.GetType("DorneLix.Evteno.TestGameEvent");
+                Component test = go.AddComponent(type);
+                type.GetMethod("FunctionTest", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(test, null);
+            }
+            finally
+            {
+                Application.logMessageReceived -= onLog;
+            }
+            Assert.Empty(failures);
+        }
+
+        // Lock-step sync: the server's frames for an object are queued and applied one per tick;
+        // an entry of an unknown message is skipped, the rest of its frame still applies; frames
+        // for an id nobody holds are dropped.
+        [Fact]
+        public void SyncFramesFromTheServerApplyOnePerTick()
+        {
+            var sysGo = new GameObject("sync_objects");
+            mObjects.Add(sysGo);
+            SyncObjectSystem system = sysGo.AddComponent<SyncObjectSystem>();
+            var go = new GameObject("rig");
+            mObjects.Add(go);
+            SyncObject obj = go.AddComponent<SyncObject>();
+            obj.Init(false, 7);
+            var applied = new List<int>();
+            obj.RegisterSync<proto.MSG_CC_SyncCounter>(m => applied.AddRange(((proto.MSG_CC_SyncCounter)m).count));
+
+            var message = new proto.SyncObject { sync_id = 7 };
+            message.sync_frames.Add(Frame(new proto.SyncFrame.Data { message_id = 999999, data = new byte[] { 1 } }, Counter(3)));
+            message.sync_frames.Add(Frame(Counter(4)));
+            message.sync_frames.Add(Frame(Counter(5)));
+            system.SyncIn(message);
+            system.SyncIn(new proto.SyncObject { sync_id = 8 });
+
+            obj.SyncUpdate();
+            Assert.Equal(new[] { 3 }, applied);
+            Assert.Equal(2, obj.maxLinger);
+            obj.SyncUpdate();
+            obj.SyncUpdate();
+            Assert.Equal(new[] { 3, 4, 5 }, applied);
+            system.Clear();
+        }
+
+        private static proto.SyncFrame Frame(params proto.SyncFrame.Data[] data)
+        {
+            var frame = new proto.SyncFrame();
+            frame.data.AddRange(data);
+            return frame;
+        }
+
+        private static proto.SyncFrame.Data Counter(int count)
+        {
+            var msg = new proto.MSG_CC_SyncCounter();
+            msg.count.Add(count);
+            var stream = new MemoryStream();
+            new Serializer().Serialize(stream, msg);
+            return new proto.SyncFrame.Data { message_id = MessageMapping.Query(typeof(proto.MSG_CC_SyncCounter)), data = stream.ToArray() };
+        }
+
+        // An input sample goes to the other players as proto.InputData (NetSink) and is read back
+        // (NetSource): what was pressed arrives, and an empty sample stays empty (no skill, no
+        // motion, no switch) rather than turning into index 0.
+        [Fact]
+        public void InputSampleSurvivesTheTripToTheOtherPlayers()
+        {
+            InputData sent = InputData.Default;
+            sent.direction = new Vector2(0.6f, -0.8f);
+            sent.skillKey = 2;
+            sent.motion = Evteno.Motion.MotionType.Run;
+            InputData got = Trip(sent);
+            Assert.Equal(sent.direction, got.direction);
+            Assert.Equal(2, got.skillKey);
+            Assert.Equal(Evteno.Motion.MotionType.Run, got.motion);
+
+            got = Trip(InputData.Default);
+            Assert.False(got.hasDirection);
+            Assert.Equal(-1, got.skillKey);
+            Assert.Equal(-1, got.switchIndex);
+            Assert.Equal(Evteno.Motion.MotionType.Num, got.motion);
+        }
+
+        private static InputData Trip(InputData sample)
+        {
+            var stream = new MemoryStream();
+            new Serializer().Serialize(stream, new proto.MSG_CS_InputData { input_frame = 1, input_data = sample.Serialize() });
+            stream.Position = 0;
+            var msg = (proto.MSG_CS_InputData)new Serializer().Deserialize(stream, null, typeof(proto.MSG_CS_InputData));
+            InputData got = InputData.Default;
+            got.Deserialize(msg.input_data);
+            return got;
+        }
+    }
+}
