@@ -21,6 +21,7 @@ namespace DorneLix.Tests
     {
         private const int PlainHit = 1;     // skill effect: physical damage only
         private const int ElementHit = 2;   // skill effect: damage of the attacker's element
+        private const int Poison = 3;       // skill effect: damage every second for 3 s, 2 stacks
 
         private readonly List<GameObject> mObjects = new List<GameObject>();
 
@@ -33,9 +34,10 @@ namespace DorneLix.Tests
             System.GC.KeepAlive(typeof(TableSerializer1).Assembly);
             Object.DontDestroyOnLoad(new GameObject("object_pools").AddComponent<ObjectPoolManager>().gameObject);
 
-            var effects = new table.SkillEffect { max_index = ElementHit };
+            var effects = new table.SkillEffect { max_index = Poison };
             effects.records.Add(new table.SkillEffectRecord { record_key = PlainHit, id = PlainHit, type = "Damage", aspect = 1, custom_data = "" });
             effects.records.Add(new table.SkillEffectRecord { record_key = ElementHit, id = ElementHit, type = "Damage", aspect = 1, custom_data = "{\"ele\":\"ET_HERO\"}" });
+            effects.records.Add(new table.SkillEffectRecord { record_key = Poison, id = Poison, type = "Damage", aspect = 1, custom_data = "", linger_time = 3f, interval = 1f, stack = 2 });
             WriteTable("skill_effect", effects);
 
             // Fire against water: 1.5.
@@ -206,6 +208,44 @@ namespace DorneLix.Tests
             Assert.True(later.conditionMet);
         }
 
+        // A lingering debuff: each stack starts the handler and restarts the timers; it ticks once
+        // a second and ends every stack after its linger time; a stack beyond the maximum is
+        // refused. The hero's "no negative condition" goal is lost with it.
+        [Fact]
+        public void PoisonTicksEverySecondAndWearsOff()
+        {
+            TargetObject hero = Fighter("Player", AOAttr.Build(Attr.Health, 1000), proto.ElementType.ET_WATER);
+            TargetObject monster = Fighter("Monster", AOAttr.Build(Attr.Attack, 10), proto.ElementType.ET_FIRE);
+            int starts = 0, ticks = 0, ends = 0;
+            hero.Handler<Damage>().Setup(e => starts++, e => { ticks++; return true; }, e => ends++);
+            var goal = new NoNegativeCondition();
+            float step = Time.fixedDeltaTime;
+            Time.fixedDeltaTime = 0.25f;
+            goal.Start();
+            try
+            {
+                Assert.True(hero.Accept(Hit(Poison, monster)));
+                for (int i = 0; i < 3; i++) hero.CFixedUpdate();
+                Assert.True(hero.Accept(Hit(Poison, monster)));
+                Assert.False(hero.Accept(Hit(Poison, monster)));
+                Assert.Equal(2, starts);
+
+                for (int i = 0; i < 11; i++) hero.CFixedUpdate();
+                Assert.Equal(2, ticks);
+                Assert.Equal(0, ends);
+                hero.CFixedUpdate();
+                Assert.Equal(3, ticks);
+                Assert.Equal(2, ends);
+                Assert.Empty(hero.ers.RList(TimeChannel.WhenActive));
+                Assert.False(goal.conditionMet);
+            }
+            finally
+            {
+                goal.OnDestroy();
+                Time.fixedDeltaTime = step;
+            }
+        }
+
         // The engine's own GameEvent checks (TestGameEvent's context menu): argument arrays come
         // back to the pool, nested fires, removal during dispatch, throwing handlers.
         [Fact]
@@ -297,6 +337,37 @@ namespace DorneLix.Tests
             Assert.Equal(-1, got.skillKey);
             Assert.Equal(-1, got.switchIndex);
             Assert.Equal(Evteno.Motion.MotionType.Num, got.motion);
+        }
+
+        // A battle replay feeds the recorded input frame by frame: each player gets its own entry,
+        // a player not in the battle gets none, the replay speeds up while frames pile up, and it
+        // reports no input once it has run out.
+        [Fact]
+        public void ReplayFeedsRecordedInputPerPlayerUntilItRunsOut()
+        {
+            var provider = new InputProvider(new ulong[] { 11, 22 }, SourceType.RecordSource);
+            var record = (RecordSource)provider.source;
+            for (int frame = 0; frame < 25; frame++)
+            {
+                InputData a = InputData.Default, b = InputData.Default;
+                a.skillKey = frame;
+                b.switchIndex = frame;
+                record.Add(new[] { a, b });
+            }
+            Assert.Equal(3f, provider.simulateSpeed);
+
+            InputData got;
+            for (int frame = 0; frame < 25; frame++) Assert.True(provider.Update());
+            Assert.True(provider.Current(11, out got));
+            Assert.Equal(24, got.skillKey);
+            Assert.True(provider.Current(22, out got));
+            Assert.Equal(24, got.switchIndex);
+            Assert.Equal(-1, got.skillKey);
+            Assert.False(provider.Current(33, out got));
+
+            Assert.False(provider.Update());
+            provider.Current(11, out got);
+            Assert.Equal(-1, got.skillKey);
         }
 
         private static InputData Trip(InputData sample)
