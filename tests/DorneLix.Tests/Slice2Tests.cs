@@ -339,6 +339,59 @@ namespace DorneLix.Tests
             Assert.Equal(Evteno.Motion.MotionType.Num, got.motion);
         }
 
+        private class Owner : IUpdate
+        {
+            public bool activeInHierarchy { get { return true; } }
+            public bool enabled { get { return true; } }
+            public void CFixedUpdate() { }
+        }
+
+        private static System.Collections.IEnumerator Steps(List<string> log, string name, object wait)
+        {
+            log.Add(name + "1");
+            yield return wait;
+            log.Add(name + "2");
+        }
+
+        private static System.Collections.IEnumerator Forever(List<string> log)
+        {
+            while (true)
+            {
+                log.Add("c");
+                yield return null;
+            }
+        }
+
+        // The battle's lock-step routines (BattleUpdater.StartRoutine): a routine yielding seconds
+        // waits that many fixed steps, one yielding another routine waits for its end, and
+        // stopping an owner stops its routines.
+        [Fact]
+        public void BattleRoutinesWaitStepsAndEachOther()
+        {
+            float step = Time.fixedDeltaTime;
+            Time.fixedDeltaTime = 0.25f;
+            try
+            {
+                var routines = new SimpleRoutine();
+                var log = new List<string>();
+                var owner = new Owner();
+                SRoutine b = routines.Start(null, Steps(log, "b", 1f));
+                routines.Start(null, Steps(log, "a", b));
+                routines.Start(owner, Forever(log));
+
+                for (int i = 0; i < 4; i++) routines.CFixedUpdate();
+                Assert.Equal(new[] { "b1", "a1", "c", "c", "c", "c" }, log);
+                routines.Stop(owner);
+                routines.CFixedUpdate();
+                Assert.Equal(new[] { "b1", "a1", "c", "c", "c", "c", "b2", "a2" }, log);
+                Assert.Equal(0, routines.count);
+            }
+            finally
+            {
+                Time.fixedDeltaTime = step;
+            }
+        }
+
         // A battle replay feeds the recorded input frame by frame: each player gets its own entry,
         // a player not in the battle gets none, the replay speeds up while frames pile up, and it
         // reports no input once it has run out.
