@@ -46,6 +46,21 @@ namespace DorneLix.Tests
             fire.ele.AddRange(new[] { 1.5f, 1f, 1f, 1f, 1f });
             chart.records.Add(fire);
             WriteTable("element_vs_chart", chart);
+
+            // Stage 10: won when all objectives are won, lost when any is lost; objective 11
+            // (survive 1 s) wins, objective 12 (a 2 s limit) loses.
+            var events = new table.BattleEvents { max_index = 12 };
+            events.records.Add(BattleEventRecord(10, "EventSet", "None", 1, 0, 11, 12));
+            events.records.Add(BattleEventRecord(11, "Timeout", "Victory", 1));
+            events.records.Add(BattleEventRecord(12, "Timeout", "Failure", 2));
+            WriteTable("battle_events", events);
+        }
+
+        private static table.BattleEventsRecord BattleEventRecord(int id, string type, string result, params int[] ints)
+        {
+            var record = new table.BattleEventsRecord { record_key = id, id = id, type = type, expected_result = result };
+            record.int_params.AddRange(ints);
+            return record;
         }
 
         private static void WriteTable(string name, object table)
@@ -242,6 +257,41 @@ namespace DorneLix.Tests
             finally
             {
                 goal.OnDestroy();
+                Time.fixedDeltaTime = step;
+            }
+        }
+
+        // A stage's objectives decide the battle: the objective set, read from the battle-event
+        // table, follows its countdowns on the battle clock; the UI clock hears the seconds left;
+        // the survived objective alone does not win (all are needed), the lost one loses.
+        [Fact]
+        public void StageObjectivesDecideTheBattle()
+        {
+            mObjects.Add(new GameObject("battle_time").AddComponent<BattleTimeManager>().gameObject);
+            var root = (Evteno.BattleEvents.EventSet)Evteno.BattleEvents.EventNode.Create("EventSet");
+            root.Init(10, null);
+            var results = new List<Evteno.BattleEvents.BattleResult>();
+            root.onResultChanged += (result, key) => results.Add(result);
+            int secondsLeft = -1;
+            GameEvent.Handler onClock = (e, p) => secondsLeft = (int)p[0];
+            GameEvent.Subscribe(GameEvent.ID_ON_BATTLE_TIME_UPDATE_GENERAL, onClock);
+            float step = Time.fixedDeltaTime;
+            Time.fixedDeltaTime = 0.25f;
+            try
+            {
+                root.Active();
+                for (int i = 0; i < 4; i++) BattleTimeManager.Instance.CFixedUpdate();
+                Assert.Equal(Evteno.BattleEvents.BattleResult.Victory, root.eventNodes[0].battleResult);
+                Assert.Equal(Evteno.BattleEvents.BattleResult.None, root.battleResult);
+                Assert.Equal(1, secondsLeft);
+                for (int i = 0; i < 4; i++) BattleTimeManager.Instance.CFixedUpdate();
+                Assert.Equal(Evteno.BattleEvents.BattleResult.Failure, root.battleResult);
+                Assert.Equal(new[] { Evteno.BattleEvents.BattleResult.None, Evteno.BattleEvents.BattleResult.Failure }, results);
+            }
+            finally
+            {
+                root.Deactive();
+                GameEvent.Unsubscribe(GameEvent.ID_ON_BATTLE_TIME_UPDATE_GENERAL, onClock);
                 Time.fixedDeltaTime = step;
             }
         }
