@@ -367,26 +367,60 @@ namespace DorneLix.Tests
             return new proto.SyncFrame.Data { message_id = MessageMapping.Query(typeof(proto.MSG_CC_SyncCounter)), data = stream.ToArray() };
         }
 
-        // An input sample goes to the other players as proto.InputData (NetSink) and is read back
-        // (NetSource): what was pressed arrives, and an empty sample stays empty (no skill, no
-        // motion, no switch) rather than turning into index 0.
+        // Lock-step input: each player's sample (NetSink's proto.InputData) comes back from the
+        // server in one frame for all players, matched to the players by guid; play waits until
+        // two frames are cached; a player missing from a frame has no input that frame (no skill,
+        // no switch, no motion), and a round with no frame gives nothing.
         [Fact]
-        public void InputSampleSurvivesTheTripToTheOtherPlayers()
+        public void ServerInputFramesReachEachPlayer()
         {
-            InputData sent = InputData.Default;
-            sent.direction = new Vector2(0.6f, -0.8f);
-            sent.skillKey = 2;
-            sent.motion = Evteno.Motion.MotionType.Run;
-            InputData got = Trip(sent);
-            Assert.Equal(sent.direction, got.direction);
+            var provider = new InputProvider(new ulong[] { 11, 22 }, SourceType.Net);
+            var net = (NetSource)provider.source;
+            InputData a = InputData.Default, b = InputData.Default;
+            a.direction = new Vector2(0.6f, -0.8f);
+            a.skillKey = 2;
+            a.motion = Evteno.Motion.MotionType.Run;
+            b.switchIndex = 1;
+
+            net.ReceiveInputData(Packet(new ulong[] { 22, 11 }, b, a));
+            Assert.False(provider.Update());
+            net.ReceiveInputData(Packet(new ulong[] { 11, 33 }, a, b));
+
+            InputData got;
+            Assert.True(provider.Update());
+            provider.Current(11, out got);
+            Assert.Equal(a.direction, got.direction);
             Assert.Equal(2, got.skillKey);
             Assert.Equal(Evteno.Motion.MotionType.Run, got.motion);
+            provider.Current(22, out got);
+            Assert.Equal(1, got.switchIndex);
+            Assert.Equal(-1, got.skillKey);
 
-            got = Trip(InputData.Default);
-            Assert.False(got.hasDirection);
+            Assert.True(provider.Update());
+            provider.Current(22, out got);
             Assert.Equal(-1, got.skillKey);
             Assert.Equal(-1, got.switchIndex);
+            Assert.Equal(-1, got.callPartnerIndex);
             Assert.Equal(Evteno.Motion.MotionType.Num, got.motion);
+
+            Assert.False(provider.Update());
+        }
+
+        // One server frame as NetSource reads it after the type tag: length, then the message.
+        private static Lidgren.Network.NetIncomingMessage Packet(ulong[] guids, params InputData[] samples)
+        {
+            var msg = new proto.MSG_SC_InputData { input_frame = 1 };
+            msg.player_guids.AddRange(guids);
+            foreach (InputData sample in samples) msg.input_data.Add(sample.Serialize());
+            var body = new MemoryStream();
+            new Serializer().Serialize(body, msg);
+            var data = new MemoryStream();
+            data.Write(System.BitConverter.GetBytes((int)body.Length), 0, 4);
+            body.WriteTo(data);
+            byte[] bytes = data.ToArray();
+            return (Lidgren.Network.NetIncomingMessage)typeof(Lidgren.Network.NetIncomingMessage)
+                .GetConstructors(BindingFlags.Instance | BindingFlags.NonPublic)[0]
+                .Invoke(new object[] { Lidgren.Network.NetIncomingMessageType.Data, null, bytes, 0, bytes.Length });
         }
 
         private class Owner : IUpdate
@@ -471,17 +505,6 @@ namespace DorneLix.Tests
             Assert.False(provider.Update());
             provider.Current(11, out got);
             Assert.Equal(-1, got.skillKey);
-        }
-
-        private static InputData Trip(InputData sample)
-        {
-            var stream = new MemoryStream();
-            new Serializer().Serialize(stream, new proto.MSG_CS_InputData { input_frame = 1, input_data = sample.Serialize() });
-            stream.Position = 0;
-            var msg = (proto.MSG_CS_InputData)new Serializer().Deserialize(stream, null, typeof(proto.MSG_CS_InputData));
-            InputData got = InputData.Default;
-            got.Deserialize(msg.input_data);
-            return got;
         }
     }
 }

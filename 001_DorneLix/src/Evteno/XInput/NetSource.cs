@@ -89,6 +89,7 @@ namespace DorneLix.Evteno.XInput
             proto.MSG_SC_InputData msg = (proto.MSG_SC_InputData)mSerializer.Deserialize(mStream, null, typeof(proto.MSG_SC_InputData));
 
             InputData[] inputData = new InputData[mPlayerGuids.Length];
+            InputData.Clear(inputData);
 
             for (int i = 0; i < msg.player_guids.Count; ++i)
             {
