@@ -137,25 +137,26 @@ namespace proto
     [global::ProtoBuf.ProtoEnum(Name=@"ChatType_Speaker", Value=5)]
     ChatType_Speaker = 5,
 
-    // Named only by the game: the serializer has no number for these, so they take
-    // the numbers after the last one it knows.
-    [global::ProtoBuf.ProtoEnum(Name=@"invalid", Value=6)]
-    invalid = 6,
+    // Named only by the game: its names of the chat channels (ChatManager keeps five,
+    // indexed by type, as CHAT_WORLD to CHAT_TEAM; its panels compare their channel with
+    // these) take those numbers; the rest take numbers after the last one known.
+    [global::ProtoBuf.ProtoEnum(Name=@"invalid", Value=-1)]
+    invalid = -1,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"world", Value=7)]
-    world = 7,
+    [global::ProtoBuf.ProtoEnum(Name=@"world", Value=0)]
+    world = 0,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"system", Value=8)]
-    system = 8,
+    [global::ProtoBuf.ProtoEnum(Name=@"system", Value=2)]
+    system = 2,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"guild", Value=9)]
-    guild = 9,
+    [global::ProtoBuf.ProtoEnum(Name=@"guild", Value=3)]
+    guild = 3,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"personal", Value=10)]
-    personal = 10,
+    [global::ProtoBuf.ProtoEnum(Name=@"personal", Value=1)]
+    personal = 1,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"team", Value=11)]
-    team = 11,
+    [global::ProtoBuf.ProtoEnum(Name=@"team", Value=4)]
+    team = 4,
 
     [global::ProtoBuf.ProtoEnum(Name=@"kGuild", Value=12)]
     kGuild = 12,
@@ -166,11 +167,11 @@ namespace proto
     [global::ProtoBuf.ProtoEnum(Name=@"ChatType_Guild", Value=14)]
     ChatType_Guild = 14,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"CHAT_TYPE_WORLD", Value=15)]
-    CHAT_TYPE_WORLD = 15,
+    [global::ProtoBuf.ProtoEnum(Name=@"CHAT_TYPE_WORLD", Value=0)]
+    CHAT_TYPE_WORLD = 0,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"CHAT_TYPE_GUILD", Value=16)]
-    CHAT_TYPE_GUILD = 16,
+    [global::ProtoBuf.ProtoEnum(Name=@"CHAT_TYPE_GUILD", Value=3)]
+    CHAT_TYPE_GUILD = 3,
 
     [global::ProtoBuf.ProtoEnum(Name=@"CT_NONE", Value=17)]
     CT_NONE = 17,
@@ -199,32 +200,32 @@ namespace proto
     [global::ProtoBuf.ProtoEnum(Name=@"VipChat", Value=25)]
     VipChat = 25,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"CHAT_TYPE_PRIVATE", Value=26)]
-    CHAT_TYPE_PRIVATE = 26,
+    [global::ProtoBuf.ProtoEnum(Name=@"CHAT_TYPE_PRIVATE", Value=1)]
+    CHAT_TYPE_PRIVATE = 1,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"CHAT_TYPE_TEAM", Value=27)]
-    CHAT_TYPE_TEAM = 27,
+    [global::ProtoBuf.ProtoEnum(Name=@"CHAT_TYPE_TEAM", Value=4)]
+    CHAT_TYPE_TEAM = 4,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"CHAT_TYPE_SYSTEM", Value=28)]
-    CHAT_TYPE_SYSTEM = 28,
+    [global::ProtoBuf.ProtoEnum(Name=@"CHAT_TYPE_SYSTEM", Value=2)]
+    CHAT_TYPE_SYSTEM = 2,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"INVALID", Value=29)]
-    INVALID = 29,
+    [global::ProtoBuf.ProtoEnum(Name=@"INVALID", Value=-1)]
+    INVALID = -1,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"PRIVATE", Value=30)]
-    PRIVATE = 30,
+    [global::ProtoBuf.ProtoEnum(Name=@"PRIVATE", Value=1)]
+    PRIVATE = 1,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"MAX", Value=31)]
-    MAX = 31,
+    [global::ProtoBuf.ProtoEnum(Name=@"MAX", Value=5)]
+    MAX = 5,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"SYSTEM", Value=32)]
-    SYSTEM = 32,
+    [global::ProtoBuf.ProtoEnum(Name=@"SYSTEM", Value=2)]
+    SYSTEM = 2,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"GUILD", Value=33)]
-    GUILD = 33,
+    [global::ProtoBuf.ProtoEnum(Name=@"GUILD", Value=3)]
+    GUILD = 3,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"WORLD", Value=34)]
-    WORLD = 34,
+    [global::ProtoBuf.ProtoEnum(Name=@"WORLD", Value=0)]
+    WORLD = 0,
 
     [global::ProtoBuf.ProtoEnum(Name=@"CHAT_GUILD", Value=35)]
     CHAT_GUILD = 35,
@@ -1919,73 +1920,74 @@ namespace proto
     [global::ProtoBuf.ProtoEnum(Name=@"EMT_TIMELIMIT_GOLDEN", Value=2)]
     EMT_TIMELIMIT_GOLDEN = 2,
 
-    // Named only by the game: the serializer has no number for these, so they take
-    // the numbers after the last one it knows.
-    [global::ProtoBuf.ProtoEnum(Name=@"MT_NORMAL", Value=3)]
-    MT_NORMAL = 3,
+    // Named only by the game: MT_* take the numbers the serializer writes for them; the
+    // game's other names of the normal and hard maps are 0 and 1, the indexes of
+    // ExploreManager's per-type arrays; the rest take numbers after the last one known.
+    [global::ProtoBuf.ProtoEnum(Name=@"MT_NORMAL", Value=0)]
+    MT_NORMAL = 0,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"MT_ELITE", Value=4)]
-    MT_ELITE = 4,
+    [global::ProtoBuf.ProtoEnum(Name=@"MT_ELITE", Value=1)]
+    MT_ELITE = 1,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"MT_DIFFICULAGR", Value=5)]
-    MT_DIFFICULAGR = 5,
+    [global::ProtoBuf.ProtoEnum(Name=@"MT_DIFFICULAGR", Value=2)]
+    MT_DIFFICULAGR = 2,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"Normal", Value=6)]
-    Normal = 6,
+    [global::ProtoBuf.ProtoEnum(Name=@"Normal", Value=0)]
+    Normal = 0,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"Elite", Value=7)]
-    Elite = 7,
+    [global::ProtoBuf.ProtoEnum(Name=@"Elite", Value=1)]
+    Elite = 1,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"MAIN", Value=8)]
-    MAIN = 8,
+    [global::ProtoBuf.ProtoEnum(Name=@"MAIN", Value=0)]
+    MAIN = 0,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"HARD", Value=9)]
-    HARD = 9,
+    [global::ProtoBuf.ProtoEnum(Name=@"HARD", Value=1)]
+    HARD = 1,
 
     [global::ProtoBuf.ProtoEnum(Name=@"ExploreMapType_ExploreMap", Value=10)]
     ExploreMapType_ExploreMap = 10,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"ELITE", Value=11)]
-    ELITE = 11,
+    [global::ProtoBuf.ProtoEnum(Name=@"ELITE", Value=1)]
+    ELITE = 1,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"EMPT_MAIN", Value=12)]
-    EMPT_MAIN = 12,
+    [global::ProtoBuf.ProtoEnum(Name=@"EMPT_MAIN", Value=0)]
+    EMPT_MAIN = 0,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"RESOURE_MAP", Value=13)]
-    RESOURE_MAP = 13,
+    [global::ProtoBuf.ProtoEnum(Name=@"RESOURE_MAP", Value=0)]
+    RESOURE_MAP = 0,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"EXPLORE_MAP_TYPE_NORMAL", Value=14)]
-    EXPLORE_MAP_TYPE_NORMAL = 14,
+    [global::ProtoBuf.ProtoEnum(Name=@"EXPLORE_MAP_TYPE_NORMAL", Value=0)]
+    EXPLORE_MAP_TYPE_NORMAL = 0,
 
     [global::ProtoBuf.ProtoEnum(Name=@"EXPLORE_MAP_TYPE_ACTIVITY", Value=15)]
     EXPLORE_MAP_TYPE_ACTIVITY = 15,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"EMT_MAP_NORMAL", Value=16)]
-    EMT_MAP_NORMAL = 16,
+    [global::ProtoBuf.ProtoEnum(Name=@"EMT_MAP_NORMAL", Value=0)]
+    EMT_MAP_NORMAL = 0,
 
     [global::ProtoBuf.ProtoEnum(Name=@"NONE", Value=17)]
     NONE = 17,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"NORMAL", Value=18)]
-    NORMAL = 18,
+    [global::ProtoBuf.ProtoEnum(Name=@"NORMAL", Value=0)]
+    NORMAL = 0,
 
     [global::ProtoBuf.ProtoEnum(Name=@"EXPLORE_MAP_TYPE_SPECIAL", Value=19)]
     EXPLORE_MAP_TYPE_SPECIAL = 19,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"EMT_DEFAULT", Value=20)]
-    EMT_DEFAULT = 20,
+    [global::ProtoBuf.ProtoEnum(Name=@"EMT_DEFAULT", Value=0)]
+    EMT_DEFAULT = 0,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"EMT_ELITE", Value=21)]
-    EMT_ELITE = 21,
+    [global::ProtoBuf.ProtoEnum(Name=@"EMT_ELITE", Value=1)]
+    EMT_ELITE = 1,
 
     [global::ProtoBuf.ProtoEnum(Name=@"EMT_LevelRank", Value=22)]
     EMT_LevelRank = 22,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"NormalMap", Value=23)]
-    NormalMap = 23,
+    [global::ProtoBuf.ProtoEnum(Name=@"NormalMap", Value=0)]
+    NormalMap = 0,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"HardMap", Value=24)]
-    HardMap = 24,
+    [global::ProtoBuf.ProtoEnum(Name=@"HardMap", Value=1)]
+    HardMap = 1,
 
     [global::ProtoBuf.ProtoEnum(Name=@"ExploreMapType_HARDEST", Value=25)]
     ExploreMapType_HARDEST = 25

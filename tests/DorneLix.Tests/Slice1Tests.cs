@@ -1,16 +1,339 @@
+using System.IO;
+using System.Linq;
 using DorneLix;
+using DorneLix.Network;
 using DorneLix.Shared;
 using DorneLix.Util;
+using proto;
 using Xunit;
 
 namespace DorneLix.Tests
 {
-    public class Slice1Tests
+    [Collection("Engine")]
+    public class Slice1Tests : System.IDisposable
     {
+        // The start-up puts GlobalVars and UIManager on the engine's objects before any message
+        // arrives; here they stand alone for each test and are taken away after it.
+        private readonly UnityEngine.GameObject root_;
+        private readonly bool own_globals_;
+
+        public Slice1Tests()
+        {
+            root_ = new UnityEngine.GameObject("slice1");
+            own_globals_ = MainRoot.Instance == null;
+            if (own_globals_)
+                GlobalVars.Instance = root_.AddComponent<GlobalVars>();
+            if (DorneLix.UI.UIManager.Instance == null)
+                DorneLix.UI.UIManager.s_instance = root_.AddComponent<DorneLix.UI.UIManager>();
+        }
+
+        public void Dispose()
+        {
+            if (own_globals_)
+                GlobalVars.Instance = null;
+            UnityEngine.Object.DestroyImmediate(root_);
+        }
+
         private class Pooled : IPooling
         {
             public int disposed;
             public void Dispose() { disposed++; }
+        }
+
+        // Tables the tests read, written as the game's table files (Tables/<name>.dat under the
+        // embedded resources) through the table models; TableManager loads each on first use.
+        static Slice1Tests()
+        {
+            System.GC.KeepAlive(typeof(TableSerializer0).Assembly);
+            System.GC.KeepAlive(typeof(TableSerializer1).Assembly);
+            TableManager.Instance.serializerHelper = new SerializerHelper("DorneLix.TableSerializer");
+
+            // Two sections; each map has two main stages, star awards at 2 and 4 stars.
+            var sections = new table.ExploreSection { max_index = 1 };
+            var maps = new table.ExploreMap { max_index = 201 };
+            for (int i = 0; i < 2; i++)
+            {
+                sections.records.Add(new table.ExploreSectionRecord { record_key = i, normal_map_conf_id = 100 + i, hard_map_conf_id = 200 + i });
+                foreach (int id in new[] { 100 + i, 200 + i })
+                {
+                    var map = new table.ExploreMapRecord { record_key = id, id = id };
+                    map.stage.Add(new table.ExploreMapStruct.Stage { id = id * 10, type = (int)ExploreStageType.EXPLORE_STAGE_MAIN });
+                    map.stage.Add(new table.ExploreMapStruct.Stage { id = id * 10 + 1, type = (int)ExploreStageType.EXPLORE_STAGE_MAIN });
+                    map.start_award.Add(new table.ExploreMapStruct.Start_award { star_num = 2 });
+                    map.start_award.Add(new table.ExploreMapStruct.Start_award { star_num = 4 });
+                    maps.records.Add(map);
+                }
+            }
+            WriteTable("explore_section", sections);
+            WriteTable("explore_map", maps);
+            WriteTable("stage", new table.Stage());
+
+            // Settings and texts are keyed by name.
+            var globals = new table.Global();
+            var world_cap = new table.GlobalRecord { record_key = "G_MAX_CACHE_WORLD_MSG", id = "G_MAX_CACHE_WORLD_MSG" };
+            world_cap.r_int.Add(2);
+            globals.records.Add(world_cap);
+            WriteTable("global", globals);
+            var texts = new table.Utf8Dictionary();
+            var locked = new table.Utf8DictionaryRecord { record_key = "D_MAP_UNLOCK_01", id = "D_MAP_UNLOCK_01" };
+            locked.text.Add("locked");
+            texts.records.Add(locked);
+            WriteTable("utf8_dictionary", texts);
+
+            // Hero 3: health 100, attack 20, defence 10 at level 1 and no star.
+            var heroes = new table.Hero { max_index = 3 };
+            heroes.records.Add(new table.HeroRecord { record_key = 3, id = 3, base_skill_conf_id = -1 });
+            WriteTable("hero", heroes);
+            var hero_attrs = new table.HeroBattleAttr();
+            hero_attrs.records.Add(new table.HeroBattleAttrRecord { record_key = DorneLix.TableMetaInfo.HeroBattleAttrMeta.get_map_key(3, 0), id = 3, health = 100, attack = 20, defence = 10, hp_inc = 20 });
+            WriteTable("hero_battle_attr", hero_attrs);
+            WriteTable("hero_base_skill", new table.HeroBaseSkill());
+            WriteTable("hero_fate", new table.HeroFate());
+            WriteTable("hero_wake_new", new table.HeroWakeNew());
+            WriteTable("hero_talent_new", new table.HeroTalentNew());
+            WriteTable("hero_skills", new table.HeroSkills());
+            WriteTable("anim", new table.Anim());
+            WriteTable("battle_leader_skill", new table.BattleLeaderSkill());
+
+            var props = new table.PropItem();
+            props.records.Add(new table.PropItemRecord { record_key = 11, id = 11, type = 1 });
+            props.records.Add(new table.PropItemRecord { record_key = 12, id = 12, type = 1 });
+            WriteTable("prop_item", props);
+
+            // Function 1 opens at level 5 after section 0, 2 at level 20, 3 after section 1.
+            var functions = new table.FunctionConfig { max_index = 3 };
+            functions.records.Add(new table.FunctionConfigRecord { record_key = 1, id = 1, open_level = 5, open_section = 0 });
+            functions.records.Add(new table.FunctionConfigRecord { record_key = 2, id = 2, open_level = 20, open_section = -1 });
+            functions.records.Add(new table.FunctionConfigRecord { record_key = 3, id = 3, open_level = 5, open_section = 1 });
+            WriteTable("function_config", functions);
+        }
+
+        static void WriteTable(string name, object table)
+        {
+            string dir = ResourceHelper.embedPath + "/Tables";
+            Directory.CreateDirectory(dir);
+            using (var file = File.Create(dir + "/" + name + ".dat"))
+            {
+                Assert.True(TableManager.Instance.serializerHelper.Serialize(file, table));
+            }
+        }
+
+        // A message from the server: encoded into a packet, decoded and handed to its handler,
+        // as the network manager does.
+        static void Receive(ProtoBuf.IExtensible message)
+        {
+            var codec = new Codec();
+            byte[] packet = codec.Encode(message, 0, EncryptType.encrypt_fixres_key, null);
+            int length;
+            ushort seq;
+            Header header;
+            new Dispatcher().Execute(codec.Decode(packet, 0, packet.Length, out length, out seq, out header, null));
+        }
+
+        // ExploreManager and UserManager are internal to the game's assembly: their public
+        // methods are called by name.
+        static T Call<T>(string manager, string method, params object[] args)
+        {
+            System.Type type = typeof(ExploreMap).Assembly.GetType("DorneLix." + manager);
+            object instance = type.GetProperty("Instance").GetValue(null);
+            return (T)type.GetMethod(method).Invoke(instance, args);
+        }
+
+        static T Explore<T>(string method, params object[] args)
+        {
+            return Call<T>("ExploreManager", method, args);
+        }
+
+        static MSG_SC_ExploreInfo ExploreInfo(byte normal0, byte normal1)
+        {
+            var info = new MSG_SC_ExploreInfo();
+            info.stage_status.Add(new byte[] { normal0, normal1 }.Concat(new byte[38]).ToArray());
+            info.stage_status.Add(new byte[40]);
+            info.map_award_flag.Add(new byte[1]);
+            info.map_award_flag.Add(new byte[1]);
+            return info;
+        }
+
+        [Fact]
+        public void ExploreInfoFromTheServerOpensTheSectionsItsProgressReaches()
+        {
+            Explore<object>("CleanUp");
+            // Section 0: both stages finished, with 3 stars (bits 1-3) and 1 star.
+            Receive(ExploreInfo(0x01 | 0x0E, 0x01 | 0x02));
+
+            Assert.Equal(1, Explore<int>("CurrChallengeMapIndex", ExploreMapType.MAIN));
+            Assert.Equal(0, Explore<int>("CurrChallengeMapIndex", ExploreMapType.HARD));
+            Assert.True(Explore<bool>("CheckStageOpen", ExploreMapType.MAIN, 1, 0, false));
+            Assert.False(Explore<bool>("CheckStageOpen", ExploreMapType.MAIN, 1, 1, false));
+            Assert.False(Explore<bool>("CheckStageOpen", ExploreMapType.HARD, 1, 0, false));
+            Assert.Equal(4, Explore<int>("TotalStarGetNum"));
+            Assert.Equal(0, Explore<int>("FiistCanGetAwardIndex", ExploreMapType.MAIN));
+        }
+
+        [Fact]
+        public void FinishedStageAndClaimedAwardFromTheServerUpdateTheMap()
+        {
+            Explore<object>("CleanUp");
+            Receive(ExploreInfo(0x01 | 0x0E, 0x01 | 0x02));
+
+            var syn = new MSG_SC_ExploreSyn();
+            syn.stages.Add(new ExploreStageSynInfo { map_type = 0, section_index = 1, stage_index = 0, is_finish = true, star_flag = 3 });
+            Receive(syn);
+            ExploreStage stage = Explore<ExploreStage>("GetStage", ExploreMapType.MAIN, 1, 0);
+            Assert.True(stage.Finish);
+            Assert.Equal(2, stage.StarNum);
+            Assert.True(Explore<ExploreStage>("GetStage", ExploreMapType.MAIN, 1, 1).IsFirstOpen);
+            Assert.True(Explore<bool>("CheckStageOpen", ExploreMapType.MAIN, 1, 1, false));
+
+            // Both awards of section 0 claimed: the first claimable one is then in section 1.
+            foreach (int award in new[] { 0, 1 })
+            {
+                Receive(new MSG_SC_ExploreMapAward { map_type = 0, section_index = 0, award_index = award, ret_type = MSG_SC_ExploreMapAward.RetType.OK });
+            }
+            Assert.True(Explore<ExploreMap>("GetMap", ExploreMapType.MAIN, 0).IsAllAwardGet());
+            Assert.Equal(1, Explore<int>("FiistCanGetAwardIndex", ExploreMapType.MAIN));
+        }
+
+        [Fact]
+        public void TextsAndSettingsAreFoundByTheirNames()
+        {
+            Assert.Equal("locked", DorneLix.Table.StringTable.getValue("D_MAP_UNLOCK_01"));
+            Assert.Equal("", DorneLix.Table.StringTable.getValue("D_NO_SUCH_TEXT"));
+            Assert.Equal(2, TableManager.Instance.global_.GetRecord("G_MAX_CACHE_WORLD_MSG").r_int[0]);
+        }
+
+        static ChatMsg Chat(ChatType type, uint sequence, uint time)
+        {
+            return new ChatMsg { type = type, sequence = sequence, chat_time = time, content = "m" + sequence, src = new ChatUser { guid = 7, name = "p" } };
+        }
+
+        [Fact]
+        public void ChatFromTheServerIsKeptPerChannelInTimeOrderUpToTheCap()
+        {
+            ChatManager chat = ChatManager.Instance;
+            chat.CleanUp();
+            var cache = new MSG_SC_ChatCacheList();
+            cache.msglist.Add(Chat(ChatType.world, 2, 20));
+            cache.msglist.Add(Chat(ChatType.world, 3, 10));
+            cache.msglist.Add(Chat(ChatType.world, 3, 10));
+            cache.msglist.Add(Chat(ChatType.world, 4, 30));
+            cache.msglist.Add(Chat(ChatType.guild, 5, 5));
+            Receive(cache);
+
+            // Sorted by time (3, 2, 4), the repeat dropped, the oldest cut to the cap of 2.
+            Assert.Equal(new[] { "m2", "m4" }, chat.GetChannel(ChatType.world).msgs.Select(m => m.content));
+            Assert.Equal(4u, chat.GetChannel(ChatType.world).seq);
+            Assert.Single(chat.GetChannel(ChatType.guild).msgs);
+
+            // A private message marked for the world shows in both.
+            ChatMsg whisper = Chat(ChatType.personal, 1, 40);
+            whisper.world = true;
+            Receive(new MSG_SC_Chat { msg = whisper });
+            Assert.Single(chat.GetChannel(ChatType.personal).msgs);
+            Assert.Equal("m1", chat.GetChannel(ChatType.world).msgs.Last().content);
+            Assert.True(chat.chanenels_private_has_news);
+        }
+
+        [Fact]
+        public void ChatFromAPlayerOnTheBlacklistIsDropped()
+        {
+            ChatManager chat = ChatManager.Instance;
+            chat.CleanUp();
+            var black = new MSG_SC_FriendInfo { full_black = true };
+            black.black_list.Add(new FriendBlackInfo { grid_id = 1, guid = 7 });
+            Receive(black);
+            try
+            {
+                ChatMsg other = Chat(ChatType.world, 2, 2);
+                other.src.guid = 8;
+                Receive(new MSG_SC_Chat { msg = Chat(ChatType.world, 1, 1) });
+                Receive(new MSG_SC_Chat { msg = other });
+                Assert.Equal(new[] { "m2" }, chat.GetChannel(ChatType.world).msgs.Select(m => m.content));
+            }
+            finally
+            {
+                Receive(new MSG_SC_FriendInfo { full_black = true });
+            }
+        }
+
+        [Fact]
+        public void HeroMadeOnTheClientTakesItsAttributesAndPowerFromItsTables()
+        {
+            double[] saved = (double[])Calculation.combat_power_factor.Clone();
+            try
+            {
+                System.Array.Clear(Calculation.combat_power_factor, 0, Calculation.combat_power_factor.Length);
+                Calculation.combat_power_factor[(int)Calculation.CombatPawerFactor.CP_FACTOR_HP] = 1;
+                Calculation.combat_power_factor[(int)Calculation.CombatPawerFactor.CP_FACTOR_AP] = 10;
+                Calculation.combat_power_factor[(int)Calculation.CombatPawerFactor.CP_FACTOR_DP] = 30;
+                Calculation.combat_power_factor[(int)Calculation.CombatPawerFactor.CP_FACTOR_ALL] = 1;
+
+                var hero = new UserHero(3);
+                // What the battle reads for the hero.
+                Assert.Equal(100, hero.BattleAttr(HeroBattleAttrType.HBAT_MAX_HP));
+                Assert.Equal(20, hero.BattleAttr(HeroBattleAttrType.HBAT_PHY_ATK));
+                Assert.Equal(10, hero.BattleAttr(HeroBattleAttrType.HBAT_PHY_DEF));
+                // sqrt(100 + 10 * 20 + 30 * 10) = 24.49
+                Assert.Equal(24, hero.GetCombatPower());
+
+                // A preview two levels up adds the growth to health only.
+                var preview = new System.Collections.Generic.List<int>();
+                hero.attrs.CalcBattleAttrByHeroLevel(3, preview);
+                Assert.Equal(140, preview[(int)HeroBattleAttrType.HP]);
+                Assert.Equal(20, preview[(int)HeroBattleAttrType.ATTACK]);
+            }
+            finally
+            {
+                System.Array.Copy(saved, Calculation.combat_power_factor, saved.Length);
+            }
+        }
+
+        [Fact]
+        public void FunctionsOpenWithTheUsersLevelAndExploreProgress()
+        {
+            Explore<object>("CleanUp");
+            Call<object>("UserManager", "CleanUp");
+            try
+            {
+                Receive(ExploreInfo(0x01, 0x01));
+                Receive(new MSG_SC_UserInfo { level = 10, name = "p" });
+                Assert.True(Call<bool>("UserManager", "IsFuncOpen", (table.FunctionID)1, false));
+                Assert.False(Call<bool>("UserManager", "IsFuncOpen", (table.FunctionID)2, false));
+                Assert.False(Call<bool>("UserManager", "IsFuncOpen", (table.FunctionID)3, false));
+            }
+            finally
+            {
+                Call<object>("UserManager", "CleanUp");
+            }
+        }
+
+        static MSG_SC_ItemInfo Props(uint version, params PropItemInfo[] items)
+        {
+            var info = new MSG_SC_ItemInfo { prop_version = version, prop_grid_cnt = 3 };
+            info.prop_items.AddRange(items);
+            return info;
+        }
+
+        [Fact]
+        public void BagFromTheServerCountsItemsByIdAcrossGrids()
+        {
+            ItemManager bag = ItemManager.Instance;
+            bag.CleanUp();
+            Receive(Props(1,
+                new PropItemInfo { grid_index = 0, prop_item_id = 11, overlap = 20 },
+                new PropItemInfo { grid_index = 1, prop_item_id = 11, overlap = 5 },
+                new PropItemInfo { grid_index = 2, prop_item_id = 12, overlap = 1 }));
+            Assert.Equal(25, bag.GetPropItemCountByID(11));
+            Assert.Equal(1, bag.GetPropItemCountByID(12));
+            Assert.True(bag.GetPropItem(0).NewAddFlag);
+
+            // A later update changes one grid and empties another; the changed item stays new.
+            Receive(Props(2,
+                new PropItemInfo { grid_index = 0, prop_item_id = 11, overlap = 3 },
+                new PropItemInfo { grid_index = 2, remove_flag = true }));
+            Assert.Equal(8, bag.GetPropItemCountByID(11));
+            Assert.Equal(0, bag.GetPropItemCountByID(12));
+            Assert.True(bag.GetPropItem(0).NewAddFlag);
         }
 
         [Fact]

@@ -1,0 +1,510 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using DorneLix.Evteno;
+using DorneLix.Evteno.BattleEval;
+using DorneLix.Evteno.SkillEffect;
+using DorneLix.Evteno.XInput;
+using DorneLix.Network;
+using DorneLix.Util;
+using UnityEngine;
+using Xunit;
+
+namespace DorneLix.Tests
+{
+    /// <summary>
+    /// The battle engine (Evteno): hits and their damage, HP and SP status, game events and the
+    /// battle goals listening to them, object sync and input samples.
+    /// </summary>
+    [Collection("Engine")]
+    public class Slice2Tests : System.IDisposable
+    {
+        private const int PlainHit = 1;     // skill effect: physical damage only
+        private const int ElementHit = 2;   // skill effect: damage of the attacker's element
+        private const int Poison = 3;       // skill effect: damage every second for 3 s, 2 stacks
+
+        private readonly List<GameObject> mObjects = new List<GameObject>();
+
+        // The skill-effect and element tables, written where TableManager reads them, and the
+        // pool manager the effects are allocated from (it outlives the tests, as the effect pools
+        // are registered in it once).
+        static Slice2Tests()
+        {
+            System.GC.KeepAlive(typeof(TableSerializer0).Assembly);
+            System.GC.KeepAlive(typeof(TableSerializer1).Assembly);
+            Object.DontDestroyOnLoad(new GameObject("object_pools").AddComponent<ObjectPoolManager>().gameObject);
+
+            var effects = new table.SkillEffect { max_index = Poison };
+            effects.records.Add(new table.SkillEffectRecord { record_key = PlainHit, id = PlainHit, type = "Damage", aspect = 1, custom_data = "" });
+            effects.records.Add(new table.SkillEffectRecord { record_key = ElementHit, id = ElementHit, type = "Damage", aspect = 1, custom_data = "{\"ele\":\"ET_HERO\"}" });
+            effects.records.Add(new table.SkillEffectRecord { record_key = Poison, id = Poison, type = "Damage", aspect = 1, custom_data = "", linger_time = 3f, interval = 1f, stack = 2 });
+            WriteTable("skill_effect", effects);
+
+            // Fire against water: 1.5.
+            var chart = new table.ElementVsChart { max_index = 1 };
+            var fire = new table.ElementVsChartRecord { record_key = (int)proto.ElementType.ET_FIRE };
+            fire.ele.AddRange(new[] { 1.5f, 1f, 1f, 1f, 1f });
+            chart.records.Add(fire);
+            WriteTable("element_vs_chart", chart);
+
+            // Stage 10: won when all objectives are won, lost when any is lost; objective 11
+            // (survive 1 s) wins, objective 12 (a 2 s limit) loses.
+            var events = new table.BattleEvents { max_index = 12 };
+            events.records.Add(BattleEventRecord(10, "EventSet", "None", 1, 0, 11, 12));
+            events.records.Add(BattleEventRecord(11, "Timeout", "Victory", 1));
+            events.records.Add(BattleEventRecord(12, "Timeout", "Failure", 2));
+            WriteTable("battle_events", events);
+        }
+
+        private static table.BattleEventsRecord BattleEventRecord(int id, string type, string result, params int[] ints)
+        {
+            var record = new table.BattleEventsRecord { record_key = id, id = id, type = type, expected_result = result };
+            record.int_params.AddRange(ints);
+            return record;
+        }
+
+        private static void WriteTable(string name, object table)
+        {
+            Directory.CreateDirectory(ResourceHelper.embedPath + "/Tables");
+            using (var file = File.Create(ResourceHelper.embedPath + "/Tables/" + name + ".dat"))
+            {
+                Assert.True(new SerializerHelper("DorneLix.TableSerializer").Serialize(file, table));
+            }
+        }
+
+        public void Dispose()
+        {
+            foreach (GameObject go in mObjects) Object.DestroyImmediate(go);
+        }
+
+        // A fighter as the battle spawns it from its pool: attributes, status, damage calculator
+        // and a target object registered with the battle's target system.
+        private TargetObject Fighter(string tag, int[] attrs, proto.ElementType element, Dictionary<Attr, float> scale = null)
+        {
+            if (null == TargetObjectSystem.Instance)
+                mObjects.Add(new GameObject("target_objects").AddComponent<TargetObjectSystem>().gameObject);
+            var go = new GameObject(tag) { tag = tag };
+            mObjects.Add(go);
+            AOAttr attr = go.AddComponent<AOAttr>();
+            go.AddComponent<AOStatus>();
+            go.AddComponent<AODmgCalc>();
+            go.AddComponent<SyncObject>();
+            TargetObject to = go.AddComponent<TargetObject>();
+            go.SendMessage("OnSpawned", SendMessageOptions.DontRequireReceiver);
+            attr.Init(attrs, scale, 1, default(table.HeroClass), element);
+            to.Init(0, 1f, 0.5f);
+            return to;
+        }
+
+        private static Damage Hit(int effectId, TargetObject attacker)
+        {
+            var e = (Damage)EffectBase.CreateEffect(effectId);
+            e.ctx.Capture(attacker);
+            return e;
+        }
+
+        // A monster with attack 100 hits a water hero with defence 100:
+        // physical 0.5·100²/(100+3·100) = 12.5, times the bonus sum (element 1 + class 1);
+        // element (fire attack 40 · chart 1.5) = 60, reported as fire.
+        [Fact]
+        public void MonsterHitDealsThePhysicalAndElementDamageOfTheFormula()
+        {
+            TargetObject monster = Fighter("Monster", AOAttr.Build(Attr.Attack, 100, Attr.ElementAtkFire, 40), proto.ElementType.ET_FIRE);
+            TargetObject hero = Fighter("Player", AOAttr.Build(Attr.Health, 1000, Attr.Defence, 100), proto.ElementType.ET_WATER);
+
+            AODmgCalc calc = hero.GetComponent<AODmgCalc>();
+            calc.CalculateDamage(Hit(ElementHit, monster), hero);
+
+            Assert.Equal(25f, calc.dmg, 3);
+            Assert.Equal(60f, calc.edmg, 3);
+            Assert.Equal(proto.ElementType.ET_FIRE, calc.eleType);
+        }
+
+        // A sure critical adds the critical factor to the revise rate and scales the element
+        // share by (1 + factor); a hit that armour swallows still deals 1.
+        [Fact]
+        public void CriticalHitAndArmourFloor()
+        {
+            var sureCrit = new Dictionary<Attr, float> { { Attr.BasicCrt, 1f } };
+            TargetObject monster = Fighter("Monster", AOAttr.Build(Attr.Attack, 100, Attr.ElementAtkFire, 40), proto.ElementType.ET_FIRE, sureCrit);
+            TargetObject hero = Fighter("Player", AOAttr.Build(Attr.Health, 1000, Attr.Defence, 100), proto.ElementType.ET_WATER);
+            AODmgCalc calc = hero.GetComponent<AODmgCalc>();
+
+            calc.CalculateDamage(Hit(ElementHit, monster), hero);
+            Assert.Equal(1f, calc.crt);
+            Assert.Equal(50f, calc.dmg, 3);
+            Assert.Equal(120f, calc.edmg, 3);
+
+            TargetObject weakling = Fighter("Monster", AOAttr.Build(Attr.Attack, 1), proto.ElementType.ET_FIRE);
+            hero.aoAttr.SetBaseAttr(Attr.Defence, 100000);
+            calc.CalculateDamage(Hit(PlainHit, weakling), hero);
+            Assert.Equal(1f, calc.dmg);
+            Assert.Equal(0f, calc.edmg);
+        }
+
+        // A buff to max HP raises current HP by the same amount and its end takes it back; a
+        // large cut never kills (HP stays 1); a dead unit is not revived by a buff.
+        [Fact]
+        public void MaxHpBuffsCarryCurrentHpAlong()
+        {
+            AOAttr attr = Fighter("Player", AOAttr.Build(Attr.Health, 1000), proto.ElementType.ET_WATER).aoAttr;
+            AOStatus status = attr.GetComponent<AOStatus>();
+            status.Init(500);
+            object buff = new object(), curse = new object();
+
+            attr.AddModifier(buff, Attr.Health, 200, 0f);
+            Assert.Equal(700, status.hp);
+            attr.RemoveModifier(buff, Attr.Health);
+            Assert.Equal(500, status.hp);
+
+            attr.AddModifier(curse, Attr.Health, 0, -0.9f);
+            Assert.Equal(1, status.hp);
+            attr.RemoveModifier(curse, Attr.Health);
+
+            status.hp = -5;
+            Assert.Equal(0, status.hp);
+            attr.AddModifier(buff, Attr.Health, 500, 0f);
+            Assert.Equal(0, status.hp);
+        }
+
+        // The hero-HP battle goal's watch: a callback each time HP falls under 30%, not again
+        // while HP stays there.
+        [Fact]
+        public void HpThresholdCallbackFiresOnTheWayDown()
+        {
+            AOStatus status = Fighter("Player", AOAttr.Build(Attr.Health, 1000), proto.ElementType.ET_WATER).GetComponent<AOStatus>();
+            status.Init();
+            int fired = 0;
+            status.values[(int)Status.HP].Subscribe(StatusEvent.Less, 30, () => fired++, -1);
+
+            status.hp = 500;
+            Assert.Equal(0, fired);
+            status.hp = 250;
+            Assert.Equal(1, fired);
+            status.hp = 100;
+            Assert.Equal(1, fired);
+            status.hp = 800;
+            status.hp = 200;
+            Assert.Equal(2, fired);
+        }
+
+        // GameEvent: a trap's negative effect accepted by the player's hero is published, and the
+        // "avoid all traps" goal hears it; a monster's hit does not count, and once the goal is
+        // gone from the battle it hears nothing.
+        [Fact]
+        public void TrapHitOnThePlayerLosesTheAvoidAllTrapsGoal()
+        {
+            TargetObject hero = Fighter("Player", AOAttr.Build(Attr.Health, 1000), proto.ElementType.ET_WATER);
+            TargetObject monster = Fighter("Monster", AOAttr.Build(Attr.Attack, 10), proto.ElementType.ET_FIRE);
+            TargetObject trap = Fighter("AtkRig", AOAttr.Build(Attr.Attack, 10), proto.ElementType.ET_FIRE);
+            var goal = new AvoidAllTraps();
+            var sd = new proto.BattleStatisticalData();
+
+            goal.Start();
+            try
+            {
+                Assert.True(hero.Accept(Hit(PlainHit, monster)));
+                goal.Fill(sd);
+                Assert.True(sd.is_avoid_all_trap);
+
+                Assert.True(hero.Accept(Hit(PlainHit, trap)));
+                goal.Fill(sd);
+                Assert.False(sd.is_avoid_all_trap);
+            }
+            finally
+            {
+                goal.OnDestroy();
+            }
+
+            var later = new AvoidAllTraps();
+            later.Start();
+            later.OnDestroy();
+            hero.Accept(Hit(PlainHit, trap));
+            Assert.True(later.conditionMet);
+        }
+
+        // A lingering debuff: each stack starts the handler and restarts the timers; it ticks once
+        // a second and ends every stack after its linger time; a stack beyond the maximum is
+        // refused. The hero's "no negative condition" goal is lost with it.
+        [Fact]
+        public void PoisonTicksEverySecondAndWearsOff()
+        {
+            TargetObject hero = Fighter("Player", AOAttr.Build(Attr.Health, 1000), proto.ElementType.ET_WATER);
+            TargetObject monster = Fighter("Monster", AOAttr.Build(Attr.Attack, 10), proto.ElementType.ET_FIRE);
+            int starts = 0, ticks = 0, ends = 0;
+            hero.Handler<Damage>().Setup(e => starts++, e => { ticks++; return true; }, e => ends++);
+            var goal = new NoNegativeCondition();
+            float step = Time.fixedDeltaTime;
+            Time.fixedDeltaTime = 0.25f;
+            goal.Start();
+            try
+            {
+                Assert.True(hero.Accept(Hit(Poison, monster)));
+                for (int i = 0; i < 3; i++) hero.CFixedUpdate();
+                Assert.True(hero.Accept(Hit(Poison, monster)));
+                Assert.False(hero.Accept(Hit(Poison, monster)));
+                Assert.Equal(2, starts);
+
+                for (int i = 0; i < 11; i++) hero.CFixedUpdate();
+                Assert.Equal(2, ticks);
+                Assert.Equal(0, ends);
+                hero.CFixedUpdate();
+                Assert.Equal(3, ticks);
+                Assert.Equal(2, ends);
+                Assert.Empty(hero.ers.RList(TimeChannel.WhenActive));
+                Assert.False(goal.conditionMet);
+            }
+            finally
+            {
+                goal.OnDestroy();
+                Time.fixedDeltaTime = step;
+            }
+        }
+
+        // A stage's objectives decide the battle: the objective set, read from the battle-event
+        // table, follows its countdowns on the battle clock; the UI clock hears the seconds left;
+        // the survived objective alone does not win (all are needed), the lost one loses.
+        [Fact]
+        public void StageObjectivesDecideTheBattle()
+        {
+            mObjects.Add(new GameObject("battle_time").AddComponent<BattleTimeManager>().gameObject);
+            var root = (Evteno.BattleEvents.EventSet)Evteno.BattleEvents.EventNode.Create("EventSet");
+            root.Init(10, null);
+            var results = new List<Evteno.BattleEvents.BattleResult>();
+            root.onResultChanged += (result, key) => results.Add(result);
+            int secondsLeft = -1;
+            GameEvent.Handler onClock = (e, p) => secondsLeft = (int)p[0];
+            GameEvent.Subscribe(GameEvent.ID_ON_BATTLE_TIME_UPDATE_GENERAL, onClock);
+            float step = Time.fixedDeltaTime;
+            Time.fixedDeltaTime = 0.25f;
+            try
+            {
+                root.Active();
+                for (int i = 0; i < 4; i++) BattleTimeManager.Instance.CFixedUpdate();
+                Assert.Equal(Evteno.BattleEvents.BattleResult.Victory, root.eventNodes[0].battleResult);
+                Assert.Equal(Evteno.BattleEvents.BattleResult.None, root.battleResult);
+                Assert.Equal(1, secondsLeft);
+                for (int i = 0; i < 4; i++) BattleTimeManager.Instance.CFixedUpdate();
+                Assert.Equal(Evteno.BattleEvents.BattleResult.Failure, root.battleResult);
+                Assert.Equal(new[] { Evteno.BattleEvents.BattleResult.None, Evteno.BattleEvents.BattleResult.Failure }, results);
+            }
+            finally
+            {
+                root.Deactive();
+                GameEvent.Unsubscribe(GameEvent.ID_ON_BATTLE_TIME_UPDATE_GENERAL, onClock);
+                Time.fixedDeltaTime = step;
+            }
+        }
+
+        // The engine's own GameEvent checks (TestGameEvent's context menu): argument arrays come
+        // back to the pool, nested fires, removal during dispatch, throwing handlers.
+        [Fact]
+        public void GameEventPassesItsOwnFunctionTest()
+        {
+            var failures = new List<string>();
+            Application.LogCallback onLog = (text, stack, type) => { if (text == "Assert") failures.Add(text); };
+            Application.logMessageReceived += onLog;
+            var go = new GameObject("game_event_test");
+            mObjects.Add(go);
+            try
+            {
+                System.Type type = typeof(GameEvent).Assembly.GetType("DorneLix.Evteno.TestGameEvent");
+                Component test = go.AddComponent(type);
+                type.GetMethod("FunctionTest", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(test, null);
+            }
+            finally
+            {
+                Application.logMessageReceived -= onLog;
+            }
+            Assert.Empty(failures);
+        }
+
+        // Lock-step sync: the server's frames for an object are queued and applied one per tick;
+        // an entry of an unknown message is skipped, the rest of its frame still applies; frames
+        // for an id nobody holds are dropped.
+        [Fact]
+        public void SyncFramesFromTheServerApplyOnePerTick()
+        {
+            var sysGo = new GameObject("sync_objects");
+            mObjects.Add(sysGo);
+            SyncObjectSystem system = sysGo.AddComponent<SyncObjectSystem>();
+            var go = new GameObject("rig");
+            mObjects.Add(go);
+            SyncObject obj = go.AddComponent<SyncObject>();
+            obj.Init(false, 7);
+            var applied = new List<int>();
+            obj.RegisterSync<proto.MSG_CC_SyncCounter>(m => applied.AddRange(((proto.MSG_CC_SyncCounter)m).count));
+
+            var message = new proto.SyncObject { sync_id = 7 };
+            message.sync_frames.Add(Frame(new proto.SyncFrame.Data { message_id = 999999, data = new byte[] { 1 } }, Counter(3)));
+            message.sync_frames.Add(Frame(Counter(4)));
+            message.sync_frames.Add(Frame(Counter(5)));
+            system.SyncIn(message);
+            system.SyncIn(new proto.SyncObject { sync_id = 8 });
+
+            obj.SyncUpdate();
+            Assert.Equal(new[] { 3 }, applied);
+            Assert.Equal(2, obj.maxLinger);
+            obj.SyncUpdate();
+            obj.SyncUpdate();
+            Assert.Equal(new[] { 3, 4, 5 }, applied);
+            system.Clear();
+        }
+
+        private static proto.SyncFrame Frame(params proto.SyncFrame.Data[] data)
+        {
+            var frame = new proto.SyncFrame();
+            frame.data.AddRange(data);
+            return frame;
+        }
+
+        private static proto.SyncFrame.Data Counter(int count)
+        {
+            var msg = new proto.MSG_CC_SyncCounter();
+            msg.count.Add(count);
+            var stream = new MemoryStream();
+            new Serializer().Serialize(stream, msg);
+            return new proto.SyncFrame.Data { message_id = MessageMapping.Query(typeof(proto.MSG_CC_SyncCounter)), data = stream.ToArray() };
+        }
+
+        // Lock-step input: each player's sample (NetSink's proto.InputData) comes back from the
+        // server in one frame for all players, matched to the players by guid; play waits until
+        // two frames are cached; a player missing from a frame has no input that frame (no skill,
+        // no switch, no motion), and a round with no frame gives nothing.
+        [Fact]
+        public void ServerInputFramesReachEachPlayer()
+        {
+            var provider = new InputProvider(new ulong[] { 11, 22 }, SourceType.Net);
+            var net = (NetSource)provider.source;
+            InputData a = InputData.Default, b = InputData.Default;
+            a.direction = new Vector2(0.6f, -0.8f);
+            a.skillKey = 2;
+            a.motion = Evteno.Motion.MotionType.Run;
+            b.switchIndex = 1;
+
+            net.ReceiveInputData(Packet(new ulong[] { 22, 11 }, b, a));
+            Assert.False(provider.Update());
+            net.ReceiveInputData(Packet(new ulong[] { 11, 33 }, a, b));
+
+            InputData got;
+            Assert.True(provider.Update());
+            provider.Current(11, out got);
+            Assert.Equal(a.direction, got.direction);
+            Assert.Equal(2, got.skillKey);
+            Assert.Equal(Evteno.Motion.MotionType.Run, got.motion);
+            provider.Current(22, out got);
+            Assert.Equal(1, got.switchIndex);
+            Assert.Equal(-1, got.skillKey);
+
+            Assert.True(provider.Update());
+            provider.Current(22, out got);
+            Assert.Equal(-1, got.skillKey);
+            Assert.Equal(-1, got.switchIndex);
+            Assert.Equal(-1, got.callPartnerIndex);
+            Assert.Equal(Evteno.Motion.MotionType.Num, got.motion);
+
+            Assert.False(provider.Update());
+        }
+
+        // One server frame as NetSource reads it after the type tag: length, then the message.
+        private static Lidgren.Network.NetIncomingMessage Packet(ulong[] guids, params InputData[] samples)
+        {
+            var msg = new proto.MSG_SC_InputData { input_frame = 1 };
+            msg.player_guids.AddRange(guids);
+            foreach (InputData sample in samples) msg.input_data.Add(sample.Serialize());
+            var body = new MemoryStream();
+            new Serializer().Serialize(body, msg);
+            var data = new MemoryStream();
+            data.Write(System.BitConverter.GetBytes((int)body.Length), 0, 4);
+            body.WriteTo(data);
+            byte[] bytes = data.ToArray();
+            return (Lidgren.Network.NetIncomingMessage)typeof(Lidgren.Network.NetIncomingMessage)
+                .GetConstructors(BindingFlags.Instance | BindingFlags.NonPublic)[0]
+                .Invoke(new object[] { Lidgren.Network.NetIncomingMessageType.Data, null, bytes, 0, bytes.Length });
+        }
+
+        private class Owner : IUpdate
+        {
+            public bool activeInHierarchy { get { return true; } }
+            public bool enabled { get { return true; } }
+            public void CFixedUpdate() { }
+        }
+
+        private static System.Collections.IEnumerator Steps(List<string> log, string name, object wait)
+        {
+            log.Add(name + "1");
+            yield return wait;
+            log.Add(name + "2");
+        }
+
+        private static System.Collections.IEnumerator Forever(List<string> log)
+        {
+            while (true)
+            {
+                log.Add("c");
+                yield return null;
+            }
+        }
+
+        // The battle's lock-step routines (BattleUpdater.StartRoutine): a routine yielding seconds
+        // waits that many fixed steps, one yielding another routine waits for its end, and
+        // stopping an owner stops its routines.
+        [Fact]
+        public void BattleRoutinesWaitStepsAndEachOther()
+        {
+            float step = Time.fixedDeltaTime;
+            Time.fixedDeltaTime = 0.25f;
+            try
+            {
+                var routines = new SimpleRoutine();
+                var log = new List<string>();
+                var owner = new Owner();
+                SRoutine b = routines.Start(null, Steps(log, "b", 1f));
+                routines.Start(null, Steps(log, "a", b));
+                routines.Start(owner, Forever(log));
+
+                for (int i = 0; i < 4; i++) routines.CFixedUpdate();
+                Assert.Equal(new[] { "b1", "a1", "c", "c", "c", "c" }, log);
+                routines.Stop(owner);
+                routines.CFixedUpdate();
+                Assert.Equal(new[] { "b1", "a1", "c", "c", "c", "c", "b2", "a2" }, log);
+                Assert.Equal(0, routines.count);
+            }
+            finally
+            {
+                Time.fixedDeltaTime = step;
+            }
+        }
+
+        // A battle replay feeds the recorded input frame by frame: each player gets its own entry,
+        // a player not in the battle gets none, the replay speeds up while frames pile up, and it
+        // reports no input once it has run out.
+        [Fact]
+        public void ReplayFeedsRecordedInputPerPlayerUntilItRunsOut()
+        {
+            var provider = new InputProvider(new ulong[] { 11, 22 }, SourceType.RecordSource);
+            var record = (RecordSource)provider.source;
+            for (int frame = 0; frame < 25; frame++)
+            {
+                InputData a = InputData.Default, b = InputData.Default;
+                a.skillKey = frame;
+                b.switchIndex = frame;
+                record.Add(new[] { a, b });
+            }
+            Assert.Equal(3f, provider.simulateSpeed);
+
+            InputData got;
+            for (int frame = 0; frame < 25; frame++) Assert.True(provider.Update());
+            Assert.True(provider.Current(11, out got));
+            Assert.Equal(24, got.skillKey);
+            Assert.True(provider.Current(22, out got));
+            Assert.Equal(24, got.switchIndex);
+            Assert.Equal(-1, got.skillKey);
+            Assert.False(provider.Current(33, out got));
+
+            Assert.False(provider.Update());
+            provider.Current(11, out got);
+            Assert.Equal(-1, got.skillKey);
+        }
+    }
+}
