@@ -168,6 +168,8 @@ namespace DorneLix.Tests
             UIManager.s_instance = null;
             GlobalVars.Instance = null;
             SystemAwardManager.Instance.CleanUp();
+            // The global table is read again from its file by the next test that asks for it.
+            TableManager.Instance.global_ = new DorneLix.Table.ProtoBufMap<table.Global, table.GlobalRecord, string>();
         }
 
         static PanelCollection.PanelInfo Info<T>() where T : Panel
