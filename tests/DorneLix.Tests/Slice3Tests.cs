@@ -511,6 +511,8 @@ namespace DorneLix.Tests
             // Left edges lined up, 5 below the button's bottom edge.
             Vector3 expected = bar.transform.TransformPoint(new Vector3(10 + tips.tips_bg.width / 2 - 50, -tips.tips_bg.height / 2 - 20 - 5, 0));
             Assert.True(Vector3.Distance(expected, tips.tips_bg.transform.position) < 0.01f);
+            // A tooltip never counts as the top panel.
+            Assert.Null(ui.GetTopShowPanel());
 
             UICamera.Click(tips.gameObject);
             Assert.False(tips.Show);
