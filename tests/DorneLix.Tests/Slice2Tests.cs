@@ -54,6 +54,14 @@ namespace DorneLix.Tests
             events.records.Add(BattleEventRecord(11, "Timeout", "Victory", 1));
             events.records.Add(BattleEventRecord(12, "Timeout", "Failure", 2));
             WriteTable("battle_events", events);
+
+            // Selector 1: a 90° sector of radius 3 in front of the caster.
+            var selectors = new table.Selector { max_index = 1 };
+            var sector = new table.SelectorRecord { record_key = 1, id = 1, shape = "sector", detect_relax = -1f };
+            sector.float_param.Add(new table.SelectorStruct.Float_param { value = 3f });
+            sector.float_param.Add(new table.SelectorStruct.Float_param { value = 90f });
+            selectors.records.Add(sector);
+            WriteTable("selector", selectors);
         }
 
         private static table.BattleEventsRecord BattleEventRecord(int id, string type, string result, params int[] ints)
@@ -79,7 +87,7 @@ namespace DorneLix.Tests
 
         // A fighter as the battle spawns it from its pool: attributes, status, damage calculator
         // and a target object registered with the battle's target system.
-        private TargetObject Fighter(string tag, int[] attrs, proto.ElementType element, Dictionary<Attr, float> scale = null)
+        private TargetObject Fighter(string tag, int[] attrs, proto.ElementType element, Dictionary<Attr, float> scale = null, int camp = 0)
         {
             if (null == TargetObjectSystem.Instance)
                 mObjects.Add(new GameObject("target_objects").AddComponent<TargetObjectSystem>().gameObject);
@@ -90,9 +98,10 @@ namespace DorneLix.Tests
             go.AddComponent<AODmgCalc>();
             go.AddComponent<SyncObject>();
             TargetObject to = go.AddComponent<TargetObject>();
+            to.cachedTransform = go.transform;
             go.SendMessage("OnSpawned", SendMessageOptions.DontRequireReceiver);
             attr.Init(attrs, scale, 1, default(table.HeroClass), element);
-            to.Init(0, 1f, 0.5f);
+            to.Init(camp, 1f, 0.5f);
             return to;
         }
 
@@ -259,6 +268,45 @@ namespace DorneLix.Tests
                 goal.OnDestroy();
                 Time.fixedDeltaTime = step;
             }
+        }
+
+        private class EnemiesOf : TargetObjectSystem.ITargetPredicate
+        {
+            public int camp { get; set; }
+            public int targetRelation { get { return Relation.ENEMY; } }
+            public bool IsTarget(TargetObject t) { return true; }
+        }
+
+        // A skill's area (selector row 1) picks, among the battle's target objects, the enemies
+        // whose bodies touch it as laid out from the caster (here facing +x): not those behind,
+        // out of reach, of the caster's own camp or out of play.
+        [Fact]
+        public void SectorAreaPicksTheEnemiesInFront()
+        {
+            mObjects.Add(new GameObject("target_objects").AddComponent<TargetObjectSystem>().gameObject);
+            Transform caster = new GameObject("caster").transform;
+            mObjects.Add(caster.gameObject);
+            caster.position = new Vector3(10f, 0f, 10f);
+            caster.rotation = Quaternion.Euler(0f, 90f, 0f);
+            System.Func<string, int, float, float, TargetObject> at = (tag, camp, x, z) =>
+            {
+                TargetObject t = Fighter(tag, AOAttr.Build(Attr.Health, 100), proto.ElementType.ET_FIRE, null, camp);
+                t.cachedTransform.position = new Vector3(x, 0f, z);
+                return t;
+            };
+            TargetObject front = at("Monster", 2, 12f, 10.5f);
+            at("Monster", 2, 8f, 10f);                          // behind
+            TargetObject reach = at("Monster", 2, 13.4f, 10f);  // its body just touches the edge
+            at("Monster", 2, 13.6f, 10f);                       // too far
+            at("Monster", 2, 10f, 12f);                         // at the caster's side
+            at("Player", 1, 11f, 10f);                          // a friend
+            at("Monster", 2, 11f, 10f).gameObject.SetActive(false);
+            var picked = new List<TargetObject>();
+
+            int count = TargetObjectSystem.Instance.Select(Selector.Create(1), new EnemiesOf { camp = 1 }, caster, picked);
+
+            Assert.Equal(2, count);
+            Assert.Equal(new[] { front, reach }, picked);
         }
 
         // A stage's objectives decide the battle: the objective set, read from the battle-event
