@@ -13,8 +13,8 @@ using Xunit;
 namespace DorneLix.Tests
 {
     /// <summary>
-    /// The battle engine (Evteno): hits and their damage, HP and SP status, game events and the
-    /// battle goals listening to them, object sync and input samples.
+    /// The battle engine (Evteno): hits and their damage, HP status, lingering effects, skill
+    /// areas, game events and the battle goals and objectives, lock-step sync, routines and input.
     /// </summary>
     [Collection("Engine")]
     public class Slice2Tests : System.IDisposable
@@ -25,7 +25,7 @@ namespace DorneLix.Tests
 
         private readonly List<GameObject> mObjects = new List<GameObject>();
 
-        // The skill-effect and element tables, written where TableManager reads them, and the
+        // The tables these battles read, written where TableManager reads them, and the
         // pool manager the effects are allocated from (it outlives the tests, as the effect pools
         // are registered in it once).
         static Slice2Tests()
@@ -359,6 +359,9 @@ namespace DorneLix.Tests
                 System.Type type = typeof(GameEvent).Assembly.GetType("DorneLix.Evteno.TestGameEvent");
                 Component test = go.AddComponent(type);
                 type.GetMethod("FunctionTest", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(test, null);
+                // It leaves its two throwing handlers on event 0.
+                GameEvent.Unsubscribe(0, (GameEvent.Handler)System.Delegate.CreateDelegate(typeof(GameEvent.Handler), test, "HandlerThrowException"));
+                GameEvent.Unsubscribe(0, (GameEvent.Handler)System.Delegate.CreateDelegate(typeof(GameEvent.Handler), type, "StaticHandlerThrowException"));
             }
             finally
             {
