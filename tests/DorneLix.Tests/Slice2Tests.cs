@@ -474,6 +474,23 @@ namespace DorneLix.Tests
                 .Invoke(new object[] { Lidgren.Network.NetIncomingMessageType.Data, null, bytes, 0, bytes.Length });
         }
 
+        // The lag a multiplayer battle estimates from its ticks is the mean of the last ten
+        // samples, from the first sample on.
+        [Fact]
+        public void ServerLagIsTheMeanOfTheLastTenTicks()
+        {
+            var go = new GameObject("battle_connectivity");
+            mObjects.Add(go);
+            BattleConnectivity connectivity = go.AddComponent<BattleConnectivity>();
+
+            Assert.Equal(0f, connectivity.svrLag);
+            connectivity.svrLag = 0.1f;
+            connectivity.svrLag = 0.3f;
+            Assert.Equal(0.2f, connectivity.svrLag, 4);
+            for (int i = 1; i <= 12; i++) connectivity.svrLag = i;
+            Assert.Equal(7.5f, connectivity.svrLag, 4);
+        }
+
         private class Owner : IUpdate
         {
             public bool activeInHierarchy { get { return true; } }

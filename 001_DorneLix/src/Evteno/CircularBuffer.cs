@@ -33,9 +33,8 @@ namespace DorneLix.Evteno
         {
             get
             {
-                // The offset counts from the head, the next slot Produce returns, and wraps modulo
-                // capacity.
-                return mArray[(mHead + key) % mArray.Length];
+                // The offset counts from the tail, the oldest item, and wraps modulo capacity.
+                return mArray[(mTail + key) % mArray.Length];
             }
         }
 
