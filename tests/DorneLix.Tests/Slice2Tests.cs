@@ -309,6 +309,29 @@ namespace DorneLix.Tests
             Assert.Equal(new[] { front, reach }, picked);
         }
 
+        // A character's events (kills, hits, deaths) reach its listeners with the numbers fired:
+        // a one-shot listener (a count of 0 means one) hears the first only, an unsubscribed one
+        // nothing more, and listeners of other events nothing.
+        [Fact]
+        public void CharacterEventsReachTheirListeners()
+        {
+            var go = new GameObject("hero");
+            mObjects.Add(go);
+            CharacterEvents events = go.AddComponent<CharacterEvents>();
+            var heard = new List<string>();
+            CharacterEvents.OnEventD always = (t, p) => heard.Add("always" + p[0]);
+            events.Subscribe(CharacterEvents.Event.OnKill, (t, p) => heard.Add("once" + p[0]), 0);
+            events.Subscribe(CharacterEvents.Event.OnKill, always);
+            events.Subscribe(CharacterEvents.Event.OnDead, (t, p) => heard.Add("dead"));
+
+            events.Fire(CharacterEvents.Event.OnKill, null, 5);
+            events.Fire(CharacterEvents.Event.OnKill, null, 6);
+            events.Unsubscribe(CharacterEvents.Event.OnKill, always);
+            events.Fire(CharacterEvents.Event.OnKill, null, 7);
+
+            Assert.Equal(new[] { "once5", "always5", "always6" }, heard);
+        }
+
         // A stage's objectives decide the battle: the objective set, read from the battle-event
         // table, follows its countdowns on the battle clock; the UI clock hears the seconds left;
         // the survived objective alone does not win (all are needed), the lost one loses.
