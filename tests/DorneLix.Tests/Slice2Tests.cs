@@ -22,6 +22,8 @@ namespace DorneLix.Tests
         private const int PlainHit = 1;     // skill effect: physical damage only
         private const int ElementHit = 2;   // skill effect: damage of the attacker's element
         private const int Poison = 3;       // skill effect: damage every second for 3 s, 2 stacks
+        private const int WeakWard = 4;     // skill effects 4 and 5: lingering, one mutex group,
+        private const int StrongWard = 5;   // priorities 1 and 2
 
         private readonly List<GameObject> mObjects = new List<GameObject>();
 
@@ -34,10 +36,16 @@ namespace DorneLix.Tests
             System.GC.KeepAlive(typeof(TableSerializer1).Assembly);
             Object.DontDestroyOnLoad(new GameObject("object_pools").AddComponent<ObjectPoolManager>().gameObject);
 
-            var effects = new table.SkillEffect { max_index = Poison };
+            var effects = new table.SkillEffect { max_index = StrongWard };
             effects.records.Add(new table.SkillEffectRecord { record_key = PlainHit, id = PlainHit, type = "Damage", aspect = 1, custom_data = "" });
             effects.records.Add(new table.SkillEffectRecord { record_key = ElementHit, id = ElementHit, type = "Damage", aspect = 1, custom_data = "{\"ele\":\"ET_HERO\"}" });
             effects.records.Add(new table.SkillEffectRecord { record_key = Poison, id = Poison, type = "Damage", aspect = 1, custom_data = "", linger_time = 3f, interval = 1f, stack = 2 });
+            for (int id = WeakWard; id <= StrongWard; id++)
+            {
+                var ward = new table.SkillEffectRecord { record_key = id, id = id, type = "Damage", custom_data = "", linger_time = 10f, interval = -1f, stack = 1 };
+                ward.mutex.AddRange(new[] { 7, id - WeakWard + 1 });
+                effects.records.Add(ward);
+            }
             WriteTable("skill_effect", effects);
 
             // Fire against water: 1.5.
@@ -365,6 +373,24 @@ namespace DorneLix.Tests
                 GameEvent.Unsubscribe(GameEvent.ID_ON_BATTLE_TIME_UPDATE_GENERAL, onClock);
                 Time.fixedDeltaTime = step;
             }
+        }
+
+        // Effects of one mutex group exclude each other: a stronger one ends the weaker running
+        // one, and a weaker one is refused while the stronger runs.
+        [Fact]
+        public void StrongerWardDisplacesTheWeakerOne()
+        {
+            TargetObject hero = Fighter("Player", AOAttr.Build(Attr.Health, 1000), proto.ElementType.ET_WATER);
+            List<EffectRunner> running = hero.ers.RList(TimeChannel.WhenActive);
+
+            Assert.True(hero.Accept(Hit(WeakWard, hero)));
+            Assert.True(hero.Accept(Hit(StrongWard, hero)));
+            hero.CFixedUpdate();
+            Assert.Equal(new[] { StrongWard }, running.ConvertAll(r => r.id));
+
+            Assert.False(hero.Accept(Hit(WeakWard, hero)));
+            hero.CFixedUpdate();
+            Assert.Equal(new[] { StrongWard }, running.ConvertAll(r => r.id));
         }
 
         // The engine's own GameEvent checks (TestGameEvent's context menu): argument arrays come
