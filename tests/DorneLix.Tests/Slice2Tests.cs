@@ -13,8 +13,8 @@ using Xunit;
 namespace DorneLix.Tests
 {
     /// <summary>
-    /// The battle engine (Evteno): hits and their damage, HP and SP status, game events and the
-    /// battle goals listening to them, object sync and input samples.
+    /// The battle engine (Evteno): hits and their damage, HP status, lingering effects, skill
+    /// areas, game events and the battle goals and objectives, lock-step sync, routines and input.
     /// </summary>
     [Collection("Engine")]
     public class Slice2Tests : System.IDisposable
@@ -22,10 +22,12 @@ namespace DorneLix.Tests
         private const int PlainHit = 1;     // skill effect: physical damage only
         private const int ElementHit = 2;   // skill effect: damage of the attacker's element
         private const int Poison = 3;       // skill effect: damage every second for 3 s, 2 stacks
+        private const int WeakWard = 4;     // skill effects 4 and 5: lingering, one mutex group,
+        private const int StrongWard = 5;   // priorities 1 and 2
 
         private readonly List<GameObject> mObjects = new List<GameObject>();
 
-        // The skill-effect and element tables, written where TableManager reads them, and the
+        // The tables these battles read, written where TableManager reads them, and the
         // pool manager the effects are allocated from (it outlives the tests, as the effect pools
         // are registered in it once).
         static Slice2Tests()
@@ -34,10 +36,16 @@ namespace DorneLix.Tests
             System.GC.KeepAlive(typeof(TableSerializer1).Assembly);
             Object.DontDestroyOnLoad(new GameObject("object_pools").AddComponent<ObjectPoolManager>().gameObject);
 
-            var effects = new table.SkillEffect { max_index = Poison };
+            var effects = new table.SkillEffect { max_index = StrongWard };
             effects.records.Add(new table.SkillEffectRecord { record_key = PlainHit, id = PlainHit, type = "Damage", aspect = 1, custom_data = "" });
             effects.records.Add(new table.SkillEffectRecord { record_key = ElementHit, id = ElementHit, type = "Damage", aspect = 1, custom_data = "{\"ele\":\"ET_HERO\"}" });
             effects.records.Add(new table.SkillEffectRecord { record_key = Poison, id = Poison, type = "Damage", aspect = 1, custom_data = "", linger_time = 3f, interval = 1f, stack = 2 });
+            for (int id = WeakWard; id <= StrongWard; id++)
+            {
+                var ward = new table.SkillEffectRecord { record_key = id, id = id, type = "Damage", custom_data = "", linger_time = 10f, interval = -1f, stack = 1 };
+                ward.mutex.AddRange(new[] { 7, id - WeakWard + 1 });
+                effects.records.Add(ward);
+            }
             WriteTable("skill_effect", effects);
 
             // Fire against water: 1.5.
@@ -54,6 +62,14 @@ namespace DorneLix.Tests
             events.records.Add(BattleEventRecord(11, "Timeout", "Victory", 1));
             events.records.Add(BattleEventRecord(12, "Timeout", "Failure", 2));
             WriteTable("battle_events", events);
+
+            // Selector 1: a 90° sector of radius 3 in front of the caster.
+            var selectors = new table.Selector { max_index = 1 };
+            var sector = new table.SelectorRecord { record_key = 1, id = 1, shape = "sector", detect_relax = -1f };
+            sector.float_param.Add(new table.SelectorStruct.Float_param { value = 3f });
+            sector.float_param.Add(new table.SelectorStruct.Float_param { value = 90f });
+            selectors.records.Add(sector);
+            WriteTable("selector", selectors);
         }
 
         private static table.BattleEventsRecord BattleEventRecord(int id, string type, string result, params int[] ints)
@@ -79,7 +95,7 @@ namespace DorneLix.Tests
 
         // A fighter as the battle spawns it from its pool: attributes, status, damage calculator
         // and a target object registered with the battle's target system.
-        private TargetObject Fighter(string tag, int[] attrs, proto.ElementType element, Dictionary<Attr, float> scale = null)
+        private TargetObject Fighter(string tag, int[] attrs, proto.ElementType element, Dictionary<Attr, float> scale = null, int camp = 0)
         {
             if (null == TargetObjectSystem.Instance)
                 mObjects.Add(new GameObject("target_objects").AddComponent<TargetObjectSystem>().gameObject);
@@ -90,9 +106,10 @@ namespace DorneLix.Tests
             go.AddComponent<AODmgCalc>();
             go.AddComponent<SyncObject>();
             TargetObject to = go.AddComponent<TargetObject>();
+            to.cachedTransform = go.transform;
             go.SendMessage("OnSpawned", SendMessageOptions.DontRequireReceiver);
             attr.Init(attrs, scale, 1, default(table.HeroClass), element);
-            to.Init(0, 1f, 0.5f);
+            to.Init(camp, 1f, 0.5f);
             return to;
         }
 
@@ -261,6 +278,68 @@ namespace DorneLix.Tests
             }
         }
 
+        private class EnemiesOf : TargetObjectSystem.ITargetPredicate
+        {
+            public int camp { get; set; }
+            public int targetRelation { get { return Relation.ENEMY; } }
+            public bool IsTarget(TargetObject t) { return true; }
+        }
+
+        // A skill's area (selector row 1) picks, among the battle's target objects, the enemies
+        // whose bodies touch it as laid out from the caster (here facing +x): not those behind,
+        // out of reach, of the caster's own camp or out of play.
+        [Fact]
+        public void SectorAreaPicksTheEnemiesInFront()
+        {
+            mObjects.Add(new GameObject("target_objects").AddComponent<TargetObjectSystem>().gameObject);
+            Transform caster = new GameObject("caster").transform;
+            mObjects.Add(caster.gameObject);
+            caster.position = new Vector3(10f, 0f, 10f);
+            caster.rotation = Quaternion.Euler(0f, 90f, 0f);
+            System.Func<string, int, float, float, TargetObject> at = (tag, camp, x, z) =>
+            {
+                TargetObject t = Fighter(tag, AOAttr.Build(Attr.Health, 100), proto.ElementType.ET_FIRE, null, camp);
+                t.cachedTransform.position = new Vector3(x, 0f, z);
+                return t;
+            };
+            TargetObject front = at("Monster", 2, 12f, 10.5f);
+            at("Monster", 2, 8f, 10f);                          // behind
+            TargetObject reach = at("Monster", 2, 13.4f, 10f);  // its body just touches the edge
+            at("Monster", 2, 13.6f, 10f);                       // too far
+            at("Monster", 2, 10f, 12f);                         // at the caster's side
+            at("Player", 1, 11f, 10f);                          // a friend
+            at("Monster", 2, 11f, 10f).gameObject.SetActive(false);
+            var picked = new List<TargetObject>();
+
+            int count = TargetObjectSystem.Instance.Select(Selector.Create(1), new EnemiesOf { camp = 1 }, caster, picked);
+
+            Assert.Equal(2, count);
+            Assert.Equal(new[] { front, reach }, picked);
+        }
+
+        // A character's events (kills, hits, deaths) reach its listeners with the numbers fired:
+        // a one-shot listener (a count of 0 means one) hears the first only, an unsubscribed one
+        // nothing more, and listeners of other events nothing.
+        [Fact]
+        public void CharacterEventsReachTheirListeners()
+        {
+            var go = new GameObject("hero");
+            mObjects.Add(go);
+            CharacterEvents events = go.AddComponent<CharacterEvents>();
+            var heard = new List<string>();
+            CharacterEvents.OnEventD always = (t, p) => heard.Add("always" + p[0]);
+            events.Subscribe(CharacterEvents.Event.OnKill, (t, p) => heard.Add("once" + p[0]), 0);
+            events.Subscribe(CharacterEvents.Event.OnKill, always);
+            events.Subscribe(CharacterEvents.Event.OnDead, (t, p) => heard.Add("dead"));
+
+            events.Fire(CharacterEvents.Event.OnKill, null, 5);
+            events.Fire(CharacterEvents.Event.OnKill, null, 6);
+            events.Unsubscribe(CharacterEvents.Event.OnKill, always);
+            events.Fire(CharacterEvents.Event.OnKill, null, 7);
+
+            Assert.Equal(new[] { "once5", "always5", "always6" }, heard);
+        }
+
         // A stage's objectives decide the battle: the objective set, read from the battle-event
         // table, follows its countdowns on the battle clock; the UI clock hears the seconds left;
         // the survived objective alone does not win (all are needed), the lost one loses.
@@ -296,6 +375,24 @@ namespace DorneLix.Tests
             }
         }
 
+        // Effects of one mutex group exclude each other: a stronger one ends the weaker running
+        // one, and a weaker one is refused while the stronger runs.
+        [Fact]
+        public void StrongerWardDisplacesTheWeakerOne()
+        {
+            TargetObject hero = Fighter("Player", AOAttr.Build(Attr.Health, 1000), proto.ElementType.ET_WATER);
+            List<EffectRunner> running = hero.ers.RList(TimeChannel.WhenActive);
+
+            Assert.True(hero.Accept(Hit(WeakWard, hero)));
+            Assert.True(hero.Accept(Hit(StrongWard, hero)));
+            hero.CFixedUpdate();
+            Assert.Equal(new[] { StrongWard }, running.ConvertAll(r => r.id));
+
+            Assert.False(hero.Accept(Hit(WeakWard, hero)));
+            hero.CFixedUpdate();
+            Assert.Equal(new[] { StrongWard }, running.ConvertAll(r => r.id));
+        }
+
         // The engine's own GameEvent checks (TestGameEvent's context menu): argument arrays come
         // back to the pool, nested fires, removal during dispatch, throwing handlers.
         [Fact]
@@ -311,6 +408,9 @@ namespace DorneLix.Tests
                 System.Type type = typeof(GameEvent).Assembly.GetType("DorneLix.Evteno.TestGameEvent");
                 Component test = go.AddComponent(type);
                 type.GetMethod("FunctionTest", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(test, null);
+                // It leaves its two throwing handlers on event 0.
+                GameEvent.Unsubscribe(0, (GameEvent.Handler)System.Delegate.CreateDelegate(typeof(GameEvent.Handler), test, "HandlerThrowException"));
+                GameEvent.Unsubscribe(0, (GameEvent.Handler)System.Delegate.CreateDelegate(typeof(GameEvent.Handler), type, "StaticHandlerThrowException"));
             }
             finally
             {
@@ -421,6 +521,23 @@ namespace DorneLix.Tests
             return (Lidgren.Network.NetIncomingMessage)typeof(Lidgren.Network.NetIncomingMessage)
                 .GetConstructors(BindingFlags.Instance | BindingFlags.NonPublic)[0]
                 .Invoke(new object[] { Lidgren.Network.NetIncomingMessageType.Data, null, bytes, 0, bytes.Length });
+        }
+
+        // The lag a multiplayer battle estimates from its ticks is the mean of the last ten
+        // samples, from the first sample on.
+        [Fact]
+        public void ServerLagIsTheMeanOfTheLastTenTicks()
+        {
+            var go = new GameObject("battle_connectivity");
+            mObjects.Add(go);
+            BattleConnectivity connectivity = go.AddComponent<BattleConnectivity>();
+
+            Assert.Equal(0f, connectivity.svrLag);
+            connectivity.svrLag = 0.1f;
+            connectivity.svrLag = 0.3f;
+            Assert.Equal(0.2f, connectivity.svrLag, 4);
+            for (int i = 1; i <= 12; i++) connectivity.svrLag = i;
+            Assert.Equal(7.5f, connectivity.svrLag, 4);
         }
 
         private class Owner : IUpdate
