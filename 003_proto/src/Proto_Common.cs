@@ -965,13 +965,13 @@ namespace proto
         [global::ProtoBuf.ProtoEnumAttribute(Name = @"MAIL_STATE_READ", Value = 1)]
         MAIL_STATE_READ = 1,
 
-        // Named only by the game: the serializer has no number for these, so they take
-        // the numbers after the last one it knows.
-        [global::ProtoBuf.ProtoEnum(Name=@"MailStatus_UnRead", Value=2)]
-        MailStatus_UnRead = 2,
+        // Named only by the game: its names of MAIL_STATE_UNREAD and MAIL_STATE_READ, the only
+        // numbers the serializer reads.
+        [global::ProtoBuf.ProtoEnum(Name=@"MailStatus_UnRead", Value=0)]
+        MailStatus_UnRead = 0,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"STATUS_READED", Value=3)]
-        STATUS_READED = 3
+        [global::ProtoBuf.ProtoEnum(Name=@"STATUS_READED", Value=1)]
+        STATUS_READED = 1
     }
 
     /// <summary>
@@ -1036,16 +1036,17 @@ namespace proto
         [global::ProtoBuf.ProtoEnum(Name=@"ALLIANCE", Value=2)]
         ALLIANCE = 2,
 
-        // Named only by the game: the serializer has no number for these, so they take
-        // the numbers after the last one it knows.
-        [global::ProtoBuf.ProtoEnum(Name=@"MailType_System", Value=3)]
-        MailType_System = 3,
+        // Named only by the game: MailType_System, _Personal and _Game are its names of the three
+        // kinds the serializer reads (system 0, user 1, battle 2), counted apart for the unread
+        // marks; the rest take the numbers after the last one it knows.
+        [global::ProtoBuf.ProtoEnum(Name=@"MailType_System", Value=0)]
+        MailType_System = 0,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"MailType_Game", Value=4)]
-        MailType_Game = 4,
+        [global::ProtoBuf.ProtoEnum(Name=@"MailType_Game", Value=2)]
+        MailType_Game = 2,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"MailType_Personal", Value=5)]
-        MailType_Personal = 5,
+        [global::ProtoBuf.ProtoEnum(Name=@"MailType_Personal", Value=1)]
+        MailType_Personal = 1,
 
         [global::ProtoBuf.ProtoEnum(Name=@"ORDINARY", Value=6)]
         ORDINARY = 6,

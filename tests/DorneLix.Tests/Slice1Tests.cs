@@ -256,6 +256,31 @@ namespace DorneLix.Tests
             }
         }
 
+        static MailInfo Mail(ulong id, MailType type, MailStatus status)
+        {
+            return new MailInfo { head_info = new MailHeadInfo { mail_id = id, type = type, status = status } };
+        }
+
+        [Fact]
+        public void MailFromTheServerIsCountedUnreadByKindUntilRead()
+        {
+            MailManger.Instance.CleanUp();
+            var full = new MSG_SC_MailFullList();
+            full.mail_list.Add(Mail(1, MailType.MailType_System, MailStatus.MailStatus_UnRead));
+            full.mail_list.Add(Mail(2, MailType.MailType_Personal, MailStatus.MailStatus_UnRead));
+            full.mail_list.Add(Mail(3, MailType.MailType_Personal, MailStatus.STATUS_READED));
+            Receive(full);
+            var added = new MSG_SC_MailNewList();
+            added.mail_list.Add(Mail(4, MailType.MailType_Game, MailStatus.MailStatus_UnRead));
+            added.mail_list.Add(Mail(1, MailType.MailType_System, MailStatus.STATUS_READED));
+            Receive(added);
+            // Counts are game, system, personal.
+            Assert.Equal(new[] { 1, 0, 1 }, MailManger.Instance.UnReadMailNum());
+
+            Receive(new MSG_SC_MailRead { mail_id = 2 });
+            Assert.Equal(1, MailManger.Instance.UnReadAllMailNum());
+        }
+
         [Fact]
         public void HeroMadeOnTheClientTakesItsAttributesAndPowerFromItsTables()
         {
