@@ -130,7 +130,7 @@ namespace DorneLix.Tests
             new Dispatcher().Execute(codec.Decode(packet, 0, packet.Length, out length, out seq, out header, null));
         }
 
-        // ExploreManager and UserManager are internal to the game's assembly: their public
+        // ExploreManager, UserManager and EquipCastManager are internal to the game's assembly: their public
         // methods are called by name.
         static T Call<T>(string manager, string method, params object[] args)
         {
@@ -359,6 +359,39 @@ namespace DorneLix.Tests
             Assert.Equal(8, bag.GetPropItemCountByID(11));
             Assert.Equal(0, bag.GetPropItemCountByID(12));
             Assert.True(bag.GetPropItem(0).NewAddFlag);
+        }
+
+        [Fact]
+        public void BagIsSavedForTheAccountAndRestoredFromDisk()
+        {
+            // The start-up registers the disk data once and has a network manager (account 0 here).
+            var registered = (System.Collections.IDictionary)typeof(DiskDataManager)
+                .GetField("data_dic_", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .GetValue(DiskDataManager.Instance);
+            if (registered.Count == 0)
+                DiskDataManager.Instance.Init();
+            var network_field = typeof(NetworkManager).GetField("s_instance", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
+            object network = network_field.GetValue(null);
+            if (network == null)
+                root_.AddComponent<NetworkManager>();
+            Call<object>("EquipCastManager", "CleanUp");
+            string file = string.Format(DiskDataManager.LocalDiskDataUserFile, NetworkManager.Instance.Guid, "UserBag");
+            try
+            {
+                ItemManager.Instance.CleanUp();
+                Receive(Props(1, new PropItemInfo { grid_index = 1, prop_item_id = 12, overlap = 4 }));
+                Assert.True(File.Exists(file));
+
+                ItemManager.Instance.CleanUp();
+                Assert.Equal(DiskDataRetCode.Success, DiskDataManager.Instance.Read(DiskDataManager.DiskDataType.UserBag));
+                Assert.Equal(4, ItemManager.Instance.GetPropItemCountByID(12));
+                Assert.False(ItemManager.Instance.GetPropItem(1).NewAddFlag);
+            }
+            finally
+            {
+                network_field.SetValue(null, network);
+                File.Delete(file);
+            }
         }
 
         [Fact]
