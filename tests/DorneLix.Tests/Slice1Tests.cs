@@ -80,9 +80,10 @@ namespace DorneLix.Tests
             texts.records.Add(locked);
             WriteTable("utf8_dictionary", texts);
 
-            // Hero 3: health 100, attack 20, defence 10 at level 1 and no star.
+            // Heroes 0 to 3; hero 3: health 100 (+20 a level), attack 20, defence 10 with no star.
             var heroes = new table.Hero { max_index = 3 };
-            heroes.records.Add(new table.HeroRecord { record_key = 3, id = 3, base_skill_conf_id = -1 });
+            for (int i = 0; i <= 3; i++)
+                heroes.records.Add(new table.HeroRecord { record_key = i, id = i, base_skill_conf_id = -1 });
             WriteTable("hero", heroes);
             var hero_attrs = new table.HeroBattleAttr();
             hero_attrs.records.Add(new table.HeroBattleAttrRecord { record_key = DorneLix.TableMetaInfo.HeroBattleAttrMeta.get_map_key(3, 0), id = 3, health = 100, attack = 20, defence = 10, hp_inc = 20 });
@@ -130,7 +131,7 @@ namespace DorneLix.Tests
             new Dispatcher().Execute(codec.Decode(packet, 0, packet.Length, out length, out seq, out header, null));
         }
 
-        // ExploreManager, UserManager and EquipCastManager are internal to the game's assembly: their public
+        // ExploreManager, UserManager, HeroManager and EquipCastManager are internal to the game's assembly: their public
         // methods are called by name.
         static T Call<T>(string manager, string method, params object[] args)
         {
@@ -282,9 +283,10 @@ namespace DorneLix.Tests
         }
 
         [Fact]
-        public void HeroMadeOnTheClientTakesItsAttributesAndPowerFromItsTables()
+        public void HeroGivenByTheServerTakesItsAttributesAndPowerFromItsTables()
         {
             double[] saved = (double[])Calculation.combat_power_factor.Clone();
+            Call<object>("UserManager", "CleanUp");
             try
             {
                 System.Array.Clear(Calculation.combat_power_factor, 0, Calculation.combat_power_factor.Length);
@@ -293,23 +295,31 @@ namespace DorneLix.Tests
                 Calculation.combat_power_factor[(int)Calculation.CombatPawerFactor.CP_FACTOR_DP] = 30;
                 Calculation.combat_power_factor[(int)Calculation.CombatPawerFactor.CP_FACTOR_ALL] = 1;
 
-                var hero = new UserHero(3);
-                // What the battle reads for the hero.
-                Assert.Equal(100, hero.BattleAttr(HeroBattleAttrType.HBAT_MAX_HP));
+                Call<object>("HeroManager", "CleanUp");
+                Receive(new MSG_SC_UserInfo { level = 10, main_hero_index = 0 });
+                var heroes = new MSG_SC_HeroInfo();
+                heroes.heros.Add(new HeroInfo { grid_index = 3, id = 3, level = 3 });
+                Receive(heroes);
+
+                UserHero hero = Call<UserHero>("HeroManager", "GetUserHero", 3u);
+                Assert.True(hero.IsActive);
+                // What the battle reads for the hero: health 100 + 2 * 20.
+                Assert.Equal(140, hero.BattleAttr(HeroBattleAttrType.HBAT_MAX_HP));
                 Assert.Equal(20, hero.BattleAttr(HeroBattleAttrType.HBAT_PHY_ATK));
                 Assert.Equal(10, hero.BattleAttr(HeroBattleAttrType.HBAT_PHY_DEF));
-                // sqrt(100 + 10 * 20 + 30 * 10) = 24.49
-                Assert.Equal(24, hero.GetCombatPower());
+                // sqrt(140 + 10 * 20 + 30 * 10) = 25.3
+                Assert.Equal(25, hero.GetCombatPower());
 
-                // A preview two levels up adds the growth to health only.
+                // A preview at level 1 takes the growth off health only.
                 var preview = new System.Collections.Generic.List<int>();
-                hero.attrs.CalcBattleAttrByHeroLevel(3, preview);
-                Assert.Equal(140, preview[(int)HeroBattleAttrType.HP]);
+                hero.attrs.CalcBattleAttrByHeroLevel(1, preview);
+                Assert.Equal(100, preview[(int)HeroBattleAttrType.HP]);
                 Assert.Equal(20, preview[(int)HeroBattleAttrType.ATTACK]);
             }
             finally
             {
                 System.Array.Copy(saved, Calculation.combat_power_factor, saved.Length);
+                Call<object>("UserManager", "CleanUp");
             }
         }
 
