@@ -310,6 +310,17 @@ namespace DorneLix.Tests
                 // sqrt(140 + 10 * 20 + 30 * 10) = 25.3
                 Assert.Equal(25, hero.GetCombatPower());
 
+                // Placed in line-up 0, the hero's slot holds the same attributes.
+                ItemManager.Instance.CleanUp();
+                LineUpManager.Instance.CleanUp();
+                var lineup = new MSG_SC_LineUpInfo();
+                var formation = new LineUpInfo { lineup_index = 0 };
+                formation.heros.Add(new LineUpPosInfo { hero_index = 3 });
+                lineup.lineup_infos.Add(formation);
+                Receive(lineup);
+                Assert.Equal(140, hero.LineUpBattleAttr(HeroBattleAttrType.HBAT_MAX_HP));
+                Assert.Equal(10, hero.LineUpBattleAttr(HeroBattleAttrType.HBAT_PHY_DEF));
+
                 // A preview at level 1 takes the growth off health only.
                 var preview = new System.Collections.Generic.List<int>();
                 hero.attrs.CalcBattleAttrByHeroLevel(1, preview);
@@ -320,6 +331,7 @@ namespace DorneLix.Tests
             {
                 System.Array.Copy(saved, Calculation.combat_power_factor, saved.Length);
                 Call<object>("UserManager", "CleanUp");
+                LineUpManager.Instance.CleanUp();
             }
         }
 
