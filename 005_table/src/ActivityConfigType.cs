@@ -33,24 +33,25 @@ namespace table
     /// </summary>
     [global::ProtoBuf.ProtoEnum(Name=@"ACTIVITY_CONFIG_MAX", Value=9)]
     ACTIVITY_CONFIG_MAX = 9,
-    // Named by the game code only; where no Read/Write code gives a number they follow the
-    // members above.
-    [global::ProtoBuf.ProtoEnum(Name=@"ACT_TYPE_ENDLESS", Value=10)]
-    ACT_TYPE_ENDLESS = 10,
-    [global::ProtoBuf.ProtoEnum(Name=@"ACT_BATTLE", Value=11)]
-    ACT_BATTLE = 11,
-    [global::ProtoBuf.ProtoEnum(Name=@"ACT_NORMAL", Value=12)]
-    ACT_NORMAL = 12,
-    [global::ProtoBuf.ProtoEnum(Name=@"ACT_INFINITE", Value=13)]
-    ACT_INFINITE = 13,
-    [global::ProtoBuf.ProtoEnum(Name=@"ACT_STORE", Value=14)]
-    ACT_STORE = 14,
-    [global::ProtoBuf.ProtoEnum(Name=@"ACT_DRAW", Value=15)]
-    ACT_DRAW = 15,
-    [global::ProtoBuf.ProtoEnum(Name=@"ACT_RANK", Value=16)]
-    ACT_RANK = 16,
-    [global::ProtoBuf.ProtoEnum(Name=@"ACT_GIFT", Value=17)]
-    ACT_GIFT = 17,
+    // Named by the game code only. ACT_* are its names of the config kinds above (the
+    // adapters load the config table of that kind; ENDLESS is the infinite one); the rest
+    // follow the members above.
+    [global::ProtoBuf.ProtoEnum(Name=@"ACT_TYPE_ENDLESS", Value=4)]
+    ACT_TYPE_ENDLESS = 4,
+    [global::ProtoBuf.ProtoEnum(Name=@"ACT_BATTLE", Value=1)]
+    ACT_BATTLE = 1,
+    [global::ProtoBuf.ProtoEnum(Name=@"ACT_NORMAL", Value=2)]
+    ACT_NORMAL = 2,
+    [global::ProtoBuf.ProtoEnum(Name=@"ACT_INFINITE", Value=4)]
+    ACT_INFINITE = 4,
+    [global::ProtoBuf.ProtoEnum(Name=@"ACT_STORE", Value=5)]
+    ACT_STORE = 5,
+    [global::ProtoBuf.ProtoEnum(Name=@"ACT_DRAW", Value=8)]
+    ACT_DRAW = 8,
+    [global::ProtoBuf.ProtoEnum(Name=@"ACT_RANK", Value=6)]
+    ACT_RANK = 6,
+    [global::ProtoBuf.ProtoEnum(Name=@"ACT_GIFT", Value=3)]
+    ACT_GIFT = 3,
     [global::ProtoBuf.ProtoEnum(Name=@"ACT_TYPE_FLASH_SALE", Value=18)]
     ACT_TYPE_FLASH_SALE = 18
   }

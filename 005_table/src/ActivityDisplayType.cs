@@ -27,24 +27,25 @@ namespace table
     /// </summary>
     [global::ProtoBuf.ProtoEnum(Name=@"ACTIVITY_DISPLAY_TYPE_MAX", Value=7)]
     ACTIVITY_DISPLAY_TYPE_MAX = 7,
-    // Named by the game code only; where no Read/Write code gives a number they follow the
-    // members above.
+    // Named by the game code only. ACT_NONE, ACT_PVE_SINGLE, ACT_PVE_TEAM, ACT_NORMAL, ACT_DRAW
+    // and ACTIVITY_DISPLAY_LOTTERY are its names of the display kinds above (ActivityAdapter
+    // picks an adapter by them); the rest follow the members above.
     [global::ProtoBuf.ProtoEnum(Name=@"kMainPanelRank", Value=8)]
     kMainPanelRank = 8,
-    [global::ProtoBuf.ProtoEnum(Name=@"ACTIVITY_DISPLAY_LOTTERY", Value=9)]
-    ACTIVITY_DISPLAY_LOTTERY = 9,
-    [global::ProtoBuf.ProtoEnum(Name=@"ACT_PVE_SINGLE", Value=10)]
-    ACT_PVE_SINGLE = 10,
-    [global::ProtoBuf.ProtoEnum(Name=@"ACT_PVE_TEAM", Value=11)]
-    ACT_PVE_TEAM = 11,
-    [global::ProtoBuf.ProtoEnum(Name=@"ACT_NORMAL", Value=12)]
-    ACT_NORMAL = 12,
+    [global::ProtoBuf.ProtoEnum(Name=@"ACTIVITY_DISPLAY_LOTTERY", Value=6)]
+    ACTIVITY_DISPLAY_LOTTERY = 6,
+    [global::ProtoBuf.ProtoEnum(Name=@"ACT_PVE_SINGLE", Value=1)]
+    ACT_PVE_SINGLE = 1,
+    [global::ProtoBuf.ProtoEnum(Name=@"ACT_PVE_TEAM", Value=2)]
+    ACT_PVE_TEAM = 2,
+    [global::ProtoBuf.ProtoEnum(Name=@"ACT_NORMAL", Value=3)]
+    ACT_NORMAL = 3,
     [global::ProtoBuf.ProtoEnum(Name=@"ACT_BANNER", Value=13)]
     ACT_BANNER = 13,
-    [global::ProtoBuf.ProtoEnum(Name=@"ACT_NONE", Value=14)]
-    ACT_NONE = 14,
-    [global::ProtoBuf.ProtoEnum(Name=@"ACT_DRAW", Value=15)]
-    ACT_DRAW = 15,
+    [global::ProtoBuf.ProtoEnum(Name=@"ACT_NONE", Value=0)]
+    ACT_NONE = 0,
+    [global::ProtoBuf.ProtoEnum(Name=@"ACT_DRAW", Value=6)]
+    ACT_DRAW = 6,
     [global::ProtoBuf.ProtoEnum(Name=@"ACT_PAGE", Value=16)]
     ACT_PAGE = 16,
     [global::ProtoBuf.ProtoEnum(Name=@"SPECIAL_PACKAGE", Value=17)]

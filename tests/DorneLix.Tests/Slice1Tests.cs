@@ -107,6 +107,22 @@ namespace DorneLix.Tests
             functions.records.Add(new table.FunctionConfigRecord { record_key = 2, id = 2, open_level = 20, open_section = -1 });
             functions.records.Add(new table.FunctionConfigRecord { record_key = 3, id = 3, open_level = 5, open_section = 1 });
             WriteTable("function_config", functions);
+
+            // Activities: 5 a single PvE battle, 7 a lottery paid with item 99, 12 the daily missions.
+            var activities = new table.Activity { max_index = 12 };
+            activities.records.Add(new table.ActivityRecord { record_key = 5, id = 5, display_type = (int)table.ActivityDisplayType.ACTIVITY_DISPLAY_TYPE_SINGLE_PVE, config_type = (int)table.ActivityConfigType.ACTIVITY_CONFIG_BATTLE, config_id = 0 });
+            activities.records.Add(new table.ActivityRecord { record_key = 7, id = 7, display_type = (int)table.ActivityDisplayType.ACTIVITY_DISPLAY_TYPE_DRAW, config_type = (int)table.ActivityConfigType.ACTIVITY_CONFIG_DRAW, config_id = 3 });
+            activities.records.Add(new table.ActivityRecord { record_key = 12, id = 12, display_type = (int)table.ActivityDisplayType.ACTIVITY_DISPLAY_TYPE_NORMAL, config_type = (int)table.ActivityConfigType.ACTIVITY_CONFIG_NORMAL, config_id = 0 });
+            WriteTable("activity", activities);
+            var battles = new table.ActivityBattleConfig();
+            battles.records.Add(new table.ActivityBattleConfigRecord { record_key = 0 });
+            WriteTable("activity_battle_config", battles);
+            var normals = new table.ActivityNormalConfig();
+            normals.records.Add(new table.ActivityNormalConfigRecord { record_key = 0 });
+            WriteTable("activity_normal_config", normals);
+            var draws = new table.ActivityDrawConfig();
+            draws.records.Add(new table.ActivityDrawConfigRecord { record_key = 3, cost_id = 99 });
+            WriteTable("activity_draw_config", draws);
         }
 
         static void WriteTable(string name, object table)
@@ -352,6 +368,22 @@ namespace DorneLix.Tests
             {
                 Call<object>("UserManager", "CleanUp");
             }
+        }
+
+        [Fact]
+        public void ActivitiesFromTheServerGetTheAdapterOfTheirKind()
+        {
+            ActivityManager.Instance.CleanUp();
+            var info = new MSG_SC_ActivityInfo { full = true };
+            foreach (int id in new[] { 5, 7, 12 })
+                info.infos.Add(new ActivityInfo { id = id, display = true, open = true });
+            Receive(info);
+
+            var pve = Assert.IsType<ActivityAdapterSinglePve>(ActivityManager.Instance.GetActivity(5));
+            Assert.NotNull(pve.BattleConfigRecord);
+            Assert.IsType<ActivityAdapterDrawCall>(ActivityManager.Instance.GetActivity(7));
+            Assert.IsType<ActivityAdapterDailyMission>(ActivityManager.Instance.GetActivity(12));
+            Assert.Equal(99, ActivityManager.Instance.DrawActivityIdNeedID[7]);
         }
 
         static MSG_SC_ItemInfo Props(uint version, params PropItemInfo[] items)
