@@ -1087,43 +1087,44 @@ namespace proto
         [global::ProtoBuf.ProtoEnum(Name=@"STATE_ALL_FINISHED", Value=4)]
         STATE_ALL_FINISHED = 4,
 
-        // Named only by the game: the serializer has no number for these, so they take
-        // the numbers after the last one it knows.
-        [global::ProtoBuf.ProtoEnum(Name=@"Finish", Value=5)]
-        Finish = 5,
+        // Named only by the game: its names of the MISSION_STATE_ members above (accepted 1;
+        // done and claimable 2; award taken 3; not accepted 0), as the mission managers and
+        // lists compare and order them.
+        [global::ProtoBuf.ProtoEnum(Name=@"Finish", Value=2)]
+        Finish = 2,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"ReceiveAward", Value=6)]
-        ReceiveAward = 6,
+        [global::ProtoBuf.ProtoEnum(Name=@"ReceiveAward", Value=3)]
+        ReceiveAward = 3,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"MSS_FINISHED", Value=7)]
-        MSS_FINISHED = 7,
+        [global::ProtoBuf.ProtoEnum(Name=@"MSS_FINISHED", Value=2)]
+        MSS_FINISHED = 2,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"MSS_CONSUME", Value=8)]
-        MSS_CONSUME = 8,
+        [global::ProtoBuf.ProtoEnum(Name=@"MSS_CONSUME", Value=3)]
+        MSS_CONSUME = 3,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"kRewarded", Value=9)]
-        kRewarded = 9,
+        [global::ProtoBuf.ProtoEnum(Name=@"kRewarded", Value=3)]
+        kRewarded = 3,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"MISSION_DONE", Value=10)]
-        MISSION_DONE = 10,
+        [global::ProtoBuf.ProtoEnum(Name=@"MISSION_DONE", Value=2)]
+        MISSION_DONE = 2,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"MISSION_ACCEPTED", Value=11)]
-        MISSION_ACCEPTED = 11,
+        [global::ProtoBuf.ProtoEnum(Name=@"MISSION_ACCEPTED", Value=1)]
+        MISSION_ACCEPTED = 1,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"MISSION_FINISH", Value=12)]
-        MISSION_FINISH = 12,
+        [global::ProtoBuf.ProtoEnum(Name=@"MISSION_FINISH", Value=3)]
+        MISSION_FINISH = 3,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"FINISHED", Value=13)]
-        FINISHED = 13,
+        [global::ProtoBuf.ProtoEnum(Name=@"FINISHED", Value=3)]
+        FINISHED = 3,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"COMPLETED", Value=14)]
-        COMPLETED = 14,
+        [global::ProtoBuf.ProtoEnum(Name=@"COMPLETED", Value=2)]
+        COMPLETED = 2,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"ACCEPTED", Value=15)]
-        ACCEPTED = 15,
+        [global::ProtoBuf.ProtoEnum(Name=@"ACCEPTED", Value=1)]
+        ACCEPTED = 1,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"UNACCEPTED", Value=16)]
-        UNACCEPTED = 16
+        [global::ProtoBuf.ProtoEnum(Name=@"UNACCEPTED", Value=0)]
+        UNACCEPTED = 0
     }
 
     [global::ProtoBuf.ProtoContractAttribute(Name = @"MissionType")]

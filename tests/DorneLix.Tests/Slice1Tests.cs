@@ -147,7 +147,7 @@ namespace DorneLix.Tests
             new Dispatcher().Execute(codec.Decode(packet, 0, packet.Length, out length, out seq, out header, null));
         }
 
-        // ExploreManager, UserManager, HeroManager and EquipCastManager are internal to the game's assembly: their public
+        // ExploreManager, UserManager, HeroManager, MissionManager and EquipCastManager are internal to the game's assembly: their public
         // methods are called by name.
         static T Call<T>(string manager, string method, params object[] args)
         {
@@ -384,6 +384,33 @@ namespace DorneLix.Tests
             Assert.IsType<ActivityAdapterDrawCall>(ActivityManager.Instance.GetActivity(7));
             Assert.IsType<ActivityAdapterDailyMission>(ActivityManager.Instance.GetActivity(12));
             Assert.Equal(99, ActivityManager.Instance.DrawActivityIdNeedID[7]);
+        }
+
+        static MissionAcceptedInfo Task(int id, MissionState state)
+        {
+            var task = new MissionAcceptedInfo { id = id, state = state };
+            task.objects.Add(0);
+            return task;
+        }
+
+        [Fact]
+        public void DailyTasksFromTheServerCountClaimableAndClaimed()
+        {
+            Call<object>("MissionManager", "CleanUp");
+            var full = new MSG_SC_DTaskInfo { is_full = true };
+            full.mission.Add(Task(1, MissionState.MISSION_STATE_RUNING));
+            full.mission.Add(Task(2, MissionState.MISSION_STATE_COMPLETED));
+            full.mission.Add(Task(3, MissionState.MISSION_STATE_SUBMITED));
+            Receive(full);
+            Assert.True(Call<bool>("MissionManager", "CanMissionSubmit"));
+            Assert.Equal(1, Call<int>("MissionManager", "get_FinishMissionCount"));
+
+            // Task 2's award taken: nothing left to claim.
+            var claimed = new MSG_SC_DTaskInfo();
+            claimed.mission.Add(Task(2, MissionState.MISSION_STATE_SUBMITED));
+            Receive(claimed);
+            Assert.False(Call<bool>("MissionManager", "CanMissionSubmit"));
+            Assert.Equal(2, Call<int>("MissionManager", "get_FinishMissionCount"));
         }
 
         static MSG_SC_ItemInfo Props(uint version, params PropItemInfo[] items)
