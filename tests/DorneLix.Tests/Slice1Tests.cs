@@ -147,8 +147,8 @@ namespace DorneLix.Tests
             new Dispatcher().Execute(codec.Decode(packet, 0, packet.Length, out length, out seq, out header, null));
         }
 
-        // ExploreManager, UserManager, HeroManager, MissionManager and EquipCastManager are internal to the game's assembly: their public
-        // methods are called by name.
+        // ExploreManager, UserManager, HeroManager, MissionManager and EquipCastManager are
+        // internal to the game's assembly: their public methods are called by name.
         static T Call<T>(string manager, string method, params object[] args)
         {
             System.Type type = typeof(ExploreMap).Assembly.GetType("DorneLix." + manager);
