@@ -965,13 +965,13 @@ namespace proto
         [global::ProtoBuf.ProtoEnumAttribute(Name = @"MAIL_STATE_READ", Value = 1)]
         MAIL_STATE_READ = 1,
 
-        // Named only by the game: the serializer has no number for these, so they take
-        // the numbers after the last one it knows.
-        [global::ProtoBuf.ProtoEnum(Name=@"MailStatus_UnRead", Value=2)]
-        MailStatus_UnRead = 2,
+        // Named only by the game: its names of MAIL_STATE_UNREAD and MAIL_STATE_READ, the only
+        // numbers the serializer reads.
+        [global::ProtoBuf.ProtoEnum(Name=@"MailStatus_UnRead", Value=0)]
+        MailStatus_UnRead = 0,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"STATUS_READED", Value=3)]
-        STATUS_READED = 3
+        [global::ProtoBuf.ProtoEnum(Name=@"STATUS_READED", Value=1)]
+        STATUS_READED = 1
     }
 
     /// <summary>
@@ -1036,16 +1036,17 @@ namespace proto
         [global::ProtoBuf.ProtoEnum(Name=@"ALLIANCE", Value=2)]
         ALLIANCE = 2,
 
-        // Named only by the game: the serializer has no number for these, so they take
-        // the numbers after the last one it knows.
-        [global::ProtoBuf.ProtoEnum(Name=@"MailType_System", Value=3)]
-        MailType_System = 3,
+        // Named only by the game: MailType_System, _Personal and _Game are its names of the three
+        // kinds the serializer reads (system 0, user 1, battle 2), counted apart for the unread
+        // marks; the rest take the numbers after the last one it knows.
+        [global::ProtoBuf.ProtoEnum(Name=@"MailType_System", Value=0)]
+        MailType_System = 0,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"MailType_Game", Value=4)]
-        MailType_Game = 4,
+        [global::ProtoBuf.ProtoEnum(Name=@"MailType_Game", Value=2)]
+        MailType_Game = 2,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"MailType_Personal", Value=5)]
-        MailType_Personal = 5,
+        [global::ProtoBuf.ProtoEnum(Name=@"MailType_Personal", Value=1)]
+        MailType_Personal = 1,
 
         [global::ProtoBuf.ProtoEnum(Name=@"ORDINARY", Value=6)]
         ORDINARY = 6,
@@ -1086,43 +1087,44 @@ namespace proto
         [global::ProtoBuf.ProtoEnum(Name=@"STATE_ALL_FINISHED", Value=4)]
         STATE_ALL_FINISHED = 4,
 
-        // Named only by the game: the serializer has no number for these, so they take
-        // the numbers after the last one it knows.
-        [global::ProtoBuf.ProtoEnum(Name=@"Finish", Value=5)]
-        Finish = 5,
+        // Named only by the game: its names of the MISSION_STATE_ members above (accepted 1;
+        // done and claimable 2; award taken 3; not accepted 0), as the mission managers and
+        // lists compare and order them.
+        [global::ProtoBuf.ProtoEnum(Name=@"Finish", Value=2)]
+        Finish = 2,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"ReceiveAward", Value=6)]
-        ReceiveAward = 6,
+        [global::ProtoBuf.ProtoEnum(Name=@"ReceiveAward", Value=3)]
+        ReceiveAward = 3,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"MSS_FINISHED", Value=7)]
-        MSS_FINISHED = 7,
+        [global::ProtoBuf.ProtoEnum(Name=@"MSS_FINISHED", Value=2)]
+        MSS_FINISHED = 2,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"MSS_CONSUME", Value=8)]
-        MSS_CONSUME = 8,
+        [global::ProtoBuf.ProtoEnum(Name=@"MSS_CONSUME", Value=3)]
+        MSS_CONSUME = 3,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"kRewarded", Value=9)]
-        kRewarded = 9,
+        [global::ProtoBuf.ProtoEnum(Name=@"kRewarded", Value=3)]
+        kRewarded = 3,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"MISSION_DONE", Value=10)]
-        MISSION_DONE = 10,
+        [global::ProtoBuf.ProtoEnum(Name=@"MISSION_DONE", Value=2)]
+        MISSION_DONE = 2,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"MISSION_ACCEPTED", Value=11)]
-        MISSION_ACCEPTED = 11,
+        [global::ProtoBuf.ProtoEnum(Name=@"MISSION_ACCEPTED", Value=1)]
+        MISSION_ACCEPTED = 1,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"MISSION_FINISH", Value=12)]
-        MISSION_FINISH = 12,
+        [global::ProtoBuf.ProtoEnum(Name=@"MISSION_FINISH", Value=3)]
+        MISSION_FINISH = 3,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"FINISHED", Value=13)]
-        FINISHED = 13,
+        [global::ProtoBuf.ProtoEnum(Name=@"FINISHED", Value=3)]
+        FINISHED = 3,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"COMPLETED", Value=14)]
-        COMPLETED = 14,
+        [global::ProtoBuf.ProtoEnum(Name=@"COMPLETED", Value=2)]
+        COMPLETED = 2,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"ACCEPTED", Value=15)]
-        ACCEPTED = 15,
+        [global::ProtoBuf.ProtoEnum(Name=@"ACCEPTED", Value=1)]
+        ACCEPTED = 1,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"UNACCEPTED", Value=16)]
-        UNACCEPTED = 16
+        [global::ProtoBuf.ProtoEnum(Name=@"UNACCEPTED", Value=0)]
+        UNACCEPTED = 0
     }
 
     [global::ProtoBuf.ProtoContractAttribute(Name = @"MissionType")]

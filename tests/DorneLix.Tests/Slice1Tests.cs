@@ -80,9 +80,10 @@ namespace DorneLix.Tests
             texts.records.Add(locked);
             WriteTable("utf8_dictionary", texts);
 
-            // Hero 3: health 100, attack 20, defence 10 at level 1 and no star.
+            // Heroes 0 to 3; hero 3: health 100 (+20 a level), attack 20, defence 10 with no star.
             var heroes = new table.Hero { max_index = 3 };
-            heroes.records.Add(new table.HeroRecord { record_key = 3, id = 3, base_skill_conf_id = -1 });
+            for (int i = 0; i <= 3; i++)
+                heroes.records.Add(new table.HeroRecord { record_key = i, id = i, base_skill_conf_id = -1 });
             WriteTable("hero", heroes);
             var hero_attrs = new table.HeroBattleAttr();
             hero_attrs.records.Add(new table.HeroBattleAttrRecord { record_key = DorneLix.TableMetaInfo.HeroBattleAttrMeta.get_map_key(3, 0), id = 3, health = 100, attack = 20, defence = 10, hp_inc = 20 });
@@ -106,6 +107,22 @@ namespace DorneLix.Tests
             functions.records.Add(new table.FunctionConfigRecord { record_key = 2, id = 2, open_level = 20, open_section = -1 });
             functions.records.Add(new table.FunctionConfigRecord { record_key = 3, id = 3, open_level = 5, open_section = 1 });
             WriteTable("function_config", functions);
+
+            // Activities: 5 a single PvE battle, 7 a lottery paid with item 99, 12 the daily missions.
+            var activities = new table.Activity { max_index = 12 };
+            activities.records.Add(new table.ActivityRecord { record_key = 5, id = 5, display_type = (int)table.ActivityDisplayType.ACTIVITY_DISPLAY_TYPE_SINGLE_PVE, config_type = (int)table.ActivityConfigType.ACTIVITY_CONFIG_BATTLE, config_id = 0 });
+            activities.records.Add(new table.ActivityRecord { record_key = 7, id = 7, display_type = (int)table.ActivityDisplayType.ACTIVITY_DISPLAY_TYPE_DRAW, config_type = (int)table.ActivityConfigType.ACTIVITY_CONFIG_DRAW, config_id = 3 });
+            activities.records.Add(new table.ActivityRecord { record_key = 12, id = 12, display_type = (int)table.ActivityDisplayType.ACTIVITY_DISPLAY_TYPE_NORMAL, config_type = (int)table.ActivityConfigType.ACTIVITY_CONFIG_NORMAL, config_id = 0 });
+            WriteTable("activity", activities);
+            var battles = new table.ActivityBattleConfig();
+            battles.records.Add(new table.ActivityBattleConfigRecord { record_key = 0 });
+            WriteTable("activity_battle_config", battles);
+            var normals = new table.ActivityNormalConfig();
+            normals.records.Add(new table.ActivityNormalConfigRecord { record_key = 0 });
+            WriteTable("activity_normal_config", normals);
+            var draws = new table.ActivityDrawConfig();
+            draws.records.Add(new table.ActivityDrawConfigRecord { record_key = 3, cost_id = 99 });
+            WriteTable("activity_draw_config", draws);
         }
 
         static void WriteTable(string name, object table)
@@ -130,8 +147,8 @@ namespace DorneLix.Tests
             new Dispatcher().Execute(codec.Decode(packet, 0, packet.Length, out length, out seq, out header, null));
         }
 
-        // ExploreManager and UserManager are internal to the game's assembly: their public
-        // methods are called by name.
+        // ExploreManager, UserManager, HeroManager, MissionManager and EquipCastManager are
+        // internal to the game's assembly: their public methods are called by name.
         static T Call<T>(string manager, string method, params object[] args)
         {
             System.Type type = typeof(ExploreMap).Assembly.GetType("DorneLix." + manager);
@@ -256,10 +273,36 @@ namespace DorneLix.Tests
             }
         }
 
+        static MailInfo Mail(ulong id, MailType type, MailStatus status)
+        {
+            return new MailInfo { head_info = new MailHeadInfo { mail_id = id, type = type, status = status } };
+        }
+
         [Fact]
-        public void HeroMadeOnTheClientTakesItsAttributesAndPowerFromItsTables()
+        public void MailFromTheServerIsCountedUnreadByKindUntilRead()
+        {
+            MailManger.Instance.CleanUp();
+            var full = new MSG_SC_MailFullList();
+            full.mail_list.Add(Mail(1, MailType.MailType_System, MailStatus.MailStatus_UnRead));
+            full.mail_list.Add(Mail(2, MailType.MailType_Personal, MailStatus.MailStatus_UnRead));
+            full.mail_list.Add(Mail(3, MailType.MailType_Personal, MailStatus.STATUS_READED));
+            Receive(full);
+            var added = new MSG_SC_MailNewList();
+            added.mail_list.Add(Mail(4, MailType.MailType_Game, MailStatus.MailStatus_UnRead));
+            added.mail_list.Add(Mail(1, MailType.MailType_System, MailStatus.STATUS_READED));
+            Receive(added);
+            // Counts are game, system, personal.
+            Assert.Equal(new[] { 1, 0, 1 }, MailManger.Instance.UnReadMailNum());
+
+            Receive(new MSG_SC_MailRead { mail_id = 2 });
+            Assert.Equal(1, MailManger.Instance.UnReadAllMailNum());
+        }
+
+        [Fact]
+        public void HeroGivenByTheServerTakesItsAttributesAndPowerFromItsTables()
         {
             double[] saved = (double[])Calculation.combat_power_factor.Clone();
+            Call<object>("UserManager", "CleanUp");
             try
             {
                 System.Array.Clear(Calculation.combat_power_factor, 0, Calculation.combat_power_factor.Length);
@@ -268,23 +311,43 @@ namespace DorneLix.Tests
                 Calculation.combat_power_factor[(int)Calculation.CombatPawerFactor.CP_FACTOR_DP] = 30;
                 Calculation.combat_power_factor[(int)Calculation.CombatPawerFactor.CP_FACTOR_ALL] = 1;
 
-                var hero = new UserHero(3);
-                // What the battle reads for the hero.
-                Assert.Equal(100, hero.BattleAttr(HeroBattleAttrType.HBAT_MAX_HP));
+                Call<object>("HeroManager", "CleanUp");
+                Receive(new MSG_SC_UserInfo { level = 10, main_hero_index = 0 });
+                var heroes = new MSG_SC_HeroInfo();
+                heroes.heros.Add(new HeroInfo { grid_index = 3, id = 3, level = 3 });
+                Receive(heroes);
+
+                UserHero hero = Call<UserHero>("HeroManager", "GetUserHero", 3u);
+                Assert.True(hero.IsActive);
+                // What the battle reads for the hero: health 100 + 2 * 20.
+                Assert.Equal(140, hero.BattleAttr(HeroBattleAttrType.HBAT_MAX_HP));
                 Assert.Equal(20, hero.BattleAttr(HeroBattleAttrType.HBAT_PHY_ATK));
                 Assert.Equal(10, hero.BattleAttr(HeroBattleAttrType.HBAT_PHY_DEF));
-                // sqrt(100 + 10 * 20 + 30 * 10) = 24.49
-                Assert.Equal(24, hero.GetCombatPower());
+                // sqrt(140 + 10 * 20 + 30 * 10) = 25.3
+                Assert.Equal(25, hero.GetCombatPower());
 
-                // A preview two levels up adds the growth to health only.
+                // Placed in line-up 0, the hero's slot holds the same attributes.
+                ItemManager.Instance.CleanUp();
+                LineUpManager.Instance.CleanUp();
+                var lineup = new MSG_SC_LineUpInfo();
+                var formation = new LineUpInfo { lineup_index = 0 };
+                formation.heros.Add(new LineUpPosInfo { hero_index = 3 });
+                lineup.lineup_infos.Add(formation);
+                Receive(lineup);
+                Assert.Equal(140, hero.LineUpBattleAttr(HeroBattleAttrType.HBAT_MAX_HP));
+                Assert.Equal(10, hero.LineUpBattleAttr(HeroBattleAttrType.HBAT_PHY_DEF));
+
+                // A preview at level 1 takes the growth off health only.
                 var preview = new System.Collections.Generic.List<int>();
-                hero.attrs.CalcBattleAttrByHeroLevel(3, preview);
-                Assert.Equal(140, preview[(int)HeroBattleAttrType.HP]);
+                hero.attrs.CalcBattleAttrByHeroLevel(1, preview);
+                Assert.Equal(100, preview[(int)HeroBattleAttrType.HP]);
                 Assert.Equal(20, preview[(int)HeroBattleAttrType.ATTACK]);
             }
             finally
             {
                 System.Array.Copy(saved, Calculation.combat_power_factor, saved.Length);
+                Call<object>("UserManager", "CleanUp");
+                LineUpManager.Instance.CleanUp();
             }
         }
 
@@ -305,6 +368,49 @@ namespace DorneLix.Tests
             {
                 Call<object>("UserManager", "CleanUp");
             }
+        }
+
+        [Fact]
+        public void ActivitiesFromTheServerGetTheAdapterOfTheirKind()
+        {
+            ActivityManager.Instance.CleanUp();
+            var info = new MSG_SC_ActivityInfo { full = true };
+            foreach (int id in new[] { 5, 7, 12 })
+                info.infos.Add(new ActivityInfo { id = id, display = true, open = true });
+            Receive(info);
+
+            var pve = Assert.IsType<ActivityAdapterSinglePve>(ActivityManager.Instance.GetActivity(5));
+            Assert.NotNull(pve.BattleConfigRecord);
+            Assert.IsType<ActivityAdapterDrawCall>(ActivityManager.Instance.GetActivity(7));
+            Assert.IsType<ActivityAdapterDailyMission>(ActivityManager.Instance.GetActivity(12));
+            Assert.Equal(99, ActivityManager.Instance.DrawActivityIdNeedID[7]);
+        }
+
+        static MissionAcceptedInfo Task(int id, MissionState state)
+        {
+            var task = new MissionAcceptedInfo { id = id, state = state };
+            task.objects.Add(0);
+            return task;
+        }
+
+        [Fact]
+        public void DailyTasksFromTheServerCountClaimableAndClaimed()
+        {
+            Call<object>("MissionManager", "CleanUp");
+            var full = new MSG_SC_DTaskInfo { is_full = true };
+            full.mission.Add(Task(1, MissionState.MISSION_STATE_RUNING));
+            full.mission.Add(Task(2, MissionState.MISSION_STATE_COMPLETED));
+            full.mission.Add(Task(3, MissionState.MISSION_STATE_SUBMITED));
+            Receive(full);
+            Assert.True(Call<bool>("MissionManager", "CanMissionSubmit"));
+            Assert.Equal(1, Call<int>("MissionManager", "get_FinishMissionCount"));
+
+            // Task 2's award taken: nothing left to claim.
+            var claimed = new MSG_SC_DTaskInfo();
+            claimed.mission.Add(Task(2, MissionState.MISSION_STATE_SUBMITED));
+            Receive(claimed);
+            Assert.False(Call<bool>("MissionManager", "CanMissionSubmit"));
+            Assert.Equal(2, Call<int>("MissionManager", "get_FinishMissionCount"));
         }
 
         static MSG_SC_ItemInfo Props(uint version, params PropItemInfo[] items)
@@ -334,6 +440,39 @@ namespace DorneLix.Tests
             Assert.Equal(8, bag.GetPropItemCountByID(11));
             Assert.Equal(0, bag.GetPropItemCountByID(12));
             Assert.True(bag.GetPropItem(0).NewAddFlag);
+        }
+
+        [Fact]
+        public void BagIsSavedForTheAccountAndRestoredFromDisk()
+        {
+            // The start-up registers the disk data once and has a network manager (account 0 here).
+            var registered = (System.Collections.IDictionary)typeof(DiskDataManager)
+                .GetField("data_dic_", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .GetValue(DiskDataManager.Instance);
+            if (registered.Count == 0)
+                DiskDataManager.Instance.Init();
+            var network_field = typeof(NetworkManager).GetField("s_instance", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
+            object network = network_field.GetValue(null);
+            if (network == null)
+                root_.AddComponent<NetworkManager>();
+            Call<object>("EquipCastManager", "CleanUp");
+            string file = string.Format(DiskDataManager.LocalDiskDataUserFile, NetworkManager.Instance.Guid, "UserBag");
+            try
+            {
+                ItemManager.Instance.CleanUp();
+                Receive(Props(1, new PropItemInfo { grid_index = 1, prop_item_id = 12, overlap = 4 }));
+                Assert.True(File.Exists(file));
+
+                ItemManager.Instance.CleanUp();
+                Assert.Equal(DiskDataRetCode.Success, DiskDataManager.Instance.Read(DiskDataManager.DiskDataType.UserBag));
+                Assert.Equal(4, ItemManager.Instance.GetPropItemCountByID(12));
+                Assert.False(ItemManager.Instance.GetPropItem(1).NewAddFlag);
+            }
+            finally
+            {
+                network_field.SetValue(null, network);
+                File.Delete(file);
+            }
         }
 
         [Fact]
