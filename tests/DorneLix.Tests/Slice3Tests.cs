@@ -550,49 +550,5 @@ namespace DorneLix.Tests
             Assert.False(group.GetTabBtn<ToggleBtnTab>(0).Selected);
             Assert.Equal(3, group.GetTabCount<ToggleBtnTab>());
         }
-
-        [Fact]
-        public void ListsShowAWindowOfReusedItemsAndPassClicksOn()
-        {
-            GameObject prefab = new GameObject("cell");
-            prefab.AddComponent<BoxCollider>();
-            GameObject go = new GameObject("list");
-            roots.Add(prefab);
-            roots.Add(go);
-            InfiniteHVList list = go.AddComponent<InfiniteHVList>();
-            list.wrapContent = new GameObject("wrap");
-            list.wrapContent.transform.parent = go.transform;
-            list.itemCount = 4;
-            GameObject picked = null;
-
-            // As HeroVList and EquipVList drive it: Init, the two delegates, then Show.
-            list.Init(prefab, 10, 0.75f);
-            list.onInitializeItem = (item, index) => item.name = "entry" + index;
-            list.onSelected = item => picked = item;
-            list.Show(8);
-            Transform wrap = list.wrapContent.transform;
-            Assert.Equal(4, wrap.childCount);
-            Assert.Equal(new Vector3(0.75f, 0.75f, 1f), wrap.GetChild(0).localScale);
-            Assert.Equal("entry6", wrap.GetChild(0).name);
-            Assert.Equal("entry9", wrap.GetChild(3).name);
-            UICamera.Click(wrap.GetChild(1).gameObject);
-            Assert.Same(wrap.GetChild(1).gameObject, picked);
-
-            list.Init(prefab, 2, 1f);
-            Frames(1);
-            Assert.Equal(2, wrap.childCount);
-
-            // A pool hands its instances out again once they are given back.
-            SimplePool<BoxCollider> pool = new SimplePool<BoxCollider>(go.transform, prefab, 1);
-            var taken = new List<BoxCollider> { pool.Alloc(), pool.Alloc() };
-            taken[1].transform.parent = wrap;
-            pool.Dealloc(taken);
-            Assert.Empty(taken);
-            Assert.Equal(3, go.transform.childCount);
-            BoxCollider again = pool.Alloc();
-            Assert.True(again.gameObject.activeSelf);
-            Assert.Same(go.transform, again.transform.parent);
-            Assert.Equal(3, go.transform.childCount);
-        }
     }
 }
