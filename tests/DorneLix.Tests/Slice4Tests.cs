@@ -1,4 +1,12 @@
+using System;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
 using DorneLix.Interact.Mech;
+using DorneLix.Network;
+using DorneLix.UI;
+using DorneLix.Util;
 using UnityEngine;
 using Xunit;
 
@@ -7,8 +15,236 @@ namespace DorneLix.Tests
     /// <summary>
     /// Rules of slice 4 (network, start-up, scenes, interaction) that run without the start.
     /// </summary>
+    [Collection("Engine")]
     public class Slice4Tests
     {
+        static readonly byte[] ShareKey = System.Text.Encoding.ASCII.GetBytes("0123456789abcdef");
+
+        // Runs engine frames until the condition holds (or 5 s pass).
+        static bool RunUntil(Func<bool> done)
+        {
+            DateTime end = DateTime.Now.AddSeconds(5);
+            while (!done())
+            {
+                if (DateTime.Now > end) return false;
+                EngineLoop.RunFrame(0.02f);
+                Thread.Sleep(5);
+            }
+            return true;
+        }
+
+        // A packet as the server sends it: the body LZMA-compressed by the Compress plugin, then
+        // AES-encrypted by the Encrypt plugin, each behind the EncryptHeader, behind the Header.
+        static byte[] ServerPacket(ProtoBuf.IExtensible message, byte[] key)
+        {
+            EncryptHeader eh = new EncryptHeader { Compress = COMPRESS_TYPE.CT_LZMA, Encrypt = ENCRYPT_TYPE.ET_AES };
+            PluginParam param = new PluginParam { EncryptShareKey = key };
+            MemoryStream body = new MemoryStream();
+            eh.Write(body);
+            ProtoBuf.Serializer.NonGeneric.Serialize(body, message);
+            MemoryStream compressed = new MemoryStream();
+            eh.Write(compressed);
+            new Compress().PluginEncode(body, eh, param).WriteTo(compressed);
+            MemoryStream encrypted = new Encrypt().PluginEncode(compressed, eh, param);
+            eh.length = (uint)encrypted.Length;
+            encrypted.Position = 0;
+            eh.Write(encrypted);
+            MemoryStream packet = new MemoryStream();
+            new Header { length = (uint)(Header.Size + encrypted.Length), command = (ushort)MessageMapping.Query(message.GetType()) }.Write(packet);
+            encrypted.WriteTo(packet);
+            return packet.ToArray();
+        }
+
+        // The client's packet is encrypted with the share key and read back whole; a compressed
+        // and encrypted server packet decodes to its message; half a packet waits; an unknown
+        // command is reported with its length so the connection can skip it.
+        [Fact]
+        public void PacketsAreFramedEncryptedAndCompressedBothWays()
+        {
+            Codec codec = new Codec();
+            var login = new proto.MSG_CS_Login { login_info = new proto.LoginInfo { account = "player-one" } };
+            byte[] sent = codec.Encode(login, 7, EncryptType.ENCRYPT_TYPE_SHARE, ShareKey);
+            Assert.Equal(-1, System.Text.Encoding.ASCII.GetString(sent).IndexOf("player-one"));
+
+            int length; ushort seq; Header header;
+            var back = (proto.MSG_CS_Login)codec.Decode(sent, 0, sent.Length, out length, out seq, out header, ShareKey);
+            Assert.Equal("player-one", back.login_info.account);
+            Assert.Equal(sent.Length, length);
+            Assert.Equal(7, seq);
+
+            byte[] fromServer = ServerPacket(new proto.MSG_SC_PublicY { session_key = new string('k', 300) }, ShareKey);
+            var reply = (proto.MSG_SC_PublicY)codec.Decode(fromServer, 0, fromServer.Length, out length, out seq, out header, ShareKey);
+            Assert.Equal(new string('k', 300), reply.session_key);
+
+            Assert.Null(codec.Decode(fromServer, 0, fromServer.Length - 1, out length, out seq, out header, ShareKey));
+            Assert.Equal(0, length);
+
+            fromServer[4] = 0xFF; fromServer[5] = 0xFF;
+            Exception unknown = Assert.ThrowsAny<ApplicationException>(() => codec.Decode(fromServer, 0, fromServer.Length, out length, out seq, out header, ShareKey));
+            Assert.Equal("UnknownCommandException", unknown.GetType().Name);
+            Assert.Equal(fromServer.Length, length);
+        }
+
+        // A server message goes to the handler its MessageHandlerAttribute names, which updates
+        // the manager; a handler registered by a net state takes the message instead until it is
+        // unregistered.
+        [Fact]
+        public void ServerMessageReachesItsHandlerAndUpdatesTheManager()
+        {
+            Codec codec = new Codec();
+            Dispatcher dispatcher = new Dispatcher();
+            byte[] packet = codec.Encode(new proto.MSG_SC_NoticeSynInfo { open_flags = new byte[] { 0x04 } }, 0, EncryptType.encrypt_fixres_key, null);
+            int length; ushort seq; Header header;
+            ProtoBuf.IExtensible message = codec.Decode(packet, 0, packet.Length, out length, out seq, out header, null);
+
+            NoticeManager.Instance.CleanUp();
+            int registered = 0;
+            dispatcher.Register<proto.MSG_SC_NoticeSynInfo>(m => { registered++; return 5; });
+            Assert.Equal(5, dispatcher.Execute(message));
+            Assert.Equal(1, registered);
+            Assert.False(NoticeManager.Instance.IsNoticeOpen(2));
+
+            dispatcher.UnRegister<proto.MSG_SC_NoticeSynInfo>();
+            Assert.Equal(0, dispatcher.Execute(message));
+            Assert.True(NoticeManager.Instance.IsNoticeOpen(2));
+            Assert.False(NoticeManager.Instance.IsNoticeOpen(3));
+            NoticeManager.Instance.CleanUp();
+        }
+
+        static byte[] ReadPacket(Socket socket)
+        {
+            socket.ReceiveTimeout = 5000;
+            byte[] head = new byte[Header.Size];
+            for (int got = 0, n = 1; got < head.Length && n > 0; got += n) n = socket.Receive(head, got, head.Length - got, SocketFlags.None);
+            byte[] packet = new byte[Header.Read(head, 0).length];
+            head.CopyTo(packet, 0);
+            for (int got = head.Length, n = 1; got < packet.Length && n > 0; got += n) n = socket.Receive(packet, got, packet.Length - got, SocketFlags.None);
+            return packet;
+        }
+
+        // From the login button on: BeginState connects to the login server (here a listener on
+        // localhost) and hands over to LoginState; the client's key goes out framed with a seq,
+        // and the server's reply with that seq goes through the connection and the dispatcher
+        // into LoginState, which keeps the session key and drops the cached request. A message
+        // LoginState does not take is dropped.
+        [Fact]
+        public void LoginConnectsExchangesKeysAndKeepsTheSessionKey()
+        {
+            UIManager savedUi = UIManager.s_instance;
+            TcpListener server = new TcpListener(IPAddress.Loopback, 0);
+            server.Start();
+            GameObject root = new GameObject("managers");
+            try
+            {
+                UIManager.s_instance = root.AddComponent<UIManager>();
+                NetworkManager network = root.AddComponent<NetworkManager>();
+                LoginManager.Instance.CleanUp();
+                NoticeManager.Instance.CleanUp();
+                // Where UpdateRes puts the login server it resolved (LoginState is internal).
+                Type loginState = typeof(NetworkManager).Assembly.GetType("DorneLix.Network.LoginState");
+                loginState.GetProperty("loginIp").SetValue(null, "127.0.0.1");
+                loginState.GetProperty("loginPort").SetValue(null, ((IPEndPoint)server.LocalEndpoint).Port);
+
+                network.NetStatus = NetworkManager.Status.START_LOGIN;
+                Assert.True(RunUntil(() => network.NetStatus == NetworkManager.Status.LOGIN_INITIAL));
+                Assert.Equal("LoginState", network.netState.GetType().Name);
+                // The account login itself is not sent here (see the report: its account type
+                // has no wire number); the state goes on as if it had been.
+                network.NetStatus = NetworkManager.Status.AUTH;
+                using (Socket peer = server.AcceptSocket())
+                {
+                    Codec codec = new Codec();
+                    var key = new proto.MSG_CS_PublicY { public_y = new byte[] { 1, 2, 3 } };
+                    Connection.CacheMessage = key;
+                    network.connection.Send(key, true);
+                    byte[] packet = ReadPacket(peer);
+                    int length; ushort seq; Header header;
+                    var sent = (proto.MSG_CS_PublicY)codec.Decode(packet, 0, packet.Length, out length, out seq, out header, null);
+                    Assert.Equal(new byte[] { 1, 2, 3 }, sent.public_y);
+                    Assert.NotEqual(0, seq);
+
+                    peer.Send(codec.Encode(new proto.MSG_SC_NoticeSynInfo { open_flags = new byte[] { 0x01 } }, 0, EncryptType.encrypt_fixres_key, null));
+                    peer.Send(codec.Encode(new proto.MSG_SC_PublicY { session_key = "session-1" }, seq, EncryptType.encrypt_fixres_key, null));
+                    Assert.True(RunUntil(() => network.SessionKey == "session-1"));
+                    Assert.Equal(NetworkManager.Status.START_LOGIN, network.NetStatus);
+                    Assert.Null(Connection.CacheMessage);
+                    Assert.False(NoticeManager.Instance.IsNoticeOpen(0));
+                }
+            }
+            finally
+            {
+                Connection.CleanUp();
+                UnityEngine.Object.DestroyImmediate(root);
+                UIManager.s_instance = savedUi;
+                server.Stop();
+            }
+        }
+
+        // The resource download: the file the server gives is written to the path and the
+        // finish delegate hears Finished; a missing file ends in NetWorkError.
+        [Fact]
+        public void DownloadWritesTheServedFileAndReportsTheEnd()
+        {
+            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            byte[] content = new byte[3000];
+            for (int i = 0; i < content.Length; i++) content[i] = (byte)(i % 251);
+            HttpListener http = new HttpListener();
+            http.Prefixes.Add("http://localhost:" + port + "/");
+            http.Start();
+            Thread serve = new Thread(() =>
+            {
+                try
+                {
+                    while (http.IsListening)
+                    {
+                        HttpListenerContext context = http.GetContext();
+                        if (context.Request.Url.AbsolutePath == "/res/data.bin")
+                        {
+                            context.Response.ContentLength64 = content.Length;
+                            context.Response.OutputStream.Write(content, 0, content.Length);
+                        }
+                        else context.Response.StatusCode = 404;
+                        context.Response.Close();
+                    }
+                }
+                catch (Exception) { }
+            });
+            serve.IsBackground = true;
+            serve.Start();
+            GameObject launcher = new GameObject("downloader");
+            string dir = Path.Combine(Path.GetTempPath(), "slice4-" + System.Guid.NewGuid().ToString("N"));
+            try
+            {
+                DownloadBase.downloadLauncher = launcher.AddComponent<MonoBehaviour>();
+                DownloadBase.eDownloadState[] ends = new DownloadBase.eDownloadState[2];
+                int[] count = new int[2];
+                DownloadBase.DownloadInfo info = DownloadBase.DownloadInfo.defaultInfo;
+                info.url = "http://localhost:" + port + "/res/data.bin";
+                info.path = Path.Combine(dir, "data.bin");
+                DownloadBase.StartDownload(info, new DownloadBase.DownLoadDelegate(null, (s, i, w) => { ends[0] = s; count[0]++; }, null), true);
+                DownloadBase.DownloadInfo missing = info;
+                missing.url = "http://localhost:" + port + "/res/none.bin";
+                missing.path = Path.Combine(dir, "none.bin");
+                DownloadBase.StartDownload(missing, new DownloadBase.DownLoadDelegate(null, (s, i, w) => { ends[1] = s; count[1]++; }, null), true);
+
+                Assert.True(RunUntil(() => count[0] > 0 && count[1] > 0));
+                Assert.Equal(DownloadBase.eDownloadState.Finished, ends[0]);
+                Assert.Equal(content, File.ReadAllBytes(info.path));
+                Assert.Equal(DownloadBase.eDownloadState.NetWorkError, ends[1]);
+                Thread.Sleep(50);
+                Assert.Equal(new[] { 1, 1 }, count);
+            }
+            finally
+            {
+                UnityEngine.Object.DestroyImmediate(launcher);
+                http.Close();
+                if (Directory.Exists(dir)) Directory.Delete(dir, true);
+            }
+        }
+
         // A non-master player replays the received movement: a sample far from where it stands
         // snaps it there, and between samples it is moved in proportion to the time passed.
         [Fact]

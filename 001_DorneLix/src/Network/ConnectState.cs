@@ -82,9 +82,11 @@ namespace DorneLix.Network
                 case NetworkManager.Status.INIT_TCP_DEVICE:
                     connection.HideWaitCircle(false);
 
-                    connection.Open(NetworkManager.Instance.ConnectConfig, OnConnectReport);
-
+                    // Set before Open: the report may come (from Open or the socket thread) before
+                    // Open returns, and must not be overwritten.
                     net_status = NetworkManager.Status.CONNECTING;
+
+                    connection.Open(NetworkManager.Instance.ConnectConfig, OnConnectReport);
 
                     // If no report arrives within 3 seconds of Open, the attempt counts as failed.
                     connectting_left_time_ = 3f;
