@@ -3,6 +3,7 @@ using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
+using DorneLix.Evteno;
 using DorneLix.Interact.Mech;
 using DorneLix.Network;
 using DorneLix.UI;
@@ -242,6 +243,35 @@ namespace DorneLix.Tests
                 UnityEngine.Object.DestroyImmediate(launcher);
                 http.Close();
                 if (Directory.Exists(dir)) Directory.Delete(dir, true);
+            }
+        }
+
+        // Start-up runs its steps in order and stops at the first that fails, telling the
+        // player the status error (here the UI step, whose scene gives it no Localization).
+        [Fact]
+        public void StartUpStopsAtTheFailingStepAndShowsTheError()
+        {
+            string savedText = DorneLix.Locale.Text.init_game_status_error;
+            var feed = new System.Collections.Generic.List<string>();
+            GameEvent.Handler onFeed = (e, p) => feed.Add(p[0] + "|" + p[1]);
+            GameEvent.Subscribe(GameEvent.LogFeedEvent, onFeed);
+            GameObject go = new GameObject("InitGame");
+            try
+            {
+                DorneLix.Locale.Text.init_game_status_error = "start-up failed";
+                go.AddComponent<DorneLix.Init.InitGame>();
+                RunUntil(() => feed.Exists(f => f.StartsWith("start-up failed")));
+                Assert.Equal("|InitConfigManager", feed[0]);
+                Assert.Equal("|InitOBB", feed[1]);
+                Assert.Equal("|InitUI", feed[2]);
+                Assert.StartsWith("start-up failed|", feed[3]);
+                Assert.Equal(4, feed.Count);
+            }
+            finally
+            {
+                GameEvent.Unsubscribe(GameEvent.LogFeedEvent, onFeed);
+                DorneLix.Locale.Text.init_game_status_error = savedText;
+                UnityEngine.Object.DestroyImmediate(go);
             }
         }
 

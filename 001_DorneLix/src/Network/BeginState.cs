@@ -3,7 +3,7 @@ using UnityEngine;
 namespace DorneLix.Network
 {
     /// <summary>
-    /// Idle state before login. It accepts every message and waits for its status to become
+    /// Idle state before login. It filters out every message and waits for its status to become
     /// START_LOGIN, then moves to a login-server ConnectState with no retries.
     /// </summary>
     sealed class BeginState : NetState

@@ -36,7 +36,8 @@ namespace DorneLix.Network
         {
             switch (msg_id)
             {
-                // These message ids are refused while signing in. Every other id passes.
+                // Only these message ids pass while signing in (false = not filtered out); every
+                // other id is dropped.
                 case 118:
                 case 120:
                 case 128:
