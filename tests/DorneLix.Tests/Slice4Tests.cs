@@ -126,8 +126,8 @@ namespace DorneLix.Tests
         // From the login button on: BeginState connects to the login server (here a listener on
         // localhost) and hands over to LoginState; the client's key goes out framed with a seq,
         // and the server's reply with that seq goes through the connection and the dispatcher
-        // into LoginState, which keeps the session key and drops the cached request. A message
-        // LoginState does not take is dropped.
+        // into LoginState, which keeps the session key and drops the cached request. A reply that
+        // comes in two pieces waits for its rest; a message LoginState does not take is dropped.
         [Fact]
         public void LoginConnectsExchangesKeysAndKeepsTheSessionKey()
         {
@@ -165,7 +165,11 @@ namespace DorneLix.Tests
                     Assert.NotEqual(0, seq);
 
                     peer.Send(codec.Encode(new proto.MSG_SC_NoticeSynInfo { open_flags = new byte[] { 0x01 } }, 0, EncryptType.encrypt_fixres_key, null));
-                    peer.Send(codec.Encode(new proto.MSG_SC_PublicY { session_key = "session-1" }, seq, EncryptType.encrypt_fixres_key, null));
+                    byte[] reply = codec.Encode(new proto.MSG_SC_PublicY { session_key = "session-1" }, seq, EncryptType.encrypt_fixres_key, null);
+                    peer.Send(reply, 0, 10, SocketFlags.None);
+                    for (int i = 0; i < 10; i++) { EngineLoop.RunFrame(0.02f); Thread.Sleep(5); }
+                    Assert.Null(network.SessionKey);
+                    peer.Send(reply, 10, reply.Length - 10, SocketFlags.None);
                     Assert.True(RunUntil(() => network.SessionKey == "session-1"));
                     Assert.Equal(NetworkManager.Status.START_LOGIN, network.NetStatus);
                     Assert.Null(Connection.CacheMessage);
