@@ -126,7 +126,8 @@ namespace DorneLix.Tests
         // From the login button on: BeginState connects to the login server (here a listener on
         // localhost) and hands over to LoginState; the client's key goes out framed with a seq,
         // and the server's reply with that seq goes through the connection and the dispatcher
-        // into LoginState, which keeps the session key and drops the cached request. A reply that
+        // into LoginState, which keeps the session key and drops the cached request, and the
+        // client clock takes the server time from the reply's header. A reply that
         // comes in two pieces waits for its rest; a message LoginState does not take is dropped.
         [Fact]
         public void LoginConnectsExchangesKeysAndKeepsTheSessionKey()
@@ -166,6 +167,8 @@ namespace DorneLix.Tests
 
                     peer.Send(codec.Encode(new proto.MSG_SC_NoticeSynInfo { open_flags = new byte[] { 0x01 } }, 0, EncryptType.encrypt_fixres_key, null));
                     byte[] reply = codec.Encode(new proto.MSG_SC_PublicY { session_key = "session-1" }, seq, EncryptType.encrypt_fixres_key, null);
+                    uint serverTime = (uint)(DateTimeOffset.UtcNow.ToUnixTimeSeconds() - 3600);
+                    BitConverter.GetBytes(serverTime).CopyTo(reply, 8);
                     peer.Send(reply, 0, 10, SocketFlags.None);
                     for (int i = 0; i < 10; i++) { EngineLoop.RunFrame(0.02f); Thread.Sleep(5); }
                     Assert.Null(network.SessionKey);
@@ -173,6 +176,7 @@ namespace DorneLix.Tests
                     Assert.True(RunUntil(() => network.SessionKey == "session-1"));
                     Assert.Equal(NetworkManager.Status.START_LOGIN, network.NetStatus);
                     Assert.Null(Connection.CacheMessage);
+                    Assert.InRange(network.ServerUnixTime, serverTime - 2, serverTime + 2);
                     Assert.False(NoticeManager.Instance.IsNoticeOpen(0));
                 }
             }
