@@ -190,7 +190,8 @@ namespace DorneLix.Tests
         }
 
         // The resource download: the file the server gives is written to the path and the
-        // finish delegate hears Finished; a missing file ends in NetWorkError.
+        // finish delegate hears Finished; a missing file ends in NetWorkError; a download
+        // cancelled while it runs ends at the next chunk as cancelled.
         [Fact]
         public void DownloadWritesTheServedFileAndReportsTheEnd()
         {
@@ -200,6 +201,7 @@ namespace DorneLix.Tests
             probe.Stop();
             byte[] content = new byte[3000];
             for (int i = 0; i < content.Length; i++) content[i] = (byte)(i % 251);
+            ManualResetEvent release = new ManualResetEvent(false);
             HttpListener http = new HttpListener();
             http.Prefixes.Add("http://localhost:" + port + "/");
             http.Start();
@@ -214,6 +216,14 @@ namespace DorneLix.Tests
                         {
                             context.Response.ContentLength64 = content.Length;
                             context.Response.OutputStream.Write(content, 0, content.Length);
+                        }
+                        else if (context.Request.Url.AbsolutePath == "/res/slow.bin")
+                        {
+                            context.Response.ContentLength64 = content.Length;
+                            context.Response.OutputStream.Write(content, 0, 1024);
+                            context.Response.OutputStream.Flush();
+                            release.WaitOne(5000);
+                            context.Response.OutputStream.Write(content, 1024, content.Length - 1024);
                         }
                         else context.Response.StatusCode = 404;
                         context.Response.Close();
@@ -245,10 +255,22 @@ namespace DorneLix.Tests
                 Assert.Equal(DownloadBase.eDownloadState.NetWorkError, ends[1]);
                 Thread.Sleep(50);
                 Assert.Equal(new[] { 1, 1 }, count);
+
+                DownloadBase.DownloadInfo slow = info;
+                slow.url = "http://localhost:" + port + "/res/slow.bin";
+                slow.path = Path.Combine(dir, "slow.bin");
+                DownloadBase.eDownloadState slowEnd = DownloadBase.eDownloadState.Undefiend;
+                DownloadBase worker = DownloadBase.StartDownload(slow, new DownloadBase.DownLoadDelegate(null, (s, i, w) => slowEnd = s, null), true);
+                Assert.True(RunUntil(() => worker.downloadedSize > 0));
+                worker.Cancel();
+                release.Set();
+                Assert.True(RunUntil(() => worker.IsComplete));
+                Assert.Equal(DownloadBase.eDownloadState.DownloadFileCancel, slowEnd);
             }
             finally
             {
                 UnityEngine.Object.DestroyImmediate(launcher);
+                release.Set();
                 http.Close();
                 if (Directory.Exists(dir)) Directory.Delete(dir, true);
             }
