@@ -123,6 +123,31 @@ namespace DorneLix.Tests
             return packet;
         }
 
+        // Every handler the dispatcher finds must be reachable: its message has a command id
+        // that maps back to it, no two handlers take the same command, and it has the public
+        // static int Execute(message) the dispatcher calls.
+        [Fact]
+        public void EveryMessageHandlerIsReachableThroughTheMapping()
+        {
+            Type attribute = typeof(Dispatcher).Assembly.GetType("DorneLix.Network.MessageHandlerAttribute");
+            var faults = new System.Collections.Generic.List<string>();
+            var seen = new System.Collections.Generic.Dictionary<uint, Type>();
+            foreach (Type handler in typeof(Dispatcher).Assembly.GetExportedTypes())
+            {
+                object[] attrs = handler.GetCustomAttributes(attribute, false);
+                if (attrs.Length == 0) continue;
+                Type message = (Type)attribute.GetProperty("MessageType").GetValue(attrs[0]);
+                uint id = MessageMapping.Query(message);
+                if (id == uint.MaxValue || MessageMapping.Query(id) != message) faults.Add(handler.Name + ": no command id for " + message.Name);
+                else if (seen.ContainsKey(id)) faults.Add(handler.Name + ": command " + id + " already taken by " + seen[id].Name);
+                else seen[id] = handler;
+                var execute = handler.GetMethod("Execute", System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static, null, new[] { message }, null);
+                if (execute == null || execute.ReturnType != typeof(int)) faults.Add(handler.Name + ": no static int Execute(" + message.Name + ")");
+            }
+            Assert.True(seen.Count > 100);
+            Assert.Empty(faults);
+        }
+
         // From the login button on: BeginState connects to the login server (here a listener on
         // localhost) and hands over to LoginState; the client's key goes out framed with a seq,
         // and the server's reply with that seq goes through the connection and the dispatcher
