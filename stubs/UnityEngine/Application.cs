@@ -116,7 +116,9 @@ namespace UnityEngine
         {
             get
             {
+                // The game's servers here are on this machine, so its loopback counts as a network.
                 return System.Net.NetworkInformation.NetworkInterface.GetIsNetworkAvailable()
+                    || System.Net.NetworkInformation.NetworkInterface.LoopbackInterfaceIndex >= 0
                     ? NetworkReachability.ReachableViaLocalAreaNetwork : NetworkReachability.NotReachable;
             }
         }
