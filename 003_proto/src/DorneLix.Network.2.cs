@@ -357,19 +357,19 @@ namespace proto
     [global::ProtoBuf.ProtoEnum(Name=@"Multiple", Value=1)]
     Multiple = 1,
 
-    // Named only by the game: the serializer has no number for these, so they take
-    // the numbers after the last one it knows.
-    [global::ProtoBuf.ProtoEnum(Name=@"DNone", Value=2)]
-    DNone = 2,
+    // Named only by the game: DNone and DNormal take the numbers the serializer writes for
+    // them; kOnce and kTen are the one and ten draws, indexes of a draw record's cost_cnt.
+    [global::ProtoBuf.ProtoEnum(Name=@"DNone", Value=0)]
+    DNone = 0,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"DNormal", Value=3)]
-    DNormal = 3,
+    [global::ProtoBuf.ProtoEnum(Name=@"DNormal", Value=1)]
+    DNormal = 1,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"kOnce", Value=4)]
-    kOnce = 4,
+    [global::ProtoBuf.ProtoEnum(Name=@"kOnce", Value=0)]
+    kOnce = 0,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"kTen", Value=5)]
-    kTen = 5
+    [global::ProtoBuf.ProtoEnum(Name=@"kTen", Value=1)]
+    kTen = 1
   }
   
   /// <summary>
@@ -710,7 +710,8 @@ namespace proto
     [global::ProtoBuf.ProtoEnum(Name=@"ELEMENT_LIGHT", Value=5)]
     ELEMENT_LIGHT = 5,
 
-    // Named only by the game: the serializer has no number for these, so they take
+    // Named only by the game: ELEMENT_TYPE_WEAPON is the weapon equipment type (0) and None
+    // the no-element ET_NONE; the serializer has no number for the rest, so they take
     // the numbers after the last one it knows.
     [global::ProtoBuf.ProtoEnum(Name=@"ElementType_Grass", Value=6)]
     ElementType_Grass = 6,
@@ -724,11 +725,11 @@ namespace proto
     [global::ProtoBuf.ProtoEnum(Name=@"ElementType_Light", Value=9)]
     ElementType_Light = 9,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"ELEMENT_TYPE_WEAPON", Value=10)]
-    ELEMENT_TYPE_WEAPON = 10,
+    [global::ProtoBuf.ProtoEnum(Name=@"ELEMENT_TYPE_WEAPON", Value=0)]
+    ELEMENT_TYPE_WEAPON = 0,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"None", Value=11)]
-    None = 11
+    [global::ProtoBuf.ProtoEnum(Name=@"None", Value=-1)]
+    None = -1
   }
   
   [global::ProtoBuf.ProtoContract(Name=@"EquipDamageAttr")]
@@ -837,46 +838,47 @@ namespace proto
     [global::ProtoBuf.ProtoEnum(Name=@"EOT_JADE_EXP_USE", Value=6)]
     EOT_JADE_EXP_USE = 6,
 
-    // Named only by the game: the serializer has no number for these, so they take
-    // the numbers after the last one it knows.
+    // Named only by the game: most are its names of the EIOT_ operations (solid, sold,
+    // refine, one-key solid, holy solid) and take their numbers; EIOT_EQUIP, refine and
+    // holy_refine have no number in the serializer, so they keep numbers after the last one.
     [global::ProtoBuf.ProtoEnum(Name=@"EIOT_EQUIP", Value=7)]
     EIOT_EQUIP = 7,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"EIOT_PLAYER_ON", Value=8)]
-    EIOT_PLAYER_ON = 8,
+    [global::ProtoBuf.ProtoEnum(Name=@"EIOT_PLAYER_ON", Value=2)]
+    EIOT_PLAYER_ON = 2,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"EIOT_PLAYER_OFF", Value=9)]
-    EIOT_PLAYER_OFF = 9,
+    [global::ProtoBuf.ProtoEnum(Name=@"EIOT_PLAYER_OFF", Value=3)]
+    EIOT_PLAYER_OFF = 3,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"ETOT_HOLY_ON", Value=10)]
-    ETOT_HOLY_ON = 10,
+    [global::ProtoBuf.ProtoEnum(Name=@"ETOT_HOLY_ON", Value=5)]
+    ETOT_HOLY_ON = 5,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"EIOT_REFRESH", Value=11)]
-    EIOT_REFRESH = 11,
+    [global::ProtoBuf.ProtoEnum(Name=@"EIOT_REFRESH", Value=4)]
+    EIOT_REFRESH = 4,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"EQUIP_SOLID", Value=12)]
-    EQUIP_SOLID = 12,
+    [global::ProtoBuf.ProtoEnum(Name=@"EQUIP_SOLID", Value=2)]
+    EQUIP_SOLID = 2,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"ITEM_OPER_HOLY_SOLID", Value=13)]
-    ITEM_OPER_HOLY_SOLID = 13,
+    [global::ProtoBuf.ProtoEnum(Name=@"ITEM_OPER_HOLY_SOLID", Value=5)]
+    ITEM_OPER_HOLY_SOLID = 5,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"EIO_OneClickStrength", Value=14)]
-    EIO_OneClickStrength = 14,
+    [global::ProtoBuf.ProtoEnum(Name=@"EIO_OneClickStrength", Value=4)]
+    EIO_OneClickStrength = 4,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"EQUIP_ITEM_TYPE_ALL_INSTRENGTH", Value=15)]
-    EQUIP_ITEM_TYPE_ALL_INSTRENGTH = 15,
+    [global::ProtoBuf.ProtoEnum(Name=@"EQUIP_ITEM_TYPE_ALL_INSTRENGTH", Value=4)]
+    EQUIP_ITEM_TYPE_ALL_INSTRENGTH = 4,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"Equip_Oper_Type_Sale", Value=16)]
-    Equip_Oper_Type_Sale = 16,
+    [global::ProtoBuf.ProtoEnum(Name=@"Equip_Oper_Type_Sale", Value=1)]
+    Equip_Oper_Type_Sale = 1,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"EIOT_STREGTHEN", Value=17)]
-    EIOT_STREGTHEN = 17,
+    [global::ProtoBuf.ProtoEnum(Name=@"EIOT_STREGTHEN", Value=2)]
+    EIOT_STREGTHEN = 2,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"EQUIPIO_REFINE", Value=18)]
-    EQUIPIO_REFINE = 18,
+    [global::ProtoBuf.ProtoEnum(Name=@"EQUIPIO_REFINE", Value=3)]
+    EQUIPIO_REFINE = 3,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"TO_SOLD", Value=19)]
-    TO_SOLD = 19,
+    [global::ProtoBuf.ProtoEnum(Name=@"TO_SOLD", Value=1)]
+    TO_SOLD = 1,
 
     [global::ProtoBuf.ProtoEnum(Name=@"refine", Value=20)]
     refine = 20,
