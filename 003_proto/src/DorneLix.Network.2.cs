@@ -562,49 +562,50 @@ namespace proto
     [global::ProtoBuf.ProtoEnum(Name=@"WYD_CHALLENGE", Value=28)]
     WYD_CHALLENGE = 28,
 
-    // Named only by the game: the serializer has no number for these, so they take
-    // the numbers after the last one it knows.
-    [global::ProtoBuf.ProtoEnum(Name=@"DDT_ITEM_INFO", Value=29)]
-    DDT_ITEM_INFO = 29,
+    // Named only by the game: the versions GSLoginState sends; most are its names of the
+    // DDT_ categories above and take their numbers. BOSS, RACE and CIRCUS have no number
+    // in the serializer, so they keep numbers after the last one it knows.
+    [global::ProtoBuf.ProtoEnum(Name=@"DDT_ITEM_INFO", Value=2)]
+    DDT_ITEM_INFO = 2,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"DDT_EQUIP_INFO", Value=30)]
-    DDT_EQUIP_INFO = 30,
+    [global::ProtoBuf.ProtoEnum(Name=@"DDT_EQUIP_INFO", Value=3)]
+    DDT_EQUIP_INFO = 3,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"DDT_EXPLORE_INFO", Value=31)]
-    DDT_EXPLORE_INFO = 31,
+    [global::ProtoBuf.ProtoEnum(Name=@"DDT_EXPLORE_INFO", Value=7)]
+    DDT_EXPLORE_INFO = 7,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"DDT_PLAYER_INFO", Value=32)]
-    DDT_PLAYER_INFO = 32,
+    [global::ProtoBuf.ProtoEnum(Name=@"DDT_PLAYER_INFO", Value=0)]
+    DDT_PLAYER_INFO = 0,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"DDT_NPC_INFO", Value=33)]
-    DDT_NPC_INFO = 33,
+    [global::ProtoBuf.ProtoEnum(Name=@"DDT_NPC_INFO", Value=1)]
+    DDT_NPC_INFO = 1,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"DDT_LINEUP_INFO", Value=34)]
-    DDT_LINEUP_INFO = 34,
+    [global::ProtoBuf.ProtoEnum(Name=@"DDT_LINEUP_INFO", Value=4)]
+    DDT_LINEUP_INFO = 4,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"DDT_LINEUP_SKILL_INFO", Value=35)]
-    DDT_LINEUP_SKILL_INFO = 35,
+    [global::ProtoBuf.ProtoEnum(Name=@"DDT_LINEUP_SKILL_INFO", Value=5)]
+    DDT_LINEUP_SKILL_INFO = 5,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"DDT_EVENT_INFO", Value=36)]
-    DDT_EVENT_INFO = 36,
+    [global::ProtoBuf.ProtoEnum(Name=@"DDT_EVENT_INFO", Value=6)]
+    DDT_EVENT_INFO = 6,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"DDT_BUY_INFO", Value=37)]
-    DDT_BUY_INFO = 37,
+    [global::ProtoBuf.ProtoEnum(Name=@"DDT_BUY_INFO", Value=8)]
+    DDT_BUY_INFO = 8,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"DDT_TEAM_INFO", Value=38)]
-    DDT_TEAM_INFO = 38,
+    [global::ProtoBuf.ProtoEnum(Name=@"DDT_TEAM_INFO", Value=9)]
+    DDT_TEAM_INFO = 9,
 
     [global::ProtoBuf.ProtoEnum(Name=@"DDT_BOSS_INFO", Value=39)]
     DDT_BOSS_INFO = 39,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"DDT_PRESTIGE_INFO", Value=40)]
-    DDT_PRESTIGE_INFO = 40,
+    [global::ProtoBuf.ProtoEnum(Name=@"DDT_PRESTIGE_INFO", Value=11)]
+    DDT_PRESTIGE_INFO = 11,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"DDT_PIT_INFO", Value=41)]
-    DDT_PIT_INFO = 41,
+    [global::ProtoBuf.ProtoEnum(Name=@"DDT_PIT_INFO", Value=12)]
+    DDT_PIT_INFO = 12,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"DDT_FRIEND_INFO", Value=42)]
-    DDT_FRIEND_INFO = 42,
+    [global::ProtoBuf.ProtoEnum(Name=@"DDT_FRIEND_INFO", Value=13)]
+    DDT_FRIEND_INFO = 13,
 
     [global::ProtoBuf.ProtoEnum(Name=@"DDT_RACE_INFO", Value=43)]
     DDT_RACE_INFO = 43,
@@ -612,32 +613,32 @@ namespace proto
     [global::ProtoBuf.ProtoEnum(Name=@"DDT_CIRCUS_INFO", Value=44)]
     DDT_CIRCUS_INFO = 44,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"DDT_GUILD_INFO", Value=45)]
-    DDT_GUILD_INFO = 45,
+    [global::ProtoBuf.ProtoEnum(Name=@"DDT_GUILD_INFO", Value=16)]
+    DDT_GUILD_INFO = 16,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"DDT_ACHIEVEMENT_INFO", Value=46)]
-    DDT_ACHIEVEMENT_INFO = 46,
+    [global::ProtoBuf.ProtoEnum(Name=@"DDT_ACHIEVEMENT_INFO", Value=17)]
+    DDT_ACHIEVEMENT_INFO = 17,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"DDT_RED_PACKAGE_INFO", Value=47)]
-    DDT_RED_PACKAGE_INFO = 47,
+    [global::ProtoBuf.ProtoEnum(Name=@"DDT_RED_PACKAGE_INFO", Value=18)]
+    DDT_RED_PACKAGE_INFO = 18,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"DDT_MISSION_INFO", Value=48)]
-    DDT_MISSION_INFO = 48,
+    [global::ProtoBuf.ProtoEnum(Name=@"DDT_MISSION_INFO", Value=10)]
+    DDT_MISSION_INFO = 10,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"DDT_NEWBIE_INFO", Value=49)]
-    DDT_NEWBIE_INFO = 49,
+    [global::ProtoBuf.ProtoEnum(Name=@"DDT_NEWBIE_INFO", Value=25)]
+    DDT_NEWBIE_INFO = 25,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"DDT_TBAY_INFO", Value=50)]
-    DDT_TBAY_INFO = 50,
+    [global::ProtoBuf.ProtoEnum(Name=@"DDT_TBAY_INFO", Value=20)]
+    DDT_TBAY_INFO = 20,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"DDT_ARENA_INFO", Value=51)]
-    DDT_ARENA_INFO = 51,
+    [global::ProtoBuf.ProtoEnum(Name=@"DDT_ARENA_INFO", Value=21)]
+    DDT_ARENA_INFO = 21,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"DDT_GUIDE_INFO", Value=52)]
-    DDT_GUIDE_INFO = 52,
+    [global::ProtoBuf.ProtoEnum(Name=@"DDT_GUIDE_INFO", Value=22)]
+    DDT_GUIDE_INFO = 22,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"DDT_TREASURE_INFO", Value=53)]
-    DDT_TREASURE_INFO = 53
+    [global::ProtoBuf.ProtoEnum(Name=@"DDT_TREASURE_INFO", Value=23)]
+    DDT_TREASURE_INFO = 23
   }
   
   [global::ProtoBuf.ProtoContract(Name=@"EffectLevel")]
@@ -1711,97 +1712,99 @@ namespace proto
     [global::ProtoBuf.ProtoEnum(Name=@"kHasInteracted", Value=10)]
     kHasInteracted = 10,
 
-    // Named only by the game: the serializer has no number for these, so they take
-    // the numbers after the last one it knows.
-    [global::ProtoBuf.ProtoEnum(Name=@"ERR_ACHIEVEAWARD_INVALID_ARGS", Value=11)]
-    ERR_ACHIEVEAWARD_INVALID_ARGS = 11,
+    // Named only by the game: the success names are 0 like every success above; the
+    // serializer writes ERR_ACHIEVEAWARD_INVALID_ARGS as 10, ERRCOED_SUCCESS and the
+    // SC_CHANGESCENE_ codes as 0 to 10, ERROR_NONE to ERROR_FRIEND_ID_NOT_FOUND as 0 to 10.
+    // The other error names have no number in it and take numbers after the last one.
+    [global::ProtoBuf.ProtoEnum(Name=@"ERR_ACHIEVEAWARD_INVALID_ARGS", Value=10)]
+    ERR_ACHIEVEAWARD_INVALID_ARGS = 10,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"ERRCOED_SUCCESS", Value=12)]
-    ERRCOED_SUCCESS = 12,
+    [global::ProtoBuf.ProtoEnum(Name=@"ERRCOED_SUCCESS", Value=0)]
+    ERRCOED_SUCCESS = 0,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"SC_CHANGESCENE_UNKNOWN", Value=13)]
-    SC_CHANGESCENE_UNKNOWN = 13,
+    [global::ProtoBuf.ProtoEnum(Name=@"SC_CHANGESCENE_UNKNOWN", Value=1)]
+    SC_CHANGESCENE_UNKNOWN = 1,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"SC_CHANGESCENE_NO_ROOM_ID", Value=14)]
-    SC_CHANGESCENE_NO_ROOM_ID = 14,
+    [global::ProtoBuf.ProtoEnum(Name=@"SC_CHANGESCENE_NO_ROOM_ID", Value=2)]
+    SC_CHANGESCENE_NO_ROOM_ID = 2,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"SC_CHANGESCENE_INVALID_SCENE_TYPE", Value=15)]
-    SC_CHANGESCENE_INVALID_SCENE_TYPE = 15,
+    [global::ProtoBuf.ProtoEnum(Name=@"SC_CHANGESCENE_INVALID_SCENE_TYPE", Value=3)]
+    SC_CHANGESCENE_INVALID_SCENE_TYPE = 3,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"SC_CHANGESCENE_INVALID_FILE", Value=16)]
-    SC_CHANGESCENE_INVALID_FILE = 16,
+    [global::ProtoBuf.ProtoEnum(Name=@"SC_CHANGESCENE_INVALID_FILE", Value=4)]
+    SC_CHANGESCENE_INVALID_FILE = 4,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"SC_CHANGESCENE_INVALID_CLIENT_SCENE", Value=17)]
-    SC_CHANGESCENE_INVALID_CLIENT_SCENE = 17,
+    [global::ProtoBuf.ProtoEnum(Name=@"SC_CHANGESCENE_INVALID_CLIENT_SCENE", Value=5)]
+    SC_CHANGESCENE_INVALID_CLIENT_SCENE = 5,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"SC_CHANGESCENE_INVALID_BATTLE_HOST", Value=18)]
-    SC_CHANGESCENE_INVALID_BATTLE_HOST = 18,
+    [global::ProtoBuf.ProtoEnum(Name=@"SC_CHANGESCENE_INVALID_BATTLE_HOST", Value=6)]
+    SC_CHANGESCENE_INVALID_BATTLE_HOST = 6,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"SC_CHANGESCENE_INVALID_BATTLE_NORMAL", Value=19)]
-    SC_CHANGESCENE_INVALID_BATTLE_NORMAL = 19,
+    [global::ProtoBuf.ProtoEnum(Name=@"SC_CHANGESCENE_INVALID_BATTLE_NORMAL", Value=7)]
+    SC_CHANGESCENE_INVALID_BATTLE_NORMAL = 7,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"SC_CHANGESCENE_INVALID_BATTLE_ID", Value=20)]
-    SC_CHANGESCENE_INVALID_BATTLE_ID = 20,
+    [global::ProtoBuf.ProtoEnum(Name=@"SC_CHANGESCENE_INVALID_BATTLE_ID", Value=8)]
+    SC_CHANGESCENE_INVALID_BATTLE_ID = 8,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"SC_CHANGESCENE_NO_PARTNER", Value=21)]
-    SC_CHANGESCENE_NO_PARTNER = 21,
+    [global::ProtoBuf.ProtoEnum(Name=@"SC_CHANGESCENE_NO_PARTNER", Value=9)]
+    SC_CHANGESCENE_NO_PARTNER = 9,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"SC_CHANGESCENE_SOCIAL_TURNTABLE", Value=22)]
-    SC_CHANGESCENE_SOCIAL_TURNTABLE = 22,
+    [global::ProtoBuf.ProtoEnum(Name=@"SC_CHANGESCENE_SOCIAL_TURNTABLE", Value=10)]
+    SC_CHANGESCENE_SOCIAL_TURNTABLE = 10,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"ERROR_NONE", Value=23)]
-    ERROR_NONE = 23,
+    [global::ProtoBuf.ProtoEnum(Name=@"ERROR_NONE", Value=0)]
+    ERROR_NONE = 0,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"ERROR_UNREADY", Value=24)]
-    ERROR_UNREADY = 24,
+    [global::ProtoBuf.ProtoEnum(Name=@"ERROR_UNREADY", Value=1)]
+    ERROR_UNREADY = 1,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"ERROR_TIMEOUT", Value=25)]
-    ERROR_TIMEOUT = 25,
+    [global::ProtoBuf.ProtoEnum(Name=@"ERROR_TIMEOUT", Value=2)]
+    ERROR_TIMEOUT = 2,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"ERROR_TRY_AGAIN", Value=26)]
-    ERROR_TRY_AGAIN = 26,
+    [global::ProtoBuf.ProtoEnum(Name=@"ERROR_TRY_AGAIN", Value=3)]
+    ERROR_TRY_AGAIN = 3,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"ERROR_SERVER_EXCEPTION", Value=27)]
-    ERROR_SERVER_EXCEPTION = 27,
+    [global::ProtoBuf.ProtoEnum(Name=@"ERROR_SERVER_EXCEPTION", Value=4)]
+    ERROR_SERVER_EXCEPTION = 4,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"ERROR_INVALID_DATA", Value=28)]
-    ERROR_INVALID_DATA = 28,
+    [global::ProtoBuf.ProtoEnum(Name=@"ERROR_INVALID_DATA", Value=5)]
+    ERROR_INVALID_DATA = 5,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"ERROR_INSUFFICIENT_CASH", Value=29)]
-    ERROR_INSUFFICIENT_CASH = 29,
+    [global::ProtoBuf.ProtoEnum(Name=@"ERROR_INSUFFICIENT_CASH", Value=6)]
+    ERROR_INSUFFICIENT_CASH = 6,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"ERROR_INSUFFICIENT_DIAMOND", Value=30)]
-    ERROR_INSUFFICIENT_DIAMOND = 30,
+    [global::ProtoBuf.ProtoEnum(Name=@"ERROR_INSUFFICIENT_DIAMOND", Value=7)]
+    ERROR_INSUFFICIENT_DIAMOND = 7,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"ERROR_PERMISSION_DENIED", Value=31)]
-    ERROR_PERMISSION_DENIED = 31,
+    [global::ProtoBuf.ProtoEnum(Name=@"ERROR_PERMISSION_DENIED", Value=8)]
+    ERROR_PERMISSION_DENIED = 8,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"ERROR_INSUFFICIENT_CONDITION", Value=32)]
-    ERROR_INSUFFICIENT_CONDITION = 32,
+    [global::ProtoBuf.ProtoEnum(Name=@"ERROR_INSUFFICIENT_CONDITION", Value=9)]
+    ERROR_INSUFFICIENT_CONDITION = 9,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"ERROR_FRIEND_ID_NOT_FOUND", Value=33)]
-    ERROR_FRIEND_ID_NOT_FOUND = 33,
+    [global::ProtoBuf.ProtoEnum(Name=@"ERROR_FRIEND_ID_NOT_FOUND", Value=10)]
+    ERROR_FRIEND_ID_NOT_FOUND = 10,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"ERR_SUCCESS", Value=34)]
-    ERR_SUCCESS = 34,
+    [global::ProtoBuf.ProtoEnum(Name=@"ERR_SUCCESS", Value=0)]
+    ERR_SUCCESS = 0,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"ERR_SUCCEED", Value=35)]
-    ERR_SUCCEED = 35,
+    [global::ProtoBuf.ProtoEnum(Name=@"ERR_SUCCEED", Value=0)]
+    ERR_SUCCEED = 0,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"OPT_SUCCESS", Value=36)]
-    OPT_SUCCESS = 36,
+    [global::ProtoBuf.ProtoEnum(Name=@"OPT_SUCCESS", Value=0)]
+    OPT_SUCCESS = 0,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"kSuccess", Value=37)]
-    kSuccess = 37,
+    [global::ProtoBuf.ProtoEnum(Name=@"kSuccess", Value=0)]
+    kSuccess = 0,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"RESULT_OK", Value=38)]
-    RESULT_OK = 38,
+    [global::ProtoBuf.ProtoEnum(Name=@"RESULT_OK", Value=0)]
+    RESULT_OK = 0,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"kPesExecuteSuccess", Value=39)]
-    kPesExecuteSuccess = 39,
+    [global::ProtoBuf.ProtoEnum(Name=@"kPesExecuteSuccess", Value=0)]
+    kPesExecuteSuccess = 0,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"E_SUCCESS", Value=40)]
-    E_SUCCESS = 40,
+    [global::ProtoBuf.ProtoEnum(Name=@"E_SUCCESS", Value=0)]
+    E_SUCCESS = 0,
 
     [global::ProtoBuf.ProtoEnum(Name=@"E_EQUIP_CANNOT_MELT", Value=41)]
     E_EQUIP_CANNOT_MELT = 41,
@@ -1809,14 +1812,14 @@ namespace proto
     [global::ProtoBuf.ProtoEnum(Name=@"ERROR_BUY_DIAMOND_RECHARGE_STOP", Value=42)]
     ERROR_BUY_DIAMOND_RECHARGE_STOP = 42,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"ERR_NONE", Value=43)]
-    ERR_NONE = 43,
+    [global::ProtoBuf.ProtoEnum(Name=@"ERR_NONE", Value=0)]
+    ERR_NONE = 0,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"ERROR_SUCCESS", Value=44)]
-    ERROR_SUCCESS = 44,
+    [global::ProtoBuf.ProtoEnum(Name=@"ERROR_SUCCESS", Value=0)]
+    ERROR_SUCCESS = 0,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"kNoError", Value=45)]
-    kNoError = 45,
+    [global::ProtoBuf.ProtoEnum(Name=@"kNoError", Value=0)]
+    kNoError = 0,
 
     [global::ProtoBuf.ProtoEnum(Name=@"kItemNotEnough", Value=46)]
     kItemNotEnough = 46,
@@ -2023,25 +2026,26 @@ namespace proto
     [global::ProtoBuf.ProtoEnum(Name=@"ESF_CURRENT", Value=3)]
     ESF_CURRENT = 3,
 
-    // Named only by the game: the serializer has no number for these, so they take
-    // the numbers after the last one it knows.
+    // Named only by the game: ESF_NORMAL, ESF_ELITE, ESF_BOSS and ExploreStageForm_Boss
+    // are the EXPLORE_STAGE_FORM_ forms; ESF_BEGIN and ExploreStageForm_Watershed have no
+    // number in the serializer, so they take the numbers after the last one it knows.
     [global::ProtoBuf.ProtoEnum(Name=@"ESF_BEGIN", Value=4)]
     ESF_BEGIN = 4,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"ESF_ELITE", Value=5)]
-    ESF_ELITE = 5,
+    [global::ProtoBuf.ProtoEnum(Name=@"ESF_ELITE", Value=1)]
+    ESF_ELITE = 1,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"ESF_NORMAL", Value=6)]
-    ESF_NORMAL = 6,
+    [global::ProtoBuf.ProtoEnum(Name=@"ESF_NORMAL", Value=0)]
+    ESF_NORMAL = 0,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"ESF_BOSS", Value=7)]
-    ESF_BOSS = 7,
+    [global::ProtoBuf.ProtoEnum(Name=@"ESF_BOSS", Value=2)]
+    ESF_BOSS = 2,
 
     [global::ProtoBuf.ProtoEnum(Name=@"ExploreStageForm_Watershed", Value=8)]
     ExploreStageForm_Watershed = 8,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"ExploreStageForm_Boss", Value=9)]
-    ExploreStageForm_Boss = 9
+    [global::ProtoBuf.ProtoEnum(Name=@"ExploreStageForm_Boss", Value=2)]
+    ExploreStageForm_Boss = 2
   }
   
   [global::ProtoBuf.ProtoContract(Name=@"ExploreStageType")]
@@ -2203,34 +2207,36 @@ namespace proto
     [global::ProtoBuf.ProtoEnum(Name=@"invite", Value=4)]
     invite = 4,
 
-    // Named only by the game: the serializer has no number for these, so they take
-    // the numbers after the last one it knows.
-    [global::ProtoBuf.ProtoEnum(Name=@"FIT_FRIEND", Value=5)]
-    FIT_FRIEND = 5,
+    // Named only by the game: FIT_ are the lists of the reply (FRIEND_INFO 0, NEWS 1,
+    // REQUEST 2, BLACK 4); the FRIEND_INFO_TYPE_ names, BLACKLIST and Online are the lists
+    // of the request (FriendInfoFriend 0, Black 1, Apply 2). FRIEND_INFO_TYPE_DYNAMIC has
+    // no number in the request's serializer, so it keeps a number after the last one.
+    [global::ProtoBuf.ProtoEnum(Name=@"FIT_FRIEND", Value=0)]
+    FIT_FRIEND = 0,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"FIT_DYNAMIC", Value=6)]
-    FIT_DYNAMIC = 6,
+    [global::ProtoBuf.ProtoEnum(Name=@"FIT_DYNAMIC", Value=1)]
+    FIT_DYNAMIC = 1,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"FIT_REQUEST", Value=7)]
-    FIT_REQUEST = 7,
+    [global::ProtoBuf.ProtoEnum(Name=@"FIT_REQUEST", Value=2)]
+    FIT_REQUEST = 2,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"FIT_BLACK_LIST", Value=8)]
-    FIT_BLACK_LIST = 8,
+    [global::ProtoBuf.ProtoEnum(Name=@"FIT_BLACK_LIST", Value=4)]
+    FIT_BLACK_LIST = 4,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"FRIEND_INFO_TYPE_FRIEND_LIST", Value=9)]
-    FRIEND_INFO_TYPE_FRIEND_LIST = 9,
+    [global::ProtoBuf.ProtoEnum(Name=@"FRIEND_INFO_TYPE_FRIEND_LIST", Value=0)]
+    FRIEND_INFO_TYPE_FRIEND_LIST = 0,
 
     [global::ProtoBuf.ProtoEnum(Name=@"FRIEND_INFO_TYPE_DYNAMIC", Value=10)]
     FRIEND_INFO_TYPE_DYNAMIC = 10,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"FRIEND_INFO_TYPE_APPLY_LIST", Value=11)]
-    FRIEND_INFO_TYPE_APPLY_LIST = 11,
+    [global::ProtoBuf.ProtoEnum(Name=@"FRIEND_INFO_TYPE_APPLY_LIST", Value=2)]
+    FRIEND_INFO_TYPE_APPLY_LIST = 2,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"Online", Value=12)]
-    Online = 12,
+    [global::ProtoBuf.ProtoEnum(Name=@"Online", Value=0)]
+    Online = 0,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"FRIEND_INFO_BLACKLIST", Value=13)]
-    FRIEND_INFO_BLACKLIST = 13
+    [global::ProtoBuf.ProtoEnum(Name=@"FRIEND_INFO_BLACKLIST", Value=1)]
+    FRIEND_INFO_BLACKLIST = 1
   }
   
   [global::ProtoBuf.ProtoContract(Name=@"FriendNewsType")]
@@ -2313,28 +2319,29 @@ namespace proto
     [global::ProtoBuf.ProtoEnum(Name=@"FRIEND_NEWS_MAX", Value=22)]
     FRIEND_NEWS_MAX = 22,
 
-    // Named only by the game: the serializer has no number for these, so they take
-    // the numbers after the last one it knows.
+    // Named only by the game: VIP level-up, hero star-up, gear from normal and elite
+    // stages, recruits (draw card) and achievement are FRIEND_NEWS_ kinds and take their
+    // numbers; the serializer has no number for the rest, so they take numbers after it.
     [global::ProtoBuf.ProtoEnum(Name=@"eRemoveAll", Value=23)]
     eRemoveAll = 23,
 
     [global::ProtoBuf.ProtoEnum(Name=@"FRIENDNEWS_MYSTICSHOP_REFRESH", Value=24)]
     FRIENDNEWS_MYSTICSHOP_REFRESH = 24,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"FRIENDNEWS_VIP_LEVELUP", Value=25)]
-    FRIENDNEWS_VIP_LEVELUP = 25,
+    [global::ProtoBuf.ProtoEnum(Name=@"FRIENDNEWS_VIP_LEVELUP", Value=12)]
+    FRIENDNEWS_VIP_LEVELUP = 12,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"FRIENDNEWS_HEROGROWUP_STAR", Value=26)]
-    FRIENDNEWS_HEROGROWUP_STAR = 26,
+    [global::ProtoBuf.ProtoEnum(Name=@"FRIENDNEWS_HEROGROWUP_STAR", Value=1)]
+    FRIENDNEWS_HEROGROWUP_STAR = 1,
 
     [global::ProtoBuf.ProtoEnum(Name=@"FRIENDNEWS_HEROGROWUP_LEVEL", Value=27)]
     FRIENDNEWS_HEROGROWUP_LEVEL = 27,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"FRIENDNEWS_STAGE_GETNEWGEAR", Value=28)]
-    FRIENDNEWS_STAGE_GETNEWGEAR = 28,
+    [global::ProtoBuf.ProtoEnum(Name=@"FRIENDNEWS_STAGE_GETNEWGEAR", Value=2)]
+    FRIENDNEWS_STAGE_GETNEWGEAR = 2,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"FRIENDNEWS_ELITE_GETNEWGEAR", Value=29)]
-    FRIENDNEWS_ELITE_GETNEWGEAR = 29,
+    [global::ProtoBuf.ProtoEnum(Name=@"FRIENDNEWS_ELITE_GETNEWGEAR", Value=3)]
+    FRIENDNEWS_ELITE_GETNEWGEAR = 3,
 
     [global::ProtoBuf.ProtoEnum(Name=@"FRIENDNEWS_GETARTIFACT", Value=30)]
     FRIENDNEWS_GETARTIFACT = 30,
@@ -2369,14 +2376,14 @@ namespace proto
     [global::ProtoBuf.ProtoEnum(Name=@"FRIENDNEWS_2017SPRINGFESTIVAL_BATTLE", Value=40)]
     FRIENDNEWS_2017SPRINGFESTIVAL_BATTLE = 40,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"FRIENDNEWS_RECRUIT_HERO", Value=41)]
-    FRIENDNEWS_RECRUIT_HERO = 41,
+    [global::ProtoBuf.ProtoEnum(Name=@"FRIENDNEWS_RECRUIT_HERO", Value=14)]
+    FRIENDNEWS_RECRUIT_HERO = 14,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"FRIENDNEWS_RECRUIT_EQUIP", Value=42)]
-    FRIENDNEWS_RECRUIT_EQUIP = 42,
+    [global::ProtoBuf.ProtoEnum(Name=@"FRIENDNEWS_RECRUIT_EQUIP", Value=15)]
+    FRIENDNEWS_RECRUIT_EQUIP = 15,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"FRIENDNEWS_ACHIEVEMENT", Value=43)]
-    FRIENDNEWS_ACHIEVEMENT = 43,
+    [global::ProtoBuf.ProtoEnum(Name=@"FRIENDNEWS_ACHIEVEMENT", Value=16)]
+    FRIENDNEWS_ACHIEVEMENT = 16,
 
     [global::ProtoBuf.ProtoEnum(Name=@"FRIENDNEWS_WORLDBOSS_KING", Value=44)]
     FRIENDNEWS_WORLDBOSS_KING = 44,
@@ -2473,10 +2480,12 @@ namespace proto
     [global::ProtoBuf.ProtoEnum(Name=@"add_all_request", Value=5)]
     add_all_request = 5,
 
-    // Named only by the game: the serializer has no number for these, so they take
+    // Named only by the game: the request names take the numbers the MSG_CS_FriendOper
+    // serializer writes (FriendOperAgree 0, Remove 2, Request 3, Black 4, Blackout 5) and
+    // FOT_APPLY the reply's 0; the other reply names have no agreed number, so they take
     // the numbers after the last one it knows.
-    [global::ProtoBuf.ProtoEnum(Name=@"FOT_APPLY", Value=6)]
-    FOT_APPLY = 6,
+    [global::ProtoBuf.ProtoEnum(Name=@"FOT_APPLY", Value=0)]
+    FOT_APPLY = 0,
 
     [global::ProtoBuf.ProtoEnum(Name=@"FOT_ACCEPT", Value=7)]
     FOT_ACCEPT = 7,
@@ -2490,35 +2499,35 @@ namespace proto
     [global::ProtoBuf.ProtoEnum(Name=@"FOT_REMOVE_FROM_BLACKLIST", Value=10)]
     FOT_REMOVE_FROM_BLACKLIST = 10,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"FriendOper_Request", Value=11)]
-    FriendOper_Request = 11,
+    [global::ProtoBuf.ProtoEnum(Name=@"FriendOper_Request", Value=3)]
+    FriendOper_Request = 3,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"FRIEND_OPER_BLACKCLEAR", Value=12)]
-    FRIEND_OPER_BLACKCLEAR = 12,
+    [global::ProtoBuf.ProtoEnum(Name=@"FRIEND_OPER_BLACKCLEAR", Value=5)]
+    FRIEND_OPER_BLACKCLEAR = 5,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"FOT_ASK", Value=13)]
-    FOT_ASK = 13,
+    [global::ProtoBuf.ProtoEnum(Name=@"FOT_ASK", Value=3)]
+    FOT_ASK = 3,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"FOT_BLACK", Value=14)]
-    FOT_BLACK = 14,
+    [global::ProtoBuf.ProtoEnum(Name=@"FOT_BLACK", Value=4)]
+    FOT_BLACK = 4,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"ADD", Value=15)]
-    ADD = 15,
+    [global::ProtoBuf.ProtoEnum(Name=@"ADD", Value=3)]
+    ADD = 3,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"BLACKADD", Value=16)]
-    BLACKADD = 16,
+    [global::ProtoBuf.ProtoEnum(Name=@"BLACKADD", Value=4)]
+    BLACKADD = 4,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"FriendOper_Delete", Value=17)]
-    FriendOper_Delete = 17,
+    [global::ProtoBuf.ProtoEnum(Name=@"FriendOper_Delete", Value=2)]
+    FriendOper_Delete = 2,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"FriendOper_Accept", Value=18)]
-    FriendOper_Accept = 18,
+    [global::ProtoBuf.ProtoEnum(Name=@"FriendOper_Accept", Value=0)]
+    FriendOper_Accept = 0,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"FRIEND_OPER_INBLACK", Value=19)]
-    FRIEND_OPER_INBLACK = 19,
+    [global::ProtoBuf.ProtoEnum(Name=@"FRIEND_OPER_INBLACK", Value=4)]
+    FRIEND_OPER_INBLACK = 4,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"FRIEND_APPLY", Value=20)]
-    FRIEND_APPLY = 20
+    [global::ProtoBuf.ProtoEnum(Name=@"FRIEND_APPLY", Value=3)]
+    FRIEND_APPLY = 3
   }
   
   /// <summary>
