@@ -147,8 +147,8 @@ namespace proto
         [global::ProtoBuf.ProtoEnum(Name=@"AutoMatchStateFailed", Value=3)]
         AutoMatchStateFailed = 3,
 
-        // Named only by the game: the serializer has no number for these, so they take
-        // the numbers after the last one it knows.
+        // Named only by the game. Those the game reads as a wire member take its number; the
+        // serializer has none for the rest, so they take the numbers after the last one it knows.
         [global::ProtoBuf.ProtoEnum(Name=@"AMS_MATCHING", Value=4)]
         AMS_MATCHING = 4,
 
@@ -167,26 +167,26 @@ namespace proto
         [global::ProtoBuf.ProtoEnum(Name=@"SELF_TEAM_MATCHING", Value=9)]
         SELF_TEAM_MATCHING = 9,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"AMS_NONE", Value=10)]
-        AMS_NONE = 10,
+        [global::ProtoBuf.ProtoEnum(Name=@"AMS_NONE", Value=0)]
+        AMS_NONE = 0,
 
         [global::ProtoBuf.ProtoEnum(Name=@"AMS_READY", Value=11)]
         AMS_READY = 11,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"NOT_AUTO_MATCH", Value=12)]
-        NOT_AUTO_MATCH = 12,
+        [global::ProtoBuf.ProtoEnum(Name=@"NOT_AUTO_MATCH", Value=0)]
+        NOT_AUTO_MATCH = 0,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"Min", Value=13)]
-        Min = 13,
+        [global::ProtoBuf.ProtoEnum(Name=@"Min", Value=0)]
+        Min = 0,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"Matching", Value=14)]
-        Matching = 14,
+        [global::ProtoBuf.ProtoEnum(Name=@"Matching", Value=1)]
+        Matching = 1,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"MatchSuccess", Value=15)]
-        MatchSuccess = 15,
+        [global::ProtoBuf.ProtoEnum(Name=@"MatchSuccess", Value=2)]
+        MatchSuccess = 2,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"kMatchNone", Value=16)]
-        kMatchNone = 16
+        [global::ProtoBuf.ProtoEnum(Name=@"kMatchNone", Value=0)]
+        kMatchNone = 0
     }
 
     [global::ProtoBuf.ProtoContract(Name=@"AwardSourceType")]
@@ -291,13 +291,13 @@ namespace proto
         [global::ProtoBuf.ProtoEnum(Name=@"ALTAR_COMMON", Value=4)]
         ALTAR_COMMON = 4,
 
-        // Named only by the game: the serializer has no number for these, so they take
-        // the numbers after the last one it knows.
+        // Named only by the game. Those the game reads as a wire member take its number; the
+        // serializer has none for the rest, so they take the numbers after the last one it knows.
         [global::ProtoBuf.ProtoEnum(Name=@"MAX_TYPE", Value=5)]
         MAX_TYPE = 5,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"AVATAR_INFO", Value=6)]
-        AVATAR_INFO = 6,
+        [global::ProtoBuf.ProtoEnum(Name=@"AVATAR_INFO", Value=0)]
+        AVATAR_INFO = 0,
 
         [global::ProtoBuf.ProtoEnum(Name=@"BASICUSERINFO_ALL", Value=7)]
         BASICUSERINFO_ALL = 7,
@@ -326,8 +326,8 @@ namespace proto
         [global::ProtoBuf.ProtoEnum(Name=@"BUIT_DETAIL", Value=15)]
         BUIT_DETAIL = 15,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"TEAM_MEMBER", Value=16)]
-        TEAM_MEMBER = 16
+        [global::ProtoBuf.ProtoEnum(Name=@"TEAM_MEMBER", Value=0)]
+        TEAM_MEMBER = 0
     }
 
     [global::ProtoBuf.ProtoContract(Name=@"BattleCamp")]
@@ -384,16 +384,16 @@ namespace proto
         [global::ProtoBuf.ProtoEnum(Name=@"eCampMax", Value=5)]
         eCampMax = 5,
 
-        // Named only by the game: the serializer has no number for these, so they take
-        // the numbers after the last one it knows.
+        // Named only by the game. Those the game reads as a wire member take its number; the
+        // serializer has none for the rest, so they take the numbers after the last one it knows.
         [global::ProtoBuf.ProtoEnum(Name=@"CAMP5", Value=6)]
         CAMP5 = 6,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"BATTLECAMP_ONE", Value=7)]
-        BATTLECAMP_ONE = 7,
+        [global::ProtoBuf.ProtoEnum(Name=@"BATTLECAMP_ONE", Value=1)]
+        BATTLECAMP_ONE = 1,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"BattleCamp_None", Value=8)]
-        BattleCamp_None = 8,
+        [global::ProtoBuf.ProtoEnum(Name=@"BattleCamp_None", Value=0)]
+        BattleCamp_None = 0,
 
         [global::ProtoBuf.ProtoEnum(Name=@"BattleCamp_Self", Value=9)]
         BattleCamp_Self = 9,
@@ -473,8 +473,8 @@ namespace proto
         [global::ProtoBuf.ProtoEnum(Name=@"WIN", Value=3)]
         WIN = 3,
 
-        // Named only by the game: the serializer has no number for these, so they take
-        // the numbers after the last one it knows.
+        // Named only by the game. Those the game reads as a wire member take its number; the
+        // serializer has none for the rest, so they take the numbers after the last one it knows.
         [global::ProtoBuf.ProtoEnum(Name=@"Quit", Value=4)]
         Quit = 4,
 
@@ -499,17 +499,17 @@ namespace proto
         [global::ProtoBuf.ProtoEnum(Name=@"kBrtFailed_Record", Value=11)]
         kBrtFailed_Record = 11,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"BATTLE_RESULT_WIN", Value=12)]
-        BATTLE_RESULT_WIN = 12,
+        [global::ProtoBuf.ProtoEnum(Name=@"BATTLE_RESULT_WIN", Value=0)]
+        BATTLE_RESULT_WIN = 0,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"kBrtVictory", Value=13)]
-        kBrtVictory = 13,
+        [global::ProtoBuf.ProtoEnum(Name=@"kBrtVictory", Value=0)]
+        kBrtVictory = 0,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"BST_WIN", Value=14)]
-        BST_WIN = 14,
+        [global::ProtoBuf.ProtoEnum(Name=@"BST_WIN", Value=0)]
+        BST_WIN = 0,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"BST_LOSE", Value=15)]
-        BST_LOSE = 15,
+        [global::ProtoBuf.ProtoEnum(Name=@"BST_LOSE", Value=1)]
+        BST_LOSE = 1,
 
         [global::ProtoBuf.ProtoEnum(Name=@"BRT_THE_CHALLENGER_WIN", Value=16)]
         BRT_THE_CHALLENGER_WIN = 16,
@@ -523,8 +523,8 @@ namespace proto
         [global::ProtoBuf.ProtoEnum(Name=@"BRT_THE_CHALLENGER_OFFLINE", Value=19)]
         BRT_THE_CHALLENGER_OFFLINE = 19,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"BATTLE_RESULT_INVALID", Value=20)]
-        BATTLE_RESULT_INVALID = 20,
+        [global::ProtoBuf.ProtoEnum(Name=@"BATTLE_RESULT_INVALID", Value=-1)]
+        BATTLE_RESULT_INVALID = -1,
 
         [global::ProtoBuf.ProtoEnum(Name=@"BATTLE_RESULT_CLOSE", Value=21)]
         BATTLE_RESULT_CLOSE = 21
@@ -539,22 +539,22 @@ namespace proto
         [global::ProtoBuf.ProtoEnum(Name=@"BattleType_PVP", Value=1)]
         BattleType_PVP = 1,
 
-        // Named only by the game: the serializer has no number for these, so they take
-        // the numbers after the last one it knows.
+        // Named only by the game. Those the game reads as a wire member take its number; the
+        // serializer has none for the rest, so they take the numbers after the last one it knows.
         [global::ProtoBuf.ProtoEnum(Name=@"BTN", Value=2)]
         BTN = 2,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"PVP", Value=3)]
-        PVP = 3,
+        [global::ProtoBuf.ProtoEnum(Name=@"PVP", Value=1)]
+        PVP = 1,
 
         [global::ProtoBuf.ProtoEnum(Name=@"BT_MAIN_CITY", Value=4)]
         BT_MAIN_CITY = 4,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"ePVE", Value=5)]
-        ePVE = 5,
+        [global::ProtoBuf.ProtoEnum(Name=@"ePVE", Value=0)]
+        ePVE = 0,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"kOnlinePvp", Value=6)]
-        kOnlinePvp = 6,
+        [global::ProtoBuf.ProtoEnum(Name=@"kOnlinePvp", Value=1)]
+        kOnlinePvp = 1,
 
         [global::ProtoBuf.ProtoEnum(Name=@"BT_NORMAL", Value=7)]
         BT_NORMAL = 7,
@@ -562,14 +562,14 @@ namespace proto
         [global::ProtoBuf.ProtoEnum(Name=@"Stage", Value=8)]
         Stage = 8,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"BT_PVE", Value=9)]
-        BT_PVE = 9,
+        [global::ProtoBuf.ProtoEnum(Name=@"BT_PVE", Value=0)]
+        BT_PVE = 0,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"B_PVE", Value=10)]
-        B_PVE = 10,
+        [global::ProtoBuf.ProtoEnum(Name=@"B_PVE", Value=0)]
+        B_PVE = 0,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"PVE", Value=11)]
-        PVE = 11,
+        [global::ProtoBuf.ProtoEnum(Name=@"PVE", Value=0)]
+        PVE = 0,
 
         [global::ProtoBuf.ProtoEnum(Name=@"BATTLE_TYPE_NPCFIGHT", Value=12)]
         BATTLE_TYPE_NPCFIGHT = 12,
@@ -657,8 +657,8 @@ namespace proto
         [global::ProtoBuf.ProtoEnum(Name=@"DEMONS_DUI", Value=3)]
         DEMONS_DUI = 3,
 
-        // Named only by the game: the serializer has no number for these, so they take
-        // the numbers after the last one it knows.
+        // Named only by the game. Those the game reads as a wire member take its number; the
+        // serializer has none for the rest, so they take the numbers after the last one it knows.
         [global::ProtoBuf.ProtoEnum(Name=@"kGuildPraise", Value=4)]
         kGuildPraise = 4,
 
@@ -677,8 +677,8 @@ namespace proto
         [global::ProtoBuf.ProtoEnum(Name=@"PraiseType_FriendNews", Value=9)]
         PraiseType_FriendNews = 9,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"PRAISE_INVALID", Value=10)]
-        PRAISE_INVALID = 10
+        [global::ProtoBuf.ProtoEnum(Name=@"PRAISE_INVALID", Value=-1)]
+        PRAISE_INVALID = -1
     }
 
     [global::ProtoBuf.ProtoContract(Name=@"PropItemOperType")]
@@ -717,13 +717,13 @@ namespace proto
         [global::ProtoBuf.ProtoEnum(Name=@"POT_INT", Value=-1)]
         POT_INT = -1,
 
-        // Named only by the game: the serializer has no number for these, so they take
-        // the numbers after the last one it knows.
-        [global::ProtoBuf.ProtoEnum(Name=@"kUse", Value=5)]
-        kUse = 5,
+        // Named only by the game. Those the game reads as a wire member take its number; the
+        // serializer has none for the rest, so they take the numbers after the last one it knows.
+        [global::ProtoBuf.ProtoEnum(Name=@"kUse", Value=0)]
+        kUse = 0,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"kSale", Value=6)]
-        kSale = 6,
+        [global::ProtoBuf.ProtoEnum(Name=@"kSale", Value=1)]
+        kSale = 1,
 
         [global::ProtoBuf.ProtoEnum(Name=@"kExchange", Value=7)]
         kExchange = 7,
@@ -731,23 +731,23 @@ namespace proto
         [global::ProtoBuf.ProtoEnum(Name=@"kBreakdown", Value=8)]
         kBreakdown = 8,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"Prop_Oper_Type_Sale", Value=9)]
-        Prop_Oper_Type_Sale = 9,
+        [global::ProtoBuf.ProtoEnum(Name=@"Prop_Oper_Type_Sale", Value=1)]
+        Prop_Oper_Type_Sale = 1,
 
         [global::ProtoBuf.ProtoEnum(Name=@"ADD", Value=10)]
         ADD = 10,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"PIOT_USE", Value=11)]
-        PIOT_USE = 11,
+        [global::ProtoBuf.ProtoEnum(Name=@"PIOT_USE", Value=0)]
+        PIOT_USE = 0,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"ITEM_OPER_SALE", Value=12)]
-        ITEM_OPER_SALE = 12,
+        [global::ProtoBuf.ProtoEnum(Name=@"ITEM_OPER_SALE", Value=1)]
+        ITEM_OPER_SALE = 1,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"PROP_ITEM_OPER_TYPE_Use", Value=13)]
-        PROP_ITEM_OPER_TYPE_Use = 13,
+        [global::ProtoBuf.ProtoEnum(Name=@"PROP_ITEM_OPER_TYPE_Use", Value=0)]
+        PROP_ITEM_OPER_TYPE_Use = 0,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"PIOT_INVALID", Value=14)]
-        PIOT_INVALID = 14
+        [global::ProtoBuf.ProtoEnum(Name=@"PIOT_INVALID", Value=-1)]
+        PIOT_INVALID = -1
     }
 
     [global::ProtoBuf.ProtoContract(Name=@"RankQueryType")]
@@ -768,8 +768,8 @@ namespace proto
         [global::ProtoBuf.ProtoEnum(Name=@"RQT_GUILD", Value=1)]
         RQT_GUILD = 1,
 
-        // Named only by the game: the serializer has no number for these, so they take
-        // the numbers after the last one it knows.
+        // Named only by the game. Those the game reads as a wire member take its number; the
+        // serializer has none for the rest, so they take the numbers after the last one it knows.
         [global::ProtoBuf.ProtoEnum(Name=@"RQT_SELF", Value=2)]
         RQT_SELF = 2,
 
@@ -779,17 +779,17 @@ namespace proto
         [global::ProtoBuf.ProtoEnum(Name=@"Rank_Query_Type_Num", Value=4)]
         Rank_Query_Type_Num = 4,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"SUB_MODE_GUILD", Value=5)]
-        SUB_MODE_GUILD = 5,
+        [global::ProtoBuf.ProtoEnum(Name=@"SUB_MODE_GUILD", Value=1)]
+        SUB_MODE_GUILD = 1,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"RANK_QUERY_FRIEND", Value=6)]
-        RANK_QUERY_FRIEND = 6,
+        [global::ProtoBuf.ProtoEnum(Name=@"RANK_QUERY_FRIEND", Value=1)]
+        RANK_QUERY_FRIEND = 1,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"RANK_QUERY_SERVER", Value=7)]
-        RANK_QUERY_SERVER = 7,
+        [global::ProtoBuf.ProtoEnum(Name=@"RANK_QUERY_SERVER", Value=0)]
+        RANK_QUERY_SERVER = 0,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"RANK_QUERY_GUILD", Value=8)]
-        RANK_QUERY_GUILD = 8,
+        [global::ProtoBuf.ProtoEnum(Name=@"RANK_QUERY_GUILD", Value=1)]
+        RANK_QUERY_GUILD = 1,
 
         [global::ProtoBuf.ProtoEnum(Name=@"RQT_PVP_SEASON_END", Value=9)]
         RQT_PVP_SEASON_END = 9
@@ -1131,8 +1131,8 @@ namespace proto
         [global::ProtoBuf.ProtoEnum(Name=@"Explore", Value=12)]
         Explore = 12,
 
-        // Named only by the game: the serializer has no number for these, so they take
-        // the numbers after the last one it knows.
+        // Named only by the game. Those the game reads as a wire member take its number; the
+        // serializer has none for the rest, so they take the numbers after the last one it knows.
         [global::ProtoBuf.ProtoEnum(Name=@"ActivityBattle", Value=13)]
         ActivityBattle = 13,
 
@@ -1193,8 +1193,8 @@ namespace proto
         [global::ProtoBuf.ProtoEnum(Name=@"ST_EXTRA", Value=32)]
         ST_EXTRA = 32,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"STAGE_TYPE_INVALID", Value=33)]
-        STAGE_TYPE_INVALID = 33
+        [global::ProtoBuf.ProtoEnum(Name=@"STAGE_TYPE_INVALID", Value=-1)]
+        STAGE_TYPE_INVALID = -1
     }
 
     [global::ProtoBuf.ProtoContract(Name=@"SystemDialogueParamIndexDefine")]
@@ -1360,13 +1360,13 @@ namespace proto
         [global::ProtoBuf.ProtoEnum(Name=@"REFUSED", Value=2)]
         REFUSED = 2,
 
-        // Named only by the game: the serializer has no number for these, so they take
-        // the numbers after the last one it knows.
+        // Named only by the game. Those the game reads as a wire member take its number; the
+        // serializer has none for the rest, so they take the numbers after the last one it knows.
         [global::ProtoBuf.ProtoEnum(Name=@"TCS_WAITING", Value=3)]
         TCS_WAITING = 3,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"TEAMSTATE_CONFIRM1", Value=4)]
-        TEAMSTATE_CONFIRM1 = 4
+        [global::ProtoBuf.ProtoEnum(Name=@"TEAMSTATE_CONFIRM1", Value=1)]
+        TEAMSTATE_CONFIRM1 = 1
     }
 
     [global::ProtoBuf.ProtoContract(Name=@"TeamLogicID")]
@@ -1384,8 +1384,8 @@ namespace proto
         [global::ProtoBuf.ProtoEnum(Name=@"TEAM_LOGIC_ID_GLORY", Value=2)]
         TEAM_LOGIC_ID_GLORY = 2,
 
-        // Named only by the game: the serializer has no number for these, so they take
-        // the numbers after the last one it knows.
+        // Named only by the game. Those the game reads as a wire member take its number; the
+        // serializer has none for the rest, so they take the numbers after the last one it knows.
         [global::ProtoBuf.ProtoEnum(Name=@"TL_FORCE_WAR", Value=3)]
         TL_FORCE_WAR = 3,
 
@@ -1401,8 +1401,8 @@ namespace proto
         [global::ProtoBuf.ProtoEnum(Name=@"TeamLogicDefault", Value=7)]
         TeamLogicDefault = 7,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"TeamLogicInvalid", Value=8)]
-        TeamLogicInvalid = 8
+        [global::ProtoBuf.ProtoEnum(Name=@"TeamLogicInvalid", Value=-1)]
+        TeamLogicInvalid = -1
     }
 
     [global::ProtoBuf.ProtoContract(Name=@"TeamState")]
@@ -1438,10 +1438,10 @@ namespace proto
         [global::ProtoBuf.ProtoEnum(Name=@"INTEAM_EXTRA", Value=4)]
         INTEAM_EXTRA = 4,
 
-        // Named only by the game: the serializer has no number for these, so they take
-        // the numbers after the last one it knows.
-        [global::ProtoBuf.ProtoEnum(Name=@"TS_PREPARE", Value=5)]
-        TS_PREPARE = 5,
+        // Named only by the game. Those the game reads as a wire member take its number; the
+        // serializer has none for the rest, so they take the numbers after the last one it knows.
+        [global::ProtoBuf.ProtoEnum(Name=@"TS_PREPARE", Value=3)]
+        TS_PREPARE = 3,
 
         [global::ProtoBuf.ProtoEnum(Name=@"TS_MARCHING", Value=6)]
         TS_MARCHING = 6,
@@ -1461,8 +1461,8 @@ namespace proto
         [global::ProtoBuf.ProtoEnum(Name=@"TEAM_START", Value=11)]
         TEAM_START = 11,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"TS_READY", Value=12)]
-        TS_READY = 12,
+        [global::ProtoBuf.ProtoEnum(Name=@"TS_READY", Value=4)]
+        TS_READY = 4,
 
         [global::ProtoBuf.ProtoEnum(Name=@"TS_FINDED", Value=13)]
         TS_FINDED = 13,
