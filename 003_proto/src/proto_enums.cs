@@ -149,8 +149,8 @@ namespace proto
 
         // Named only by the game. Those the game reads as a wire member take its number; the
         // serializer has none for the rest, so they take the numbers after the last one it knows.
-        [global::ProtoBuf.ProtoEnum(Name=@"AMS_MATCHING", Value=4)]
-        AMS_MATCHING = 4,
+        [global::ProtoBuf.ProtoEnum(Name=@"AMS_MATCHING", Value=1)]
+        AMS_MATCHING = 1,
 
         [global::ProtoBuf.ProtoEnum(Name=@"AMS_WAITING_START", Value=5)]
         AMS_WAITING_START = 5,
@@ -475,8 +475,8 @@ namespace proto
 
         // Named only by the game. Those the game reads as a wire member take its number; the
         // serializer has none for the rest, so they take the numbers after the last one it knows.
-        [global::ProtoBuf.ProtoEnum(Name=@"Quit", Value=4)]
-        Quit = 4,
+        [global::ProtoBuf.ProtoEnum(Name=@"Quit", Value=3)]
+        Quit = 3,
 
         [global::ProtoBuf.ProtoEnum(Name=@"BATTLERESULTTYPE_INVALID", Value=5)]
         BATTLERESULTTYPE_INVALID = 5,
@@ -511,11 +511,11 @@ namespace proto
         [global::ProtoBuf.ProtoEnum(Name=@"BST_LOSE", Value=1)]
         BST_LOSE = 1,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"BRT_THE_CHALLENGER_WIN", Value=16)]
-        BRT_THE_CHALLENGER_WIN = 16,
+        [global::ProtoBuf.ProtoEnum(Name=@"BRT_THE_CHALLENGER_WIN", Value=0)]
+        BRT_THE_CHALLENGER_WIN = 0,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"BRT_THE_DEFENDER_WIN", Value=17)]
-        BRT_THE_DEFENDER_WIN = 17,
+        [global::ProtoBuf.ProtoEnum(Name=@"BRT_THE_DEFENDER_WIN", Value=1)]
+        BRT_THE_DEFENDER_WIN = 1,
 
         [global::ProtoBuf.ProtoEnum(Name=@"BRT_BATTLE_ABORTED", Value=18)]
         BRT_BATTLE_ABORTED = 18,
@@ -891,19 +891,19 @@ namespace proto
         [global::ProtoBuf.ProtoEnum(Name=@"Hermaphrodite", Value=3)]
         Hermaphrodite = 3,
 
-        // Named only by the game: the serializer has no number for these, so they take
-        // the numbers after the last one it knows.
-        [global::ProtoBuf.ProtoEnum(Name=@"MALE", Value=4)]
-        MALE = 4,
+        // Named only by the game. Those the game reads as a wire member take its number; the
+        // serializer has none for the rest, so they take the numbers after the last one it knows.
+        [global::ProtoBuf.ProtoEnum(Name=@"MALE", Value=1)]
+        MALE = 1,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"FEMALE", Value=5)]
-        FEMALE = 5,
+        [global::ProtoBuf.ProtoEnum(Name=@"FEMALE", Value=2)]
+        FEMALE = 2,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"GENDER_MALE", Value=6)]
-        GENDER_MALE = 6,
+        [global::ProtoBuf.ProtoEnum(Name=@"GENDER_MALE", Value=1)]
+        GENDER_MALE = 1,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"GENDER_FEMALE", Value=7)]
-        GENDER_FEMALE = 7
+        [global::ProtoBuf.ProtoEnum(Name=@"GENDER_FEMALE", Value=2)]
+        GENDER_FEMALE = 2
     }
 
     [global::ProtoBuf.ProtoContract(Name=@"RoleVocation")]
@@ -1151,20 +1151,20 @@ namespace proto
         [global::ProtoBuf.ProtoEnum(Name=@"STAGE_YOURSELF", Value=18)]
         STAGE_YOURSELF = 18,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"kExplore", Value=19)]
-        kExplore = 19,
+        [global::ProtoBuf.ProtoEnum(Name=@"kExplore", Value=12)]
+        kExplore = 12,
 
         [global::ProtoBuf.ProtoEnum(Name=@"kActivity", Value=20)]
         kActivity = 20,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"ST_BAY", Value=21)]
-        ST_BAY = 21,
+        [global::ProtoBuf.ProtoEnum(Name=@"ST_BAY", Value=11)]
+        ST_BAY = 11,
 
         [global::ProtoBuf.ProtoEnum(Name=@"ST_FORCE_WAR", Value=22)]
         ST_FORCE_WAR = 22,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"ST_NORMAL", Value=23)]
-        ST_NORMAL = 23,
+        [global::ProtoBuf.ProtoEnum(Name=@"ST_NORMAL", Value=0)]
+        ST_NORMAL = 0,
 
         [global::ProtoBuf.ProtoEnum(Name=@"ST_ARENA", Value=24)]
         ST_ARENA = 24,
@@ -1386,8 +1386,8 @@ namespace proto
 
         // Named only by the game. Those the game reads as a wire member take its number; the
         // serializer has none for the rest, so they take the numbers after the last one it knows.
-        [global::ProtoBuf.ProtoEnum(Name=@"TL_FORCE_WAR", Value=3)]
-        TL_FORCE_WAR = 3,
+        [global::ProtoBuf.ProtoEnum(Name=@"TL_FORCE_WAR", Value=1)]
+        TL_FORCE_WAR = 1,
 
         [global::ProtoBuf.ProtoEnum(Name=@"LOGIC_GUILD_NORMAL", Value=4)]
         LOGIC_GUILD_NORMAL = 4,
@@ -1395,11 +1395,11 @@ namespace proto
         [global::ProtoBuf.ProtoEnum(Name=@"LOGIC_PK", Value=5)]
         LOGIC_PK = 5,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"LOGIC_NORMAL", Value=6)]
-        LOGIC_NORMAL = 6,
+        [global::ProtoBuf.ProtoEnum(Name=@"LOGIC_NORMAL", Value=0)]
+        LOGIC_NORMAL = 0,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"TeamLogicDefault", Value=7)]
-        TeamLogicDefault = 7,
+        [global::ProtoBuf.ProtoEnum(Name=@"TeamLogicDefault", Value=0)]
+        TeamLogicDefault = 0,
 
         [global::ProtoBuf.ProtoEnum(Name=@"TeamLogicInvalid", Value=-1)]
         TeamLogicInvalid = -1
