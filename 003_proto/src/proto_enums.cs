@@ -386,8 +386,8 @@ namespace proto
 
         // Named only by the game. Those the game reads as a wire member take its number; the
         // serializer has none for the rest, so they take the numbers after the last one it knows.
-        [global::ProtoBuf.ProtoEnum(Name=@"CAMP5", Value=6)]
-        CAMP5 = 6,
+        [global::ProtoBuf.ProtoEnum(Name=@"CAMP5", Value=5)]
+        CAMP5 = 5,
 
         [global::ProtoBuf.ProtoEnum(Name=@"BATTLECAMP_ONE", Value=1)]
         BATTLECAMP_ONE = 1,
@@ -478,11 +478,11 @@ namespace proto
         [global::ProtoBuf.ProtoEnum(Name=@"Quit", Value=3)]
         Quit = 3,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"BATTLERESULTTYPE_INVALID", Value=5)]
-        BATTLERESULTTYPE_INVALID = 5,
+        [global::ProtoBuf.ProtoEnum(Name=@"BATTLERESULTTYPE_INVALID", Value=-1)]
+        BATTLERESULTTYPE_INVALID = -1,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"BATTLERESULTTYPE_SUCCESS", Value=6)]
-        BATTLERESULTTYPE_SUCCESS = 6,
+        [global::ProtoBuf.ProtoEnum(Name=@"BATTLERESULTTYPE_SUCCESS", Value=0)]
+        BATTLERESULTTYPE_SUCCESS = 0,
 
         [global::ProtoBuf.ProtoEnum(Name=@"BATTLERESULTTYPE_FAILED", Value=7)]
         BATTLERESULTTYPE_FAILED = 7,
@@ -493,8 +493,8 @@ namespace proto
         [global::ProtoBuf.ProtoEnum(Name=@"BATTLERESULTTYPE_ONGOING", Value=9)]
         BATTLERESULTTYPE_ONGOING = 9,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"None", Value=10)]
-        None = 10,
+        [global::ProtoBuf.ProtoEnum(Name=@"None", Value=-1)]
+        None = -1,
 
         [global::ProtoBuf.ProtoEnum(Name=@"kBrtFailed_Record", Value=11)]
         kBrtFailed_Record = 11,
@@ -502,20 +502,20 @@ namespace proto
         [global::ProtoBuf.ProtoEnum(Name=@"BATTLE_RESULT_WIN", Value=0)]
         BATTLE_RESULT_WIN = 0,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"kBrtVictory", Value=0)]
-        kBrtVictory = 0,
+        [global::ProtoBuf.ProtoEnum(Name=@"kBrtVictory", Value=3)]
+        kBrtVictory = 3,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"BST_WIN", Value=0)]
-        BST_WIN = 0,
+        [global::ProtoBuf.ProtoEnum(Name=@"BST_WIN", Value=3)]
+        BST_WIN = 3,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"BST_LOSE", Value=1)]
-        BST_LOSE = 1,
+        [global::ProtoBuf.ProtoEnum(Name=@"BST_LOSE", Value=-1)]
+        BST_LOSE = -1,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"BRT_THE_CHALLENGER_WIN", Value=0)]
-        BRT_THE_CHALLENGER_WIN = 0,
+        [global::ProtoBuf.ProtoEnum(Name=@"BRT_THE_CHALLENGER_WIN", Value=16)]
+        BRT_THE_CHALLENGER_WIN = 16,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"BRT_THE_DEFENDER_WIN", Value=1)]
-        BRT_THE_DEFENDER_WIN = 1,
+        [global::ProtoBuf.ProtoEnum(Name=@"BRT_THE_DEFENDER_WIN", Value=17)]
+        BRT_THE_DEFENDER_WIN = 17,
 
         [global::ProtoBuf.ProtoEnum(Name=@"BRT_BATTLE_ABORTED", Value=18)]
         BRT_BATTLE_ABORTED = 18,
@@ -779,8 +779,8 @@ namespace proto
         [global::ProtoBuf.ProtoEnum(Name=@"Rank_Query_Type_Num", Value=4)]
         Rank_Query_Type_Num = 4,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"SUB_MODE_GUILD", Value=1)]
-        SUB_MODE_GUILD = 1,
+        [global::ProtoBuf.ProtoEnum(Name=@"SUB_MODE_GUILD", Value=0)]
+        SUB_MODE_GUILD = 0,
 
         [global::ProtoBuf.ProtoEnum(Name=@"RANK_QUERY_FRIEND", Value=1)]
         RANK_QUERY_FRIEND = 1,
@@ -893,17 +893,17 @@ namespace proto
 
         // Named only by the game. Those the game reads as a wire member take its number; the
         // serializer has none for the rest, so they take the numbers after the last one it knows.
-        [global::ProtoBuf.ProtoEnum(Name=@"MALE", Value=1)]
-        MALE = 1,
+        [global::ProtoBuf.ProtoEnum(Name=@"MALE", Value=0)]
+        MALE = 0,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"FEMALE", Value=2)]
-        FEMALE = 2,
+        [global::ProtoBuf.ProtoEnum(Name=@"FEMALE", Value=1)]
+        FEMALE = 1,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"GENDER_MALE", Value=1)]
-        GENDER_MALE = 1,
+        [global::ProtoBuf.ProtoEnum(Name=@"GENDER_MALE", Value=0)]
+        GENDER_MALE = 0,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"GENDER_FEMALE", Value=2)]
-        GENDER_FEMALE = 2
+        [global::ProtoBuf.ProtoEnum(Name=@"GENDER_FEMALE", Value=1)]
+        GENDER_FEMALE = 1
     }
 
     [global::ProtoBuf.ProtoContract(Name=@"RoleVocation")]
@@ -1151,8 +1151,8 @@ namespace proto
         [global::ProtoBuf.ProtoEnum(Name=@"STAGE_YOURSELF", Value=18)]
         STAGE_YOURSELF = 18,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"kExplore", Value=12)]
-        kExplore = 12,
+        [global::ProtoBuf.ProtoEnum(Name=@"kExplore", Value=19)]
+        kExplore = 19,
 
         [global::ProtoBuf.ProtoEnum(Name=@"kActivity", Value=20)]
         kActivity = 20,
@@ -1166,8 +1166,8 @@ namespace proto
         [global::ProtoBuf.ProtoEnum(Name=@"ST_NORMAL", Value=0)]
         ST_NORMAL = 0,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"ST_ARENA", Value=24)]
-        ST_ARENA = 24,
+        [global::ProtoBuf.ProtoEnum(Name=@"ST_ARENA", Value=7)]
+        ST_ARENA = 7,
 
         [global::ProtoBuf.ProtoEnum(Name=@"ST_CAMPAIGN", Value=25)]
         ST_CAMPAIGN = 25,
