@@ -155,8 +155,8 @@ namespace proto
         [global::ProtoBuf.ProtoEnum(Name=@"AMS_WAITING_START", Value=5)]
         AMS_WAITING_START = 5,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"AUTO_MATCH_OPENED", Value=6)]
-        AUTO_MATCH_OPENED = 6,
+        [global::ProtoBuf.ProtoEnum(Name=@"AUTO_MATCH_OPENED", Value=2)]
+        AUTO_MATCH_OPENED = 2,
 
         [global::ProtoBuf.ProtoEnum(Name=@"TEAM_MATCHING", Value=7)]
         TEAM_MATCHING = 7,
