@@ -131,10 +131,10 @@ namespace proto {
       [global::ProtoBuf.ProtoEnum(Name=@"Escape", Value=2)]
       Escape = 2,
 
-      // Named only by the game: the serializer has no number for these, so they take
-      // the numbers after the last one it knows.
-      [global::ProtoBuf.ProtoEnum(Name=@"ReBorn", Value=4)]
-      ReBorn = 4,
+      // Serializer.8 reads wire 3 as ReBorn. NotExist is named only by the game: the serializer has
+      // no number for it, so it takes one after the last one it knows.
+      [global::ProtoBuf.ProtoEnum(Name=@"ReBorn", Value=3)]
+      ReBorn = 3,
 
       [global::ProtoBuf.ProtoEnum(Name=@"NotExist", Value=5)]
       NotExist = 5,

@@ -233,19 +233,20 @@ namespace proto {
             [global::ProtoBuf.ProtoEnum(Name = @"PUSH", Value = 1)]
             PUSH = 1,
 
-            // Named only by the game: the serializer has no number for these, so they take
-            // the numbers after the last one it knows.
+            // Named only by the game. Mail and Push are its names of MAIL and PUSH; the serializer
+            // has no number for FREE_APPLY and NEED_CHECK_APPLY_LIST, so they take the numbers
+            // after PUSH.
             [global::ProtoBuf.ProtoEnum(Name=@"FREE_APPLY", Value=2)]
             FREE_APPLY = 2,
 
             [global::ProtoBuf.ProtoEnum(Name=@"NEED_CHECK_APPLY_LIST", Value=3)]
             NEED_CHECK_APPLY_LIST = 3,
 
-            [global::ProtoBuf.ProtoEnum(Name=@"Mail", Value=4)]
-            Mail = 4,
+            [global::ProtoBuf.ProtoEnum(Name=@"Mail", Value=0)]
+            Mail = 0,
 
-            [global::ProtoBuf.ProtoEnum(Name=@"Push", Value=5)]
-            Push = 5
+            [global::ProtoBuf.ProtoEnum(Name=@"Push", Value=1)]
+            Push = 1
       }
       #endregion
   

@@ -469,8 +469,8 @@ namespace proto
         [global::ProtoBuf.ProtoEnum(Name=@"V_GUEST", Value=39)]
         V_GUEST = 39,
 
-        // Named only by the game: the serializer has no number for these, so they take
-        // the numbers after the last one it knows.
+        // Named only by the game. ELMERO and INVALIED are AT_ELMERO and AT_INVALID; the serializer
+        // has no number for the others, so they take the numbers after the last one it knows.
         [global::ProtoBuf.ProtoEnum(Name=@"kUnknownType", Value=40)]
         kUnknownType = 40,
 
@@ -495,11 +495,11 @@ namespace proto
         [global::ProtoBuf.ProtoEnum(Name=@"kOppoPlusAnysdkType", Value=47)]
         kOppoPlusAnysdkType = 47,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"ELMERO", Value=48)]
-        ELMERO = 48,
+        [global::ProtoBuf.ProtoEnum(Name=@"ELMERO", Value=38)]
+        ELMERO = 38,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"INVALIED", Value=49)]
-        INVALIED = 49,
+        [global::ProtoBuf.ProtoEnum(Name=@"INVALIED", Value=-1)]
+        INVALIED = -1,
 
         [global::ProtoBuf.ProtoEnum(Name=@"TOKYO", Value=50)]
         TOKYO = 50,

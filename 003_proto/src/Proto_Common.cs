@@ -142,22 +142,23 @@ namespace proto
         [global::ProtoBuf.ProtoEnum(Name=@"guild_join_rejected", Value=2)]
         guild_join_rejected = 2,
 
-        // Named only by the game: the serializer has no number for these, so they take
-        // the numbers after the last one it knows.
-        [global::ProtoBuf.ProtoEnum(Name=@"GUILD_JOIN_CONDITION_FIXED", Value=3)]
-        GUILD_JOIN_CONDITION_FIXED = 3,
+        // Named only by the game. The serializer has no number for these, but each is one of the
+        // three wire conditions: FREE and WITHOUT_AUTHENTICATION are no check (0), LEVEL_LIMIT is
+        // guild_join_level_limit (1), FIXED and FORBIDDEN are the forbidden one (2).
+        [global::ProtoBuf.ProtoEnum(Name=@"GUILD_JOIN_CONDITION_FIXED", Value=2)]
+        GUILD_JOIN_CONDITION_FIXED = 2,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"GUILD_JOIN_CONDITION_FREE", Value=4)]
-        GUILD_JOIN_CONDITION_FREE = 4,
+        [global::ProtoBuf.ProtoEnum(Name=@"GUILD_JOIN_CONDITION_FREE", Value=0)]
+        GUILD_JOIN_CONDITION_FREE = 0,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"GUILD_JOIN_CONDITION_LEVEL_LIMIT", Value=5)]
-        GUILD_JOIN_CONDITION_LEVEL_LIMIT = 5,
+        [global::ProtoBuf.ProtoEnum(Name=@"GUILD_JOIN_CONDITION_LEVEL_LIMIT", Value=1)]
+        GUILD_JOIN_CONDITION_LEVEL_LIMIT = 1,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"GUILD_JOIN_FORBIDDEN", Value=6)]
-        GUILD_JOIN_FORBIDDEN = 6,
+        [global::ProtoBuf.ProtoEnum(Name=@"GUILD_JOIN_FORBIDDEN", Value=2)]
+        GUILD_JOIN_FORBIDDEN = 2,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"GUILD_JOIN_WITHOUT_AUTHENTICATION", Value=7)]
-        GUILD_JOIN_WITHOUT_AUTHENTICATION = 7
+        [global::ProtoBuf.ProtoEnum(Name=@"GUILD_JOIN_WITHOUT_AUTHENTICATION", Value=0)]
+        GUILD_JOIN_WITHOUT_AUTHENTICATION = 0
     }
 
     /// <summary>
@@ -640,43 +641,46 @@ namespace proto
         [global::ProtoBuf.ProtoEnum(Name=@"TenXunKick", Value=8)]
         TenXunKick = 8,
 
-        // Named only by the game: the serializer has no number for these, so they take
-        // the numbers after the last one it knows.
-        [global::ProtoBuf.ProtoEnum(Name=@"KickOther", Value=9)]
-        KickOther = 9,
+        // Serializer.16 writes KickOther to LoginOnOtherDevice as the wire numbers 0 to 8. The k
+        // names are the game's names of KT_TIMEOUT (kLongTimeNoAction), KT_REPLACE (kSameAccount),
+        // KT_DROP (kNetWorkError) and the maintenance kicks KT_ALL_FIX and KT_GS_FIX
+        // (kRebackServiceStatusStop, Pause). kCDKeyError and kForbidAccount have no wire number, so
+        // they take numbers after 8.
+        [global::ProtoBuf.ProtoEnum(Name=@"KickOther", Value=0)]
+        KickOther = 0,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"KickPhone", Value=10)]
-        KickPhone = 10,
+        [global::ProtoBuf.ProtoEnum(Name=@"KickPhone", Value=1)]
+        KickPhone = 1,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"KickBackStage", Value=11)]
-        KickBackStage = 11,
+        [global::ProtoBuf.ProtoEnum(Name=@"KickBackStage", Value=2)]
+        KickBackStage = 2,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"KickBanned", Value=12)]
-        KickBanned = 12,
+        [global::ProtoBuf.ProtoEnum(Name=@"KickBanned", Value=3)]
+        KickBanned = 3,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"FORBIDDEN", Value=13)]
-        FORBIDDEN = 13,
+        [global::ProtoBuf.ProtoEnum(Name=@"FORBIDDEN", Value=4)]
+        FORBIDDEN = 4,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"NOLIFE", Value=14)]
-        NOLIFE = 14,
+        [global::ProtoBuf.ProtoEnum(Name=@"NOLIFE", Value=5)]
+        NOLIFE = 5,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"CHEAT", Value=15)]
-        CHEAT = 15,
+        [global::ProtoBuf.ProtoEnum(Name=@"CHEAT", Value=6)]
+        CHEAT = 6,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"BEHAVIOR", Value=16)]
-        BEHAVIOR = 16,
+        [global::ProtoBuf.ProtoEnum(Name=@"BEHAVIOR", Value=7)]
+        BEHAVIOR = 7,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"LoginOnOtherDevice", Value=17)]
-        LoginOnOtherDevice = 17,
+        [global::ProtoBuf.ProtoEnum(Name=@"LoginOnOtherDevice", Value=8)]
+        LoginOnOtherDevice = 8,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"kLongTimeNoAction", Value=18)]
-        kLongTimeNoAction = 18,
+        [global::ProtoBuf.ProtoEnum(Name=@"kLongTimeNoAction", Value=0)]
+        kLongTimeNoAction = 0,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"kNetWorkError", Value=19)]
-        kNetWorkError = 19,
+        [global::ProtoBuf.ProtoEnum(Name=@"kNetWorkError", Value=6)]
+        kNetWorkError = 6,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"kSameAccount", Value=20)]
-        kSameAccount = 20,
+        [global::ProtoBuf.ProtoEnum(Name=@"kSameAccount", Value=2)]
+        kSameAccount = 2,
 
         [global::ProtoBuf.ProtoEnum(Name=@"kCDKeyError", Value=21)]
         kCDKeyError = 21,
@@ -684,11 +688,11 @@ namespace proto
         [global::ProtoBuf.ProtoEnum(Name=@"kForbidAccount", Value=22)]
         kForbidAccount = 22,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"kRebackServiceStatusStop", Value=23)]
-        kRebackServiceStatusStop = 23,
+        [global::ProtoBuf.ProtoEnum(Name=@"kRebackServiceStatusStop", Value=4)]
+        kRebackServiceStatusStop = 4,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"kRebackServiceStatusPause", Value=24)]
-        kRebackServiceStatusPause = 24
+        [global::ProtoBuf.ProtoEnum(Name=@"kRebackServiceStatusPause", Value=5)]
+        kRebackServiceStatusPause = 5
     }
 
     /// <summary>
@@ -719,25 +723,25 @@ namespace proto
         [global::ProtoBuf.ProtoEnumAttribute(Name = @"LEVELRANKAWARDSTATE_AWARD", Value = 2)]
         LEVELRANKAWARDSTATE_AWARD = 2,
 
-        // Named only by the game: the serializer has no number for these, so they take
-        // the numbers after the last one it knows.
-        [global::ProtoBuf.ProtoEnum(Name=@"LRAS_CAN_GET", Value=3)]
-        LRAS_CAN_GET = 3,
+        // Named only by the game: its names of the states above (not reached 0, claimable 1,
+        // claimed 2) and time_over, the expired state 3 that the activity counters also hold.
+        [global::ProtoBuf.ProtoEnum(Name=@"LRAS_CAN_GET", Value=1)]
+        LRAS_CAN_GET = 1,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"LRAS_DONE", Value=4)]
-        LRAS_DONE = 4,
+        [global::ProtoBuf.ProtoEnum(Name=@"LRAS_DONE", Value=2)]
+        LRAS_DONE = 2,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"LRAS_NOT_YET", Value=5)]
-        LRAS_NOT_YET = 5,
+        [global::ProtoBuf.ProtoEnum(Name=@"LRAS_NOT_YET", Value=0)]
+        LRAS_NOT_YET = 0,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"awarded", Value=6)]
-        awarded = 6,
+        [global::ProtoBuf.ProtoEnum(Name=@"awarded", Value=2)]
+        awarded = 2,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"can_award", Value=7)]
-        can_award = 7,
+        [global::ProtoBuf.ProtoEnum(Name=@"can_award", Value=1)]
+        can_award = 1,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"time_over", Value=8)]
-        time_over = 8
+        [global::ProtoBuf.ProtoEnum(Name=@"time_over", Value=3)]
+        time_over = 3
     }
 
     /// <summary>
@@ -855,22 +859,24 @@ namespace proto
         [global::ProtoBuf.ProtoEnum(Name=@"GuildCopy", Value=20)]
         GuildCopy = 20,
 
-        // Named only by the game: the serializer has no number for these, so they take
-        // the numbers after the last one it knows.
-        [global::ProtoBuf.ProtoEnum(Name=@"LINEUP_TYPE_0", Value=21)]
-        LINEUP_TYPE_0 = 21,
+        // Named only by the game. The ones that name a wire lineup take its number (the normal and
+        // main names 0, the single PvE activity 5, explore 6, desert island 8, arena and
+        // championship 9); the serializer has no number for the rest, so they take the numbers
+        // after the last one it knows.
+        [global::ProtoBuf.ProtoEnum(Name=@"LINEUP_TYPE_0", Value=0)]
+        LINEUP_TYPE_0 = 0,
 
         [global::ProtoBuf.ProtoEnum(Name=@"kSilverThree", Value=22)]
         kSilverThree = 22,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"LINE_UP_ACTIVITY", Value=23)]
-        LINE_UP_ACTIVITY = 23,
+        [global::ProtoBuf.ProtoEnum(Name=@"LINE_UP_ACTIVITY", Value=5)]
+        LINE_UP_ACTIVITY = 5,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"ChallengeMain", Value=24)]
-        ChallengeMain = 24,
+        [global::ProtoBuf.ProtoEnum(Name=@"ChallengeMain", Value=6)]
+        ChallengeMain = 6,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"LineUpType_Normal", Value=25)]
-        LineUpType_Normal = 25,
+        [global::ProtoBuf.ProtoEnum(Name=@"LineUpType_Normal", Value=0)]
+        LineUpType_Normal = 0,
 
         [global::ProtoBuf.ProtoEnum(Name=@"kLineupChallenge", Value=26)]
         kLineupChallenge = 26,
@@ -881,11 +887,11 @@ namespace proto
         [global::ProtoBuf.ProtoEnum(Name=@"ACTIVITY_PVP_3_HERO", Value=28)]
         ACTIVITY_PVP_3_HERO = 28,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"DEFAULT", Value=29)]
-        DEFAULT = 29,
+        [global::ProtoBuf.ProtoEnum(Name=@"DEFAULT", Value=0)]
+        DEFAULT = 0,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"LUT_Normal", Value=30)]
-        LUT_Normal = 30,
+        [global::ProtoBuf.ProtoEnum(Name=@"LUT_Normal", Value=0)]
+        LUT_Normal = 0,
 
         [global::ProtoBuf.ProtoEnum(Name=@"LT_ALL", Value=31)]
         LT_ALL = 31,
@@ -893,23 +899,23 @@ namespace proto
         [global::ProtoBuf.ProtoEnum(Name=@"LINE_UP_TYPE", Value=32)]
         LINE_UP_TYPE = 32,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"Normal", Value=33)]
-        Normal = 33,
+        [global::ProtoBuf.ProtoEnum(Name=@"Normal", Value=0)]
+        Normal = 0,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"LUT_EXPLORE", Value=34)]
-        LUT_EXPLORE = 34,
+        [global::ProtoBuf.ProtoEnum(Name=@"LUT_EXPLORE", Value=6)]
+        LUT_EXPLORE = 6,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"MAIN", Value=35)]
-        MAIN = 35,
+        [global::ProtoBuf.ProtoEnum(Name=@"MAIN", Value=0)]
+        MAIN = 0,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"eARENA", Value=36)]
-        eARENA = 36,
+        [global::ProtoBuf.ProtoEnum(Name=@"eARENA", Value=9)]
+        eARENA = 9,
 
         [global::ProtoBuf.ProtoEnum(Name=@"LUT_PVE", Value=37)]
         LUT_PVE = 37,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"NORMAL", Value=38)]
-        NORMAL = 38,
+        [global::ProtoBuf.ProtoEnum(Name=@"NORMAL", Value=0)]
+        NORMAL = 0,
 
         [global::ProtoBuf.ProtoEnum(Name=@"eLineUpType_AvatarEquipmentSelect", Value=39)]
         eLineUpType_AvatarEquipmentSelect = 39,
@@ -920,8 +926,8 @@ namespace proto
         [global::ProtoBuf.ProtoEnum(Name=@"LINEUP_ELITE", Value=41)]
         LINEUP_ELITE = 41,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"LUT_NORMAL", Value=42)]
-        LUT_NORMAL = 42,
+        [global::ProtoBuf.ProtoEnum(Name=@"LUT_NORMAL", Value=0)]
+        LUT_NORMAL = 0,
 
         [global::ProtoBuf.ProtoEnum(Name=@"LUT_None", Value=43)]
         LUT_None = 43,
@@ -929,14 +935,14 @@ namespace proto
         [global::ProtoBuf.ProtoEnum(Name=@"LUT_Team", Value=44)]
         LUT_Team = 44,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"LINE_UP_TYPE_NORMAL", Value=45)]
-        LINE_UP_TYPE_NORMAL = 45,
+        [global::ProtoBuf.ProtoEnum(Name=@"LINE_UP_TYPE_NORMAL", Value=0)]
+        LINE_UP_TYPE_NORMAL = 0,
 
         [global::ProtoBuf.ProtoEnum(Name=@"BASIC", Value=46)]
         BASIC = 46,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"ACTIVITY_SINGLE_ARENA", Value=47)]
-        ACTIVITY_SINGLE_ARENA = 47,
+        [global::ProtoBuf.ProtoEnum(Name=@"ACTIVITY_SINGLE_ARENA", Value=5)]
+        ACTIVITY_SINGLE_ARENA = 5,
 
         [global::ProtoBuf.ProtoEnum(Name=@"LineUp_ACTIVITY_PVE", Value=48)]
         LineUp_ACTIVITY_PVE = 48,
@@ -944,14 +950,14 @@ namespace proto
         [global::ProtoBuf.ProtoEnum(Name=@"LineUp_FAIRYLAND", Value=49)]
         LineUp_FAIRYLAND = 49,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"LUT_CHAMPIONSHIP", Value=50)]
-        LUT_CHAMPIONSHIP = 50,
+        [global::ProtoBuf.ProtoEnum(Name=@"LUT_CHAMPIONSHIP", Value=9)]
+        LUT_CHAMPIONSHIP = 9,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"LUT_DESERT_ISLAND", Value=51)]
-        LUT_DESERT_ISLAND = 51,
+        [global::ProtoBuf.ProtoEnum(Name=@"LUT_DESERT_ISLAND", Value=8)]
+        LUT_DESERT_ISLAND = 8,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"LineUpType_Explore", Value=52)]
-        LineUpType_Explore = 52
+        [global::ProtoBuf.ProtoEnum(Name=@"LineUpType_Explore", Value=6)]
+        LineUpType_Explore = 6
     }
 
     /// <summary>
@@ -1189,16 +1195,16 @@ namespace proto
         [global::ProtoBuf.ProtoEnum(Name=@"TT_GUILD", Value=4)]
         TT_GUILD = 4,
 
-        // Named only by the game: the serializer has no number for these, so they take
-        // the numbers after the last one it knows.
-        [global::ProtoBuf.ProtoEnum(Name=@"kMissionStar", Value=5)]
-        kMissionStar = 5,
+        // Named only by the game: star missions are the prestige ones (0), MT_DailyTask the daily
+        // ones (1) and OPEN_SERVICE the opening-event activity ones (3).
+        [global::ProtoBuf.ProtoEnum(Name=@"kMissionStar", Value=0)]
+        kMissionStar = 0,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"MT_DailyTask", Value=6)]
-        MT_DailyTask = 6,
+        [global::ProtoBuf.ProtoEnum(Name=@"MT_DailyTask", Value=1)]
+        MT_DailyTask = 1,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"OPEN_SERVICE", Value=7)]
-        OPEN_SERVICE = 7
+        [global::ProtoBuf.ProtoEnum(Name=@"OPEN_SERVICE", Value=3)]
+        OPEN_SERVICE = 3
     }
 
     /// <summary>
@@ -1279,37 +1285,38 @@ namespace proto
         [global::ProtoBuf.ProtoEnum(Name=@"FLAWLESS", Value=4)]
         FLAWLESS = 4,
 
-        // Named only by the game: the serializer has no number for these, so they take
-        // the numbers after the last one it knows.
-        [global::ProtoBuf.ProtoEnum(Name=@"MAINTAIN", Value=5)]
-        MAINTAIN = 5,
+        // Named only by the game. WELL/kNormal, HOT/kHot, kFull and MAINTAIN/kMaintain are the
+        // PS_PART_ states (0, 1, 2, and 3 for maintenance); the serializer has no number for NEW,
+        // BUSY and kCustom, so they take numbers after the last one it knows.
+        [global::ProtoBuf.ProtoEnum(Name=@"MAINTAIN", Value=3)]
+        MAINTAIN = 3,
 
         [global::ProtoBuf.ProtoEnum(Name=@"NEW", Value=6)]
         NEW = 6,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"HOT", Value=7)]
-        HOT = 7,
+        [global::ProtoBuf.ProtoEnum(Name=@"HOT", Value=1)]
+        HOT = 1,
 
         [global::ProtoBuf.ProtoEnum(Name=@"BUSY", Value=8)]
         BUSY = 8,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"WELL", Value=9)]
-        WELL = 9,
+        [global::ProtoBuf.ProtoEnum(Name=@"WELL", Value=0)]
+        WELL = 0,
 
         [global::ProtoBuf.ProtoEnum(Name=@"kCustom", Value=10)]
         kCustom = 10,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"kMaintain", Value=11)]
-        kMaintain = 11,
+        [global::ProtoBuf.ProtoEnum(Name=@"kMaintain", Value=3)]
+        kMaintain = 3,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"kNormal", Value=12)]
-        kNormal = 12,
+        [global::ProtoBuf.ProtoEnum(Name=@"kNormal", Value=0)]
+        kNormal = 0,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"kHot", Value=13)]
-        kHot = 13,
+        [global::ProtoBuf.ProtoEnum(Name=@"kHot", Value=1)]
+        kHot = 1,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"kFull", Value=14)]
-        kFull = 14
+        [global::ProtoBuf.ProtoEnum(Name=@"kFull", Value=2)]
+        kFull = 2
     }
 
     /// <summary>
@@ -1524,8 +1531,8 @@ namespace proto
         [global::ProtoBuf.ProtoEnum(Name=@"ACTIVITY_SUMMONEXCHANGE_COIN", Value=38)]
         ACTIVITY_SUMMONEXCHANGE_COIN = 38,
 
-        // Named only by the game: the serializer has no number for these, so they take
-        // the numbers after the last one it knows.
+        // Named only by the game. PAY_APPSTORE is PT_IAP (0); the serializer has no number for the
+        // others, so they take the numbers after the last one it knows.
         [global::ProtoBuf.ProtoEnum(Name=@"PT_RMB", Value=39)]
         PT_RMB = 39,
 
@@ -1535,8 +1542,8 @@ namespace proto
         [global::ProtoBuf.ProtoEnum(Name=@"PAY_TYPE_EXAMINE", Value=41)]
         PAY_TYPE_EXAMINE = 41,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"PAY_APPSTORE", Value=42)]
-        PAY_APPSTORE = 42,
+        [global::ProtoBuf.ProtoEnum(Name=@"PAY_APPSTORE", Value=0)]
+        PAY_APPSTORE = 0,
 
         [global::ProtoBuf.ProtoEnum(Name=@"kWeb", Value=43)]
         kWeb = 43,
