@@ -1238,10 +1238,9 @@ namespace proto
         [global::ProtoBuf.ProtoEnum(Name=@"PC", Value=2)]
         PC = 2,
 
-        // Named only by the game: the serializer has no number for these, so they take
-        // the numbers after the last one it knows.
-        [global::ProtoBuf.ProtoEnum(Name=@"OS_ANDROID", Value=3)]
-        OS_ANDROID = 3
+        // Named only by the game: its name of OT_ANDROID.
+        [global::ProtoBuf.ProtoEnum(Name=@"OS_ANDROID", Value=1)]
+        OS_ANDROID = 1
     }
 
     /// <summary>
@@ -1285,14 +1284,14 @@ namespace proto
         [global::ProtoBuf.ProtoEnum(Name=@"FLAWLESS", Value=4)]
         FLAWLESS = 4,
 
-        // Named only by the game. WELL/kNormal, HOT/kHot, kFull and MAINTAIN/kMaintain are the
-        // PS_PART_ states (0, 1, 2, and 3 for maintenance); the serializer has no number for NEW,
+        // Named only by the game. NEW/kNormal, HOT/kHot, kFull and MAINTAIN/kMaintain are the
+        // PS_PART_ states (0, 1, 2, and 3 for maintenance); the serializer has no number for WELL,
         // BUSY and kCustom, so they take numbers after the last one it knows.
         [global::ProtoBuf.ProtoEnum(Name=@"MAINTAIN", Value=3)]
         MAINTAIN = 3,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"NEW", Value=6)]
-        NEW = 6,
+        [global::ProtoBuf.ProtoEnum(Name=@"NEW", Value=0)]
+        NEW = 0,
 
         [global::ProtoBuf.ProtoEnum(Name=@"HOT", Value=1)]
         HOT = 1,
@@ -1300,8 +1299,8 @@ namespace proto
         [global::ProtoBuf.ProtoEnum(Name=@"BUSY", Value=8)]
         BUSY = 8,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"WELL", Value=0)]
-        WELL = 0,
+        [global::ProtoBuf.ProtoEnum(Name=@"WELL", Value=9)]
+        WELL = 9,
 
         [global::ProtoBuf.ProtoEnum(Name=@"kCustom", Value=10)]
         kCustom = 10,
