@@ -860,9 +860,9 @@ namespace proto
         GuildCopy = 20,
 
         // Named only by the game. The ones that name a wire lineup take its number (the normal and
-        // main names 0, the single PvE activity 5, explore 6, desert island 8, arena and
-        // championship 9); the serializer has no number for the rest, so they take the numbers
-        // after the last one it knows.
+        // main names 0, the team PvE activity 4, the single PvE activity 5, explore 6, desert
+        // island 8, arena and championship 9); the serializer has no number for the rest, so they
+        // take the numbers after the last one it knows.
         [global::ProtoBuf.ProtoEnum(Name=@"LINEUP_TYPE_0", Value=0)]
         LINEUP_TYPE_0 = 0,
 
@@ -944,8 +944,8 @@ namespace proto
         [global::ProtoBuf.ProtoEnum(Name=@"ACTIVITY_SINGLE_ARENA", Value=5)]
         ACTIVITY_SINGLE_ARENA = 5,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"LineUp_ACTIVITY_PVE", Value=48)]
-        LineUp_ACTIVITY_PVE = 48,
+        [global::ProtoBuf.ProtoEnum(Name=@"LineUp_ACTIVITY_PVE", Value=4)]
+        LineUp_ACTIVITY_PVE = 4,
 
         [global::ProtoBuf.ProtoEnum(Name=@"LineUp_FAIRYLAND", Value=49)]
         LineUp_FAIRYLAND = 49,
