@@ -5,8 +5,6 @@ namespace DorneLix.UI
     /// </summary>
     public class GuideTinyDescription : Panel
     {
-        public UILabel label;
-
         protected override void OnEventSetup()
         {
         }

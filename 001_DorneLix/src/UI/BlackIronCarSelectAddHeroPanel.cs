@@ -14,13 +14,7 @@ namespace DorneLix.UI
 		public UILabel lb_friend_name;
 		public UILabel lb_friend_hp_add;
 
-		private UserHero m_hero;
 		private ulong m_friend_guid;
-
-		public UserHero Hero
-		{
-			get { return m_hero; }
-		}
 
 		public ulong GetGuid
 		{
@@ -33,7 +27,6 @@ namespace DorneLix.UI
 
 		public void ChangeHero(UserHero hero)
 		{
-			m_hero = hero;
 			if (null != lb_hero_name)
 				lb_hero_name.text = null != hero ? hero.Name : string.Empty;
 		}

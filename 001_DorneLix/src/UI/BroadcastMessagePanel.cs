@@ -36,12 +36,6 @@ namespace DorneLix.UI
 			}
 		}
 
-		/// <summary>Messages waiting, not counting the one scrolling now.</summary>
-		public int Count
-		{
-			get { return queue_.Count; }
-		}
-
 		protected override void OnEventSetup()
 		{
 		}

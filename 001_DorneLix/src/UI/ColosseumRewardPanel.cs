@@ -27,8 +27,6 @@ namespace DorneLix.UI
 		private int _current_gate_index;
 		private readonly List<StageAward> _awards = new List<StageAward>();
 
-		public List<StageAward> Awards { get { return _awards; } }
-
 		protected override void OnEventSetup()
 		{
 			UIEventListener.Get(obj_close_btn).onClick = delegate(GameObject go)

@@ -25,11 +25,6 @@ namespace DorneLix.UI
 			}
 		}
 
-		public float Value
-		{
-			get { return shown_; }
-		}
-
 		/// <summary>Starts over at val: the target and the shown value both jump there.</summary>
 		public void SetValue(float val)
 		{
