@@ -10,16 +10,12 @@ namespace DorneLix.UI
 
     /// <summary>
     /// The pick list for one lineup slot: heroes, assists or equipment of one equip type. The list
-    /// is laid out in the prefab; the panel keeps what it was opened for and, when it closes,
+    /// is laid out in the prefab; when the panel closes, it
     /// shows again the panel it was opened from.
     /// </summary>
     public class LineUpListPanel : Panel
     {
         private LineUpListFromPanel? m_from;
-
-        public LineUpListPanelOpenType OpenType { get; private set; }
-        public int LineUpIndex { get; private set; }
-        public int EquipTypeIndex { get; private set; }
 
         protected override void OnEventSetup()
         {
@@ -32,9 +28,6 @@ namespace DorneLix.UI
 
         public void Open(LineUpListPanelOpenType type, int lineup_index, int equip_type_index)
         {
-            OpenType = type;
-            LineUpIndex = lineup_index;
-            EquipTypeIndex = equip_type_index;
             Show = true;
         }
 

@@ -40,10 +40,5 @@ namespace DorneLix.UI
         {
             exchange_get_flag.MarkFlagByIndex((uint)grid_index);
         }
-
-        public bool IsExchanged(int grid_index)
-        {
-            return exchange_get_flag.GetFlagByIndex((uint)grid_index);
-        }
     }
 }

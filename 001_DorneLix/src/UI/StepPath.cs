@@ -16,29 +16,11 @@ namespace DorneLix.UI
             kSpline,
         }
 
-        private StepType type_;
         private List<GameObject> anims_ = new List<GameObject>();
         private List<Vector3> points_ = new List<Vector3>();
-        private bool shown_;
 
         public StepPath(StepType type)
         {
-            type_ = type;
-        }
-
-        public StepType Type
-        {
-            get { return type_; }
-        }
-
-        public List<Vector3> Points
-        {
-            get { return points_; }
-        }
-
-        public bool IsShown
-        {
-            get { return shown_; }
         }
 
         public void AddAnim(GameObject obj)
@@ -59,7 +41,6 @@ namespace DorneLix.UI
         /// </summary>
         public void Show(bool show)
         {
-            shown_ = show;
             for (int i = 0; i < anims_.Count; i++)
             {
                 anims_[i].SetActive(show);
@@ -71,7 +52,6 @@ namespace DorneLix.UI
         /// </summary>
         public IEnumerator Play()
         {
-            shown_ = true;
             for (int i = 0; i < anims_.Count; i++)
             {
                 anims_[i].SetActive(true);

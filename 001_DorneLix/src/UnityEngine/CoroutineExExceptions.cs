@@ -18,14 +18,9 @@ namespace UnityEngine
     /// </summary>
     public class CoroutineExMismatchedReturnValueTypeException : Exception
     {
-        public Type returnValueType { get; private set; }
-        public Type requestedType { get; private set; }
-
         public CoroutineExMismatchedReturnValueTypeException(Type returnValueType, Type requestedType)
             : base(string.Format("the coroutine returns {0}, not {1}", returnValueType, requestedType))
         {
-            this.returnValueType = returnValueType;
-            this.requestedType = requestedType;
         }
     }
 }
