@@ -40,11 +40,6 @@ namespace DorneLix
 			}
 		}
 
-		public static int currentId
-		{
-			get { return sCurrent.id; }
-		}
-
 		public static void Play(int id)
 		{
 			if (id == sCurrent.id && null == sCurrent.path && null != sSource && sSource.isPlaying)

@@ -26,19 +26,6 @@ namespace DorneLix
 			return WaitFor(group);
 		}
 
-		/// <summary>
-		/// Plays one of the lines, chosen at random.
-		/// </summary>
-		public static IEnumerator Play(List<int> ids, out int group)
-		{
-			group = -1;
-			if (null != ids && ids.Count > 0)
-			{
-				group = Play(ids[Random.Range(0, ids.Count)]);
-			}
-			return WaitFor(group);
-		}
-
 		public static void Stop(int group)
 		{
 			if (group >= 0 && null != SfxManager.Instance)

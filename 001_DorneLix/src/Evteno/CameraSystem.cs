@@ -220,11 +220,6 @@ namespace DorneLix.Evteno
 			get { return mHero; }
 		}
 
-		public Transform heroTarget
-		{
-			get { return mHeroTarget; }
-		}
-
 		/// <summary>
 		/// How far the camera still is from where it is heading.
 		/// </summary>

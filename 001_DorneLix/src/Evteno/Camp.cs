@@ -10,6 +10,5 @@ namespace DorneLix.Evteno
 
 		public const int Self = Relation.SELF;
 		public const int Friend = Relation.SELF | Relation.FRIEND;
-		public const int Enemy = Relation.ENEMY;
 	}
 }

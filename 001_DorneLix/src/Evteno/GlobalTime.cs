@@ -16,12 +16,5 @@ namespace DorneLix.Evteno
 			GlobalTime.deltaTime = deltaTime;
 			++steps;
 		}
-
-		public static void Reset()
-		{
-			time = 0f;
-			deltaTime = 0f;
-			steps = 0;
-		}
 	}
 }

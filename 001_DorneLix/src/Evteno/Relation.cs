@@ -14,14 +14,11 @@ namespace DorneLix.Evteno
 		public const int ENEMY = 4;
 
 		public const int relation_mask__allied = SELF | FRIEND;
-		public const int relation_mask__all = SELF | FRIEND | ENEMY;
 
 		public const int Inimical = ENEMY;
 
 		public static class Flags
 		{
-			public const int Self = SELF;
-			public const int Friend = FRIEND;
 			public const int Enemy = ENEMY;
 			public const int Hostile = ENEMY;
 		}
@@ -30,15 +27,12 @@ namespace DorneLix.Evteno
 		{
 			public const int SELF = Relation.SELF;
 			public const int FRIEND = Relation.FRIEND;
-			public const int ENEMY = Relation.ENEMY;
 			public const int FRIEND_OR_SELF = SELF | FRIEND;
 		}
 
 		public static class Value
 		{
-			public const int Self = SELF;
 			public const int Friendly = SELF | FRIEND;
-			public const int Hostile = ENEMY;
 		}
 
 		/// <summary>

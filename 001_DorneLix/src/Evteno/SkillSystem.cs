@@ -32,11 +32,6 @@ namespace DorneLix.Evteno
       get { return (null != ccfg && null != ccfg.asstSkill) ? ccfg.asstSkill.level : 1; }
     }
 
-    public List<Skill> skills
-    {
-      get { return mSkills; }
-    }
-
     public bool hasQTE
     {
       get { return null != GetSkill(Skill.Type.QTE); }
@@ -212,11 +207,6 @@ namespace DorneLix.Evteno
     public bool EffectAvailable(int elock)
     {
       return elock <= 0 || mUnlockedEffects.Contains(elock);
-    }
-
-    public void UnlockEffect(int elock)
-    {
-      mUnlockedEffects.Add(elock);
     }
   }
 }

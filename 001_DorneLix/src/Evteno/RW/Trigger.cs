@@ -63,22 +63,6 @@ namespace DorneLix.Evteno.RW
 			}
 		}
 
-		protected float Param(int index, float defaultValue = 0f)
-		{
-			return index < mParams.Count ? mParams[index] : defaultValue;
-		}
-
-		/// <summary>
-		/// Hands a hit to every processor listening.
-		/// </summary>
-		protected void Fire(TargetObject target)
-		{
-			if (null != onTrigger)
-			{
-				onTrigger(target);
-			}
-		}
-
 		public abstract void Init();
 		public abstract void Export(StringBuilder sb);
 

@@ -13,11 +13,6 @@ namespace DorneLix.Evteno.SceneDirectors
 
 		public Transform target;
 
-		public static bool opened
-		{
-			get { return null != sCurrent; }
-		}
-
 		public static IEnumerator Open(Transform target)
 		{
 			Close();

@@ -19,14 +19,5 @@ namespace DorneLix.Evteno.SkillEffect
 
 			public void PostDeserialize(){}
 		}
-
-		/// <summary>
-		/// Null when the record has no custom data, so the values below would then throw.
-		/// </summary>
-		public Data data { get { return (Data)customData; } }
-		public Attr attr { get { return AOAttr.ToAttr(data.attr); } }
-		public int value { get { return data.val; } }
-		public float scale { get { return data.scale; } }
-		public int max { get { return data.max; } }
 	}
 }

@@ -23,15 +23,5 @@ namespace DorneLix.Evteno.SkillEffect
                 return value;
             }
         }
-
-        public bool Contains(string name)
-        {
-            return mValues.ContainsKey(name);
-        }
-
-        public void Clear()
-        {
-            mValues.Clear();
-        }
     }
 }

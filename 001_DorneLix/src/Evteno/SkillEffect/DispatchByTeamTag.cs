@@ -18,12 +18,5 @@ namespace DorneLix.Evteno.SkillEffect
 
 			public void PostDeserialize(){}
 		}
-
-		/// <summary>
-		/// Null when the record has no custom data, so the values below would then throw.
-		/// </summary>
-		public Data data { get { return (Data)customData; } }
-		public string tag { get { return data.tag; } }
-		public List<int> effects { get { return data.effects; } }
 	}
 }

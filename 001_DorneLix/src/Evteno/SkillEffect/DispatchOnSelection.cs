@@ -18,12 +18,5 @@ namespace DorneLix.Evteno.SkillEffect
 
 			public void PostDeserialize(){}
 		}
-
-		/// <summary>
-		/// Null when the record has no custom data, so the values below would then throw.
-		/// </summary>
-		public Data data { get { return (Data)customData; } }
-		public int selector { get { return data.selector; } }
-		public List<int> effects { get { return data.effects; } }
 	}
 }

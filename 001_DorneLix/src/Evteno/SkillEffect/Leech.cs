@@ -16,11 +16,5 @@ namespace DorneLix.Evteno.SkillEffect
 
 			public void PostDeserialize(){}
 		}
-
-		/// <summary>
-		/// Null when the record has no custom data, so the values below would then throw.
-		/// </summary>
-		public Data data { get { return (Data)customData; } }
-		public float factor { get { return data.f; } }
 	}
 }

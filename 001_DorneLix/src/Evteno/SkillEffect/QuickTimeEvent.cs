@@ -17,12 +17,5 @@ namespace DorneLix.Evteno.SkillEffect
 
 			public void PostDeserialize(){}
 		}
-
-		/// <summary>
-		/// Null when the record has no custom data, so the values below would then throw.
-		/// </summary>
-		public Data data { get { return (Data)customData; } }
-		public float time { get { return data.time; } }
-		public int skill { get { return data.skill; } }
 	}
 }

@@ -19,14 +19,5 @@ namespace DorneLix.Evteno.SkillEffect
 
 			public void PostDeserialize(){}
 		}
-
-		/// <summary>
-		/// Null when the record has no custom data, so the values below would then throw.
-		/// </summary>
-		public Data data { get { return (Data)customData; } }
-		public float near { get { return data.near; } }
-		public float far { get { return data.far; } }
-		public float nearFactor { get { return data.near_f; } }
-		public float farFactor { get { return data.far_f; } }
 	}
 }
