@@ -1,18 +1,15 @@
 using System.Collections;
-using ProtoBuf;
 
 namespace DorneLix.Evteno.BattleGameplayNS
 {
 	/// <summary>
 	/// One per-battle rule setting read from the battle's gameplay file: Initialize runs before the
-	/// battle starts, Update every frame, Destroy when the battle ends; Serialize writes the
-	/// setting's data message back.
+	/// battle starts, Update every frame, Destroy when the battle ends.
 	/// </summary>
 	public interface IBattleGameplay
 	{
 		IEnumerator Initialize();
 		void Update();
 		void Destroy();
-		IExtensible Serialize();
 	}
 }

@@ -3,11 +3,10 @@ using System.Collections.Generic;
 namespace DorneLix.Evteno.Preload
 {
     /// <summary>
-    /// What a preload pass must load: the heroes' configurations and the scene ids.
+    /// What a preload pass must load: the heroes' configurations.
     /// </summary>
     public interface IPreloadInput
     {
         List<BattlePlayer.CacheConfig> heroConfigs { get; }
-        List<int> scenes { get; }
     }
 }

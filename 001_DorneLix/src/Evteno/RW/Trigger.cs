@@ -17,8 +17,6 @@ namespace DorneLix.Evteno.RW
 		public List<Processor> processors = new List<Processor>();
 		public OnTriggerD onTrigger;
 
-		/// <summary>The trigger's parameters from its ranged_weapon entry.</summary>
-		protected List<float> mParams = new List<float>();
 		protected int mProcessorId = -1;
 
 		public Transform cachedTransform
@@ -28,8 +26,6 @@ namespace DorneLix.Evteno.RW
 
 		public virtual void InitData(table.RangedWeaponStruct.Trigger data)
 		{
-			mParams.Clear();
-			mParams.AddRange(data.trigger_params);
 			mProcessorId = data.processor_id;
 		}
 
