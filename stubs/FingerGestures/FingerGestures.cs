@@ -82,16 +82,6 @@ public class FingerGestures : MonoBehaviour
             return sum / mFingers.Count;
         }
 
-        internal Vector2 GetAveragePreviousPosition()
-        {
-            Vector2 sum = Vector2.zero;
-            if (mFingers.Count == 0)
-                return sum;
-            for (int i = 0; i < mFingers.Count; i++)
-                sum += mFingers[i].PreviousPosition;
-            return sum / mFingers.Count;
-        }
-
         /// <summary>A copy holding the same fingers, kept by a gesture after they lift.</summary>
         internal FingerList Snapshot()
         {

@@ -27,8 +27,6 @@ namespace UnityEngine
         public T CallStatic<T>(string methodName, params object[] args) { throw NoJava(methodName); }
         public T Get<T>(string fieldName) { throw NoJava(fieldName); }
         public void Set<T>(string fieldName, T val) { throw NoJava(fieldName); }
-        public T GetStatic<T>(string fieldName) { throw NoJava(fieldName); }
-        public void SetStatic<T>(string fieldName, T val) { throw NoJava(fieldName); }
 
         public void Dispose() { }
     }

@@ -49,7 +49,6 @@ namespace UnityEngine
 
         public string functionName { get; set; }
         public string stringParameter { get; set; }
-        public float floatParameter { get; set; }
         public int intParameter { get; set; }
         public Object objectReferenceParameter { get; set; }
         public float time { get; set; }
@@ -67,7 +66,6 @@ namespace UnityEngine
         public float frameRate { get; set; }
         public WrapMode wrapMode { get; set; }
         public bool legacy { get; set; } = true;
-        public Bounds localBounds { get; set; }
 
         public AnimationEvent[] events
         {
@@ -76,15 +74,6 @@ namespace UnityEngine
         }
 
         public void AddEvent(AnimationEvent evt) { mEvents.Add(evt); }
-
-        public void ClearCurves() { }
-
-        // Curves pose the model; the stand-in poses nothing, but the clip is as long as its curves
-        // (a clip with none is empty).
-        public void SetCurve(string relativePath, System.Type type, string propertyName, AnimationCurve curve)
-        {
-            if (curve != null && curve.length > 0) length = Mathf.Max(length, curve[curve.length - 1].time);
-        }
     }
 
     public sealed partial class AnimationState
@@ -122,10 +111,6 @@ namespace UnityEngine
             get { return length > 0f ? speed / length : 0f; }
             set { speed = value * length; }
         }
-
-        public void AddMixingTransform(Transform mix) { }
-        public void AddMixingTransform(Transform mix, bool recursive) { }
-        public void RemoveMixingTransform(Transform mix) { }
 
         WrapMode EffectiveWrap
         {
@@ -191,9 +176,7 @@ namespace UnityEngine
         public AnimationClip clip { get; set; }
         public bool playAutomatically { get; set; } = true;
         public WrapMode wrapMode { get; set; }
-        public bool animatePhysics { get; set; }
         public AnimationCullingType cullingType { get; set; }
-        public Bounds localBounds { get; set; }
 
         public AnimationState this[string name] { get { return Find(name); } }
 
@@ -229,14 +212,6 @@ namespace UnityEngine
         public void AddClip(AnimationClip clip, string newName, int firstFrame, int lastFrame) { AddClip(clip, newName); }
 
         public void AddClip(AnimationClip clip, string newName, int firstFrame, int lastFrame, bool addLoopFrame) { AddClip(clip, newName); }
-
-        public void RemoveClip(string clipName)
-        {
-            AnimationState s = Find(clipName);
-            if (s != null) mStates.Remove(s);
-        }
-
-        public void RemoveClip(AnimationClip clip) { mStates.RemoveAll(s => s.clip == clip); }
 
         public bool isPlaying
         {
@@ -327,21 +302,8 @@ namespace UnityEngine
             s.time = 0f;
         }
 
-        public void Rewind()
-        {
-            foreach (AnimationState s in mStates) s.time = 0f;
-        }
-
-        public void Rewind(string name)
-        {
-            AnimationState s = Find(name);
-            if (s != null) s.time = 0f;
-        }
-
         // Applies the current pose; there is none to apply.
         public void Sample() { }
-
-        public void SyncLayer(int layer) { }
 
         internal override void EngineUpdate()
         {
@@ -427,25 +389,6 @@ namespace UnityEngine
         public WrapMode preWrapMode { get; set; }
         public WrapMode postWrapMode { get; set; }
 
-        public int AddKey(float time, float value) { return AddKey(new Keyframe(time, value)); }
-
-        public int AddKey(Keyframe key)
-        {
-            int i = 0;
-            while (i < mKeys.Count && mKeys[i].time < key.time) i++;
-            if (i < mKeys.Count && mKeys[i].time == key.time) return -1;
-            mKeys.Insert(i, key);
-            return i;
-        }
-
-        public int MoveKey(int index, Keyframe key)
-        {
-            mKeys.RemoveAt(index);
-            return AddKey(key);
-        }
-
-        public void RemoveKey(int index) { mKeys.RemoveAt(index); }
-
         public float Evaluate(float time)
         {
             if (mKeys.Count == 0) return 0f;
@@ -467,17 +410,10 @@ namespace UnityEngine
             return h00 * k0.value + h10 * dt * k0.outTangent + h01 * k1.value + h11 * dt * k1.inTangent;
         }
 
-        public void SmoothTangents(int index, float weight) { }
-
         public static AnimationCurve Linear(float timeStart, float valueStart, float timeEnd, float valueEnd)
         {
             float tangent = timeEnd == timeStart ? 0f : (valueEnd - valueStart) / (timeEnd - timeStart);
             return new AnimationCurve(new Keyframe(timeStart, valueStart, 0f, tangent), new Keyframe(timeEnd, valueEnd, tangent, 0f));
-        }
-
-        public static AnimationCurve EaseInOut(float timeStart, float valueStart, float timeEnd, float valueEnd)
-        {
-            return new AnimationCurve(new Keyframe(timeStart, valueStart, 0f, 0f), new Keyframe(timeEnd, valueEnd, 0f, 0f));
         }
     }
 }

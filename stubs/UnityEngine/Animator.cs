@@ -4,8 +4,6 @@ using System.Collections.Generic;
 
 namespace UnityEngine
 {
-    public partial class RuntimeAnimatorController : Object { }
-
     public sealed partial class Animator : Behaviour
     {
         Dictionary<int, object> mParameters = new Dictionary<int, object>();
@@ -22,8 +20,6 @@ namespace UnityEngine
         }
 
         public float speed { get; set; } = 1f;
-        public bool applyRootMotion { get; set; }
-        public RuntimeAnimatorController runtimeAnimatorController { get; set; }
 
         T Get<T>(int id, T fallback)
         {
@@ -39,16 +35,10 @@ namespace UnityEngine
         public void SetFloat(int id, float value) { mParameters[id] = value; }
         public float GetFloat(string name) { return Get(StringToHash(name), 0f); }
         public float GetFloat(int id) { return Get(id, 0f); }
-        public void SetInteger(string name, int value) { mParameters[StringToHash(name)] = value; }
-        public void SetInteger(int id, int value) { mParameters[id] = value; }
-        public int GetInteger(string name) { return Get(StringToHash(name), 0); }
-        public int GetInteger(int id) { return Get(id, 0); }
 
         // A trigger stays set until a state uses it; with no states, until it is reset.
         public void SetTrigger(string name) { mParameters[StringToHash(name)] = true; }
         public void SetTrigger(int id) { mParameters[id] = true; }
-        public void ResetTrigger(string name) { mParameters.Remove(StringToHash(name)); }
-        public void ResetTrigger(int id) { mParameters.Remove(id); }
 
         public string playingState { get; private set; }
 
@@ -85,15 +75,6 @@ namespace UnityEngine
     {
         GradientColorKey[] mColorKeys = { new GradientColorKey(Color.white, 0f), new GradientColorKey(Color.white, 1f) };
         GradientAlphaKey[] mAlphaKeys = { new GradientAlphaKey(1f, 0f), new GradientAlphaKey(1f, 1f) };
-
-        public GradientColorKey[] colorKeys { get { return mColorKeys; } set { mColorKeys = value; } }
-        public GradientAlphaKey[] alphaKeys { get { return mAlphaKeys; } set { mAlphaKeys = value; } }
-
-        public void SetKeys(GradientColorKey[] colorKeys, GradientAlphaKey[] alphaKeys)
-        {
-            mColorKeys = colorKeys;
-            mAlphaKeys = alphaKeys;
-        }
 
         public Color Evaluate(float time)
         {

@@ -46,8 +46,6 @@ namespace UnityEngine
 
         static LogCallback sLegacyCallback;
 
-        public static void RegisterLogCallback(LogCallback handler) { sLegacyCallback = handler; }
-
         internal static void ReportLog(string condition, string stackTrace, LogType type)
         {
             LogCallback a = logMessageReceived, b = sLegacyCallback;
@@ -77,19 +75,11 @@ namespace UnityEngine
             }
         }
 
-        public static bool isEditor { get { return false; } }
         public static bool isPlaying { get { return true; } }
-        public static bool isMobilePlatform { get { return false; } }
-        public static bool isConsolePlatform { get { return false; } }
-        public static bool runInBackground { get; set; }
         public static int targetFrameRate { get; set; } = -1;
         public static string version { get; set; } = "1.0";
-        public static string unityVersion { get { return "stand-in"; } }
-        public static string productName { get; set; } = "DorneLix";
-        public static string companyName { get; set; } = "DorneLix";
         public static string bundleIdentifier { get; set; } = "com.dornelix.game";
         public static string identifier { get { return bundleIdentifier; } }
-        public static ThreadPriority backgroundLoadingPriority { get; set; } = ThreadPriority.Normal;
 
         public static SystemLanguage systemLanguage
         {
@@ -128,8 +118,6 @@ namespace UnityEngine
         static int sLoadedLevel;
 
         public static string loadedLevelName { get { return sLoadedLevelName; } }
-        public static int loadedLevel { get { return sLoadedLevel; } }
-        public static bool isLoadingLevel { get { return false; } }
 
         public static void LoadLevel(string name)
         {
@@ -175,13 +163,5 @@ namespace UnityEngine
 
         // Nothing is drawn, so there is no picture to save.
         public static void CaptureScreenshot(string filename) { Debug.LogWarning("CaptureScreenshot: nothing is drawn, " + filename + " not written"); }
-    }
-
-    public enum ThreadPriority
-    {
-        Low = 0,
-        BelowNormal = 1,
-        Normal = 2,
-        High = 4
     }
 }

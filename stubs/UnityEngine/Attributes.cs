@@ -41,9 +41,6 @@ namespace UnityEngine
     [AttributeUsage(AttributeTargets.Class)]
     public sealed partial class ExecuteInEditMode : Attribute { }
 
-    [AttributeUsage(AttributeTargets.Class)]
-    public sealed partial class DisallowMultipleComponent : Attribute { }
-
     public abstract partial class PropertyAttribute : Attribute { }
 
     [AttributeUsage(AttributeTargets.Field)]

@@ -7,7 +7,6 @@ namespace UnityEngine
         public float length { get; internal set; }
         public int samples { get; internal set; }
         public int channels { get; internal set; } = 2;
-        public int frequency { get; internal set; } = 44100;
     }
 
     public sealed partial class AudioListener : Behaviour
@@ -25,14 +24,10 @@ namespace UnityEngine
         public float volume { get; set; } = 1f;
         public float pitch { get; set; } = 1f;
         public bool loop { get; set; }
-        public bool mute { get; set; }
         public bool playOnAwake { get; set; } = true;
         public int priority { get; set; } = 128;
-        public float spatialBlend { get; set; }
         public float minDistance { get; set; } = 1f;
         public float maxDistance { get; set; } = 500f;
-        public bool ignoreListenerVolume { get; set; }
-        public bool ignoreListenerPause { get; set; }
         public float time { get; set; }
 
         public bool isPlaying { get { return mPlaying && gameObject.activeInHierarchy; } }
@@ -46,21 +41,9 @@ namespace UnityEngine
 
         public void Play(ulong delay) { Play(); }
 
-        public void PlayDelayed(float delay) { Play(); mPlayedUntil += delay; }
-
-        public void PlayOneShot(AudioClip clip) { }
-
-        public void PlayOneShot(AudioClip clip, float volumeScale) { }
-
         public void Stop() { mPlaying = false; time = 0f; }
 
         public void Pause() { mPlaying = false; }
-
-        public void UnPause() { if (clip != null) mPlaying = true; }
-
-        public static void PlayClipAtPoint(AudioClip clip, Vector3 position) { }
-
-        public static void PlayClipAtPoint(AudioClip clip, Vector3 position, float volume) { }
 
         internal override void OnEnableInternal()
         {

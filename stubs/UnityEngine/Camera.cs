@@ -4,15 +4,6 @@ using System.Collections.Generic;
 
 namespace UnityEngine
 {
-    public enum CameraClearFlags
-    {
-        Skybox = 1,
-        Color = 2,
-        SolidColor = 2,
-        Depth = 3,
-        Nothing = 4
-    }
-
     public partial class Camera : Behaviour
     {
         static readonly List<Camera> sCameras = new List<Camera>();
@@ -49,8 +40,6 @@ namespace UnityEngine
             }
         }
 
-        public static int allCamerasCount { get { return allCameras.Length; } }
-
         public float fieldOfView { get; set; } = 60f;
         public float nearClipPlane { get; set; } = 0.3f;
         public float farClipPlane { get; set; } = 1000f;
@@ -58,13 +47,9 @@ namespace UnityEngine
         public float orthographicSize { get; set; } = 5f;
         public float depth { get; set; }
         public int cullingMask { get; set; } = -1;
-        public int eventMask { get; set; } = -1;
-        public CameraClearFlags clearFlags { get; set; } = CameraClearFlags.Skybox;
         public Color backgroundColor { get; set; } = new Color(0.19f, 0.3f, 0.47f, 0f);
         public Rect rect { get; set; } = new Rect(0f, 0f, 1f, 1f);
         public RenderTexture targetTexture { get; set; }
-        public bool useOcclusionCulling { get; set; } = true;
-        public bool hdr { get; set; }
 
         public float aspect
         {
@@ -73,8 +58,6 @@ namespace UnityEngine
         }
 
         float mAspect;
-
-        public void ResetAspect() { mAspect = 0f; }
 
         public Rect pixelRect
         {
@@ -176,7 +159,6 @@ namespace UnityEngine
 
         public static int width { get { return sWidth; } }
         public static int height { get { return sHeight; } }
-        public static float dpi { get { return 160f; } }
         public static bool fullScreen { get; set; }
         public static int sleepTimeout { get; set; } = SleepTimeout.SystemSetting;
         public static ScreenOrientation orientation { get; set; } = ScreenOrientation.LandscapeLeft;
@@ -185,8 +167,6 @@ namespace UnityEngine
         {
             get { return new Resolution { width = sWidth, height = sHeight, refreshRate = 60 }; }
         }
-
-        public static Resolution[] resolutions { get { return new[] { currentResolution }; } }
 
         public static void SetResolution(int width, int height, bool fullscreen)
         {
@@ -263,14 +243,5 @@ namespace UnityEngine
         public bool Create() { isCreated = true; return true; }
 
         public void Release() { isCreated = false; }
-
-        public bool IsCreated() { return isCreated; }
-
-        public static RenderTexture GetTemporary(int width, int height, int depthBuffer = 0, RenderTextureFormat format = RenderTextureFormat.Default)
-        {
-            return new RenderTexture(width, height, depthBuffer, format);
-        }
-
-        public static void ReleaseTemporary(RenderTexture temp) { if (temp != null) temp.Release(); }
     }
 }

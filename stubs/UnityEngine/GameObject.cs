@@ -111,11 +111,6 @@ namespace UnityEngine
             }
         }
 
-        public void SetActiveRecursively(bool state)
-        {
-            foreach (GameObject go in Tree()) go.SetActive(state);
-        }
-
         // Awake then OnEnable for every behaviour that becomes active, parents first.
         internal void ActivateTree()
         {
@@ -372,21 +367,11 @@ namespace UnityEngine
             return null;
         }
 
-        public static GameObject FindWithTag(string tag) { return FindGameObjectWithTag(tag); }
-
         public static GameObject FindGameObjectWithTag(string tag)
         {
             foreach (GameObject go in sAll)
                 if (!go.mDestroyed && go.activeInHierarchy && go.tag == tag) return go;
             return null;
-        }
-
-        public static GameObject[] FindGameObjectsWithTag(string tag)
-        {
-            var list = new List<GameObject>();
-            foreach (GameObject go in sAll)
-                if (!go.mDestroyed && go.activeInHierarchy && go.tag == tag) list.Add(go);
-            return list.ToArray();
         }
 
         // Copy of this object and its children, components included (used by Instantiate).

@@ -18,9 +18,7 @@ namespace UnityEngine
     {
         public int fingerId { get; set; }
         public Vector2 position { get; set; }
-        public Vector2 deltaPosition { get; set; }
         public float deltaTime { get; set; }
-        public int tapCount { get; set; }
         public TouchPhase phase { get; set; }
     }
 
@@ -28,16 +26,12 @@ namespace UnityEngine
     {
         internal static Vector3 sMousePosition;
         internal static readonly bool[] sMouseButtons = new bool[3];
-        internal static readonly bool[] sMouseDown = new bool[3];
-        internal static readonly bool[] sMouseUp = new bool[3];
         internal static readonly List<Touch> sTouches = new List<Touch>();
         internal static readonly Dictionary<string, float> sAxes = new Dictionary<string, float>();
         internal static bool sAnyKeyDown;
 
         public static Vector3 mousePosition { get { return sMousePosition; } }
         public static bool GetMouseButton(int button) { return button >= 0 && button < 3 && sMouseButtons[button]; }
-        public static bool GetMouseButtonDown(int button) { return button >= 0 && button < 3 && sMouseDown[button]; }
-        public static bool GetMouseButtonUp(int button) { return button >= 0 && button < 3 && sMouseUp[button]; }
 
         public static float GetAxis(string axisName)
         {
@@ -45,14 +39,9 @@ namespace UnityEngine
             return sAxes.TryGetValue(axisName, out v) ? v : 0f;
         }
 
-        public static float GetAxisRaw(string axisName) { return GetAxis(axisName); }
         public static bool anyKeyDown { get { return sAnyKeyDown; } }
-        public static bool anyKey { get { return sAnyKeyDown || sMouseButtons[0] || sMouseButtons[1] || sMouseButtons[2]; } }
         public static int touchCount { get { return sTouches.Count; } }
         public static Touch GetTouch(int index) { return sTouches[index]; }
         public static Touch[] touches { get { return sTouches.ToArray(); } }
-        public static bool multiTouchEnabled { get; set; } = true;
-        public static bool touchSupported { get { return false; } }
-        public static Vector3 acceleration { get { return Vector3.zero; } }
     }
 }

@@ -23,17 +23,8 @@ namespace UnityEngine
         public Color color { get; set; } = Color.white;
         public float intensity { get; set; } = 1f;
         public float range { get; set; } = 10f;
-        public float spotAngle { get; set; } = 30f;
         public LightShadows shadows { get; set; }
-        public float shadowStrength { get; set; } = 1f;
         public int cullingMask { get; set; } = -1;
-    }
-
-    public enum FogMode
-    {
-        Linear = 1,
-        Exponential = 2,
-        ExponentialSquared = 3
     }
 
     public sealed partial class RenderSettings : Object
@@ -41,8 +32,6 @@ namespace UnityEngine
         public static Color ambientLight { get; set; } = new Color(0.2f, 0.2f, 0.2f, 1f);
         public static bool fog { get; set; }
         public static Color fogColor { get; set; } = Color.gray;
-        public static FogMode fogMode { get; set; } = FogMode.ExponentialSquared;
-        public static float fogDensity { get; set; } = 0.01f;
         public static float fogStartDistance { get; set; }
         public static float fogEndDistance { get; set; } = 300f;
         public static Material skybox { get; set; }
@@ -66,7 +55,6 @@ namespace UnityEngine
     {
         static int sLevel = 3;
 
-        public static int GetQualityLevel() { return sLevel; }
         public static void SetQualityLevel(int index) { SetQualityLevel(index, true); }
         public static void SetQualityLevel(int index, bool applyExpensiveChanges) { sLevel = Mathf.Max(0, index); }
         public static AnisotropicFiltering anisotropicFiltering { get; set; } = AnisotropicFiltering.Enable;
@@ -80,6 +68,5 @@ namespace UnityEngine
         public static int pixelLightCount { get; set; } = 2;
         public static bool softVegetation { get; set; }
         public static int vSyncCount { get; set; } = 1;
-        public static float shadowDistance { get; set; } = 40f;
     }
 }

@@ -20,13 +20,6 @@ namespace UnityEngine
 
         public Vector3[] corners { get { return (Vector3[])mCorners.Clone(); } }
 
-        public int GetCornersNonAlloc(Vector3[] results)
-        {
-            int n = Mathf.Min(results.Length, mCorners.Length);
-            System.Array.Copy(mCorners, results, n);
-            return n;
-        }
-
         public void ClearCorners()
         {
             mCorners = new Vector3[0];
@@ -77,20 +70,13 @@ namespace UnityEngine
 
         public float speed { get; set; } = 3.5f;
         public float angularSpeed { get; set; } = 120f;
-        public float acceleration { get; set; } = 8f;
         public float stoppingDistance { get; set; }
         public float radius { get; set; } = 0.5f;
         public float height { get; set; } = 2f;
-        public float baseOffset { get; set; }
         public bool updatePosition { get; set; } = true;
         public bool updateRotation { get; set; } = true;
-        public bool autoBraking { get; set; } = true;
-        public bool autoRepath { get; set; } = true;
-        public int avoidancePriority { get; set; } = 50;
         public int areaMask { get; set; } = NavMesh.AllAreas;
         public bool isStopped { get; set; }
-        public bool isOnNavMesh { get { return isActiveAndEnabled; } }
-        public bool pathPending { get { return false; } }
         public bool hasPath { get { return mPath.status != NavMeshPathStatus.PathInvalid && mCorner < mPath.mCorners.Length; } }
         public NavMeshPathStatus pathStatus { get { return mPath.status; } }
         public Vector3 velocity { get { return mVelocity; } set { mVelocity = value; } }
@@ -101,8 +87,6 @@ namespace UnityEngine
             get { return mDestination; }
             set { SetDestination(value); }
         }
-
-        public Vector3 steeringTarget { get { return hasPath ? mPath.mCorners[mCorner] : transform.position; } }
 
         public float remainingDistance
         {
@@ -210,7 +194,6 @@ namespace UnityEngine
 
     public sealed partial class NavMeshObstacle : Behaviour
     {
-        public bool carving { get; set; }
         public float radius { get; set; } = 0.5f;
         public float height { get; set; } = 2f;
         public Vector3 center { get; set; }

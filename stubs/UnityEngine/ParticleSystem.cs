@@ -4,12 +4,6 @@ using System.Collections.Generic;
 
 namespace UnityEngine
 {
-    public enum ParticleSystemSimulationSpace
-    {
-        Local = 0,
-        World = 1
-    }
-
     public partial class ParticleSystem : Component
     {
         bool mPlaying;
@@ -23,19 +17,13 @@ namespace UnityEngine
         public float playbackSpeed { get; set; } = 1f;
         public float startDelay { get; set; }
         public float startLifetime { get; set; } = 5f;
-        public float startSpeed { get; set; } = 5f;
-        public float startSize { get; set; } = 1f;
-        public float startRotation { get; set; }
         public Color startColor { get; set; } = Color.white;
         public float emissionRate { get; set; } = 10f;
         public bool enableEmission { get; set; } = true;
         public int maxParticles { get; set; } = 1000;
-        public float gravityModifier { get; set; }
-        public ParticleSystemSimulationSpace simulationSpace { get; set; }
         public float time { get; set; }
 
         public bool isPlaying { get { return mPlaying && !mPaused; } }
-        public bool isPaused { get { return mPaused; } }
         public bool isStopped { get { return !mPlaying && !mPaused; } }
 
         // The particles alive now: those emitted during the last lifetime while emitting.

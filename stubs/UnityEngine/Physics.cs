@@ -20,7 +20,6 @@ namespace UnityEngine
     {
         public const int IgnoreRaycastLayer = 4;
         public const int DefaultRaycastLayers = ~IgnoreRaycastLayer;
-        public const int AllLayers = -1;
 
         public static Vector3 gravity { get; set; } = new Vector3(0f, -9.81f, 0f);
 
@@ -87,12 +86,6 @@ namespace UnityEngine
             return Raycast(new Ray(origin, direction), out hit, maxDistance, layerMask);
         }
 
-        public static bool Linecast(Vector3 start, Vector3 end, int layerMask = DefaultRaycastLayers)
-        {
-            RaycastHit hit;
-            return Raycast(start, end - start, out hit, Vector3.Distance(start, end), layerMask);
-        }
-
         // A collider is inside the capsule when its box comes within radius of the segment.
         public static bool CheckCapsule(Vector3 start, Vector3 end, float radius, int layerMask = DefaultRaycastLayers)
         {
@@ -108,23 +101,6 @@ namespace UnityEngine
             }
             return false;
         }
-
-        public static bool CheckSphere(Vector3 position, float radius, int layerMask = DefaultRaycastLayers)
-        {
-            return CheckCapsule(position, position, radius, layerMask);
-        }
-
-        public static Collider[] OverlapSphere(Vector3 position, float radius, int layerMask = AllLayers)
-        {
-            var list = new List<Collider>();
-            foreach (Collider c in Colliders(layerMask))
-                if (c.bounds.SqrDistance(position) <= radius * radius) list.Add(c);
-            return list.ToArray();
-        }
-
-        public static void IgnoreCollision(Collider collider1, Collider collider2, bool ignore = true) { }
-
-        public static void IgnoreLayerCollision(int layer1, int layer2, bool ignore = true) { }
     }
 
     [System.Flags]
@@ -142,12 +118,8 @@ namespace UnityEngine
         public float radius { get; set; } = 0.5f;
         public float height { get; set; } = 2f;
         public Vector3 center { get; set; }
-        public float slopeLimit { get; set; } = 45f;
-        public float stepOffset { get; set; } = 0.3f;
-        public bool detectCollisions { get; set; } = true;
         public Vector3 velocity { get; private set; }
         public CollisionFlags collisionFlags { get; private set; }
-        public bool isGrounded { get { return (collisionFlags & CollisionFlags.Below) != 0; } }
 
         internal override Bounds LocalBounds
         {
@@ -160,12 +132,6 @@ namespace UnityEngine
             velocity = Time.deltaTime > 0f ? motion / Time.deltaTime : Vector3.zero;
             collisionFlags = CollisionFlags.None;
             return collisionFlags;
-        }
-
-        public bool SimpleMove(Vector3 speed)
-        {
-            Move(new Vector3(speed.x, 0f, speed.z) * Time.deltaTime);
-            return isGrounded;
         }
     }
 }

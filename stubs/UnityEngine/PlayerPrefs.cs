@@ -74,17 +74,7 @@ namespace UnityEngine
             Save();
         }
 
-        public static void SetInt(string key, int value) { Set(key, value); }
         public static void SetFloat(string key, float value) { Set(key, value); }
-        public static void SetString(string key, string value) { Set(key, value ?? ""); }
-
-        public static int GetInt(string key) { return GetInt(key, 0); }
-
-        public static int GetInt(string key, int defaultValue)
-        {
-            object v;
-            return Values.TryGetValue(key, out v) && v is int ? (int)v : defaultValue;
-        }
 
         public static float GetFloat(string key) { return GetFloat(key, 0f); }
 
@@ -100,19 +90,6 @@ namespace UnityEngine
         {
             object v;
             return Values.TryGetValue(key, out v) && v is string ? (string)v : defaultValue;
-        }
-
-        public static bool HasKey(string key) { return Values.ContainsKey(key); }
-
-        public static void DeleteKey(string key)
-        {
-            if (Values.Remove(key)) Save();
-        }
-
-        public static void DeleteAll()
-        {
-            Values.Clear();
-            Save();
         }
     }
 }

@@ -10,8 +10,6 @@ namespace UnityEngine
             set { sRandom = new System.Random(value); }
         }
 
-        public static void InitState(int seed) { sRandom = new System.Random(seed); }
-
         // A float in [min, max] (both ends included).
         public static float Range(float min, float max) { return min + (float)sRandom.NextDouble() * (max - min); }
 

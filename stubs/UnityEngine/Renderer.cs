@@ -11,12 +11,8 @@ namespace UnityEngine
 
         public bool enabled { get; set; } = true;
         public bool isVisible { get { return enabled && gameObject.activeInHierarchy; } }
-        public int sortingOrder { get; set; }
-        public string sortingLayerName { get; set; } = "Default";
-        public int sortingLayerID { get; set; }
         public bool receiveShadows { get; set; } = true;
         public bool castShadows { get; set; } = true;
-        public int lightmapIndex { get; set; } = -1;
         public Bounds bounds { get { return new Bounds(transform.position, Vector3.zero); } }
 
         public Material[] sharedMaterials
@@ -98,26 +94,14 @@ namespace UnityEngine
             }
             return s;
         }
-
-        public int maximumLOD { get; set; }
-        public bool isSupported { get { return true; } }
     }
 
     public partial class Texture : Object
     {
         public virtual int width { get; set; }
         public virtual int height { get; set; }
-        public FilterMode filterMode { get; set; } = FilterMode.Bilinear;
         public TextureWrapMode wrapMode { get; set; }
         public int anisoLevel { get; set; } = 1;
-        public float mipMapBias { get; set; }
-    }
-
-    public enum FilterMode
-    {
-        Point = 0,
-        Bilinear = 1,
-        Trilinear = 2
     }
 
     public enum TextureWrapMode
@@ -152,9 +136,6 @@ namespace UnityEngine
         public Color color { get { return GetColor("_Color"); } set { SetColor("_Color", value); } }
         public Texture mainTexture { get { return GetTexture("_MainTex"); } set { SetTexture("_MainTex", value); } }
         public Vector2 mainTextureOffset { get { return GetTextureOffset("_MainTex"); } set { SetTextureOffset("_MainTex", value); } }
-        public Vector2 mainTextureScale { get { return GetTextureScale("_MainTex"); } set { SetTextureScale("_MainTex", value); } }
-
-        public bool HasProperty(string propertyName) { return mProperties.ContainsKey(propertyName); }
 
         T Get<T>(string key, T fallback)
         {
@@ -166,25 +147,11 @@ namespace UnityEngine
         public Color GetColor(string propertyName) { return Get(propertyName, Color.white); }
         public void SetFloat(string propertyName, float value) { mProperties[propertyName] = value; }
         public float GetFloat(string propertyName) { return Get(propertyName, 0f); }
-        public void SetInt(string propertyName, int value) { mProperties[propertyName] = (float)value; }
-        public int GetInt(string propertyName) { return (int)Get(propertyName, 0f); }
         public void SetVector(string propertyName, Vector4 vector) { mProperties[propertyName] = vector; }
         public Vector4 GetVector(string propertyName) { return Get(propertyName, Vector4.zero); }
         public void SetTexture(string propertyName, Texture texture) { mProperties[propertyName] = texture; }
         public Texture GetTexture(string propertyName) { return Get<Texture>(propertyName, null); }
-        public void SetMatrix(string propertyName, Matrix4x4 matrix) { mProperties[propertyName] = matrix; }
-        public Matrix4x4 GetMatrix(string propertyName) { return Get(propertyName, Matrix4x4.identity); }
         public void SetTextureOffset(string propertyName, Vector2 offset) { mProperties[propertyName + "_ST_offset"] = offset; }
         public Vector2 GetTextureOffset(string propertyName) { return Get(propertyName + "_ST_offset", Vector2.zero); }
-        public void SetTextureScale(string propertyName, Vector2 scale) { mProperties[propertyName + "_ST_scale"] = scale; }
-        public Vector2 GetTextureScale(string propertyName) { return Get(propertyName + "_ST_scale", Vector2.one); }
-        public void EnableKeyword(string keyword) { mKeywords.Add(keyword); }
-        public void DisableKeyword(string keyword) { mKeywords.Remove(keyword); }
-        public bool IsKeywordEnabled(string keyword) { return mKeywords.Contains(keyword); }
-
-        public void CopyPropertiesFromMaterial(Material mat)
-        {
-            foreach (var p in mat.mProperties) mProperties[p.Key] = p.Value;
-        }
     }
 }

@@ -16,19 +16,13 @@ namespace UnityEngine
     public partial class SkinnedMeshRenderer : Renderer
     {
         public Transform rootBone { get; set; }
-        public Transform[] bones { get; set; } = new Transform[0];
         public Mesh sharedMesh { get; set; }
         public SkinQuality quality { get; set; }
-        public bool updateWhenOffscreen { get; set; }
-        public Bounds localBounds { get; set; }
     }
 
     public partial class TrailRenderer : Renderer
     {
         public float time { get; set; } = 5f;
-        public float startWidth { get; set; } = 1f;
-        public float endWidth { get; set; } = 1f;
-        public bool autodestruct { get; set; }
 
         public void Clear() { }
     }
@@ -36,8 +30,6 @@ namespace UnityEngine
     public partial class SpriteRenderer : Renderer
     {
         public Color color { get; set; } = Color.white;
-        public bool flipX { get; set; }
-        public bool flipY { get; set; }
     }
 
     public enum ParticleSystemRenderMode
@@ -53,9 +45,6 @@ namespace UnityEngine
     {
         public ParticleSystemRenderMode renderMode { get; set; }
         public Mesh mesh { get; set; }
-        public float lengthScale { get; set; } = 2f;
-        public float velocityScale { get; set; }
-        public float maxParticleSize { get; set; } = 0.5f;
     }
 
     public partial class MeshFilter : Component
@@ -113,11 +102,8 @@ namespace UnityEngine
             return m;
         }
 
-        public Vector3[] vertices { get { return (Vector3[])mVertices.Clone(); } set { mVertices = value == null ? new Vector3[0] : (Vector3[])value.Clone(); } }
-        public Vector3[] normals { get { return (Vector3[])mNormals.Clone(); } set { mNormals = value == null ? new Vector3[0] : (Vector3[])value.Clone(); } }
         public Vector2[] uv { get { return (Vector2[])mUv.Clone(); } set { mUv = value == null ? new Vector2[0] : (Vector2[])value.Clone(); } }
         public Color[] colors { get { return (Color[])mColors.Clone(); } set { mColors = value == null ? new Color[0] : (Color[])value.Clone(); } }
-        public int vertexCount { get { return mVertices.Length; } }
         public Bounds bounds { get; set; }
 
         public int subMeshCount
@@ -144,14 +130,6 @@ namespace UnityEngine
             }
         }
 
-        public int[] GetTriangles(int submesh) { return (int[])mSubMeshes[submesh].Clone(); }
-
-        public void SetTriangles(int[] triangles, int submesh)
-        {
-            subMeshCount = Math.Max(subMeshCount, submesh + 1);
-            mSubMeshes[submesh] = (int[])triangles.Clone();
-        }
-
         public void Clear()
         {
             mVertices = new Vector3[0];
@@ -168,20 +146,6 @@ namespace UnityEngine
             Bounds b = new Bounds(mVertices[0], Vector3.zero);
             foreach (Vector3 v in mVertices) b.Encapsulate(v);
             bounds = b;
-        }
-
-        public void RecalculateNormals()
-        {
-            Vector3[] n = new Vector3[mVertices.Length];
-            foreach (int[] tris in mSubMeshes)
-                for (int i = 0; i + 2 < tris.Length; i += 3)
-                {
-                    Vector3 a = mVertices[tris[i]], b = mVertices[tris[i + 1]], c = mVertices[tris[i + 2]];
-                    Vector3 f = Vector3.Cross(b - a, c - a);
-                    n[tris[i]] += f; n[tris[i + 1]] += f; n[tris[i + 2]] += f;
-                }
-            for (int i = 0; i < n.Length; i++) n[i] = n[i].normalized;
-            mNormals = n;
         }
 
         public void CombineMeshes(CombineInstance[] combine) { CombineMeshes(combine, true, true); }
@@ -254,24 +218,10 @@ namespace UnityEngine
 
         public TextureFormat format { get; private set; }
 
-        public Color GetPixel(int x, int y)
-        {
-            x = Mathf.Clamp(x, 0, width - 1);
-            y = Mathf.Clamp(y, 0, height - 1);
-            return mPixels.Length == 0 ? Color.clear : mPixels[y * width + x];
-        }
-
         public void SetPixel(int x, int y, Color color)
         {
             if (x < 0 || y < 0 || x >= width || y >= height) return;
             mPixels[y * width + x] = color;
-        }
-
-        public Color[] GetPixels() { return (Color[])mPixels.Clone(); }
-
-        public void SetPixels(Color[] colors)
-        {
-            if (colors != null) Array.Copy(colors, mPixels, Math.Min(colors.Length, mPixels.Length));
         }
 
         public void Resize(int width, int height)
@@ -301,7 +251,6 @@ namespace UnityEngine
     {
         public Texture texture { get; set; }
         public Color color { get; set; } = new Color(0.5f, 0.5f, 0.5f, 0.5f);
-        public Rect pixelInset { get; set; }
     }
 
     public enum FontStyle
@@ -331,12 +280,9 @@ namespace UnityEngine
         public Font(string name) { this.name = name; }
 
         public Material material { get; set; }
-        public string[] fontNames { get; set; }
         public bool dynamic { get { return true; } }
         public int fontSize { get; set; } = 16;
         public int lineHeight { get { return fontSize; } }
-
-        public bool HasCharacter(char c) { return true; }
 
         public void RequestCharactersInTexture(string characters) { }
         public void RequestCharactersInTexture(string characters, int size) { }

@@ -73,12 +73,6 @@ namespace UnityEngine
             return asset;
         }
 
-        public static ResourceRequest LoadAsync(string path) { return LoadAsync(path, typeof(Object)); }
-
-        public static ResourceRequest LoadAsync<T>(string path) where T : Object { return LoadAsync(path, typeof(T)); }
-
-        public static ResourceRequest LoadAsync(string path, Type type) { return new ResourceRequest(Load(path, type)); }
-
         public static Object LoadAssetAtPath(string assetPath, Type type)
         {
             string p = assetPath.Replace('\\', '/');
@@ -115,12 +109,6 @@ namespace UnityEngine
                 if (o != null && systemTypeInstance.IsInstanceOfType(o)) list.Add(o);
             }
             return list.ToArray();
-        }
-
-        public static void UnloadAsset(Object assetToUnload)
-        {
-            foreach (var pair in new List<KeyValuePair<string, Object>>(sLoaded))
-                if (ReferenceEquals(pair.Value, assetToUnload)) sLoaded.Remove(pair.Key);
         }
 
         public static AsyncOperation UnloadUnusedAssets() { return new AsyncOperation(true); }

@@ -15,17 +15,12 @@ namespace UnityEngine
         public static float deltaTime { get { return sDeltaTime; } }
         public static float unscaledTime { get { return sUnscaledTime; } }
         public static float unscaledDeltaTime { get { return sUnscaledDeltaTime; } }
-        public static float smoothDeltaTime { get { return sDeltaTime; } }
         public static float fixedTime { get { return sFixedTime; } }
         public static float fixedDeltaTime { get; set; } = 0.02f;
-        public static float fixedUnscaledDeltaTime { get { return fixedDeltaTime; } }
         public static float maximumDeltaTime { get; set; } = 1f / 3f;
         public static float timeScale { get; set; } = 1f;
         public static int frameCount { get { return sFrameCount; } }
-        public static int renderedFrameCount { get { return sFrameCount; } }
-        public static int captureFramerate { get; set; }
         public static float realtimeSinceStartup { get { return (float)sClock.Elapsed.TotalSeconds; } }
-        public static float timeSinceLevelLoad { get { return sTime - sLevelLoadTime; } }
 
         internal static void Advance(float unscaledDelta)
         {

@@ -14,10 +14,6 @@ namespace UnityEngine
     {
         readonly List<KeyValuePair<string, string>> mFields = new List<KeyValuePair<string, string>>();
 
-        public void AddField(string fieldName, string value) { mFields.Add(new KeyValuePair<string, string>(fieldName, value)); }
-
-        public void AddField(string fieldName, int i) { AddField(fieldName, i.ToString()); }
-
         public byte[] data
         {
             get
@@ -111,8 +107,6 @@ namespace UnityEngine
 
         public float progress { get { return isDone ? 1f : 0f; } }
 
-        public float uploadProgress { get { return isDone ? 1f : 0f; } }
-
         public Dictionary<string, string> responseHeaders { get; private set; }
 
         public override bool keepWaiting { get { return !isDone; } }
@@ -134,8 +128,6 @@ namespace UnityEngine
                 return mBytes ?? new byte[0];
             }
         }
-
-        public int bytesDownloaded { get { return bytes.Length; } }
 
         public string text
         {
@@ -166,14 +158,6 @@ namespace UnityEngine
         }
 
         public void Dispose() { }
-
-        public static WWW LoadFromCacheOrDownload(string url, int version) { return new WWW(url); }
-
-        public static WWW LoadFromCacheOrDownload(string url, int version, uint crc) { return new WWW(url); }
-
-        public static string EscapeURL(string s) { return Uri.EscapeDataString(s ?? ""); }
-
-        public static string UnEscapeURL(string s) { return Uri.UnescapeDataString(s ?? ""); }
     }
 
     public partial class AssetBundleRequest : AsyncOperation
@@ -203,10 +187,6 @@ namespace UnityEngine
             this.name = name;
             mData = data;
         }
-
-        public static AssetBundle CreateFromMemoryImmediate(byte[] binary) { return new AssetBundle("", binary); }
-
-        public static AssetBundleCreateRequest CreateFromMemory(byte[] binary) { return new AssetBundleCreateRequest(CreateFromMemoryImmediate(binary)); }
 
         public static AssetBundle CreateFromFile(string path)
         {
@@ -248,10 +228,6 @@ namespace UnityEngine
 
         public T LoadAsset<T>(string name) where T : Object { return (T)Load(name, typeof(T)); }
 
-        public AssetBundleRequest LoadAsync(string name, Type type) { return new AssetBundleRequest(Load(name, type)); }
-
-        public AssetBundleRequest LoadAssetAsync(string name, Type type) { return new AssetBundleRequest(Load(name, type)); }
-
         // What the bundle holds can't be listed without reading its format: the objects loaded so far.
         public Object[] LoadAll() { return LoadAll(typeof(Object)); }
 
@@ -277,7 +253,6 @@ namespace UnityEngine
     {
         public static bool enabled { get; set; } = true;
         public static bool ready { get { return true; } }
-        public static long spaceOccupied { get { return 0; } }
 
         // Bundles are not cached by the stand-in, so there is nothing to clean.
         public static bool CleanCache() { return true; }
