@@ -16,8 +16,6 @@ public class Gesture
     {
         public const FingerGestures.SwipeDirection Right = FingerGestures.SwipeDirection.Right;
         public const FingerGestures.SwipeDirection Left = FingerGestures.SwipeDirection.Left;
-        public const FingerGestures.SwipeDirection Up = FingerGestures.SwipeDirection.Up;
-        public const FingerGestures.SwipeDirection Down = FingerGestures.SwipeDirection.Down;
         public const FingerGestures.SwipeDirection UpperLeft = FingerGestures.SwipeDirection.UpperLeft;
         public const FingerGestures.SwipeDirection UpperRight = FingerGestures.SwipeDirection.UpperRight;
         public const FingerGestures.SwipeDirection LowerLeft = FingerGestures.SwipeDirection.LowerLeft;

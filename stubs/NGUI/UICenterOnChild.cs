@@ -17,8 +17,6 @@ public class UICenterOnChild : MonoBehaviour
 	bool mMoving = false;
 	Vector3 mTarget;
 
-	public GameObject centeredObject { get { return mCenteredObject; } }
-
 	UIScrollView scrollView
 	{
 		get

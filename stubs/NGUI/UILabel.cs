@@ -105,9 +105,6 @@ public class UILabel : UIWidget
 		set { mApplyGradient = value; }
 	}
 
-	/// <summary>The text as wrapped to the label's rectangle.</summary>
-	public string processedText { get { return mProcessedText; } }
-
 	/// <summary>Sets NGUIText's static settings to this label's.</summary>
 	public void UpdateNGUIText()
 	{

@@ -51,11 +51,6 @@ namespace RAIN.Action
     {
         protected List<BTNode> _children = new List<BTNode>();
 
-        public void AddChild(BTNode child)
-        {
-            _children.Add(child);
-        }
-
         public override int GetChildCount()
         {
             return _children.Count;

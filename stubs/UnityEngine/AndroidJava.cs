@@ -21,12 +21,9 @@ namespace UnityEngine
             return new AndroidJavaException("No Java VM on this platform: " + mClassName + "." + method);
         }
 
-        public void Call(string methodName, params object[] args) { throw NoJava(methodName); }
         public T Call<T>(string methodName, params object[] args) { throw NoJava(methodName); }
         public void CallStatic(string methodName, params object[] args) { throw NoJava(methodName); }
         public T CallStatic<T>(string methodName, params object[] args) { throw NoJava(methodName); }
-        public T Get<T>(string fieldName) { throw NoJava(fieldName); }
-        public void Set<T>(string fieldName, T val) { throw NoJava(fieldName); }
 
         public void Dispose() { }
     }

@@ -65,7 +65,6 @@ namespace UnityEngine
         public float length { get; set; }
         public float frameRate { get; set; }
         public WrapMode wrapMode { get; set; }
-        public bool legacy { get; set; } = true;
 
         public AnimationEvent[] events
         {
@@ -209,10 +208,6 @@ namespace UnityEngine
             s.clip = clip;
         }
 
-        public void AddClip(AnimationClip clip, string newName, int firstFrame, int lastFrame) { AddClip(clip, newName); }
-
-        public void AddClip(AnimationClip clip, string newName, int firstFrame, int lastFrame, bool addLoopFrame) { AddClip(clip, newName); }
-
         public bool isPlaying
         {
             get
@@ -221,12 +216,6 @@ namespace UnityEngine
                     if (s.enabled) return true;
                 return false;
             }
-        }
-
-        public bool IsPlaying(string name)
-        {
-            AnimationState s = Find(name);
-            return s != null && s.enabled;
         }
 
         public bool Play() { return Play(PlayMode.StopSameLayer); }
@@ -254,18 +243,6 @@ namespace UnityEngine
 
         public void CrossFade(string animation) { Play(animation); }
         public void CrossFade(string animation, float fadeLength) { Play(animation); }
-        public void CrossFade(string animation, float fadeLength, PlayMode mode) { Play(animation, mode); }
-
-        public void Blend(string animation) { Blend(animation, 1f, 0.3f); }
-        public void Blend(string animation, float targetWeight) { Blend(animation, targetWeight, 0.3f); }
-
-        public void Blend(string animation, float targetWeight, float fadeLength)
-        {
-            AnimationState s = Find(animation);
-            if (s == null) return;
-            s.enabled = true;
-            s.weight = targetWeight;
-        }
 
         public AnimationState PlayQueued(string animation) { return PlayQueued(animation, QueueMode.CompleteOthers, PlayMode.StopSameLayer); }
         public AnimationState PlayQueued(string animation, QueueMode queue) { return PlayQueued(animation, queue, PlayMode.StopSameLayer); }
@@ -280,20 +257,11 @@ namespace UnityEngine
         }
 
         public AnimationState CrossFadeQueued(string animation) { return PlayQueued(animation); }
-        public AnimationState CrossFadeQueued(string animation, float fadeLength) { return PlayQueued(animation); }
-        public AnimationState CrossFadeQueued(string animation, float fadeLength, QueueMode queue) { return PlayQueued(animation, queue); }
-        public AnimationState CrossFadeQueued(string animation, float fadeLength, QueueMode queue, PlayMode mode) { return PlayQueued(animation, queue, mode); }
 
         public void Stop()
         {
             mQueue.Clear();
             foreach (AnimationState s in mStates) Halt(s);
-        }
-
-        public void Stop(string name)
-        {
-            AnimationState s = Find(name);
-            if (s != null) Halt(s);
         }
 
         static void Halt(AnimationState s)
@@ -408,12 +376,6 @@ namespace UnityEngine
             float t2 = t * t, t3 = t2 * t;
             float h00 = 2f * t3 - 3f * t2 + 1f, h10 = t3 - 2f * t2 + t, h01 = -2f * t3 + 3f * t2, h11 = t3 - t2;
             return h00 * k0.value + h10 * dt * k0.outTangent + h01 * k1.value + h11 * dt * k1.inTangent;
-        }
-
-        public static AnimationCurve Linear(float timeStart, float valueStart, float timeEnd, float valueEnd)
-        {
-            float tangent = timeEnd == timeStart ? 0f : (valueEnd - valueStart) / (timeEnd - timeStart);
-            return new AnimationCurve(new Keyframe(timeStart, valueStart, 0f, tangent), new Keyframe(timeEnd, valueEnd, tangent, 0f));
         }
     }
 }

@@ -28,24 +28,12 @@ namespace UnityEngine
         }
 
         public void SetBool(string name, bool value) { mParameters[StringToHash(name)] = value; }
-        public void SetBool(int id, bool value) { mParameters[id] = value; }
-        public bool GetBool(string name) { return Get(StringToHash(name), false); }
-        public bool GetBool(int id) { return Get(id, false); }
-        public void SetFloat(string name, float value) { mParameters[StringToHash(name)] = value; }
-        public void SetFloat(int id, float value) { mParameters[id] = value; }
-        public float GetFloat(string name) { return Get(StringToHash(name), 0f); }
-        public float GetFloat(int id) { return Get(id, 0f); }
 
         // A trigger stays set until a state uses it; with no states, until it is reset.
-        public void SetTrigger(string name) { mParameters[StringToHash(name)] = true; }
         public void SetTrigger(int id) { mParameters[id] = true; }
 
         public string playingState { get; private set; }
 
-        public void Play(string stateName) { playingState = stateName; }
-        public void Play(string stateName, int layer) { playingState = stateName; }
-        public void Play(string stateName, int layer, float normalizedTime) { playingState = stateName; }
-        public void CrossFade(string stateName, float transitionDuration) { playingState = stateName; }
         public void Rebind() { mParameters.Clear(); playingState = null; }
 
         internal override Component CloneFor(GameObject owner)

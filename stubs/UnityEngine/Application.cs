@@ -78,8 +78,6 @@ namespace UnityEngine
         public static bool isPlaying { get { return true; } }
         public static int targetFrameRate { get; set; } = -1;
         public static string version { get; set; } = "1.0";
-        public static string bundleIdentifier { get; set; } = "com.dornelix.game";
-        public static string identifier { get { return bundleIdentifier; } }
 
         public static SystemLanguage systemLanguage
         {
@@ -115,7 +113,6 @@ namespace UnityEngine
 
         // Levels: the stand-in has no scene files; loading a level drops the objects of the old one.
         static string sLoadedLevelName = "";
-        static int sLoadedLevel;
 
         public static string loadedLevelName { get { return sLoadedLevelName; } }
 
@@ -126,23 +123,9 @@ namespace UnityEngine
             Time.LevelLoaded();
         }
 
-        public static void LoadLevel(int index)
-        {
-            EngineLoop.UnloadScene();
-            sLoadedLevel = index;
-            sLoadedLevelName = index.ToString();
-            Time.LevelLoaded();
-        }
-
         public static AsyncOperation LoadLevelAsync(string name)
         {
             LoadLevel(name);
-            return new AsyncOperation(true);
-        }
-
-        public static AsyncOperation LoadLevelAsync(int index)
-        {
-            LoadLevel(index);
             return new AsyncOperation(true);
         }
 

@@ -5,14 +5,11 @@ namespace UnityEngine
     public sealed partial class AudioClip : Object
     {
         public float length { get; internal set; }
-        public int samples { get; internal set; }
-        public int channels { get; internal set; } = 2;
     }
 
     public sealed partial class AudioListener : Behaviour
     {
         public static float volume { get; set; } = 1f;
-        public static bool pause { get; set; }
     }
 
     public sealed partial class AudioSource : Behaviour
@@ -21,13 +18,10 @@ namespace UnityEngine
         bool mPlaying;
 
         public AudioClip clip { get; set; }
-        public float volume { get; set; } = 1f;
         public float pitch { get; set; } = 1f;
         public bool loop { get; set; }
         public bool playOnAwake { get; set; } = true;
         public int priority { get; set; } = 128;
-        public float minDistance { get; set; } = 1f;
-        public float maxDistance { get; set; } = 500f;
         public float time { get; set; }
 
         public bool isPlaying { get { return mPlaying && gameObject.activeInHierarchy; } }
@@ -39,11 +33,7 @@ namespace UnityEngine
             mPlayedUntil = clip == null ? Time.time : Time.time + clip.length / Mathf.Max(0.01f, Mathf.Abs(pitch));
         }
 
-        public void Play(ulong delay) { Play(); }
-
         public void Stop() { mPlaying = false; time = 0f; }
-
-        public void Pause() { mPlaying = false; }
 
         internal override void OnEnableInternal()
         {

@@ -27,8 +27,6 @@ namespace UnityEngine
             }
         }
 
-        public static Camera current { get { return main; } }
-
         public static Camera[] allCameras
         {
             get
@@ -45,7 +43,6 @@ namespace UnityEngine
         public float farClipPlane { get; set; } = 1000f;
         public bool orthographic { get; set; }
         public float orthographicSize { get; set; } = 5f;
-        public float depth { get; set; }
         public int cullingMask { get; set; } = -1;
         public Color backgroundColor { get; set; } = new Color(0.19f, 0.3f, 0.47f, 0f);
         public Rect rect { get; set; } = new Rect(0f, 0f, 1f, 1f);
@@ -161,7 +158,6 @@ namespace UnityEngine
         public static int height { get { return sHeight; } }
         public static bool fullScreen { get; set; }
         public static int sleepTimeout { get; set; } = SleepTimeout.SystemSetting;
-        public static ScreenOrientation orientation { get; set; } = ScreenOrientation.LandscapeLeft;
 
         public static Resolution currentResolution
         {
@@ -173,11 +169,6 @@ namespace UnityEngine
             sWidth = width;
             sHeight = height;
             fullScreen = fullscreen;
-        }
-
-        public static void SetResolution(int width, int height, bool fullscreen, int preferredRefreshRate)
-        {
-            SetResolution(width, height, fullscreen);
         }
     }
 
@@ -194,17 +185,6 @@ namespace UnityEngine
     {
         public const int NeverSleep = -1;
         public const int SystemSetting = -2;
-    }
-
-    public enum ScreenOrientation
-    {
-        Unknown = 0,
-        Portrait = 1,
-        PortraitUpsideDown = 2,
-        LandscapeLeft = 3,
-        LandscapeRight = 4,
-        AutoRotation = 5,
-        Landscape = 3
     }
 
     public enum RenderTextureFormat
@@ -236,12 +216,7 @@ namespace UnityEngine
         public RenderTextureFormat format { get; set; }
         public int antiAliasing { get; set; } = 1;
         public bool useMipMap { get; set; }
-        public bool isCreated { get; private set; }
 
         public static RenderTexture active { get; set; }
-
-        public bool Create() { isCreated = true; return true; }
-
-        public void Release() { isCreated = false; }
     }
 }

@@ -137,8 +137,6 @@ namespace UnityEngine
     {
         bool mDone;
 
-        public bool isDone { get { return mDone; } internal set { mDone = value; } }
-
         public float progress { get { return mDone ? 1f : 0f; } }
 
         public int priority { get; set; }

@@ -48,20 +48,6 @@ namespace UnityEngine
             RunDestroys();
         }
 
-        // Runs one frame as long as the real time passed since the last frame (at most
-        // Time.maximumDeltaTime).
-        public static void RunFrame()
-        {
-            RunFrame(Math.Min(Time.maximumDeltaTime, Math.Max(0f, Time.realtimeSinceStartup - Time.sLastRealtime)));
-        }
-
-        // Runs frames of the given length until the given number of seconds of game time passed.
-        public static void Run(float seconds, float frameSeconds)
-        {
-            float end = Time.time + seconds;
-            do RunFrame(frameSeconds); while (Time.time < end);
-        }
-
         // Drops every object in the scene except those kept with DontDestroyOnLoad (a level load).
         public static void UnloadScene()
         {

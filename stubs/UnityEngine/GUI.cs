@@ -6,16 +6,10 @@ namespace UnityEngine
     {
         public static Color color { get; set; } = Color.white;
         public static bool enabled { get; set; } = true;
-        public static int depth { get; set; }
 
         public static bool Button(Rect position, string text) { return false; }
-        public static bool Button(Rect position, GUIContent content) { return false; }
         public static void Label(Rect position, string text) { }
-        public static void Label(Rect position, GUIContent content) { }
-        public static void Box(Rect position, string text) { }
         public static string TextField(Rect position, string text) { return text; }
-        public static string TextField(Rect position, string text, int maxLength) { return text; }
-        public static bool Toggle(Rect position, bool value, string text) { return value; }
     }
 
     public partial class GUIContent
@@ -23,17 +17,14 @@ namespace UnityEngine
         public GUIContent() { text = ""; }
         public GUIContent(string text) { this.text = text; }
         public string text { get; set; }
-        public string tooltip { get; set; }
     }
 
     public sealed partial class Gizmos
     {
         public static Color color { get; set; } = Color.white;
-        public static Matrix4x4 matrix { get; set; } = Matrix4x4.identity;
 
         public static void DrawLine(Vector3 from, Vector3 to) { }
         public static void DrawRay(Vector3 from, Vector3 direction) { }
-        public static void DrawRay(Ray r) { }
         public static void DrawSphere(Vector3 center, float radius) { }
     }
 }

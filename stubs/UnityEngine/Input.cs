@@ -18,7 +18,6 @@ namespace UnityEngine
     {
         public int fingerId { get; set; }
         public Vector2 position { get; set; }
-        public float deltaTime { get; set; }
         public TouchPhase phase { get; set; }
     }
 
@@ -42,6 +41,5 @@ namespace UnityEngine
         public static bool anyKeyDown { get { return sAnyKeyDown; } }
         public static int touchCount { get { return sTouches.Count; } }
         public static Touch GetTouch(int index) { return sTouches[index]; }
-        public static Touch[] touches { get { return sTouches.ToArray(); } }
     }
 }

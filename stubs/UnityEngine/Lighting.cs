@@ -10,21 +10,11 @@ namespace UnityEngine
         Area = 3
     }
 
-    public enum LightShadows
-    {
-        None = 0,
-        Hard = 1,
-        Soft = 2
-    }
-
     public sealed partial class Light : Behaviour
     {
         public LightType type { get; set; } = LightType.Point;
         public Color color { get; set; } = Color.white;
-        public float intensity { get; set; } = 1f;
         public float range { get; set; } = 10f;
-        public LightShadows shadows { get; set; }
-        public int cullingMask { get; set; } = -1;
     }
 
     public sealed partial class RenderSettings : Object
@@ -55,7 +45,6 @@ namespace UnityEngine
     {
         static int sLevel = 3;
 
-        public static void SetQualityLevel(int index) { SetQualityLevel(index, true); }
         public static void SetQualityLevel(int index, bool applyExpensiveChanges) { sLevel = Mathf.Max(0, index); }
         public static AnisotropicFiltering anisotropicFiltering { get; set; } = AnisotropicFiltering.Enable;
         public static int antiAliasing { get; set; }

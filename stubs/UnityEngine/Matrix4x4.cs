@@ -92,8 +92,6 @@ namespace UnityEngine
             }
         }
 
-        public static Matrix4x4 Inverse(Matrix4x4 m) { return m.inverse; }
-
         // Cofactor expansion; returns the determinant and the adjugate (column-major).
         float Invert(out float[] inv)
         {

@@ -10,8 +10,6 @@ namespace UnityEngine
     {
         public bool useGUILayout { get; set; }
 
-        public static void print(object message) { Debug.Log(message); }
-
         public Coroutine StartCoroutine(IEnumerator routine)
         {
             if (routine == null) throw new NullReferenceException("routine is null");
@@ -39,8 +37,6 @@ namespace UnityEngine
             if (mGameObject == null || !mGameObject.activeInHierarchy) return StartCoroutine(routine);
             return EngineLoop.StartCoroutine(this, routine, methodName);
         }
-
-        public void StopCoroutine(IEnumerator routine) { EngineLoop.StopCoroutines(this, c => c.mRoutine == routine); }
 
         public void StopCoroutine(Coroutine routine)
         {

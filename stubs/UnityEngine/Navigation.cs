@@ -52,13 +52,6 @@ namespace UnityEngine
             path.status = NavMeshPathStatus.PathComplete;
             return true;
         }
-
-        // Nothing blocks a straight line; hit is the target.
-        public static bool Raycast(Vector3 sourcePosition, Vector3 targetPosition, out NavMeshHit hit, int areaMask)
-        {
-            hit = new NavMeshHit { position = targetPosition, normal = Vector3.up, distance = Vector3.Distance(sourcePosition, targetPosition), mask = areaMask };
-            return false;
-        }
     }
 
     public sealed partial class NavMeshAgent : Behaviour
@@ -78,8 +71,6 @@ namespace UnityEngine
         public int areaMask { get; set; } = NavMesh.AllAreas;
         public bool isStopped { get; set; }
         public bool hasPath { get { return mPath.status != NavMeshPathStatus.PathInvalid && mCorner < mPath.mCorners.Length; } }
-        public NavMeshPathStatus pathStatus { get { return mPath.status; } }
-        public Vector3 velocity { get { return mVelocity; } set { mVelocity = value; } }
         public Vector3 nextPosition { get; set; }
 
         public Vector3 destination
@@ -132,12 +123,6 @@ namespace UnityEngine
             mCorner = 0;
             mVelocity = Vector3.zero;
         }
-
-        public void Stop() { isStopped = true; mVelocity = Vector3.zero; }
-
-        public void Stop(bool stopUpdates) { Stop(); }
-
-        public void Resume() { isStopped = false; }
 
         public bool Warp(Vector3 newPosition)
         {
@@ -198,7 +183,6 @@ namespace UnityEngine
         public float height { get; set; } = 2f;
         public Vector3 center { get; set; }
         public Vector3 size { get; set; } = Vector3.one;
-        public Vector3 velocity { get; set; }
         public NavMeshObstacleShape shape { get; set; }
     }
 }

@@ -88,8 +88,6 @@ namespace UnityEngine
 
         public static void DestroyObject(Object obj) { Destroy(obj, 0f); }
 
-        public static void DestroyObject(Object obj, float t) { Destroy(obj, t); }
-
         internal virtual void DestroyNow() { mDestroyed = true; }
 
         public static void DontDestroyOnLoad(Object target)
@@ -109,29 +107,6 @@ namespace UnityEngine
         public static T Instantiate<T>(T original) where T : Object
         {
             return (T)Instantiate((Object)original);
-        }
-
-        public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
-        {
-            Object copy = Instantiate(original, null, false);
-            Transform t = TransformOf(copy);
-            if (t != null) { t.position = position; t.rotation = rotation; }
-            return copy;
-        }
-
-        public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object
-        {
-            return (T)Instantiate((Object)original, position, rotation);
-        }
-
-        public static Object Instantiate(Object original, Transform parent)
-        {
-            return Instantiate(original, parent, false);
-        }
-
-        public static T Instantiate<T>(T original, Transform parent) where T : Object
-        {
-            return (T)Instantiate((Object)original, parent, false);
         }
 
         public static Object Instantiate(Object original, Transform parent, bool instantiateInWorldSpace)
@@ -154,13 +129,6 @@ namespace UnityEngine
             copy.EnterScene();
             if (original is GameObject) return copy;
             return map[original];
-        }
-
-        static Transform TransformOf(Object o)
-        {
-            if (o is GameObject) return ((GameObject)o).transform;
-            if (o is Component) return ((Component)o).transform;
-            return null;
         }
 
         static readonly Dictionary<Type, FieldInfo[]> sFields = new Dictionary<Type, FieldInfo[]>();

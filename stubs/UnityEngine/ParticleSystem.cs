@@ -23,9 +23,6 @@ namespace UnityEngine
         public int maxParticles { get; set; } = 1000;
         public float time { get; set; }
 
-        public bool isPlaying { get { return mPlaying && !mPaused; } }
-        public bool isStopped { get { return !mPlaying && !mPaused; } }
-
         // The particles alive now: those emitted during the last lifetime while emitting.
         public int particleCount
         {
@@ -71,13 +68,6 @@ namespace UnityEngine
             }
         }
 
-        public void Pause() { Pause(true); }
-
-        public void Pause(bool withChildren)
-        {
-            foreach (ParticleSystem p in Systems(withChildren)) p.mPaused = p.mPlaying;
-        }
-
         public void Clear() { Clear(true); }
 
         public void Clear(bool withChildren)
@@ -94,8 +84,6 @@ namespace UnityEngine
                 if (p.mPlaying && (p.mEmitting || p.particleCount > 0)) return true;
             return false;
         }
-
-        public void Simulate(float t) { Simulate(t, true, true); }
 
         public void Simulate(float t, bool withChildren) { Simulate(t, withChildren, true); }
 

@@ -21,8 +21,6 @@ namespace UnityEngine
         public const int IgnoreRaycastLayer = 4;
         public const int DefaultRaycastLayers = ~IgnoreRaycastLayer;
 
-        public static Vector3 gravity { get; set; } = new Vector3(0f, -9.81f, 0f);
-
         static IEnumerable<Collider> Colliders(int layerMask)
         {
             foreach (GameObject go in GameObject.sAll.ToArray())
@@ -36,8 +34,6 @@ namespace UnityEngine
             }
         }
 
-        public static RaycastHit[] RaycastAll(Ray ray) { return RaycastAll(ray, Mathf.Infinity, DefaultRaycastLayers); }
-
         public static RaycastHit[] RaycastAll(Ray ray, float maxDistance) { return RaycastAll(ray, maxDistance, DefaultRaycastLayers); }
 
         public static RaycastHit[] RaycastAll(Ray ray, float maxDistance, int layerMask)
@@ -49,11 +45,6 @@ namespace UnityEngine
                 if (c.Raycast(ray, out hit, maxDistance)) hits.Add(hit);
             }
             return hits.ToArray();
-        }
-
-        public static RaycastHit[] RaycastAll(Vector3 origin, Vector3 direction, float maxDistance = Mathf.Infinity, int layermask = DefaultRaycastLayers)
-        {
-            return RaycastAll(new Ray(origin, direction), maxDistance, layermask);
         }
 
         public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance = Mathf.Infinity, int layerMask = DefaultRaycastLayers)
@@ -73,17 +64,6 @@ namespace UnityEngine
         {
             RaycastHit hit;
             return Raycast(ray, out hit, maxDistance, layerMask);
-        }
-
-        public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo, float maxDistance = Mathf.Infinity, int layerMask = DefaultRaycastLayers)
-        {
-            return Raycast(new Ray(origin, direction), out hitInfo, maxDistance, layerMask);
-        }
-
-        public static bool Raycast(Vector3 origin, Vector3 direction, float maxDistance = Mathf.Infinity, int layerMask = DefaultRaycastLayers)
-        {
-            RaycastHit hit;
-            return Raycast(new Ray(origin, direction), out hit, maxDistance, layerMask);
         }
 
         // A collider is inside the capsule when its box comes within radius of the segment.

@@ -54,42 +54,5 @@ namespace UnityEngine
             }
             return sb.ToString();
         }
-
-        public static void Save()
-        {
-            var sb = new StringBuilder();
-            foreach (var pair in Values)
-            {
-                string type = pair.Value is int ? "i" : pair.Value is float ? "f" : "s";
-                string value = pair.Value is float ? ((float)pair.Value).ToString("R", CultureInfo.InvariantCulture)
-                    : Convert.ToString(pair.Value, CultureInfo.InvariantCulture);
-                sb.Append(type).Append('\t').Append(Escape(pair.Key)).Append('\t').Append(Escape(value)).Append('\n');
-            }
-            File.WriteAllText(FilePath, sb.ToString(), Encoding.UTF8);
-        }
-
-        static void Set(string key, object value)
-        {
-            Values[key] = value;
-            Save();
-        }
-
-        public static void SetFloat(string key, float value) { Set(key, value); }
-
-        public static float GetFloat(string key) { return GetFloat(key, 0f); }
-
-        public static float GetFloat(string key, float defaultValue)
-        {
-            object v;
-            return Values.TryGetValue(key, out v) && v is float ? (float)v : defaultValue;
-        }
-
-        public static string GetString(string key) { return GetString(key, ""); }
-
-        public static string GetString(string key, string defaultValue)
-        {
-            object v;
-            return Values.TryGetValue(key, out v) && v is string ? (string)v : defaultValue;
-        }
     }
 }

@@ -10,10 +10,8 @@ namespace UnityEngine
         bool mOwnMaterials;
 
         public bool enabled { get; set; } = true;
-        public bool isVisible { get { return enabled && gameObject.activeInHierarchy; } }
         public bool receiveShadows { get; set; } = true;
         public bool castShadows { get; set; } = true;
-        public Bounds bounds { get { return new Bounds(transform.position, Vector3.zero); } }
 
         public Material[] sharedMaterials
         {
@@ -100,14 +98,7 @@ namespace UnityEngine
     {
         public virtual int width { get; set; }
         public virtual int height { get; set; }
-        public TextureWrapMode wrapMode { get; set; }
         public int anisoLevel { get; set; } = 1;
-    }
-
-    public enum TextureWrapMode
-    {
-        Repeat = 0,
-        Clamp = 1
     }
 
     public partial class Material : Object

@@ -16,15 +16,12 @@ namespace UnityEngine
     public partial class SkinnedMeshRenderer : Renderer
     {
         public Transform rootBone { get; set; }
-        public Mesh sharedMesh { get; set; }
         public SkinQuality quality { get; set; }
     }
 
     public partial class TrailRenderer : Renderer
     {
         public float time { get; set; } = 5f;
-
-        public void Clear() { }
     }
 
     public partial class SpriteRenderer : Renderer
@@ -102,8 +99,6 @@ namespace UnityEngine
             return m;
         }
 
-        public Vector2[] uv { get { return (Vector2[])mUv.Clone(); } set { mUv = value == null ? new Vector2[0] : (Vector2[])value.Clone(); } }
-        public Color[] colors { get { return (Color[])mColors.Clone(); } set { mColors = value == null ? new Color[0] : (Color[])value.Clone(); } }
         public Bounds bounds { get; set; }
 
         public int subMeshCount
@@ -130,16 +125,6 @@ namespace UnityEngine
             }
         }
 
-        public void Clear()
-        {
-            mVertices = new Vector3[0];
-            mNormals = new Vector3[0];
-            mUv = new Vector2[0];
-            mColors = new Color[0];
-            mSubMeshes = new List<int[]> { new int[0] };
-            bounds = new Bounds();
-        }
-
         public void RecalculateBounds()
         {
             if (mVertices.Length == 0) { bounds = new Bounds(); return; }
@@ -149,8 +134,6 @@ namespace UnityEngine
         }
 
         public void CombineMeshes(CombineInstance[] combine) { CombineMeshes(combine, true, true); }
-
-        public void CombineMeshes(CombineInstance[] combine, bool mergeSubMeshes) { CombineMeshes(combine, mergeSubMeshes, true); }
 
         // Joins the meshes into this one, each moved by its matrix; one sub-mesh, or one per input.
         public void CombineMeshes(CombineInstance[] combine, bool mergeSubMeshes, bool useMatrices)
@@ -224,13 +207,6 @@ namespace UnityEngine
             mPixels[y * width + x] = color;
         }
 
-        public void Resize(int width, int height)
-        {
-            this.width = width;
-            this.height = height;
-            mPixels = new Color[Math.Max(0, width * height)];
-        }
-
         // Copies screen pixels into the texture; nothing is drawn, so the screen is black.
         public void ReadPixels(Rect source, int destX, int destY)
         {
@@ -238,13 +214,7 @@ namespace UnityEngine
                 for (int x = 0; x < (int)source.width; x++) SetPixel(destX + x, destY + y, Color.black);
         }
 
-        public void ReadPixels(Rect source, int destX, int destY, bool recalculateMipMaps) { ReadPixels(source, destX, destY); }
-
         public void Apply() { }
-
-        public void Apply(bool updateMipmaps) { }
-
-        public void Apply(bool updateMipmaps, bool makeNoLongerReadable) { }
     }
 
     public sealed partial class GUITexture : Behaviour
@@ -269,7 +239,6 @@ namespace UnityEngine
         public FontStyle style;
         public Rect uv;
         public Rect vert;
-        public bool flipped;
     }
 
     // A font; the stand-in has no glyph images, so every character is as wide as it is high.
@@ -280,17 +249,11 @@ namespace UnityEngine
         public Font(string name) { this.name = name; }
 
         public Material material { get; set; }
-        public bool dynamic { get { return true; } }
         public int fontSize { get; set; } = 16;
-        public int lineHeight { get { return fontSize; } }
 
         public void RequestCharactersInTexture(string characters) { }
-        public void RequestCharactersInTexture(string characters, int size) { }
-        public void RequestCharactersInTexture(string characters, int size, FontStyle style) { }
 
         public bool GetCharacterInfo(char ch, out CharacterInfo info) { return GetCharacterInfo(ch, out info, fontSize, FontStyle.Normal); }
-
-        public bool GetCharacterInfo(char ch, out CharacterInfo info, int size) { return GetCharacterInfo(ch, out info, size, FontStyle.Normal); }
 
         public bool GetCharacterInfo(char ch, out CharacterInfo info, int size, FontStyle style)
         {

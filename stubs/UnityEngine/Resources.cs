@@ -43,8 +43,6 @@ namespace UnityEngine
         internal Object mAsset;
 
         internal ResourceRequest(Object asset) : base(true) { mAsset = asset; }
-
-        public Object asset { get { return mAsset; } }
     }
 
     public partial class Resources
@@ -84,32 +82,6 @@ namespace UnityEngine
         }
 
         public static T LoadAssetAtPath<T>(string assetPath) where T : Object { return LoadAssetAtPath(assetPath, typeof(T)) as T; }
-
-        public static Object[] LoadAll(string path) { return LoadAll(path, typeof(Object)); }
-
-        public static T[] LoadAll<T>(string path) where T : Object
-        {
-            Object[] all = LoadAll(path, typeof(T));
-            T[] typed = new T[all.Length];
-            for (int i = 0; i < all.Length; i++) typed[i] = (T)all[i];
-            return typed;
-        }
-
-        public static Object[] LoadAll(string path, Type systemTypeInstance)
-        {
-            var list = new List<Object>();
-            string dir = Path.Combine(Root, path ?? "");
-            if (!Directory.Exists(dir)) return list.ToArray();
-            foreach (string file in Directory.GetFiles(dir, "*", SearchOption.AllDirectories))
-            {
-                if (file.EndsWith(".meta", StringComparison.OrdinalIgnoreCase)) continue;
-                string rel = Path.GetRelativePath(Root, file).Replace('\\', '/');
-                rel = rel.Substring(0, rel.Length - Path.GetExtension(rel).Length);
-                Object o = Load(rel, systemTypeInstance);
-                if (o != null && systemTypeInstance.IsInstanceOfType(o)) list.Add(o);
-            }
-            return list.ToArray();
-        }
 
         public static AsyncOperation UnloadUnusedAssets() { return new AsyncOperation(true); }
 

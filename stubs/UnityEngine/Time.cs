@@ -17,7 +17,6 @@ namespace UnityEngine
         public static float unscaledDeltaTime { get { return sUnscaledDeltaTime; } }
         public static float fixedTime { get { return sFixedTime; } }
         public static float fixedDeltaTime { get; set; } = 0.02f;
-        public static float maximumDeltaTime { get; set; } = 1f / 3f;
         public static float timeScale { get; set; } = 1f;
         public static int frameCount { get { return sFrameCount; } }
         public static float realtimeSinceStartup { get { return (float)sClock.Elapsed.TotalSeconds; } }

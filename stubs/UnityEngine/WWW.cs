@@ -204,10 +204,6 @@ namespace UnityEngine
             }
         }
 
-        public bool Contains(string name) { return true; }
-
-        public Object Load(string name) { return Load(name, typeof(Object)); }
-
         public Object Load(string name, Type type)
         {
             string key = type.FullName + ":" + name;
@@ -219,17 +215,6 @@ namespace UnityEngine
             }
             return o;
         }
-
-        public T Load<T>(string name) where T : Object { return (T)Load(name, typeof(T)); }
-
-        public Object LoadAsset(string name) { return Load(name, typeof(Object)); }
-
-        public Object LoadAsset(string name, Type type) { return Load(name, type); }
-
-        public T LoadAsset<T>(string name) where T : Object { return (T)Load(name, typeof(T)); }
-
-        // What the bundle holds can't be listed without reading its format: the objects loaded so far.
-        public Object[] LoadAll() { return LoadAll(typeof(Object)); }
 
         public Object[] LoadAll(Type type)
         {
