@@ -352,8 +352,6 @@ namespace UnityEngine
 
         public Keyframe this[int index] { get { return mKeys[index]; } }
 
-        public int length { get { return mKeys.Count; } }
-
         public WrapMode preWrapMode { get; set; }
         public WrapMode postWrapMode { get; set; }
 

@@ -19,8 +19,6 @@ namespace UnityEngine
             }
         }
 
-        public float speed { get; set; } = 1f;
-
         T Get<T>(int id, T fallback)
         {
             object v;

@@ -21,7 +21,6 @@ namespace UnityEngine
         public float pitch { get; set; } = 1f;
         public bool loop { get; set; }
         public bool playOnAwake { get; set; } = true;
-        public int priority { get; set; } = 128;
         public float time { get; set; }
 
         public bool isPlaying { get { return mPlaying && gameObject.activeInHierarchy; } }

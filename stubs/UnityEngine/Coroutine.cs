@@ -139,8 +139,6 @@ namespace UnityEngine
 
         public float progress { get { return mDone ? 1f : 0f; } }
 
-        public int priority { get; set; }
-
         public bool allowSceneActivation { get; set; }
 
         internal AsyncOperation(bool done) { mDone = done; allowSceneActivation = true; }

@@ -30,7 +30,6 @@ namespace UnityEngine
         }
 
         public static void Assert(bool condition) { if (!condition) Write(LogType.Assert, "Assertion failed", null); }
-        public static void Assert(bool condition, object message) { if (!condition) Write(LogType.Assert, message, null); }
 
         // Lines and rays are drawn in the editor only; nothing to draw here.
         public static void DrawLine(Vector3 start, Vector3 end, Color color) { }

@@ -5,7 +5,6 @@ namespace UnityEngine
     public partial class GUI
     {
         public static Color color { get; set; } = Color.white;
-        public static bool enabled { get; set; } = true;
 
         public static bool Button(Rect position, string text) { return false; }
         public static void Label(Rect position, string text) { }

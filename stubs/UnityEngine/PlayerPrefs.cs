@@ -37,8 +37,6 @@ namespace UnityEngine
             }
         }
 
-        static string Escape(string s) { return s.Replace("\\", "\\\\").Replace("\t", "\\t").Replace("\n", "\\n").Replace("\r", "\\r"); }
-
         static string Unescape(string s)
         {
             var sb = new StringBuilder(s.Length);

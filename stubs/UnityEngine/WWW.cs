@@ -236,9 +236,6 @@ namespace UnityEngine
 
     public sealed partial class Caching
     {
-        public static bool enabled { get; set; } = true;
-        public static bool ready { get { return true; } }
-
         // Bundles are not cached by the stand-in, so there is nothing to clean.
         public static bool CleanCache() { return true; }
     }
