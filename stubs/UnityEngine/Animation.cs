@@ -49,7 +49,6 @@ namespace UnityEngine
 
         public string functionName { get; set; }
         public string stringParameter { get; set; }
-        public float floatParameter { get; set; }
         public int intParameter { get; set; }
         public Object objectReferenceParameter { get; set; }
         public float time { get; set; }
@@ -66,8 +65,6 @@ namespace UnityEngine
         public float length { get; set; }
         public float frameRate { get; set; }
         public WrapMode wrapMode { get; set; }
-        public bool legacy { get; set; } = true;
-        public Bounds localBounds { get; set; }
 
         public AnimationEvent[] events
         {
@@ -76,15 +73,6 @@ namespace UnityEngine
         }
 
         public void AddEvent(AnimationEvent evt) { mEvents.Add(evt); }
-
-        public void ClearCurves() { }
-
-        // Curves pose the model; the stand-in poses nothing, but the clip is as long as its curves
-        // (a clip with none is empty).
-        public void SetCurve(string relativePath, System.Type type, string propertyName, AnimationCurve curve)
-        {
-            if (curve != null && curve.length > 0) length = Mathf.Max(length, curve[curve.length - 1].time);
-        }
     }
 
     public sealed partial class AnimationState
@@ -122,10 +110,6 @@ namespace UnityEngine
             get { return length > 0f ? speed / length : 0f; }
             set { speed = value * length; }
         }
-
-        public void AddMixingTransform(Transform mix) { }
-        public void AddMixingTransform(Transform mix, bool recursive) { }
-        public void RemoveMixingTransform(Transform mix) { }
 
         WrapMode EffectiveWrap
         {
@@ -191,9 +175,7 @@ namespace UnityEngine
         public AnimationClip clip { get; set; }
         public bool playAutomatically { get; set; } = true;
         public WrapMode wrapMode { get; set; }
-        public bool animatePhysics { get; set; }
         public AnimationCullingType cullingType { get; set; }
-        public Bounds localBounds { get; set; }
 
         public AnimationState this[string name] { get { return Find(name); } }
 
@@ -226,18 +208,6 @@ namespace UnityEngine
             s.clip = clip;
         }
 
-        public void AddClip(AnimationClip clip, string newName, int firstFrame, int lastFrame) { AddClip(clip, newName); }
-
-        public void AddClip(AnimationClip clip, string newName, int firstFrame, int lastFrame, bool addLoopFrame) { AddClip(clip, newName); }
-
-        public void RemoveClip(string clipName)
-        {
-            AnimationState s = Find(clipName);
-            if (s != null) mStates.Remove(s);
-        }
-
-        public void RemoveClip(AnimationClip clip) { mStates.RemoveAll(s => s.clip == clip); }
-
         public bool isPlaying
         {
             get
@@ -246,12 +216,6 @@ namespace UnityEngine
                     if (s.enabled) return true;
                 return false;
             }
-        }
-
-        public bool IsPlaying(string name)
-        {
-            AnimationState s = Find(name);
-            return s != null && s.enabled;
         }
 
         public bool Play() { return Play(PlayMode.StopSameLayer); }
@@ -279,18 +243,6 @@ namespace UnityEngine
 
         public void CrossFade(string animation) { Play(animation); }
         public void CrossFade(string animation, float fadeLength) { Play(animation); }
-        public void CrossFade(string animation, float fadeLength, PlayMode mode) { Play(animation, mode); }
-
-        public void Blend(string animation) { Blend(animation, 1f, 0.3f); }
-        public void Blend(string animation, float targetWeight) { Blend(animation, targetWeight, 0.3f); }
-
-        public void Blend(string animation, float targetWeight, float fadeLength)
-        {
-            AnimationState s = Find(animation);
-            if (s == null) return;
-            s.enabled = true;
-            s.weight = targetWeight;
-        }
 
         public AnimationState PlayQueued(string animation) { return PlayQueued(animation, QueueMode.CompleteOthers, PlayMode.StopSameLayer); }
         public AnimationState PlayQueued(string animation, QueueMode queue) { return PlayQueued(animation, queue, PlayMode.StopSameLayer); }
@@ -305,20 +257,11 @@ namespace UnityEngine
         }
 
         public AnimationState CrossFadeQueued(string animation) { return PlayQueued(animation); }
-        public AnimationState CrossFadeQueued(string animation, float fadeLength) { return PlayQueued(animation); }
-        public AnimationState CrossFadeQueued(string animation, float fadeLength, QueueMode queue) { return PlayQueued(animation, queue); }
-        public AnimationState CrossFadeQueued(string animation, float fadeLength, QueueMode queue, PlayMode mode) { return PlayQueued(animation, queue, mode); }
 
         public void Stop()
         {
             mQueue.Clear();
             foreach (AnimationState s in mStates) Halt(s);
-        }
-
-        public void Stop(string name)
-        {
-            AnimationState s = Find(name);
-            if (s != null) Halt(s);
         }
 
         static void Halt(AnimationState s)
@@ -327,21 +270,8 @@ namespace UnityEngine
             s.time = 0f;
         }
 
-        public void Rewind()
-        {
-            foreach (AnimationState s in mStates) s.time = 0f;
-        }
-
-        public void Rewind(string name)
-        {
-            AnimationState s = Find(name);
-            if (s != null) s.time = 0f;
-        }
-
         // Applies the current pose; there is none to apply.
         public void Sample() { }
-
-        public void SyncLayer(int layer) { }
 
         internal override void EngineUpdate()
         {
@@ -422,29 +352,8 @@ namespace UnityEngine
 
         public Keyframe this[int index] { get { return mKeys[index]; } }
 
-        public int length { get { return mKeys.Count; } }
-
         public WrapMode preWrapMode { get; set; }
         public WrapMode postWrapMode { get; set; }
-
-        public int AddKey(float time, float value) { return AddKey(new Keyframe(time, value)); }
-
-        public int AddKey(Keyframe key)
-        {
-            int i = 0;
-            while (i < mKeys.Count && mKeys[i].time < key.time) i++;
-            if (i < mKeys.Count && mKeys[i].time == key.time) return -1;
-            mKeys.Insert(i, key);
-            return i;
-        }
-
-        public int MoveKey(int index, Keyframe key)
-        {
-            mKeys.RemoveAt(index);
-            return AddKey(key);
-        }
-
-        public void RemoveKey(int index) { mKeys.RemoveAt(index); }
 
         public float Evaluate(float time)
         {
@@ -465,19 +374,6 @@ namespace UnityEngine
             float t2 = t * t, t3 = t2 * t;
             float h00 = 2f * t3 - 3f * t2 + 1f, h10 = t3 - 2f * t2 + t, h01 = -2f * t3 + 3f * t2, h11 = t3 - t2;
             return h00 * k0.value + h10 * dt * k0.outTangent + h01 * k1.value + h11 * dt * k1.inTangent;
-        }
-
-        public void SmoothTangents(int index, float weight) { }
-
-        public static AnimationCurve Linear(float timeStart, float valueStart, float timeEnd, float valueEnd)
-        {
-            float tangent = timeEnd == timeStart ? 0f : (valueEnd - valueStart) / (timeEnd - timeStart);
-            return new AnimationCurve(new Keyframe(timeStart, valueStart, 0f, tangent), new Keyframe(timeEnd, valueEnd, tangent, 0f));
-        }
-
-        public static AnimationCurve EaseInOut(float timeStart, float valueStart, float timeEnd, float valueEnd)
-        {
-            return new AnimationCurve(new Keyframe(timeStart, valueStart, 0f, 0f), new Keyframe(timeEnd, valueEnd, 0f, 0f));
         }
     }
 }

@@ -4,8 +4,6 @@ using System.Collections.Generic;
 
 namespace UnityEngine
 {
-    public partial class RuntimeAnimatorController : Object { }
-
     public sealed partial class Animator : Behaviour
     {
         Dictionary<int, object> mParameters = new Dictionary<int, object>();
@@ -21,10 +19,6 @@ namespace UnityEngine
             }
         }
 
-        public float speed { get; set; } = 1f;
-        public bool applyRootMotion { get; set; }
-        public RuntimeAnimatorController runtimeAnimatorController { get; set; }
-
         T Get<T>(int id, T fallback)
         {
             object v;
@@ -32,30 +26,12 @@ namespace UnityEngine
         }
 
         public void SetBool(string name, bool value) { mParameters[StringToHash(name)] = value; }
-        public void SetBool(int id, bool value) { mParameters[id] = value; }
-        public bool GetBool(string name) { return Get(StringToHash(name), false); }
-        public bool GetBool(int id) { return Get(id, false); }
-        public void SetFloat(string name, float value) { mParameters[StringToHash(name)] = value; }
-        public void SetFloat(int id, float value) { mParameters[id] = value; }
-        public float GetFloat(string name) { return Get(StringToHash(name), 0f); }
-        public float GetFloat(int id) { return Get(id, 0f); }
-        public void SetInteger(string name, int value) { mParameters[StringToHash(name)] = value; }
-        public void SetInteger(int id, int value) { mParameters[id] = value; }
-        public int GetInteger(string name) { return Get(StringToHash(name), 0); }
-        public int GetInteger(int id) { return Get(id, 0); }
 
         // A trigger stays set until a state uses it; with no states, until it is reset.
-        public void SetTrigger(string name) { mParameters[StringToHash(name)] = true; }
         public void SetTrigger(int id) { mParameters[id] = true; }
-        public void ResetTrigger(string name) { mParameters.Remove(StringToHash(name)); }
-        public void ResetTrigger(int id) { mParameters.Remove(id); }
 
         public string playingState { get; private set; }
 
-        public void Play(string stateName) { playingState = stateName; }
-        public void Play(string stateName, int layer) { playingState = stateName; }
-        public void Play(string stateName, int layer, float normalizedTime) { playingState = stateName; }
-        public void CrossFade(string stateName, float transitionDuration) { playingState = stateName; }
         public void Rebind() { mParameters.Clear(); playingState = null; }
 
         internal override Component CloneFor(GameObject owner)
@@ -85,15 +61,6 @@ namespace UnityEngine
     {
         GradientColorKey[] mColorKeys = { new GradientColorKey(Color.white, 0f), new GradientColorKey(Color.white, 1f) };
         GradientAlphaKey[] mAlphaKeys = { new GradientAlphaKey(1f, 0f), new GradientAlphaKey(1f, 1f) };
-
-        public GradientColorKey[] colorKeys { get { return mColorKeys; } set { mColorKeys = value; } }
-        public GradientAlphaKey[] alphaKeys { get { return mAlphaKeys; } set { mAlphaKeys = value; } }
-
-        public void SetKeys(GradientColorKey[] colorKeys, GradientAlphaKey[] alphaKeys)
-        {
-            mColorKeys = colorKeys;
-            mAlphaKeys = alphaKeys;
-        }
 
         public Color Evaluate(float time)
         {

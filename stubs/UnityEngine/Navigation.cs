@@ -20,13 +20,6 @@ namespace UnityEngine
 
         public Vector3[] corners { get { return (Vector3[])mCorners.Clone(); } }
 
-        public int GetCornersNonAlloc(Vector3[] results)
-        {
-            int n = Mathf.Min(results.Length, mCorners.Length);
-            System.Array.Copy(mCorners, results, n);
-            return n;
-        }
-
         public void ClearCorners()
         {
             mCorners = new Vector3[0];
@@ -59,13 +52,6 @@ namespace UnityEngine
             path.status = NavMeshPathStatus.PathComplete;
             return true;
         }
-
-        // Nothing blocks a straight line; hit is the target.
-        public static bool Raycast(Vector3 sourcePosition, Vector3 targetPosition, out NavMeshHit hit, int areaMask)
-        {
-            hit = new NavMeshHit { position = targetPosition, normal = Vector3.up, distance = Vector3.Distance(sourcePosition, targetPosition), mask = areaMask };
-            return false;
-        }
     }
 
     public sealed partial class NavMeshAgent : Behaviour
@@ -77,23 +63,14 @@ namespace UnityEngine
 
         public float speed { get; set; } = 3.5f;
         public float angularSpeed { get; set; } = 120f;
-        public float acceleration { get; set; } = 8f;
         public float stoppingDistance { get; set; }
         public float radius { get; set; } = 0.5f;
         public float height { get; set; } = 2f;
-        public float baseOffset { get; set; }
         public bool updatePosition { get; set; } = true;
         public bool updateRotation { get; set; } = true;
-        public bool autoBraking { get; set; } = true;
-        public bool autoRepath { get; set; } = true;
-        public int avoidancePriority { get; set; } = 50;
         public int areaMask { get; set; } = NavMesh.AllAreas;
         public bool isStopped { get; set; }
-        public bool isOnNavMesh { get { return isActiveAndEnabled; } }
-        public bool pathPending { get { return false; } }
         public bool hasPath { get { return mPath.status != NavMeshPathStatus.PathInvalid && mCorner < mPath.mCorners.Length; } }
-        public NavMeshPathStatus pathStatus { get { return mPath.status; } }
-        public Vector3 velocity { get { return mVelocity; } set { mVelocity = value; } }
         public Vector3 nextPosition { get; set; }
 
         public Vector3 destination
@@ -101,8 +78,6 @@ namespace UnityEngine
             get { return mDestination; }
             set { SetDestination(value); }
         }
-
-        public Vector3 steeringTarget { get { return hasPath ? mPath.mCorners[mCorner] : transform.position; } }
 
         public float remainingDistance
         {
@@ -148,12 +123,6 @@ namespace UnityEngine
             mCorner = 0;
             mVelocity = Vector3.zero;
         }
-
-        public void Stop() { isStopped = true; mVelocity = Vector3.zero; }
-
-        public void Stop(bool stopUpdates) { Stop(); }
-
-        public void Resume() { isStopped = false; }
 
         public bool Warp(Vector3 newPosition)
         {
@@ -210,12 +179,10 @@ namespace UnityEngine
 
     public sealed partial class NavMeshObstacle : Behaviour
     {
-        public bool carving { get; set; }
         public float radius { get; set; } = 0.5f;
         public float height { get; set; } = 2f;
         public Vector3 center { get; set; }
         public Vector3 size { get; set; } = Vector3.one;
-        public Vector3 velocity { get; set; }
         public NavMeshObstacleShape shape { get; set; }
     }
 }

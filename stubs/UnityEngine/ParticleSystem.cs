@@ -4,12 +4,6 @@ using System.Collections.Generic;
 
 namespace UnityEngine
 {
-    public enum ParticleSystemSimulationSpace
-    {
-        Local = 0,
-        World = 1
-    }
-
     public partial class ParticleSystem : Component
     {
         bool mPlaying;
@@ -23,20 +17,11 @@ namespace UnityEngine
         public float playbackSpeed { get; set; } = 1f;
         public float startDelay { get; set; }
         public float startLifetime { get; set; } = 5f;
-        public float startSpeed { get; set; } = 5f;
-        public float startSize { get; set; } = 1f;
-        public float startRotation { get; set; }
         public Color startColor { get; set; } = Color.white;
         public float emissionRate { get; set; } = 10f;
         public bool enableEmission { get; set; } = true;
         public int maxParticles { get; set; } = 1000;
-        public float gravityModifier { get; set; }
-        public ParticleSystemSimulationSpace simulationSpace { get; set; }
         public float time { get; set; }
-
-        public bool isPlaying { get { return mPlaying && !mPaused; } }
-        public bool isPaused { get { return mPaused; } }
-        public bool isStopped { get { return !mPlaying && !mPaused; } }
 
         // The particles alive now: those emitted during the last lifetime while emitting.
         public int particleCount
@@ -83,13 +68,6 @@ namespace UnityEngine
             }
         }
 
-        public void Pause() { Pause(true); }
-
-        public void Pause(bool withChildren)
-        {
-            foreach (ParticleSystem p in Systems(withChildren)) p.mPaused = p.mPlaying;
-        }
-
         public void Clear() { Clear(true); }
 
         public void Clear(bool withChildren)
@@ -106,8 +84,6 @@ namespace UnityEngine
                 if (p.mPlaying && (p.mEmitting || p.particleCount > 0)) return true;
             return false;
         }
-
-        public void Simulate(float t) { Simulate(t, true, true); }
 
         public void Simulate(float t, bool withChildren) { Simulate(t, withChildren, true); }
 

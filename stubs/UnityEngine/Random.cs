@@ -10,8 +10,6 @@ namespace UnityEngine
             set { sRandom = new System.Random(value); }
         }
 
-        public static void InitState(int seed) { sRandom = new System.Random(seed); }
-
         // A float in [min, max] (both ends included).
         public static float Range(float min, float max) { return min + (float)sRandom.NextDouble() * (max - min); }
 
@@ -39,7 +37,5 @@ namespace UnityEngine
         }
 
         public static Vector3 insideUnitSphere { get { return onUnitSphere * Mathf.Pow(value, 1f / 3f); } }
-
-        public static Quaternion rotation { get { return Quaternion.Euler(Range(0f, 360f), Range(0f, 360f), Range(0f, 360f)); } }
     }
 }

@@ -14,10 +14,6 @@ namespace UnityEngine
     {
         readonly List<KeyValuePair<string, string>> mFields = new List<KeyValuePair<string, string>>();
 
-        public void AddField(string fieldName, string value) { mFields.Add(new KeyValuePair<string, string>(fieldName, value)); }
-
-        public void AddField(string fieldName, int i) { AddField(fieldName, i.ToString()); }
-
         public byte[] data
         {
             get
@@ -111,8 +107,6 @@ namespace UnityEngine
 
         public float progress { get { return isDone ? 1f : 0f; } }
 
-        public float uploadProgress { get { return isDone ? 1f : 0f; } }
-
         public Dictionary<string, string> responseHeaders { get; private set; }
 
         public override bool keepWaiting { get { return !isDone; } }
@@ -134,8 +128,6 @@ namespace UnityEngine
                 return mBytes ?? new byte[0];
             }
         }
-
-        public int bytesDownloaded { get { return bytes.Length; } }
 
         public string text
         {
@@ -166,14 +158,6 @@ namespace UnityEngine
         }
 
         public void Dispose() { }
-
-        public static WWW LoadFromCacheOrDownload(string url, int version) { return new WWW(url); }
-
-        public static WWW LoadFromCacheOrDownload(string url, int version, uint crc) { return new WWW(url); }
-
-        public static string EscapeURL(string s) { return Uri.EscapeDataString(s ?? ""); }
-
-        public static string UnEscapeURL(string s) { return Uri.UnescapeDataString(s ?? ""); }
     }
 
     public partial class AssetBundleRequest : AsyncOperation
@@ -204,10 +188,6 @@ namespace UnityEngine
             mData = data;
         }
 
-        public static AssetBundle CreateFromMemoryImmediate(byte[] binary) { return new AssetBundle("", binary); }
-
-        public static AssetBundleCreateRequest CreateFromMemory(byte[] binary) { return new AssetBundleCreateRequest(CreateFromMemoryImmediate(binary)); }
-
         public static AssetBundle CreateFromFile(string path)
         {
             return File.Exists(path) ? new AssetBundle(Path.GetFileNameWithoutExtension(path), File.ReadAllBytes(path)) : null;
@@ -224,10 +204,6 @@ namespace UnityEngine
             }
         }
 
-        public bool Contains(string name) { return true; }
-
-        public Object Load(string name) { return Load(name, typeof(Object)); }
-
         public Object Load(string name, Type type)
         {
             string key = type.FullName + ":" + name;
@@ -239,21 +215,6 @@ namespace UnityEngine
             }
             return o;
         }
-
-        public T Load<T>(string name) where T : Object { return (T)Load(name, typeof(T)); }
-
-        public Object LoadAsset(string name) { return Load(name, typeof(Object)); }
-
-        public Object LoadAsset(string name, Type type) { return Load(name, type); }
-
-        public T LoadAsset<T>(string name) where T : Object { return (T)Load(name, typeof(T)); }
-
-        public AssetBundleRequest LoadAsync(string name, Type type) { return new AssetBundleRequest(Load(name, type)); }
-
-        public AssetBundleRequest LoadAssetAsync(string name, Type type) { return new AssetBundleRequest(Load(name, type)); }
-
-        // What the bundle holds can't be listed without reading its format: the objects loaded so far.
-        public Object[] LoadAll() { return LoadAll(typeof(Object)); }
 
         public Object[] LoadAll(Type type)
         {
@@ -275,10 +236,6 @@ namespace UnityEngine
 
     public sealed partial class Caching
     {
-        public static bool enabled { get; set; } = true;
-        public static bool ready { get { return true; } }
-        public static long spaceOccupied { get { return 0; } }
-
         // Bundles are not cached by the stand-in, so there is nothing to clean.
         public static bool CleanCache() { return true; }
     }
