@@ -133,6 +133,12 @@ namespace DorneLix.Evteno
         public override void Awake()
         {
             RegisterSync();
+            if (null != character)
+            {
+                character.targetObject.Handler<SkillEffect.AddHP>().Setup(
+                    e => { if (e.instant) { IncHp(e.Amount(character), e.ctx.targetObject); } },
+                    e => { IncHp(e.Amount(character), e.ctx.targetObject); return true; });
+            }
         }
 
         public override void CAwake()
