@@ -138,6 +138,12 @@ namespace DorneLix.Evteno
                 character.targetObject.Handler<SkillEffect.AddHP>().Setup(
                     e => { if (e.instant) { IncHp(e.Amount(character), e.ctx.targetObject); } },
                     e => { IncHp(e.Amount(character), e.ctx.targetObject); return true; });
+                character.targetObject.Handler<SkillEffect.AddSP>().Setup(
+                    e => { if (e.instant) { IncSp(e.Amount(character)); } },
+                    e => { IncSp(e.Amount(character)); return true; });
+                character.targetObject.Handler<SkillEffect.DecHP>().Setup(
+                    e => { if (e.instant) { DecHp(e.Amount(character), e.ctx.targetObject); } },
+                    e => { DecHp(e.Amount(character), e.ctx.targetObject); return true; });
             }
         }
 
