@@ -32,6 +32,15 @@ public class CharacterAttr : CharacterComponent {
     }
   }
 
+  public override void Awake()
+  {
+    // The effect itself keys its modifier, so each instance is taken off on its own end.
+    if(null != character)
+      character.targetObject.Handler<SkillEffect.ModifyAttr>().Setup(
+          e => GetComponent<AOAttr>().AddModifier(e, e.attr, e.value, e.scale), null,
+          e => GetComponent<AOAttr>().RemoveModifier(e, e.attr));
+  }
+
   public override void CAwake()
   {
     // AOAttr is required on the same object, so it is looked up once and kept across respawns.

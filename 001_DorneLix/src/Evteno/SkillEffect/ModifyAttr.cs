@@ -18,5 +18,10 @@ namespace DorneLix.Evteno.SkillEffect
 
 			public void PostDeserialize(){}
 		}
+
+		public Data data { get { return (Data)customData; } }
+		public Attr attr { get { return AOAttr.ToAttr(data.attr); } }
+		public int value { get { return data.val; } }
+		public float scale { get { return data.scale; } }
 	}
 }
