@@ -144,6 +144,8 @@ namespace DorneLix.Evteno
                 character.targetObject.Handler<SkillEffect.DecHP>().Setup(
                     e => { if (e.instant) { DecHp(e.Amount(character), e.ctx.targetObject); } },
                     e => { DecHp(e.Amount(character), e.ctx.targetObject); return true; });
+                character.targetObject.Handler<SkillEffect.SetStatusFlag>().Setup(
+                    e => SetFlag(e.flag, e.value), null, e => SetFlag(e.flag, !e.value));
             }
         }
 
