@@ -209,6 +209,7 @@ namespace DorneLix.Evteno
 					.Add(new StatusCheck(character))
 					.Add(new DebuffResistance(character))
 					.Add(new BlockingDamage(character));
+				Handler<Immune>().Setup(e => mAcceptFilter.Add(e), null, e => mAcceptFilter.Remove(e));
 			}
 		}
 
