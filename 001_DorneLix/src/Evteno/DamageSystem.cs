@@ -66,6 +66,9 @@ namespace DorneLix.Evteno
 
                 character.targetObject.Handler<Damage>().Setup(
                     StartDamage, UpdateDamage, null);
+                // The shield fills the absorb pool; what is left of it goes when the shield ends.
+                character.targetObject.Handler<SkillEffect.AbsorbDamage>().Setup(
+                    e => absorbTotalDamage += e.Amount(character), null, e => absorbTotalDamage = 0);
             }
         }
 

@@ -17,5 +17,13 @@ namespace DorneLix.Evteno.SkillEffect
 
 			public void PostDeserialize(){}
 		}
+
+		public Data data { get { return (Data)customData; } }
+
+		// The damage the shield can absorb on the receiver c.
+		public int Amount(Character c)
+		{
+			return data.val + (int)(data.f * c.attr.GetAttr(Attr.Health));
+		}
 	}
 }
