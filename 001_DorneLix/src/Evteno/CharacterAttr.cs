@@ -39,6 +39,11 @@ public class CharacterAttr : CharacterComponent {
       character.targetObject.Handler<SkillEffect.ModifyAttr>().Setup(
           e => GetComponent<AOAttr>().AddModifier(e, e.attr, e.value, e.scale), null,
           e => GetComponent<AOAttr>().RemoveModifier(e, e.attr));
+    // The combo damage factor is its scale (1 base), so the bonus adds to the scale.
+    if(null != character)
+      character.targetObject.Handler<SkillEffect.ComboBonus>().Setup(
+          e => GetComponent<AOAttr>().AddModifier(e, Attr.ComboAttackDamageFactor, 0, e.factor), null,
+          e => GetComponent<AOAttr>().RemoveModifier(e, Attr.ComboAttackDamageFactor));
   }
 
   public override void CAwake()

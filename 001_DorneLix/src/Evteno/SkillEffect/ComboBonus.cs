@@ -16,5 +16,8 @@ namespace DorneLix.Evteno.SkillEffect
 
 			public void PostDeserialize(){}
 		}
+
+		public Data data { get { return (Data)customData; } }
+		public float factor { get { return data.f; } }
 	}
 }
