@@ -94,6 +94,16 @@ namespace DorneLix.Evteno
             return null;
         }
 
+        public override void Awake()
+        {
+            // A taunt adds its value, unscaled, toward its caster.
+            if (null != character)
+            {
+                character.targetObject.Handler<SkillEffect.Taunt>().Setup(
+                    e => Add(e.ctx.targetObject, e.value, true));
+            }
+        }
+
         public override void CFixedUpdate()
         {
             // Targets that were despawned or destroyed leave the list.
