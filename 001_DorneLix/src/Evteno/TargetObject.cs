@@ -203,6 +203,13 @@ namespace DorneLix.Evteno
 		public override void Awake()
 		{
 			mEffectRunnerSystem = new EffectRunnerSystem(this);
+			// The effects it activates carry its own context, as if their caster had sent them.
+			Handler<ActivateEffect>().Setup(e => {
+				for(int i = 0; i < e.effects.Count; i++) {
+					var fx = EffectBase.CreateEffect(e.effects[i]);
+					if(null != fx) { fx.ctx.Capture(e.ctx); Accept(fx); }
+				}
+			});
 			if(null != character) {
 				// The filters are added only when a character exists, and they run in this order.
 				mAcceptFilter

@@ -17,5 +17,8 @@ namespace DorneLix.Evteno.SkillEffect
 
 			public void PostDeserialize(){}
 		}
+
+		public Data data { get { return (Data)customData; } }
+		public List<int> effects { get { return data.effects; } }
 	}
 }
