@@ -24,6 +24,7 @@ namespace DorneLix.Tests
         private const int Poison = 3;       // skill effect: damage every second for 3 s, 2 stacks
         private const int WeakWard = 4;     // skill effects 4 and 5: lingering, one mutex group,
         private const int StrongWard = 5;   // priorities 1 and 2
+        private const int TwoHits = 6;      // skill effect: activates two plain hits on its receiver
 
         private readonly List<GameObject> mObjects = new List<GameObject>();
 
@@ -36,7 +37,7 @@ namespace DorneLix.Tests
             System.GC.KeepAlive(typeof(TableSerializer1).Assembly);
             Object.DontDestroyOnLoad(new GameObject("object_pools").AddComponent<ObjectPoolManager>().gameObject);
 
-            var effects = new table.SkillEffect { max_index = StrongWard };
+            var effects = new table.SkillEffect { max_index = TwoHits };
             effects.records.Add(new table.SkillEffectRecord { record_key = PlainHit, id = PlainHit, type = "Damage", aspect = 1, custom_data = "" });
             effects.records.Add(new table.SkillEffectRecord { record_key = ElementHit, id = ElementHit, type = "Damage", aspect = 1, custom_data = "{\"ele\":\"ET_HERO\"}" });
             effects.records.Add(new table.SkillEffectRecord { record_key = Poison, id = Poison, type = "Damage", aspect = 1, custom_data = "", linger_time = 3f, interval = 1f, stack = 2 });
@@ -46,6 +47,7 @@ namespace DorneLix.Tests
                 ward.mutex.AddRange(new[] { 7, id - WeakWard + 1 });
                 effects.records.Add(ward);
             }
+            effects.records.Add(new table.SkillEffectRecord { record_key = TwoHits, id = TwoHits, type = "ActivateEffect", custom_data = "{\"effects\":[1,1]}" });
             WriteTable("skill_effect", effects);
 
             // Fire against water: 1.5.
@@ -276,6 +278,22 @@ namespace DorneLix.Tests
                 goal.OnDestroy();
                 Time.fixedDeltaTime = step;
             }
+        }
+
+        // An ActivateEffect from the table hands its receiver the effects its data lists, each
+        // carrying the sender's context.
+        [Fact]
+        public void ActivateEffectSendsItsListedEffectsToTheReceiver()
+        {
+            TargetObject hero = Fighter("Player", AOAttr.Build(Attr.Health, 1000), proto.ElementType.ET_WATER);
+            TargetObject monster = Fighter("Monster", AOAttr.Build(Attr.Attack, 10), proto.ElementType.ET_FIRE);
+            var from = new List<TargetObject>();
+            hero.Handler<Damage>().Setup(e => from.Add(e.ctx.targetObject));
+
+            var activate = EffectBase.CreateEffect(TwoHits);
+            activate.ctx.Capture(monster);
+            Assert.True(hero.Accept(activate));
+            Assert.Equal(new[] { monster, monster }, from);
         }
 
         private class EnemiesOf : TargetObjectSystem.ITargetPredicate
