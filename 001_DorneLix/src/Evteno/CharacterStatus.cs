@@ -146,6 +146,11 @@ namespace DorneLix.Evteno
                     e => { DecHp(e.Amount(character), e.ctx.targetObject); return true; });
                 character.targetObject.Handler<SkillEffect.SetStatusFlag>().Setup(
                     e => SetFlag(e.flag, e.value), null, e => SetFlag(e.flag, !e.value));
+                character.targetObject.Handler<SkillEffect.Stealth>().Setup(
+                    e => SetFlag(Flag.Stealth, true), null, e => SetFlag(Flag.Stealth, false));
+                character.targetObject.Handler<SkillEffect.Dizzy>().Setup(
+                    e => character.action.React(MotionType.Dizzy, null), null,
+                    e => character.motion.CancelMotion(MotionType.Dizzy));
             }
         }
 
