@@ -1,11 +1,14 @@
 // Stand-in for the Unity engine (UnityEngine): WWW downloads over HTTP(S) (HttpClient) and reads
 // file:// URLs; a coroutine that yields it goes on when it is done. AssetBundle holds a
-// downloaded bundle; the stand-in can't read the engine's bundle format, so what it loads is a
-// blank object of the asked type, named as asked.
+// downloaded bundle. A bundle file is written in the prefab text form (see PrefabFile) and holds
+// the objects it names: with a root object (".") that is the bundle's main asset, named after the
+// bundle file; each top-level object is an asset loaded by its name. A file that is not in that
+// form gives no bundle, as the engine gives none for a damaged one.
 using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Net.Http;
+using System.Text;
 using System.Threading.Tasks;
 
 namespace UnityEngine
@@ -143,7 +146,7 @@ namespace UnityEngine
         {
             get
             {
-                if (mBundle == null && isDone && mError == null) mBundle = new AssetBundle(Path.GetFileNameWithoutExtension(url), bytes);
+                if (mBundle == null && isDone && mError == null) mBundle = AssetBundle.Read(Path.GetFileNameWithoutExtension(url), bytes, url);
                 return mBundle;
             }
         }
@@ -176,60 +179,77 @@ namespace UnityEngine
 
     public sealed partial class AssetBundle : Object
     {
-        readonly byte[] mData;
-        readonly Dictionary<string, Object> mLoaded = new Dictionary<string, Object>();
-        Object mMainAsset;
+        GameObject mRoot;
+        bool mHasMainAsset;
 
-        internal AssetBundle() : this("", new byte[0]) { }
+        internal AssetBundle() { name = ""; }
 
-        internal AssetBundle(string name, byte[] data)
+        // The bundle written in the bytes, or null (logged) when they are not a prefab text.
+        internal static AssetBundle Read(string name, byte[] data, string source)
         {
-            this.name = name;
-            mData = data;
+            int skip = data.Length >= 3 && data[0] == 0xEF && data[1] == 0xBB && data[2] == 0xBF ? 3 : 0;
+            string[] lines = Encoding.UTF8.GetString(data, skip, data.Length - skip).Replace("\r", "").Split('\n');
+            var bundle = new AssetBundle();
+            bundle.name = name;
+            try
+            {
+                bundle.mRoot = PrefabFile.Read(lines, source, name);
+            }
+            catch (InvalidDataException e)
+            {
+                Debug.LogError("not an asset bundle: " + e.Message);
+                return null;
+            }
+            bundle.mHasMainAsset = Array.Exists(lines, l => l.TrimEnd() == ".");
+            return bundle;
         }
 
         public static AssetBundle CreateFromFile(string path)
         {
-            return File.Exists(path) ? new AssetBundle(Path.GetFileNameWithoutExtension(path), File.ReadAllBytes(path)) : null;
+            return File.Exists(path) ? Read(Path.GetFileNameWithoutExtension(path), File.ReadAllBytes(path), path) : null;
         }
 
         public static AssetBundle LoadFromFile(string path) { return CreateFromFile(path); }
 
         public Object mainAsset
         {
-            get
-            {
-                if (mMainAsset == null) mMainAsset = GameObject.CreateAsset(name);
-                return mMainAsset;
-            }
+            get { return mHasMainAsset && mRoot != null ? mRoot : null; }
         }
 
+        // The main asset by the bundle's name, or a top-level object by its own; a component of
+        // the asked type on it.
         public Object Load(string name, Type type)
         {
-            string key = type.FullName + ":" + name;
-            Object o;
-            if (!mLoaded.TryGetValue(key, out o) || o == null)
-            {
-                o = Resources.Placeholder(type, name);
-                mLoaded[key] = o;
-            }
-            return o;
+            if (mRoot == null) return null;
+            GameObject go = null;
+            if (mHasMainAsset && name == mRoot.name) go = mRoot;
+            else
+                foreach (Transform child in mRoot.transform)
+                    if (child.name == name) { go = child.gameObject; break; }
+            return go == null ? null : As(go, type);
         }
 
         public Object[] LoadAll(Type type)
         {
             var list = new List<Object>();
-            foreach (Object o in mLoaded.Values)
-                if (o != null && type.IsInstanceOfType(o)) list.Add(o);
+            if (mRoot == null) return list.ToArray();
+            if (mHasMainAsset) list.Add(As(mRoot, type));
+            else
+                foreach (Transform child in mRoot.transform) list.Add(As(child.gameObject, type));
+            list.RemoveAll(o => o == null);
             return list.ToArray();
+        }
+
+        static Object As(GameObject go, Type type)
+        {
+            if (type.IsInstanceOfType(go)) return go;
+            return typeof(Component).IsAssignableFrom(type) ? go.GetComponent(type) : null;
         }
 
         public void Unload(bool unloadAllLoadedObjects)
         {
-            if (unloadAllLoadedObjects)
-                foreach (Object o in mLoaded.Values)
-                    if (o != null) DestroyImmediate(o);
-            mLoaded.Clear();
+            if (unloadAllLoadedObjects && mRoot != null) DestroyImmediate(mRoot);
+            mRoot = null;
             mDestroyed = true;
         }
     }
