@@ -1,15 +1,20 @@
-// The start program: stands in for the engine's player, which loads the game's script assemblies,
-// opens the start scene (the InitGame object with its start-up camera and Localization) and runs
-// frames. Here the frames are run by the engine stand-in's loop, 30 a second, until InitGame
-// reports that start-up has finished, the game asks the player to choose at a popup (there is no
-// player to answer), the game quits, or the given number of seconds have passed.
+// The start program: stands in for the engine's player on a device, which loads the game's script
+// assemblies, opens the start scene (the InitGame object with its start-up camera and
+// Localization) and runs frames. Here the frames are run by the engine stand-in's loop, 30 a
+// second, until the game quits or the given number of seconds have passed. The player's touches
+// come from standard input, one a line: "tap <name or path of an object>", "type <name or path>
+// <text>" (an input field) and "wait <seconds>" (game seconds before the next line). The screen is
+// printed each time the shown panels change and after each touch: each shown panel's name with
+// the texts of its visible labels.
 using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using UnityEngine;
-using DorneLix.Evteno;
 using DorneLix.Init;
 using DorneLix.Locale;
 
@@ -17,7 +22,7 @@ static class Program
 {
     static int Main(string[] args)
     {
-        float seconds = args.Length > 0 ? float.Parse(args[0], CultureInfo.InvariantCulture) : 60f;
+        float seconds = args.Length > 0 ? float.Parse(args[0], CultureInfo.InvariantCulture) : 600f;
 
         // The player's folder holds the shipped data (Resources, StreamingAssets) and the
         // engine's data folders are made beside it.
@@ -28,16 +33,13 @@ static class Program
         Assembly.Load("DorneLix.TableSerializer0");
         Assembly.Load("DorneLix.TableSerializer1");
 
-        string finished = null;
-        Application.logMessageReceived += (condition, stackTrace, type) =>
+        // The player's touches, read as they come; when the input ends the game goes on.
+        var touches = new ConcurrentQueue<string>();
+        new Thread(() =>
         {
-            if (condition != null && condition.StartsWith("Finished, Has Error:")) finished = condition;
-        };
-        string popup = null;
-        GameEvent.Subscribe(GameEvent.PopupEvent, (e, p) =>
-        {
-            popup = string.Join(" | ", Array.FindAll(new[] { p[0] as string, p[1] as string, p[2] as string, p[3] as string }, s => !string.IsNullOrEmpty(s)));
-        });
+            string line;
+            while ((line = Console.In.ReadLine()) != null) touches.Enqueue(line);
+        }) { IsBackground = true }.Start();
 
         // The start scene: its objects get their fields before any script wakes.
         GameObject root = new GameObject("InitGame");
@@ -51,20 +53,94 @@ static class Program
         init.localization = locale.AddComponent<Localization>();
         root.SetActive(true);
 
-        float start = Time.time, end = start + seconds;
+        float start = Time.time, end = start + seconds, next = start;
         var clock = System.Diagnostics.Stopwatch.StartNew();
-        while (finished == null && popup == null && !Application.quitRequested && Time.time < end)
+        var shown = new List<UIPanel>();
+        while (!Application.quitRequested && Time.time < end)
         {
+            bool touched = false;
+            string line;
+            while (Time.time >= next && touches.TryDequeue(out line)) touched |= Touch(line.Trim(), ref next);
             EngineLoop.RunFrame(1f / 30f);
+            List<UIPanel> now = ShownPanels();
+            if (touched || !now.SequenceEqual(shown)) Print(now);
+            shown = now;
             // Frames keep to the clock, so downloads and files take the time they take.
             int ahead = (int)((Time.time - start) * 1000f - clock.ElapsedMilliseconds);
             if (ahead > 0) Thread.Sleep(ahead);
         }
+        return 0;
+    }
 
-        if (finished != null) Console.WriteLine(finished == "Finished, Has Error:False" ? "Start-up finished" : "Start-up stopped on an error");
-        else if (popup != null) Console.WriteLine("Start-up waits for the player at a popup: " + popup);
-        else if (Application.quitRequested) Console.WriteLine("The game quit");
-        else Console.WriteLine(string.Format("Start-up still running after {0} s", seconds));
-        return finished == "Finished, Has Error:False" ? 0 : 1;
+    // One line of input; true when it touched the screen.
+    static bool Touch(string line, ref float next)
+    {
+        string[] words = line.Split(new[] { ' ' }, 3, StringSplitOptions.RemoveEmptyEntries);
+        if (words.Length == 0) return false;
+        if (words[0] == "wait" && words.Length == 2)
+        {
+            next = Time.time + float.Parse(words[1], CultureInfo.InvariantCulture);
+            return false;
+        }
+        if ((words[0] == "tap" && words.Length == 2) || (words[0] == "type" && words.Length == 3))
+        {
+            GameObject go = Find(words[1]);
+            UIInput input = go != null ? go.GetComponent<UIInput>() : null;
+            if (go == null) Console.WriteLine("nothing shown named " + words[1]);
+            else if (words[0] == "type" && input == null) Console.WriteLine(words[1] + " is not an input field");
+            else if (words[0] == "tap") UICamera.Click(go);
+            else
+            {
+                input.isSelected = true;
+                input.value = words[2];
+                input.isSelected = false;
+            }
+            return true;
+        }
+        Console.WriteLine("not a touch: " + line);
+        return false;
+    }
+
+    // The panels on screen: active, enabled and not transparent, back to front.
+    static List<UIPanel> ShownPanels()
+    {
+        var panels = new List<UIPanel>();
+        foreach (UIPanel p in UnityEngine.Object.FindObjectsOfType<UIPanel>())
+            if (p.enabled && p.finalAlpha >= 0.001f) panels.Add(p);
+        return panels.OrderBy(p => p.depth).ToList();
+    }
+
+    static void Print(List<UIPanel> panels)
+    {
+        Console.WriteLine("---- screen ----");
+        foreach (UIPanel p in panels)
+        {
+            Console.WriteLine(Name(p.gameObject));
+            foreach (UILabel l in p.GetComponentsInChildren<UILabel>())
+                if (l.panel == p && l.isVisible && !string.IsNullOrEmpty(l.text)) Console.WriteLine("  " + l.text.Replace("\n", " "));
+        }
+        Console.WriteLine("----------------");
+    }
+
+    // The shown object of that name, or whose path ends with the given path ("popup/buttons/btn1");
+    // the newest one when there are several.
+    static GameObject Find(string path)
+    {
+        string[] names = path.Split('/');
+        GameObject found = null;
+        foreach (GameObject go in UnityEngine.Object.FindObjectsOfType<GameObject>())
+        {
+            Transform t = go.transform;
+            int i = names.Length - 1;
+            while (i >= 0 && t != null && Name(t.gameObject) == names[i]) { t = t.parent; i--; }
+            UIPanel panel = NGUITools.FindInParents<UIPanel>(go);
+            if (i < 0 && (panel == null || panel.finalAlpha >= 0.001f)) found = go;
+        }
+        return found;
+    }
+
+    static string Name(GameObject go)
+    {
+        return go.name.Replace("(Clone)", "");
     }
 }
