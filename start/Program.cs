@@ -5,7 +5,7 @@
 // come from standard input, one a line: "tap <name or path of an object>", "type <name or path>
 // <text>" (an input field) and "wait <seconds>" (game seconds before the next line). The screen is
 // printed each time the shown panels change and after each touch: each shown panel's name with
-// the texts of its visible labels.
+// the texts of its visible labels (without their markup).
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -117,7 +117,7 @@ static class Program
         {
             Console.WriteLine(Name(p.gameObject));
             foreach (UILabel l in p.GetComponentsInChildren<UILabel>())
-                if (l.panel == p && l.isVisible && !string.IsNullOrEmpty(l.text)) Console.WriteLine("  " + l.text.Replace("\n", " "));
+                if (l.panel == p && l.isVisible && !string.IsNullOrEmpty(l.text)) Console.WriteLine("  " + NGUIText.StripSymbols(l.text).Replace("\n", " "));
         }
         Console.WriteLine("----------------");
     }
