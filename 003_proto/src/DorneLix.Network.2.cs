@@ -467,13 +467,22 @@ namespace proto
     [global::ProtoBuf.ProtoEnum(Name=@"DDT_ACTIVITY_TASK", Value=27)]
     DDT_ACTIVITY_TASK = 27,
     
+    [global::ProtoBuf.ProtoEnum(Name=@"DDT_BOSS_INFO", Value=28)]
+    DDT_BOSS_INFO = 28,
+    
+    [global::ProtoBuf.ProtoEnum(Name=@"DDT_RACE_INFO", Value=29)]
+    DDT_RACE_INFO = 29,
+    
+    [global::ProtoBuf.ProtoEnum(Name=@"DDT_CIRCUS_INFO", Value=30)]
+    DDT_CIRCUS_INFO = 30,
+    
     /// <summary>
-    /// DDT_MAX counts the categories 0 through 27, giving 28. Any new category must be inserted
+    /// DDT_MAX counts the categories 0 through 30, giving 31. Any new category must be inserted
     /// before it, and DDT_MAX must be raised so loops and arrays bounded by it still cover every
     /// category.
     /// </summary>
-    [global::ProtoBuf.ProtoEnum(Name=@"DDT_MAX", Value=28)]
-    DDT_MAX = 28,
+    [global::ProtoBuf.ProtoEnum(Name=@"DDT_MAX", Value=31)]
+    DDT_MAX = 31,
 
     [global::ProtoBuf.ProtoEnum(Name=@"TASK", Value=0)]
     TASK = 0,
@@ -562,9 +571,9 @@ namespace proto
     [global::ProtoBuf.ProtoEnum(Name=@"WYD_CHALLENGE", Value=28)]
     WYD_CHALLENGE = 28,
 
-    // Named only by the game: the versions GSLoginState sends; most are its names of the
-    // DDT_ categories above and take their numbers. BOSS, RACE and CIRCUS have no number
-    // in the serializer, so they keep numbers after the last one it knows.
+    // Named only by the game: the versions GSLoginState sends, its names of the DDT_
+    // categories above, whose numbers they take. DDT_BOSS_INFO, DDT_RACE_INFO and
+    // DDT_CIRCUS_INFO have no other name, so they are categories of their own, before DDT_MAX.
     [global::ProtoBuf.ProtoEnum(Name=@"DDT_ITEM_INFO", Value=2)]
     DDT_ITEM_INFO = 2,
 
@@ -595,9 +604,6 @@ namespace proto
     [global::ProtoBuf.ProtoEnum(Name=@"DDT_TEAM_INFO", Value=9)]
     DDT_TEAM_INFO = 9,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"DDT_BOSS_INFO", Value=39)]
-    DDT_BOSS_INFO = 39,
-
     [global::ProtoBuf.ProtoEnum(Name=@"DDT_PRESTIGE_INFO", Value=11)]
     DDT_PRESTIGE_INFO = 11,
 
@@ -606,12 +612,6 @@ namespace proto
 
     [global::ProtoBuf.ProtoEnum(Name=@"DDT_FRIEND_INFO", Value=13)]
     DDT_FRIEND_INFO = 13,
-
-    [global::ProtoBuf.ProtoEnum(Name=@"DDT_RACE_INFO", Value=43)]
-    DDT_RACE_INFO = 43,
-
-    [global::ProtoBuf.ProtoEnum(Name=@"DDT_CIRCUS_INFO", Value=44)]
-    DDT_CIRCUS_INFO = 44,
 
     [global::ProtoBuf.ProtoEnum(Name=@"DDT_GUILD_INFO", Value=16)]
     DDT_GUILD_INFO = 16,

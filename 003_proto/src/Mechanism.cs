@@ -357,12 +357,14 @@ namespace proto
         AT_DREAMSKY = 37,
         [global::ProtoBuf.ProtoEnum(Name=@"AT_ELMERO", Value=38)]
         AT_ELMERO = 38,
+        [global::ProtoBuf.ProtoEnum(Name=@"AT_LAUNCH", Value=39)]
+        AT_LAUNCH = 39,
         /// <summary>
-        /// AT_MAX is one past the last real channel, so channel values fall in the range 0 to 38.
+        /// AT_MAX is one past the last real channel, so channel values fall in the range 0 to 39.
         /// Raise it whenever a channel is added.
         /// </summary>
-        [global::ProtoBuf.ProtoEnum(Name=@"AT_MAX", Value=39)]
-        AT_MAX = 39,
+        [global::ProtoBuf.ProtoEnum(Name=@"AT_MAX", Value=40)]
+        AT_MAX = 40,
 
         [global::ProtoBuf.ProtoEnum(Name=@"MOBILENUM_PSWD", Value=0)]
         MOBILENUM_PSWD = 0,
@@ -526,10 +528,7 @@ namespace proto
         TYPE_GUEST_4399_SDK = 57,
 
         [global::ProtoBuf.ProtoEnum(Name=@"TYPE_GUEST_TX_SDK", Value=58)]
-        TYPE_GUEST_TX_SDK = 58,
-
-        [global::ProtoBuf.ProtoEnum(Name=@"AT_LAUNCH", Value=59)]
-        AT_LAUNCH = 59
+        TYPE_GUEST_TX_SDK = 58
     }
 
     /// <summary>

@@ -1403,12 +1403,14 @@ namespace proto
         PT_DREAMSKY = 36,
         [global::ProtoBuf.ProtoEnumAttribute(Name = @"PT_GOOGLE", Value = 37)]
         PT_GOOGLE = 37,
+        [global::ProtoBuf.ProtoEnumAttribute(Name = @"PT_SDK", Value = 38)]
+        PT_SDK = 38,
         /// <summary>
-        /// Exclusive upper bound, one past the last channel (37). It must be raised when a channel
+        /// Exclusive upper bound, one past the last channel (38). It must be raised when a channel
         /// is added.
         /// </summary>
-        [global::ProtoBuf.ProtoEnumAttribute(Name = @"PT_MAX", Value = 38)]
-        PT_MAX = 38,
+        [global::ProtoBuf.ProtoEnumAttribute(Name = @"PT_MAX", Value = 39)]
+        PT_MAX = 39,
 
         [global::ProtoBuf.ProtoEnum(Name=@"UNKNOWN", Value=-1)]
         UNKNOWN = -1,
@@ -1551,10 +1553,7 @@ namespace proto
         PayType_LPay = 44,
 
         [global::ProtoBuf.ProtoEnum(Name=@"ByteDanceChannel", Value=45)]
-        ByteDanceChannel = 45,
-
-        [global::ProtoBuf.ProtoEnum(Name=@"PT_SDK", Value=46)]
-        PT_SDK = 46
+        ByteDanceChannel = 45
     }
 
     /// <summary>

@@ -202,7 +202,7 @@ namespace DorneLix
 		}
 		/// <summary>
 		/// Unlike DrawType, this enum lets -1 pass through even though no member is named for it.
-		/// The wire numbers run from 0 to 28.
+		/// The wire numbers run from 0 to 30.
 		/// </summary>
 		private static void Write(proto.DynamicDataType instance, ProtoWriter dest)
 		{
@@ -299,6 +299,12 @@ namespace DorneLix
 				case proto.DynamicDataType.WYD_CHALLENGE:
 					ProtoWriter.WriteInt32(28, dest);
 					break;
+				case proto.DynamicDataType.DDT_RACE_INFO:
+					ProtoWriter.WriteInt32(29, dest);
+					break;
+				case proto.DynamicDataType.DDT_CIRCUS_INFO:
+					ProtoWriter.WriteInt32(30, dest);
+					break;
 				default:
 					ProtoWriter.ThrowEnumException(dest, instance);
 					break;
@@ -307,12 +313,12 @@ namespace DorneLix
 			else
 			{
 				// A negative Int32 is written as a 10-byte varint, so -1 takes 10 bytes after the
-				// header, against 1 byte for values 0 to 28.
+				// header, against 1 byte for values 0 to 30.
 				ProtoWriter.WriteInt32(-1, dest);
 			}
 		}
 		/// <summary>
-		/// Must accept exactly the numbers that Write(DynamicDataType) produces: -1 and 0 to 28. A
+		/// Must accept exactly the numbers that Write(DynamicDataType) produces: -1 and 0 to 30. A
 		/// new member needs a case in both methods and in both copies inside DynamicDataVersion.
 		/// </summary>
 		private static proto.DynamicDataType Read(proto.DynamicDataType instance, ProtoReader source)
@@ -411,6 +417,12 @@ namespace DorneLix
 				break;
 			case 28:
 				result = proto.DynamicDataType.WYD_CHALLENGE;
+				break;
+			case 29:
+				result = proto.DynamicDataType.DDT_RACE_INFO;
+				break;
+			case 30:
+				result = proto.DynamicDataType.DDT_CIRCUS_INFO;
 				break;
 			default:
 				source.ThrowEnumException(typeof(proto.DynamicDataType), value);
@@ -523,6 +535,12 @@ namespace DorneLix
 						break;
 					case proto.DynamicDataType.WYD_CHALLENGE:
 						ProtoWriter.WriteInt32(28, dest);
+						break;
+					case proto.DynamicDataType.DDT_RACE_INFO:
+						ProtoWriter.WriteInt32(29, dest);
+						break;
+					case proto.DynamicDataType.DDT_CIRCUS_INFO:
+						ProtoWriter.WriteInt32(30, dest);
 						break;
 					default:
 						ProtoWriter.ThrowEnumException(dest, value);
@@ -658,6 +676,12 @@ namespace DorneLix
 						break;
 					case 28:
 						result = proto.DynamicDataType.WYD_CHALLENGE;
+						break;
+					case 29:
+						result = proto.DynamicDataType.DDT_RACE_INFO;
+						break;
+					case 30:
+						result = proto.DynamicDataType.DDT_CIRCUS_INFO;
 						break;
 					default:
 						source.ThrowEnumException(typeof(proto.DynamicDataType), value);

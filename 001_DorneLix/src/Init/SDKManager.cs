@@ -2,8 +2,9 @@ using UnityEngine;
 
 /// <summary>
 /// The platform SDK of this build. There is no channel SDK, store or sign-in service behind it:
-/// initialisation succeeds at once, a channel login is refused (the game's own account login is
-/// used) and every payment comes back unpaid.
+/// initialisation succeeds at once, a channel login succeeds with no channel account
+/// (loginRes.isChannel false, so the game's own account login goes on) and every payment comes
+/// back unpaid.
 /// </summary>
 public class SDKManager : BaseSDKManager
 {
@@ -46,10 +47,11 @@ public class SDKManager : BaseSDKManager
 
 	public override void ChannelLogin(OnLoginNotifyDel onNotify)
 	{
-		Debug.LogWarning("SDKManager.ChannelLogin: no channel sdk");
+		Debug.Log("SDKManager.ChannelLogin: no channel sdk, own account login");
+		loginRes.isChannel = false;
 		if (onNotify != null)
 		{
-			onNotify(false, "no channel sdk");
+			onNotify(true, "no channel account");
 		}
 	}
 
