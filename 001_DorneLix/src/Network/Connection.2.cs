@@ -391,9 +391,9 @@ namespace DorneLix.Network
     }
 
     /// <summary>
-    /// A zero-length read means the peer closed the link. Close and OnClose happen only if this is
-    /// still the current session. Otherwise the bytes are appended, decoded, and the same recvBuf
-    /// is re-armed.
+    /// A zero-length read means the peer closed the link (or Close shut this side down). Close and
+    /// OnClose happen only if this is still the current session and Close has not begun.
+    /// Otherwise the bytes are appended, decoded, and the same recvBuf is re-armed.
     /// </summary>
     private void ReceiveCallback(IAsyncResult ar)
     {
@@ -405,7 +405,7 @@ namespace DorneLix.Network
         if (recv_len == 0)
         {
           NetLog.LogWarning("peer has closed the connection, we're disconnected");
-          if (socket_session_ == socket_session)
+          if (socket_session_ == socket_session && !socket_session.closed)
           {
               Close();   //关闭当前socket
               if (this.OnClose != null)
