@@ -149,46 +149,62 @@ namespace DorneLix.Tests
         }
 
         // From the login button on: BeginState connects to the login server (here a listener on
-        // localhost) and hands over to LoginState; the client's key goes out framed with a seq,
-        // and the server's reply with that seq goes through the connection and the dispatcher
-        // into LoginState, which keeps the session key and drops the cached request, and the
-        // client clock takes the server time from the reply's header. A reply that
-        // comes in two pieces waits for its rest; a message LoginState does not take is dropped.
+        // localhost) and hands over to LoginState, which sends the account login with the SDK's
+        // account and pay types; the server's reply, with no server encryption, has the client's
+        // plain key go out framed with a seq, and the server's reply with that seq goes through
+        // the connection and the dispatcher into LoginState, which keeps the session key and
+        // drops the cached request, and the client clock takes the server time from the reply's
+        // header. A reply that comes in two pieces waits for its rest; a message LoginState does
+        // not take is dropped. The zone's dispatch reply then sends the client on to the game
+        // server it names, in GSLoginState, with the role's guid.
         [Fact]
         public void LoginConnectsExchangesKeysAndKeepsTheSessionKey()
         {
             UIManager savedUi = UIManager.s_instance;
+            BaseSDKManager.SubChannelInfo savedChannel = SDKManager.Instance.channel_info;
             TcpListener server = new TcpListener(IPAddress.Loopback, 0);
             server.Start();
+            TcpListener gameServer = new TcpListener(IPAddress.Loopback, 0);
+            gameServer.Start();
             GameObject root = new GameObject("managers");
+            bool ownGlobals = MainRoot.Instance == null;
             try
             {
+                if (ownGlobals) GlobalVars.Instance = root.AddComponent<GlobalVars>();
                 UIManager.s_instance = root.AddComponent<UIManager>();
+                typeof(UIManager).GetProperty("broadcastMsgPanel").SetValue(UIManager.s_instance, root.AddComponent<BroadcastMessagePanel>());
                 NetworkManager network = root.AddComponent<NetworkManager>();
                 LoginManager.Instance.CleanUp();
                 NoticeManager.Instance.CleanUp();
+                // What the start-up's channel files and the login panel's account give the SDK.
+                SDKManager.Instance.channel_info = new BaseSDKManager.SubChannelInfo { channel_no = "1", game_name = "dornelix" };
+                SDKManager.Instance.loginRes.InitTestAccout("player-one", "secret", "player-one");
                 // Where UpdateRes puts the login server it resolved (LoginState is internal).
                 Type loginState = typeof(NetworkManager).Assembly.GetType("DorneLix.Network.LoginState");
                 loginState.GetProperty("loginIp").SetValue(null, "127.0.0.1");
                 loginState.GetProperty("loginPort").SetValue(null, ((IPEndPoint)server.LocalEndpoint).Port);
 
                 network.NetStatus = NetworkManager.Status.START_LOGIN;
-                Assert.True(RunUntil(() => network.NetStatus == NetworkManager.Status.LOGIN_INITIAL));
+                Assert.True(RunUntil(() => network.NetStatus == NetworkManager.Status.AUTH));
                 Assert.Equal("LoginState", network.netState.GetType().Name);
-                // The account login itself is not sent here (see the report: its account type
-                // has no wire number); the state goes on as if it had been.
-                network.NetStatus = NetworkManager.Status.AUTH;
                 using (Socket peer = server.AcceptSocket())
                 {
                     Codec codec = new Codec();
-                    var key = new proto.MSG_CS_PublicY { public_y = new byte[] { 1, 2, 3 } };
-                    Connection.CacheMessage = key;
-                    network.connection.Send(key, true);
                     byte[] packet = ReadPacket(peer);
                     int length; ushort seq; Header header;
+                    var login = (proto.MSG_CS_Login)codec.Decode(packet, 0, packet.Length, out length, out seq, out header, null);
+                    Assert.Equal("player-one", login.login_info.account);
+                    Assert.Equal(proto.AccountType.AT_LAUNCH, login.login_info.account_type);
+                    Assert.Equal(proto.PayType.PT_SDK, login.login_info.pay_type);
+                    peer.Send(codec.Encode(new proto.MSG_SC_Login { ret = proto.ErrorCode.ERROR_SUCCESS, account = "player-one" }, seq, EncryptType.encrypt_fixres_key, null));
+                    Assert.True(RunUntil(() => network.NetStatus == NetworkManager.Status.EXCHANGE_SECRET_KEY));
+
+                    packet = ReadPacket(peer);
                     var sent = (proto.MSG_CS_PublicY)codec.Decode(packet, 0, packet.Length, out length, out seq, out header, null);
-                    Assert.Equal(new byte[] { 1, 2, 3 }, sent.public_y);
+                    Assert.Equal("12345", System.Text.Encoding.ASCII.GetString(sent.public_y));
                     Assert.NotEqual(0, seq);
+                    Assert.Equal("player-one", LoginManager.Instance.GSNewAccount);
+                    Connection.CacheMessage = sent;
 
                     peer.Send(codec.Encode(new proto.MSG_SC_NoticeSynInfo { open_flags = new byte[] { 0x01 } }, 0, EncryptType.encrypt_fixres_key, null));
                     byte[] reply = codec.Encode(new proto.MSG_SC_PublicY { session_key = "session-1" }, seq, EncryptType.encrypt_fixres_key, null);
@@ -203,6 +219,20 @@ namespace DorneLix.Tests
                     Assert.Null(Connection.CacheMessage);
                     Assert.InRange(network.ServerUnixTime, serverTime - 2, serverTime + 2);
                     Assert.False(NoticeManager.Instance.IsNoticeOpen(0));
+
+                    // The zone list's choice (a panel, not here) sends the dispatch request.
+                    network.connection.Send(new proto.MSG_CS_Dispatch { part_id = 1 }, true);
+                    packet = ReadPacket(peer);
+                    Assert.Equal(1u, ((proto.MSG_CS_Dispatch)codec.Decode(packet, 0, packet.Length, out length, out seq, out header, null)).part_id);
+                    var dispatch = new proto.MSG_SC_Dispatch { ret = proto.ErrorCode.ERROR_SUCCESS, guid = 42 };
+                    dispatch.connect_infos.Add(new proto.SockConnectInfo { host = "127.0.0.1", port = (uint)((IPEndPoint)gameServer.LocalEndpoint).Port });
+                    peer.Send(codec.Encode(dispatch, seq, EncryptType.encrypt_fixres_key, null));
+                    Assert.True(RunUntil(() => gameServer.Pending()));
+                    using (Socket game = gameServer.AcceptSocket())
+                    {
+                        Assert.True(RunUntil(() => network.netState.GetType().Name == "GSLoginState"));
+                        Assert.Equal(42ul, network.Guid);
+                    }
                 }
             }
             finally
@@ -210,7 +240,11 @@ namespace DorneLix.Tests
                 Connection.CleanUp();
                 UnityEngine.Object.DestroyImmediate(root);
                 UIManager.s_instance = savedUi;
+                if (ownGlobals) GlobalVars.Instance = null;
+                SDKManager.Instance.channel_info = savedChannel;
+                SDKManager.Instance.loginRes = new BaseSDKManager.LoginResult();
                 server.Stop();
+                gameServer.Stop();
             }
         }
 
