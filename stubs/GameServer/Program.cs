@@ -2,7 +2,7 @@
 // machine. It keeps no game rules. It speaks the client's wire through the game's own Codec (the
 // Header, the EncryptHeader, the Compress and Encrypt plugins) with the game's message contracts
 // and MessageMapping ids, and answers from its data file (data.json beside the program, or the
-// path given) and from what the client sent:
+// path given; read again for each connection) and from what the client sent:
 // - login server (login_server in the data): MSG_CS_Login gets login.reply, or login.refused_reply
 //   while login.refused is true (no server encryption is offered, so no packet is encrypted);
 //   MSG_CS_PublicY gets login.zones with a new session key; MSG_CS_Dispatch gets login.dispatch,
@@ -16,8 +16,9 @@
 //   listed its name is logged.
 // Message bodies are JSON with the contracts' C# property names; a string "$key" stands for the
 // connection's value of key (account, guid, name, gender, vocation, now, session_key, reconnect,
-// game_host, game_port, and those of the role_choices entry of the vocation and gender sent). Accounts the server meets and the roles it makes are kept in
-// data.save.json beside the data file.
+// game_host, game_port, and the keys of the role_choices entry of the vocation and gender sent).
+// The accounts the server meets and the roles it makes are kept in data.save.json beside the data
+// file.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -48,7 +49,7 @@ static class Program
         public Dictionary<string, JsonNode> values = new Dictionary<string, JsonNode>();
     }
 
-    static int Main(string[] args)
+    static void Main(string[] args)
     {
         dataPath = Path.GetFullPath(args.Length > 0 ? args[0] : Path.Combine(AppContext.BaseDirectory, "data.json"));
         savePath = Path.Combine(Path.GetDirectoryName(dataPath), "data.save.json");
@@ -57,7 +58,6 @@ static class Program
         Listen("game_server", data);
         Console.WriteLine("data: " + dataPath);
         Thread.Sleep(Timeout.Infinite);
-        return 0;
     }
 
     // Read again for every connection, so a change to the file (login.refused) holds from the
