@@ -11,7 +11,8 @@
 //   account has a role; MSG_CS_CreateChar makes the role from role_template with the name, gender
 //   and vocation sent and gets game.create_char. Then the role's messages are pushed, and
 //   game.enter_game_finish.
-// - MSG_CSC_HeartBeat is answered in kind; every packet's header carries the server time.
+// - MSG_CSC_HeartBeat is answered in kind when it awaits a reply (seq not 0); every packet's
+//   header carries the server time.
 // - any other request gets the replies listed under its message name in "replies"; with none
 //   listed its name is logged.
 // Message bodies are JSON with the contracts' C# property names; a string "$key" stands for the
@@ -180,7 +181,7 @@ static class Program
                 break;
             }
             case proto.MSG_CSC_HeartBeat:
-                Send(peer, seq, new proto.MSG_CSC_HeartBeat());
+                if (seq != 0) Send(peer, seq, new proto.MSG_CSC_HeartBeat());
                 break;
             default:
                 JsonArray replies = data["replies"]?[message.GetType().Name]?.AsArray();
