@@ -957,8 +957,8 @@ namespace proto
         [global::ProtoBuf.ProtoEnum(Name=@"Priest", Value=6)]
         Priest = 6,
 
-        // Named only by the game: the serializer has no number for these, so they take
-        // the numbers after the last one it knows.
+        // Named only by the game (the create-character screen's choice): it takes the number
+        // after the last VOC_ one, which MSG_CS_CreateChar's reader and writer carry.
         [global::ProtoBuf.ProtoEnum(Name=@"RV_MAGE", Value=7)]
         RV_MAGE = 7
     }

@@ -485,7 +485,7 @@ namespace DorneLix
             if (value.vocationSpecified)
             {
                 // Vocation uses the same explicit mapping as gender: VOC_HORSE is -1 and the rest
-                // run 0 through 6. Writer and reader tables must stay in step.
+                // run 0 through 7. Writer and reader tables must stay in step.
                 RoleVocation vocation = value.vocation;
                 ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
                 switch (vocation)
@@ -520,6 +520,10 @@ namespace DorneLix
                     
                     case RoleVocation.VOC_HORSEMAN:
                         ProtoWriter.WriteInt32(6, writer);
+                        break;
+                    
+                    case RoleVocation.RV_MAGE:
+                        ProtoWriter.WriteInt32(7, writer);
                         break;
                     
                     // An unmapped vocation throws; the field header has already been written at
@@ -613,7 +617,7 @@ namespace DorneLix
                             ProtoReader.NoteObject(item3, reader);
                             value = item3;
                         }
-                        // Values outside -1 to 6 throw, so a client that sends a newer vocation
+                        // Values outside -1 to 7 throw, so a client that sends a newer vocation
                         // number fails the whole message instead of storing the field as extension
                         // data.
                         raw = reader.ReadInt32();
@@ -649,6 +653,10 @@ namespace DorneLix
                             
                             case 6:
                                 vocation = RoleVocation.VOC_HORSEMAN;
+                                break;
+                            
+                            case 7:
+                                vocation = RoleVocation.RV_MAGE;
                                 break;
                             
                             default:
