@@ -143,7 +143,7 @@ namespace UnityEngine
                 foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                 {
                     Type ft = f.FieldType;
-                    if (typeof(Object).IsAssignableFrom(ft) || typeof(IList).IsAssignableFrom(ft)) list.Add(f);
+                    if (typeof(Object).IsAssignableFrom(ft) || typeof(IList).IsAssignableFrom(ft) || IsHeld(ft)) list.Add(f);
                 }
             }
             fields = list.ToArray();
@@ -154,32 +154,49 @@ namespace UnityEngine
         static void RemapFields(Object o, Dictionary<Object, Object> map)
         {
             if (o is Transform || o is GameObject) return;
+            RemapMembers(o, map);
+        }
+
+        static void RemapMembers(object o, Dictionary<Object, Object> map)
+        {
             foreach (FieldInfo f in FieldsOf(o.GetType()))
             {
                 object v = f.GetValue(o);
-                if (v == null) continue;
-                Object uo = v as Object;
-                Object mapped;
-                if (uo != null)
-                {
-                    if (map.TryGetValue(uo, out mapped)) f.SetValue(o, mapped);
-                    continue;
-                }
-                IList list = v as IList;
-                if (list == null) continue;
-                Type et = v.GetType().IsArray ? v.GetType().GetElementType()
-                    : (v.GetType().IsGenericType ? v.GetType().GetGenericArguments()[0] : null);
-                if (et == null || !typeof(Object).IsAssignableFrom(et)) continue;
-                IList copy;
-                if (v is Array) copy = (IList)((Array)v).Clone();
-                else copy = (IList)Activator.CreateInstance(v.GetType(), list);
-                for (int i = 0; i < copy.Count; i++)
-                {
-                    Object e = copy[i] as Object;
-                    if (e != null && map.TryGetValue(e, out mapped)) copy[i] = mapped;
-                }
-                f.SetValue(o, copy);
+                if (v != null) f.SetValue(o, Remapped(v, map));
             }
+        }
+
+        // A serializable class held in a field is copied with its owner, as the engine copies it.
+        static bool IsHeld(Type t)
+        {
+            return t.IsClass && !typeof(Object).IsAssignableFrom(t) && !typeof(IList).IsAssignableFrom(t)
+                && t.IsDefined(typeof(SerializableAttribute), false) && !t.FullName.StartsWith("System");
+        }
+
+        static readonly MethodInfo sClone = typeof(object).GetMethod("MemberwiseClone", BindingFlags.Instance | BindingFlags.NonPublic);
+
+        static object Remapped(object v, Dictionary<Object, Object> map)
+        {
+            Object uo = v as Object;
+            Object mapped;
+            if (uo != null) return map.TryGetValue(uo, out mapped) ? mapped : v;
+            if (IsHeld(v.GetType()))
+            {
+                object held = sClone.Invoke(v, null);
+                RemapMembers(held, map);
+                return held;
+            }
+            IList list = v as IList;
+            if (list == null) return v;
+            Type et = v.GetType().IsArray ? v.GetType().GetElementType()
+                : (v.GetType().IsGenericType ? v.GetType().GetGenericArguments()[0] : null);
+            if (et == null || !(typeof(Object).IsAssignableFrom(et) || IsHeld(et))) return v;
+            IList copy;
+            if (v is Array) copy = (IList)((Array)v).Clone();
+            else copy = (IList)Activator.CreateInstance(v.GetType(), list);
+            for (int i = 0; i < copy.Count; i++)
+                if (copy[i] != null) copy[i] = Remapped(copy[i], map);
+            return copy;
         }
 
         // Look-ups over the objects in the scene.
