@@ -1,12 +1,17 @@
 // Stand-in for NGUI (the widget library the UI is built on): EventDelegate, a callback kept in a list
-// that widgets run when their event happens (a button click, a toggle or value change).
+// that widgets run when their event happens (a button click, a toggle or value change). One set in a
+// prefab names its target script and method (mTarget, mMethodName).
 using System.Collections.Generic;
+using UnityEngine;
 
+[System.Serializable]
 public class EventDelegate
 {
 	public delegate void Callback();
 
 	Callback mCallback;
+	MonoBehaviour mTarget;
+	string mMethodName;
 
 	/// <summary>A one-shot delegate is removed from its list after it has run once.</summary>
 	public bool oneShot = false;
@@ -18,6 +23,8 @@ public class EventDelegate
 
 	public bool Execute()
 	{
+		if (mCallback == null && mTarget != null)
+			mCallback = (Callback)System.Delegate.CreateDelegate(typeof(Callback), mTarget, mMethodName);
 		if (mCallback == null) return false;
 		mCallback();
 		return true;

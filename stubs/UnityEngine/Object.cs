@@ -169,7 +169,7 @@ namespace UnityEngine
         // A serializable class held in a field is copied with its owner, as the engine copies it.
         static bool IsHeld(Type t)
         {
-            return t.IsClass && !typeof(Object).IsAssignableFrom(t) && !typeof(IList).IsAssignableFrom(t)
+            return (t.IsClass || t.IsValueType && !t.IsPrimitive && !t.IsEnum) && !typeof(Object).IsAssignableFrom(t) && !typeof(IList).IsAssignableFrom(t)
                 && t.IsDefined(typeof(SerializableAttribute), false) && !t.FullName.StartsWith("System");
         }
 
