@@ -24,7 +24,14 @@ public class EventDelegate
 	public bool Execute()
 	{
 		if (mCallback == null && mTarget != null)
-			mCallback = (Callback)System.Delegate.CreateDelegate(typeof(Callback), mTarget, mMethodName);
+		{
+			// The prefab names the target's object; the method is on one of its scripts.
+			foreach (MonoBehaviour mb in mTarget.GetComponents<MonoBehaviour>())
+			{
+				var method = mb.GetType().GetMethod(mMethodName, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic, null, System.Type.EmptyTypes, null);
+				if (method != null) mCallback = (Callback)System.Delegate.CreateDelegate(typeof(Callback), mb, method);
+			}
+		}
 		if (mCallback == null) return false;
 		mCallback();
 		return true;
