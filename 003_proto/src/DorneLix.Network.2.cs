@@ -1976,8 +1976,9 @@ namespace proto
     [global::ProtoBuf.ProtoEnum(Name=@"NORMAL", Value=0)]
     NORMAL = 0,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"EXPLORE_MAP_TYPE_SPECIAL", Value=19)]
-    EXPLORE_MAP_TYPE_SPECIAL = 19,
+    // The main menu's explore button opens the normal map with it.
+    [global::ProtoBuf.ProtoEnum(Name=@"EXPLORE_MAP_TYPE_SPECIAL", Value=0)]
+    EXPLORE_MAP_TYPE_SPECIAL = 0,
 
     [global::ProtoBuf.ProtoEnum(Name=@"EMT_DEFAULT", Value=0)]
     EMT_DEFAULT = 0,

@@ -153,14 +153,17 @@ namespace table
     EXPORE = 71,
     [global::ProtoBuf.ProtoEnum(Name=@"SUMMON", Value=72)]
     SUMMON = 72,
-    [global::ProtoBuf.ProtoEnum(Name=@"ADVENTURE", Value=73)]
-    ADVENTURE = 73,
+    // The main city's buildings (MainPanel) name the functions they jump to: adventure is
+    // Explore, the arena building PVP is arena, the activity building ACTIVITY is kStage (the
+    // battle activities); each takes that function's number so DoJump opens its screen.
+    [global::ProtoBuf.ProtoEnum(Name=@"ADVENTURE", Value=34)]
+    ADVENTURE = 34,
     [global::ProtoBuf.ProtoEnum(Name=@"TAVERN", Value=74)]
     TAVERN = 74,
-    [global::ProtoBuf.ProtoEnum(Name=@"PVP", Value=75)]
-    PVP = 75,
-    [global::ProtoBuf.ProtoEnum(Name=@"ACTIVITY", Value=76)]
-    ACTIVITY = 76,
+    [global::ProtoBuf.ProtoEnum(Name=@"PVP", Value=43)]
+    PVP = 43,
+    [global::ProtoBuf.ProtoEnum(Name=@"ACTIVITY", Value=19)]
+    ACTIVITY = 19,
     [global::ProtoBuf.ProtoEnum(Name=@"GUILD", Value=77)]
     GUILD = 77,
     [global::ProtoBuf.ProtoEnum(Name=@"STORE", Value=78)]
