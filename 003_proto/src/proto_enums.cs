@@ -53,14 +53,16 @@ namespace proto
         [global::ProtoBuf.ProtoEnum(Name=@"ACTIVITY_STATE_OPEN", Value=8)]
         ACTIVITY_STATE_OPEN = 8,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"ASF_STATE_START", Value=9)]
-        ASF_STATE_START = 9,
+        // An activity's state on the wire (ActivityInfo.state, which the serializer reads as 0, 1
+        // or 2): not started, running, ended.
+        [global::ProtoBuf.ProtoEnum(Name=@"ASF_STATE_START", Value=1)]
+        ASF_STATE_START = 1,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"ASF_STATE_UNKNOWN", Value=10)]
-        ASF_STATE_UNKNOWN = 10,
+        [global::ProtoBuf.ProtoEnum(Name=@"ASF_STATE_UNKNOWN", Value=0)]
+        ASF_STATE_UNKNOWN = 0,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"ASF_STATE_END", Value=11)]
-        ASF_STATE_END = 11,
+        [global::ProtoBuf.ProtoEnum(Name=@"ASF_STATE_END", Value=2)]
+        ASF_STATE_END = 2,
 
         [global::ProtoBuf.ProtoEnum(Name=@"NOT_OPEN", Value=12)]
         NOT_OPEN = 12,
