@@ -126,17 +126,22 @@ namespace DorneLix.Network
             p.gs_login_info.network =  "wifi";
             p.gs_login_info.telecom_oper = "m";
             p.gs_login_info.client_version = ManifestManager.Instance.VersionStr;
-            p.gs_login_info.device_token = DeviceInfoManager.Instance.GetDeviceToken();
             p.gs_login_info.screen_resolution = string.Format("{0}:{1}", Screen.width, Screen.height);
             p.gs_login_info.os = SDKManager.Instance.GetOSStr();
-            p.gs_login_info.osversion = DeviceInfoManager.Instance.GetOSVersion();
-            p.gs_login_info.phonetype = DeviceInfoManager.Instance.GetPhoneVersion();
             // Sent empty when the Adjust SDK is not allowed, so Adjust is not queried in that
             // case.
             p.gs_login_info.adjust_id = !SDKManager.Instance.allowAjustSdk ? string.Empty : com.adjust.sdk.Adjust.getAdid();
             p.gs_login_info.channel = ConfigManager.Instance.GetChannelNameStr();
-            // On Android, idfa carries the advertising id from loginRes. On iPhone it is filled
-            // from GetIMEI. Other platforms leave imei and idfa unset.
+            // The device's token, OS, phone type and MAC come from the phone's device bridge. On
+            // Android, idfa carries the advertising id from loginRes. On iPhone it is filled from
+            // GetIMEI. Other platforms have no device bridge and leave these fields unset.
+            if (Application.platform == RuntimePlatform.Android || Application.platform == RuntimePlatform.IPhonePlayer)
+            {
+                p.gs_login_info.device_token = DeviceInfoManager.Instance.GetDeviceToken();
+                p.gs_login_info.osversion = DeviceInfoManager.Instance.GetOSVersion();
+                p.gs_login_info.phonetype = DeviceInfoManager.Instance.GetPhoneVersion();
+                p.gs_login_info.mac = DeviceInfoManager.Instance.GetMacAddress();
+            }
             if (Application.platform == RuntimePlatform.Android)
             {
                 p.gs_login_info.imei = DeviceInfoManager.Instance.GetIMEI();
@@ -146,7 +151,6 @@ namespace DorneLix.Network
             {
                 p.gs_login_info.idfa = DeviceInfoManager.Instance.GetIMEI();
             }
-            p.gs_login_info.mac = DeviceInfoManager.Instance.GetMacAddress();
             p.login_info = new proto.LoginInfo();
             p.login_info.account = LoginManager.Instance.GSNewAccount;
             p.login_info.sign = Encoding.ASCII.GetBytes(SDKManager.Instance.loginRes.user_pwd);
