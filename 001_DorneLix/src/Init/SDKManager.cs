@@ -2,9 +2,10 @@ using UnityEngine;
 
 /// <summary>
 /// The platform SDK of this build. There is no channel SDK, store or sign-in service behind it:
-/// initialisation succeeds at once, a channel login succeeds with no channel account
-/// (loginRes.isChannel false, so the game's own account login goes on) and every payment comes
-/// back unpaid.
+/// the account type is the game's own (ELMERO: a guest account on the first login, then the
+/// register panel's or the saved one), initialisation succeeds at once, a channel login succeeds
+/// with no channel account (loginRes.isChannel false, so the game's own account login goes on)
+/// and every payment comes back unpaid.
 /// </summary>
 public class SDKManager : BaseSDKManager
 {
@@ -43,6 +44,11 @@ public class SDKManager : BaseSDKManager
 		{
 			m_onInitDelegate(true);
 		}
+	}
+
+	public override proto.AccountType GetAccountType()
+	{
+		return proto.AccountType.ELMERO;
 	}
 
 	public override void ChannelLogin(OnLoginNotifyDel onNotify)
