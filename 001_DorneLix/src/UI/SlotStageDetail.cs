@@ -11,18 +11,18 @@ namespace DorneLix.UI
     }
 
     /// <summary>
-    /// One award slot of the stage detail panel: a GridAward made from the template, whose click
-    /// shows the award's details.
+    /// One award slot of the stage detail panel: a GridAwardSquare made from the template (the
+    /// panel loads new_grid_award_square), whose click shows the award's details.
     /// </summary>
     public class SlotStageDetail : SlotTypeBase
     {
         public Transform tf_award_holder;
 
-        private GridAward grid_award_;
+        private GridAwardSquare grid_award_;
 
         public void SetupPrefabGameObject(GameObject template)
         {
-            grid_award_ = UICommon.InstantiatePrefabToHolder(template, tf_award_holder != null ? tf_award_holder : transform).GetComponent<GridAward>();
+            grid_award_ = UICommon.InstantiatePrefabToHolder(template, tf_award_holder != null ? tf_award_holder : transform).GetComponent<GridAwardSquare>();
             grid_award_.SetDetailClick();
         }
 
