@@ -43,6 +43,13 @@ namespace DorneLix.UI
 
         public GameObject friends_btn;
 
+        // The menu's explore, activity and colosseum buttons, wired to their handlers below.
+        public GameObject explore_btn;
+
+        public GameObject activity_btn;
+
+        public GameObject colosseum_btn;
+
         public SlotChatItem chat_item;
 
         public UISprite chat_bg;
@@ -92,6 +99,9 @@ namespace DorneLix.UI
             UIEventListener.Get(raiders_btn).onClick += OnRaidersClick;
             UIEventListener.Get(friends_btn).onClick += OnFriendButtonClick;
             UIEventListener.Get(obj_add_big_boxcollider).onClick += AddBigBox;
+            UIEventListener.Get(explore_btn).onClick += OnMainExploreButtonClick;
+            UIEventListener.Get(activity_btn).onClick += OnMainActivityButtonClick;
+            UIEventListener.Get(colosseum_btn).onClick += OnColosseumButtonClick;
             // Hidden first so that RefreshMailRed, run inside RefreshRedHint, decides this dot
             // from the tracked set.
             obj_add_red.gameObject.SetActive(false);
