@@ -1,0 +1,321 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using DorneLix.Network;
+using DorneLix.UI;
+using UnityEngine;
+using Xunit;
+
+namespace DorneLix.Tests
+{
+    /// <summary>
+    /// Group D jobs (explore, arena, single PVE) as the game runs them: the UI is started as the
+    /// game starts it, with the shipped prefabs and tables in a player folder of its own; the
+    /// role's messages and the replies the game-server stand-in lists go through the game's
+    /// dispatcher, touches through UICamera, and requests are read where NetworkManager keeps the
+    /// last one sent.
+    /// </summary>
+    [Collection("Engine")]
+    public class GroupDTests : IDisposable
+    {
+        const BindingFlags All = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
+        readonly List<GameObject> roots = new List<GameObject>();
+        readonly string savedDir = Directory.GetCurrentDirectory();
+        readonly string savedEmbed = DorneLix.Util.ResourceHelper.embedPath;
+        readonly string savedWriteRead = DorneLix.Util.ResourceHelper.writeReadPath;
+        readonly string folder = Path.Combine(Path.GetTempPath(), "groupd-" + Guid.NewGuid().ToString("N"));
+        readonly Dispatcher dispatcher = new Dispatcher();
+        UIManager ui;
+
+        static void ClearLoadedAssets()
+        {
+            var loaded = (System.Collections.IDictionary)typeof(Resources).GetField("sLoaded", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            loaded.Clear();
+        }
+
+        static string RepoRoot()
+        {
+            string dir = AppContext.BaseDirectory;
+            while (!Directory.Exists(Path.Combine(dir, "Resources", "Prefabs_UI")))
+                dir = Path.GetDirectoryName(dir.TrimEnd('/'));
+            return dir;
+        }
+
+        // A class of the game (most are internal to it).
+        static Type GameType(string name)
+        {
+            return typeof(Panel).Assembly.GetType("DorneLix." + name, true);
+        }
+
+        static object Game(string manager)
+        {
+            return GameType(manager).GetProperty("Instance").GetValue(null);
+        }
+
+        static object Call(object o, string method, params object[] args)
+        {
+            foreach (MethodInfo m in o.GetType().GetMethods(All))
+                if (m.Name == method && m.GetParameters().Length == args.Length)
+                    return m.Invoke(o, args);
+            throw new MissingMethodException(o.GetType().Name, method);
+        }
+
+        static T Field<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, All).GetValue(o);
+        }
+
+        static void Frames(int n)
+        {
+            for (int i = 0; i < n; i++)
+                EngineLoop.RunFrame(0.05f);
+        }
+
+        // The player's folder: the repo's prefabs, and the shipped tables extracted where the game
+        // reads them; the tables are read by the game's own loader.
+        void Boot()
+        {
+            Directory.CreateDirectory(Path.Combine(folder, "PersistentData", "Tables"));
+            Directory.CreateSymbolicLink(Path.Combine(folder, "Resources"), Path.Combine(RepoRoot(), "Resources"));
+            foreach (string file in Directory.GetFiles(Path.Combine(AppContext.BaseDirectory, "StreamingAssets", "Tables"), "*.bytes"))
+                File.Copy(file, Path.Combine(folder, "PersistentData", "Tables", Path.GetFileName(file)));
+            Directory.SetCurrentDirectory(folder);
+            ClearLoadedAssets();
+            GC.KeepAlive(typeof(TableSerializer0).Assembly);
+            GC.KeepAlive(typeof(TableSerializer1).Assembly);
+            ResetTables();
+
+            GameObject main = new GameObject("MainRoot");
+            GlobalVars.Instance = main.AddComponent<GlobalVars>();
+            main.AddComponent<MainRoot>();
+            GlobalVars.Instance.ExtractResources = true;
+            GlobalVars.Instance.IsLoadUIPrefab = true;
+            roots.Add(main);
+            main.AddComponent<DorneLix.Locale.Localization>().Initialize(true);
+            TableManager.Instance.LoadAllTableInThread();
+            for (int i = 0; i < 200 && !TableManager.Instance.IsLoadFinished; i++)
+            {
+                Frames(1);
+                System.Threading.Thread.Sleep(10);
+            }
+            Assert.True(TableManager.Instance.IsLoadFinished);
+
+            GameObject root = new GameObject("UIRoot");
+            root.AddComponent<UIRoot>();
+            root.AddComponent<UIPanel>();
+            GameObject cam = new GameObject("Camera");
+            cam.AddComponent<Camera>();
+            cam.AddComponent<UICamera>();
+            cam.transform.parent = root.transform;
+            UIManager.UIRootGo = root;
+            roots.Add(root);
+            GameObject mgr = new GameObject("UIManager");
+            roots.Add(mgr);
+            UIManager.s_instance = ui = mgr.AddComponent<UIManager>();
+            mgr.AddComponent<NetworkManager>();
+            AvatarRendererManager.Init(mgr);
+            main.GetComponent<MainRoot>().StartCoroutine(ui.AwakeCoroutine());
+            Frames(10);
+
+            Call(Game("UserManager"), "CleanUp");
+            object heroes = Game("HeroManager");
+            heroes.GetType().GetField("user_hero_data_", All).SetValue(heroes, null);
+            Call(heroes, "CleanUp");
+            Call(Game("ExploreManager"), "CleanUp");
+            Call(Game("ArenaManager"), "CleanUp");
+            ItemManager.Instance.CleanUp();
+            Connection.CacheMessage = null;
+        }
+
+        static void ResetTables()
+        {
+            foreach (var field in typeof(TableManager).GetFields())
+            {
+                if (field.FieldType.GetMethod("LoadFromFileInThread") != null)
+                    field.SetValue(TableManager.Instance, Activator.CreateInstance(field.FieldType));
+            }
+        }
+
+        public void Dispose()
+        {
+            foreach (GameObject go in roots)
+                UnityEngine.Object.DestroyImmediate(go);
+            UIManager.s_instance = null;
+            AvatarRendererManager.Instance = null;
+            GlobalVars.Instance = null;
+            SystemAwardManager.Instance.CleanUp();
+            Call(Game("UserManager"), "CleanUp");
+            Call(Game("ExploreManager"), "CleanUp");
+            Call(Game("ArenaManager"), "CleanUp");
+            ItemManager.Instance.CleanUp();
+            Connection.CacheMessage = null;
+            ResetTables();
+            ClearLoadedAssets();
+            Directory.SetCurrentDirectory(savedDir);
+            DorneLix.Util.ResourceHelper.embedPath = savedEmbed;
+            DorneLix.Util.ResourceHelper.writeReadPath = savedWriteRead;
+            Directory.Delete(folder, true);
+        }
+
+        // The role's messages as the stand-in pushes them on entry (stubs/GameServer/data.json):
+        // chapter 1 finished with 8 stars (its first star award claimed), chapter 2 begun.
+        void EnterRole()
+        {
+            dispatcher.Execute(new proto.MSG_SC_UserInfo { version = 1, name = "Arin", level = 1, energy = 60, gold = 1000, diamond = 100 });
+            var heroes = new proto.MSG_SC_HeroInfo { version = 1, is_full = true };
+            heroes.heros.Add(new proto.HeroInfo { grid_index = 0, id = 0, level = 1, star = 1 });
+            dispatcher.Execute(heroes);
+            var lineup = new proto.MSG_SC_LineUpInfo { version = 1 };
+            var first = new proto.LineUpInfo { lineup_index = 0 };
+            first.heros.Add(new proto.LineUpPosInfo { hero_index = 0 });
+            lineup.lineup_infos.Add(first);
+            lineup.default_linup_indexs.Add(0);
+            dispatcher.Execute(lineup);
+            var explore = new proto.MSG_SC_ExploreInfo { version = 1 };
+            byte[] normal = new byte[40];
+            normal[0] = 0x0F; normal[1] = 0x07; normal[2] = 0x0F; normal[20] = 0x03;
+            explore.stage_status.Add(normal);
+            explore.stage_status.Add(new byte[40]);
+            explore.map_award_flag.Add(new byte[] { 0x01 });
+            explore.map_award_flag.Add(new byte[] { 0x00 });
+            dispatcher.Execute(explore);
+        }
+
+        Panel Get(string panel)
+        {
+            return ui.GetPanel(GameType("UI." + panel));
+        }
+
+        Panel Open(string panel, params object[] args)
+        {
+            Type type = GameType("UI." + panel);
+            ui.StartCoroutine(ui.AsyncGetPanel(type, p => Call(p, "Open", args)));
+            Frames(20);
+            Panel shown = ui.GetPanel(type);
+            Assert.True(shown != null && shown.Show, panel + " shown");
+            return shown;
+        }
+
+        void Tap(GameObject go)
+        {
+            UICamera.Click(go);
+            Frames(10);
+        }
+
+        string Notice()
+        {
+            return ui.noticePanel.transform.Find("background/text_area").GetComponent<UILabel>().text;
+        }
+
+        // Explore: the map opens on the reached chapter with its stars; the chapter's second star
+        // award is claimed with MSG_CS_ExploreMapAward, and the stand-in's reply marks it claimed.
+        [Fact]
+        public void ExploreMapShowsTheChapterAndItsStarAwardIsClaimed()
+        {
+            Boot();
+            EnterRole();
+            Panel map = Open("ExploreMapPanel", proto.ExploreMapType.NORMAL);
+            Assert.Equal("The Frontier Road", Field<UILabel>(map, "lb_section_name").text);
+            Assert.Equal("8/9", Field<UILabel>(map, "starGetNum").text);
+
+            Panel award = Open("ChapterAwardPanel", proto.ExploreMapType.NORMAL, 0);
+            var slots = Field<List<SlotChapterAward>>(award, "slotAwardList");
+            Assert.True(slots[0].getAwardBtn[2].activeSelf);   // claimed
+            Assert.True(slots[1].getAwardBtn[1].activeSelf);   // can be claimed: 8 stars of 6
+            Assert.True(slots[2].getAwardBtn[0].activeSelf);   // 9 stars not reached
+            Tap(slots[1].getAwardBtn[1]);
+            var sent = (proto.MSG_CS_ExploreMapAward)Connection.CacheMessage;
+            Assert.Equal(1, sent.award_index);
+            Assert.Equal(0, sent.section_index);
+
+            dispatcher.Execute(new proto.MSG_SC_ExploreMapAward { section_index = 0, map_type = 0, award_index = 1, ret_type = proto.MSG_SC_ExploreMapAward.RetType.OK });
+            Frames(5);
+            Assert.True(slots[1].getAwardBtn[2].activeSelf);
+        }
+
+        // A chapter above the role's level opens the chapter challenge with the level it needs.
+        [Fact]
+        public void ExploreChapterAboveTheLevelShowsItsChallenge()
+        {
+            Boot();
+            EnterRole();
+            Panel map = Open("ExploreMapPanel", proto.ExploreMapType.NORMAL);
+            Tap(Field<GameObject>(map, "obj_right_button"));
+            Frames(10);
+            Panel challenge = Get("ChapterChallengePanel");
+            Assert.True(challenge != null && challenge.Show);
+            Assert.Equal("Level 5 required", Field<UILabel>(challenge, "lb_level").text);
+        }
+
+        // Stage detail: a stage the role can pay for sends MSG_CS_ExploreChallenge for its place on
+        // the map; one costing more gold than the role has opens the get-gold panel and sends none.
+        [Fact]
+        public void StageDetailChallengesOrAsksForGold()
+        {
+            Boot();
+            EnterRole();
+            object explore = Game("ExploreManager");
+            object stage = Call(explore, "GetStage", proto.ExploreMapType.NORMAL, 0, 1);
+            Panel detail = Open("StageDetailPanel", stage, proto.LineUpType.LineUpType_Explore);
+            Assert.Equal("Bandit Ridge", Field<UILabel>(detail, "titleName").text);
+            Tap(Field<GameObject>(detail, "fightBtn"));
+            var sent = (proto.MSG_CS_ExploreChallenge)Connection.CacheMessage;
+            Assert.Equal(0, sent.section_index);
+            Assert.Equal(1, sent.stage_index);
+            Assert.Equal(0, sent.map_type);
+            detail.Show = false;
+
+            Connection.CacheMessage = null;
+            object costly = Call(explore, "GetStage", proto.ExploreMapType.NORMAL, 0, 2);
+            detail = Open("StageDetailPanel", costly, proto.LineUpType.LineUpType_Explore);
+            Assert.Equal("-5000", Field<UILabel>(detail, "powerConsume").text);
+            Tap(Field<GameObject>(detail, "fightBtn"));
+            Frames(10);
+            Assert.True(ui.IsPanelVisible<GetGoldPanel>());
+            Assert.Null(Connection.CacheMessage);
+        }
+
+        // Arena: the open reply fills the panel with the role's rank and its challenges used.
+        [Fact]
+        public void ArenaOpenReplyShowsRankAndChallenges()
+        {
+            Boot();
+            EnterRole();
+            var sync = new proto.MSG_SC_ArenaSynInfo { version = 1, challenge_times = 1, lineup_info = new proto.LineUpInfo { lineup_index = 0 } };
+            sync.lineup_info.heros.Add(new proto.LineUpPosInfo { hero_index = 0 });
+            dispatcher.Execute(sync);
+            var open = new proto.MSG_SC_ArenaOpen { rank = 57, challenge_cooldown = 0 };
+            open.challenge_list.Add(new proto.ArenaChallengeInfo { rank = 12, guid = 9001, level = 8, name = "Brannoc", combat_power = 820 });
+            dispatcher.Execute(open);
+            Frames(20);
+            Panel arena = Get("ArenaPanel");
+            Assert.True(arena != null && arena.Show);
+            Assert.Equal("Rank 57", Field<UILabel>(arena, "lb_rank_num").text);
+            Assert.Equal("1/5", Field<UILabel>(arena, "lb_challenge_times").text);
+        }
+
+        // Single PVE: the running activities are listed; a closed one above the role's level gets
+        // the game's level message instead of its detail.
+        [Fact]
+        public void SinglePveListsActivitiesAndRefusesALockedOne()
+        {
+            Boot();
+            EnterRole();
+            var info = new proto.MSG_SC_ActivityInfo { version = 1, full = true };
+            info.infos.Add(new proto.ActivityInfo { id = 1, display = true, open = true, state = proto.ActivityStateFlag.ASF_STATE_START, times = 1, maxtimes = 3 });
+            info.infos.Add(new proto.ActivityInfo { id = 2, display = true, open = false, state = proto.ActivityStateFlag.ASF_STATE_UNKNOWN, maxtimes = 3 });
+            dispatcher.Execute(info);
+            Panel pve = Open("SinglePvePanel", PveActivityPanelType.Single);
+            var container = Field<ContainerScrollView>(pve, "script_slot_container");
+            var locked = container.GetElement<SlotActivityPve>("2");
+            Assert.Equal("Hero Trial", locked.lb_name.text);
+            Assert.NotNull(container.GetElement<SlotActivityPve>("1"));
+            Call(pve, "OnSlotActivityClick", locked.gameObject);
+            Frames(5);
+            Assert.Equal("Opens at level 10.", Notice());
+            Panel detail = Get("SinglePveDetailPanel");
+            Assert.True(detail == null || !detail.Show);
+        }
+    }
+}
