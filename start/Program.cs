@@ -3,7 +3,7 @@
 // Localization) and runs frames. Here the frames are run by the engine stand-in's loop, 30 a
 // second, until the game quits or the given number of seconds have passed. The player's touches
 // come from standard input, one a line: "tap <name or path of an object>", "type <name or path>
-// <text>" (an input field) and "wait <seconds>" (game seconds before the next line). The screen is
+// <text>" (an input field; no text empties it) and "wait <seconds>" (game seconds before the next line). The screen is
 // printed each time the shown panels change and after each touch: each shown panel's name with
 // the texts of its visible labels (without their markup).
 using System;
@@ -82,7 +82,7 @@ static class Program
             next = Time.time + float.Parse(words[1], CultureInfo.InvariantCulture);
             return false;
         }
-        if ((words[0] == "tap" && words.Length == 2) || (words[0] == "type" && words.Length == 3))
+        if ((words[0] == "tap" && words.Length == 2) || (words[0] == "type" && words.Length >= 2))
         {
             GameObject go = Find(words[1]);
             UIInput input = go != null ? go.GetComponent<UIInput>() : null;
@@ -92,7 +92,7 @@ static class Program
             else
             {
                 input.isSelected = true;
-                input.value = words[2];
+                input.value = words.Length == 3 ? words[2] : "";
                 input.isSelected = false;
             }
             return true;
