@@ -156,7 +156,10 @@ namespace DorneLix.Tests
         // drops the cached request, and the client clock takes the server time from the reply's
         // header. A reply that comes in two pieces waits for its rest; a message LoginState does
         // not take is dropped. The zone's dispatch reply then sends the client on to the game
-        // server it names, in GSLoginState, with the role's guid.
+        // server it names, in GSLoginState, with the role's guid: its game-server login carries
+        // the account the login server returned and no device fields (no phone here); an account
+        // with a role goes on to GameState, takes the role's pushed user info, and the
+        // MSG_SC_EnterGameFinish that ends the entry sends it to the main scene.
         [Fact]
         public void LoginConnectsExchangesKeysAndKeepsTheSessionKey()
         {
@@ -171,11 +174,14 @@ namespace DorneLix.Tests
             try
             {
                 if (ownGlobals) GlobalVars.Instance = root.AddComponent<GlobalVars>();
+                MainRoot main = root.AddComponent<MainRoot>();
+                main.InitScene();
                 UIManager.s_instance = root.AddComponent<UIManager>();
                 typeof(UIManager).GetProperty("broadcastMsgPanel").SetValue(UIManager.s_instance, root.AddComponent<BroadcastMessagePanel>());
                 NetworkManager network = root.AddComponent<NetworkManager>();
                 LoginManager.Instance.CleanUp();
                 NoticeManager.Instance.CleanUp();
+                ItemManager.Instance.CleanUp();
                 // What the start-up's channel files and the login panel's account give the SDK.
                 SDKManager.Instance.channel_info = new BaseSDKManager.SubChannelInfo { channel_no = "1", game_name = "dornelix" };
                 SDKManager.Instance.loginRes.InitTestAccout("player-one", "secret", "player-one");
@@ -194,7 +200,7 @@ namespace DorneLix.Tests
                     int length; ushort seq; Header header;
                     var login = (proto.MSG_CS_Login)codec.Decode(packet, 0, packet.Length, out length, out seq, out header, null);
                     Assert.Equal("player-one", login.login_info.account);
-                    Assert.Equal(proto.AccountType.AT_LAUNCH, login.login_info.account_type);
+                    Assert.Equal(proto.AccountType.ELMERO, login.login_info.account_type);
                     Assert.Equal(proto.PayType.PT_SDK, login.login_info.pay_type);
                     peer.Send(codec.Encode(new proto.MSG_SC_Login { ret = proto.ErrorCode.ERROR_SUCCESS, account = "player-one" }, seq, EncryptType.encrypt_fixres_key, null));
                     Assert.True(RunUntil(() => network.NetStatus == NetworkManager.Status.EXCHANGE_SECRET_KEY));
@@ -232,6 +238,25 @@ namespace DorneLix.Tests
                     {
                         Assert.True(RunUntil(() => network.netState.GetType().Name == "GSLoginState"));
                         Assert.Equal(42ul, network.Guid);
+
+                        Assert.True(RunUntil(() => game.Available > 0));
+                        packet = ReadPacket(game);
+                        var gsLogin = (proto.MSG_CS_GSLogin)codec.Decode(packet, 0, packet.Length, out length, out seq, out header, null);
+                        Assert.Equal("player-one", gsLogin.login_info.account);
+                        Assert.Equal("session-1", gsLogin.gs_login_info.session_key);
+                        Assert.False(gsLogin.gs_login_info.device_tokenSpecified);
+                        game.Send(codec.Encode(new proto.MSG_SC_GSLogin { ret = proto.ErrorCode.ERROR_SUCCESS, has_char = true, kick_timeout = -1 }, seq, EncryptType.encrypt_fixres_key, null));
+                        Assert.True(RunUntil(() => network.netState.GetType().Name == "GameState"));
+                        game.Send(codec.Encode(new proto.MSG_SC_UserInfo { name = "Arin", level = 1, gold = 1000 }, 0, EncryptType.encrypt_fixres_key, null));
+                        game.Send(codec.Encode(new proto.MSG_SC_EnterGameFinish(), 0, EncryptType.encrypt_fixres_key, null));
+                        Assert.True(RunUntil(() => network.NetStatus == NetworkManager.Status.ENTER_GAME_FINISH));
+                        // The user manager is internal to the game.
+                        Type users = typeof(NetworkManager).Assembly.GetType("DorneLix.UserManager");
+                        object user = users.GetProperty("Instance").GetValue(null);
+                        Assert.Equal("Arin", ((proto.MSG_SC_UserInfo)users.GetProperty("DynamicInfo").GetValue(user)).name);
+                        Assert.True(network.EnterGameFinish);
+                        Assert.Equal(eSceneState.kMain, main.loading_param.target_scene_state);
+                        Assert.Equal("main_zhujiemian", main.loading_param.target_scene_name);
                     }
                 }
             }
