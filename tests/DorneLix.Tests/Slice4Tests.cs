@@ -273,6 +273,74 @@ namespace DorneLix.Tests
             }
         }
 
+        // A login the login server refuses: the client tells the player with the game's popup
+        // (the login-failed text and a back-to-login button, from the shipped popup prefab) and
+        // goes no further (no key is sent).
+        [Fact]
+        public void RefusedLoginShowsThePopupAndStops()
+        {
+            UIManager savedUi = UIManager.s_instance;
+            BaseSDKManager.SubChannelInfo savedChannel = SDKManager.Instance.channel_info;
+            string savedFailed = DorneLix.Locale.Text.login_failed, savedBack = DorneLix.Locale.Text.reconnect_return_login;
+            TcpListener server = new TcpListener(IPAddress.Loopback, 0);
+            server.Start();
+            GameObject root = new GameObject("managers");
+            string dir = AppContext.BaseDirectory;
+            while (!File.Exists(Path.Combine(dir, "DorneLix.sln"))) dir = Path.GetDirectoryName(dir);
+            GameObject popupGo = (GameObject)UnityEngine.Object.Instantiate(AssetBundle.CreateFromFile(Path.Combine(dir, "Resources/Prefabs_UI/PopupWindowPanel.prefab")).mainAsset);
+            bool ownGlobals = MainRoot.Instance == null;
+            try
+            {
+                if (ownGlobals) GlobalVars.Instance = root.AddComponent<GlobalVars>();
+                root.AddComponent<MainRoot>();
+                UIManager.s_instance = root.AddComponent<UIManager>();
+                typeof(UIManager).GetProperty("broadcastMsgPanel").SetValue(UIManager.s_instance, root.AddComponent<BroadcastMessagePanel>());
+                PopupWindowPanel popup = popupGo.GetComponent<PopupWindowPanel>();
+                popupGo.SetActive(false);
+                typeof(UIManager).GetProperty("popupWindowPanel").SetValue(UIManager.s_instance, popup);
+                typeof(UIManager).GetProperty("teamBubblePanel").SetValue(UIManager.s_instance, root.AddComponent<TeamBubblePanel>());
+                DorneLix.Locale.Text.login_failed = "Login failed.";
+                DorneLix.Locale.Text.reconnect_return_login = "Back to login";
+                NetworkManager network = root.AddComponent<NetworkManager>();
+                LoginManager.Instance.CleanUp();
+                SDKManager.Instance.channel_info = new BaseSDKManager.SubChannelInfo { channel_no = "1", game_name = "dornelix" };
+                SDKManager.Instance.loginRes.InitTestAccout("player-two", "secret", "player-two");
+                Type loginState = typeof(NetworkManager).Assembly.GetType("DorneLix.Network.LoginState");
+                loginState.GetProperty("loginIp").SetValue(null, "127.0.0.1");
+                loginState.GetProperty("loginPort").SetValue(null, ((IPEndPoint)server.LocalEndpoint).Port);
+
+                network.NetStatus = NetworkManager.Status.START_LOGIN;
+                Assert.True(RunUntil(() => network.NetStatus == NetworkManager.Status.AUTH));
+                using (Socket peer = server.AcceptSocket())
+                {
+                    Codec codec = new Codec();
+                    byte[] packet = ReadPacket(peer);
+                    int length; ushort seq; Header header;
+                    Assert.Equal("player-two", ((proto.MSG_CS_Login)codec.Decode(packet, 0, packet.Length, out length, out seq, out header, null)).login_info.account);
+                    peer.Send(codec.Encode(new proto.MSG_SC_Login { ret = proto.ErrorCode.ERROR_PERMISSION_DENIED }, seq, EncryptType.encrypt_fixres_key, null));
+                        Assert.True(RunUntil(() => popup.Show && Array.Exists(popup.GetComponentsInChildren<UILabel>(), l => NGUIText.StripSymbols(l.text) == "Login failed.")));
+                    Assert.Equal("Back to login", popup.btns_1[0].LabelText);
+                    Assert.False(popup.btns_1[1].gameObject.activeSelf);
+                    for (int i = 0; i < 10; i++) { EngineLoop.RunFrame(0.02f); Thread.Sleep(5); }
+                    Assert.Equal(0, peer.Available);
+                    Assert.Equal(NetworkManager.Status.AUTH, network.NetStatus);
+                }
+            }
+            finally
+            {
+                Connection.CleanUp();
+                UnityEngine.Object.DestroyImmediate(popupGo);
+                UnityEngine.Object.DestroyImmediate(root);
+                UIManager.s_instance = savedUi;
+                if (ownGlobals) GlobalVars.Instance = null;
+                DorneLix.Locale.Text.login_failed = savedFailed;
+                DorneLix.Locale.Text.reconnect_return_login = savedBack;
+                SDKManager.Instance.channel_info = savedChannel;
+                SDKManager.Instance.loginRes = new BaseSDKManager.LoginResult();
+                server.Stop();
+            }
+        }
+
         // The resource download: the file the server gives is written to the path and the
         // finish delegate hears Finished; a missing file ends in NetWorkError; a download
         // cancelled while it runs ends at the next chunk as cancelled.
