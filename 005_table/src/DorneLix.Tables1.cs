@@ -149,26 +149,26 @@ namespace table
         /// </summary>
         [global::ProtoBuf.ProtoEnum(Name=@"PROPITEMTYPE_MAX", Value=10)]
         PROPITEMTYPE_MAX = 10,
-        // Named by the game code only; where no Read/Write code gives a number they follow the
-        // members above.
-        [global::ProtoBuf.ProtoEnum(Name=@"FRAGMENT", Value=11)]
-        FRAGMENT = 11,
-        [global::ProtoBuf.ProtoEnum(Name=@"CONSUME", Value=12)]
-        CONSUME = 12,
-        [global::ProtoBuf.ProtoEnum(Name=@"TREASUREBOX", Value=13)]
-        TREASUREBOX = 13,
-        [global::ProtoBuf.ProtoEnum(Name=@"PECULIAR", Value=14)]
-        PECULIAR = 14,
-        [global::ProtoBuf.ProtoEnum(Name=@"EXCHANGE", Value=15)]
-        EXCHANGE = 15,
-        [global::ProtoBuf.ProtoEnum(Name=@"FUCTION", Value=16)]
-        FUCTION = 16,
-        [global::ProtoBuf.ProtoEnum(Name=@"SPECIAL", Value=17)]
-        SPECIAL = 17,
-        [global::ProtoBuf.ProtoEnum(Name=@"MISSION", Value=18)]
-        MISSION = 18,
-        [global::ProtoBuf.ProtoEnum(Name=@"ACTIVITY", Value=19)]
-        ACTIVITY = 19,
+        // Named by the game code only: each takes the number of its PROPITEMTYPE_ member; Gen and
+        // PROP_TYPE_EXP, with no such member, follow the members above.
+        [global::ProtoBuf.ProtoEnum(Name=@"FRAGMENT", Value=4)]
+        FRAGMENT = 4,
+        [global::ProtoBuf.ProtoEnum(Name=@"CONSUME", Value=2)]
+        CONSUME = 2,
+        [global::ProtoBuf.ProtoEnum(Name=@"TREASUREBOX", Value=3)]
+        TREASUREBOX = 3,
+        [global::ProtoBuf.ProtoEnum(Name=@"PECULIAR", Value=9)]
+        PECULIAR = 9,
+        [global::ProtoBuf.ProtoEnum(Name=@"EXCHANGE", Value=5)]
+        EXCHANGE = 5,
+        [global::ProtoBuf.ProtoEnum(Name=@"FUCTION", Value=1)]
+        FUCTION = 1,
+        [global::ProtoBuf.ProtoEnum(Name=@"SPECIAL", Value=7)]
+        SPECIAL = 7,
+        [global::ProtoBuf.ProtoEnum(Name=@"MISSION", Value=6)]
+        MISSION = 6,
+        [global::ProtoBuf.ProtoEnum(Name=@"ACTIVITY", Value=8)]
+        ACTIVITY = 8,
         [global::ProtoBuf.ProtoEnum(Name=@"Gen", Value=20)]
         Gen = 20,
         [global::ProtoBuf.ProtoEnum(Name=@"PROP_TYPE_EXP", Value=21)]
