@@ -221,12 +221,14 @@ namespace table
     FUNCTION_ID_EXTRACT_SOUL = 105,
     [global::ProtoBuf.ProtoEnum(Name=@"FUNCTION_ID_SOUL_SHOP", Value=106)]
     FUNCTION_ID_SOUL_SHOP = 106,
-    [global::ProtoBuf.ProtoEnum(Name=@"LINEUP", Value=107)]
-    LINEUP = 107,
-    [global::ProtoBuf.ProtoEnum(Name=@"HERO", Value=108)]
-    HERO = 108,
-    [global::ProtoBuf.ProtoEnum(Name=@"BAG", Value=109)]
-    BAG = 109,
+    // The line-up, hero and bag functions as other screens name them: the numbers of the ones
+    // the main menu names.
+    [global::ProtoBuf.ProtoEnum(Name=@"LINEUP", Value=99)]
+    LINEUP = 99,
+    [global::ProtoBuf.ProtoEnum(Name=@"HERO", Value=127)]
+    HERO = 127,
+    [global::ProtoBuf.ProtoEnum(Name=@"BAG", Value=126)]
+    BAG = 126,
     [global::ProtoBuf.ProtoEnum(Name=@"TUTORIAL_FINISH", Value=110)]
     TUTORIAL_FINISH = 110,
     [global::ProtoBuf.ProtoEnum(Name=@"EQUIP_SMELTING", Value=111)]
