@@ -1,0 +1,305 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using DorneLix.Network;
+using DorneLix.UI;
+using UnityEngine;
+using Xunit;
+
+namespace DorneLix.Tests
+{
+    /// <summary>
+    /// Group A jobs (settings, profile, rename, gift code) as the game runs them: the UI is started
+    /// as the game starts it, with the shipped prefabs and tables in a player folder of its own;
+    /// touches go through UICamera, requests are read where NetworkManager keeps the last one sent,
+    /// and the replies the game-server stand-in lists go through the game's dispatcher.
+    /// </summary>
+    [Collection("Engine")]
+    public class GroupATests : IDisposable
+    {
+        readonly List<GameObject> roots = new List<GameObject>();
+        readonly string savedDir = Directory.GetCurrentDirectory();
+        readonly string savedEmbed = DorneLix.Util.ResourceHelper.embedPath;
+        readonly string savedWriteRead = DorneLix.Util.ResourceHelper.writeReadPath;
+        readonly string folder = Path.Combine(Path.GetTempPath(), "groupa-" + Guid.NewGuid().ToString("N"));
+        readonly Dispatcher dispatcher = new Dispatcher();
+        UIManager ui;
+
+        static void ClearLoadedAssets()
+        {
+            var loaded = (System.Collections.IDictionary)typeof(Resources).GetField("sLoaded", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
+            loaded.Clear();
+        }
+
+        static string RepoRoot()
+        {
+            string dir = AppContext.BaseDirectory;
+            while (!Directory.Exists(Path.Combine(dir, "Resources", "Prefabs_UI")))
+                dir = Path.GetDirectoryName(dir.TrimEnd('/'));
+            return dir;
+        }
+
+        // A manager of the game (internal to the game).
+        static object Game(string manager)
+        {
+            return typeof(Panel).Assembly.GetType("DorneLix." + manager).GetProperty("Instance").GetValue(null);
+        }
+
+        static object Users
+        {
+            get { return Game("UserManager"); }
+        }
+
+        static object Call(object o, string method, params object[] args)
+        {
+            return o.GetType().GetMethod(method).Invoke(o, args);
+        }
+
+        static void Frames(int n)
+        {
+            for (int i = 0; i < n; i++)
+                EngineLoop.RunFrame(0.05f);
+        }
+
+        // The player's folder: the repo's prefabs, and the shipped tables extracted where the game
+        // reads them; the tables are read by the game's own loader.
+        void Boot()
+        {
+            Directory.CreateDirectory(Path.Combine(folder, "PersistentData", "Tables"));
+            Directory.CreateSymbolicLink(Path.Combine(folder, "Resources"), Path.Combine(RepoRoot(), "Resources"));
+            foreach (string file in Directory.GetFiles(Path.Combine(AppContext.BaseDirectory, "StreamingAssets", "Tables"), "*.bytes"))
+                File.Copy(file, Path.Combine(folder, "PersistentData", "Tables", Path.GetFileName(file)));
+            Directory.SetCurrentDirectory(folder);
+            ClearLoadedAssets();
+            GC.KeepAlive(typeof(TableSerializer0).Assembly);
+            GC.KeepAlive(typeof(TableSerializer1).Assembly);
+            ResetTables();
+
+            GameObject main = new GameObject("MainRoot");
+            GlobalVars.Instance = main.AddComponent<GlobalVars>();
+            main.AddComponent<MainRoot>();
+            GlobalVars.Instance.ExtractResources = true;
+            GlobalVars.Instance.IsLoadUIPrefab = true;
+            roots.Add(main);
+            main.AddComponent<DorneLix.Locale.Localization>().Initialize(true);
+            TableManager.Instance.LoadAllTableInThread();
+            for (int i = 0; i < 200 && !TableManager.Instance.IsLoadFinished; i++)
+            {
+                Frames(1);
+                System.Threading.Thread.Sleep(10);
+            }
+            Assert.True(TableManager.Instance.IsLoadFinished);
+
+            GameObject root = new GameObject("UIRoot");
+            root.AddComponent<UIRoot>();
+            root.AddComponent<UIPanel>();
+            GameObject cam = new GameObject("Camera");
+            cam.AddComponent<Camera>();
+            cam.AddComponent<UICamera>();
+            cam.transform.parent = root.transform;
+            UIManager.UIRootGo = root;
+            roots.Add(root);
+            GameObject mgr = new GameObject("UIManager");
+            roots.Add(mgr);
+            UIManager.s_instance = ui = mgr.AddComponent<UIManager>();
+            mgr.AddComponent<NetworkManager>();
+            AvatarRendererManager.Init(mgr);
+            main.GetComponent<MainRoot>().StartCoroutine(ui.AwakeCoroutine());
+            Frames(10);
+
+            Call(Users, "CleanUp");
+            // The heroes are made again for the shipped hero table (an earlier test may have
+            // made them for another).
+            object heroes = Game("HeroManager");
+            heroes.GetType().GetField("user_hero_data_", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(heroes, null);
+            Call(heroes, "CleanUp");
+            Call(Game("AchievementManager"), "CleanUp");
+            ItemManager.Instance.CleanUp();
+            Connection.CacheMessage = null;
+        }
+
+        // Every table unread, as at a start (the next test reads them again).
+        static void ResetTables()
+        {
+            foreach (var field in typeof(TableManager).GetFields())
+            {
+                if (field.FieldType.GetMethod("LoadFromFileInThread") != null)
+                    field.SetValue(TableManager.Instance, Activator.CreateInstance(field.FieldType));
+            }
+        }
+
+        public void Dispose()
+        {
+            foreach (GameObject go in roots)
+                UnityEngine.Object.DestroyImmediate(go);
+            UIManager.s_instance = null;
+            AvatarRendererManager.Instance = null;
+            GlobalVars.Instance = null;
+            SystemAwardManager.Instance.CleanUp();
+            Call(Users, "CleanUp");
+            ItemManager.Instance.CleanUp();
+            Connection.CacheMessage = null;
+            ResetTables();
+            ClearLoadedAssets();
+            Directory.SetCurrentDirectory(savedDir);
+            DorneLix.Util.ResourceHelper.embedPath = savedEmbed;
+            DorneLix.Util.ResourceHelper.writeReadPath = savedWriteRead;
+            Directory.Delete(folder, true);
+        }
+
+        // The role's messages as the stand-in pushes them on entry (stubs/GameServer/data.json).
+        void EnterRole(string name, byte[] xgPushFlags = null)
+        {
+            var info = new proto.MSG_SC_UserInfo { version = 1, name = name, level = 1, exp = 30, energy = 60, gold = 1000, diamond = 100 };
+            if (xgPushFlags != null)
+                info.xg_push_flags = xgPushFlags;
+            dispatcher.Execute(info);
+            var heroes = new proto.MSG_SC_HeroInfo { version = 1, is_full = true };
+            heroes.heros.Add(new proto.HeroInfo { grid_index = 0, id = 0, level = 1, star = 1 });
+            dispatcher.Execute(heroes);
+            dispatcher.Execute(new proto.MSG_SC_AchieveInfo { version = 1, is_full = true, is_respect_full = true });
+            var items = new proto.MSG_SC_ItemInfo { prop_version = 1, prop_grid_cnt = 100, equip_version = 1, equip_grid_cnt = 100 };
+            items.prop_items.Add(new proto.PropItemInfo { grid_index = 0, prop_item_id = 9001, overlap = 1 });
+            dispatcher.Execute(items);
+        }
+
+        Panel Open(string panel)
+        {
+            Type type = typeof(Panel).Assembly.GetType("DorneLix.UI." + panel, true);
+            ui.StartCoroutine(ui.AsyncGetPanel(type, p => p.Show = true));
+            Frames(5);
+            Panel shown = ui.GetPanel(type);
+            Assert.True(shown != null && shown.Show, panel + " shown");
+            return shown;
+        }
+
+        static T Field<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name).GetValue(o);
+        }
+
+        void Tap(GameObject go)
+        {
+            UICamera.Click(go);
+            Frames(5);
+        }
+
+        string Notice()
+        {
+            return ui.noticePanel.transform.Find("background/text_area").GetComponent<UILabel>().text;
+        }
+
+        static string Text(string key)
+        {
+            return DorneLix.Table.StringTable.getValue(key);
+        }
+
+        // Rename: the card in the bag opens the rename panel; an empty or too long name gets the
+        // game's message and sends nothing; a good name is sent, and the stand-in's replies (the new
+        // name, the card used up, the rename result) close the panel and leave the profile showing
+        // the new name; with the card gone, the next try gets the "need a rename card" message.
+        [Fact]
+        public void RenameSendsTheNameAndTheReplyRenamesTheRole()
+        {
+            Boot();
+            EnterRole("Roan");
+            Panel info = Open("UserInfoPanel");
+            Assert.Equal("Roan", Field<UILabel>(info, "nameBoardLabel").text);
+            Assert.Equal("30/100", Field<UILabel>(info, "expLabel").text);
+
+            Tap(Field<GameObject>(info, "btn_change_name"));
+            Panel rename = ui.GetPanel(typeof(Panel).Assembly.GetType("DorneLix.UI.ChangePlayerName"));
+            Assert.True(rename.Show);
+            UIInput input = Field<UIInput>(rename, "input_name");
+            GameObject confirm = Field<GameObject>(rename, "btn_confirm");
+
+            input.value = "";
+            Tap(confirm);
+            Assert.Equal(DorneLix.Locale.Text.select_role_input_name, Notice());
+            input.value = "Kalenderos";
+            Tap(confirm);
+            Assert.Equal(Text("D_SYSTEM_OTHER003"), Notice());
+            Assert.Null(Connection.CacheMessage);
+
+            input.value = "Kalen";
+            Tap(confirm);
+            Assert.Equal("Kalen", ((proto.MSG_CS_Rename)Connection.CacheMessage).name);
+
+            dispatcher.Execute(new proto.MSG_SC_UserInfo { version = 2, name = "Kalen" });
+            var used = new proto.MSG_SC_ItemInfo { prop_version = 2, prop_grid_cnt = 100 };
+            used.prop_items.Add(new proto.PropItemInfo { grid_index = 0, remove_flag = true });
+            dispatcher.Execute(used);
+            dispatcher.Execute(new proto.MSG_SC_Rename { ret = proto.ErrorCode.ERROR_SUCCESS });
+            Frames(5);
+            Assert.False(rename.Show);
+            Assert.Equal("Kalen", Field<UILabel>(info, "nameBoardLabel").text);
+
+            Tap(Field<GameObject>(info, "btn_change_name"));
+            Assert.Equal(Text("D_NEED_CHANGE_NAME_PROP"), Notice());
+        }
+
+        // Gift code: an empty or malformed code gets the game's message; a 10-digit code is sent,
+        // and the award tips the stand-in answers with open the reward control with its tip line and
+        // one award cell.
+        [Fact]
+        public void GiftCodeIsSentAndTheAwardTipsShowInTheRewardControl()
+        {
+            Boot();
+            EnterRole("Roan");
+            Panel sn = Open("SerialNumberPanel");
+            UIInput input = Field<UIInput>(sn, "input_label");
+            GameObject confirm = Field<GameObject>(sn, "obj_confirm");
+
+            input.value = "";
+            Tap(confirm);
+            Assert.Equal(Text("D_SYSTEM_SNTIPS08"), Notice());
+            input.value = "12345";
+            Tap(confirm);
+            Assert.Equal(Text("D_SYSTEM_SNTIPS05"), Notice());
+            Assert.Null(Connection.CacheMessage);
+
+            input.value = "2026121401";
+            Tap(confirm);
+            Assert.Equal("2026121401", ((proto.MSG_CS_SN)Connection.CacheMessage).sn);
+
+            var tips = new proto.MSG_SC_SystemAwardTips();
+            tips.tips.Add("Gift code redeemed.");
+            tips.awards.Add(new proto.UserAwardInfo { type = 4, id = 9001, num = 1 });
+            dispatcher.Execute(tips);
+            Frames(5);
+            Assert.True(ui.IsPanelVisible<RewardControlPanel>());
+            RewardControlPanel reward = ui.GetPanel<RewardControlPanel>();
+            Assert.Equal("Gift code redeemed.", reward.lb_tips.text);
+            Assert.Equal(1, reward.award_grid.transform.childCount);
+            Tap(reward.box_collider);
+            Assert.False(reward.Show);
+        }
+
+        // Settings: the push switches are the xg_notice_recv rows of a type other than 0, each
+        // showing its name and its bit of the role's push flags; the sound switch flips the setting.
+        [Fact]
+        public void SettingsShowThePushSwitchesFromTheRoleFlags()
+        {
+            Boot();
+            EnterRole("Roan", new byte[] { 0x02 });
+            Panel settings = Open("NewSystemSettingsPanel");
+            var items = Field<List<SystemSettingItem>>(settings, "settingItemList");
+            Assert.Equal(Text("D_XG_NOTICE_1"), items[0].lb_name.text);
+            Assert.True(items[0].tg_push.value);
+            Assert.Equal(Text("D_XG_NOTICE_2"), items[1].lb_name.text);
+            Assert.False(items[1].tg_push.value);
+            Assert.True(items[4].gameObject.activeSelf);
+            Assert.False(items[5].gameObject.activeSelf);
+
+            bool sound = (bool)Users.GetType().GetProperty("SoundSetting").GetValue(Users);
+            Tap(Field<SwitchButton>(settings, "obj_sound_").gameObject);
+            Assert.Equal(!sound, (bool)Users.GetType().GetProperty("SoundSetting").GetValue(Users));
+            Call(Users, "SetSoundSetting", sound, true);
+
+            // The announcement opens at level 3: a level 1 role gets the lock message.
+            Tap(Field<GameObject>(settings, "obj_announce_"));
+            Assert.Equal(string.Format(Text("D_FUNCTION_UNOPEN_140"), 3), Notice());
+        }
+    }
+}
