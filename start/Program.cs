@@ -41,17 +41,9 @@ static class Program
             while ((line = Console.In.ReadLine()) != null) touches.Enqueue(line);
         }) { IsBackground = true }.Start();
 
-        // The start scene: its objects get their fields before any script wakes.
-        GameObject root = new GameObject("InitGame");
-        root.SetActive(false);
-        InitGame init = root.AddComponent<InitGame>();
-        GameObject camera = new GameObject("Camera");
-        camera.transform.parent = root.transform;
-        init.tmpCam = camera.AddComponent<Camera>();
-        GameObject locale = new GameObject("Localization");
-        locale.transform.parent = root.transform;
-        init.localization = locale.AddComponent<Localization>();
-        root.SetActive(true);
+        // The start scene, built again when the game loads it (as on returning to the login).
+        StartScene();
+        Application.levelBuilder = name => { if (name == "start") StartScene(); };
 
         float start = Time.time, end = start + seconds, next = start;
         var clock = System.Diagnostics.Stopwatch.StartNew();
@@ -70,6 +62,21 @@ static class Program
             if (ahead > 0) Thread.Sleep(ahead);
         }
         return 0;
+    }
+
+    // The start scene: its objects get their fields before any script wakes.
+    static void StartScene()
+    {
+        GameObject root = new GameObject("InitGame");
+        root.SetActive(false);
+        InitGame init = root.AddComponent<InitGame>();
+        GameObject camera = new GameObject("Camera");
+        camera.transform.parent = root.transform;
+        init.tmpCam = camera.AddComponent<Camera>();
+        GameObject locale = new GameObject("Localization");
+        locale.transform.parent = root.transform;
+        init.localization = locale.AddComponent<Localization>();
+        root.SetActive(true);
     }
 
     // One line of input; true when it touched the screen.

@@ -111,15 +111,20 @@ namespace UnityEngine
             }
         }
 
-        // Levels: the stand-in has no scene files; loading a level drops the objects of the old one.
+        // Levels: the stand-in has no scene files; loading a level drops the objects of the old one,
+        // and the player (the start program) builds the objects of a level it knows.
         static string sLoadedLevelName = "";
 
         public static string loadedLevelName { get { return sLoadedLevelName; } }
+
+        public static Action<string> levelBuilder;
 
         public static void LoadLevel(string name)
         {
             EngineLoop.UnloadScene();
             sLoadedLevelName = name;
+            Action<string> build = levelBuilder;
+            if (build != null) build(name);
             Time.LevelLoaded();
         }
 
