@@ -547,8 +547,10 @@ namespace proto
         [global::ProtoBuf.ProtoEnum(Name=@"PVP", Value=1)]
         PVP = 1,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"BT_MAIN_CITY", Value=4)]
-        BT_MAIN_CITY = 4,
+        // The PVE battles the game names (from the main city, normal, stage) are the wire's
+        // BattleType_AutoPVE.
+        [global::ProtoBuf.ProtoEnum(Name=@"BT_MAIN_CITY", Value=0)]
+        BT_MAIN_CITY = 0,
 
         [global::ProtoBuf.ProtoEnum(Name=@"ePVE", Value=0)]
         ePVE = 0,
@@ -556,11 +558,11 @@ namespace proto
         [global::ProtoBuf.ProtoEnum(Name=@"kOnlinePvp", Value=1)]
         kOnlinePvp = 1,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"BT_NORMAL", Value=7)]
-        BT_NORMAL = 7,
+        [global::ProtoBuf.ProtoEnum(Name=@"BT_NORMAL", Value=0)]
+        BT_NORMAL = 0,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"Stage", Value=8)]
-        Stage = 8,
+        [global::ProtoBuf.ProtoEnum(Name=@"Stage", Value=0)]
+        Stage = 0,
 
         [global::ProtoBuf.ProtoEnum(Name=@"BT_PVE", Value=0)]
         BT_PVE = 0,
@@ -1139,8 +1141,9 @@ namespace proto
         [global::ProtoBuf.ProtoEnum(Name=@"STAGE_TYPE_NULL", Value=14)]
         STAGE_TYPE_NULL = 14,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"STAGE_TYPE_INFINITE", Value=15)]
-        STAGE_TYPE_INFINITE = 15,
+        // The infinite tower: the number KilledReward reads it by.
+        [global::ProtoBuf.ProtoEnum(Name=@"STAGE_TYPE_INFINITE", Value=9)]
+        STAGE_TYPE_INFINITE = 9,
 
         [global::ProtoBuf.ProtoEnum(Name=@"S_TYPE_SINGLE", Value=16)]
         S_TYPE_SINGLE = 16,
@@ -1151,8 +1154,9 @@ namespace proto
         [global::ProtoBuf.ProtoEnum(Name=@"STAGE_YOURSELF", Value=18)]
         STAGE_YOURSELF = 18,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"kExplore", Value=19)]
-        kExplore = 19,
+        // An explore stage is the wire's StageType_Ordinary.
+        [global::ProtoBuf.ProtoEnum(Name=@"kExplore", Value=0)]
+        kExplore = 0,
 
         [global::ProtoBuf.ProtoEnum(Name=@"kActivity", Value=20)]
         kActivity = 20,
