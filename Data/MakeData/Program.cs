@@ -8,7 +8,13 @@
 //   VersionData/<list>.info  each list Data/VersionData/<list>.txt names (lines "path|type", a
 //                        '*' in the file name matching the shipped files), as ResOper reads it:
 //                        "path|md5|size|type" lines, zipped.
-// Usage: MakeData <Data folder> <output StreamingAssets folder>
+//   <Resources>/bs/<name>.bytes, <Resources>/sw/<name>.bytes  the battle data files IO reads (a
+//                        battle gameplay, bs.BattleGamePlay; a scene's widgets, swc.Root), written
+//                        through the game's own model (IO.serializer) from Data/Battle/bs|sw/
+//                        <name>.json (the message with the contract's property names, enums by
+//                        number); a "data" field given as an object names its contract in
+//                        "$contract" and is written as that message's bytes.
+// Usage: MakeData <Data folder> <output StreamingAssets folder> <output Resources folder>
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -18,6 +24,7 @@ using System.Reflection;
 using System.Security.Cryptography;
 using System.Text;
 using System.Text.Json;
+using System.Text.Json.Nodes;
 using System.Text.Json.Serialization;
 using System.Text.RegularExpressions;
 using DorneLix;
@@ -31,6 +38,7 @@ static class Program
         try
         {
             WriteTables(Path.Combine(data, "Tables"), Path.Combine(output, "Tables"));
+            WriteBattleData(Path.Combine(data, "Battle"), args[2]);
             foreach (string list in Directory.GetFiles(Path.Combine(data, "VersionData"), "*.txt"))
             {
                 WriteFileList(list, output);
@@ -113,6 +121,79 @@ static class Program
             helper.Deserialize(bytes, null, table.Value);
             File.WriteAllBytes(Path.Combine(target, table.Key + ".bytes"), bytes.ToArray());
         }
+    }
+
+    static void WriteBattleData(string source, string target)
+    {
+        var roots = new Dictionary<string, Type> { { "bs", typeof(bs.BattleGamePlay) }, { "sw", typeof(swc.Root) } };
+        var options = new JsonSerializerOptions
+        {
+            PreferredObjectCreationHandling = JsonObjectCreationHandling.Populate,
+            UnmappedMemberHandling = JsonUnmappedMemberHandling.Disallow,
+            ReadCommentHandling = JsonCommentHandling.Skip,
+            AllowTrailingCommas = true,
+        };
+        foreach (var root in roots)
+        {
+            string folder = Path.Combine(source, root.Key);
+            if (!Directory.Exists(folder))
+            {
+                continue;
+            }
+            Directory.CreateDirectory(Path.Combine(target, root.Key));
+            foreach (string file in Directory.GetFiles(folder, "*.json"))
+            {
+                byte[] bytes;
+                try
+                {
+                    JsonNode node = JsonNode.Parse(File.ReadAllText(file), null, new JsonDocumentOptions { CommentHandling = JsonCommentHandling.Skip, AllowTrailingCommas = true });
+                    bytes = Write(Inline(node, options), root.Value, options);
+                }
+                catch (Exception e)
+                {
+                    throw new Exception(file + ": " + e.Message);
+                }
+                File.WriteAllBytes(Path.Combine(target, root.Key, Path.GetFileNameWithoutExtension(file) + ".bytes"), bytes);
+            }
+        }
+    }
+
+    // The message's bytes, read back through the model as IO reads them.
+    static byte[] Write(JsonNode node, Type type, JsonSerializerOptions options)
+    {
+        object message = node.Deserialize(type, options);
+        var bytes = new MemoryStream();
+        IO.serializer.Serialize(bytes, message);
+        bytes.Position = 0;
+        IO.serializer.Deserialize(bytes, null, type);
+        return bytes.ToArray();
+    }
+
+    // Each "data" object naming its "$contract" becomes that message's bytes (base64 in JSON).
+    static JsonNode Inline(JsonNode node, JsonSerializerOptions options)
+    {
+        if (node is JsonArray array)
+        {
+            for (int i = 0; i < array.Count; i++)
+            {
+                array[i] = Inline(array[i]?.DeepClone(), options);
+            }
+        }
+        else if (node is JsonObject obj)
+        {
+            foreach (string key in obj.Select(p => p.Key).ToList())
+            {
+                JsonNode value = Inline(obj[key]?.DeepClone(), options);
+                if (key == "data" && value is JsonObject data && data["$contract"] != null)
+                {
+                    Type type = typeof(IO).Assembly.GetType((string)data["$contract"], true);
+                    data.Remove("$contract");
+                    value = Convert.ToBase64String(Write(data, type, options));
+                }
+                obj[key] = value;
+            }
+        }
+        return node;
     }
 
     // ProtoBufArray sizes its index by max_index; where the text leaves it out it is the largest
