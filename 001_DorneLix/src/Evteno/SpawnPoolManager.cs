@@ -165,15 +165,16 @@ namespace DorneLix
 			}
 			else if (!pool.prefabs.ContainsKey(prefab))
 			{
-				// The pool keeps its own inactive copy, so processing never changes the loaded asset.
+				// The pool keeps its own copy, so processing never changes the loaded asset. The copy
+				// is processed while active (the components it gets wake up), then kept inactive.
 				GameObject copy = (GameObject)Object.Instantiate(source);
 				copy.name = source.name;
-				copy.SetActive(false);
 				copy.transform.parent = pool.transform;
 				if (null != processPrefab)
 				{
 					copy = processPrefab(copy);
 				}
+				copy.SetActive(false);
 				pool.CreatePrefabPool(new PrefabPool(copy.transform, prefab));
 			}
 			--mLoading;

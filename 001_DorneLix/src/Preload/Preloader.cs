@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.IO;
+using PathologicalGames;
 using UnityEngine;
 
 namespace DorneLix.Evteno.Preload
@@ -100,7 +101,8 @@ namespace DorneLix.Evteno.Preload
 
         /// <summary>
         /// Hands the prefab files of the blackboard to the loader threads (only when resources
-        /// are extracted; otherwise they come from the built-in resources in CompleteLoading).
+        /// are extracted and the type is read from bundles; otherwise they come from the
+        /// resources in CompleteLoading).
         /// </summary>
         public void Load()
         {
@@ -115,7 +117,11 @@ namespace DorneLix.Evteno.Preload
             {
                 foreach (Blackboard.Prefab prefab in blackboard.prefabs[i].current)
                 {
-                    files.Add(prefab.path);
+                    // A type read raw from Resources has no bundle file for the threads.
+                    if (prefab.type < ResourceManager.AssetType.Num && !GlobalVars.Instance.loadAssetMode[(int)prefab.type].raw)
+                    {
+                        files.Add(prefab.path);
+                    }
                 }
             }
             mThreadLoadPrefabTotal = files.Count;
@@ -142,6 +148,22 @@ namespace DorneLix.Evteno.Preload
             {
                 foreach (Blackboard.Prefab prefab in new List<Blackboard.Prefab>(blackboard.prefabs[i].current))
                 {
+                    // A character model goes into the character pool the battle spawns from,
+                    // made a Character with its components and motions (ProcessPrefab).
+                    if (blackboard.prefabs[i] == blackboard.characterPrefabs)
+                    {
+                        SpawnPool pool = SpawnPoolManager.Instance.characterPool;
+                        IEnumerator preload = SpawnPoolManager.Instance.Preload(pool, prefab.path, prefab.type, go => CharacterComponent.ProcessPrefab(go, this));
+                        if (preload != null)
+                        {
+                            yield return SpawnPoolManager.Instance.StartCoroutine(preload);
+                        }
+                        if (!pool.prefabs.ContainsKey(prefab.path))
+                        {
+                            failed.Add(prefab.path);
+                        }
+                        continue;
+                    }
                     UnityEngine.Object asset = null;
                     IEnumerator load = ResourceManager.LoadAsset(prefab.path, prefab.type, (path, obj) => asset = obj);
                     if (load != null)
