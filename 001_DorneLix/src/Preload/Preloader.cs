@@ -9,7 +9,7 @@ namespace DorneLix.Evteno.Preload
 {
     /// <summary>
     /// Loads what a battle needs before it starts. Scan fills the blackboard from the preload
-    /// input (the battle players' heroes); Load starts reading the prefab files on worker threads
+    /// input (the battle players' heroes and the monsters of the battle's scenes); Load starts reading the prefab files on worker threads
     /// (BundleManager counts each finished file in threadLoadedPrefabNum); CompleteLoading waits
     /// for them and loads every prefab of the blackboard into the resource cache. completed stays
     /// true until Clear, so the next battle of the same session does not preload again.
@@ -76,9 +76,84 @@ namespace DorneLix.Evteno.Preload
                     }
                 }
             }
+            List<int> scenes = input.scenes;
+            for (int i = 0; i < scenes.Count; i++)
+            {
+                try
+                {
+                    ScanScene(scenes[i]);
+                }
+                catch (Exception e)
+                {
+                    if (error == null)
+                    {
+                        error = ScanException.Cvt(e);
+                    }
+                    else
+                    {
+                        error.AddMessage("{0}", e.Message);
+                    }
+                }
+            }
             if (error != null)
             {
                 throw error;
+            }
+        }
+
+        /// <summary>
+        /// The models of the monsters the scene's spawn points name (their npc group's monsters).
+        /// </summary>
+        private void ScanScene(int sceneId)
+        {
+            swc.Root data = SceneWidgets.SceneWidgetManager.LoadData(sceneId);
+            if (data == null)
+            {
+                return;
+            }
+            for (int i = 0; i < data.rigs.Count; i++)
+            {
+                foreach (swc.Widget widget in data.rigs[i].widgets)
+                {
+                    if (SceneWidgets.WidgetType.types[widget.type].widgetType != typeof(SceneWidgets.MonsterSpawnpoint) || !widget.dataSpecified)
+                    {
+                        continue;
+                    }
+                    swc.WidgetMonsterSpawnpoint spawnpoint;
+                    using (MemoryStream ms = new MemoryStream(widget.data))
+                    {
+                        spawnpoint = (swc.WidgetMonsterSpawnpoint)IO.serializer.Deserialize(ms, null, typeof(swc.WidgetMonsterSpawnpoint));
+                    }
+                    table.BattlesceneNpcgroupRecord group = TableManager.Instance.battlescene_npcgroup_.GetRecord(spawnpoint.group_id);
+                    if (group == null)
+                    {
+                        continue;
+                    }
+                    foreach (int monsterId in group.npc)
+                    {
+                        table.MonstersReferenceRecord reference;
+                        if (!SceneWidgets.MonsterSpawnpoint.MonsterRecord(monsterId, out reference))
+                        {
+                            throw new ScanException("scene {0}: monster {1} has no record", sceneId, monsterId);
+                        }
+                        table.AnimRecord anim = TableManager.Instance.motion_anim_.GetRecord(reference.anim_id);
+                        if (anim == null || string.IsNullOrEmpty(anim.prefab))
+                        {
+                            throw new ScanException("scene {0}: monster {1} has no prefab", sceneId, monsterId);
+                        }
+                        AddCharacter(anim.prefab, anim.anim_prefix);
+                    }
+                }
+            }
+        }
+
+        private void AddCharacter(string prefab, string animPrefix)
+        {
+            string name = Path.GetFileNameWithoutExtension(prefab);
+            if (!blackboard.characterPrefabConfigs.ContainsKey(name))
+            {
+                blackboard.AddCharacterPrefab(prefab);
+                blackboard.characterPrefabConfigs[name] = new Blackboard.CharacterPrefabConfig { animPrefix = animPrefix };
             }
         }
 
@@ -88,15 +163,9 @@ namespace DorneLix.Evteno.Preload
             {
                 throw new ScanException("hero {0} has no prefab", config.heroRecord == null ? -1 : config.heroRecord.id);
             }
-            blackboard.AddCharacterPrefab(config.prefab);
-
             // Keyed by the name the instantiated prefab carries. Motions not listed here are
             // created when the character first uses them.
-            string name = Path.GetFileNameWithoutExtension(config.prefab);
-            if (!blackboard.characterPrefabConfigs.ContainsKey(name))
-            {
-                blackboard.characterPrefabConfigs[name] = new Blackboard.CharacterPrefabConfig { animPrefix = config.animRecord.anim_prefix };
-            }
+            AddCharacter(config.prefab, config.animRecord.anim_prefix);
         }
 
         /// <summary>
