@@ -53,14 +53,16 @@ namespace proto
         [global::ProtoBuf.ProtoEnum(Name=@"ACTIVITY_STATE_OPEN", Value=8)]
         ACTIVITY_STATE_OPEN = 8,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"ASF_STATE_START", Value=9)]
-        ASF_STATE_START = 9,
+        // An activity's state on the wire (ActivityInfo.state, which the serializer reads as 0, 1
+        // or 2): not started, running, ended.
+        [global::ProtoBuf.ProtoEnum(Name=@"ASF_STATE_START", Value=1)]
+        ASF_STATE_START = 1,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"ASF_STATE_UNKNOWN", Value=10)]
-        ASF_STATE_UNKNOWN = 10,
+        [global::ProtoBuf.ProtoEnum(Name=@"ASF_STATE_UNKNOWN", Value=0)]
+        ASF_STATE_UNKNOWN = 0,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"ASF_STATE_END", Value=11)]
-        ASF_STATE_END = 11,
+        [global::ProtoBuf.ProtoEnum(Name=@"ASF_STATE_END", Value=2)]
+        ASF_STATE_END = 2,
 
         [global::ProtoBuf.ProtoEnum(Name=@"NOT_OPEN", Value=12)]
         NOT_OPEN = 12,
@@ -547,8 +549,10 @@ namespace proto
         [global::ProtoBuf.ProtoEnum(Name=@"PVP", Value=1)]
         PVP = 1,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"BT_MAIN_CITY", Value=4)]
-        BT_MAIN_CITY = 4,
+        // The PVE battles the game names (from the main city, normal, stage) are the wire's
+        // BattleType_AutoPVE.
+        [global::ProtoBuf.ProtoEnum(Name=@"BT_MAIN_CITY", Value=0)]
+        BT_MAIN_CITY = 0,
 
         [global::ProtoBuf.ProtoEnum(Name=@"ePVE", Value=0)]
         ePVE = 0,
@@ -556,11 +560,11 @@ namespace proto
         [global::ProtoBuf.ProtoEnum(Name=@"kOnlinePvp", Value=1)]
         kOnlinePvp = 1,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"BT_NORMAL", Value=7)]
-        BT_NORMAL = 7,
+        [global::ProtoBuf.ProtoEnum(Name=@"BT_NORMAL", Value=0)]
+        BT_NORMAL = 0,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"Stage", Value=8)]
-        Stage = 8,
+        [global::ProtoBuf.ProtoEnum(Name=@"Stage", Value=0)]
+        Stage = 0,
 
         [global::ProtoBuf.ProtoEnum(Name=@"BT_PVE", Value=0)]
         BT_PVE = 0,
@@ -1139,8 +1143,9 @@ namespace proto
         [global::ProtoBuf.ProtoEnum(Name=@"STAGE_TYPE_NULL", Value=14)]
         STAGE_TYPE_NULL = 14,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"STAGE_TYPE_INFINITE", Value=15)]
-        STAGE_TYPE_INFINITE = 15,
+        // The infinite tower: the number KilledReward reads it by.
+        [global::ProtoBuf.ProtoEnum(Name=@"STAGE_TYPE_INFINITE", Value=9)]
+        STAGE_TYPE_INFINITE = 9,
 
         [global::ProtoBuf.ProtoEnum(Name=@"S_TYPE_SINGLE", Value=16)]
         S_TYPE_SINGLE = 16,
@@ -1151,8 +1156,9 @@ namespace proto
         [global::ProtoBuf.ProtoEnum(Name=@"STAGE_YOURSELF", Value=18)]
         STAGE_YOURSELF = 18,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"kExplore", Value=19)]
-        kExplore = 19,
+        // An explore stage is the wire's StageType_Ordinary.
+        [global::ProtoBuf.ProtoEnum(Name=@"kExplore", Value=0)]
+        kExplore = 0,
 
         [global::ProtoBuf.ProtoEnum(Name=@"kActivity", Value=20)]
         kActivity = 20,
