@@ -9,9 +9,9 @@ namespace DorneLix.Evteno.Preload
 {
     /// <summary>
     /// Loads what a battle needs before it starts. Scan fills the blackboard from the preload
-    /// input (the battle players' heroes and the monsters of the battle's scenes); Load starts reading the prefab files on worker threads
+    /// input (the battle players' heroes, the monsters of the battle's scenes, the UI effects); Load starts reading the prefab files on worker threads
     /// (BundleManager counts each finished file in threadLoadedPrefabNum); CompleteLoading waits
-    /// for them and loads every prefab of the blackboard into the resource cache. completed stays
+    /// for them and registers every prefab of the blackboard in its spawn pool. completed stays
     /// true until Clear, so the next battle of the same session does not preload again.
     /// </summary>
     public class Preloader
@@ -76,6 +76,12 @@ namespace DorneLix.Evteno.Preload
                     }
                 }
             }
+            // The UI effects a battle shows (floating texts and the like).
+            foreach (table.UifxResRecord uifx in TableManager.Instance.uifx_res_.RecordList)
+            {
+                blackboard.AddUiPrefab(uifx.prefab);
+            }
+
             List<int> scenes = input.scenes;
             for (int i = 0; i < scenes.Count; i++)
             {
@@ -215,31 +221,23 @@ namespace DorneLix.Evteno.Preload
             List<string> failed = new List<string>();
             for (int i = 0; i < blackboard.prefabs.Length; i++)
             {
+                // Each set is registered in the spawn pool of its index, the battle spawning from
+                // there; a character model is made a Character with its components and motions
+                // (ProcessPrefab).
+                SpawnPool pool = SpawnPoolManager.Instance.GetPool((SpawnPoolManager.PoolType)i);
                 foreach (Blackboard.Prefab prefab in new List<Blackboard.Prefab>(blackboard.prefabs[i].current))
                 {
-                    // A character model goes into the character pool the battle spawns from,
-                    // made a Character with its components and motions (ProcessPrefab).
+                    SpawnPoolManager.ProcessPrefab processor = prefab.processor;
                     if (blackboard.prefabs[i] == blackboard.characterPrefabs)
                     {
-                        SpawnPool pool = SpawnPoolManager.Instance.characterPool;
-                        IEnumerator preload = SpawnPoolManager.Instance.Preload(pool, prefab.path, prefab.type, go => CharacterComponent.ProcessPrefab(go, this));
-                        if (preload != null)
-                        {
-                            yield return SpawnPoolManager.Instance.StartCoroutine(preload);
-                        }
-                        if (!pool.prefabs.ContainsKey(prefab.path))
-                        {
-                            failed.Add(prefab.path);
-                        }
-                        continue;
+                        processor = go => CharacterComponent.ProcessPrefab(go, this);
                     }
-                    UnityEngine.Object asset = null;
-                    IEnumerator load = ResourceManager.LoadAsset(prefab.path, prefab.type, (path, obj) => asset = obj);
-                    if (load != null)
+                    IEnumerator preload = SpawnPoolManager.Instance.Preload(pool, prefab.path, prefab.type, processor);
+                    if (preload != null)
                     {
-                        yield return load;
+                        yield return SpawnPoolManager.Instance.StartCoroutine(preload);
                     }
-                    if (asset == null)
+                    if (!pool.prefabs.ContainsKey(prefab.path))
                     {
                         failed.Add(prefab.path);
                     }
