@@ -9,7 +9,7 @@ namespace DorneLix.Evteno.Preload
 {
     /// <summary>
     /// Loads what a battle needs before it starts. Scan fills the blackboard from the preload
-    /// input (the battle players' heroes, the monsters of the battle's scenes, the UI effects); Load starts reading the prefab files on worker threads
+    /// input (the battle players' heroes, the monsters of the battle's scenes, the effects); Load starts reading the prefab files on worker threads
     /// (BundleManager counts each finished file in threadLoadedPrefabNum); CompleteLoading waits
     /// for them and registers every prefab of the blackboard in its spawn pool. completed stays
     /// true until Clear, so the next battle of the same session does not preload again.
@@ -76,7 +76,11 @@ namespace DorneLix.Evteno.Preload
                     }
                 }
             }
-            // The UI effects a battle shows (floating texts and the like).
+            // The effects a battle shows (visual and UI: aim marks, floating texts and the like).
+            foreach (table.VfxResRecord vfx in TableManager.Instance.vfx_res_.RecordList)
+            {
+                blackboard.AddVfxPrefab(vfx.prefab);
+            }
             foreach (table.UifxResRecord uifx in TableManager.Instance.uifx_res_.RecordList)
             {
                 blackboard.AddUiPrefab(uifx.prefab);
