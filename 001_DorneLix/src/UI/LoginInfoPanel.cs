@@ -164,6 +164,7 @@ namespace DorneLix.UI
             {
                 return;
             }
+            CanBindAcount();
         }
 
         /// <summary>
