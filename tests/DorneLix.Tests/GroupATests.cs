@@ -301,5 +301,31 @@ namespace DorneLix.Tests
             Tap(Field<GameObject>(settings, "obj_announce_"));
             Assert.Equal(string.Format(Text("D_FUNCTION_UNOPEN_140"), 3), Notice());
         }
+
+        // Login info: the saved account is shown with its password hidden; a guest account that
+        // can't be bound gets the game's message from the bind button.
+        [Fact]
+        public void LoginInfoShowsTheSavedAccountAndRefusesToBindAGuest()
+        {
+            Boot();
+            disk_data.ShareGlobal saved = ShareGlobal.disk_share_global_;
+            try
+            {
+                var share = new disk_data.ShareGlobal { account = "a@349311781" };
+                share.account_history_list.Add(new disk_data.UserAccount { account = "a@349311781", password = "123456", is_guest = true });
+                ShareGlobal.disk_share_global_ = share;
+                Panel info = Open("LoginInfoPanel");
+                info.GetType().GetMethod("Open").Invoke(info, null);
+                Assert.Equal("a@349311781", Field<UIInput>(info, "input_acount_label").value);
+                Assert.Equal("******", Field<UIInput>(info, "input_password_label").label.text);
+
+                Tap(Field<GameObject>(info, "btn_bind_acount"));
+                Assert.Equal(DorneLix.Locale.Text.login_unbind, Notice());
+            }
+            finally
+            {
+                ShareGlobal.disk_share_global_ = saved;
+            }
+        }
     }
 }
