@@ -115,6 +115,7 @@ namespace DorneLix.Tests
             heroes.GetType().GetField("user_hero_data_", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(heroes, null);
             Call(heroes, "CleanUp");
             Call(Game("AchievementManager"), "CleanUp");
+            Call(Game("BuyManager"), "CleanUp");
             ItemManager.Instance.CleanUp();
             Connection.CacheMessage = null;
         }
@@ -198,7 +199,8 @@ namespace DorneLix.Tests
         // Rename: the card in the bag opens the rename panel; an empty or too long name gets the
         // game's message and sends nothing; a good name is sent, and the stand-in's replies (the new
         // name, the card used up, the rename result) close the panel and leave the profile showing
-        // the new name; with the card gone, the next try gets the "need a rename card" message.
+        // the new name; with the card gone, one is quick-bought, and after that purchase the
+        // store's limit message shows.
         [Fact]
         public void RenameSendsTheNameAndTheReplyRenamesTheRole()
         {
@@ -235,8 +237,21 @@ namespace DorneLix.Tests
             Assert.False(rename.Show);
             Assert.Equal("Kalen", Field<UILabel>(info, "nameBoardLabel").text);
 
+            // No card left: one is bought with the quick buy, and its reply opens the rename panel.
             Tap(Field<GameObject>(info, "btn_change_name"));
-            Assert.Equal(Text("D_NEED_CHANGE_NAME_PROP"), Notice());
+            var buy = (proto.MSG_CS_ClientQuickBuy)Connection.CacheMessage;
+            Assert.Equal(new long[] { 0, 9001, 1 }, buy.data.buy_params.Select(p => (long)p));
+            var bought = new proto.MSG_SC_BuyInfo { version = 2 };
+            bought.store_buy_times.Add(new proto.StoreBuyTimesInfo { id = 9001, buy_times = 1 });
+            dispatcher.Execute(bought);
+            dispatcher.Execute(new proto.MSG_SC_ClientQuickBuy { data = buy.data });
+            Frames(5);
+            Assert.True(rename.Show);
+            rename.Show = false;
+
+            // The card's one purchase is used up.
+            Tap(Field<GameObject>(info, "btn_change_name"));
+            Assert.Equal(DorneLix.Locale.Text.buy_limit_, Notice());
         }
 
         // Gift code: an empty or malformed code gets the game's message; a 10-digit code is sent,
