@@ -291,40 +291,41 @@ namespace proto
         [global::ProtoBuf.ProtoEnum(Name=@"ALTAR_COMMON", Value=4)]
         ALTAR_COMMON = 4,
 
-        // Named only by the game. Those the game reads as a wire member take its number; the
-        // serializer has none for the rest, so they take the numbers after the last one it knows.
+        // Named only by the game. MAX_TYPE sizes BasicUserManager's store of the wire types; the
+        // names the game looks a user's basic info up by (GetBasicUser) read the first wire type
+        // kept there, TEAM's 0, under which a reply's BasicUserInfo rows are sent.
         [global::ProtoBuf.ProtoEnum(Name=@"MAX_TYPE", Value=5)]
         MAX_TYPE = 5,
 
         [global::ProtoBuf.ProtoEnum(Name=@"AVATAR_INFO", Value=0)]
         AVATAR_INFO = 0,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"BASICUSERINFO_ALL", Value=7)]
-        BASICUSERINFO_ALL = 7,
+        [global::ProtoBuf.ProtoEnum(Name=@"BASICUSERINFO_ALL", Value=0)]
+        BASICUSERINFO_ALL = 0,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"BUIT_BASIC", Value=8)]
-        BUIT_BASIC = 8,
+        [global::ProtoBuf.ProtoEnum(Name=@"BUIT_BASIC", Value=0)]
+        BUIT_BASIC = 0,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"BUIT_SIMPLE", Value=9)]
-        BUIT_SIMPLE = 9,
+        [global::ProtoBuf.ProtoEnum(Name=@"BUIT_SIMPLE", Value=0)]
+        BUIT_SIMPLE = 0,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"ToC_DEFAULT", Value=10)]
-        ToC_DEFAULT = 10,
+        [global::ProtoBuf.ProtoEnum(Name=@"ToC_DEFAULT", Value=0)]
+        ToC_DEFAULT = 0,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"basicUserInfoTypeUsed", Value=11)]
-        basicUserInfoTypeUsed = 11,
+        [global::ProtoBuf.ProtoEnum(Name=@"basicUserInfoTypeUsed", Value=0)]
+        basicUserInfoTypeUsed = 0,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"DETAIL_INFO", Value=12)]
-        DETAIL_INFO = 12,
+        [global::ProtoBuf.ProtoEnum(Name=@"DETAIL_INFO", Value=0)]
+        DETAIL_INFO = 0,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"BASIC_INFO", Value=13)]
-        BASIC_INFO = 13,
+        [global::ProtoBuf.ProtoEnum(Name=@"BASIC_INFO", Value=0)]
+        BASIC_INFO = 0,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"BUIT_COMPACT", Value=14)]
-        BUIT_COMPACT = 14,
+        [global::ProtoBuf.ProtoEnum(Name=@"BUIT_COMPACT", Value=0)]
+        BUIT_COMPACT = 0,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"BUIT_DETAIL", Value=15)]
-        BUIT_DETAIL = 15,
+        [global::ProtoBuf.ProtoEnum(Name=@"BUIT_DETAIL", Value=0)]
+        BUIT_DETAIL = 0,
 
         [global::ProtoBuf.ProtoEnum(Name=@"TEAM_MEMBER", Value=0)]
         TEAM_MEMBER = 0
