@@ -1044,7 +1044,8 @@ namespace proto
 
         // Named only by the game: MailType_System, _Personal and _Game are its names of the three
         // kinds the serializer reads (system 0, user 1, battle 2), counted apart for the unread
-        // marks; the rest take the numbers after the last one it knows.
+        // marks; ORDINARY, the inbox's plain mail beside SYSTEM's, is the serializer's NONE (0); the
+        // rest take the numbers after the last one it knows.
         [global::ProtoBuf.ProtoEnum(Name=@"MailType_System", Value=0)]
         MailType_System = 0,
 
@@ -1054,8 +1055,8 @@ namespace proto
         [global::ProtoBuf.ProtoEnum(Name=@"MailType_Personal", Value=1)]
         MailType_Personal = 1,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"ORDINARY", Value=6)]
-        ORDINARY = 6,
+        [global::ProtoBuf.ProtoEnum(Name=@"ORDINARY", Value=0)]
+        ORDINARY = 0,
 
         [global::ProtoBuf.ProtoEnum(Name=@"NOTICE", Value=7)]
         NOTICE = 7
