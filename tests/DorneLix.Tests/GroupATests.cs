@@ -161,7 +161,7 @@ namespace DorneLix.Tests
             dispatcher.Execute(heroes);
             dispatcher.Execute(new proto.MSG_SC_AchieveInfo { version = 1, is_full = true, is_respect_full = true });
             var items = new proto.MSG_SC_ItemInfo { prop_version = 1, prop_grid_cnt = 100, equip_version = 1, equip_grid_cnt = 100 };
-            items.prop_items.Add(new proto.PropItemInfo { grid_index = 0, prop_item_id = 9001, overlap = 1 });
+            items.prop_items.Add(new proto.PropItemInfo { grid_index = 7, prop_item_id = 9001, overlap = 1 });
             dispatcher.Execute(items);
         }
 
@@ -230,7 +230,7 @@ namespace DorneLix.Tests
 
             dispatcher.Execute(new proto.MSG_SC_UserInfo { version = 2, name = "Kalen" });
             var used = new proto.MSG_SC_ItemInfo { prop_version = 2, prop_grid_cnt = 100 };
-            used.prop_items.Add(new proto.PropItemInfo { grid_index = 0, remove_flag = true });
+            used.prop_items.Add(new proto.PropItemInfo { grid_index = 7, remove_flag = true });
             dispatcher.Execute(used);
             dispatcher.Execute(new proto.MSG_SC_Rename { ret = proto.ErrorCode.ERROR_SUCCESS });
             Frames(5);
