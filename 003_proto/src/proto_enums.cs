@@ -293,40 +293,41 @@ namespace proto
         [global::ProtoBuf.ProtoEnum(Name=@"ALTAR_COMMON", Value=4)]
         ALTAR_COMMON = 4,
 
-        // Named only by the game. Those the game reads as a wire member take its number; the
-        // serializer has none for the rest, so they take the numbers after the last one it knows.
+        // Named only by the game. MAX_TYPE sizes BasicUserManager's store of the wire types; the
+        // names the game looks a user's basic info up by (GetBasicUser) read the first wire type
+        // kept there, TEAM's 0, under which a reply's BasicUserInfo rows are sent.
         [global::ProtoBuf.ProtoEnum(Name=@"MAX_TYPE", Value=5)]
         MAX_TYPE = 5,
 
         [global::ProtoBuf.ProtoEnum(Name=@"AVATAR_INFO", Value=0)]
         AVATAR_INFO = 0,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"BASICUSERINFO_ALL", Value=7)]
-        BASICUSERINFO_ALL = 7,
+        [global::ProtoBuf.ProtoEnum(Name=@"BASICUSERINFO_ALL", Value=0)]
+        BASICUSERINFO_ALL = 0,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"BUIT_BASIC", Value=8)]
-        BUIT_BASIC = 8,
+        [global::ProtoBuf.ProtoEnum(Name=@"BUIT_BASIC", Value=0)]
+        BUIT_BASIC = 0,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"BUIT_SIMPLE", Value=9)]
-        BUIT_SIMPLE = 9,
+        [global::ProtoBuf.ProtoEnum(Name=@"BUIT_SIMPLE", Value=0)]
+        BUIT_SIMPLE = 0,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"ToC_DEFAULT", Value=10)]
-        ToC_DEFAULT = 10,
+        [global::ProtoBuf.ProtoEnum(Name=@"ToC_DEFAULT", Value=0)]
+        ToC_DEFAULT = 0,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"basicUserInfoTypeUsed", Value=11)]
-        basicUserInfoTypeUsed = 11,
+        [global::ProtoBuf.ProtoEnum(Name=@"basicUserInfoTypeUsed", Value=0)]
+        basicUserInfoTypeUsed = 0,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"DETAIL_INFO", Value=12)]
-        DETAIL_INFO = 12,
+        [global::ProtoBuf.ProtoEnum(Name=@"DETAIL_INFO", Value=0)]
+        DETAIL_INFO = 0,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"BASIC_INFO", Value=13)]
-        BASIC_INFO = 13,
+        [global::ProtoBuf.ProtoEnum(Name=@"BASIC_INFO", Value=0)]
+        BASIC_INFO = 0,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"BUIT_COMPACT", Value=14)]
-        BUIT_COMPACT = 14,
+        [global::ProtoBuf.ProtoEnum(Name=@"BUIT_COMPACT", Value=0)]
+        BUIT_COMPACT = 0,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"BUIT_DETAIL", Value=15)]
-        BUIT_DETAIL = 15,
+        [global::ProtoBuf.ProtoEnum(Name=@"BUIT_DETAIL", Value=0)]
+        BUIT_DETAIL = 0,
 
         [global::ProtoBuf.ProtoEnum(Name=@"TEAM_MEMBER", Value=0)]
         TEAM_MEMBER = 0
@@ -549,8 +550,10 @@ namespace proto
         [global::ProtoBuf.ProtoEnum(Name=@"PVP", Value=1)]
         PVP = 1,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"BT_MAIN_CITY", Value=4)]
-        BT_MAIN_CITY = 4,
+        // The PVE battles the game names (from the main city, normal, stage) are the wire's
+        // BattleType_AutoPVE.
+        [global::ProtoBuf.ProtoEnum(Name=@"BT_MAIN_CITY", Value=0)]
+        BT_MAIN_CITY = 0,
 
         [global::ProtoBuf.ProtoEnum(Name=@"ePVE", Value=0)]
         ePVE = 0,
@@ -558,11 +561,11 @@ namespace proto
         [global::ProtoBuf.ProtoEnum(Name=@"kOnlinePvp", Value=1)]
         kOnlinePvp = 1,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"BT_NORMAL", Value=7)]
-        BT_NORMAL = 7,
+        [global::ProtoBuf.ProtoEnum(Name=@"BT_NORMAL", Value=0)]
+        BT_NORMAL = 0,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"Stage", Value=8)]
-        Stage = 8,
+        [global::ProtoBuf.ProtoEnum(Name=@"Stage", Value=0)]
+        Stage = 0,
 
         [global::ProtoBuf.ProtoEnum(Name=@"BT_PVE", Value=0)]
         BT_PVE = 0,
@@ -1141,8 +1144,9 @@ namespace proto
         [global::ProtoBuf.ProtoEnum(Name=@"STAGE_TYPE_NULL", Value=14)]
         STAGE_TYPE_NULL = 14,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"STAGE_TYPE_INFINITE", Value=15)]
-        STAGE_TYPE_INFINITE = 15,
+        // The infinite tower: the number KilledReward reads it by.
+        [global::ProtoBuf.ProtoEnum(Name=@"STAGE_TYPE_INFINITE", Value=9)]
+        STAGE_TYPE_INFINITE = 9,
 
         [global::ProtoBuf.ProtoEnum(Name=@"S_TYPE_SINGLE", Value=16)]
         S_TYPE_SINGLE = 16,
@@ -1153,8 +1157,9 @@ namespace proto
         [global::ProtoBuf.ProtoEnum(Name=@"STAGE_YOURSELF", Value=18)]
         STAGE_YOURSELF = 18,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"kExplore", Value=19)]
-        kExplore = 19,
+        // An explore stage is the wire's StageType_Ordinary.
+        [global::ProtoBuf.ProtoEnum(Name=@"kExplore", Value=0)]
+        kExplore = 0,
 
         [global::ProtoBuf.ProtoEnum(Name=@"kActivity", Value=20)]
         kActivity = 20,

@@ -156,7 +156,10 @@ namespace DorneLix.Tests
         // drops the cached request, and the client clock takes the server time from the reply's
         // header. A reply that comes in two pieces waits for its rest; a message LoginState does
         // not take is dropped. The zone's dispatch reply then sends the client on to the game
-        // server it names, in GSLoginState, with the role's guid.
+        // server it names, in GSLoginState, with the role's guid: its game-server login carries
+        // the account the login server returned and no device fields (no phone here); an account
+        // with a role goes on to GameState, takes the role's pushed user info, and the
+        // MSG_SC_EnterGameFinish that ends the entry sends it to the main scene.
         [Fact]
         public void LoginConnectsExchangesKeysAndKeepsTheSessionKey()
         {
@@ -171,11 +174,14 @@ namespace DorneLix.Tests
             try
             {
                 if (ownGlobals) GlobalVars.Instance = root.AddComponent<GlobalVars>();
+                MainRoot main = root.AddComponent<MainRoot>();
+                main.InitScene();
                 UIManager.s_instance = root.AddComponent<UIManager>();
                 typeof(UIManager).GetProperty("broadcastMsgPanel").SetValue(UIManager.s_instance, root.AddComponent<BroadcastMessagePanel>());
                 NetworkManager network = root.AddComponent<NetworkManager>();
                 LoginManager.Instance.CleanUp();
                 NoticeManager.Instance.CleanUp();
+                ItemManager.Instance.CleanUp();
                 // What the start-up's channel files and the login panel's account give the SDK.
                 SDKManager.Instance.channel_info = new BaseSDKManager.SubChannelInfo { channel_no = "1", game_name = "dornelix" };
                 SDKManager.Instance.loginRes.InitTestAccout("player-one", "secret", "player-one");
@@ -194,7 +200,7 @@ namespace DorneLix.Tests
                     int length; ushort seq; Header header;
                     var login = (proto.MSG_CS_Login)codec.Decode(packet, 0, packet.Length, out length, out seq, out header, null);
                     Assert.Equal("player-one", login.login_info.account);
-                    Assert.Equal(proto.AccountType.AT_LAUNCH, login.login_info.account_type);
+                    Assert.Equal(proto.AccountType.ELMERO, login.login_info.account_type);
                     Assert.Equal(proto.PayType.PT_SDK, login.login_info.pay_type);
                     peer.Send(codec.Encode(new proto.MSG_SC_Login { ret = proto.ErrorCode.ERROR_SUCCESS, account = "player-one" }, seq, EncryptType.encrypt_fixres_key, null));
                     Assert.True(RunUntil(() => network.NetStatus == NetworkManager.Status.EXCHANGE_SECRET_KEY));
@@ -232,6 +238,25 @@ namespace DorneLix.Tests
                     {
                         Assert.True(RunUntil(() => network.netState.GetType().Name == "GSLoginState"));
                         Assert.Equal(42ul, network.Guid);
+
+                        Assert.True(RunUntil(() => game.Available > 0));
+                        packet = ReadPacket(game);
+                        var gsLogin = (proto.MSG_CS_GSLogin)codec.Decode(packet, 0, packet.Length, out length, out seq, out header, null);
+                        Assert.Equal("player-one", gsLogin.login_info.account);
+                        Assert.Equal("session-1", gsLogin.gs_login_info.session_key);
+                        Assert.False(gsLogin.gs_login_info.device_tokenSpecified);
+                        game.Send(codec.Encode(new proto.MSG_SC_GSLogin { ret = proto.ErrorCode.ERROR_SUCCESS, has_char = true, kick_timeout = -1 }, seq, EncryptType.encrypt_fixres_key, null));
+                        Assert.True(RunUntil(() => network.netState.GetType().Name == "GameState"));
+                        game.Send(codec.Encode(new proto.MSG_SC_UserInfo { name = "Arin", level = 1, gold = 1000 }, 0, EncryptType.encrypt_fixres_key, null));
+                        game.Send(codec.Encode(new proto.MSG_SC_EnterGameFinish(), 0, EncryptType.encrypt_fixres_key, null));
+                        Assert.True(RunUntil(() => network.NetStatus == NetworkManager.Status.ENTER_GAME_FINISH));
+                        // The user manager is internal to the game.
+                        Type users = typeof(NetworkManager).Assembly.GetType("DorneLix.UserManager");
+                        object user = users.GetProperty("Instance").GetValue(null);
+                        Assert.Equal("Arin", ((proto.MSG_SC_UserInfo)users.GetProperty("DynamicInfo").GetValue(user)).name);
+                        Assert.True(network.EnterGameFinish);
+                        Assert.Equal(eSceneState.kMain, main.loading_param.target_scene_state);
+                        Assert.Equal("main_zhujiemian", main.loading_param.target_scene_name);
                     }
                 }
             }
@@ -245,6 +270,74 @@ namespace DorneLix.Tests
                 SDKManager.Instance.loginRes = new BaseSDKManager.LoginResult();
                 server.Stop();
                 gameServer.Stop();
+            }
+        }
+
+        // A login the login server refuses: the client tells the player with the game's popup
+        // (the login-failed text and a back-to-login button, from the shipped popup prefab) and
+        // goes no further (no key is sent).
+        [Fact]
+        public void RefusedLoginShowsThePopupAndStops()
+        {
+            UIManager savedUi = UIManager.s_instance;
+            BaseSDKManager.SubChannelInfo savedChannel = SDKManager.Instance.channel_info;
+            string savedFailed = DorneLix.Locale.Text.login_failed, savedBack = DorneLix.Locale.Text.reconnect_return_login;
+            TcpListener server = new TcpListener(IPAddress.Loopback, 0);
+            server.Start();
+            GameObject root = new GameObject("managers");
+            string dir = AppContext.BaseDirectory;
+            while (!File.Exists(Path.Combine(dir, "DorneLix.sln"))) dir = Path.GetDirectoryName(dir);
+            GameObject popupGo = (GameObject)UnityEngine.Object.Instantiate(AssetBundle.CreateFromFile(Path.Combine(dir, "Resources/Prefabs_UI/PopupWindowPanel.prefab")).mainAsset);
+            bool ownGlobals = MainRoot.Instance == null;
+            try
+            {
+                if (ownGlobals) GlobalVars.Instance = root.AddComponent<GlobalVars>();
+                root.AddComponent<MainRoot>();
+                UIManager.s_instance = root.AddComponent<UIManager>();
+                typeof(UIManager).GetProperty("broadcastMsgPanel").SetValue(UIManager.s_instance, root.AddComponent<BroadcastMessagePanel>());
+                PopupWindowPanel popup = popupGo.GetComponent<PopupWindowPanel>();
+                popupGo.SetActive(false);
+                typeof(UIManager).GetProperty("popupWindowPanel").SetValue(UIManager.s_instance, popup);
+                typeof(UIManager).GetProperty("teamBubblePanel").SetValue(UIManager.s_instance, root.AddComponent<TeamBubblePanel>());
+                DorneLix.Locale.Text.login_failed = "Login failed.";
+                DorneLix.Locale.Text.reconnect_return_login = "Back to login";
+                NetworkManager network = root.AddComponent<NetworkManager>();
+                LoginManager.Instance.CleanUp();
+                SDKManager.Instance.channel_info = new BaseSDKManager.SubChannelInfo { channel_no = "1", game_name = "dornelix" };
+                SDKManager.Instance.loginRes.InitTestAccout("player-two", "secret", "player-two");
+                Type loginState = typeof(NetworkManager).Assembly.GetType("DorneLix.Network.LoginState");
+                loginState.GetProperty("loginIp").SetValue(null, "127.0.0.1");
+                loginState.GetProperty("loginPort").SetValue(null, ((IPEndPoint)server.LocalEndpoint).Port);
+
+                network.NetStatus = NetworkManager.Status.START_LOGIN;
+                Assert.True(RunUntil(() => network.NetStatus == NetworkManager.Status.AUTH));
+                using (Socket peer = server.AcceptSocket())
+                {
+                    Codec codec = new Codec();
+                    byte[] packet = ReadPacket(peer);
+                    int length; ushort seq; Header header;
+                    Assert.Equal("player-two", ((proto.MSG_CS_Login)codec.Decode(packet, 0, packet.Length, out length, out seq, out header, null)).login_info.account);
+                    peer.Send(codec.Encode(new proto.MSG_SC_Login { ret = proto.ErrorCode.ERROR_PERMISSION_DENIED }, seq, EncryptType.encrypt_fixres_key, null));
+                        Assert.True(RunUntil(() => popup.Show && Array.Exists(popup.GetComponentsInChildren<UILabel>(), l => NGUIText.StripSymbols(l.text) == "Login failed.")));
+                    Assert.Equal("Back to login", popup.btns_1[0].LabelText);
+                    Assert.False(popup.btns_1[1].gameObject.activeSelf);
+                    for (int i = 0; i < 10; i++) { EngineLoop.RunFrame(0.02f); Thread.Sleep(5); }
+                    Assert.Equal(0, peer.Available);
+                    Assert.Equal(NetworkManager.Status.AUTH, network.NetStatus);
+                }
+            }
+            finally
+            {
+                Connection.CleanUp();
+                UnityEngine.Object.DestroyImmediate(popupGo);
+                UnityEngine.Object.DestroyImmediate(root);
+                UIManager.s_instance = savedUi;
+                if (ownGlobals) GlobalVars.Instance = null;
+                DorneLix.Locale.Text.login_failed = savedFailed;
+                DorneLix.Locale.Text.reconnect_return_login = savedBack;
+                SDKManager.Instance.channel_info = savedChannel;
+                SDKManager.Instance.loginRes = new BaseSDKManager.LoginResult();
+                server.Stop();
             }
         }
 
