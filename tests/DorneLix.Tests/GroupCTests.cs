@@ -1,0 +1,92 @@
+using DorneLix;
+using DorneLix.Network;
+using DorneLix.Shared;
+using proto;
+using Xunit;
+
+namespace DorneLix.Tests
+{
+    // Group C jobs (issue 18) through the game's own managers and handlers: the request a job
+    // sends (the network manager's cached request) and the state after the stand-in's reply.
+    [Collection("Engine")]
+    public class GroupCTests : System.IDisposable
+    {
+        private readonly UnityEngine.GameObject root_;
+        private readonly bool own_globals_;
+
+        public GroupCTests()
+        {
+            root_ = new UnityEngine.GameObject("groupc");
+            own_globals_ = MainRoot.Instance == null;
+            if (own_globals_)
+                GlobalVars.Instance = root_.AddComponent<GlobalVars>();
+            if (DorneLix.UI.UIManager.Instance == null)
+                DorneLix.UI.UIManager.s_instance = root_.AddComponent<DorneLix.UI.UIManager>();
+            if (NetworkManager.Instance == null)
+                root_.AddComponent<NetworkManager>();
+        }
+
+        public void Dispose()
+        {
+            if (own_globals_)
+                GlobalVars.Instance = null;
+            UnityEngine.Object.DestroyImmediate(root_);
+        }
+
+        static void Receive(ProtoBuf.IExtensible message)
+        {
+            var codec = new Codec();
+            byte[] packet = codec.Encode(message, 0, EncryptType.encrypt_fixres_key, null);
+            int length;
+            ushort seq;
+            Header header;
+            new Dispatcher().Execute(codec.Decode(packet, 0, packet.Length, out length, out seq, out header, null));
+        }
+
+        [Fact]
+        public void FriendListShowsTheFriendsOfTheReplyWithTheirBasicInfo()
+        {
+            FriendManager.Instance.Send_MSG_CS_FriendInfo(FriendInfoType.FRIEND_INFO_TYPE_FRIEND_LIST);
+            Assert.IsType<MSG_CS_FriendInfo>(Connection.CacheMessage);
+
+            // The game empties the store on entering; so does the test.
+            BasicUserManager.Instance.CleanUp();
+            var users = new MSG_SC_BasicUserInfo();
+            users.info.Add(new BasicUserInfo { type = BasicUserInfoType.TEAM, guid = 9001, name = "Bora", level = 12, combat_power = 3400 });
+            users.info.Add(new BasicUserInfo { type = BasicUserInfoType.TEAM, guid = 9002, name = "Cale", level = 9 });
+            Receive(users);
+            var friends = new MSG_SC_FriendInfo { version = 2, full_friend = true };
+            friends.friends_list.Add(new FriendInfo { grid_id = 1, guid = 9001, online = true, first_red_packet = new RedPacketInfo() });
+            friends.friends_list.Add(new FriendInfo { grid_id = 2, guid = 9002, first_red_packet = new RedPacketInfo() });
+            Receive(friends);
+
+            Assert.Equal(2, FriendManager.Instance.Friends.Count);
+            // The friend row (BUIT_SIMPLE), its sort key (BASIC_INFO) and the black list
+            // (BUIT_BASIC) all find the info the reply sent.
+            Assert.Equal("Bora", BasicUserManager.Instance.GetBasicUser(BasicUserInfoType.BUIT_SIMPLE, 9001).name);
+            Assert.Equal(12, BasicUserManager.Instance.GetBasicUser(BasicUserInfoType.BASIC_INFO, 9001).level);
+            Assert.Equal("Cale", BasicUserManager.Instance.GetBasicUser(BasicUserInfoType.BUIT_BASIC, 9002).name);
+        }
+
+        [Fact]
+        public void MailListCountsTheUnreadAndKeepsAFriendsOrdinaryMail()
+        {
+            var list = new MSG_SC_MailFullList();
+            list.mail_list.Add(new MailInfo { head_info = new MailHeadInfo { mail_id = 1, type = MailType.SYSTEM, status = MailStatus.MailStatus_UnRead, unget_attachement_num = 1 }, content = "gift" });
+            list.mail_list.Add(new MailInfo { head_info = new MailHeadInfo { mail_id = 2, type = MailType.ORDINARY, status = MailStatus.STATUS_READED }, sender_name = "Bora", content = "hi" });
+            Receive(list);
+
+            Assert.Equal(1, MailManger.Instance.UnReadAllMailNum());
+            Assert.Equal(MailType.ORDINARY, MailManger.Instance.mailFullList.mail_list[1].head_info.type);
+        }
+
+        [Fact]
+        public void AMailToAFriendIsSentAsAnOrdinaryMail()
+        {
+            MailManger.Instance.Send_MSG_CS_MailSend(MailType.ORDINARY, 9001, "hello");
+            var sent = Assert.IsType<MSG_CS_MailSend>(Connection.CacheMessage);
+            // The wire has ORDINARY's number, so the request encodes.
+            Assert.NotEmpty(new Codec().Encode(sent, 0, EncryptType.encrypt_fixres_key, null));
+        }
+    }
+}
