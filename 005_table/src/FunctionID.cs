@@ -292,8 +292,8 @@ namespace table
     CHARGE = 138,
     [global::ProtoBuf.ProtoEnum(Name=@"FuncActivity", Value=139)]
     FuncActivity = 139,
-    [global::ProtoBuf.ProtoEnum(Name=@"FID_CHARGE", Value=140)]
-    FID_CHARGE = 140,
+    [global::ProtoBuf.ProtoEnum(Name=@"FID_CHARGE", Value=138)]
+    FID_CHARGE = 138,
     [global::ProtoBuf.ProtoEnum(Name=@"FID_VIP", Value=141)]
     FID_VIP = 141,
     [global::ProtoBuf.ProtoEnum(Name=@"TASK_AWARD", Value=142)]
