@@ -3,7 +3,9 @@
 // Localization) and runs frames. Here the frames are run by the engine stand-in's loop, 30 a
 // second, until the game quits or the given number of seconds have passed. The player's touches
 // come from standard input, one a line: "tap <name or path of an object>", "type <name or path>
-// <text>" (an input field) and "wait <seconds>" (game seconds before the next line). The screen is
+// <text>" (an input field), "drag <x0> <y0> <x1> <y1> <seconds>" (a finger on the screen moved from
+// one point to the other, in pixels, then lifted: the battle's joystick) and "wait <seconds>" (game
+// seconds before the next line). The screen is
 // printed each time the shown panels change and after each touch: each shown panel's name with
 // the texts of its visible labels (without their markup).
 using System;
@@ -61,6 +63,7 @@ static class Program
             bool touched = false;
             string line;
             while (Time.time >= next && touches.TryDequeue(out line)) touched |= Touch(line.Trim(), ref next);
+            if (fingers.Count > 0) { Input.SetTouches(fingers[0]); fingers.RemoveAt(0); }
             EngineLoop.RunFrame(1f / 30f);
             List<UIPanel> now = ShownPanels();
             if (touched || !now.SequenceEqual(shown)) Print(now);
@@ -71,6 +74,9 @@ static class Program
         }
         return 0;
     }
+
+    // The finger of a drag, frame by frame: down, moved, lifted.
+    static readonly List<Touch[]> fingers = new List<Touch[]>();
 
     // One line of input; true when it touched the screen.
     static bool Touch(string line, ref float next)
@@ -95,6 +101,19 @@ static class Program
                 input.value = words[2];
                 input.isSelected = false;
             }
+            return true;
+        }
+        string[] drag = line.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+        if (drag[0] == "drag" && drag.Length == 6)
+        {
+            float[] v = drag.Skip(1).Select(w => float.Parse(w, CultureInfo.InvariantCulture)).ToArray();
+            Vector2 from = new Vector2(v[0], v[1]), to = new Vector2(v[2], v[3]);
+            int frames = Math.Max(1, (int)(v[4] * 30f));
+            for (int i = 0; i <= frames; i++)
+                fingers.Add(new[] { new Touch { fingerId = 0, position = Vector2.Lerp(from, to, (float)i / frames), phase = i == 0 ? TouchPhase.Began : TouchPhase.Moved } });
+            fingers.Add(new[] { new Touch { fingerId = 0, position = to, phase = TouchPhase.Ended } });
+            fingers.Add(new Touch[0]);
+            next = Math.Max(next, Time.time + (frames + 2) / 30f);
             return true;
         }
         Console.WriteLine("not a touch: " + line);

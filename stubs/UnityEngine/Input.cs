@@ -40,6 +40,8 @@ namespace UnityEngine
 
         public static bool anyKeyDown { get { return sAnyKeyDown; } }
         public static int touchCount { get { return sTouches.Count; } }
+        // The screen's touches for the next frames, as the host (the start program) reports them.
+        public static void SetTouches(params Touch[] touches) { sTouches.Clear(); sTouches.AddRange(touches); }
         public static Touch GetTouch(int index) { return sTouches[index]; }
     }
 }
