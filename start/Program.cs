@@ -3,9 +3,9 @@
 // Localization) and runs frames. Here the frames are run by the engine stand-in's loop, 30 a
 // second, until the game quits or the given number of seconds have passed. The player's touches
 // come from standard input, one a line: "tap <name or path of an object>", "type <name or path>
-// <text>" (an input field), "drag <x0> <y0> <x1> <y1> <seconds>" (a finger on the screen moved from
-// one point to the other, in pixels, then lifted: the battle's joystick) and "wait <seconds>" (game
-// seconds before the next line). The screen is
+// <text>" (an input field; no text empties it), "drag <x0> <y0> <x1> <y1> <seconds>" (a finger on
+// the screen moved from one point to the other, in pixels, then lifted: the battle's joystick) and
+// "wait <seconds>" (game seconds before the next line). The screen is
 // printed each time the shown panels change and after each touch: each shown panel's name with
 // the texts of its visible labels (without their markup).
 using System;
@@ -43,17 +43,9 @@ static class Program
             while ((line = Console.In.ReadLine()) != null) touches.Enqueue(line);
         }) { IsBackground = true }.Start();
 
-        // The start scene: its objects get their fields before any script wakes.
-        GameObject root = new GameObject("InitGame");
-        root.SetActive(false);
-        InitGame init = root.AddComponent<InitGame>();
-        GameObject camera = new GameObject("Camera");
-        camera.transform.parent = root.transform;
-        init.tmpCam = camera.AddComponent<Camera>();
-        GameObject locale = new GameObject("Localization");
-        locale.transform.parent = root.transform;
-        init.localization = locale.AddComponent<Localization>();
-        root.SetActive(true);
+        // The start scene, built again when the game loads it (as on returning to the login).
+        StartScene();
+        Application.levelBuilder = name => { if (name == "start") StartScene(); };
 
         float start = Time.time, end = start + seconds, next = start;
         var clock = System.Diagnostics.Stopwatch.StartNew();
@@ -78,6 +70,21 @@ static class Program
     // The finger of a drag, frame by frame: down, moved, lifted.
     static readonly List<Touch[]> fingers = new List<Touch[]>();
 
+    // The start scene: its objects get their fields before any script wakes.
+    static void StartScene()
+    {
+        GameObject root = new GameObject("InitGame");
+        root.SetActive(false);
+        InitGame init = root.AddComponent<InitGame>();
+        GameObject camera = new GameObject("Camera");
+        camera.transform.parent = root.transform;
+        init.tmpCam = camera.AddComponent<Camera>();
+        GameObject locale = new GameObject("Localization");
+        locale.transform.parent = root.transform;
+        init.localization = locale.AddComponent<Localization>();
+        root.SetActive(true);
+    }
+
     // One line of input; true when it touched the screen.
     static bool Touch(string line, ref float next)
     {
@@ -88,7 +95,7 @@ static class Program
             next = Time.time + float.Parse(words[1], CultureInfo.InvariantCulture);
             return false;
         }
-        if ((words[0] == "tap" && words.Length == 2) || (words[0] == "type" && words.Length == 3))
+        if ((words[0] == "tap" && words.Length == 2) || (words[0] == "type" && words.Length >= 2))
         {
             GameObject go = Find(words[1]);
             UIInput input = go != null ? go.GetComponent<UIInput>() : null;
@@ -98,7 +105,7 @@ static class Program
             else
             {
                 input.isSelected = true;
-                input.value = words[2];
+                input.value = words.Length == 3 ? words[2] : "";
                 input.isSelected = false;
             }
             return true;

@@ -153,14 +153,17 @@ namespace table
     EXPORE = 71,
     [global::ProtoBuf.ProtoEnum(Name=@"SUMMON", Value=72)]
     SUMMON = 72,
-    [global::ProtoBuf.ProtoEnum(Name=@"ADVENTURE", Value=73)]
-    ADVENTURE = 73,
+    // The main city's buildings (MainPanel) name the functions they jump to: adventure is
+    // Explore, the arena building PVP is arena, the activity building ACTIVITY is kStage (the
+    // battle activities); each takes that function's number so DoJump opens its screen.
+    [global::ProtoBuf.ProtoEnum(Name=@"ADVENTURE", Value=34)]
+    ADVENTURE = 34,
     [global::ProtoBuf.ProtoEnum(Name=@"TAVERN", Value=74)]
     TAVERN = 74,
-    [global::ProtoBuf.ProtoEnum(Name=@"PVP", Value=75)]
-    PVP = 75,
-    [global::ProtoBuf.ProtoEnum(Name=@"ACTIVITY", Value=76)]
-    ACTIVITY = 76,
+    [global::ProtoBuf.ProtoEnum(Name=@"PVP", Value=43)]
+    PVP = 43,
+    [global::ProtoBuf.ProtoEnum(Name=@"ACTIVITY", Value=19)]
+    ACTIVITY = 19,
     [global::ProtoBuf.ProtoEnum(Name=@"GUILD", Value=77)]
     GUILD = 77,
     [global::ProtoBuf.ProtoEnum(Name=@"STORE", Value=78)]
@@ -221,12 +224,14 @@ namespace table
     FUNCTION_ID_EXTRACT_SOUL = 105,
     [global::ProtoBuf.ProtoEnum(Name=@"FUNCTION_ID_SOUL_SHOP", Value=106)]
     FUNCTION_ID_SOUL_SHOP = 106,
-    [global::ProtoBuf.ProtoEnum(Name=@"LINEUP", Value=107)]
-    LINEUP = 107,
-    [global::ProtoBuf.ProtoEnum(Name=@"HERO", Value=108)]
-    HERO = 108,
-    [global::ProtoBuf.ProtoEnum(Name=@"BAG", Value=109)]
-    BAG = 109,
+    // The line-up, hero and bag functions as other screens name them: the numbers of the ones
+    // the main menu names.
+    [global::ProtoBuf.ProtoEnum(Name=@"LINEUP", Value=99)]
+    LINEUP = 99,
+    [global::ProtoBuf.ProtoEnum(Name=@"HERO", Value=127)]
+    HERO = 127,
+    [global::ProtoBuf.ProtoEnum(Name=@"BAG", Value=126)]
+    BAG = 126,
     [global::ProtoBuf.ProtoEnum(Name=@"TUTORIAL_FINISH", Value=110)]
     TUTORIAL_FINISH = 110,
     [global::ProtoBuf.ProtoEnum(Name=@"EQUIP_SMELTING", Value=111)]
