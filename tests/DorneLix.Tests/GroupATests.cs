@@ -6,6 +6,7 @@ using DorneLix.Network;
 using DorneLix.UI;
 using UnityEngine;
 using Xunit;
+using static DorneLix.Tests.TestHarness;
 
 namespace DorneLix.Tests
 {
@@ -19,26 +20,9 @@ namespace DorneLix.Tests
     public class GroupATests : IDisposable
     {
         readonly List<GameObject> roots = new List<GameObject>();
-        readonly string savedDir = Directory.GetCurrentDirectory();
-        readonly string savedEmbed = DorneLix.Util.ResourceHelper.embedPath;
-        readonly string savedWriteRead = DorneLix.Util.ResourceHelper.writeReadPath;
-        readonly string folder = Path.Combine(Path.GetTempPath(), "groupa-" + Guid.NewGuid().ToString("N"));
+        readonly PlayerFolder folder = new PlayerFolder("groupa");
         readonly Dispatcher dispatcher = new Dispatcher();
         UIManager ui;
-
-        static void ClearLoadedAssets()
-        {
-            var loaded = (System.Collections.IDictionary)typeof(Resources).GetField("sLoaded", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
-            loaded.Clear();
-        }
-
-        static string RepoRoot()
-        {
-            string dir = AppContext.BaseDirectory;
-            while (!Directory.Exists(Path.Combine(dir, "Resources", "Prefabs_UI")))
-                dir = Path.GetDirectoryName(dir.TrimEnd('/'));
-            return dir;
-        }
 
         // A manager of the game (internal to the game).
         static object Game(string manager)
@@ -56,57 +40,10 @@ namespace DorneLix.Tests
             return o.GetType().GetMethod(method).Invoke(o, args);
         }
 
-        static void Frames(int n)
-        {
-            for (int i = 0; i < n; i++)
-                EngineLoop.RunFrame(0.05f);
-        }
-
-        // The player's folder: the repo's prefabs, and the shipped tables extracted where the game
-        // reads them; the tables are read by the game's own loader.
+        // The player's folder with the UI started on it (TestHarness), then the managers as at a start.
         void Boot()
         {
-            Directory.CreateDirectory(Path.Combine(folder, "PersistentData", "Tables"));
-            Directory.CreateSymbolicLink(Path.Combine(folder, "Resources"), Path.Combine(RepoRoot(), "Resources"));
-            foreach (string file in Directory.GetFiles(Path.Combine(AppContext.BaseDirectory, "StreamingAssets", "Tables"), "*.bytes"))
-                File.Copy(file, Path.Combine(folder, "PersistentData", "Tables", Path.GetFileName(file)));
-            Directory.SetCurrentDirectory(folder);
-            ClearLoadedAssets();
-            GC.KeepAlive(typeof(TableSerializer0).Assembly);
-            GC.KeepAlive(typeof(TableSerializer1).Assembly);
-            ResetTables();
-
-            GameObject main = new GameObject("MainRoot");
-            GlobalVars.Instance = main.AddComponent<GlobalVars>();
-            main.AddComponent<MainRoot>();
-            GlobalVars.Instance.ExtractResources = true;
-            GlobalVars.Instance.IsLoadUIPrefab = true;
-            roots.Add(main);
-            main.AddComponent<DorneLix.Locale.Localization>().Initialize(true);
-            TableManager.Instance.LoadAllTableInThread();
-            for (int i = 0; i < 200 && !TableManager.Instance.IsLoadFinished; i++)
-            {
-                Frames(1);
-                System.Threading.Thread.Sleep(10);
-            }
-            Assert.True(TableManager.Instance.IsLoadFinished);
-
-            GameObject root = new GameObject("UIRoot");
-            root.AddComponent<UIRoot>();
-            root.AddComponent<UIPanel>();
-            GameObject cam = new GameObject("Camera");
-            cam.AddComponent<Camera>();
-            cam.AddComponent<UICamera>();
-            cam.transform.parent = root.transform;
-            UIManager.UIRootGo = root;
-            roots.Add(root);
-            GameObject mgr = new GameObject("UIManager");
-            roots.Add(mgr);
-            UIManager.s_instance = ui = mgr.AddComponent<UIManager>();
-            mgr.AddComponent<NetworkManager>();
-            AvatarRendererManager.Init(mgr);
-            main.GetComponent<MainRoot>().StartCoroutine(ui.AwakeCoroutine());
-            Frames(10);
+            ui = TestHarness.BootPlayerFolder(folder, roots);
 
             Call(Users, "CleanUp");
             // The heroes are made again for the shipped hero table (an earlier test may have
@@ -120,33 +57,11 @@ namespace DorneLix.Tests
             Connection.CacheMessage = null;
         }
 
-        // Every table unread, as at a start (the next test reads them again).
-        static void ResetTables()
-        {
-            foreach (var field in typeof(TableManager).GetFields())
-            {
-                if (field.FieldType.GetMethod("LoadFromFileInThread") != null)
-                    field.SetValue(TableManager.Instance, Activator.CreateInstance(field.FieldType));
-            }
-        }
-
         public void Dispose()
         {
-            foreach (GameObject go in roots)
-                UnityEngine.Object.DestroyImmediate(go);
-            UIManager.s_instance = null;
-            AvatarRendererManager.Instance = null;
-            GlobalVars.Instance = null;
-            SystemAwardManager.Instance.CleanUp();
+            TestHarness.CloseUI(roots);
             Call(Users, "CleanUp");
-            ItemManager.Instance.CleanUp();
-            Connection.CacheMessage = null;
-            ResetTables();
-            ClearLoadedAssets();
-            Directory.SetCurrentDirectory(savedDir);
-            DorneLix.Util.ResourceHelper.embedPath = savedEmbed;
-            DorneLix.Util.ResourceHelper.writeReadPath = savedWriteRead;
-            Directory.Delete(folder, true);
+            TestHarness.DeletePlayerFolder(folder);
         }
 
         // The role's messages as the stand-in pushes them on entry (stubs/GameServer/data.json).

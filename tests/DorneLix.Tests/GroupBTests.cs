@@ -5,6 +5,7 @@ using DorneLix.UI;
 using DorneLix.Util;
 using proto;
 using Xunit;
+using static DorneLix.Tests.TestHarness;
 
 namespace DorneLix.Tests
 {
@@ -121,23 +122,6 @@ namespace DorneLix.Tests
             heroes.hero_souls.Add(new HeroSoulInfo { grid_index = 1, num = 12 });
             heroes.hero_souls.Add(new HeroSoulInfo { grid_index = 3, num = 30 });
             Receive(heroes);
-        }
-
-        static void Receive(ProtoBuf.IExtensible message)
-        {
-            var codec = new Codec();
-            byte[] packet = codec.Encode(message, 0, EncryptType.encrypt_fixres_key, null);
-            int length;
-            ushort seq;
-            Header header;
-            new Dispatcher().Execute(codec.Decode(packet, 0, packet.Length, out length, out seq, out header, null));
-        }
-
-        static T Call<T>(string manager, string method, params object[] args)
-        {
-            System.Type type = typeof(ItemManager).Assembly.GetType("DorneLix." + manager);
-            object instance = type.GetProperty("Instance").GetValue(null);
-            return (T)type.GetMethod(method).Invoke(instance, args);
         }
 
         // The bag's use button (UserBagPanel, internal to the game) on an item.

@@ -3,6 +3,7 @@ using DorneLix.Network;
 using DorneLix.Shared;
 using proto;
 using Xunit;
+using static DorneLix.Tests.TestHarness;
 
 namespace DorneLix.Tests
 {
@@ -17,30 +18,14 @@ namespace DorneLix.Tests
         public GroupCTests()
         {
             root_ = new UnityEngine.GameObject("groupc");
-            own_globals_ = MainRoot.Instance == null;
-            if (own_globals_)
-                GlobalVars.Instance = root_.AddComponent<GlobalVars>();
-            if (DorneLix.UI.UIManager.Instance == null)
-                DorneLix.UI.UIManager.s_instance = root_.AddComponent<DorneLix.UI.UIManager>();
+            own_globals_ = StandAlone(root_);
             if (NetworkManager.Instance == null)
                 root_.AddComponent<NetworkManager>();
         }
 
         public void Dispose()
         {
-            if (own_globals_)
-                GlobalVars.Instance = null;
-            UnityEngine.Object.DestroyImmediate(root_);
-        }
-
-        static void Receive(ProtoBuf.IExtensible message)
-        {
-            var codec = new Codec();
-            byte[] packet = codec.Encode(message, 0, EncryptType.encrypt_fixres_key, null);
-            int length;
-            ushort seq;
-            Header header;
-            new Dispatcher().Execute(codec.Decode(packet, 0, packet.Length, out length, out seq, out header, null));
+            TakeAway(root_, own_globals_);
         }
 
         [Fact]

@@ -6,6 +6,7 @@ using DorneLix.Network;
 using DorneLix.UI;
 using UnityEngine;
 using Xunit;
+using static DorneLix.Tests.TestHarness;
 
 namespace DorneLix.Tests
 {
@@ -21,26 +22,9 @@ namespace DorneLix.Tests
     {
         const BindingFlags All = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
         readonly List<GameObject> roots = new List<GameObject>();
-        readonly string savedDir = Directory.GetCurrentDirectory();
-        readonly string savedEmbed = DorneLix.Util.ResourceHelper.embedPath;
-        readonly string savedWriteRead = DorneLix.Util.ResourceHelper.writeReadPath;
-        readonly string folder = Path.Combine(Path.GetTempPath(), "groupd-" + Guid.NewGuid().ToString("N"));
+        readonly PlayerFolder folder = new PlayerFolder("groupd");
         readonly Dispatcher dispatcher = new Dispatcher();
         UIManager ui;
-
-        static void ClearLoadedAssets()
-        {
-            var loaded = (System.Collections.IDictionary)typeof(Resources).GetField("sLoaded", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
-            loaded.Clear();
-        }
-
-        static string RepoRoot()
-        {
-            string dir = AppContext.BaseDirectory;
-            while (!Directory.Exists(Path.Combine(dir, "Resources", "Prefabs_UI")))
-                dir = Path.GetDirectoryName(dir.TrimEnd('/'));
-            return dir;
-        }
 
         // A class of the game (most are internal to it).
         static Type GameType(string name)
@@ -66,57 +50,10 @@ namespace DorneLix.Tests
             return (T)o.GetType().GetField(name, All).GetValue(o);
         }
 
-        static void Frames(int n)
-        {
-            for (int i = 0; i < n; i++)
-                EngineLoop.RunFrame(0.05f);
-        }
-
-        // The player's folder: the repo's prefabs, and the shipped tables extracted where the game
-        // reads them; the tables are read by the game's own loader.
+        // The player's folder with the UI started on it (TestHarness), then the managers as at a start.
         void Boot()
         {
-            Directory.CreateDirectory(Path.Combine(folder, "PersistentData", "Tables"));
-            Directory.CreateSymbolicLink(Path.Combine(folder, "Resources"), Path.Combine(RepoRoot(), "Resources"));
-            foreach (string file in Directory.GetFiles(Path.Combine(AppContext.BaseDirectory, "StreamingAssets", "Tables"), "*.bytes"))
-                File.Copy(file, Path.Combine(folder, "PersistentData", "Tables", Path.GetFileName(file)));
-            Directory.SetCurrentDirectory(folder);
-            ClearLoadedAssets();
-            GC.KeepAlive(typeof(TableSerializer0).Assembly);
-            GC.KeepAlive(typeof(TableSerializer1).Assembly);
-            ResetTables();
-
-            GameObject main = new GameObject("MainRoot");
-            GlobalVars.Instance = main.AddComponent<GlobalVars>();
-            main.AddComponent<MainRoot>();
-            GlobalVars.Instance.ExtractResources = true;
-            GlobalVars.Instance.IsLoadUIPrefab = true;
-            roots.Add(main);
-            main.AddComponent<DorneLix.Locale.Localization>().Initialize(true);
-            TableManager.Instance.LoadAllTableInThread();
-            for (int i = 0; i < 200 && !TableManager.Instance.IsLoadFinished; i++)
-            {
-                Frames(1);
-                System.Threading.Thread.Sleep(10);
-            }
-            Assert.True(TableManager.Instance.IsLoadFinished);
-
-            GameObject root = new GameObject("UIRoot");
-            root.AddComponent<UIRoot>();
-            root.AddComponent<UIPanel>();
-            GameObject cam = new GameObject("Camera");
-            cam.AddComponent<Camera>();
-            cam.AddComponent<UICamera>();
-            cam.transform.parent = root.transform;
-            UIManager.UIRootGo = root;
-            roots.Add(root);
-            GameObject mgr = new GameObject("UIManager");
-            roots.Add(mgr);
-            UIManager.s_instance = ui = mgr.AddComponent<UIManager>();
-            mgr.AddComponent<NetworkManager>();
-            AvatarRendererManager.Init(mgr);
-            main.GetComponent<MainRoot>().StartCoroutine(ui.AwakeCoroutine());
-            Frames(10);
+            ui = TestHarness.BootPlayerFolder(folder, roots);
 
             Call(Game("UserManager"), "CleanUp");
             object heroes = Game("HeroManager");
@@ -128,34 +65,13 @@ namespace DorneLix.Tests
             Connection.CacheMessage = null;
         }
 
-        static void ResetTables()
-        {
-            foreach (var field in typeof(TableManager).GetFields())
-            {
-                if (field.FieldType.GetMethod("LoadFromFileInThread") != null)
-                    field.SetValue(TableManager.Instance, Activator.CreateInstance(field.FieldType));
-            }
-        }
-
         public void Dispose()
         {
-            foreach (GameObject go in roots)
-                UnityEngine.Object.DestroyImmediate(go);
-            UIManager.s_instance = null;
-            AvatarRendererManager.Instance = null;
-            GlobalVars.Instance = null;
-            SystemAwardManager.Instance.CleanUp();
+            TestHarness.CloseUI(roots);
             Call(Game("UserManager"), "CleanUp");
             Call(Game("ExploreManager"), "CleanUp");
             Call(Game("ArenaManager"), "CleanUp");
-            ItemManager.Instance.CleanUp();
-            Connection.CacheMessage = null;
-            ResetTables();
-            ClearLoadedAssets();
-            Directory.SetCurrentDirectory(savedDir);
-            DorneLix.Util.ResourceHelper.embedPath = savedEmbed;
-            DorneLix.Util.ResourceHelper.writeReadPath = savedWriteRead;
-            Directory.Delete(folder, true);
+            TestHarness.DeletePlayerFolder(folder);
         }
 
         // The role's messages as the stand-in pushes them on entry (stubs/GameServer/data.json):

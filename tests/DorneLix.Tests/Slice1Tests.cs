@@ -6,6 +6,7 @@ using DorneLix.Shared;
 using DorneLix.Util;
 using proto;
 using Xunit;
+using static DorneLix.Tests.TestHarness;
 
 namespace DorneLix.Tests
 {
@@ -20,18 +21,12 @@ namespace DorneLix.Tests
         public Slice1Tests()
         {
             root_ = new UnityEngine.GameObject("slice1");
-            own_globals_ = MainRoot.Instance == null;
-            if (own_globals_)
-                GlobalVars.Instance = root_.AddComponent<GlobalVars>();
-            if (DorneLix.UI.UIManager.Instance == null)
-                DorneLix.UI.UIManager.s_instance = root_.AddComponent<DorneLix.UI.UIManager>();
+            own_globals_ = StandAlone(root_);
         }
 
         public void Dispose()
         {
-            if (own_globals_)
-                GlobalVars.Instance = null;
-            UnityEngine.Object.DestroyImmediate(root_);
+            TakeAway(root_, own_globals_);
         }
 
         private class Pooled : IPooling
@@ -133,27 +128,6 @@ namespace DorneLix.Tests
             {
                 Assert.True(TableManager.Instance.serializerHelper.Serialize(file, table));
             }
-        }
-
-        // A message from the server: encoded into a packet, decoded and handed to its handler,
-        // as the network manager does.
-        static void Receive(ProtoBuf.IExtensible message)
-        {
-            var codec = new Codec();
-            byte[] packet = codec.Encode(message, 0, EncryptType.encrypt_fixres_key, null);
-            int length;
-            ushort seq;
-            Header header;
-            new Dispatcher().Execute(codec.Decode(packet, 0, packet.Length, out length, out seq, out header, null));
-        }
-
-        // ExploreManager, UserManager, HeroManager, MissionManager and EquipCastManager are
-        // internal to the game's assembly: their public methods are called by name.
-        static T Call<T>(string manager, string method, params object[] args)
-        {
-            System.Type type = typeof(ExploreMap).Assembly.GetType("DorneLix." + manager);
-            object instance = type.GetProperty("Instance").GetValue(null);
-            return (T)type.GetMethod(method).Invoke(instance, args);
         }
 
         static T Explore<T>(string method, params object[] args)

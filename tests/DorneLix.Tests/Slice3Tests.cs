@@ -75,14 +75,7 @@ namespace DorneLix.Tests
             GlobalVars.Instance.IsLoadUIPrefab = true;
             roots.Add(main);
 
-            GameObject root = new GameObject("UIRoot");
-            root.AddComponent<UIRoot>();
-            root.AddComponent<UIPanel>();
-            GameObject cam = new GameObject("Camera");
-            cam.AddComponent<Camera>();
-            cam.AddComponent<UICamera>();
-            cam.transform.parent = root.transform;
-            UIManager.UIRootGo = root;
+            TestHarness.NewUIRoot();
 
             Wire<PopupWindowPanel>(p =>
             {

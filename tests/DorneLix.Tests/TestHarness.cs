@@ -1,0 +1,183 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using DorneLix.Network;
+using DorneLix.Shared;
+using DorneLix.UI;
+using proto;
+using UnityEngine;
+using Xunit;
+
+namespace DorneLix.Tests
+{
+    /// <summary>
+    /// The set-up the test classes share: GlobalVars and UIManager standing alone, the UI root, the
+    /// player's folder with the UI started on it, and server messages through the game's handlers.
+    /// </summary>
+    internal static class TestHarness
+    {
+        // The start-up puts GlobalVars and UIManager on the engine's objects before any message
+        // arrives; here they stand alone on root (where none is up yet). True if GlobalVars is root's.
+        internal static bool StandAlone(GameObject root)
+        {
+            bool own_globals = MainRoot.Instance == null;
+            if (own_globals)
+                GlobalVars.Instance = root.AddComponent<GlobalVars>();
+            if (UIManager.Instance == null)
+                UIManager.s_instance = root.AddComponent<UIManager>();
+            return own_globals;
+        }
+
+        internal static void TakeAway(GameObject root, bool own_globals)
+        {
+            if (own_globals)
+                GlobalVars.Instance = null;
+            UnityEngine.Object.DestroyImmediate(root);
+        }
+
+        // A message from the server: encoded into a packet, decoded and handed to its handler,
+        // as the network manager does.
+        internal static void Receive(ProtoBuf.IExtensible message)
+        {
+            var codec = new Codec();
+            byte[] packet = codec.Encode(message, 0, EncryptType.encrypt_fixres_key, null);
+            int length;
+            ushort seq;
+            Header header;
+            new Dispatcher().Execute(codec.Decode(packet, 0, packet.Length, out length, out seq, out header, null));
+        }
+
+        // The game's managers (most internal to its assembly): their public methods are called by name.
+        internal static T Call<T>(string manager, string method, params object[] args)
+        {
+            Type type = typeof(ItemManager).Assembly.GetType("DorneLix." + manager);
+            object instance = type.GetProperty("Instance").GetValue(null);
+            return (T)type.GetMethod(method).Invoke(instance, args);
+        }
+
+        // The UI root with its camera, as the UI scene has them.
+        internal static GameObject NewUIRoot()
+        {
+            GameObject root = new GameObject("UIRoot");
+            root.AddComponent<UIRoot>();
+            root.AddComponent<UIPanel>();
+            GameObject cam = new GameObject("Camera");
+            cam.AddComponent<Camera>();
+            cam.AddComponent<UICamera>();
+            cam.transform.parent = root.transform;
+            UIManager.UIRootGo = root;
+            return root;
+        }
+
+        internal static void ClearLoadedAssets()
+        {
+            var loaded = (System.Collections.IDictionary)typeof(Resources).GetField("sLoaded", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
+            loaded.Clear();
+        }
+
+        static string RepoRoot()
+        {
+            string dir = AppContext.BaseDirectory;
+            while (!Directory.Exists(Path.Combine(dir, "Resources", "Prefabs_UI")))
+                dir = Path.GetDirectoryName(dir.TrimEnd('/'));
+            return dir;
+        }
+
+        internal static void Frames(int n)
+        {
+            for (int i = 0; i < n; i++)
+                EngineLoop.RunFrame(0.05f);
+        }
+
+        // Every table unread, as at a start (the next test reads them again).
+        internal static void ResetTables()
+        {
+            foreach (var field in typeof(TableManager).GetFields())
+            {
+                if (field.FieldType.GetMethod("LoadFromFileInThread") != null)
+                    field.SetValue(TableManager.Instance, Activator.CreateInstance(field.FieldType));
+            }
+        }
+
+        // The player's folder: the repo's prefabs, and the shipped tables extracted where the game
+        // reads them; the tables are read by the game's own loader. Then the UI is started on it,
+        // its objects kept in roots.
+        internal static UIManager BootPlayerFolder(PlayerFolder player, List<GameObject> roots)
+        {
+            string folder = player.folder;
+            Directory.CreateDirectory(Path.Combine(folder, "PersistentData", "Tables"));
+            Directory.CreateSymbolicLink(Path.Combine(folder, "Resources"), Path.Combine(RepoRoot(), "Resources"));
+            foreach (string file in Directory.GetFiles(Path.Combine(AppContext.BaseDirectory, "StreamingAssets", "Tables"), "*.bytes"))
+                File.Copy(file, Path.Combine(folder, "PersistentData", "Tables", Path.GetFileName(file)));
+            Directory.SetCurrentDirectory(folder);
+            ClearLoadedAssets();
+            GC.KeepAlive(typeof(TableSerializer0).Assembly);
+            GC.KeepAlive(typeof(TableSerializer1).Assembly);
+            ResetTables();
+
+            GameObject main = new GameObject("MainRoot");
+            GlobalVars.Instance = main.AddComponent<GlobalVars>();
+            main.AddComponent<MainRoot>();
+            GlobalVars.Instance.ExtractResources = true;
+            GlobalVars.Instance.IsLoadUIPrefab = true;
+            roots.Add(main);
+            main.AddComponent<DorneLix.Locale.Localization>().Initialize(true);
+            TableManager.Instance.LoadAllTableInThread();
+            for (int i = 0; i < 200 && !TableManager.Instance.IsLoadFinished; i++)
+            {
+                Frames(1);
+                System.Threading.Thread.Sleep(10);
+            }
+            Assert.True(TableManager.Instance.IsLoadFinished);
+
+            roots.Add(NewUIRoot());
+            GameObject mgr = new GameObject("UIManager");
+            roots.Add(mgr);
+            UIManager ui;
+            UIManager.s_instance = ui = mgr.AddComponent<UIManager>();
+            mgr.AddComponent<NetworkManager>();
+            AvatarRendererManager.Init(mgr);
+            main.GetComponent<MainRoot>().StartCoroutine(ui.AwakeCoroutine());
+            Frames(10);
+            return ui;
+        }
+
+        // The UI's objects and singletons taken away, before each class's managers are cleaned up.
+        internal static void CloseUI(List<GameObject> roots)
+        {
+            foreach (GameObject go in roots)
+                UnityEngine.Object.DestroyImmediate(go);
+            UIManager.s_instance = null;
+            AvatarRendererManager.Instance = null;
+            GlobalVars.Instance = null;
+            SystemAwardManager.Instance.CleanUp();
+        }
+
+        // The player's folder taken away, with what the game read from it, and the paths as before.
+        internal static void DeletePlayerFolder(PlayerFolder player)
+        {
+            ItemManager.Instance.CleanUp();
+            Connection.CacheMessage = null;
+            ResetTables();
+            ClearLoadedAssets();
+            Directory.SetCurrentDirectory(player.savedDir);
+            DorneLix.Util.ResourceHelper.embedPath = player.savedEmbed;
+            DorneLix.Util.ResourceHelper.writeReadPath = player.savedWriteRead;
+            Directory.Delete(player.folder, true);
+        }
+    }
+
+    // A player folder of its own for a test, and the paths as they were before it.
+    internal sealed class PlayerFolder
+    {
+        internal readonly string savedDir = Directory.GetCurrentDirectory();
+        internal readonly string savedEmbed = DorneLix.Util.ResourceHelper.embedPath;
+        internal readonly string savedWriteRead = DorneLix.Util.ResourceHelper.writeReadPath;
+        internal readonly string folder;
+
+        internal PlayerFolder(string prefix)
+        {
+            folder = Path.Combine(Path.GetTempPath(), prefix + "-" + Guid.NewGuid().ToString("N"));
+        }
+    }
+}
