@@ -13,7 +13,7 @@ namespace DorneLix.Network
 			{
 				DorneLix.UI.UIManager.Instance.GetPanel<DorneLix.UI.ExploreMapPanel>().UpdateAwardSlider(message);
 			}
-			// and an open chapter award panel its claim buttons.
+			// An open chapter award panel redraws its claim buttons.
 			if (DorneLix.UI.UIManager.Instance.IsPanelVisible<DorneLix.UI.ChapterAwardPanel>())
 			{
 				DorneLix.UI.UIManager.Instance.GetPanel<DorneLix.UI.ChapterAwardPanel>().FreshAward();
