@@ -514,11 +514,13 @@ namespace proto
         [global::ProtoBuf.ProtoEnum(Name=@"BST_LOSE", Value=-1)]
         BST_LOSE = -1,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"BRT_THE_CHALLENGER_WIN", Value=16)]
-        BRT_THE_CHALLENGER_WIN = 16,
+        // A battle's end as the result panel reads it: the challenger's win is the stage win
+        // (BST_WIN), the defender's the stage loss (BST_LOSE).
+        [global::ProtoBuf.ProtoEnum(Name=@"BRT_THE_CHALLENGER_WIN", Value=3)]
+        BRT_THE_CHALLENGER_WIN = 3,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"BRT_THE_DEFENDER_WIN", Value=17)]
-        BRT_THE_DEFENDER_WIN = 17,
+        [global::ProtoBuf.ProtoEnum(Name=@"BRT_THE_DEFENDER_WIN", Value=-1)]
+        BRT_THE_DEFENDER_WIN = -1,
 
         [global::ProtoBuf.ProtoEnum(Name=@"BRT_BATTLE_ABORTED", Value=18)]
         BRT_BATTLE_ABORTED = 18,

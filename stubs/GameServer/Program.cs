@@ -14,7 +14,10 @@
 // - MSG_CSC_HeartBeat is answered in kind when it awaits a reply (seq not 0); every packet's
 //   header carries the server time.
 // - any other request gets the replies listed under its message name in "replies"; with none
-//   listed its name is logged. In them "$sent.<field>" stands for that field of the request.
+//   listed its name is logged. In them "$sent.<field>" stands for that field of the request and
+//   "$seq" for the request's packet sequence number (rising with each request the client sends);
+//   a reply with "$when" is sent only if each "<field>.<index or field>..." it lists has the
+//   value given in the request.
 // Message bodies are JSON with the contracts' C# property names; a string "$key" stands for the
 // connection's value of key (account, guid, name, gender, vocation, now, session_key, reconnect,
 // game_host, game_port, and the keys of the role_choices entry of the vocation and gender sent).
@@ -184,7 +187,9 @@ static class Program
                 if (seq != 0) Send(peer, seq, new proto.MSG_CSC_HeartBeat());
                 break;
             default:
-                foreach (var kv in JsonSerializer.SerializeToNode(message, message.GetType()).AsObject()) peer.values["sent." + kv.Key] = kv.Value?.DeepClone();
+                JsonNode sent = JsonSerializer.SerializeToNode(message, message.GetType());
+                foreach (var kv in sent.AsObject()) peer.values["sent." + kv.Key] = kv.Value?.DeepClone();
+                peer.values["seq"] = (int)seq;
                 JsonArray replies = data["replies"]?[message.GetType().Name]?.AsArray();
                 if (replies == null)
                 {
@@ -193,7 +198,8 @@ static class Program
                 }
                 foreach (JsonObject reply in replies)
                 {
-                    foreach (var kv in reply) Send(peer, seq, kv.Key, kv.Value);
+                    if (reply["$when"] != null && !reply["$when"].AsObject().All(kv => JsonNode.DeepEquals(kv.Key.Split('.').Aggregate(sent, (n, k) => n is JsonArray a ? a[int.Parse(k)] : n?[k]), kv.Value))) continue;
+                    foreach (var kv in reply) if (kv.Key != "$when") Send(peer, seq, kv.Key, kv.Value);
                 }
                 break;
         }

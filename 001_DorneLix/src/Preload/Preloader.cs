@@ -112,7 +112,8 @@ namespace DorneLix.Evteno.Preload
         }
 
         /// <summary>
-        /// The models of the monsters the scene's spawn points name (their npc group's monsters).
+        /// The rigs' prefabs (the scene widgets pool spawns them) and the models of the monsters
+        /// the scene's spawn points name (their npc group's monsters).
         /// </summary>
         private void ScanScene(int sceneId)
         {
@@ -123,6 +124,10 @@ namespace DorneLix.Evteno.Preload
             }
             for (int i = 0; i < data.rigs.Count; i++)
             {
+                if (data.rigs[i].prefabSpecified)
+                {
+                    blackboard.swPrefabs.current.Add(new Blackboard.Prefab(data.rigs[i].prefab, ResourceManager.GetTypeByPath(data.rigs[i].prefab)));
+                }
                 foreach (swc.Widget widget in data.rigs[i].widgets)
                 {
                     if (SceneWidgets.WidgetType.types[widget.type].widgetType != typeof(SceneWidgets.MonsterSpawnpoint) || !widget.dataSpecified)
