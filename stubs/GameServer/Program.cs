@@ -15,6 +15,13 @@
 //   header carries the server time.
 // - any other request gets the replies listed under its message name in "replies"; with none
 //   listed its name is logged. In them "$sent.<field>" stands for that field of the request.
+// - live battles (live_battle in the data), the battle server's part, a plain relay with no game
+//   rules: a request named in live_battle.join makes its sender wait; once live_battle.players
+//   wait, each of them gets live_battle.start_battle with the players and a new battlefield id.
+//   When every player has sent MSG_CS_FinishLoading, each gets live_battle.finish_loading_ack.
+//   MSG_CSC_BattleTick is answered in kind; every tick (live_battle.tick_ms) each player gets one
+//   MSG_CSC_SyncBattleObjects with the sync objects the other players sent since the last tick.
+//   A player leaves the battle with MSG_CS_EndBattle or when its connection ends.
 // Message bodies are JSON with the contracts' C# property names; a string "$key" stands for the
 // connection's value of key (account, guid, name, gender, vocation, now, session_key, reconnect,
 // game_host, game_port, and the keys of the role_choices entry of the vocation and gender sent).
@@ -48,7 +55,21 @@ static class Program
         public Codec codec = new Codec();
         public JsonObject data;
         public Dictionary<string, JsonNode> values = new Dictionary<string, JsonNode>();
+        public Battle battle;
     }
+
+    // A live battle: its players' connections, those done loading, and the sync objects each has
+    // sent since the last tick.
+    sealed class Battle
+    {
+        public int id;
+        public List<Peer> peers = new List<Peer>();
+        public HashSet<Peer> loaded = new HashSet<Peer>();
+        public Dictionary<Peer, List<proto.SyncObject>> sent = new Dictionary<Peer, List<proto.SyncObject>>();
+    }
+
+    static readonly List<Peer> waiting = new List<Peer>();
+    static int battleCount;
 
     static void Main(string[] args)
     {
@@ -108,7 +129,7 @@ static class Program
                     Console.WriteLine(peer.server + " skips a packet: " + e.Message);
                     continue;
                 }
-                Console.WriteLine(peer.server + " <- " + message.GetType().Name);
+                if (!(message is proto.MSG_CSC_SyncBattleObjects || message is proto.MSG_CSC_BattleTick)) Console.WriteLine(peer.server + " <- " + message.GetType().Name);
                 Answer(peer, message, seq);
             }
         }
@@ -117,6 +138,7 @@ static class Program
             Console.WriteLine(peer.server + " connection ends: " + e.Message);
         }
         Console.WriteLine(peer.server + " connection closed");
+        Leave(peer);
         peer.socket.Close();
     }
 
@@ -183,18 +205,39 @@ static class Program
             case proto.MSG_CSC_HeartBeat:
                 if (seq != 0) Send(peer, seq, new proto.MSG_CSC_HeartBeat());
                 break;
+            case proto.MSG_CS_FinishLoading when peer.battle != null:
+            {
+                Battle battle = peer.battle;
+                bool before, all;
+                lock (battle)
+                {
+                    before = battle.loaded.Count == battle.peers.Count;
+                    battle.loaded.Add(peer);
+                    all = battle.loaded.Count == battle.peers.Count;
+                }
+                if (all) foreach (Peer p in before ? new List<Peer> { peer } : battle.peers) Send(p, 0, "MSG_SC_FinishLoadingAck", data["live_battle"]["finish_loading_ack"]);
+                break;
+            }
+            case proto.MSG_CSC_BattleTick tick when peer.battle != null:
+                Send(peer, seq, tick, true);
+                break;
+            case proto.MSG_CSC_SyncBattleObjects sync when peer.battle != null:
+                lock (peer.battle) peer.battle.sent[peer].AddRange(sync.objects);
+                break;
             default:
                 foreach (var kv in JsonSerializer.SerializeToNode(message, message.GetType()).AsObject()) peer.values["sent." + kv.Key] = kv.Value?.DeepClone();
                 JsonArray replies = data["replies"]?[message.GetType().Name]?.AsArray();
                 if (replies == null)
                 {
                     Console.WriteLine(peer.server + " has no reply listed for " + message.GetType().Name);
-                    break;
+                    replies = new JsonArray();
                 }
                 foreach (JsonObject reply in replies)
                 {
                     foreach (var kv in reply) Send(peer, seq, kv.Key, kv.Value);
                 }
+                if (data["live_battle"]["join"].AsArray().Any(n => (string)n == message.GetType().Name)) Join(peer);
+                if (message is proto.MSG_CS_EndBattle) Leave(peer);
                 break;
         }
     }
@@ -208,6 +251,84 @@ static class Program
             foreach (var kv in item) Send(peer, 0, kv.Key, kv.Value);
         }
         Send(peer, 0, "MSG_SC_EnterGameFinish", peer.data["game"]["enter_game_finish"]);
+    }
+
+    // The sender waits for a live battle; the last of live_battle.players to come starts it: each
+    // player gets live_battle.start_battle, where "$players" stands for every player's
+    // live_battle.player (filled with that player's values; the first to wait is the host) and
+    // "$battlefield_id" for the battle's number.
+    static void Join(Peer peer)
+    {
+        JsonObject live = peer.data["live_battle"].AsObject();
+        var battle = new Battle();
+        lock (waiting)
+        {
+            if (peer.battle != null || waiting.Contains(peer)) return;
+            waiting.Add(peer);
+            Console.WriteLine("live battle: " + waiting.Count + " of " + (int)live["players"] + " players wait");
+            if (waiting.Count < (int)live["players"]) return;
+            battle.id = ++battleCount;
+            battle.peers.AddRange(waiting);
+            waiting.Clear();
+        }
+        var players = new JsonArray();
+        foreach (Peer p in battle.peers)
+        {
+            p.values["is_host"] = p == battle.peers[0];
+            p.values["name"] = Account((string)p.values["account"])["role"].AsArray().Select(m => m["MSG_SC_UserInfo"]?["name"]).First(n => n != null).DeepClone();
+            players.Add(Fill(live["player"].DeepClone(), p.values));
+            battle.sent[p] = new List<proto.SyncObject>();
+        }
+        foreach (Peer p in battle.peers)
+        {
+            p.values["players"] = players;
+            p.values["battlefield_id"] = battle.id;
+            p.battle = battle;
+            Send(p, 0, "MSG_SC_StartBattle", live["start_battle"]);
+        }
+        Console.WriteLine("live battle " + battle.id + " starts: " + string.Join(", ", battle.peers.Select(p => (string)p.values["name"])));
+        new Thread(() => Relay(battle, (int)live["tick_ms"])) { IsBackground = true }.Start();
+    }
+
+    // Each tick every player of the battle gets one MSG_CSC_SyncBattleObjects with the sync objects
+    // the other players sent since the last tick; every hundredth tick is logged.
+    static void Relay(Battle battle, int tickMs)
+    {
+        for (int tick = 1; ; tick++)
+        {
+            Thread.Sleep(tickMs);
+            var relayed = new List<string>();
+            lock (battle)
+            {
+                if (battle.peers.Count == 0) return;
+                foreach (Peer p in battle.peers)
+                {
+                    var sync = new proto.MSG_CSC_SyncBattleObjects { battlefield_id = battle.id };
+                    foreach (var kv in battle.sent) if (kv.Key != p) sync.objects.AddRange(kv.Value);
+                    // A connection that has just ended leaves the battle when its reader sees it.
+                    try { if (sync.objects.Count > 0) Send(p, 0, sync, true); }
+                    catch (Exception e) when (e is SocketException || e is ObjectDisposedException) { }
+                    relayed.Add(sync.objects.Count + " objects to " + (string)p.values["name"]);
+                }
+                foreach (var list in battle.sent.Values) list.Clear();
+            }
+            if (tick % 100 == 0) Console.WriteLine("live battle " + battle.id + " tick " + tick + ": " + string.Join(", ", relayed));
+        }
+    }
+
+    static void Leave(Peer peer)
+    {
+        lock (waiting) waiting.Remove(peer);
+        Battle battle = peer.battle;
+        if (battle == null) return;
+        lock (battle)
+        {
+            battle.peers.Remove(peer);
+            battle.loaded.Remove(peer);
+            battle.sent.Remove(peer);
+        }
+        peer.battle = null;
+        Console.WriteLine("live battle " + battle.id + ": " + (string)peer.values["name"] + " leaves");
     }
 
     // The saved accounts over the data file's; an account met for the first time is saved with
@@ -242,12 +363,16 @@ static class Program
         Send(peer, seq, Message(name, body, peer.values));
     }
 
-    static void Send(Peer peer, ushort seq, IExtensible message)
+    static void Send(Peer peer, ushort seq, IExtensible message, bool quiet = false)
     {
-        byte[] packet = peer.codec.Encode(message, seq, EncryptType.encrypt_fixres_key, null);
-        BitConverter.GetBytes((uint)DateTimeOffset.UtcNow.ToUnixTimeSeconds()).CopyTo(packet, 8);
-        lock (peer) peer.socket.Send(packet);
-        Console.WriteLine(peer.server + " -> " + message.GetType().Name);
+        // The relay's thread sends too: the codec is used by one thread at a time.
+        lock (peer)
+        {
+            byte[] packet = peer.codec.Encode(message, seq, EncryptType.encrypt_fixres_key, null);
+            BitConverter.GetBytes((uint)DateTimeOffset.UtcNow.ToUnixTimeSeconds()).CopyTo(packet, 8);
+            peer.socket.Send(packet);
+        }
+        if (!quiet) Console.WriteLine(peer.server + " -> " + message.GetType().Name);
     }
 
     static IExtensible Message(string name, JsonNode body, Dictionary<string, JsonNode> values)
