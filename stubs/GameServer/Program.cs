@@ -17,7 +17,8 @@
 //   listed its name is logged. In them "$sent.<field>" stands for that field of the request.
 // Message bodies are JSON with the contracts' C# property names; a string "$key" stands for the
 // connection's value of key (account, guid, name, gender, vocation, now, session_key, reconnect,
-// game_host, game_port, and the keys of the role_choices entry of the vocation and gender sent).
+// game_host, game_port, the keys of the role_choices entry of the vocation and gender sent, and
+// the keys of the account's own "values", which come over those).
 // The accounts the server meets and the roles it makes are kept in data.save.json beside the data
 // file.
 using System;
@@ -168,6 +169,8 @@ static class Program
                 peer.values["now"] = DateTimeOffset.UtcNow.ToUnixTimeSeconds();
                 JsonNode choice = data["role_choices"]?[(int)create.vocation + "," + (int)create.gender];
                 if (choice != null) foreach (var kv in choice.AsObject()) peer.values[kv.Key] = kv.Value?.DeepClone();
+                JsonNode own = Account((string)peer.values["account"])["values"];
+                if (own != null) foreach (var kv in own.AsObject()) peer.values[kv.Key] = kv.Value?.DeepClone();
                 JsonArray role = Fill(data["role_template"].DeepClone(), peer.values).AsArray();
                 lock (saveLock)
                 {
