@@ -54,6 +54,7 @@ namespace DorneLix.Tests
             Call(Game("AchievementManager"), "CleanUp");
             Call(Game("BuyManager"), "CleanUp");
             ItemManager.Instance.CleanUp();
+            GuideManager.Instance.CleanUp();
             Connection.CacheMessage = null;
         }
 
@@ -61,6 +62,7 @@ namespace DorneLix.Tests
         {
             TestHarness.CloseUI(roots);
             Call(Users, "CleanUp");
+            GuideManager.Instance.CleanUp();
             TestHarness.DeletePlayerFolder(folder);
         }
 
@@ -256,6 +258,54 @@ namespace DorneLix.Tests
             {
                 ShareGlobal.disk_share_global_ = saved;
             }
+        }
+
+        // Guide: a role whose guide info leaves the forced guide 0 unfinished gets the guide panel
+        // as the main city opens it, its first step's dialogue with the role's name; a tap on the
+        // skip collider goes on to the next step (the drag animation). The explore map's optional
+        // guide starts (and is told to the server, MSG_CS_UserGuideFinish, which waits for no
+        // reply), and the server's guide info marks it finished.
+        [Fact]
+        public void GuideRunsStepByStepAndTheOptionalGuideIsSentWhenItStarts()
+        {
+            Boot();
+            EnterRole("Roan");
+            dispatcher.Execute(new proto.MSG_SC_UserGuideInfo { version = 1, open_flag = 3, zero_step = 0, finish_flags = new byte[0] });
+            Assert.True(GuideManager.Instance.IfForceGuideProcessing);
+            ui.StartCoroutine(ui.AsyncGetPanel<GuidePanel>(p => { }));
+            Frames(5);
+            ui.StartCoroutine(GuideManager.Instance.ForceGuideRestart());
+            Frames(10);
+            GuidePanel guide = ui.GetPanel<GuidePanel>();
+            Assert.True(guide.Show);
+            Assert.Equal(Text("D_GUIDE_0_0").Replace("<N>", "Roan"), guide.lb_dialogue.text);
+
+            Tap(guide.obj_skip_collider);
+            Assert.Equal(1, GuideManager.Instance.StepID);
+            Assert.Equal(Text("D_GUIDE_0_1"), guide.lb_dialogue.text);
+            Assert.True(ui.IsPanelVisible<GuideAnimePanel>());
+
+            Assert.True(GuideManager.Instance.SpecialGuideTriggerCheck("ExploreMapPanel", new List<int> { 0, 1 }, true, false, true));
+            Assert.Equal(1, GuideManager.Instance.GuideID);
+            Assert.True(GuideManager.Instance.NormalGuideProcessing);
+            Frames(10);
+            Assert.Equal(Text("D_GUIDE_1_0"), guide.lb_dialogue.text);
+            dispatcher.Execute(new proto.MSG_SC_UserGuideInfo { version = 2, open_flag = 3, zero_step = 1, finish_flags = new byte[] { 2 } });
+            Assert.True(GuideManager.Instance.IfGuided(1));
+            Assert.False(GuideManager.Instance.IfForceGuideProcessing);
+        }
+
+        // A role whose guide info has every guide finished (the stand-in's roles) gets neither the
+        // forced guide nor the explore map's.
+        [Fact]
+        public void FinishedGuideStartsNothing()
+        {
+            Boot();
+            EnterRole("Roan");
+            dispatcher.Execute(new proto.MSG_SC_UserGuideInfo { version = 1, open_flag = 3, zero_step = 1, finish_flags = new byte[] { 255, 255, 255, 255 } });
+            Assert.False(GuideManager.Instance.IfForceGuideProcessing);
+            Assert.False(GuideManager.Instance.SpecialGuideTriggerCheck("ExploreMapPanel", new List<int> { 0, 1 }, true, false, true));
+            Assert.False(GuideManager.Instance.NormalGuideProcessing);
         }
     }
 }
