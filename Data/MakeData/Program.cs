@@ -4,7 +4,7 @@
 //   Tables/<name>.bytes  every table TableManager loads, written through the game's own table
 //                        models from Data/Tables/<name>.json (the table message with the
 //                        contract's property names, enums by number); a table without a file
-//                        ships as an empty message.
+//                        ships as an empty message. So do the story tables new_story_<n> there.
 //   VersionData/<list>.info  each list Data/VersionData/<list>.txt names (lines "path|type", a
 //                        '*' in the file name matching the shipped files), as ResOper reads it:
 //                        "path|md5|size|type" lines, zipped.
@@ -86,6 +86,10 @@ static class Program
         };
 
         Dictionary<string, Type> tables = TableTypes();
+        // The story panel reads a story's steps from the table of its thousand, new_story_<id / 1000>
+        // (NewStoryPanel.OpenByCoroutine).
+        foreach (string file in Directory.GetFiles(source, "new_story_*.json"))
+            tables[Path.GetFileNameWithoutExtension(file)] = typeof(table.NewStory);
         foreach (string file in Directory.GetFiles(source, "*.json"))
         {
             if (!tables.ContainsKey(Path.GetFileNameWithoutExtension(file)))

@@ -307,5 +307,38 @@ namespace DorneLix.Tests
             Assert.False(GuideManager.Instance.SpecialGuideTriggerCheck("ExploreMapPanel", new List<int> { 0, 1 }, true, false, true));
             Assert.False(GuideManager.Instance.NormalGuideProcessing);
         }
+
+        // New story: story 1 (new_story_0) opens at its first step; a tap while the text is typed
+        // only completes it, the next goes on to the next step (the speaker's name, the role's
+        // name in place of the marker), and a tap after the last step closes the panel.
+        [Fact]
+        public void StoryShowsItsStepsOneTapAtATimeAndClosesAfterTheLast()
+        {
+            Boot();
+            EnterRole("Roan");
+            Type type = typeof(Panel).Assembly.GetType("DorneLix.UI.NewStoryPanel", true);
+            Panel story = null;
+            ui.StartCoroutine(ui.AsyncGetPanel(type, p => story = p));
+            Frames(5);
+            ui.StartCoroutine((System.Collections.IEnumerator)type.GetMethod("OpenByCoroutine").Invoke(story, new object[] { 1 }));
+            Frames(5);
+            UILabel content = Field<UILabel>(story, "content_label");
+            GameObject mask = Field<GameObject>(story, "click_mask");
+            Assert.NotEqual("Long ago, the Sunken Keep fell to the tide.", content.text);
+            Tap(mask);
+            Assert.Equal("Long ago, the Sunken Keep fell to the tide.", content.text);
+
+            Tap(mask);
+            Tap(mask);
+            Assert.Equal("Elder Wren", Field<UILabel>(story, "name_label").text);
+            Assert.Contains("]Roan[/url], the keep's gate stands open again.", content.text);
+            Tap(mask);
+            Tap(mask);
+            Assert.Equal("Captain Hale", Field<UILabel>(story, "name_label").text);
+            Frames(20);
+            Assert.True(story.Show);
+            Tap(mask);
+            Assert.False(story.Show);
+        }
     }
 }

@@ -570,7 +570,7 @@ namespace DorneLix.UI
                 currentStoryInfo = stories_.GetRecord(NewStoryMeta.get_map_key(currentStoryInfo.story_id, currentStoryInfo.step_id + 1));
                 if (currentStoryInfo != null)
                 {
-                    ShowStory(currentStoryInfo.story_id, currentStoryInfo.step_id + 1);
+                    ShowStory(currentStoryInfo.story_id, currentStoryInfo.step_id);
                 }
                 else
                 {
