@@ -151,11 +151,12 @@ namespace table
     FUNC_GUILD_ATTACK_CITY = 70,
     [global::ProtoBuf.ProtoEnum(Name=@"EXPORE", Value=71)]
     EXPORE = 71,
-    [global::ProtoBuf.ProtoEnum(Name=@"SUMMON", Value=72)]
-    SUMMON = 72,
-    // The main city's buildings (MainPanel) name the functions they jump to: adventure is
-    // Explore, the arena building PVP is arena, the activity building ACTIVITY is kStage (the
-    // battle activities); each takes that function's number so DoJump opens its screen.
+    // The main city's buildings (MainPanel) name the functions they jump to: the summoning
+    // building SUMMON is kTreasure (the summoning events), adventure is Explore, the arena
+    // building PVP is arena, the activity building ACTIVITY is kStage (the battle activities);
+    // each takes that function's number so DoJump opens its screen.
+    [global::ProtoBuf.ProtoEnum(Name=@"SUMMON", Value=36)]
+    SUMMON = 36,
     [global::ProtoBuf.ProtoEnum(Name=@"ADVENTURE", Value=34)]
     ADVENTURE = 34,
     [global::ProtoBuf.ProtoEnum(Name=@"TAVERN", Value=74)]

@@ -13,8 +13,10 @@
 //   game.enter_game_finish.
 // - MSG_CSC_HeartBeat is answered in kind when it awaits a reply (seq not 0); every packet's
 //   header carries the server time.
-// - any other request gets the replies listed under its message name in "replies"; with none
-//   listed its name is logged. In them "$sent.<field>" stands for that field of the request.
+// - any other request gets the replies listed under its message name in "replies", or under
+//   "<name> <field>=<value> ..." when the request has those values; with none listed its name is
+//   logged. In them "$sent.<field>" stands for that field of the request (a field's field or a
+//   list's item by its dotted path, e.g. cmd.cmd_params.0).
 // Message bodies are JSON with the contracts' C# property names; a string "$key" stands for the
 // connection's value of key (account, guid, name, gender, vocation, now, session_key, reconnect,
 // game_host, game_port, and the keys of the role_choices entry of the vocation and gender sent).
@@ -184,8 +186,11 @@ static class Program
                 if (seq != 0) Send(peer, seq, new proto.MSG_CSC_HeartBeat());
                 break;
             default:
-                foreach (var kv in JsonSerializer.SerializeToNode(message, message.GetType()).AsObject()) peer.values["sent." + kv.Key] = kv.Value?.DeepClone();
-                JsonArray replies = data["replies"]?[message.GetType().Name]?.AsArray();
+                foreach (string key in peer.values.Keys.Where(k => k.StartsWith("sent.")).ToList()) peer.values.Remove(key);
+                foreach (var kv in JsonSerializer.SerializeToNode(message, message.GetType()).AsObject()) Sent(peer.values, "sent." + kv.Key, kv.Value);
+                string name = message.GetType().Name;
+                JsonArray replies = data["replies"]?.AsObject().Where(kv => kv.Key.StartsWith(name + " ") && kv.Key.Split(' ').Skip(1).All(c => peer.values.TryGetValue("sent." + c.Split('=')[0], out JsonNode v) && v?.ToString() == c.Split('=')[1]))
+                    .Select(kv => kv.Value.AsArray()).FirstOrDefault() ?? data["replies"]?[name]?.AsArray();
                 if (replies == null)
                 {
                     Console.WriteLine(peer.server + " has no reply listed for " + message.GetType().Name);
@@ -197,6 +202,15 @@ static class Program
                 }
                 break;
         }
+    }
+
+    // A field of the request and, by their dotted paths, its fields' fields and list items
+    // ("sent.cmd.cmd_params.0").
+    static void Sent(Dictionary<string, JsonNode> values, string key, JsonNode node)
+    {
+        values[key] = node?.DeepClone();
+        if (node is JsonObject o) foreach (var kv in o) Sent(values, key + "." + kv.Key, kv.Value);
+        else if (node is JsonArray a) for (int i = 0; i < a.Count; i++) Sent(values, key + "." + i, a[i]);
     }
 
     // The role's messages in their order, then the end of the entry.

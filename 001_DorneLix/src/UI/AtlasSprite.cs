@@ -5,6 +5,8 @@ namespace DorneLix.Atlas
     /// digit, state and so on. The atlases are not in the repo: every name is a blank placeholder,
     /// and each array is sized for the indices the game uses (quality 0-4 as in
     /// UICommon.QualityColor, the four elements, five races, digits 0-9, six equip types, ...).
+    /// The quality rings are named by their colour word, which UICommon.GetItemColorIndex reads
+    /// back and an award square takes for an item it can show.
     /// </summary>
     public static class Sprite
     {
@@ -18,7 +20,7 @@ namespace DorneLix.Atlas
 
         public static readonly string icon_bg_no = string.Empty;
 
-        public static readonly string[] quality_to_color_string = Blank(5);
+        public static readonly string[] quality_to_color_string = { "ring_white", "ring_green", "ring_blue", "ring_purple", "ring_orange" };
         public static readonly string[] quality_color_light_bg = Blank(5);
         public static readonly string[] magic_mark = Blank(5);
         public static readonly string[] order_star = Blank(5);
