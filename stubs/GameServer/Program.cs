@@ -13,11 +13,11 @@
 //   game.enter_game_finish.
 // - MSG_CSC_HeartBeat is answered in kind when it awaits a reply (seq not 0); every packet's
 //   header carries the server time.
-// - any other request gets the replies listed under its message name in "replies"; with none
-//   listed its name is logged. In them "$sent.<field>" stands for that field of the request and
-//   "$seq" for the request's packet sequence number (rising with each request the client sends);
-//   a reply with "$when" is sent only if each "<field>.<index or field>..." it lists has the
-//   value given in the request.
+// - any other request gets the replies listed under its message name in "replies", or under
+//   "<name> <field>=<value> ..." when the request has those values; with none listed its name is
+//   logged. In them "$sent.<field>" stands for that field of the request (a field's field or a
+//   list's item by its dotted path, e.g. cmd.cmd_params.0); "$seq" stands for the
+//   request's packet sequence number (rising with each request the client sends).
 // - live battles (live_battle in the data), the battle server's part, a plain relay with no game
 //   rules: a request named in live_battle.join makes its sender wait; once live_battle.players
 //   wait, each of them gets live_battle.start_battle with the players and a new battlefield id.
@@ -231,10 +231,12 @@ static class Program
                 lock (peer.battle) peer.battle.sent[peer].AddRange(sync.objects);
                 break;
             default:
-                JsonNode sent = JsonSerializer.SerializeToNode(message, message.GetType());
-                foreach (var kv in sent.AsObject()) peer.values["sent." + kv.Key] = kv.Value?.DeepClone();
+                foreach (string key in peer.values.Keys.Where(k => k.StartsWith("sent.")).ToList()) peer.values.Remove(key);
+                foreach (var kv in JsonSerializer.SerializeToNode(message, message.GetType()).AsObject()) Sent(peer.values, "sent." + kv.Key, kv.Value);
                 peer.values["seq"] = (int)seq;
-                JsonArray replies = data["replies"]?[message.GetType().Name]?.AsArray();
+                string name = message.GetType().Name;
+                JsonArray replies = data["replies"]?.AsObject().Where(kv => kv.Key.StartsWith(name + " ") && kv.Key.Split(' ').Skip(1).All(c => peer.values.TryGetValue("sent." + c.Split('=')[0], out JsonNode v) && v?.ToString() == c.Split('=')[1]))
+                    .Select(kv => kv.Value.AsArray()).FirstOrDefault() ?? data["replies"]?[name]?.AsArray();
                 if (replies == null)
                 {
                     Console.WriteLine(peer.server + " has no reply listed for " + message.GetType().Name);
@@ -242,13 +244,21 @@ static class Program
                 }
                 foreach (JsonObject reply in replies)
                 {
-                    if (reply["$when"] != null && !reply["$when"].AsObject().All(kv => JsonNode.DeepEquals(kv.Key.Split('.').Aggregate(sent, (n, k) => n is JsonArray a ? a[int.Parse(k)] : n?[k]), kv.Value))) continue;
-                    foreach (var kv in reply) if (kv.Key != "$when") Send(peer, seq, kv.Key, kv.Value);
+                    foreach (var kv in reply) Send(peer, seq, kv.Key, kv.Value);
                 }
                 if (data["live_battle"]["join"].AsArray().Any(n => (string)n == message.GetType().Name)) Join(peer);
                 if (message is proto.MSG_CS_EndBattle) Leave(peer);
                 break;
         }
+    }
+
+    // A field of the request and, by their dotted paths, its fields' fields and list items
+    // ("sent.cmd.cmd_params.0").
+    static void Sent(Dictionary<string, JsonNode> values, string key, JsonNode node)
+    {
+        values[key] = node?.DeepClone();
+        if (node is JsonObject o) foreach (var kv in o) Sent(values, key + "." + kv.Key, kv.Value);
+        else if (node is JsonArray a) for (int i = 0; i < a.Count; i++) Sent(values, key + "." + i, a[i]);
     }
 
     // The role's messages in their order, then the end of the entry.
