@@ -15,9 +15,9 @@
 //   header carries the server time.
 // - any other request gets the replies listed under its message name in "replies", or under
 //   "<name> <field>=<value> ..." when the request has those values; with none listed its name is
-//   logged. In them "$sent.<field>" stands for that field of the request (a field's field or a
-//   list's item by its dotted path, e.g. cmd.cmd_params.0); "$seq" stands for the
-//   request's packet sequence number (rising with each request the client sends).
+//   logged. In them "$sent.<field>" stands for that field of the request, or of the last request
+//   that had it (a field's field or a list's item by its dotted path, e.g. cmd.cmd_params.0);
+//   "$seq" stands for the request's packet sequence number (rising with each request).
 // - live battles (live_battle in the data), the battle server's part, a plain relay with no game
 //   rules: a request named in live_battle.join makes its sender wait; once live_battle.players
 //   wait, each of them gets live_battle.start_battle with the players and a new battlefield id.
@@ -231,8 +231,11 @@ static class Program
                 lock (peer.battle) peer.battle.sent[peer].AddRange(sync.objects);
                 break;
             default:
-                foreach (string key in peer.values.Keys.Where(k => k.StartsWith("sent.")).ToList()) peer.values.Remove(key);
-                foreach (var kv in JsonSerializer.SerializeToNode(message, message.GetType()).AsObject()) Sent(peer.values, "sent." + kv.Key, kv.Value);
+                foreach (var kv in JsonSerializer.SerializeToNode(message, message.GetType()).AsObject())
+                {
+                    foreach (string key in peer.values.Keys.Where(k => k.StartsWith("sent." + kv.Key + ".")).ToList()) peer.values.Remove(key);
+                    Sent(peer.values, "sent." + kv.Key, kv.Value);
+                }
                 peer.values["seq"] = (int)seq;
                 string name = message.GetType().Name;
                 JsonArray replies = data["replies"]?.AsObject().Where(kv => kv.Key.StartsWith(name + " ") && kv.Key.Split(' ').Skip(1).All(c => peer.values.TryGetValue("sent." + c.Split('=')[0], out JsonNode v) && v?.ToString() == c.Split('=')[1]))
