@@ -4,7 +4,8 @@
 // second, until the game quits or the given number of seconds have passed. The player's touches
 // come from standard input, one a line: "tap <name or path of an object>", "type <name or path>
 // <text>" (an input field; no text empties it), "drag <x0> <y0> <x1> <y1> <seconds>" (a finger on
-// the screen moved from one point to the other, in pixels, then lifted: the battle's joystick) and
+// the screen moved from one point to the other, in pixels, then lifted: the battle's joystick),
+// "drop <object> <onto>" (an object pressed, dragged onto another and let go there) and
 // "wait <seconds>" (game seconds before the next line). The screen is
 // printed each time the shown panels change and after each touch: each shown panel's name with
 // the texts of its visible labels (without their markup).
@@ -111,6 +112,20 @@ static class Program
             return true;
         }
         string[] drag = line.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+        if (drag[0] == "drop" && drag.Length == 3)
+        {
+            GameObject go = Find(drag[1]), onto = Find(drag[2]);
+            if (go == null || onto == null) Console.WriteLine("nothing shown named " + (go == null ? drag[1] : drag[2]));
+            else
+            {
+                // The finger ends over the other object: what it drags is where that object is.
+                UICamera.Press(go);
+                UICamera.Drag(new Vector2(1f, 1f), onto);
+                if (UICamera.currentTouch != null && UICamera.currentTouch.dragged != null) UICamera.currentTouch.dragged.transform.position = onto.transform.position;
+                UICamera.Release();
+            }
+            return true;
+        }
         if (drag[0] == "drag" && drag.Length == 6)
         {
             float[] v = drag.Skip(1).Select(w => float.Parse(w, CultureInfo.InvariantCulture)).ToArray();

@@ -27,7 +27,9 @@ namespace DorneLix.UI
 
         public string ItemKey { get; set; }
 
-        public bool DropEnable { get; set; }
+        // On from the first: an empty slot's item is disabled at its first binding, before its
+        // Start, and still takes drops.
+        public bool DropEnable { get; set; } = true;
         public bool DragEnable { get; set; }
 
         /// <summary>
