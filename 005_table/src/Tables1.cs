@@ -501,35 +501,36 @@ namespace table
     [global::ProtoBuf.ProtoEnum(Name=@"EQUIPITEMTYPE_MAX", Value=6)]
     EQUIPITEMTYPE_MAX = 6,
     // Named by the game code only; where no Read/Write code gives a number they follow the
-    // members above.
+    // members above. The slot names take the numbers of the slots they name (the hero's holy
+    // item, EIT_ComEquip0, is the mantle).
     [global::ProtoBuf.ProtoEnum(Name=@"SacrificeObject", Value=7)]
     SacrificeObject = 7,
     [global::ProtoBuf.ProtoEnum(Name=@"Weapon", Value=8)]
     Weapon = 8,
-    [global::ProtoBuf.ProtoEnum(Name=@"WEAPON", Value=9)]
-    WEAPON = 9,
-    [global::ProtoBuf.ProtoEnum(Name=@"DIAMOND", Value=10)]
-    DIAMOND = 10,
-    [global::ProtoBuf.ProtoEnum(Name=@"NECKLACE", Value=11)]
-    NECKLACE = 11,
-    [global::ProtoBuf.ProtoEnum(Name=@"RING", Value=12)]
-    RING = 12,
-    [global::ProtoBuf.ProtoEnum(Name=@"MANTLE", Value=13)]
-    MANTLE = 13,
-    [global::ProtoBuf.ProtoEnum(Name=@"BELT", Value=14)]
-    BELT = 14,
-    [global::ProtoBuf.ProtoEnum(Name=@"EIT_ComEquip0", Value=15)]
-    EIT_ComEquip0 = 15,
-    [global::ProtoBuf.ProtoEnum(Name=@"EIT_Weapon", Value=16)]
-    EIT_Weapon = 16,
-    [global::ProtoBuf.ProtoEnum(Name=@"EIT_Clothes", Value=17)]
-    EIT_Clothes = 17,
-    [global::ProtoBuf.ProtoEnum(Name=@"EIT_Cap", Value=18)]
-    EIT_Cap = 18,
-    [global::ProtoBuf.ProtoEnum(Name=@"EIT_Shoes", Value=19)]
-    EIT_Shoes = 19,
-    [global::ProtoBuf.ProtoEnum(Name=@"EIT_ComEquip1", Value=20)]
-    EIT_ComEquip1 = 20
+    [global::ProtoBuf.ProtoEnum(Name=@"WEAPON", Value=0)]
+    WEAPON = 0,
+    [global::ProtoBuf.ProtoEnum(Name=@"DIAMOND", Value=3)]
+    DIAMOND = 3,
+    [global::ProtoBuf.ProtoEnum(Name=@"NECKLACE", Value=1)]
+    NECKLACE = 1,
+    [global::ProtoBuf.ProtoEnum(Name=@"RING", Value=2)]
+    RING = 2,
+    [global::ProtoBuf.ProtoEnum(Name=@"MANTLE", Value=4)]
+    MANTLE = 4,
+    [global::ProtoBuf.ProtoEnum(Name=@"BELT", Value=5)]
+    BELT = 5,
+    [global::ProtoBuf.ProtoEnum(Name=@"EIT_ComEquip0", Value=4)]
+    EIT_ComEquip0 = 4,
+    [global::ProtoBuf.ProtoEnum(Name=@"EIT_Weapon", Value=0)]
+    EIT_Weapon = 0,
+    [global::ProtoBuf.ProtoEnum(Name=@"EIT_Clothes", Value=1)]
+    EIT_Clothes = 1,
+    [global::ProtoBuf.ProtoEnum(Name=@"EIT_Cap", Value=2)]
+    EIT_Cap = 2,
+    [global::ProtoBuf.ProtoEnum(Name=@"EIT_Shoes", Value=3)]
+    EIT_Shoes = 3,
+    [global::ProtoBuf.ProtoEnum(Name=@"EIT_ComEquip1", Value=5)]
+    EIT_ComEquip1 = 5
   }
   
 }
