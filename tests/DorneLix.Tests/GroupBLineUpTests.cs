@@ -1,0 +1,93 @@
+using DorneLix.Network;
+using proto;
+using Xunit;
+using static DorneLix.Tests.TestHarness;
+
+namespace DorneLix.Tests
+{
+    /// <summary>
+    /// Group B (issue 17): the line-up, its heroes' equipment and the black iron car, on the role
+    /// and shipped tables GroupBTests sets up, with the stand-in's line-up of four positions
+    /// (heroes 0 and 1, two empty) and the equipment of the role's bag (1007 a mage's staff in
+    /// grid 6, 1008 a hunter's bow in grid 7).
+    /// </summary>
+    [Collection("Engine")]
+    public class GroupBLineUpTests : System.IDisposable
+    {
+        private readonly GroupBTests role_ = new GroupBTests();
+        private readonly LineUpAdjust adjust_ = new LineUpAdjust();
+
+        public GroupBLineUpTests()
+        {
+            var equips = new MSG_SC_ItemInfo { equip_version = 2, equip_grid_cnt = 100 };
+            equips.equip_items.Add(new EquipItemInfo { grid_index = 6, equip_item_id = 1007 });
+            equips.equip_items.Add(new EquipItemInfo { grid_index = 7, equip_item_id = 1008 });
+            Receive(equips);
+            var lineup = new MSG_SC_LineUpInfo { version = 1 };
+            lineup.lineup_infos.Add(LineUp(0, 1, -1, -1));
+            lineup.default_linup_indexs.Add(0);
+            Receive(lineup);
+            var proxy = new UserLineUpProxy();
+            proxy.InitLineUp(LineUpManager.Instance.GetLineUpInfoByIndex(0), 0);
+            adjust_.Attach(proxy);
+        }
+
+        public void Dispose()
+        {
+            role_.Dispose();
+        }
+
+        static LineUpInfo LineUp(params int[] heroes)
+        {
+            var info = new LineUpInfo { lineup_index = 0 };
+            foreach (int hero in heroes)
+                info.heros.Add(new LineUpPosInfo { hero_index = hero });
+            return info;
+        }
+
+        static int[] Heroes(LineUpInfo info)
+        {
+            return info.heros.ConvertAll(pos => pos.hero_index).ToArray();
+        }
+
+        // Line-up: hero 2 dropped on the third position, the first two swapped; the panel's OK
+        // sends that line-up and the server's line-up sync makes it the stored one.
+        [Fact]
+        public void PlacedAndSwappedHeroesAreSentAndStoredFromTheServersSync()
+        {
+            Assert.Equal(LineUpAdjustRet.OK, adjust_.HeroOnOff(2, 2, false));
+            Assert.Equal(LineUpAdjustRet.OK, adjust_.HeroExchange(0, 1));
+            adjust_.Sync2Server();
+            var sent = Connection.CacheMessage as MSG_CS_LineUp_Set;
+            Assert.Equal(new[] { 1, 0, 2, -1 }, Heroes(sent.lineup_info));
+
+            var sync = new MSG_SC_LineUpInfo { version = 2 };
+            sync.lineup_infos.Add(sent.lineup_info);
+            sync.default_linup_indexs.Add(0);
+            Receive(sync);
+            Receive(new MSG_SC_LineUp_Set { ret = ErrorCode.kSuccess, lineup_index = 0 });
+            Assert.Equal(new[] { 1, 0, 2, -1 }, Heroes(LineUpManager.Instance.GetLineUpInfoByType(LineUpType.LineUpType_Normal)));
+        }
+
+        // Line-up: the last hero can't be taken off.
+        [Fact]
+        public void TheLastHeroStaysOnTheLineUp()
+        {
+            Assert.Equal(LineUpAdjustRet.OK, adjust_.HeroOnOff(1, -1, false));
+            Assert.Equal(LineUpAdjustRet.LastHeroOff, adjust_.HeroOnOff(0, -1, false));
+            Assert.Equal(0, adjust_.GetProxy().GetLineUpPos(0).heroIndex);
+        }
+
+        // Equipment of a line-up hero: hero 0 (a mage) takes the staff in the weapon slot, which
+        // goes out with the line-up; the hunter's bow is refused for its occupation.
+        [Fact]
+        public void TheWeaponSlotTakesOnlyAWeaponOfTheHerosOccupation()
+        {
+            Assert.Equal(LineUpAdjustRet.OccupationNotMatch, adjust_.EquipOnOff(0, (int)table.EquipItemType.EIT_Weapon, 7, false));
+            Assert.Equal(LineUpAdjustRet.OK, adjust_.EquipOnOff(0, (int)table.EquipItemType.EIT_Weapon, 6, false));
+            adjust_.Sync2Server();
+            var sent = Connection.CacheMessage as MSG_CS_LineUp_Set;
+            Assert.Equal(6, sent.lineup_info.heros[0].equip_index[0]);
+        }
+    }
+}
