@@ -107,9 +107,10 @@ namespace proto
     [global::ProtoBuf.ProtoContract(Name=@"ActorGoodsMainType")]
     public enum ActorGoodsMainType
     {
-        // Not in the serializer's model: numbered in the order the game first names them.
-        [global::ProtoBuf.ProtoEnum(Name=@"STORE_ITEM", Value=0)]
-        STORE_ITEM = 0
+        // Not in the serializer's model. A shop cell shows its store item as the prop item of
+        // the same id, so STORE_ITEM takes the award type of a prop item (AwardType.ITEM).
+        [global::ProtoBuf.ProtoEnum(Name=@"STORE_ITEM", Value=4)]
+        STORE_ITEM = 4
     }
 
     [global::ProtoBuf.ProtoContract(Name=@"ArenaLineUpType")]

@@ -155,7 +155,8 @@ namespace table
     SUMMON = 72,
     // The main city's buildings (MainPanel) name the functions they jump to: adventure is
     // Explore, the arena building PVP is arena, the activity building ACTIVITY is kStage (the
-    // battle activities); each takes that function's number so DoJump opens its screen.
+    // battle activities), the company building STORE is kShop (the shop); each takes that
+    // function's number so DoJump opens its screen.
     [global::ProtoBuf.ProtoEnum(Name=@"ADVENTURE", Value=34)]
     ADVENTURE = 34,
     [global::ProtoBuf.ProtoEnum(Name=@"TAVERN", Value=74)]
@@ -166,8 +167,8 @@ namespace table
     ACTIVITY = 19,
     [global::ProtoBuf.ProtoEnum(Name=@"GUILD", Value=77)]
     GUILD = 77,
-    [global::ProtoBuf.ProtoEnum(Name=@"STORE", Value=78)]
-    STORE = 78,
+    [global::ProtoBuf.ProtoEnum(Name=@"STORE", Value=52)]
+    STORE = 52,
     [global::ProtoBuf.ProtoEnum(Name=@"CAVE", Value=79)]
     CAVE = 79,
     [global::ProtoBuf.ProtoEnum(Name=@"HERO_EQUIP", Value=80)]
@@ -194,8 +195,9 @@ namespace table
     HERO_EQUIP_CAST = 90,
     [global::ProtoBuf.ProtoEnum(Name=@"HERO_ORNAMENTS", Value=91)]
     HERO_ORNAMENTS = 91,
-    [global::ProtoBuf.ProtoEnum(Name=@"PATRIARCH_RANK", Value=92)]
-    PATRIARCH_RANK = 92,
+    // The main panel's rank button: the rank list kRank, whose number it takes.
+    [global::ProtoBuf.ProtoEnum(Name=@"PATRIARCH_RANK", Value=23)]
+    PATRIARCH_RANK = 23,
     [global::ProtoBuf.ProtoEnum(Name=@"ROYAL_STORE", Value=93)]
     ROYAL_STORE = 93,
     [global::ProtoBuf.ProtoEnum(Name=@"HERO_FORGET", Value=94)]

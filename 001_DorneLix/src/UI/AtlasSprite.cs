@@ -2,9 +2,10 @@ namespace DorneLix.Atlas
 {
     /// <summary>
     /// Sprite names of the UI atlases, in arrays indexed by quality, element, race, occupation,
-    /// digit, state and so on. The atlases are not in the repo: every name is a blank placeholder,
-    /// and each array is sized for the indices the game uses (quality 0-4 as in
-    /// UICommon.QualityColor, the four elements, five races, digits 0-9, six equip types, ...).
+    /// digit, state and so on. The atlases are not in the repo: every name is a blank placeholder
+    /// but the quality frames (an award cell shows no award whose frame name is empty), and each
+    /// array is sized for the indices the game uses (quality 0-4 as in UICommon.QualityColor, the
+    /// four elements, five races, digits 0-9, six equip types, ...).
     /// </summary>
     public static class Sprite
     {
@@ -18,7 +19,7 @@ namespace DorneLix.Atlas
 
         public static readonly string icon_bg_no = string.Empty;
 
-        public static readonly string[] quality_to_color_string = Blank(5);
+        public static readonly string[] quality_to_color_string = { "quality_0", "quality_1", "quality_2", "quality_3", "quality_4" };
         public static readonly string[] quality_color_light_bg = Blank(5);
         public static readonly string[] magic_mark = Blank(5);
         public static readonly string[] order_star = Blank(5);

@@ -43,12 +43,15 @@ namespace DorneLix.UI
 
         public GameObject friends_btn;
 
-        // The menu's explore, activity and colosseum buttons, wired to their handlers below.
+        // The menu's explore, activity, colosseum and goblin merchant buttons, wired to their
+        // handlers below.
         public GameObject explore_btn;
 
         public GameObject activity_btn;
 
         public GameObject colosseum_btn;
+
+        public GameObject goblin_btn;
 
         public SlotChatItem chat_item;
 
@@ -102,6 +105,7 @@ namespace DorneLix.UI
             UIEventListener.Get(explore_btn).onClick += OnMainExploreButtonClick;
             UIEventListener.Get(activity_btn).onClick += OnMainActivityButtonClick;
             UIEventListener.Get(colosseum_btn).onClick += OnColosseumButtonClick;
+            UIEventListener.Get(goblin_btn).onClick += OnGoblinButtonClick;
             // Hidden first so that RefreshMailRed, run inside RefreshRedHint, decides this dot
             // from the tracked set.
             obj_add_red.gameObject.SetActive(false);
