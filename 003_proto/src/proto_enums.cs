@@ -782,8 +782,10 @@ namespace proto
         [global::ProtoBuf.ProtoEnum(Name=@"HERO_SCORE", Value=3)]
         HERO_SCORE = 3,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"Rank_Query_Type_Num", Value=4)]
-        Rank_Query_Type_Num = 4,
+        // The rank award preview sends it for the player's own rank on the server list: the
+        // wire's server query (0).
+        [global::ProtoBuf.ProtoEnum(Name=@"Rank_Query_Type_Num", Value=0)]
+        Rank_Query_Type_Num = 0,
 
         [global::ProtoBuf.ProtoEnum(Name=@"SUB_MODE_GUILD", Value=0)]
         SUB_MODE_GUILD = 0,
