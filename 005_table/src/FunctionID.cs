@@ -164,8 +164,8 @@ namespace table
     PVP = 43,
     [global::ProtoBuf.ProtoEnum(Name=@"ACTIVITY", Value=19)]
     ACTIVITY = 19,
-    [global::ProtoBuf.ProtoEnum(Name=@"GUILD", Value=77)]
-    GUILD = 77,
+    [global::ProtoBuf.ProtoEnum(Name=@"GUILD", Value=39)]
+    GUILD = 39,
     [global::ProtoBuf.ProtoEnum(Name=@"STORE", Value=78)]
     STORE = 78,
     [global::ProtoBuf.ProtoEnum(Name=@"CAVE", Value=79)]
