@@ -164,8 +164,8 @@ namespace proto
     [global::ProtoBuf.ProtoEnum(Name=@"kWorld", Value=13)]
     kWorld = 13,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"ChatType_Guild", Value=14)]
-    ChatType_Guild = 14,
+    [global::ProtoBuf.ProtoEnum(Name=@"ChatType_Guild", Value=3)]
+    ChatType_Guild = 3,
 
     [global::ProtoBuf.ProtoEnum(Name=@"CHAT_TYPE_WORLD", Value=0)]
     CHAT_TYPE_WORLD = 0,
@@ -227,8 +227,8 @@ namespace proto
     [global::ProtoBuf.ProtoEnum(Name=@"WORLD", Value=0)]
     WORLD = 0,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"CHAT_GUILD", Value=35)]
-    CHAT_GUILD = 35,
+    [global::ProtoBuf.ProtoEnum(Name=@"CHAT_GUILD", Value=3)]
+    CHAT_GUILD = 3,
 
     [global::ProtoBuf.ProtoEnum(Name=@"CHAT_HALL", Value=36)]
     CHAT_HALL = 36

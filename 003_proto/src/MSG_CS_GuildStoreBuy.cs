@@ -234,13 +234,13 @@ namespace proto {
             PUSH = 1,
 
             // Named only by the game. Mail and Push are its names of MAIL and PUSH; the serializer
-            // has no number for FREE_APPLY and NEED_CHECK_APPLY_LIST, so they take the numbers
-            // after PUSH.
-            [global::ProtoBuf.ProtoEnum(Name=@"FREE_APPLY", Value=2)]
-            FREE_APPLY = 2,
+            // writes and reads the field's two members as FREE_APPLY and NEED_CHECK_APPLY_LIST, so
+            // they take MAIL's and PUSH's numbers, in that order.
+            [global::ProtoBuf.ProtoEnum(Name=@"FREE_APPLY", Value=0)]
+            FREE_APPLY = 0,
 
-            [global::ProtoBuf.ProtoEnum(Name=@"NEED_CHECK_APPLY_LIST", Value=3)]
-            NEED_CHECK_APPLY_LIST = 3,
+            [global::ProtoBuf.ProtoEnum(Name=@"NEED_CHECK_APPLY_LIST", Value=1)]
+            NEED_CHECK_APPLY_LIST = 1,
 
             [global::ProtoBuf.ProtoEnum(Name=@"Mail", Value=0)]
             Mail = 0,
