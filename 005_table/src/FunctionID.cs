@@ -154,8 +154,8 @@ namespace table
     // The main city's buildings (MainPanel) name the functions they jump to: the summoning
     // building SUMMON is kTreasure (the summoning events), adventure is Explore, the arena
     // building PVP is arena, the activity building ACTIVITY is kStage (the battle activities), the
-    // company building STORE is kShop (the shop); each takes that function's number so DoJump
-    // opens its screen.
+    // company building STORE is kShop (the shop), the guild building GUILD is guild_list; each
+    // takes that function's number so DoJump opens its screen.
     [global::ProtoBuf.ProtoEnum(Name=@"SUMMON", Value=36)]
     SUMMON = 36,
     [global::ProtoBuf.ProtoEnum(Name=@"ADVENTURE", Value=34)]
@@ -166,8 +166,8 @@ namespace table
     PVP = 43,
     [global::ProtoBuf.ProtoEnum(Name=@"ACTIVITY", Value=19)]
     ACTIVITY = 19,
-    [global::ProtoBuf.ProtoEnum(Name=@"GUILD", Value=77)]
-    GUILD = 77,
+    [global::ProtoBuf.ProtoEnum(Name=@"GUILD", Value=39)]
+    GUILD = 39,
     [global::ProtoBuf.ProtoEnum(Name=@"STORE", Value=52)]
     STORE = 52,
     [global::ProtoBuf.ProtoEnum(Name=@"CAVE", Value=79)]
