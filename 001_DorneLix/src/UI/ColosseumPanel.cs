@@ -18,6 +18,7 @@ namespace DorneLix.UI
 		public GameObject obj_award_red;                     //有奖励可领取
 		public GameObject obj_exchange_red;                  //兑换商店红点
 		public GameObject obj_red_pocket;                    //红包
+		public GameObject obj_gate_btn;
 
 		private int current_gate_index;
 		private int current_phase;
@@ -32,6 +33,14 @@ namespace DorneLix.UI
 			UIEventListener.Get(obj_close_btn).onClick = delegate(GameObject go)
 			{
 				Show = false;
+			};
+			// The shown gate's check points, as the panel reopens them after a battle.
+			UIEventListener.Get(obj_gate_btn).onClick = delegate(GameObject go)
+			{
+				StartCoroutine(UIManager.Instance.AsyncGetPanel<ColosseumCheckPointPanel>((p) =>
+				{
+					((ColosseumCheckPointPanel)p).Open(current_gate_index);
+				}, false, false));
 			};
 		}
 
