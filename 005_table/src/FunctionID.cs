@@ -216,8 +216,8 @@ namespace table
     FUNCTION_ID_LINEUP_SKILLS = 101,
     [global::ProtoBuf.ProtoEnum(Name=@"WORSHIP", Value=102)]
     WORSHIP = 102,
-    [global::ProtoBuf.ProtoEnum(Name=@"FUNCTION_ID_DESERT_TSLAND", Value=103)]
-    FUNCTION_ID_DESERT_TSLAND = 103,
+    [global::ProtoBuf.ProtoEnum(Name=@"FUNCTION_ID_DESERT_TSLAND", Value=53)]
+    FUNCTION_ID_DESERT_TSLAND = 53,
     [global::ProtoBuf.ProtoEnum(Name=@"FUNCTION_ID_GOLD_SHOP", Value=104)]
     FUNCTION_ID_GOLD_SHOP = 104,
     [global::ProtoBuf.ProtoEnum(Name=@"FUNCTION_ID_EXTRACT_SOUL", Value=105)]
@@ -248,8 +248,8 @@ namespace table
     GUILD_MISSION = 116,
     [global::ProtoBuf.ProtoEnum(Name=@"prestige_challenge", Value=117)]
     prestige_challenge = 117,
-    [global::ProtoBuf.ProtoEnum(Name=@"FUNCTION_ID_DESERT_ISLAND", Value=118)]
-    FUNCTION_ID_DESERT_ISLAND = 118,
+    [global::ProtoBuf.ProtoEnum(Name=@"FUNCTION_ID_DESERT_ISLAND", Value=53)]
+    FUNCTION_ID_DESERT_ISLAND = 53,
     [global::ProtoBuf.ProtoEnum(Name=@"equip_melt", Value=119)]
     equip_melt = 119,
     [global::ProtoBuf.ProtoEnum(Name=@"holy_solid", Value=120)]

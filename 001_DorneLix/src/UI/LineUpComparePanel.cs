@@ -533,7 +533,7 @@ namespace DorneLix.UI
             // count stays lineup.Count. With 4 positions and the hero in position 1 dead, the
             // heroes from positions 0, 2 and 3 move to 0, 1 and 2, and position 3 is empty. The
             // message object only carries lineup_info here.
-            MSG_SC_DesertIslandInfo info = new MSG_SC_DesertIslandInfo();
+            MSG_SC_DesertIslandInfo info = new MSG_SC_DesertIslandInfo { lineup_info = new LineUpInfo() };
             int valid_num = 0;
             for (int i = 0; i < lineup.Count; i++)
             {
