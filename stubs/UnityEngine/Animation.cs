@@ -179,16 +179,29 @@ namespace UnityEngine
 
         public AnimationState this[string name] { get { return Find(name); } }
 
+        // The clips saved with the component (the engine's serialized clip list; a prefab gives
+        // each clip's name and length, "animations[0].name = idle"), added under their names
+        // when the states are first asked for.
+        [SerializeField] List<AnimationClip> animations;
+
+        void AddSaved()
+        {
+            List<AnimationClip> saved = animations;
+            animations = null;
+            if (saved != null) foreach (AnimationClip c in saved) AddClip(c, c.name);
+        }
+
         AnimationState Find(string name)
         {
+            AddSaved();
             foreach (AnimationState s in mStates)
                 if (s.name == name) return s;
             return null;
         }
 
-        public IEnumerator GetEnumerator() { return new List<AnimationState>(mStates).GetEnumerator(); }
+        public IEnumerator GetEnumerator() { AddSaved(); return new List<AnimationState>(mStates).GetEnumerator(); }
 
-        public int GetClipCount() { return mStates.Count; }
+        public int GetClipCount() { AddSaved(); return mStates.Count; }
 
         public AnimationClip GetClip(string name)
         {
