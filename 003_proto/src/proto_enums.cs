@@ -107,9 +107,10 @@ namespace proto
     [global::ProtoBuf.ProtoContract(Name=@"ActorGoodsMainType")]
     public enum ActorGoodsMainType
     {
-        // Not in the serializer's model: numbered in the order the game first names them.
-        [global::ProtoBuf.ProtoEnum(Name=@"STORE_ITEM", Value=0)]
-        STORE_ITEM = 0
+        // Not in the serializer's model. A shop cell shows its store item as the prop item of
+        // the same id, so STORE_ITEM takes the award type of a prop item (AwardType.ITEM).
+        [global::ProtoBuf.ProtoEnum(Name=@"STORE_ITEM", Value=4)]
+        STORE_ITEM = 4
     }
 
     [global::ProtoBuf.ProtoContract(Name=@"ArenaLineUpType")]
@@ -514,11 +515,13 @@ namespace proto
         [global::ProtoBuf.ProtoEnum(Name=@"BST_LOSE", Value=-1)]
         BST_LOSE = -1,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"BRT_THE_CHALLENGER_WIN", Value=16)]
-        BRT_THE_CHALLENGER_WIN = 16,
+        // A battle's end as the result panel reads it: the challenger's win is the stage win
+        // (BST_WIN), the defender's the stage loss (BST_LOSE).
+        [global::ProtoBuf.ProtoEnum(Name=@"BRT_THE_CHALLENGER_WIN", Value=3)]
+        BRT_THE_CHALLENGER_WIN = 3,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"BRT_THE_DEFENDER_WIN", Value=17)]
-        BRT_THE_DEFENDER_WIN = 17,
+        [global::ProtoBuf.ProtoEnum(Name=@"BRT_THE_DEFENDER_WIN", Value=-1)]
+        BRT_THE_DEFENDER_WIN = -1,
 
         [global::ProtoBuf.ProtoEnum(Name=@"BRT_BATTLE_ABORTED", Value=18)]
         BRT_BATTLE_ABORTED = 18,
@@ -781,8 +784,10 @@ namespace proto
         [global::ProtoBuf.ProtoEnum(Name=@"HERO_SCORE", Value=3)]
         HERO_SCORE = 3,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"Rank_Query_Type_Num", Value=4)]
-        Rank_Query_Type_Num = 4,
+        // The rank award preview sends it for the player's own rank on the server list: the
+        // wire's server query (0).
+        [global::ProtoBuf.ProtoEnum(Name=@"Rank_Query_Type_Num", Value=0)]
+        Rank_Query_Type_Num = 0,
 
         [global::ProtoBuf.ProtoEnum(Name=@"SUB_MODE_GUILD", Value=0)]
         SUB_MODE_GUILD = 0,

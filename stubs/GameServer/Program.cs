@@ -13,8 +13,11 @@
 //   game.enter_game_finish.
 // - MSG_CSC_HeartBeat is answered in kind when it awaits a reply (seq not 0); every packet's
 //   header carries the server time.
-// - any other request gets the replies listed under its message name in "replies"; with none
-//   listed its name is logged. In them "$sent.<field>" stands for that field of the request.
+// - any other request gets the replies listed under its message name in "replies", or under
+//   "<name> <field>=<value> ..." when the request has those values; with none listed its name is
+//   logged. In them "$sent.<field>" stands for that field of the request, or of the last request
+//   that had it (a field's field or a list's item by its dotted path, e.g. cmd.cmd_params.0);
+//   "$seq" stands for the request's packet sequence number (rising with each request).
 // - live battles (live_battle in the data), the battle server's part, a plain relay with no game
 //   rules: a request named in live_battle.join makes its sender wait; once live_battle.players
 //   wait, each of them gets live_battle.start_battle with the players and a new battlefield id.
@@ -24,7 +27,8 @@
 //   A player leaves the battle with MSG_CS_EndBattle or when its connection ends.
 // Message bodies are JSON with the contracts' C# property names; a string "$key" stands for the
 // connection's value of key (account, guid, name, gender, vocation, now, session_key, reconnect,
-// game_host, game_port, and the keys of the role_choices entry of the vocation and gender sent).
+// game_host, game_port, the keys of the role_choices entry of the vocation and gender sent, and
+// the keys of the account's own "values", which come over those).
 // The accounts the server meets and the roles it makes are kept in data.save.json beside the data
 // file.
 using System;
@@ -190,6 +194,8 @@ static class Program
                 peer.values["now"] = DateTimeOffset.UtcNow.ToUnixTimeSeconds();
                 JsonNode choice = data["role_choices"]?[(int)create.vocation + "," + (int)create.gender];
                 if (choice != null) foreach (var kv in choice.AsObject()) peer.values[kv.Key] = kv.Value?.DeepClone();
+                JsonNode own = Account((string)peer.values["account"])["values"];
+                if (own != null) foreach (var kv in own.AsObject()) peer.values[kv.Key] = kv.Value?.DeepClone();
                 JsonArray role = Fill(data["role_template"].DeepClone(), peer.values).AsArray();
                 lock (saveLock)
                 {
@@ -225,8 +231,15 @@ static class Program
                 lock (peer.battle) peer.battle.sent[peer].AddRange(sync.objects);
                 break;
             default:
-                foreach (var kv in JsonSerializer.SerializeToNode(message, message.GetType()).AsObject()) peer.values["sent." + kv.Key] = kv.Value?.DeepClone();
-                JsonArray replies = data["replies"]?[message.GetType().Name]?.AsArray();
+                foreach (var kv in JsonSerializer.SerializeToNode(message, message.GetType()).AsObject())
+                {
+                    foreach (string key in peer.values.Keys.Where(k => k.StartsWith("sent." + kv.Key + ".")).ToList()) peer.values.Remove(key);
+                    Sent(peer.values, "sent." + kv.Key, kv.Value);
+                }
+                peer.values["seq"] = (int)seq;
+                string name = message.GetType().Name;
+                JsonArray replies = data["replies"]?.AsObject().Where(kv => kv.Key.StartsWith(name + " ") && kv.Key.Split(' ').Skip(1).All(c => peer.values.TryGetValue("sent." + c.Split('=')[0], out JsonNode v) && v?.ToString() == c.Split('=')[1]))
+                    .Select(kv => kv.Value.AsArray()).FirstOrDefault() ?? data["replies"]?[name]?.AsArray();
                 if (replies == null)
                 {
                     Console.WriteLine(peer.server + " has no reply listed for " + message.GetType().Name);
@@ -240,6 +253,15 @@ static class Program
                 if (message is proto.MSG_CS_EndBattle) Leave(peer);
                 break;
         }
+    }
+
+    // A field of the request and, by their dotted paths, its fields' fields and list items
+    // ("sent.cmd.cmd_params.0").
+    static void Sent(Dictionary<string, JsonNode> values, string key, JsonNode node)
+    {
+        values[key] = node?.DeepClone();
+        if (node is JsonObject o) foreach (var kv in o) Sent(values, key + "." + kv.Key, kv.Value);
+        else if (node is JsonArray a) for (int i = 0; i < a.Count; i++) Sent(values, key + "." + i, a[i]);
     }
 
     // The role's messages in their order, then the end of the entry.
