@@ -340,5 +340,46 @@ namespace DorneLix.Tests
             Tap(mask);
             Assert.False(story.Show);
         }
+
+        // Fight settings: each side toggle runs OnBattlePanelSettingChange with itself and its
+        // label, as the prefab wires it: the map's right toggle stores Right for the map and dims
+        // the left one's label; tapping the toggle that is on keeps it on; the camera toggle stores
+        // the skill camera setting.
+        [Fact]
+        public void FightSettingsTogglesStoreTheLayoutAndTheSkillCamera()
+        {
+            Boot();
+            disk_data.ShareGlobal saved = ShareGlobal.disk_share_global_;
+            try
+            {
+                ShareGlobal.disk_share_global_ = new disk_data.ShareGlobal();
+                ShareGlobal.disk_share_global_.battle_panel_layout.AddRange(new[] { 0, 1 });
+                // The battle's time keeper, which the panel pauses.
+                GameObject battle = new GameObject("BattleTime");
+                roots.Add(battle);
+                battle.AddComponent<BattleTimeManager>();
+                Panel settings = Open("FightSetPanel");
+                UIToggle left = Field<UIToggle>(settings, "tg_map_left");
+                UIToggle right = Field<UIToggle>(settings, "tg_map_right");
+                Assert.True(left.value);
+
+                Tap(right.gameObject);
+                Assert.True(right.value);
+                Assert.False(left.value);
+                Assert.Equal(1, ShareGlobal.disk_share_global_.battle_panel_layout[0]);
+                Assert.Equal(0.3f, left.transform.Find("label").GetComponent<UILabel>().color.a, 3);
+                Tap(right.gameObject);
+                Assert.True(right.value);
+
+                UIToggle camera = Field<UIToggle>(settings, "tg_cast_skill_camera");
+                bool before = ShareGlobal.disk_share_global_.cast_skill_camera;
+                Tap(camera.gameObject);
+                Assert.Equal(!before, ShareGlobal.disk_share_global_.cast_skill_camera);
+            }
+            finally
+            {
+                ShareGlobal.disk_share_global_ = saved;
+            }
+        }
     }
 }
