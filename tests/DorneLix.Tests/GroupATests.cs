@@ -381,5 +381,34 @@ namespace DorneLix.Tests
                 ShareGlobal.disk_share_global_ = saved;
             }
         }
+
+        // Upgrade power: the shortcuts are the open functions with lock_fail_panel, in its order
+        // (bag, hero hall), the categories list the open functions of their upgrade_power_type (melt
+        // equipment opens at level 8: not listed for a level 1 role); a shortcut jumps to its
+        // function and closes the panel.
+        [Fact]
+        public void UpgradePowerListsTheOpenFunctionsAndJumpsToOne()
+        {
+            Boot();
+            EnterRole("Roan");
+            UpgradePowerPanel power = (UpgradePowerPanel)Open("UpgradePowerPanel");
+            power.Open();
+            Frames(5);
+            var bag = power.container_scroll_view_system.GetElement<UpgradePowerFunctionItem>("0");
+            Assert.Equal("Bag", bag.lb_function_name.text);
+            Assert.Equal("Hero hall", power.container_scroll_view_system.GetElement<UpgradePowerFunctionItem>("1").lb_function_name.text);
+            var equipment = power.container_scroll_view_normal.GetElement<UpgradePowerItem>("2");
+            Assert.Equal(Text("D_UPGRADE_POWER_2"), equipment.upgrade_way.text);
+            var names = equipment.grid.GetComponentsInChildren<UpgradePowerFunctionItem>().Select(f => f.lb_function_name.text).ToList();
+            Assert.Contains("Bag", names);
+            Assert.DoesNotContain(Text("D_FUNC_NAME_32"), names);
+
+            // In the main city (a jump from elsewhere loads it first).
+            GlobalVars.Instance.sceneState = eSceneState.kMain;
+            Tap(bag.tx_function_jump.gameObject);
+            Frames(10);
+            Assert.False(power.Show);
+            Assert.True(ui.GetPanel(typeof(Panel).Assembly.GetType("DorneLix.UI.UserBagPanel")).Show);
+        }
     }
 }
