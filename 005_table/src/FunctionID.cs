@@ -221,8 +221,9 @@ namespace table
     FUNCTION_ID_DESERT_TSLAND = 103,
     [global::ProtoBuf.ProtoEnum(Name=@"FUNCTION_ID_GOLD_SHOP", Value=104)]
     FUNCTION_ID_GOLD_SHOP = 104,
-    [global::ProtoBuf.ProtoEnum(Name=@"FUNCTION_ID_EXTRACT_SOUL", Value=105)]
-    FUNCTION_ID_EXTRACT_SOUL = 105,
+    // Extracting soul essence (the get-gold panel's entry) is kDiJing_dust, whose jump opens it.
+    [global::ProtoBuf.ProtoEnum(Name=@"FUNCTION_ID_EXTRACT_SOUL", Value=22)]
+    FUNCTION_ID_EXTRACT_SOUL = 22,
     [global::ProtoBuf.ProtoEnum(Name=@"FUNCTION_ID_SOUL_SHOP", Value=106)]
     FUNCTION_ID_SOUL_SHOP = 106,
     // The line-up, hero and bag functions as other screens name them: the numbers of the ones
