@@ -21,7 +21,7 @@ namespace DorneLix.Tests
     {
         static readonly string[] Tables = { "hero", "hero_level", "hero_battle_attr", "hero_wake_new", "hero_talent_new", "hero_fate", "hero_skills", "hero_base_skill",
             "battle_leader_skill", "battle_skill", "battle_skill_growth", "battle_asst_skill", "anim", "prop_item", "equip_item", "equip_solid_rule_new",
-            "equip_refine_rule_new", "function_config", "global", "utf8_dictionary" };
+            "equip_refine_rule_new", "function_config", "global", "utf8_dictionary", "activity", "activity_draw_config", "store_money", "hero_wake" };
 
         private readonly UnityEngine.GameObject root_;
         private readonly bool own_globals_;
@@ -103,7 +103,7 @@ namespace DorneLix.Tests
 
         static System.Reflection.FieldInfo Field(string table)
         {
-            return typeof(TableManager).GetField(table == "anim" ? "motion_anim_" : table + "_");
+            return typeof(TableManager).GetField(table == "anim" ? "motion_anim_" : table == "activity" ? "activities_" : table == "activity_draw_config" ? "activity_draw_configs_" : table + "_");
         }
 
         // What the stand-in pushes to a new role (stubs/GameServer/data.json, role_template).
@@ -254,6 +254,95 @@ namespace DorneLix.Tests
             Assert.True(Call<bool>("UserManager", "IsFuncOpen", table.FunctionID.LINEUP, false));
             Assert.Equal(TableManager.Instance.function_config_.GetRecord((int)table.FunctionID.FUNCTION_ID_HERO),
                 TableManager.Instance.function_config_.GetRecord((int)table.FunctionID.HERO));
+        }
+
+        // Summoning: the scroll call (activity 51) costs 1 or 10 summon scrolls; with the role's
+        // 12 its one and ten buttons each send MSG_CS_ActivityCommand with that draw type.
+        [Fact]
+        public void ScrollCallSendsTheDrawTypeOfItsButton()
+        {
+            var info = new MSG_SC_ActivityInfo { version = 1, full = true };
+            info.infos.Add(new ActivityInfo { id = 51, display = true, open = true, state = ActivityStateFlag.eCalserInit });
+            Receive(info);
+            Receive(new MSG_SC_ItemInfo { prop_version = 5, prop_grid_cnt = 100, prop_items = { new PropItemInfo { grid_index = 8, prop_item_id = 501, overlap = 12 } } });
+            var go = new UnityEngine.GameObject("detail", typeof(DrawCallDetail));
+            go.transform.parent = root_.transform;
+            var detail = go.GetComponent<DrawCallDetail>();
+            detail.free = new UnityEngine.GameObject("free").AddComponent<UISprite>();
+            detail.free_need_time = new UnityEngine.GameObject("time").AddComponent<UILabel>();
+            detail.prop_buy_btn_1 = new UnityEngine.GameObject("one");
+            detail.prop_buy_btn_10 = new UnityEngine.GameObject("ten");
+            detail.prop_buy_red_1 = new UnityEngine.GameObject("red1");
+            detail.prop_buy_red_10 = new UnityEngine.GameObject("red10");
+            detail.propNums = new[] { new UnityEngine.GameObject("n0").AddComponent<UILabel>(), new UnityEngine.GameObject("n1").AddComponent<UILabel>(), new UnityEngine.GameObject("n2").AddComponent<UILabel>() };
+            detail.hasItemHoders = new UnityEngine.Transform[0];
+            detail.ShowBtn(ActivityManager.Instance.GetActivity(51));
+            Assert.Equal(new[] { "12", "X1", "X10" }, System.Array.ConvertAll(detail.propNums, l => l.text));
+
+            UICamera.Click(detail.prop_buy_btn_10);
+            var sent = Sent<MSG_CS_ActivityCommand>();
+            Assert.Equal(51, sent.id);
+            Assert.Equal(new long[] { (long)DrawType.kTen }, sent.cmd.cmd_params);
+            UICamera.Click(detail.prop_buy_btn_1);
+            Assert.Equal(new long[] { (long)DrawType.kOnce }, Sent<MSG_CS_ActivityCommand>().cmd.cmd_params);
+        }
+
+        // Award squares show an item by its quality ring, named by colour word (blank names
+        // showed every square empty); heroes and souls take the white ring of their wake row.
+        [Fact]
+        public void AwardRingsAreNamedByTheirColourWord()
+        {
+            Assert.Equal(2, UICommon.GetItemColorIndex(UICommon.GetAwardRing((int)table.AwardType.AWARD_TYPE_PROP_ITEM, 102)));
+            Assert.Equal(0, UICommon.GetItemColorIndex(UICommon.GetAwardRing((int)table.AwardType.AWARD_TYPE_SOUL, 3)));
+            Assert.False(string.IsNullOrEmpty(UICommon.GetAwardRing((int)table.AwardType.AWARD_TYPE_HERO, 3)));
+        }
+
+        // Bag: confirming 3 gold nuggets in the number selector uses them by item id; the
+        // server's item sync leaves 3.
+        [Fact]
+        public void UsingMaterialsInANumberSendsTheirIdAndCount()
+        {
+            System.Type panel = typeof(ItemManager).Assembly.GetType("DorneLix.UI.UserBagPanel");
+            object data = System.Activator.CreateInstance(panel.GetNestedType("BatchOperConfirmData", System.Reflection.BindingFlags.NonPublic));
+            data.GetType().GetField("oper_id").SetValue(data, 303);
+            panel.GetMethod("OnBatchOperConfirm").Invoke(null, new object[] { 3, data });
+            var sent = Sent<MSG_CS_PropItemOperByID>();
+            Assert.Equal(PropItemOperType.USE, sent.type);
+            Assert.Equal(new uint[] { 303 }, sent.ids);
+            Assert.Equal(3u, sent.use_times);
+
+            Receive(new MSG_SC_ItemInfo { prop_version = 21, prop_grid_cnt = 100, prop_items = { new PropItemInfo { grid_index = 9, prop_item_id = 303, overlap = 3 } } });
+            Assert.Equal(3, ItemManager.Instance.GetPropItemCountByID(303));
+        }
+
+        // Mixing into: an exchange asks for one buy; the server's buy info counts it, so the
+        // next exchange is priced by the next store_money row.
+        [Fact]
+        public void GoldExchangeIsCountedByTheServersBuyInfo()
+        {
+            MixingIntoManager.Instance.CleanUp();
+            BuyManager.Instance.CleanUp();
+            MixingIntoManager.Instance.Send_MSG_CS_MoneyStoreBuy(false);
+            Assert.False(Sent<MSG_CS_MoneyStoreBuy>().multi_buy);
+            Receive(new MSG_SC_BuyInfo { version = 2, is_money_buy_full = true, money_buy_times = 1, money_buy_info = { new MoneyBuyInfo { diamond = 10, gold = 1000, multiple = 1 } } });
+            Assert.Equal(1u, MixingIntoManager.Instance.mixingInto.money_buy_times);
+            Assert.Equal(200, TableManager.Instance.store_money_.RecordList[(int)MixingIntoManager.Instance.mixingInto.money_buy_times].cost_diamond);
+        }
+
+        // Soul: extracting hero 3's 30 souls sends them by hero id; the server's hero sync
+        // leaves none. The get-gold panel's extract entry and the summoning building jump to the
+        // functions whose screens they name.
+        [Fact]
+        public void ExtractingSoulsSendsThemAndTheSyncTakesThem()
+        {
+            HeroSoulSoldManager.Instance.Send_MSG_CS_HeroSoulSold(new List<HeroSoulSoldInfo> { new HeroSoulSoldInfo { is_soul = true, index = 3, cnt = 30 } });
+            var sent = Sent<MSG_CS_HeroSoulSold>();
+            Assert.Equal(3, sent.infos[0].index);
+            Assert.Equal(30, sent.infos[0].cnt);
+            Receive(new MSG_SC_HeroInfo { version = 24, hero_souls = { new HeroSoulInfo { grid_index = 3, num = 0 } } });
+            Assert.Equal(0, Hero(3).SoulCnt);
+            Assert.Equal(table.FunctionID.kDiJing_dust, table.FunctionID.FUNCTION_ID_EXTRACT_SOUL);
+            Assert.Equal(table.FunctionID.kTreasure, table.FunctionID.SUMMON);
         }
     }
 }
