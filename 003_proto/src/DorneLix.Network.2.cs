@@ -1827,11 +1827,13 @@ namespace proto
     [global::ProtoBuf.ProtoEnum(Name=@"kActiveSkillFail", Value=47)]
     kActiveSkillFail = 47,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"E_ITEM_OUT_OF_POSSESSION", Value=48)]
-    E_ITEM_OUT_OF_POSSESSION = 48,
+    // The equipment operation's results the game names so: a strengthening's level-up
+    // (EC_SOLID_LEVEL_UP) and a refining's (EC_REFINE_LEVEL_UP), whose numbers they take.
+    [global::ProtoBuf.ProtoEnum(Name=@"E_ITEM_OUT_OF_POSSESSION", Value=4)]
+    E_ITEM_OUT_OF_POSSESSION = 4,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"E_EQUIP_CAN_NOT_LEVELUP", Value=49)]
-    E_EQUIP_CAN_NOT_LEVELUP = 49,
+    [global::ProtoBuf.ProtoEnum(Name=@"E_EQUIP_CAN_NOT_LEVELUP", Value=8)]
+    E_EQUIP_CAN_NOT_LEVELUP = 8,
 
     [global::ProtoBuf.ProtoEnum(Name=@"NOT_FIND_EQUAL_INFO", Value=50)]
     NOT_FIND_EQUAL_INFO = 50

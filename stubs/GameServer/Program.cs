@@ -13,8 +13,10 @@
 //   game.enter_game_finish.
 // - MSG_CSC_HeartBeat is answered in kind when it awaits a reply (seq not 0); every packet's
 //   header carries the server time.
-// - any other request gets the replies listed under its message name in "replies"; with none
-//   listed its name is logged. In them "$sent.<field>" stands for that field of the request.
+// - any other request gets the replies listed under its message name in "replies", or under
+//   "<name> <field>=<value>" where the request's field has that value (JSON, e.g.
+//   "MSG_CS_EquipItemOper grid_ids=[7]"); with none listed its name is logged. In them
+//   "$sent.<field>" stands for that field of the request.
 // Message bodies are JSON with the contracts' C# property names; a string "$key" stands for the
 // connection's value of key (account, guid, name, gender, vocation, now, session_key, reconnect,
 // game_host, game_port, and the keys of the role_choices entry of the vocation and gender sent).
@@ -184,8 +186,13 @@ static class Program
                 if (seq != 0) Send(peer, seq, new proto.MSG_CSC_HeartBeat());
                 break;
             default:
-                foreach (var kv in JsonSerializer.SerializeToNode(message, message.GetType()).AsObject()) peer.values["sent." + kv.Key] = kv.Value?.DeepClone();
-                JsonArray replies = data["replies"]?[message.GetType().Name]?.AsArray();
+                JsonArray replies = null;
+                foreach (var kv in JsonSerializer.SerializeToNode(message, message.GetType()).AsObject())
+                {
+                    peer.values["sent." + kv.Key] = kv.Value?.DeepClone();
+                    replies ??= data["replies"]?[message.GetType().Name + " " + kv.Key + "=" + kv.Value?.ToJsonString()]?.AsArray();
+                }
+                replies ??= data["replies"]?[message.GetType().Name]?.AsArray();
                 if (replies == null)
                 {
                     Console.WriteLine(peer.server + " has no reply listed for " + message.GetType().Name);
