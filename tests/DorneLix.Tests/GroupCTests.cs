@@ -73,5 +73,60 @@ namespace DorneLix.Tests
             // The wire has ORDINARY's number, so the request encodes.
             Assert.NotEmpty(new Codec().Encode(sent, 0, EncryptType.encrypt_fixres_key, null));
         }
+        [Fact]
+        public void AShopBuySendsTheItemAndCountAndTheReplyCountsThePurchase()
+        {
+            BuyManager.Instance.Send_MSG_CS_StoreItemBuy(101, 2);
+            var sent = Assert.IsType<MSG_CS_StoreItemBuy>(Connection.CacheMessage);
+            Assert.Equal(101, sent.id);
+            Assert.Equal(2, sent.cnt);
+
+            // The game empties the buy counts on entering; so does the test.
+            BuyManager.Instance.CleanUp();
+            var info = new MSG_SC_BuyInfo { version = 2 };
+            info.store_buy_times.Add(new StoreBuyTimesInfo { id = 101, buy_times = 2 });
+            Receive(info);
+            Assert.Equal(2, BuyManager.Instance.GetStoreItemInfo(101).buy_times);
+        }
+
+        [Fact]
+        public void TheGoblinMerchantsStockComesWithTheBuyInfoAndABuySendsItsGrid()
+        {
+            BuyManager.Instance.CleanUp();
+            var info = new MSG_SC_BuyInfo { version = 1, is_goblin_buy_full = true };
+            info.goblin_store_items.Add(new GoblinStoreItemInfo { grid_id = 0, id = 1, sub_id = 0, can_buy = true });
+            info.goblin_store_items.Add(new GoblinStoreItemInfo { grid_id = 1, id = 2, sub_id = 0, can_buy = false });
+            Receive(info);
+            Assert.Equal(2, GoblinStoreBuyManager.Instance.GoblinStoreBuyInfo.goblin_store_items.Count);
+
+            GoblinStoreBuyManager.Instance.Send_MSG_CS_GoblinStoreBuy(1, 0, 0);
+            var sent = Assert.IsType<MSG_CS_GoblinStoreBuy>(Connection.CacheMessage);
+            Assert.Equal(1, sent.id);
+        }
+
+        [Fact]
+        public void TheRankAwardPreviewsOwnRankQueryEncodes()
+        {
+            // RankAwardPreviewPanel asks for the player's own rank with Rank_Query_Type_Num; the
+            // wire takes only its two query types.
+            var query = new MSG_CS_RankList { rank_id = 0, query_type = RankQueryType.Rank_Query_Type_Num };
+            Assert.NotEmpty(new Codec().Encode(query, 0, EncryptType.encrypt_fixres_key, null));
+        }
+
+        [Fact]
+        public void ReadingAMailMarksItReadAndTakingItsAttachmentsLeavesNoneToTake()
+        {
+            var list = new MSG_SC_MailFullList();
+            list.mail_list.Add(new MailInfo { head_info = new MailHeadInfo { mail_id = 1, type = MailType.SYSTEM, status = MailStatus.MailStatus_UnRead, unget_attachement_num = 2 }, content = "gift" });
+            Receive(list);
+
+            MailManger.Instance.Send_MSG_CS_MailRead(MailType.SYSTEM, 1);
+            Assert.Equal(1UL, Assert.IsType<MSG_CS_MailRead>(Connection.CacheMessage).mail_id);
+            Receive(new MSG_SC_MailRead { mail_id = 1 });
+            Assert.Equal(0, MailManger.Instance.UnReadAllMailNum());
+
+            Receive(new MSG_SC_MailGetAttachment { mail = new MailHeadInfo { mail_id = 1 } });
+            Assert.Equal(0, MailManger.Instance.mailFullList.mail_list[0].head_info.unget_attachement_num);
+        }
     }
 }
