@@ -826,19 +826,20 @@ namespace proto
         [global::ProtoBuf.ProtoEnum(Name=@"Expired", Value=2)]
         Expired = 2,
 
-        // Named only by the game: the serializer has no number for these, so they take
-        // the numbers after the last one it knows.
-        [global::ProtoBuf.ProtoEnum(Name=@"kRobApplyed", Value=3)]
-        kRobApplyed = 3,
+        // Named only by the game, which reads them from a red packet query's status: they take
+        // the wire's numbers. Received (0) is the grab panel's state after a grab; one still to
+        // grab (1) opens the grab panel; one all taken (2) shows its receivers.
+        [global::ProtoBuf.ProtoEnum(Name=@"kRobApplyed", Value=1)]
+        kRobApplyed = 1,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"RPS_RECVED", Value=4)]
-        RPS_RECVED = 4,
+        [global::ProtoBuf.ProtoEnum(Name=@"RPS_RECVED", Value=0)]
+        RPS_RECVED = 0,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"RPS_RECVABLE", Value=5)]
-        RPS_RECVABLE = 5,
+        [global::ProtoBuf.ProtoEnum(Name=@"RPS_RECVABLE", Value=1)]
+        RPS_RECVABLE = 1,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"RPS_OVER", Value=6)]
-        RPS_OVER = 6
+        [global::ProtoBuf.ProtoEnum(Name=@"RPS_OVER", Value=2)]
+        RPS_OVER = 2
     }
 
     [global::ProtoBuf.ProtoContract(Name=@"RoleGender")]
