@@ -43,8 +43,8 @@ namespace DorneLix.UI
 
         public GameObject friends_btn;
 
-        // The menu's explore, activity, colosseum and goblin merchant buttons, wired to their
-        // handlers below.
+        // The menu's explore, activity, colosseum, goblin merchant and VIP buttons, wired to
+        // their handlers below.
         public GameObject explore_btn;
 
         public GameObject activity_btn;
@@ -52,6 +52,8 @@ namespace DorneLix.UI
         public GameObject colosseum_btn;
 
         public GameObject goblin_btn;
+
+        public GameObject vip_btn;
 
         public SlotChatItem chat_item;
 
@@ -106,6 +108,7 @@ namespace DorneLix.UI
             UIEventListener.Get(activity_btn).onClick += OnMainActivityButtonClick;
             UIEventListener.Get(colosseum_btn).onClick += OnColosseumButtonClick;
             UIEventListener.Get(goblin_btn).onClick += OnGoblinButtonClick;
+            UIEventListener.Get(vip_btn).onClick += OnVipButtonClick;
             // Hidden first so that RefreshMailRed, run inside RefreshRedHint, decides this dot
             // from the tracked set.
             obj_add_red.gameObject.SetActive(false);
