@@ -128,5 +128,15 @@ namespace DorneLix.Tests
             Receive(new MSG_SC_MailGetAttachment { mail = new MailHeadInfo { mail_id = 1 } });
             Assert.Equal(0, MailManger.Instance.mailFullList.mail_list[0].head_info.unget_attachement_num);
         }
+        [Fact]
+        public void AFriendsRedPacketStillToGrabIsQueriedAndItsSenderKept()
+        {
+            RedPackageManager.Instance.Send_MSG_CS_RedPacketInfoQuery(5001, 9001);
+            Assert.Equal(5001UL, Assert.IsType<MSG_CS_RedPacketInfoQuery>(Connection.CacheMessage).guid);
+
+            // The status the grab panel reads (one still to grab) is a wire status, so the reply decodes.
+            Receive(new MSG_SC_RedPacketInfoQuery { status = RedPacketStatus.RPS_RECVABLE, send_user_info = new BasicUserInfo { guid = 9001, name = "Bora" } });
+            Assert.Equal("Bora", RedPackageManager.Instance.RedPackageGetCacheBu.name);
+        }
     }
 }
