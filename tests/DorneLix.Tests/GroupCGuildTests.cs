@@ -1,0 +1,224 @@
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using DorneLix.Network;
+using DorneLix.UI;
+using proto;
+using UnityEngine;
+using Xunit;
+using static DorneLix.Tests.TestHarness;
+
+namespace DorneLix.Tests
+{
+    /// <summary>
+    /// Group C's guild and prestige jobs (issue 18) as the game runs them: the UI started on the
+    /// shipped prefabs and tables (TestHarness), the stand-in's replies through the game's handlers,
+    /// touches through UICamera, the request read where NetworkManager keeps the last one sent.
+    /// </summary>
+    [Collection("Engine")]
+    public class GroupCGuildTests : IDisposable
+    {
+        const BindingFlags All = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
+        readonly List<GameObject> roots = new List<GameObject>();
+        readonly PlayerFolder folder = new PlayerFolder("groupc-guild");
+        UIManager ui;
+
+        static object Game(string manager)
+        {
+            return typeof(Panel).Assembly.GetType("DorneLix." + manager, true).GetProperty("Instance").GetValue(null);
+        }
+
+        static object Call(object o, string method, params object[] args)
+        {
+            foreach (MethodInfo m in o.GetType().GetMethods(All))
+                if (m.Name == method && m.GetParameters().Length == args.Length)
+                    return m.Invoke(o, args);
+            throw new MissingMethodException(o.GetType().Name, method);
+        }
+
+        static T Field<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, All).GetValue(o);
+        }
+
+        // The UI started on the player's folder, and the role as the stand-in's role_template has it.
+        public GroupCGuildTests()
+        {
+            ui = BootPlayerFolder(folder, roots);
+            Call(Game("UserManager"), "CleanUp");
+            Call(Game("GuildManager"), "CleanUp");
+            Call(Game("ChatManager"), "CleanUp");
+            Call(Game("RedPackageManager"), "CleanUp");
+            Connection.CacheMessage = null;
+            Receive(new MSG_SC_UserInfo { version = 1, name = "Arin", level = 5, energy = 60, gold = 1000, diamond = 100 });
+            Receive(new MSG_SC_GuildSynInfo { version = 1 });
+            Receive(new MSG_SC_RedPacketInfo { version = 1, is_full = true });
+        }
+
+        public void Dispose()
+        {
+            CloseUI(roots);
+            Call(Game("UserManager"), "CleanUp");
+            Call(Game("GuildManager"), "CleanUp");
+            DeletePlayerFolder(folder);
+        }
+
+        Panel Get(string panel)
+        {
+            return ui.GetPanel(typeof(Panel).Assembly.GetType("DorneLix.UI." + panel, true));
+        }
+
+        bool Shown(string panel)
+        {
+            Panel p = Get(panel);
+            return p != null && p.Show;
+        }
+
+        void Tap(GameObject go)
+        {
+            UICamera.Click(go);
+            Frames(10);
+        }
+
+        string Notice()
+        {
+            return ui.noticePanel.transform.Find("background/text_area").GetComponent<UILabel>().text;
+        }
+
+        static MSG_SC_ALLGuild Guilds()
+        {
+            var list = new MSG_SC_ALLGuild();
+            list.guild_list.Add(new GuildInfo { guild_id = 3, name = "Hearth", level = 3, member_count = 4 });
+            list.guild_list.Add(new GuildInfo { guild_id = 7, name = "Dawn", level = 1, member_count = 20 });
+            return list;
+        }
+
+        // The guild Hearth with the role as its chief, as the stand-in answers MSG_CS_MyGuildInfo.
+        static MSG_SC_MyGuildInfo Hearth(int title)
+        {
+            var info = new MSG_SC_MyGuildInfo { guild_id = 3, guild_guid = 30003, name = "Hearth", level = 3, flourish = 650, bulletin = "Expedition at eight tonight.", member_count = 2, president_name = "Arin" };
+            info.member_list.Add(new GuildMemberInfo { player_guid = NetworkManager.Instance.Guid, name = "Arin", level = 5, title = title, show_hero = new BasicUserShowHeroInfo { id = 0, star = 1 } });
+            info.member_list.Add(new GuildMemberInfo { player_guid = 9001, name = "Bora", level = 12, title = 2, show_hero = new BasicUserShowHeroInfo { id = 1, star = 2 } });
+            return info;
+        }
+
+        void EnterGuild(int title)
+        {
+            Receive(new MSG_SC_GuildSynInfo { version = 2, guild_guid = 30003, base_info = new MSG_SC_GuildSynInfo.BaseInfo { guild_level = 3 } });
+            Receive(Hearth(title));
+            Frames(30);
+        }
+
+        // The guild list: a row a guild of the reply; its found button opens the form, which sends
+        // the name typed and the lowest join level of the popup (function 46's open level).
+        [Fact]
+        public void GuildListShowsTheGuildsAndTheFormFoundsOne()
+        {
+            Receive(Guilds());
+            Frames(20);
+            Panel list = Get("AllGuildListPanel");
+            Assert.True(list.Show);
+            Transform grid = Field<UIGrid>(list, "grid").transform;
+            Assert.Equal(2, grid.childCount);
+            Assert.Equal("Dawn", grid.Find("slot000000000001/lb_guild_name").GetComponent<UILabel>().text);
+            Assert.Equal("(20/20)", grid.Find("slot000000000001/lb_member_full_count").GetComponent<UILabel>().text);
+
+            Tap(Field<GameObject>(list, "obj_create_btn"));
+            Frames(10);
+            Panel form = Get("GuildCreatePanel");
+            Assert.True(form.Show);
+            Field<UIInput>(form, "ip_guild_name").value = "Hearth";
+            Tap(Field<GameObject>(form, "obj_create_btn"));
+            var sent = Assert.IsType<MSG_CS_GuildCreate>(Connection.CacheMessage);
+            Assert.Equal("Hearth", sent.guild_name);
+            Assert.Equal(10, sent.join_level_limit);
+
+            // The stand-in's reply: the guild synced, then the role's guild, which closes the list
+            // and the form and opens the guild's screens.
+            EnterGuild(3);
+            Assert.False(Shown("AllGuildListPanel"));
+            Assert.False(Shown("GuildCreatePanel"));
+            Assert.Equal("Hearth guild", Field<UILabel>(Get("GuildMainPanel"), "lb_guild_name").text);
+            Assert.Equal("Welcome back, chief Arin.", Field<UILabel>(Get("GuildMainPanel"), "lb_manager_talk").text);
+            Assert.True(Shown("MyGuildPanel"));
+        }
+
+        // The form's own checks: no name, a name too long, and too few diamonds send nothing.
+        [Fact]
+        public void GuildFormRefusesAnEmptyOrLongNameAndTooFewDiamonds()
+        {
+            Receive(Guilds());
+            Frames(20);
+            Tap(Field<GameObject>(Get("AllGuildListPanel"), "obj_create_btn"));
+            Frames(10);
+            Panel form = Get("GuildCreatePanel");
+            GameObject create = Field<GameObject>(form, "obj_create_btn");
+            Tap(create);
+            Assert.Equal("Enter the guild's name.", Notice());
+            Field<UIInput>(form, "ip_guild_name").value = "Hearthstone";
+            Tap(create);
+            Assert.Equal("A guild name has at most 6 characters.", Notice());
+            Assert.Null(Connection.CacheMessage);
+
+            Receive(new MSG_SC_UserInfo { version = 2, diamond = 40 });
+            Field<UIInput>(form, "ip_guild_name").value = "Hearth";
+            Tap(create);
+            Assert.True(ui.popupWindowPanel.Show);
+            Assert.Null(Connection.CacheMessage);
+        }
+
+        // My guild: the chief changes the bulletin (the reply shows it) and the join set-up; a
+        // member without the right gets the game's notice and sends nothing.
+        [Fact]
+        public void MyGuildBulletinAndSetUpFollowTheTitle()
+        {
+            EnterGuild(3);
+            Panel mine = Get("MyGuildPanel");
+            var detail = Field<MyGuildDetailPage>(mine, "detailPage");
+            Assert.Equal("Expedition at eight tonight.", detail.lb_bulletin.text);
+            Receive(new MSG_SC_GuildModifyBulletin { bulletin = "Meet at nine." });
+            Frames(5);
+            Assert.Equal("Meet at nine.", detail.lb_bulletin.text);
+            Assert.Equal("Saved.", Notice());
+
+            Tap(detail.obj_set_btn);
+            Frames(10);
+            Assert.True(Shown("GuildSetUpPanel"));
+
+            // As a member: the guild's screens opened again with the role's title 0.
+            Get("GuildSetUpPanel").Show = false;
+            mine.Show = false;
+            Receive(Hearth(0));
+            Frames(20);
+            Connection.CacheMessage = null;
+            Tap(detail.obj_message_btn);
+            Assert.Equal("Your title can't do that.", Notice());
+            Assert.Null(Connection.CacheMessage);
+        }
+
+        // Guild messages: MSG_SC_GuildFreeMessage opens the panel with the messages left; a mail
+        // is sent as MAIL (a number the wire has); with none left the game says so and sends none.
+        [Fact]
+        public void GuildMessageIsSentWhileSomeAreLeft()
+        {
+            EnterGuild(3);
+            Receive(new MSG_SC_GuildFreeMessage { push_remain_time = 0, mail_remain_time = 1 });
+            Frames(20);
+            Panel send = Get("GuildMessageSendPanel");
+            Assert.True(send.Show);
+            Assert.Equal("Left today: 1", Field<UILabel>(send, "lb_left_free_time").text);
+            Field<UIInput>(send, "ip_message").value = "Expedition tonight";
+            Tap(Field<GameObject>(send, "obj_confirm_btn"));
+            var sent = Assert.IsType<MSG_CS_GuildBroadCastMsg>(Connection.CacheMessage);
+            Assert.Equal(MSG_CS_GuildBroadCastMsg.MsgType.MAIL, sent.type);
+            Assert.NotEmpty(new Codec().Encode(sent, 0, EncryptType.encrypt_fixres_key, null));
+
+            Connection.CacheMessage = null;
+            Receive(new MSG_SC_GuildFreeMessage { push_remain_time = 0, mail_remain_time = 0 });
+            Frames(10);
+            Tap(Field<GameObject>(send, "obj_confirm_btn"));
+            Assert.Equal("No messages of this kind left today.", Notice());
+            Assert.Null(Connection.CacheMessage);
+        }
+    }
+}
