@@ -504,20 +504,20 @@ namespace table
     // members above.
     [global::ProtoBuf.ProtoEnum(Name=@"SacrificeObject", Value=7)]
     SacrificeObject = 7,
-    [global::ProtoBuf.ProtoEnum(Name=@"Weapon", Value=8)]
-    Weapon = 8,
-    [global::ProtoBuf.ProtoEnum(Name=@"WEAPON", Value=9)]
-    WEAPON = 9,
-    [global::ProtoBuf.ProtoEnum(Name=@"DIAMOND", Value=10)]
-    DIAMOND = 10,
-    [global::ProtoBuf.ProtoEnum(Name=@"NECKLACE", Value=11)]
-    NECKLACE = 11,
-    [global::ProtoBuf.ProtoEnum(Name=@"RING", Value=12)]
-    RING = 12,
-    [global::ProtoBuf.ProtoEnum(Name=@"MANTLE", Value=13)]
-    MANTLE = 13,
-    [global::ProtoBuf.ProtoEnum(Name=@"BELT", Value=14)]
-    BELT = 14,
+    [global::ProtoBuf.ProtoEnum(Name=@"Weapon", Value=0)]
+    Weapon = 0,
+    [global::ProtoBuf.ProtoEnum(Name=@"WEAPON", Value=0)]
+    WEAPON = 0,
+    [global::ProtoBuf.ProtoEnum(Name=@"DIAMOND", Value=3)]
+    DIAMOND = 3,
+    [global::ProtoBuf.ProtoEnum(Name=@"NECKLACE", Value=1)]
+    NECKLACE = 1,
+    [global::ProtoBuf.ProtoEnum(Name=@"RING", Value=2)]
+    RING = 2,
+    [global::ProtoBuf.ProtoEnum(Name=@"MANTLE", Value=4)]
+    MANTLE = 4,
+    [global::ProtoBuf.ProtoEnum(Name=@"BELT", Value=5)]
+    BELT = 5,
     [global::ProtoBuf.ProtoEnum(Name=@"EIT_ComEquip0", Value=15)]
     EIT_ComEquip0 = 15,
     [global::ProtoBuf.ProtoEnum(Name=@"EIT_Weapon", Value=16)]
