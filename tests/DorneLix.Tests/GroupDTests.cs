@@ -233,5 +233,124 @@ namespace DorneLix.Tests
             Panel detail = Get("SinglePveDetailPanel");
             Assert.True(detail == null || !detail.Show);
         }
+        // Arena duel: a picked rival's challenge opens the duel set-up with both sides, and its start
+        // sends MSG_CS_ArenaChallenge for that rival's rank and the role's.
+        [Fact]
+        public void ArenaDuelPrepareSendsTheChallenge()
+        {
+            Boot();
+            EnterRole();
+            Panel arena = OpenArena(1);
+            Tap(Field<ArenaRivals>(arena, "rivals").items[1].gameObject);
+            Tap(Field<UIButton>(arena, "obj_challenge_btn").gameObject);
+            Panel duel = Get("DuelPreparePanel");
+            Assert.True(duel != null && duel.Show);
+            Assert.Equal("Selwyn", Field<UILabel>(duel, "rivalName").text);
+            Assert.Equal("Arin", Field<UILabel>(duel, "myName").text);
+            Tap(Field<UIButton>(duel, "start").gameObject);
+            var sent = (proto.MSG_CS_ArenaChallenge)Connection.CacheMessage;
+            Assert.Equal(30, sent.rank);
+            Assert.Equal(57, sent.self_rank);
+        }
+
+        // With the day's challenges used, the duel's start asks to buy one (the first purchase's
+        // diamonds) and sends nothing until it is bought.
+        [Fact]
+        public void ArenaChallengeBeyondTheDaysChallengesAsksToBuyOne()
+        {
+            Boot();
+            EnterRole();
+            Panel arena = OpenArena(5);
+            Tap(Field<ArenaRivals>(arena, "rivals").items[0].gameObject);
+            Tap(Field<UIButton>(arena, "obj_challenge_btn").gameObject);
+            Panel duel = Get("DuelPreparePanel");
+            Connection.CacheMessage = null;
+            Tap(Field<UIButton>(duel, "start").gameObject);
+            Assert.True(ui.IsPanelVisible<PopupWindowPanel>());
+            var texts = new List<string>();
+            foreach (UILabel label in ui.GetPanel<PopupWindowPanel>().GetComponentsInChildren<UILabel>())
+                texts.Add(label.text);
+            Assert.Contains("Buy another challenge for 10 diamonds?", texts);
+            Assert.Null(Connection.CacheMessage);
+        }
+
+        Panel OpenArena(int challenges_used)
+        {
+            var sync = new proto.MSG_SC_ArenaSynInfo { version = 1, challenge_times = challenges_used, lineup_info = new proto.LineUpInfo { lineup_index = 0 } };
+            sync.lineup_info.heros.Add(new proto.LineUpPosInfo { hero_index = 0 });
+            dispatcher.Execute(sync);
+            var open = new proto.MSG_SC_ArenaOpen { rank = 57, challenge_cooldown = 0 };
+            open.challenge_list.Add(new proto.ArenaChallengeInfo { rank = 12, guid = 9001, level = 8, name = "Brannoc", combat_power = 820 });
+            open.challenge_list.Add(new proto.ArenaChallengeInfo { rank = 30, guid = 9002, level = 6, name = "Selwyn", combat_power = 540 });
+            dispatcher.Execute(open);
+            Frames(20);
+            return Get("ArenaPanel");
+        }
+
+        // Colosseum: the gate lists its check points with the phase's stages; a passed stage's bag
+        // opens the gate's rewards.
+        [Fact]
+        public void ColosseumGateListsCheckPointsAndRewards()
+        {
+            Boot();
+            EnterRole();
+            var pit = new proto.MSG_SC_PitInfo { version = 1, full = true };
+            var gate = new proto.PitGateInfo { gate_id = 1 };
+            gate.phases.Add(new proto.PitPhaseInfo { stage_index = 1, award_flag = 0 });
+            pit.infos.Add(gate);
+            dispatcher.Execute(pit);
+            Panel colosseum = Open("ColosseumPanel");
+            Tap(Field<GameObject>(colosseum, "obj_gate_btn"));
+            Panel points = Get("ColosseumCheckPointPanel");
+            Assert.True(points != null && points.Show);
+            Transform grid = Field<ContainerScrollView>(points, "SlotContainer").script_grid.transform;
+            Assert.Equal("Stage 1", grid.Find("slot000000000000/lb_stage_name").GetComponent<UILabel>().text);
+            Assert.Equal("Stage 2", grid.Find("slot000000000001/lb_stage_name").GetComponent<UILabel>().text);
+            Tap(grid.Find("slot000000000000/sp_bag").gameObject);
+            Panel rewards = Get("ColosseumRewardPanel");
+            Assert.True(rewards != null && rewards.Show);
+            Assert.Equal("0/2", Field<UILabel>(rewards, "lb_award_count").text);
+        }
+
+        // Desert island: the reset reply shows the island with its enemies; the first island's chest
+        // is claimed with MSG_CS_DesertIslandAward; once open, a tap on it gets the game's message.
+        [Fact]
+        public void DesertIslandChestIsClaimedOnce()
+        {
+            Boot();
+            EnterRole();
+            dispatcher.Execute(IslandInfo(0x01));
+            dispatcher.Execute(new proto.MSG_SC_DesertIslandReset { ret = 0, is_reset = false });
+            Frames(20);
+            Panel island = Get("DesertIslandPanel");
+            Assert.True(island != null && island.Show);
+            Assert.Equal("Resets 0/2", Field<UILabel>(island, "lb_join").text);
+            var stages = Field<DesertIslandStage[]>(island, "stages");
+            Assert.Equal("Rask", stages[0].EnemyItem[0].lb_name.text);
+            Tap(stages[0].obj_building);
+            Panel reward = Get("DesertIslandRewardPanel");
+            Assert.True(reward != null && reward.Show);
+            Tap(Field<GameObject>(reward, "btn_get"));
+            Assert.Equal(0, ((proto.MSG_CS_DesertIslandAward)Connection.CacheMessage).award_index);
+
+            dispatcher.Execute(IslandInfo(0x00));
+            dispatcher.Execute(new proto.MSG_SC_DesertIslandAward { ret = 0 });
+            reward.Show = false;
+            Frames(5);
+            Tap(stages[0].obj_building);
+            Assert.Equal("This chest is already open.", Notice());
+        }
+
+        // The island at its fifth battle (second island), its bag and enemies, the first chest's flag.
+        static proto.MSG_SC_DesertIslandInfo IslandInfo(byte award_flag)
+        {
+            var info = new proto.MSG_SC_DesertIslandInfo { version = 1, cur_progress = 4, reset_times = 0, table_level_id = 1, award_flag = new byte[] { award_flag } };
+            info.lineup_info = new proto.LineUpInfo { lineup_index = 0 };
+            info.hero_bag = new proto.DesertIslandHeroBag();
+            info.hero_bag.heros.Add(new proto.DesertIslandHeroBag.HeroInfo { grid_index = 0, left_hp_rate = 1f });
+            foreach (string name in new[] { "Rask", "Oda", "Tamsin", "Hale", "Brisk", "Corwin" })
+                info.enemys.Add(new proto.DesertIslandEnemyInfo { name = name, show_hero = new proto.BasicUserShowHeroInfo { id = 1, star = 1 } });
+            return info;
+        }
     }
 }
