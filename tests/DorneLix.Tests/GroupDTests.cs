@@ -233,6 +233,32 @@ namespace DorneLix.Tests
             Panel detail = Get("SinglePveDetailPanel");
             Assert.True(detail == null || !detail.Show);
         }
+        // Sweep: the server's MSG_SC_EndStageSweep opens the sweep panel with a row per fight and its
+        // awards (prop items in the row, experience as knowledge), then the OK row; fights are
+        // numbered in Chinese numerals (ConvertIntToChinese).
+        [Fact]
+        public void SweepResultShowsARowPerFight()
+        {
+            Boot();
+            EnterRole();
+            var sweep = new proto.MSG_SC_EndStageSweep();
+            for (int i = 0; i < 2; i++)
+            {
+                var fight = new proto.StageResultData();
+                fight.awards.Add(new proto.StageResultAward { type = 0, id = 0, num = 40 });
+                fight.awards.Add(new proto.StageResultAward { type = 4, id = 101, num = i + 1 });
+                sweep.stage_result_data.Add(fight);
+            }
+            dispatcher.Execute(sweep);
+            Frames(80);
+            Panel panel = Get("SweepPanel");
+            Assert.True(panel != null && panel.Show);
+            Transform table = Field<UITable>(panel, "table_").transform;
+            Assert.Equal("Fight 一", table.Find("slot000000000000/lb_title").GetComponent<UILabel>().text);
+            Assert.Equal("+40", table.Find("slot000000000001/lb_knowledge_").GetComponent<UILabel>().text);
+            Assert.True(table.Find("slot000000000002").gameObject.activeSelf);
+        }
+
         // Arena duel: a picked rival's challenge opens the duel set-up with both sides, and its start
         // sends MSG_CS_ArenaChallenge for that rival's rank and the role's.
         [Fact]
