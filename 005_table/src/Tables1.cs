@@ -505,8 +505,8 @@ namespace table
     // item, EIT_ComEquip0, is the mantle).
     [global::ProtoBuf.ProtoEnum(Name=@"SacrificeObject", Value=7)]
     SacrificeObject = 7,
-    [global::ProtoBuf.ProtoEnum(Name=@"Weapon", Value=8)]
-    Weapon = 8,
+    [global::ProtoBuf.ProtoEnum(Name=@"Weapon", Value=0)]
+    Weapon = 0,
     [global::ProtoBuf.ProtoEnum(Name=@"WEAPON", Value=0)]
     WEAPON = 0,
     [global::ProtoBuf.ProtoEnum(Name=@"DIAMOND", Value=3)]
