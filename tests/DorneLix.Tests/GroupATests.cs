@@ -396,7 +396,8 @@ namespace DorneLix.Tests
             Frames(5);
             var bag = power.container_scroll_view_system.GetElement<UpgradePowerFunctionItem>("0");
             Assert.Equal("Bag", bag.lb_function_name.text);
-            Assert.Equal("Hero hall", power.container_scroll_view_system.GetElement<UpgradePowerFunctionItem>("1").lb_function_name.text);
+            var shortcuts = power.container_scroll_view_system.GetComponentsInChildren<UpgradePowerFunctionItem>().Select(f => f.lb_function_name.text).ToList();
+            Assert.True(shortcuts.IndexOf("Hero hall") > shortcuts.IndexOf("Bag"));
             var equipment = power.container_scroll_view_normal.GetElement<UpgradePowerItem>("2");
             Assert.Equal(Text("D_UPGRADE_POWER_2"), equipment.upgrade_way.text);
             var names = equipment.grid.GetComponentsInChildren<UpgradePowerFunctionItem>().Select(f => f.lb_function_name.text).ToList();

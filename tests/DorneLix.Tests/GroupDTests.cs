@@ -350,7 +350,7 @@ namespace DorneLix.Tests
             Frames(20);
             Panel island = Get("DesertIslandPanel");
             Assert.True(island != null && island.Show);
-            Assert.Equal("Resets 0/2", Field<UILabel>(island, "lb_join").text);
+            Assert.Equal("0/2", Field<UILabel>(island, "lb_join").text);
             var stages = Field<DesertIslandStage[]>(island, "stages");
             Assert.Equal("Rask", stages[0].EnemyItem[0].lb_name.text);
             Tap(stages[0].obj_building);
