@@ -232,7 +232,7 @@ namespace DorneLix.Evteno
     {
       if (spCost > 0)
       {
-        this.character.status.IncSp(-spCost);
+        this.character.status.DecSp(spCost);
       }
     }
 
