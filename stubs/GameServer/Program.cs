@@ -313,13 +313,14 @@ static class Program
     }
 
     // Each tick every player of the battle gets one MSG_CSC_SyncBattleObjects with the sync objects
-    // the other players sent since the last tick; every hundredth tick is logged.
+    // the other players sent since the last tick; every hundredth tick logs how many objects each
+    // player got in the last hundred ticks.
     static void Relay(Battle battle, int tickMs)
     {
+        var relayed = new Dictionary<Peer, int>();
         for (int tick = 1; ; tick++)
         {
             Thread.Sleep(tickMs);
-            var relayed = new List<string>();
             lock (battle)
             {
                 if (battle.peers.Count == 0) return;
@@ -330,11 +331,13 @@ static class Program
                     // A connection that has just ended leaves the battle when its reader sees it.
                     try { if (sync.objects.Count > 0) Send(p, 0, sync, true); }
                     catch (Exception e) when (e is SocketException || e is ObjectDisposedException) { }
-                    relayed.Add(sync.objects.Count + " objects to " + (string)p.values["name"]);
+                    relayed[p] = relayed.GetValueOrDefault(p) + sync.objects.Count;
                 }
                 foreach (var list in battle.sent.Values) list.Clear();
             }
-            if (tick % 100 == 0) Console.WriteLine("live battle " + battle.id + " tick " + tick + ": " + string.Join(", ", relayed));
+            if (tick % 100 != 0) continue;
+            Console.WriteLine("live battle " + battle.id + " tick " + tick + ": " + string.Join(", ", relayed.Select(kv => kv.Value + " objects to " + (string)kv.Key.values["name"])));
+            relayed.Clear();
         }
     }
 
