@@ -410,5 +410,27 @@ namespace DorneLix.Tests
             Assert.False(power.Show);
             Assert.True(ui.GetPanel(typeof(Panel).Assembly.GetType("DorneLix.UI.UserBagPanel")).Show);
         }
+
+        // Level up: in the main city, the role's info with a higher level (the stand-in's answer to
+        // an experience gift code) opens the level-up screen with the old and new level, the
+        // energy caps of both levels (user_level) and the strengthen and hero level caps; the same
+        // level again opens nothing.
+        [Fact]
+        public void LevelUpInTheMainCityShowsTheUpgradeScreen()
+        {
+            Boot();
+            EnterRole("Roan");
+            GlobalVars.Instance.sceneState = eSceneState.kMain;
+            dispatcher.Execute(new proto.MSG_SC_UserInfo { version = 2, level = 2, exp = 10 });
+            Frames(10);
+            UserUpgradeCommonPanel up = ui.GetPanel<UserUpgradeCommonPanel>();
+            Assert.True(up.Show);
+            Assert.Equal(new[] { "1", "2", "60", "62", "2", "4", "1", "2" }, new[] { up.label_user_level_old, up.label_user_level_new, up.label_power_low, up.label_power_high, up.label_equip_strengthen_low, up.label_equip_strengthen_high, up.label_hero_level_low, up.label_hero_level_high }.Select(l => l.text));
+
+            up.Close();
+            dispatcher.Execute(new proto.MSG_SC_UserInfo { version = 3, level = 2, exp = 20 });
+            Frames(10);
+            Assert.False(up.Show);
+        }
     }
 }
