@@ -432,5 +432,33 @@ namespace DorneLix.Tests
             Frames(10);
             Assert.False(up.Show);
         }
+
+        // Bind account: an "a@" account of 12 characters opens the bind panel from the login
+        // info; a new account shorter than 6 characters gets the game's message and is not bound.
+        [Fact]
+        public void BindAccountOpensForALongAccountAndRefusesAShortNewOne()
+        {
+            Boot();
+            disk_data.ShareGlobal saved = ShareGlobal.disk_share_global_;
+            try
+            {
+                ShareGlobal.disk_share_global_ = new disk_data.ShareGlobal { account = "a@1234567890" };
+                ShareGlobal.disk_share_global_.account_history_list.Add(new disk_data.UserAccount { account = "a@1234567890", password = "123456" });
+                Panel info = Open("LoginInfoPanel");
+                info.GetType().GetMethod("Open").Invoke(info, null);
+                Tap(Field<GameObject>(info, "btn_bind_acount"));
+                Panel bind = ui.GetPanel(typeof(Panel).Assembly.GetType("DorneLix.UI.LoginBindAccountPanel"));
+                Assert.True(bind.Show);
+
+                Field<UIInput>(bind, "input_new_acount_label").value = "abc";
+                Tap(Field<GameObject>(bind, "btn_bind"));
+                Assert.Equal(DorneLix.Locale.Text.login_account_error_02, Field<UILabel>(bind, "lb_error_info_acount").text);
+                Assert.True(bind.Show);
+            }
+            finally
+            {
+                ShareGlobal.disk_share_global_ = saved;
+            }
+        }
     }
 }
