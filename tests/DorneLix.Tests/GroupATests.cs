@@ -460,5 +460,22 @@ namespace DorneLix.Tests
                 ShareGlobal.disk_share_global_ = saved;
             }
         }
+
+        // Draw call: the summon events function (a shortcut of the upgrade power panel) opens the
+        // draw call list, whose business button opens the draw description.
+        [Fact]
+        public void SummonEventsOpenTheDrawCallAndItsDescription()
+        {
+            Boot();
+            EnterRole("Roan");
+            GlobalVars.Instance.sceneState = eSceneState.kMain;
+            HyperlinkSystem.FuncJump.DoJumpFunctionTable(table.FunctionID.kTreasure);
+            Frames(10);
+            DrawCallPanel draw = ui.GetPanel<DrawCallPanel>();
+            Assert.True(draw.Show);
+            Tap(draw.btnBusiness);
+            Frames(5);
+            Assert.True(ui.IsPanelVisible<DrawDescriptionPanel>());
+        }
     }
 }
