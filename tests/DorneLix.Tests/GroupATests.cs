@@ -478,5 +478,19 @@ namespace DorneLix.Tests
             Frames(5);
             Assert.True(ui.IsPanelVisible<DrawDescriptionPanel>());
         }
+
+        // Need-not-enough: a shortage of a hero's souls (as the wake screen meets it) opens the
+        // source panel with the souls' ways to get them (resource_output).
+        [Fact]
+        public void NotEnoughSoulsShowWhereToGetThem()
+        {
+            Boot();
+            EnterRole("Roan");
+            ui.OpenNeedNotEnoughPanel(0, table.AwardType.HERO_SOUL);
+            Frames(10);
+            Panel need = ui.GetPanel(typeof(Panel).Assembly.GetType("DorneLix.UI.NeedNotEnoughPanel"));
+            Assert.True(need.Show);
+            Assert.Contains(Text("D_RES_OUTPUT_SOUL"), need.GetComponentsInChildren<UILabel>().Select(l => l.text));
+        }
     }
 }
