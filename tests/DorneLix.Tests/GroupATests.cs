@@ -411,5 +411,86 @@ namespace DorneLix.Tests
             Assert.False(power.Show);
             Assert.True(ui.GetPanel(typeof(Panel).Assembly.GetType("DorneLix.UI.UserBagPanel")).Show);
         }
+
+        // Level up: in the main city, the role's info with a higher level (the stand-in's answer to
+        // an experience gift code) opens the level-up screen with the old and new level, the
+        // energy caps of both levels (user_level) and the strengthen and hero level caps; the same
+        // level again opens nothing.
+        [Fact]
+        public void LevelUpInTheMainCityShowsTheUpgradeScreen()
+        {
+            Boot();
+            EnterRole("Roan");
+            GlobalVars.Instance.sceneState = eSceneState.kMain;
+            dispatcher.Execute(new proto.MSG_SC_UserInfo { version = 2, level = 2, exp = 10 });
+            Frames(10);
+            UserUpgradeCommonPanel up = ui.GetPanel<UserUpgradeCommonPanel>();
+            Assert.True(up.Show);
+            Assert.Equal(new[] { "1", "2", "60", "62", "2", "4", "1", "2" }, new[] { up.label_user_level_old, up.label_user_level_new, up.label_power_low, up.label_power_high, up.label_equip_strengthen_low, up.label_equip_strengthen_high, up.label_hero_level_low, up.label_hero_level_high }.Select(l => l.text));
+
+            up.Close();
+            dispatcher.Execute(new proto.MSG_SC_UserInfo { version = 3, level = 2, exp = 20 });
+            Frames(10);
+            Assert.False(up.Show);
+        }
+
+        // Bind account: an "a@" account of 12 characters opens the bind panel from the login
+        // info; a new account shorter than 6 characters gets the game's message and is not bound.
+        [Fact]
+        public void BindAccountOpensForALongAccountAndRefusesAShortNewOne()
+        {
+            Boot();
+            disk_data.ShareGlobal saved = ShareGlobal.disk_share_global_;
+            try
+            {
+                ShareGlobal.disk_share_global_ = new disk_data.ShareGlobal { account = "a@1234567890" };
+                ShareGlobal.disk_share_global_.account_history_list.Add(new disk_data.UserAccount { account = "a@1234567890", password = "123456" });
+                Panel info = Open("LoginInfoPanel");
+                info.GetType().GetMethod("Open").Invoke(info, null);
+                Tap(Field<GameObject>(info, "btn_bind_acount"));
+                Panel bind = ui.GetPanel(typeof(Panel).Assembly.GetType("DorneLix.UI.LoginBindAccountPanel"));
+                Assert.True(bind.Show);
+
+                Field<UIInput>(bind, "input_new_acount_label").value = "abc";
+                Tap(Field<GameObject>(bind, "btn_bind"));
+                Assert.Equal(DorneLix.Locale.Text.login_account_error_02, Field<UILabel>(bind, "lb_error_info_acount").text);
+                Assert.True(bind.Show);
+            }
+            finally
+            {
+                ShareGlobal.disk_share_global_ = saved;
+            }
+        }
+
+        // Draw call: the summon events function (a shortcut of the upgrade power panel) opens the
+        // draw call list, whose business button opens the draw description.
+        [Fact]
+        public void SummonEventsOpenTheDrawCallAndItsDescription()
+        {
+            Boot();
+            EnterRole("Roan");
+            GlobalVars.Instance.sceneState = eSceneState.kMain;
+            HyperlinkSystem.FuncJump.DoJumpFunctionTable(table.FunctionID.kTreasure);
+            Frames(10);
+            DrawCallPanel draw = ui.GetPanel<DrawCallPanel>();
+            Assert.True(draw.Show);
+            Tap(draw.btnBusiness);
+            Frames(5);
+            Assert.True(ui.IsPanelVisible<DrawDescriptionPanel>());
+        }
+
+        // Need-not-enough: a shortage of a hero's souls (as the wake screen meets it) opens the
+        // source panel with the souls' ways to get them (resource_output).
+        [Fact]
+        public void NotEnoughSoulsShowWhereToGetThem()
+        {
+            Boot();
+            EnterRole("Roan");
+            ui.OpenNeedNotEnoughPanel(0, table.AwardType.HERO_SOUL);
+            Frames(10);
+            Panel need = ui.GetPanel(typeof(Panel).Assembly.GetType("DorneLix.UI.NeedNotEnoughPanel"));
+            Assert.True(need.Show);
+            Assert.Contains(Text("D_RES_OUTPUT_SOUL"), need.GetComponentsInChildren<UILabel>().Select(l => l.text));
+        }
     }
 }
