@@ -344,5 +344,21 @@ namespace DorneLix.Tests
             Assert.Equal(table.FunctionID.kDiJing_dust, table.FunctionID.FUNCTION_ID_EXTRACT_SOUL);
             Assert.Equal(table.FunctionID.kTreasure, table.FunctionID.SUMMON);
         }
+
+        // Bag sale: equipment refined twice returns its price, 80% of its strengthening gold and
+        // of both refine levels' gold, and 80% of their materials rounded down (2 + 1 crystals),
+        // which the sale's detail panel lists.
+        [Fact]
+        public void SellingRefinedEquipmentReturnsItsGoldAndMaterials()
+        {
+            Receive(new MSG_SC_ItemInfo { equip_version = 2, equip_grid_cnt = 100, equip_items = { new EquipItemInfo { grid_index = 8, equip_item_id = 1009, refine_level = 2, solid_money = 500 } } });
+            var materials = new List<RETURN_MATERIAL>();
+            int gold = 0;
+            EquipItemAdapter.GetReturnMaterial(ItemManager.Instance.Equips[8u], materials, ref gold);
+            Assert.Equal(40 + 400 + 400, gold);
+            Assert.Single(materials);
+            Assert.Equal(302, materials[0].id);
+            Assert.Equal(3, materials[0].cnt);
+        }
     }
 }
