@@ -89,5 +89,46 @@ namespace DorneLix.Tests
             var sent = Connection.CacheMessage as MSG_CS_LineUp_Set;
             Assert.Equal(6, sent.lineup_info.heros[0].equip_index[0]);
         }
+
+        // Equipment: strengthening the bow sends its grid; the server's item sync puts it at
+        // level 1 of its curve's 12 (equip_solid), and the level-up result refreshes nothing
+        // else.
+        [Fact]
+        public void StrengtheningSendsTheGridAndTakesTheLevelTheServerGives()
+        {
+            ItemManager.Send_MSG_CS_EquipItemOper(EquipItemOperType.EIOT_STREGTHEN, new System.Collections.Generic.List<uint> { 7 }, false);
+            var sent = Connection.CacheMessage as MSG_CS_EquipItemOper;
+            Assert.Equal(EquipItemOperType.EIOT_SOLID, sent.type);
+            Assert.Equal(new uint[] { 7 }, sent.grid_ids);
+
+            var sync = new MSG_SC_ItemInfo { equip_version = 3, equip_grid_cnt = 100 };
+            sync.equip_items.Add(new EquipItemInfo { grid_index = 7, equip_item_id = 1008, solid_level = 1 });
+            Receive(sync);
+            Receive(new MSG_SC_EquipItemOper { ret = ErrorCode.EC_SOLID_LEVEL_UP, type = sent.type });
+            var bow = ItemManager.Instance.GetEquipItem(7);
+            Assert.Equal(1, bow.Info.solid_level);
+            Assert.Equal(12, bow.MaxSolidLevel(bow.Info.solid_level));
+        }
+
+        // Equipment: the role's level caps strengthening at twice the level (level 5: 10).
+        [Fact]
+        public void StrengtheningStopsAtTheLevelCap()
+        {
+            var bow = ItemManager.Instance.GetEquipItem(7);
+            Assert.Equal(10, bow.FindCanSolidMaxLevel(10, 5 * 2));
+            Assert.Equal(12, bow.FindCanSolidMaxLevel(10, 20));
+        }
+
+        // Black iron car: the server's answer to the car's opening keeps its ships for the panel.
+        [Fact]
+        public void TheCarsOpeningKeepsTheShipsOnTheWay()
+        {
+            var open = new MSG_SC_TransportOpen { goods_id = 1, random_award_id = 1 };
+            open.carry_info_list.Add(new TransportCarryInfo { id = 1, goods_id = 2, random_award_id = 1 });
+            Receive(open);
+            Assert.True(TransportManager.Instance.isOneShipOnCarrying);
+            Assert.Equal(2, TransportManager.Instance.TransportShip(1).goods_id);
+            Assert.Null(TransportManager.Instance.TransportShip(2));
+        }
     }
 }

@@ -20,7 +20,7 @@ namespace DorneLix.Tests
     public class GroupBTests : System.IDisposable
     {
         static readonly string[] Tables = { "hero", "hero_level", "hero_battle_attr", "hero_wake_new", "hero_talent_new", "hero_fate", "hero_skills", "hero_base_skill",
-            "battle_leader_skill", "battle_skill", "battle_skill_growth", "battle_asst_skill", "anim", "prop_item", "equip_item", "equip_solid_rule_new",
+            "battle_leader_skill", "battle_skill", "battle_skill_growth", "battle_asst_skill", "anim", "prop_item", "equip_item", "equip_solid", "equip_solid_rule_new",
             "equip_refine_rule", "equip_refine_rule_new", "function_config", "global", "utf8_dictionary" };
 
         private readonly UnityEngine.GameObject root_;
