@@ -151,11 +151,13 @@ namespace table
     FUNC_GUILD_ATTACK_CITY = 70,
     [global::ProtoBuf.ProtoEnum(Name=@"EXPORE", Value=71)]
     EXPORE = 71,
-    [global::ProtoBuf.ProtoEnum(Name=@"SUMMON", Value=72)]
-    SUMMON = 72,
-    // The main city's buildings (MainPanel) name the functions they jump to: adventure is
-    // Explore, the arena building PVP is arena, the activity building ACTIVITY is kStage (the
-    // battle activities); each takes that function's number so DoJump opens its screen.
+    // The main city's buildings (MainPanel) name the functions they jump to: the summoning
+    // building SUMMON is kTreasure (the summoning events), adventure is Explore, the arena
+    // building PVP is arena, the activity building ACTIVITY is kStage (the battle activities), the
+    // company building STORE is kShop (the shop), the guild building GUILD is guild_list; each
+    // takes that function's number so DoJump opens its screen.
+    [global::ProtoBuf.ProtoEnum(Name=@"SUMMON", Value=36)]
+    SUMMON = 36,
     [global::ProtoBuf.ProtoEnum(Name=@"ADVENTURE", Value=34)]
     ADVENTURE = 34,
     [global::ProtoBuf.ProtoEnum(Name=@"TAVERN", Value=74)]
@@ -164,10 +166,10 @@ namespace table
     PVP = 43,
     [global::ProtoBuf.ProtoEnum(Name=@"ACTIVITY", Value=19)]
     ACTIVITY = 19,
-    [global::ProtoBuf.ProtoEnum(Name=@"GUILD", Value=77)]
-    GUILD = 77,
-    [global::ProtoBuf.ProtoEnum(Name=@"STORE", Value=78)]
-    STORE = 78,
+    [global::ProtoBuf.ProtoEnum(Name=@"GUILD", Value=39)]
+    GUILD = 39,
+    [global::ProtoBuf.ProtoEnum(Name=@"STORE", Value=52)]
+    STORE = 52,
     [global::ProtoBuf.ProtoEnum(Name=@"CAVE", Value=79)]
     CAVE = 79,
     [global::ProtoBuf.ProtoEnum(Name=@"HERO_EQUIP", Value=80)]
@@ -194,8 +196,9 @@ namespace table
     HERO_EQUIP_CAST = 90,
     [global::ProtoBuf.ProtoEnum(Name=@"HERO_ORNAMENTS", Value=91)]
     HERO_ORNAMENTS = 91,
-    [global::ProtoBuf.ProtoEnum(Name=@"PATRIARCH_RANK", Value=92)]
-    PATRIARCH_RANK = 92,
+    // The main panel's rank button: the rank list kRank, whose number it takes.
+    [global::ProtoBuf.ProtoEnum(Name=@"PATRIARCH_RANK", Value=23)]
+    PATRIARCH_RANK = 23,
     [global::ProtoBuf.ProtoEnum(Name=@"ROYAL_STORE", Value=93)]
     ROYAL_STORE = 93,
     [global::ProtoBuf.ProtoEnum(Name=@"HERO_FORGET", Value=94)]
@@ -216,12 +219,13 @@ namespace table
     FUNCTION_ID_LINEUP_SKILLS = 101,
     [global::ProtoBuf.ProtoEnum(Name=@"WORSHIP", Value=102)]
     WORSHIP = 102,
-    [global::ProtoBuf.ProtoEnum(Name=@"FUNCTION_ID_DESERT_TSLAND", Value=103)]
-    FUNCTION_ID_DESERT_TSLAND = 103,
+    [global::ProtoBuf.ProtoEnum(Name=@"FUNCTION_ID_DESERT_TSLAND", Value=53)]
+    FUNCTION_ID_DESERT_TSLAND = 53,
     [global::ProtoBuf.ProtoEnum(Name=@"FUNCTION_ID_GOLD_SHOP", Value=104)]
     FUNCTION_ID_GOLD_SHOP = 104,
-    [global::ProtoBuf.ProtoEnum(Name=@"FUNCTION_ID_EXTRACT_SOUL", Value=105)]
-    FUNCTION_ID_EXTRACT_SOUL = 105,
+    // Extracting soul essence (the get-gold panel's entry) is kDiJing_dust, whose jump opens it.
+    [global::ProtoBuf.ProtoEnum(Name=@"FUNCTION_ID_EXTRACT_SOUL", Value=22)]
+    FUNCTION_ID_EXTRACT_SOUL = 22,
     [global::ProtoBuf.ProtoEnum(Name=@"FUNCTION_ID_SOUL_SHOP", Value=106)]
     FUNCTION_ID_SOUL_SHOP = 106,
     // The line-up, hero and bag functions as other screens name them: the numbers of the ones
@@ -248,8 +252,8 @@ namespace table
     GUILD_MISSION = 116,
     [global::ProtoBuf.ProtoEnum(Name=@"prestige_challenge", Value=117)]
     prestige_challenge = 117,
-    [global::ProtoBuf.ProtoEnum(Name=@"FUNCTION_ID_DESERT_ISLAND", Value=118)]
-    FUNCTION_ID_DESERT_ISLAND = 118,
+    [global::ProtoBuf.ProtoEnum(Name=@"FUNCTION_ID_DESERT_ISLAND", Value=53)]
+    FUNCTION_ID_DESERT_ISLAND = 53,
     [global::ProtoBuf.ProtoEnum(Name=@"equip_melt", Value=119)]
     equip_melt = 119,
     [global::ProtoBuf.ProtoEnum(Name=@"holy_solid", Value=120)]
