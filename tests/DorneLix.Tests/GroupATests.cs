@@ -340,5 +340,76 @@ namespace DorneLix.Tests
             Tap(mask);
             Assert.False(story.Show);
         }
+
+        // Fight settings: each side toggle runs OnBattlePanelSettingChange with itself and its
+        // label, as the prefab wires it: the map's right toggle stores Right for the map and dims
+        // the left one's label; tapping the toggle that is on keeps it on; the camera toggle stores
+        // the skill camera setting.
+        [Fact]
+        public void FightSettingsTogglesStoreTheLayoutAndTheSkillCamera()
+        {
+            Boot();
+            disk_data.ShareGlobal saved = ShareGlobal.disk_share_global_;
+            try
+            {
+                ShareGlobal.disk_share_global_ = new disk_data.ShareGlobal();
+                ShareGlobal.disk_share_global_.battle_panel_layout.AddRange(new[] { 0, 1 });
+                // The battle's time keeper, which the panel pauses.
+                GameObject battle = new GameObject("BattleTime");
+                roots.Add(battle);
+                battle.AddComponent<BattleTimeManager>();
+                Panel settings = Open("FightSetPanel");
+                UIToggle left = Field<UIToggle>(settings, "tg_map_left");
+                UIToggle right = Field<UIToggle>(settings, "tg_map_right");
+                Assert.True(left.value);
+
+                Tap(right.gameObject);
+                Assert.True(right.value);
+                Assert.False(left.value);
+                Assert.Equal(1, ShareGlobal.disk_share_global_.battle_panel_layout[0]);
+                Assert.Equal(0.3f, left.transform.Find("label").GetComponent<UILabel>().color.a, 3);
+                Tap(right.gameObject);
+                Assert.True(right.value);
+
+                UIToggle camera = Field<UIToggle>(settings, "tg_cast_skill_camera");
+                bool before = ShareGlobal.disk_share_global_.cast_skill_camera;
+                Tap(camera.gameObject);
+                Assert.Equal(!before, ShareGlobal.disk_share_global_.cast_skill_camera);
+            }
+            finally
+            {
+                ShareGlobal.disk_share_global_ = saved;
+            }
+        }
+
+        // Upgrade power: the shortcuts are the open functions with lock_fail_panel, in its order
+        // (bag, hero hall), the categories list the open functions of their upgrade_power_type (melt
+        // equipment opens at level 8: not listed for a level 1 role); a shortcut jumps to its
+        // function and closes the panel.
+        [Fact]
+        public void UpgradePowerListsTheOpenFunctionsAndJumpsToOne()
+        {
+            Boot();
+            EnterRole("Roan");
+            UpgradePowerPanel power = (UpgradePowerPanel)Open("UpgradePowerPanel");
+            power.Open();
+            Frames(5);
+            var bag = power.container_scroll_view_system.GetElement<UpgradePowerFunctionItem>("0");
+            Assert.Equal("Bag", bag.lb_function_name.text);
+            var shortcuts = power.container_scroll_view_system.GetComponentsInChildren<UpgradePowerFunctionItem>().Select(f => f.lb_function_name.text).ToList();
+            Assert.True(shortcuts.IndexOf("Hero hall") > shortcuts.IndexOf("Bag"));
+            var equipment = power.container_scroll_view_normal.GetElement<UpgradePowerItem>("2");
+            Assert.Equal(Text("D_UPGRADE_POWER_2"), equipment.upgrade_way.text);
+            var names = equipment.grid.GetComponentsInChildren<UpgradePowerFunctionItem>().Select(f => f.lb_function_name.text).ToList();
+            Assert.Contains("Bag", names);
+            Assert.DoesNotContain(Text("D_FUNC_NAME_32"), names);
+
+            // In the main city (a jump from elsewhere loads it first).
+            GlobalVars.Instance.sceneState = eSceneState.kMain;
+            Tap(bag.tx_function_jump.gameObject);
+            Frames(10);
+            Assert.False(power.Show);
+            Assert.True(ui.GetPanel(typeof(Panel).Assembly.GetType("DorneLix.UI.UserBagPanel")).Show);
+        }
     }
 }
