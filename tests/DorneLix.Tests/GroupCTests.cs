@@ -138,5 +138,14 @@ namespace DorneLix.Tests
             Receive(new MSG_SC_RedPacketInfoQuery { status = RedPacketStatus.RPS_RECVABLE, send_user_info = new BasicUserInfo { guid = 9001, name = "Bora" } });
             Assert.Equal("Bora", RedPackageManager.Instance.RedPackageGetCacheBu.name);
         }
+        [Fact]
+        public void AnArenaStoreBuysArenaInfoLeavesTheCoinsAndBuyCountsTheExchangeShopShows()
+        {
+            // The stand-in answers MSG_CS_ArenaStoreBuy with the arena info, which its handler
+            // gives the arena manager first (the line-up it carries needs a role's heroes).
+            Call<object>("ArenaManager", "UpdateInfo", new MSG_SC_ArenaSynInfo { version = 2, coin = 250, store_goods_buy_times = new byte[] { 1, 0, 0 } });
+            Assert.Equal(250, Call<int>("ArenaManager", "get_PvpCoinNum"));
+            Assert.Equal(1, Call<byte[]>("ArenaManager", "get_StoreGoodsBuyTimes")[0]);
+        }
     }
 }
