@@ -60,6 +60,10 @@ namespace DorneLix.Tests
             CloseUI(roots);
             Call(Game("UserManager"), "CleanUp");
             Call(Game("GuildManager"), "CleanUp");
+            Call(Game("PrestigeManager"), "CleanUp");
+            object heroes = Game("HeroManager");
+            heroes.GetType().GetField("user_hero_data_", All).SetValue(heroes, null);
+            Call(heroes, "CleanUp");
             DeletePlayerFolder(folder);
         }
 
@@ -218,6 +222,76 @@ namespace DorneLix.Tests
             Frames(10);
             Tap(Field<GameObject>(send, "obj_confirm_btn"));
             Assert.Equal("No messages of this kind left today.", Notice());
+            Assert.Null(Connection.CacheMessage);
+        }
+        // The role's prestige as the stand-in's role_template has it, and the map's reply.
+        void OpenPrestigeMap()
+        {
+            GlobalVars.Instance.sceneState = eSceneState.kMain;
+            Call(Game("PrestigeManager"), "CleanUp");
+            // The rank feeds the line-up's values: the role's hero and line-up first.
+            object manager = Game("HeroManager");
+            manager.GetType().GetField("user_hero_data_", All).SetValue(manager, null);
+            Call(manager, "CleanUp");
+            var heroes = new MSG_SC_HeroInfo { version = 1, is_full = true };
+            heroes.heros.Add(new HeroInfo { grid_index = 0, id = 0, level = 1, star = 1 });
+            Receive(heroes);
+            var lineup = new MSG_SC_LineUpInfo { version = 1 };
+            var first = new LineUpInfo { lineup_index = 0 };
+            first.heros.Add(new LineUpPosInfo { hero_index = 0 });
+            lineup.lineup_infos.Add(first);
+            lineup.default_linup_indexs.Add(0);
+            Receive(lineup);
+            var info = new MSG_SC_PrestigeInfo { version = 1, world_prestige = 350, prestige = 120, mission_finished_times = 2, have_mission_can_join = true };
+            info.force_list.Add(new PrestigeForceInfo { force = 0, prestige = 150 });
+            info.force_list.Add(new PrestigeForceInfo { force = 1, prestige = 80 });
+            Receive(info);
+            // The map opens (as the power panel's prestige function opens it) and asks for its missions.
+            ui.StartCoroutine(ui.AsyncGetPanel(typeof(Panel).Assembly.GetType("DorneLix.UI.PrestigeMapPanel", true), p => Call(p, "Open")));
+            Frames(20);
+            Assert.IsType<MSG_CS_PrestigeOpenMap>(Connection.CacheMessage);
+            var map = new MSG_SC_PrestigeOpenMap { mission_refresh_cooldown = 0, force_war_index_of_day = -1 };
+            map.acceptable_mission_list.Add(new PrestigeAcceptableMissionInfo { mission = new MissionAcceptableInfo { id = 5001 }, force = 0 });
+            map.acceptable_mission_list.Add(new PrestigeAcceptableMissionInfo { mission = new MissionAcceptableInfo { id = 5002 }, force = 1 });
+            Receive(map);
+            Frames(20);
+        }
+
+        // The prestige map: the rank the world prestige reaches and each force's prestige level;
+        // the rank opens the military rank list.
+        [Fact]
+        public void PrestigeMapShowsTheRankAndTheForces()
+        {
+            OpenPrestigeMap();
+            Panel map = Get("PrestigeMapPanel");
+            Assert.True(map.Show);
+            Assert.Equal("[u]Sergeant[/u]", Field<UILabel>(map, "lb_rank").text);
+            Assert.Equal("350/499", Field<UILabel>(map, "lb_world_prestige").text);
+            Assert.Equal("2/10", Field<UILabel>(map, "lb_mission_times").text);
+            var forces = (Array)map.GetType().GetField("force_list", All).GetValue(map);
+            Assert.Equal("Neutral 150", Field<UILabel>(forces.GetValue(0), "lb_level").text);
+            Assert.Equal("Hostile 80", Field<UILabel>(forces.GetValue(1), "lb_level").text);
+
+            Tap(Field<UILabel>(map, "lb_rank").gameObject);
+            Frames(10);
+            Assert.True(Shown("PrestigeMilitaryRankPanel"));
+        }
+
+        // A force's mission: the mission the map's reply offers it, with its goal; going before
+        // the mission is accepted gets the game's notice and sends nothing.
+        [Fact]
+        public void PrestigeMissionShowsTheOfferedMissionAndRefusesAnUnacceptedOne()
+        {
+            OpenPrestigeMap();
+            Connection.CacheMessage = null;
+            ui.StartCoroutine(ui.AsyncGetPanel(typeof(Panel).Assembly.GetType("DorneLix.UI.PrestigeMissionPanel", true), p => Call(p, "Open", HeroRace.HERO_RACE_GOBLIN)));
+            Frames(20);
+            Panel missions = Get("PrestigeMissionPanel");
+            Assert.True(missions.Show);
+            Assert.Equal("Bring an elixir", Field<UILabel>(missions, "lb_mission_name").text);
+            Assert.Equal("0/1", Field<UILabel>(missions, "lb_mission_object").text);
+            Tap(Field<GameObject>(missions, "obj_go_button"));
+            Assert.Equal("The mission is not finished yet.", Notice());
             Assert.Null(Connection.CacheMessage);
         }
     }
