@@ -43,10 +43,13 @@ namespace DorneLix.UI
 
         public GameObject friends_btn;
 
-        // The menu's explore, activity and colosseum buttons, wired to their handlers below.
+        // The menu's explore, activity, team activity and colosseum buttons, wired to their
+        // handlers below.
         public GameObject explore_btn;
 
         public GameObject activity_btn;
+
+        public GameObject team_activity_btn;
 
         public GameObject colosseum_btn;
 
@@ -101,6 +104,7 @@ namespace DorneLix.UI
             UIEventListener.Get(obj_add_big_boxcollider).onClick += AddBigBox;
             UIEventListener.Get(explore_btn).onClick += OnMainExploreButtonClick;
             UIEventListener.Get(activity_btn).onClick += OnMainActivityButtonClick;
+            UIEventListener.Get(team_activity_btn).onClick += OnTeamActivityButtonClick;
             UIEventListener.Get(colosseum_btn).onClick += OnColosseumButtonClick;
             // Hidden first so that RefreshMailRed, run inside RefreshRedHint, decides this dot
             // from the tracked set.
