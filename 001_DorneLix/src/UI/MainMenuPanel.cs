@@ -43,11 +43,13 @@ namespace DorneLix.UI
 
         public GameObject friends_btn;
 
-        // The menu's explore, activity, colosseum, goblin merchant and VIP buttons, wired to
-        // their handlers below.
+        // The menu's explore, activity, team activity, colosseum, goblin merchant and VIP
+        // buttons, wired to their handlers below.
         public GameObject explore_btn;
 
         public GameObject activity_btn;
+
+        public GameObject team_activity_btn;
 
         public GameObject colosseum_btn;
 
@@ -106,6 +108,7 @@ namespace DorneLix.UI
             UIEventListener.Get(obj_add_big_boxcollider).onClick += AddBigBox;
             UIEventListener.Get(explore_btn).onClick += OnMainExploreButtonClick;
             UIEventListener.Get(activity_btn).onClick += OnMainActivityButtonClick;
+            UIEventListener.Get(team_activity_btn).onClick += OnTeamActivityButtonClick;
             UIEventListener.Get(colosseum_btn).onClick += OnColosseumButtonClick;
             UIEventListener.Get(goblin_btn).onClick += OnGoblinButtonClick;
             UIEventListener.Get(vip_btn).onClick += OnVipButtonClick;
