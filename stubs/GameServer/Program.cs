@@ -314,10 +314,10 @@ static class Program
 
     // Each tick every player of the battle gets one MSG_CSC_SyncBattleObjects with the sync objects
     // the other players sent since the last tick; every hundredth tick logs how many objects each
-    // player got in the last hundred ticks.
+    // player got in the last hundred ticks, and their sync ids.
     static void Relay(Battle battle, int tickMs)
     {
-        var relayed = new Dictionary<Peer, int>();
+        var relayed = new Dictionary<Peer, List<int>>();
         for (int tick = 1; ; tick++)
         {
             Thread.Sleep(tickMs);
@@ -331,12 +331,13 @@ static class Program
                     // A connection that has just ended leaves the battle when its reader sees it.
                     try { if (sync.objects.Count > 0) Send(p, 0, sync, true); }
                     catch (Exception e) when (e is SocketException || e is ObjectDisposedException) { }
-                    relayed[p] = relayed.GetValueOrDefault(p) + sync.objects.Count;
+                    if (!relayed.ContainsKey(p)) relayed[p] = new List<int>();
+                    relayed[p].AddRange(sync.objects.Select(o => o.sync_id));
                 }
                 foreach (var list in battle.sent.Values) list.Clear();
             }
             if (tick % 100 != 0) continue;
-            Console.WriteLine("live battle " + battle.id + " tick " + tick + ": " + string.Join(", ", relayed.Select(kv => kv.Value + " objects to " + (string)kv.Key.values["name"])));
+            Console.WriteLine("live battle " + battle.id + " tick " + tick + ": " + string.Join(", ", relayed.Select(kv => kv.Value.Count + " objects to " + (string)kv.Key.values["name"] + " (ids " + string.Join(" ", kv.Value.Distinct()) + ")")));
             relayed.Clear();
         }
     }
