@@ -415,7 +415,7 @@ namespace DorneLix.Tests
         // Level up: in the main city, the role's info with a higher level (the stand-in's answer to
         // an experience gift code) opens the level-up screen with the old and new level, the
         // energy caps of both levels (user_level) and the strengthen and hero level caps; the same
-        // level again opens nothing.
+        // level again opens nothing; reaching a royal store row's level also shows its new goods.
         [Fact]
         public void LevelUpInTheMainCityShowsTheUpgradeScreen()
         {
@@ -428,10 +428,18 @@ namespace DorneLix.Tests
             Assert.True(up.Show);
             Assert.Equal(new[] { "1", "2", "60", "62", "2", "4", "1", "2" }, new[] { up.label_user_level_old, up.label_user_level_new, up.label_power_low, up.label_power_high, up.label_equip_strengthen_low, up.label_equip_strengthen_high, up.label_hero_level_low, up.label_hero_level_high }.Select(l => l.text));
 
+            Assert.Null(ui.GetPanel(typeof(Panel).Assembly.GetType("DorneLix.UI.UserUpgradeRoyalStorePanel")));
+
             up.Close();
             dispatcher.Execute(new proto.MSG_SC_UserInfo { version = 3, level = 2, exp = 20 });
             Frames(10);
             Assert.False(up.Show);
+
+            // Level 6 is a royal store row's level: its new goods are shown after the level-up.
+            dispatcher.Execute(new proto.MSG_SC_UserInfo { version = 4, level = 6, exp = 0 });
+            Frames(10);
+            Assert.True(up.Show);
+            Assert.True(ui.GetPanel(typeof(Panel).Assembly.GetType("DorneLix.UI.UserUpgradeRoyalStorePanel")).Show);
         }
 
         // Bind account: an "a@" account of 12 characters opens the bind panel from the login
