@@ -191,11 +191,11 @@ namespace proto
     [global::ProtoBuf.ProtoEnum(Name=@"CHAT_TYPE_SCENE", Value=22)]
     CHAT_TYPE_SCENE = 22,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"GuildWarsChat", Value=23)]
-    GuildWarsChat = 23,
+    [global::ProtoBuf.ProtoEnum(Name=@"GuildWarsChat", Value=3)]
+    GuildWarsChat = 3,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"WorldChat", Value=24)]
-    WorldChat = 24,
+    [global::ProtoBuf.ProtoEnum(Name=@"WorldChat", Value=0)]
+    WorldChat = 0,
 
     [global::ProtoBuf.ProtoEnum(Name=@"VipChat", Value=25)]
     VipChat = 25,
