@@ -378,5 +378,42 @@ namespace DorneLix.Tests
                 info.enemys.Add(new proto.DesertIslandEnemyInfo { name = name, show_hero = new proto.BasicUserShowHeroInfo { id = 1, star = 1 } });
             return info;
         }
+        // Team co-op: the team list reply shows the activity's teams; a team made from the create
+        // panel sends MSG_CS_TeamCreate with its name and copy, and the stand-in's reply (the team,
+        // then MSG_SC_TeamCreate) opens the invite panel.
+        [Fact]
+        public void TeamListAndCreateOpenTheInvitePanel()
+        {
+            Boot();
+            EnterRole();
+            var activities = new proto.MSG_SC_ActivityInfo { version = 1, full = true };
+            activities.infos.Add(new proto.ActivityInfo { id = 4, display = true, open = true, state = proto.ActivityStateFlag.ASF_STATE_START, maxtimes = 2 });
+            dispatcher.Execute(activities);
+            dispatcher.Execute(new proto.MSG_SC_TeamInfo { info = new proto.TeamInfo { id = -1 } });
+            GlobalVars.Instance.sceneState = eSceneState.kMain;   // team screens open in the main city
+            var custom = new proto.TeamCustomInfo { activity_info = new proto.ActivityTeamCustomInfo { activity_id = 4, diff_index = 0 } };
+            var list = new proto.MSG_SC_TeamList { custom = custom };
+            list.team_list.Add(new proto.TeamInfo { id = 7, name = "Brannoc", team_guid = 7001, custom = custom, max_member_cnt = 2 });
+            dispatcher.Execute(list);
+            Frames(20);
+            Panel detail = Get("TeamDetailPanel");
+            Assert.True(detail != null && detail.Show);
+            Tap(Field<GameObject>(detail, "creatTeam"));
+            Panel create = Get("TeamCreateSelectedPanel");
+            Assert.True(create != null && create.Show);
+            Field<UILabel>(create, "team_name_").text = "Raiders";
+            Tap(Field<UIButton>(create, "btn_team_create_").gameObject);
+            var sent = (proto.MSG_CS_TeamCreate)Connection.CacheMessage;
+            Assert.Equal("Raiders", sent.team_name);
+            Assert.Equal(4u, sent.custom.activity_info.activity_id);
+
+            var team = new proto.TeamInfo { id = 9, name = "Raiders", team_guid = 7009, custom = sent.custom, max_member_cnt = 2 };
+            team.members.Add(new proto.TeamMemberInfo { guid = 1, name = "Arin", level = 5 });
+            dispatcher.Execute(new proto.MSG_SC_TeamInfo { version = 2, info = team });
+            dispatcher.Execute(new proto.MSG_SC_TeamCreate { ret = 0 });
+            Frames(20);
+            Panel invite = Get("TeamTwoInvitePanel");
+            Assert.True(invite != null && invite.Show);
+        }
     }
 }
