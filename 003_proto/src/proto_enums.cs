@@ -107,9 +107,10 @@ namespace proto
     [global::ProtoBuf.ProtoContract(Name=@"ActorGoodsMainType")]
     public enum ActorGoodsMainType
     {
-        // Not in the serializer's model: numbered in the order the game first names them.
-        [global::ProtoBuf.ProtoEnum(Name=@"STORE_ITEM", Value=0)]
-        STORE_ITEM = 0
+        // Not in the serializer's model. A shop cell shows its store item as the prop item of
+        // the same id, so STORE_ITEM takes the award type of a prop item (AwardType.ITEM).
+        [global::ProtoBuf.ProtoEnum(Name=@"STORE_ITEM", Value=4)]
+        STORE_ITEM = 4
     }
 
     [global::ProtoBuf.ProtoContract(Name=@"ArenaLineUpType")]
@@ -514,11 +515,13 @@ namespace proto
         [global::ProtoBuf.ProtoEnum(Name=@"BST_LOSE", Value=-1)]
         BST_LOSE = -1,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"BRT_THE_CHALLENGER_WIN", Value=16)]
-        BRT_THE_CHALLENGER_WIN = 16,
+        // A battle's end as the result panel reads it: the challenger's win is the stage win
+        // (BST_WIN), the defender's the stage loss (BST_LOSE).
+        [global::ProtoBuf.ProtoEnum(Name=@"BRT_THE_CHALLENGER_WIN", Value=3)]
+        BRT_THE_CHALLENGER_WIN = 3,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"BRT_THE_DEFENDER_WIN", Value=17)]
-        BRT_THE_DEFENDER_WIN = 17,
+        [global::ProtoBuf.ProtoEnum(Name=@"BRT_THE_DEFENDER_WIN", Value=-1)]
+        BRT_THE_DEFENDER_WIN = -1,
 
         [global::ProtoBuf.ProtoEnum(Name=@"BRT_BATTLE_ABORTED", Value=18)]
         BRT_BATTLE_ABORTED = 18,
@@ -781,8 +784,10 @@ namespace proto
         [global::ProtoBuf.ProtoEnum(Name=@"HERO_SCORE", Value=3)]
         HERO_SCORE = 3,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"Rank_Query_Type_Num", Value=4)]
-        Rank_Query_Type_Num = 4,
+        // The rank award preview sends it for the player's own rank on the server list: the
+        // wire's server query (0).
+        [global::ProtoBuf.ProtoEnum(Name=@"Rank_Query_Type_Num", Value=0)]
+        Rank_Query_Type_Num = 0,
 
         [global::ProtoBuf.ProtoEnum(Name=@"SUB_MODE_GUILD", Value=0)]
         SUB_MODE_GUILD = 0,
@@ -821,19 +826,20 @@ namespace proto
         [global::ProtoBuf.ProtoEnum(Name=@"Expired", Value=2)]
         Expired = 2,
 
-        // Named only by the game: the serializer has no number for these, so they take
-        // the numbers after the last one it knows.
-        [global::ProtoBuf.ProtoEnum(Name=@"kRobApplyed", Value=3)]
-        kRobApplyed = 3,
+        // Named only by the game, which reads them from a red packet query's status: they take
+        // the wire's numbers. Received (0) is the grab panel's state after a grab; one still to
+        // grab (1) opens the grab panel; one all taken (2) shows its receivers.
+        [global::ProtoBuf.ProtoEnum(Name=@"kRobApplyed", Value=1)]
+        kRobApplyed = 1,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"RPS_RECVED", Value=4)]
-        RPS_RECVED = 4,
+        [global::ProtoBuf.ProtoEnum(Name=@"RPS_RECVED", Value=0)]
+        RPS_RECVED = 0,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"RPS_RECVABLE", Value=5)]
-        RPS_RECVABLE = 5,
+        [global::ProtoBuf.ProtoEnum(Name=@"RPS_RECVABLE", Value=1)]
+        RPS_RECVABLE = 1,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"RPS_OVER", Value=6)]
-        RPS_OVER = 6
+        [global::ProtoBuf.ProtoEnum(Name=@"RPS_OVER", Value=2)]
+        RPS_OVER = 2
     }
 
     [global::ProtoBuf.ProtoContract(Name=@"RoleGender")]

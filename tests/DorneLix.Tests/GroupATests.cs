@@ -54,6 +54,7 @@ namespace DorneLix.Tests
             Call(Game("AchievementManager"), "CleanUp");
             Call(Game("BuyManager"), "CleanUp");
             ItemManager.Instance.CleanUp();
+            GuideManager.Instance.CleanUp();
             Connection.CacheMessage = null;
         }
 
@@ -61,6 +62,7 @@ namespace DorneLix.Tests
         {
             TestHarness.CloseUI(roots);
             Call(Users, "CleanUp");
+            GuideManager.Instance.CleanUp();
             TestHarness.DeletePlayerFolder(folder);
         }
 
@@ -256,6 +258,239 @@ namespace DorneLix.Tests
             {
                 ShareGlobal.disk_share_global_ = saved;
             }
+        }
+
+        // Guide: a role whose guide info leaves the forced guide 0 unfinished gets the guide panel
+        // as the main city opens it, its first step's dialogue with the role's name; a tap on the
+        // skip collider goes on to the next step (the drag animation). The explore map's optional
+        // guide starts (and is told to the server, MSG_CS_UserGuideFinish, which waits for no
+        // reply), and the server's guide info marks it finished.
+        [Fact]
+        public void GuideRunsStepByStepAndTheOptionalGuideIsSentWhenItStarts()
+        {
+            Boot();
+            EnterRole("Roan");
+            dispatcher.Execute(new proto.MSG_SC_UserGuideInfo { version = 1, open_flag = 3, zero_step = 0, finish_flags = new byte[0] });
+            Assert.True(GuideManager.Instance.IfForceGuideProcessing);
+            ui.StartCoroutine(ui.AsyncGetPanel<GuidePanel>(p => { }));
+            Frames(5);
+            ui.StartCoroutine(GuideManager.Instance.ForceGuideRestart());
+            Frames(10);
+            GuidePanel guide = ui.GetPanel<GuidePanel>();
+            Assert.True(guide.Show);
+            Assert.Equal(Text("D_GUIDE_0_0").Replace("<N>", "Roan"), guide.lb_dialogue.text);
+
+            Tap(guide.obj_skip_collider);
+            Assert.Equal(1, GuideManager.Instance.StepID);
+            Assert.Equal(Text("D_GUIDE_0_1"), guide.lb_dialogue.text);
+            Assert.True(ui.IsPanelVisible<GuideAnimePanel>());
+
+            Assert.True(GuideManager.Instance.SpecialGuideTriggerCheck("ExploreMapPanel", new List<int> { 0, 1 }, true, false, true));
+            Assert.Equal(1, GuideManager.Instance.GuideID);
+            Assert.True(GuideManager.Instance.NormalGuideProcessing);
+            Frames(10);
+            Assert.Equal(Text("D_GUIDE_1_0"), guide.lb_dialogue.text);
+            dispatcher.Execute(new proto.MSG_SC_UserGuideInfo { version = 2, open_flag = 3, zero_step = 1, finish_flags = new byte[] { 2 } });
+            Assert.True(GuideManager.Instance.IfGuided(1));
+            Assert.False(GuideManager.Instance.IfForceGuideProcessing);
+        }
+
+        // A role whose guide info has every guide finished (the stand-in's roles) gets neither the
+        // forced guide nor the explore map's.
+        [Fact]
+        public void FinishedGuideStartsNothing()
+        {
+            Boot();
+            EnterRole("Roan");
+            dispatcher.Execute(new proto.MSG_SC_UserGuideInfo { version = 1, open_flag = 3, zero_step = 1, finish_flags = new byte[] { 255, 255, 255, 255 } });
+            Assert.False(GuideManager.Instance.IfForceGuideProcessing);
+            Assert.False(GuideManager.Instance.SpecialGuideTriggerCheck("ExploreMapPanel", new List<int> { 0, 1 }, true, false, true));
+            Assert.False(GuideManager.Instance.NormalGuideProcessing);
+        }
+
+        // New story: story 1 (new_story_0) opens at its first step; a tap while the text is typed
+        // only completes it, the next goes on to the next step (the speaker's name, the role's
+        // name in place of the marker), and a tap after the last step closes the panel.
+        [Fact]
+        public void StoryShowsItsStepsOneTapAtATimeAndClosesAfterTheLast()
+        {
+            Boot();
+            EnterRole("Roan");
+            Type type = typeof(Panel).Assembly.GetType("DorneLix.UI.NewStoryPanel", true);
+            Panel story = null;
+            ui.StartCoroutine(ui.AsyncGetPanel(type, p => story = p));
+            Frames(5);
+            ui.StartCoroutine((System.Collections.IEnumerator)type.GetMethod("OpenByCoroutine").Invoke(story, new object[] { 1 }));
+            Frames(5);
+            UILabel content = Field<UILabel>(story, "content_label");
+            GameObject mask = Field<GameObject>(story, "click_mask");
+            Assert.NotEqual("Long ago, the Sunken Keep fell to the tide.", content.text);
+            Tap(mask);
+            Assert.Equal("Long ago, the Sunken Keep fell to the tide.", content.text);
+
+            Tap(mask);
+            Tap(mask);
+            Assert.Equal("Elder Wren", Field<UILabel>(story, "name_label").text);
+            Assert.Contains("]Roan[/url], the keep's gate stands open again.", content.text);
+            Tap(mask);
+            Tap(mask);
+            Assert.Equal("Captain Hale", Field<UILabel>(story, "name_label").text);
+            Frames(20);
+            Assert.True(story.Show);
+            Tap(mask);
+            Assert.False(story.Show);
+        }
+
+        // Fight settings: each side toggle runs OnBattlePanelSettingChange with itself and its
+        // label, as the prefab wires it: the map's right toggle stores Right for the map and dims
+        // the left one's label; tapping the toggle that is on keeps it on; the camera toggle stores
+        // the skill camera setting.
+        [Fact]
+        public void FightSettingsTogglesStoreTheLayoutAndTheSkillCamera()
+        {
+            Boot();
+            disk_data.ShareGlobal saved = ShareGlobal.disk_share_global_;
+            try
+            {
+                ShareGlobal.disk_share_global_ = new disk_data.ShareGlobal();
+                ShareGlobal.disk_share_global_.battle_panel_layout.AddRange(new[] { 0, 1 });
+                // The battle's time keeper, which the panel pauses.
+                GameObject battle = new GameObject("BattleTime");
+                roots.Add(battle);
+                battle.AddComponent<BattleTimeManager>();
+                Panel settings = Open("FightSetPanel");
+                UIToggle left = Field<UIToggle>(settings, "tg_map_left");
+                UIToggle right = Field<UIToggle>(settings, "tg_map_right");
+                Assert.True(left.value);
+
+                Tap(right.gameObject);
+                Assert.True(right.value);
+                Assert.False(left.value);
+                Assert.Equal(1, ShareGlobal.disk_share_global_.battle_panel_layout[0]);
+                Assert.Equal(0.3f, left.transform.Find("label").GetComponent<UILabel>().color.a, 3);
+                Tap(right.gameObject);
+                Assert.True(right.value);
+
+                UIToggle camera = Field<UIToggle>(settings, "tg_cast_skill_camera");
+                bool before = ShareGlobal.disk_share_global_.cast_skill_camera;
+                Tap(camera.gameObject);
+                Assert.Equal(!before, ShareGlobal.disk_share_global_.cast_skill_camera);
+            }
+            finally
+            {
+                ShareGlobal.disk_share_global_ = saved;
+            }
+        }
+
+        // Upgrade power: the shortcuts are the open functions with lock_fail_panel, in its order
+        // (bag, hero hall), the categories list the open functions of their upgrade_power_type (melt
+        // equipment opens at level 8: not listed for a level 1 role); a shortcut jumps to its
+        // function and closes the panel.
+        [Fact]
+        public void UpgradePowerListsTheOpenFunctionsAndJumpsToOne()
+        {
+            Boot();
+            EnterRole("Roan");
+            UpgradePowerPanel power = (UpgradePowerPanel)Open("UpgradePowerPanel");
+            power.Open();
+            Frames(5);
+            var bag = power.container_scroll_view_system.GetElement<UpgradePowerFunctionItem>("0");
+            Assert.Equal("Bag", bag.lb_function_name.text);
+            var shortcuts = power.container_scroll_view_system.GetComponentsInChildren<UpgradePowerFunctionItem>().Select(f => f.lb_function_name.text).ToList();
+            Assert.True(shortcuts.IndexOf("Hero hall") > shortcuts.IndexOf("Bag"));
+            var equipment = power.container_scroll_view_normal.GetElement<UpgradePowerItem>("2");
+            Assert.Equal(Text("D_UPGRADE_POWER_2"), equipment.upgrade_way.text);
+            var names = equipment.grid.GetComponentsInChildren<UpgradePowerFunctionItem>().Select(f => f.lb_function_name.text).ToList();
+            Assert.Contains("Bag", names);
+            Assert.DoesNotContain(Text("D_FUNC_NAME_32"), names);
+
+            // In the main city (a jump from elsewhere loads it first).
+            GlobalVars.Instance.sceneState = eSceneState.kMain;
+            Tap(bag.tx_function_jump.gameObject);
+            Frames(10);
+            Assert.False(power.Show);
+            Assert.True(ui.GetPanel(typeof(Panel).Assembly.GetType("DorneLix.UI.UserBagPanel")).Show);
+        }
+
+        // Level up: in the main city, the role's info with a higher level (the stand-in's answer to
+        // an experience gift code) opens the level-up screen with the old and new level, the
+        // energy caps of both levels (user_level) and the strengthen and hero level caps; the same
+        // level again opens nothing.
+        [Fact]
+        public void LevelUpInTheMainCityShowsTheUpgradeScreen()
+        {
+            Boot();
+            EnterRole("Roan");
+            GlobalVars.Instance.sceneState = eSceneState.kMain;
+            dispatcher.Execute(new proto.MSG_SC_UserInfo { version = 2, level = 2, exp = 10 });
+            Frames(10);
+            UserUpgradeCommonPanel up = ui.GetPanel<UserUpgradeCommonPanel>();
+            Assert.True(up.Show);
+            Assert.Equal(new[] { "1", "2", "60", "62", "2", "4", "1", "2" }, new[] { up.label_user_level_old, up.label_user_level_new, up.label_power_low, up.label_power_high, up.label_equip_strengthen_low, up.label_equip_strengthen_high, up.label_hero_level_low, up.label_hero_level_high }.Select(l => l.text));
+
+            up.Close();
+            dispatcher.Execute(new proto.MSG_SC_UserInfo { version = 3, level = 2, exp = 20 });
+            Frames(10);
+            Assert.False(up.Show);
+        }
+
+        // Bind account: an "a@" account of 12 characters opens the bind panel from the login
+        // info; a new account shorter than 6 characters gets the game's message and is not bound.
+        [Fact]
+        public void BindAccountOpensForALongAccountAndRefusesAShortNewOne()
+        {
+            Boot();
+            disk_data.ShareGlobal saved = ShareGlobal.disk_share_global_;
+            try
+            {
+                ShareGlobal.disk_share_global_ = new disk_data.ShareGlobal { account = "a@1234567890" };
+                ShareGlobal.disk_share_global_.account_history_list.Add(new disk_data.UserAccount { account = "a@1234567890", password = "123456" });
+                Panel info = Open("LoginInfoPanel");
+                info.GetType().GetMethod("Open").Invoke(info, null);
+                Tap(Field<GameObject>(info, "btn_bind_acount"));
+                Panel bind = ui.GetPanel(typeof(Panel).Assembly.GetType("DorneLix.UI.LoginBindAccountPanel"));
+                Assert.True(bind.Show);
+
+                Field<UIInput>(bind, "input_new_acount_label").value = "abc";
+                Tap(Field<GameObject>(bind, "btn_bind"));
+                Assert.Equal(DorneLix.Locale.Text.login_account_error_02, Field<UILabel>(bind, "lb_error_info_acount").text);
+                Assert.True(bind.Show);
+            }
+            finally
+            {
+                ShareGlobal.disk_share_global_ = saved;
+            }
+        }
+
+        // Draw call: the summon events function (a shortcut of the upgrade power panel) opens the
+        // draw call list, whose business button opens the draw description.
+        [Fact]
+        public void SummonEventsOpenTheDrawCallAndItsDescription()
+        {
+            Boot();
+            EnterRole("Roan");
+            GlobalVars.Instance.sceneState = eSceneState.kMain;
+            HyperlinkSystem.FuncJump.DoJumpFunctionTable(table.FunctionID.kTreasure);
+            Frames(10);
+            DrawCallPanel draw = ui.GetPanel<DrawCallPanel>();
+            Assert.True(draw.Show);
+            Tap(draw.btnBusiness);
+            Frames(5);
+            Assert.True(ui.IsPanelVisible<DrawDescriptionPanel>());
+        }
+
+        // Need-not-enough: a shortage of a hero's souls (as the wake screen meets it) opens the
+        // source panel with the souls' ways to get them (resource_output).
+        [Fact]
+        public void NotEnoughSoulsShowWhereToGetThem()
+        {
+            Boot();
+            EnterRole("Roan");
+            ui.OpenNeedNotEnoughPanel(0, table.AwardType.HERO_SOUL);
+            Frames(10);
+            Panel need = ui.GetPanel(typeof(Panel).Assembly.GetType("DorneLix.UI.NeedNotEnoughPanel"));
+            Assert.True(need.Show);
+            Assert.Contains(Text("D_RES_OUTPUT_SOUL"), need.GetComponentsInChildren<UILabel>().Select(l => l.text));
         }
     }
 }

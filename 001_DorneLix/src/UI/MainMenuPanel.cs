@@ -43,8 +43,8 @@ namespace DorneLix.UI
 
         public GameObject friends_btn;
 
-        // The menu's explore, activity, team activity and colosseum buttons, wired to their
-        // handlers below.
+        // The menu's explore, activity, team activity, colosseum, goblin merchant and VIP
+        // buttons, wired to their handlers below.
         public GameObject explore_btn;
 
         public GameObject activity_btn;
@@ -52,6 +52,10 @@ namespace DorneLix.UI
         public GameObject team_activity_btn;
 
         public GameObject colosseum_btn;
+
+        public GameObject goblin_btn;
+
+        public GameObject vip_btn;
 
         public SlotChatItem chat_item;
 
@@ -106,6 +110,8 @@ namespace DorneLix.UI
             UIEventListener.Get(activity_btn).onClick += OnMainActivityButtonClick;
             UIEventListener.Get(team_activity_btn).onClick += OnTeamActivityButtonClick;
             UIEventListener.Get(colosseum_btn).onClick += OnColosseumButtonClick;
+            UIEventListener.Get(goblin_btn).onClick += OnGoblinButtonClick;
+            UIEventListener.Get(vip_btn).onClick += OnVipButtonClick;
             // Hidden first so that RefreshMailRed, run inside RefreshRedHint, decides this dot
             // from the tracked set.
             obj_add_red.gameObject.SetActive(false);
