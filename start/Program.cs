@@ -6,9 +6,9 @@
 // <text>" (an input field; no text empties it), "drag <x0> <y0> <x1> <y1> <seconds>" (a finger on
 // the screen moved from one point to the other, in pixels, then lifted: the battle's joystick),
 // "drop <object> <onto>" (an object pressed, dragged onto another and let go there) and
-// "wait <seconds>" (game seconds before the next line). The screen is
-// printed each time the shown panels change and after each touch: each shown panel's name with
-// the texts of its visible labels (without their markup).
+// "wait <seconds>" (seconds of the player's clock before the next line; it runs on while the game
+// is paused). The screen is printed each time the shown panels change and after each touch: each
+// shown panel's name with the texts of its visible labels (without their markup).
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -48,21 +48,21 @@ static class Program
         StartScene();
         Application.levelBuilder = name => { if (name == "start") StartScene(); };
 
-        float start = Time.time, end = start + seconds, next = start;
+        float start = Time.unscaledTime, end = start + seconds, next = start;
         var clock = System.Diagnostics.Stopwatch.StartNew();
         var shown = new List<UIPanel>();
-        while (!Application.quitRequested && Time.time < end)
+        while (!Application.quitRequested && Time.unscaledTime < end)
         {
             bool touched = false;
             string line;
-            while (Time.time >= next && touches.TryDequeue(out line)) touched |= Touch(line.Trim(), ref next);
+            while (Time.unscaledTime >= next && touches.TryDequeue(out line)) touched |= Touch(line.Trim(), ref next);
             if (fingers.Count > 0) { Input.SetTouches(fingers[0]); fingers.RemoveAt(0); }
             EngineLoop.RunFrame(1f / 30f);
             List<UIPanel> now = ShownPanels();
             if (touched || !now.SequenceEqual(shown)) Print(now);
             shown = now;
             // Frames keep to the clock, so downloads and files take the time they take.
-            int ahead = (int)((Time.time - start) * 1000f - clock.ElapsedMilliseconds);
+            int ahead = (int)((Time.unscaledTime - start) * 1000f - clock.ElapsedMilliseconds);
             if (ahead > 0) Thread.Sleep(ahead);
         }
         return 0;
@@ -93,7 +93,7 @@ static class Program
         if (words.Length == 0) return false;
         if (words[0] == "wait" && words.Length == 2)
         {
-            next = Time.time + float.Parse(words[1], CultureInfo.InvariantCulture);
+            next = Time.unscaledTime + float.Parse(words[1], CultureInfo.InvariantCulture);
             return false;
         }
         if ((words[0] == "tap" && words.Length == 2) || (words[0] == "type" && words.Length >= 2))
@@ -135,7 +135,7 @@ static class Program
                 fingers.Add(new[] { new Touch { fingerId = 0, position = Vector2.Lerp(from, to, (float)i / frames), phase = i == 0 ? TouchPhase.Began : TouchPhase.Moved } });
             fingers.Add(new[] { new Touch { fingerId = 0, position = to, phase = TouchPhase.Ended } });
             fingers.Add(new Touch[0]);
-            next = Math.Max(next, Time.time + (frames + 2) / 30f);
+            next = Math.Max(next, Time.unscaledTime + (frames + 2) / 30f);
             return true;
         }
         Console.WriteLine("not a touch: " + line);
