@@ -125,8 +125,11 @@ namespace DorneLix.Evteno {
             }
         }
         private void OnDespawned() {
+            // A pooled rig registers its stubs again each time it is initialized (a character's
+            // components register theirs once, when they wake), so they go with the despawn.
             if(useUnityMessage) {
                 Dispose();
+                mStubs.Clear();
             }
         }
         public Sync.Stub RegisterSync<T>(Sync.Stub.ApplySync applySync, Sync.Stub.FullSyncOut fullSyncOut = null) where T : IExtensible {
