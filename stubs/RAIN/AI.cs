@@ -48,6 +48,9 @@ namespace RAIN.Core
     {
         private AI mAI;
 
+        /// <summary>The behaviour tree the AI's mind runs (BTAsset); none leaves the mind empty.</summary>
+        public TextAsset behaviorTree;
+
         public AI AI
         {
             get
@@ -57,12 +60,17 @@ namespace RAIN.Core
             }
         }
 
-        /// <summary>Creates the AI on first call; later calls do nothing.</summary>
+        /// <summary>Creates the AI, with its tree read from the asset, on first call; later calls
+        /// do nothing. A copy of a rig (Instantiate) makes an AI of its own.</summary>
         public void AIAwake()
         {
-            if (mAI == null)
+            if (mAI == null || mAI.Rig != this)
             {
                 mAI = new AI(this);
+                if (behaviorTree != null)
+                {
+                    mAI.Mind.BehaviorRoot = RAIN.BehaviorTrees.BTAsset.Read(behaviorTree.text, behaviorTree.name);
+                }
             }
         }
 

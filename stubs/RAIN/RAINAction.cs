@@ -60,6 +60,11 @@ namespace RAIN.Action
         {
             return _children[index];
         }
+
+        internal void AddChild(BTNode child)
+        {
+            _children.Add(child);
+        }
     }
 
     /// <summary>Marks a class as a custom action for the tree editor.</summary>

@@ -9,7 +9,7 @@ namespace DorneLix.Evteno.Preload
 {
     /// <summary>
     /// Loads what a battle needs before it starts. Scan fills the blackboard from the preload
-    /// input (the battle players' heroes, the monsters of the battle's scenes, the effects); Load starts reading the prefab files on worker threads
+    /// input (the battle players' heroes, the monsters of the battle's scenes, their AIs, the effects); Load starts reading the prefab files on worker threads
     /// (BundleManager counts each finished file in threadLoadedPrefabNum); CompleteLoading waits
     /// for them and registers every prefab of the blackboard in its spawn pool. completed stays
     /// true until Clear, so the next battle of the same session does not preload again.
@@ -85,6 +85,10 @@ namespace DorneLix.Evteno.Preload
             {
                 blackboard.AddUiPrefab(uifx.prefab);
             }
+            foreach (table.FloatingTextRecord word in TableManager.Instance.floating_text_.RecordList)
+            {
+                blackboard.AddUiPrefab(word.prefab);
+            }
 
             List<int> scenes = input.scenes;
             for (int i = 0; i < scenes.Count; i++)
@@ -157,6 +161,11 @@ namespace DorneLix.Evteno.Preload
                             throw new ScanException("scene {0}: monster {1} has no prefab", sceneId, monsterId);
                         }
                         AddCharacter(anim.prefab, anim.anim_prefix);
+                        table.MonsterAiGroupsRecord ais = TableManager.Instance.monster_ai_groups.GetRecord(reference.id);
+                        if (ais != null && group.ai_group < ais.ai.Count)
+                        {
+                            AddAI(ais.ai[group.ai_group]);
+                        }
                     }
                 }
             }
@@ -181,6 +190,25 @@ namespace DorneLix.Evteno.Preload
             // Keyed by the name the instantiated prefab carries. Motions not listed here are
             // created when the character first uses them.
             AddCharacter(config.prefab, config.animRecord.anim_prefix);
+            if (config.config != null && config.config.ais != null)
+            {
+                foreach (int ai in config.config.ais)
+                {
+                    AddAI(ai);
+                }
+            }
+        }
+
+        /// <summary>
+        /// The AI prefab (its rig and behaviour tree) of a battle AI id; a negative id has none.
+        /// </summary>
+        private void AddAI(int id)
+        {
+            table.BattleAiRecord record = id >= 0 ? TableManager.Instance.battle_ai_.GetRecord(id) : null;
+            if (record != null && !string.IsNullOrEmpty(record.prefab) && blackboard.ais.Add(id))
+            {
+                blackboard.aiPrefabs.current.Add(new Blackboard.Prefab(record.prefab, ResourceManager.GetTypeByPath(record.prefab)));
+            }
         }
 
         /// <summary>
