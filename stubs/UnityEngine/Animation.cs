@@ -172,7 +172,10 @@ namespace UnityEngine
         List<AnimationState> mStates = new List<AnimationState>();
         List<AnimationState> mQueue = new List<AnimationState>();
 
-        public AnimationClip clip { get; set; }
+        // The default clip, saved with the component as the engine does (a prefab gives its name
+        // and length, "m_Animation.name = open", "m_Animation.length = 2").
+        [SerializeField] AnimationClip m_Animation;
+        public AnimationClip clip { get { return m_Animation; } set { m_Animation = value; } }
         public bool playAutomatically { get; set; } = true;
         public WrapMode wrapMode { get; set; }
         public AnimationCullingType cullingType { get; set; }
