@@ -44,6 +44,29 @@ public class CharacterAttr : CharacterComponent {
       character.targetObject.Handler<SkillEffect.ComboBonus>().Setup(
           e => GetComponent<AOAttr>().AddModifier(e, Attr.ComboAttackDamageFactor, 0, e.factor), null,
           e => GetComponent<AOAttr>().RemoveModifier(e, Attr.ComboAttackDamageFactor));
+    // f times the attack, as it is at each hit, adds to the flat element damage.
+    if(null != character)
+      character.targetObject.Handler<SkillEffect.AtkToEle>().Setup(
+          e => GetComponent<AOAttr>().AddModifier(e, Attr.AttackToElementDamage, v => v + e.data.f * GetAttr(Attr.Attack)), null,
+          e => GetComponent<AOAttr>().RemoveModifier(e, Attr.AttackToElementDamage));
+    // The modifier counts only while the status flag is on.
+    if(null != character)
+      character.targetObject.Handler<SkillEffect.SetAttrByStatus>().Setup(
+          e => GetComponent<AOAttr>().AddModifier(e, e.attr,
+              v => character.status.GetFlag(e.status) ? (v + e.data.val) * (1f + e.data.scale) : v), null,
+          e => GetComponent<AOAttr>().RemoveModifier(e, e.attr));
+    // The members of the receiver's camp with the tag get the modifier while it lasts.
+    if(null != character)
+      character.targetObject.Handler<SkillEffect.SetAttrByTeamTag>().Setup(
+          e => TeamTagged(e.data.tag, a => a.AddModifier(e, e.attr, e.data.val, e.data.scale)), null,
+          e => TeamTagged(e.data.tag, a => a.RemoveModifier(e, e.attr)));
+  }
+
+  private void TeamTagged(string tag, System.Action<AOAttr> action)
+  {
+    foreach(TargetObject t in TargetObjectSystem.Instance.objects.ToArray())
+      if(t.camp == character.targetObject.camp && t.CompareTag(tag) && null != t.aoAttr)
+        action(t.aoAttr);
   }
 
   public override void CAwake()

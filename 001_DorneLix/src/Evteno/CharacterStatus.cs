@@ -151,6 +151,9 @@ namespace DorneLix.Evteno
                 character.targetObject.Handler<SkillEffect.Dizzy>().Setup(
                     e => character.action.React(MotionType.Dizzy, null), null,
                     e => character.motion.CancelMotion(MotionType.Dizzy));
+                character.targetObject.Handler<SkillEffect.Revive>().Setup(
+                    e => { mRevive = e; character.events.Subscribe(CharacterEvents.Event.OnDead, ReviveOnDead); }, null,
+                    e => { if (mRevive == e) mRevive = null; character.events.Unsubscribe(CharacterEvents.Event.OnDead, ReviveOnDead); });
             }
         }
 
@@ -360,6 +363,24 @@ namespace DorneLix.Evteno
             {
                 character.aggro.Add(attacker, damage);
             }
+        }
+
+        private SkillEffect.Revive mRevive;
+
+        /// <summary>
+        /// A revive effect that lasts over its receiver's death (it is not cleared then) brings
+        /// it back once, with hp and sp as shares of their maximum.
+        /// </summary>
+        private void ReviveOnDead(TargetObject targetObject, int[] p)
+        {
+            SkillEffect.Revive e = mRevive;
+            if (null == e)
+            {
+                return;
+            }
+            mRevive = null;
+            Revive(reviveCount, e.data.hp);
+            sp = (int)(e.data.sp * character.attr.GetAttr(Attr.Mana));
         }
 
         public void Revive()

@@ -58,17 +58,28 @@ namespace DorneLix.Evteno
                 // Order matters. Block skips hits that were absorbed, Stiff skips hits that Block
                 // already made stiff, and calibration caps damage before it is applied.
                 mProcessors = new List<ProcessDamage>();
+                mProcessors.Add(AttackerRevise);
                 mProcessors.Add(AbsorbDamage);
                 mProcessors.Add(Block);
                 mProcessors.Add(Stiff);
                 mProcessors.Add(AsstCalibrate);
                 mProcessors.Add(ApplyDamage);
+                mProcessors.Add(Rebound);
 
                 character.targetObject.Handler<Damage>().Setup(
                     StartDamage, UpdateDamage, null);
                 // The shield fills the absorb pool; what is left of it goes when the shield ends.
                 character.targetObject.Handler<SkillEffect.AbsorbDamage>().Setup(
                     e => absorbTotalDamage += e.Amount(character), null, e => absorbTotalDamage = 0);
+                // The effects on the damage this character deals (Leech, SetDamageBy*) or takes
+                // (StrikeBack) count while they last; a counter takes the next count hits.
+                character.targetObject.Handler<SkillEffect.Leech>().Setup(e => mDamageEffects.Add(e), null, e => mDamageEffects.Remove(e));
+                character.targetObject.Handler<SkillEffect.SetDamageByFlag>().Setup(e => mDamageEffects.Add(e), null, e => mDamageEffects.Remove(e));
+                character.targetObject.Handler<SkillEffect.SetDamageByDistance>().Setup(e => mDamageEffects.Add(e), null, e => mDamageEffects.Remove(e));
+                character.targetObject.Handler<SkillEffect.StrikeBack>().Setup(e => mDamageEffects.Add(e), null, e => mDamageEffects.Remove(e));
+                character.targetObject.Handler<SkillEffect.Counter>().Setup(
+                    e => { mCounter = e; mCounterLeft = e.data.count; counter = mCounterLeft > 0; }, null,
+                    e => { if (mCounter == e) { mCounter = null; counter = false; } });
             }
         }
 
@@ -85,6 +96,8 @@ namespace DorneLix.Evteno
             absorb = false;
             stiff = false;
             counter = false;
+            mDamageEffects.Clear();
+            mCounter = null;
         }
 
         void StartDamage(Damage e)
@@ -114,11 +127,13 @@ namespace DorneLix.Evteno
 
         private void AbsorbDamage(Damage e)
         {
-            // A pending counter cancels one positive hit outright and is then used up.
+            // A pending counter cancels one positive hit outright and is then used up; a
+            // counter effect cancels its count of hits, answering each with its effect.
             if (counter && totalDamage > 0)
             {
                 edmg = dmg = 0f;
-                counter = false;
+                counter = null != mCounter && --mCounterLeft > 0;
+                if (null != mCounter) Send(mCounter.data.effect, e.ctx.targetObject);
                 return;
             }
             
@@ -229,6 +244,60 @@ namespace DorneLix.Evteno
             AttackerGainSP(e);
 
             FireAttackerEvents(e, crt > 0f, totalDamage);
+        }
+
+        private List<EffectBase> mDamageEffects = new List<EffectBase>();
+        private SkillEffect.Counter mCounter;
+        private int mCounterLeft;
+
+        // The attacker's effects on the damage it deals: scaled by f against a receiver with the
+        // flag, and by the distance factor between the two.
+        private void AttackerRevise(Damage e)
+        {
+            Character c = e.ctx.character;
+            if (null == c || null == c.damage)
+            {
+                return;
+            }
+            foreach (EffectBase fx in c.damage.mDamageEffects)
+            {
+                float f = 1f;
+                if (fx is SetDamageByFlag && character.status.GetFlag(((SetDamageByFlag)fx).flag))
+                    f = ((SetDamageByFlag)fx).data.f;
+                else if (fx is SetDamageByDistance)
+                    f = ((SetDamageByDistance)fx).Factor(Vector3.Distance(c.position, character.position));
+                dmg *= f;
+                edmg *= f;
+            }
+        }
+
+        // After the hit: the attacker's leech heals it by f times the damage; this character's
+        // strike back takes f times the damage off the attacker and sends it its effect.
+        private void Rebound(Damage e)
+        {
+            Character c = e.ctx.character;
+            if (null == c || totalDamage <= 0f)
+            {
+                return;
+            }
+            foreach (EffectBase fx in c.damage.mDamageEffects)
+            {
+                if (fx is Leech) c.status.IncHp((int)(((Leech)fx).data.f * totalDamage), c.targetObject);
+            }
+            foreach (EffectBase fx in mDamageEffects)
+            {
+                if (!(fx is StrikeBack)) continue;
+                c.status.DecHp((int)(((StrikeBack)fx).data.f * totalDamage), character.targetObject);
+                Send(((StrikeBack)fx).data.effect, c.targetObject);
+            }
+        }
+
+        // The effect id (none below 0) sent by this character to target.
+        private void Send(int id, TargetObject target)
+        {
+            if (id < 0 || null == target) return;
+            EffectBase fx = EffectBase.CreateEffect(id);
+            if (null != fx) { fx.ctx.Capture(character); target.Accept(fx); }
         }
 
         private void FireEvents(Damage e, bool critical, float totalDamage)

@@ -210,6 +210,22 @@ namespace DorneLix.Evteno
 					if(null != fx) { fx.ctx.Capture(e.ctx); Accept(fx); }
 				}
 			});
+			// The dispatching effects send theirs with their own context, each to the targets of
+			// that effect's relation: the selector's picks around this object (an explosion when
+			// it ends, a selection when it starts), this object when it raises the event, the
+			// members of its camp with the tag.
+			Handler<DispatchOnSelection>().Setup(e => DispatchAround(e, e.data.selector, e.data.effects));
+			Handler<Explode>().Setup(null, null, e => DispatchAround(e, e.data.selector, e.data.effects));
+			Handler<DispatchByTeamTag>().Setup(e => {
+				foreach(TargetObject t in TargetObjectSystem.Instance.objects.ToArray()) {
+					if(t.camp == camp && t.CompareTag(e.data.tag)) { Dispatch(e, e.data.effects, t); }
+				}
+			});
+			if(null != character) {
+				Handler<DispatchOnEvent>().Setup(
+					e => character.events.Subscribe(CharacterEvents.ToEvent(e.data.ev), e.OnEvent), null,
+					e => character.events.Unsubscribe(CharacterEvents.ToEvent(e.data.ev), e.OnEvent));
+			}
 			if(null != character) {
 				// The filters are added only when a character exists, and they run in this order.
 				mAcceptFilter
@@ -218,6 +234,34 @@ namespace DorneLix.Evteno
 					.Add(new BlockingDamage(character));
 				Handler<Immune>().Setup(e => mAcceptFilter.Add(e), null, e => mAcceptFilter.Remove(e));
 			}
+		}
+
+		// Each effect of ids, with the context of e, to target if it is of that effect's relation.
+		public static void Dispatch(EffectBase e, List<int> ids, TargetObject target)
+		{
+			for(int i = 0; i < ids.Count; i++) {
+				var fx = EffectBase.CreateEffect(ids[i]);
+				if(null == fx) { continue; }
+				fx.ctx.Capture(e.ctx);
+				if(target.RelationWith(e.ctx.camp, fx.targetRelation)) { target.Accept(fx); }
+				else { EffectBase.Reclaim(fx); }
+			}
+		}
+
+		private void DispatchAround(EffectBase e, int selector, List<int> ids)
+		{
+			var targets = new List<TargetObject>();
+			TargetObjectSystem.Instance.Select(Selector.Create(selector), new AnyTarget(camp), cachedTransform, targets);
+			for(int i = 0; i < targets.Count; i++) { Dispatch(e, ids, targets[i]); }
+		}
+
+		// Every valid target around, whatever its relation (each effect keeps to its own).
+		private class AnyTarget : TargetObjectSystem.ITargetPredicate
+		{
+			public AnyTarget(int camp) { this.camp = camp; }
+			public int camp { get; private set; }
+			public int targetRelation { get { return Relation.SELF | Relation.FRIEND | Relation.ENEMY; } }
+			public bool IsTarget(TargetObject t) { return true; }
 		}
 
 		//if useUnityMessage is set, OnDespawned will be called by Unity

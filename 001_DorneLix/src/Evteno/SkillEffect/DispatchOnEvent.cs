@@ -18,5 +18,13 @@ namespace DorneLix.Evteno.SkillEffect
 
 			public void PostDeserialize(){}
 		}
+
+		public Data data { get { return (Data)customData; } }
+
+		// The receiver's event: its effects go to the receiver, with this effect's context.
+		public void OnEvent(TargetObject targetObject, int[] p)
+		{
+			if (null != runner) TargetObject.Dispatch(this, data.effects, runner.targetObject);
+		}
 	}
 }

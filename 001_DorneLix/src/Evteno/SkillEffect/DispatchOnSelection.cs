@@ -18,5 +18,7 @@ namespace DorneLix.Evteno.SkillEffect
 
 			public void PostDeserialize(){}
 		}
+
+		public Data data { get { return (Data)customData; } }
 	}
 }

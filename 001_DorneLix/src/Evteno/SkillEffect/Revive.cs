@@ -17,5 +17,13 @@ namespace DorneLix.Evteno.SkillEffect
 
 			public void PostDeserialize(){}
 		}
+
+		public Data data { get { return (Data)customData; } }
+
+		// It has to outlast the receiver's death to bring it back.
+		public override void Init()
+		{
+			clearWhenDead = false;
+		}
 	}
 }

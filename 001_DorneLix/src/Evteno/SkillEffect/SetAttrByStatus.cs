@@ -19,5 +19,9 @@ namespace DorneLix.Evteno.SkillEffect
 
 			public void PostDeserialize(){}
 		}
+
+		public Data data { get { return (Data)customData; } }
+		public Attr attr { get { return AOAttr.ToAttr(data.attr); } }
+		public CharacterStatus.Flag status { get { return CharacterStatus.ToFlag(data.status); } }
 	}
 }

@@ -19,5 +19,8 @@ namespace DorneLix.Evteno.SkillEffect
 
 			public void PostDeserialize(){}
 		}
+
+		public Data data { get { return (Data)customData; } }
+		public Attr attr { get { return AOAttr.ToAttr(data.attr); } }
 	}
 }

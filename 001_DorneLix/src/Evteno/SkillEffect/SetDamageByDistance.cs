@@ -19,5 +19,14 @@ namespace DorneLix.Evteno.SkillEffect
 
 			public void PostDeserialize(){}
 		}
+
+		public Data data { get { return (Data)customData; } }
+
+		// The factor at distance d: near_f up to near, far_f from far on, linear between.
+		public float Factor(float d)
+		{
+			if (d <= data.near || data.far <= data.near) return d <= data.near ? data.near_f : data.far_f;
+			return Mathf.Lerp(data.near_f, data.far_f, (d - data.near) / (data.far - data.near));
+		}
 	}
 }

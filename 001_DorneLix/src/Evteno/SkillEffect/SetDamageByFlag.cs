@@ -17,5 +17,8 @@ namespace DorneLix.Evteno.SkillEffect
 
 			public void PostDeserialize(){}
 		}
+
+		public Data data { get { return (Data)customData; } }
+		public CharacterStatus.Flag flag { get { return CharacterStatus.ToFlag(data.flag); } }
 	}
 }
