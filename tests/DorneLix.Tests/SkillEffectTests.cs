@@ -14,6 +14,7 @@ namespace DorneLix.Tests
     /// (written here through the game's table model), accepted by the target objects of a battle.
     /// The damage and attribute effects, which need whole characters, ran in a stage battle.
     /// </summary>
+    [Collection("Engine")]
     public class SkillEffectTests : System.IDisposable
     {
         private readonly List<GameObject> mObjects = new List<GameObject>();
@@ -42,8 +43,8 @@ namespace DorneLix.Tests
                 TableManager.Instance.serializerHelper.Serialize(file, effects);
             ReloadTables();
             EffectCustomDataQueryer.Instance.dontUseCache = true;
-            // The effects' pools are made once, on the pool manager there is then (as in a battle,
-            // where it stays).
+            // The effects' pools are made once, on the pool manager there is then (it outlives the
+            // tests, as in Slice2Tests).
             if (ObjectPoolManager.Instance == null)
                 Object.DontDestroyOnLoad(new GameObject("object_pools").AddComponent<ObjectPoolManager>().gameObject);
             mObjects.Add(new GameObject("target_objects"));

@@ -35,7 +35,8 @@ namespace DorneLix.Tests
         {
             System.GC.KeepAlive(typeof(TableSerializer0).Assembly);
             System.GC.KeepAlive(typeof(TableSerializer1).Assembly);
-            Object.DontDestroyOnLoad(new GameObject("object_pools").AddComponent<ObjectPoolManager>().gameObject);
+            if (ObjectPoolManager.Instance == null)
+                Object.DontDestroyOnLoad(new GameObject("object_pools").AddComponent<ObjectPoolManager>().gameObject);
 
             var effects = new table.SkillEffect { max_index = TwoHits };
             effects.records.Add(new table.SkillEffectRecord { record_key = PlainHit, id = PlainHit, type = "Damage", aspect = 1, custom_data = "" });
