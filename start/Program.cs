@@ -5,8 +5,8 @@
 // come from standard input, one a line: "tap <name or path of an object>", "type <name or path>
 // <text>" (an input field; no text empties it), "drag <x0> <y0> <x1> <y1> <seconds>" (a finger on
 // the screen moved from one point to the other, in pixels, then lifted: the battle's joystick),
-// "drop <object> <onto>" (an object pressed, dragged onto another and let go there) and
-// "wait <seconds>" (game seconds before the next line). The screen is
+// "drop <object> <onto>" (an object pressed, dragged onto another and let go there), "hold
+// <object> <seconds>" (an object pressed, held that long, then let go) and "wait <seconds>" (game seconds before the next line). The screen is
 // printed each time the shown panels change and after each touch: each shown panel's name with
 // the texts of its visible labels (without their markup).
 using System;
@@ -57,6 +57,7 @@ static class Program
             string line;
             while (Time.time >= next && touches.TryDequeue(out line)) touched |= Touch(line.Trim(), ref next);
             if (fingers.Count > 0) { Input.SetTouches(fingers[0]); fingers.RemoveAt(0); }
+            if (release >= 0f && Time.time >= release) { release = -1f; UICamera.Release(); touched = true; }
             EngineLoop.RunFrame(1f / 30f);
             List<UIPanel> now = ShownPanels();
             if (touched || !now.SequenceEqual(shown)) Print(now);
@@ -67,6 +68,9 @@ static class Program
         }
         return 0;
     }
+
+    // When the finger of a hold is lifted (game time); below 0 when none is held.
+    static float release = -1f;
 
     // The finger of a drag, frame by frame: down, moved, lifted.
     static readonly List<Touch[]> fingers = new List<Touch[]>();
@@ -123,6 +127,18 @@ static class Program
                 UICamera.Drag(new Vector2(1f, 1f), onto);
                 if (UICamera.currentTouch != null && UICamera.currentTouch.dragged != null) UICamera.currentTouch.dragged.transform.position = onto.transform.position;
                 UICamera.Release();
+            }
+            return true;
+        }
+        if (drag[0] == "hold" && drag.Length == 3)
+        {
+            GameObject go = Find(drag[1]);
+            if (go == null) Console.WriteLine("nothing shown named " + drag[1]);
+            else
+            {
+                UICamera.Press(go);
+                release = Time.time + float.Parse(drag[2], CultureInfo.InvariantCulture);
+                next = Math.Max(next, release);
             }
             return true;
         }
