@@ -500,5 +500,54 @@ namespace DorneLix.Tests
             Assert.True(need.Show);
             Assert.Contains(Text("D_RES_OUTPUT_SOUL"), need.GetComponentsInChildren<UILabel>().Select(l => l.text));
         }
+
+        // Change image: the profile's change button lists the role's heroes in rows of four; the
+        // hero tapped is sent as the one to show, and the server's user info shows it.
+        [Fact]
+        public void ChangeImageSendsTheTappedHeroAndTheReplyShowsIt()
+        {
+            Boot();
+            EnterRole("Roan");
+            Panel info = Open("UserInfoPanel");
+            Tap(Field<GameObject>(info, "btn_change_hero"));
+            Panel images = ui.GetPanel(typeof(Panel).Assembly.GetType("DorneLix.UI.UserChangeImagePanel"));
+            Assert.True(images.Show);
+            UserChangeImageHeroItem cell = images.GetComponentsInChildren<UserChangeImageHeroItem>().First(c => c.user_hero != null);
+            Tap(cell.gridHero.gameObject);
+            Tap(Field<GameObject>(images, "change_btn"));
+            Assert.Equal(0, ((proto.MSG_CS_HeroChangeShowHero)Connection.CacheMessage).hero_index);
+            Assert.False(images.Show);
+        }
+
+        // Settings saved: closing the settings (which also sends the push switches, a request that
+        // waits for no reply) writes the sound and quality as SystemSettingData, which the next
+        // start reads back.
+        [Fact]
+        public void ClosingTheSettingsKeepsSoundAndQualityForTheNextStart()
+        {
+            Boot();
+            // The start-up registers the disk data once.
+            var registered = (System.Collections.IDictionary)typeof(DiskDataManager)
+                .GetField("data_dic_", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .GetValue(DiskDataManager.Instance);
+            if (registered.Count == 0)
+                DiskDataManager.Instance.Init();
+            EnterRole("Roan", new byte[] { 0x02 });
+            Panel settings = Open("NewSystemSettingsPanel");
+            bool sound = (bool)Users.GetType().GetProperty("SoundSetting").GetValue(Users);
+            Tap(Field<SwitchButton>(settings, "obj_sound_").gameObject);
+            Tap(Field<List<EffectButton>>(settings, "effectButtonList")[2].gameObject);
+            settings.Show = false;
+            Frames(2);
+
+            // The next start: the values as a new start has them, then the saved file.
+            Call(Users, "SetSoundSetting", sound, false);
+            Users.GetType().GetField("EffectSetting").SetValue(Users, -1);
+            DiskDataManager.Instance.Read(DiskDataManager.DiskDataType.SystemSetting);
+            Assert.Equal(!sound, (bool)Users.GetType().GetProperty("SoundSetting").GetValue(Users));
+            Assert.Equal(2, (int)Users.GetType().GetField("EffectSetting").GetValue(Users));
+            Call(Users, "SetSoundSetting", sound, false);
+            File.Delete(string.Format(DiskDataManager.LocalDiskDataShareFile, "SystemSetting"));
+        }
     }
 }
