@@ -549,5 +549,40 @@ namespace DorneLix.Tests
             Call(Users, "SetSoundSetting", sound, false);
             File.Delete(string.Format(DiskDataManager.LocalDiskDataShareFile, "SystemSetting"));
         }
+
+        // Tips on a held press (a ButtonTips in tips mode, as the ranking's description button):
+        // held past 0.3 s the tips panel shows the button's text and closes on release; a shorter
+        // press is a tap and runs the button's press delegate instead.
+        [Fact]
+        public void TipsShowWhileTheButtonIsHeldAndAShortPressIsATap()
+        {
+            Boot();
+            GameObject btn = new GameObject("button_tips_");
+            roots.Add(btn);
+            btn.AddComponent<BoxCollider>().size = new Vector3(40, 40, 0);
+            btn.SetActive(false);
+            ButtonTips tips = btn.AddComponent<ButtonTips>();
+            tips.tipsHyperlink = TipsPanel.eHyperlink.tips;
+            btn.SetActive(true);
+            tips.tipsText = "The strongest players of the server.";
+            int taps = 0;
+            tips.on_press_delegate = () => taps++;
+
+            UICamera.Press(btn);
+            Frames(40);
+            Assert.True(ui.IsPanelVisible<TipsPanel>());
+            Assert.Equal("The strongest players of the server.", ui.GetPanel<TipsPanel>().tips_label.text);
+            UICamera.Release();
+            Frames(2);
+            Assert.False(ui.IsPanelVisible<TipsPanel>());
+            Assert.Equal(0, taps);
+
+            UICamera.Press(btn);
+            Frames(2);
+            UICamera.Release();
+            Frames(40);
+            Assert.False(ui.IsPanelVisible<TipsPanel>());
+            Assert.Equal(1, taps);
+        }
     }
 }
