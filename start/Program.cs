@@ -5,7 +5,8 @@
 // come from standard input, one a line: "tap <name or path of an object>", "type <name or path>
 // <text>" (an input field; no text empties it), "drag <x0> <y0> <x1> <y1> <seconds>" (a finger on
 // the screen moved from one point to the other, in pixels, then lifted: the battle's joystick),
-// "drop <object> <onto>" (an object pressed, dragged onto another and let go there) and
+// "drop <object> <onto>" (an object pressed, dragged onto another and let go there; "name#k" in a
+// path is the k-th, from 0, of the objects so named under one parent) and
 // "wait <seconds>" (game seconds before the next line). The screen is
 // printed each time the shown panels change and after each touch: each shown panel's name with
 // the texts of its visible labels (without their markup).
@@ -173,11 +174,28 @@ static class Program
         {
             Transform t = go.transform;
             int i = names.Length - 1;
-            while (i >= 0 && t != null && Name(t.gameObject) == names[i]) { t = t.parent; i--; }
+            while (i >= 0 && t != null && Named(t, names[i])) { t = t.parent; i--; }
             UIPanel panel = NGUITools.FindInParents<UIPanel>(go);
             if (i < 0 && (panel == null || panel.finalAlpha >= 0.001f)) found = go;
         }
         return found;
+    }
+
+    // "name#k": the k-th (from 0) of the objects of that name under one parent, as a list's items
+    // made from one cell are all named alike.
+    static bool Named(Transform t, string word)
+    {
+        int hash = word.LastIndexOf('#');
+        if (hash < 0) return Name(t.gameObject) == word;
+        string name = word.Substring(0, hash);
+        int k = int.Parse(word.Substring(hash + 1), CultureInfo.InvariantCulture);
+        if (Name(t.gameObject) != name || t.parent == null) return false;
+        for (int c = 0, j = 0; c < t.parent.childCount; c++)
+        {
+            if (t.parent.GetChild(c) == t) return j == k;
+            if (Name(t.parent.GetChild(c).gameObject) == name) j++;
+        }
+        return false;
     }
 
     static string Name(GameObject go)

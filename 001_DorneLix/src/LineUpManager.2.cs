@@ -522,6 +522,10 @@ namespace DorneLix
 
 		public void Send_MSG_CS_LineUp_Skill_Level_Up(int type,int index)
 		{
+			MSG_CS_LineUpSkillLevelUp newmsg = new MSG_CS_LineUpSkillLevelUp();
+			newmsg.skill_type = type;
+			newmsg.skill_index = index;
+			NetworkManager.Instance.SendMessage(newmsg, true);
 		}
 		public void Send_MSG_CS_SetDefaultLineUp(int lineup_index, LineUpType type)
 		{

@@ -1824,8 +1824,10 @@ namespace proto
     [global::ProtoBuf.ProtoEnum(Name=@"kItemNotEnough", Value=46)]
     kItemNotEnough = 46,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"kActiveSkillFail", Value=47)]
-    kActiveSkillFail = 47,
+    // A line-up skill's level-up result, as the game names it (EC_LINEUP_SKILL_LEVEL_UP), whose
+    // number it takes.
+    [global::ProtoBuf.ProtoEnum(Name=@"kActiveSkillFail", Value=5)]
+    kActiveSkillFail = 5,
 
     // The equipment operation's results the game names so: a strengthening's level-up
     // (EC_SOLID_LEVEL_UP) and a refining's (EC_REFINE_LEVEL_UP), whose numbers they take.

@@ -299,8 +299,9 @@ namespace table
     gold = 51,
     [global::ProtoBuf.ProtoEnum(Name=@"diamond", Value=52)]
     diamond = 52,
-    [global::ProtoBuf.ProtoEnum(Name=@"AWARD_TYPE_PROP", Value=53)]
-    AWARD_TYPE_PROP = 53,
+    // A prop award as the line-up skill and treasure bay screens name it: AWARD_TYPE_PROP_ITEM's number.
+    [global::ProtoBuf.ProtoEnum(Name=@"AWARD_TYPE_PROP", Value=4)]
+    AWARD_TYPE_PROP = 4,
     [global::ProtoBuf.ProtoEnum(Name=@"GRID_AWARD_TYPE_PROP", Value=54)]
     GRID_AWARD_TYPE_PROP = 54,
     [global::ProtoBuf.ProtoEnum(Name=@"GRID_AWARD_TYPE_EQUIP", Value=55)]

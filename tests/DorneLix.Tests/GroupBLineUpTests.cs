@@ -119,6 +119,40 @@ namespace DorneLix.Tests
             Assert.Equal(12, bow.FindCanSolidMaxLevel(10, 20));
         }
 
+        // Line-up skills: learning Sharp Blade (type 0, index 1) sends its type and index; the
+        // server's skill sync puts it at level 1, its curve's top, so its stage is finished.
+        [Fact]
+        public void LearningALineUpSkillSendsItAndTheSyncRaisesIt()
+        {
+            LineUpManager.Instance.Send_MSG_CS_LineUp_Skill_Level_Up(0, 1);
+            var sent = Connection.CacheMessage as MSG_CS_LineUpSkillLevelUp;
+            Assert.Equal(0, sent.skill_type);
+            Assert.Equal(1, sent.skill_index);
+
+            var sync = new MSG_SC_LineUpSkillInfo { version = 2 };
+            sync.skills.Add(new LineUpSkillInfo { type_index = 0, skill_index = 1, level = 1 });
+            Receive(sync);
+            Receive(new MSG_SC_LineUpSkillLevelUp { ret = ErrorCode.EC_LINEUP_SKILL_LEVEL_UP });
+            Assert.Equal(1, LineUpSkillsManager.Instance.LineUpSkillInfo.skills[0].level);
+            Assert.True(LineUpSkillsManager.Instance.StageHasFinished(0));
+        }
+
+        // Line-up skills: Iron Wall's first level needs 2 of the role's 4 Star Crystals, its
+        // second 5, so only the first can be learned.
+        [Fact]
+        public void ALineUpSkillIsLearnableOnlyWithItsMaterials()
+        {
+            var skills = new MSG_SC_LineUpSkillInfo { version = 1 };
+            skills.skills.Add(new LineUpSkillInfo { type_index = 0, skill_index = 0, level = 0 });
+            Receive(skills);
+            Assert.True(LineUpSkillsManager.Instance.SkillOneTypeCanLearnHasRed(0));
+            skills = new MSG_SC_LineUpSkillInfo { version = 2 };
+            skills.skills.Add(new LineUpSkillInfo { type_index = 0, skill_index = 0, level = 1 });
+            Receive(skills);
+            Assert.False(LineUpSkillsManager.Instance.SkillOneTypeCanLearnHasRed(0));
+            Assert.False(LineUpSkillsManager.Instance.StageHasFinished(0));
+        }
+
         // Black iron car: the server's answer to the car's opening keeps its ships for the panel.
         [Fact]
         public void TheCarsOpeningKeepsTheShipsOnTheWay()

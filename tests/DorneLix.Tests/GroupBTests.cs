@@ -21,7 +21,8 @@ namespace DorneLix.Tests
     {
         static readonly string[] Tables = { "hero", "hero_level", "hero_battle_attr", "hero_wake_new", "hero_talent_new", "hero_fate", "hero_skills", "hero_base_skill",
             "battle_leader_skill", "battle_skill", "battle_skill_growth", "battle_asst_skill", "anim", "prop_item", "equip_item", "equip_solid", "equip_solid_rule_new",
-            "equip_refine_rule", "equip_refine_rule_new", "function_config", "global", "utf8_dictionary", "activity", "activity_draw_config", "store_money", "hero_wake" };
+            "equip_refine_rule", "equip_refine_rule_new", "function_config", "global", "utf8_dictionary", "activity", "activity_draw_config", "store_money", "hero_wake",
+            "lineup_skill", "lineup_skill_level" };
 
         private readonly UnityEngine.GameObject root_;
         private readonly bool own_globals_;
@@ -103,7 +104,8 @@ namespace DorneLix.Tests
 
         static System.Reflection.FieldInfo Field(string table)
         {
-            return typeof(TableManager).GetField(table == "anim" ? "motion_anim_" : table == "activity" ? "activities_" : table == "activity_draw_config" ? "activity_draw_configs_" : table + "_");
+            return typeof(TableManager).GetField(table == "anim" ? "motion_anim_" : table == "activity" ? "activities_" : table == "activity_draw_config" ? "activity_draw_configs_"
+                : table.StartsWith("lineup_") ? "line_up_" + table.Substring(7) + "_" : table + "_");
         }
 
         // What the stand-in pushes to a new role (stubs/GameServer/data.json, role_template).
