@@ -239,8 +239,9 @@ namespace table
     // and the server give award kinds by those numbers.
     [global::ProtoBuf.ProtoEnum(Name=@"NONE", Value=22)]
     NONE = 22,
-    [global::ProtoBuf.ProtoEnum(Name=@"AT_ITEM", Value=23)]
-    AT_ITEM = 23,
+    // The prop check's not-enough panel names a prop award so: AWARD_TYPE_PROP_ITEM's number.
+    [global::ProtoBuf.ProtoEnum(Name=@"AT_ITEM", Value=4)]
+    AT_ITEM = 4,
     [global::ProtoBuf.ProtoEnum(Name=@"kAwardProp", Value=24)]
     kAwardProp = 24,
     [global::ProtoBuf.ProtoEnum(Name=@"kAwardEquip", Value=25)]

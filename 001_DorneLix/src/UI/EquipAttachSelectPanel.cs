@@ -152,6 +152,11 @@ namespace DorneLix.UI
         {
             if (UIManager.Instance.IsPanelVisible<SetExchangePanel>())
             {
+                // The chosen equipment goes to the exchange panel's attach page.
+                SetExchangePanel panel = UIManager.Instance.GetPanel<SetExchangePanel>();
+                panel.equip_attach_page.equipAdapter = go.GetComponent<SlotEquipAttachSelect>().GridData as EquipItemAdapter;
+                panel.equip_attach_page.FreshData();
+                Show = false;
             }
         }
 
