@@ -1,0 +1,129 @@
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using DorneLix.Network;
+using DorneLix.UI;
+using proto;
+using UnityEngine;
+using Xunit;
+using static DorneLix.Tests.TestHarness;
+
+namespace DorneLix.Tests
+{
+    /// <summary>
+    /// Group B (issue 17): attaching a magic to equipment, as the game runs it: the UI started
+    /// with the shipped prefabs and tables in a player folder of its own (TestHarness), the role's
+    /// Star Crystals (4) and armour from the stand-in's role, the armour worn on the line-up, touches
+    /// through UICamera.
+    /// </summary>
+    [Collection("Engine")]
+    public class GroupBAttachTests : IDisposable
+    {
+        const BindingFlags All = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
+        readonly List<GameObject> roots = new List<GameObject>();
+        readonly PlayerFolder folder = new PlayerFolder("groupb");
+        readonly UIManager ui;
+
+        public GroupBAttachTests()
+        {
+            ui = BootPlayerFolder(folder, roots);
+            Call<object>("UserManager", "CleanUp");
+            ItemManager.Instance.CleanUp();
+            Connection.CacheMessage = null;
+            Receive(new MSG_SC_UserInfo { version = 1, name = "Arin", level = 5, gold = 1000, diamond = 100 });
+            var items = new MSG_SC_ItemInfo { prop_version = 1, prop_grid_cnt = 100, equip_version = 1, equip_grid_cnt = 100 };
+            items.prop_items.Add(new PropItemInfo { grid_index = 5, prop_item_id = 302, overlap = 4 });
+            items.equip_items.Add(new EquipItemInfo { grid_index = 2, equip_item_id = 1003 });
+            Receive(items);
+            Call<object>("HeroManager", "CleanUp");
+            var heroes = new MSG_SC_HeroInfo { version = 1, is_full = true };
+            heroes.heros.Add(new HeroInfo { grid_index = 0, id = 0, level = 1, star = 1 });
+            Receive(heroes);
+            // The armour worn on the line-up: the select panel lists line-up equipment first.
+            var lineup = new MSG_SC_LineUpInfo { version = 1 };
+            var first = new LineUpInfo { lineup_index = 0 };
+            first.heros.Add(new LineUpPosInfo { hero_index = 0 });
+            first.heros[0].equip_index.Add(2);
+            lineup.lineup_infos.Add(first);
+            lineup.default_linup_indexs.Add(0);
+            Receive(lineup);
+        }
+
+        public void Dispose()
+        {
+            CloseUI(roots);
+            Call<object>("UserManager", "CleanUp");
+            LineUpManager.Instance.CleanUp();
+            DeletePlayerFolder(folder);
+        }
+
+        Panel Get(string panel)
+        {
+            return ui.GetPanel(typeof(Panel).Assembly.GetType("DorneLix.UI." + panel, true));
+        }
+
+        void Tap(Component panel, string path)
+        {
+            UICamera.Click(panel.transform.Find(path).gameObject);
+            Frames(20);
+        }
+
+        // A list's row of that name, wherever the list keeps it.
+        static Transform Row(Transform t, string name)
+        {
+            if (t.name == name) return t;
+            for (int i = 0; i < t.childCount; i++)
+            {
+                Transform found = Row(t.GetChild(i), name);
+                if (found != null) return found;
+            }
+            return null;
+        }
+
+        // The attach page with the armour chosen in the select panel.
+        Panel AttachPageWithTheArmour()
+        {
+            Type type = typeof(Panel).Assembly.GetType("DorneLix.UI.SetExchangePanel", true);
+            ui.StartCoroutine(ui.AsyncGetPanel(type, p => type.GetMethod("Open").Invoke(p, new[] { Enum.ToObject(type.GetNestedType("Page"), 0) })));
+            Frames(20);
+            Panel exchange = Get("SetExchangePanel");
+            Tap(exchange, "equip_attach_page/obj_add");
+            Panel select = Get("EquipAttachSelectPanel");
+            UICamera.Click(Row(select.transform, "item0000").Find("obj_choose_").gameObject);
+            Frames(20);
+            Assert.False(select.Show);
+            Tap(exchange, "equip_attach_page/obj_attach_btns_0");
+            return exchange;
+        }
+
+        // Attach: Flame (subtype 1: a Star Crystal and 200 gold) on the chosen armour sends its grid
+        // and subtype from the confirm panel; the server's success answer opens the success panel.
+        [Fact]
+        public void AttachingSendsTheEquipmentAndSubtypeAndTheAnswerShowsTheSuccess()
+        {
+            Panel exchange = AttachPageWithTheArmour();
+            Transform flame = exchange.transform.Find("equip_attach_page/containerScrollView/script_grid").GetChild(0);
+            Tap(flame, "obj_select");
+            Tap(Get("EquipAttachConfirmPanel"), "obj_attach");
+            var sent = Connection.CacheMessage as MSG_CS_EquipAttach;
+            Assert.Equal(2u, sent.grid_id);
+            Assert.Equal(1u, sent.sub_id);
+
+            Receive(new MSG_SC_EquipAttach { ret = ErrorCode.SUCCESS });
+            Frames(120);
+            Assert.True(Get("EquipAttachSuccessPanel").Show);
+        }
+
+        // Attach: Frost needs 5 Star Crystals of the 4 owned: its button opens the not-enough
+        // panel and nothing is sent.
+        [Fact]
+        public void AnAttachShortOfMaterialsOpensTheNotEnoughPanel()
+        {
+            Panel exchange = AttachPageWithTheArmour();
+            Transform frost = exchange.transform.Find("equip_attach_page/containerScrollView/script_grid").GetChild(1);
+            Tap(frost, "obj_go_to_get");
+            Assert.Null(Connection.CacheMessage as MSG_CS_EquipAttach);
+            Assert.True(Get("NeedNotEnoughPanel").Show);
+        }
+    }
+}
