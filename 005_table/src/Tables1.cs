@@ -239,8 +239,9 @@ namespace table
     // and the server give award kinds by those numbers.
     [global::ProtoBuf.ProtoEnum(Name=@"NONE", Value=22)]
     NONE = 22,
-    [global::ProtoBuf.ProtoEnum(Name=@"AT_ITEM", Value=23)]
-    AT_ITEM = 23,
+    // The prop check's not-enough panel names a prop award so: AWARD_TYPE_PROP_ITEM's number.
+    [global::ProtoBuf.ProtoEnum(Name=@"AT_ITEM", Value=4)]
+    AT_ITEM = 4,
     [global::ProtoBuf.ProtoEnum(Name=@"kAwardProp", Value=24)]
     kAwardProp = 24,
     [global::ProtoBuf.ProtoEnum(Name=@"kAwardEquip", Value=25)]
@@ -299,8 +300,9 @@ namespace table
     gold = 51,
     [global::ProtoBuf.ProtoEnum(Name=@"diamond", Value=52)]
     diamond = 52,
-    [global::ProtoBuf.ProtoEnum(Name=@"AWARD_TYPE_PROP", Value=53)]
-    AWARD_TYPE_PROP = 53,
+    // A prop award as the line-up skill and treasure bay screens name it: AWARD_TYPE_PROP_ITEM's number.
+    [global::ProtoBuf.ProtoEnum(Name=@"AWARD_TYPE_PROP", Value=4)]
+    AWARD_TYPE_PROP = 4,
     [global::ProtoBuf.ProtoEnum(Name=@"GRID_AWARD_TYPE_PROP", Value=54)]
     GRID_AWARD_TYPE_PROP = 54,
     [global::ProtoBuf.ProtoEnum(Name=@"GRID_AWARD_TYPE_EQUIP", Value=55)]
