@@ -778,8 +778,10 @@ namespace proto
 
         // Named only by the game. Those the game reads as a wire member take its number; the
         // serializer has none for the rest, so they take the numbers after the last one it knows.
-        [global::ProtoBuf.ProtoEnum(Name=@"RQT_SELF", Value=2)]
-        RQT_SELF = 2,
+        // The guild wars ranking asks for the server's list of guilds (its own guild sorts
+        // first): the wire's server query (0).
+        [global::ProtoBuf.ProtoEnum(Name=@"RQT_SELF", Value=0)]
+        RQT_SELF = 0,
 
         [global::ProtoBuf.ProtoEnum(Name=@"HERO_SCORE", Value=3)]
         HERO_SCORE = 3,
