@@ -1456,8 +1456,8 @@ namespace proto
         [global::ProtoBuf.ProtoEnum(Name=@"TS_PREPARE", Value=3)]
         TS_PREPARE = 3,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"TS_MARCHING", Value=6)]
-        TS_MARCHING = 6,
+        [global::ProtoBuf.ProtoEnum(Name=@"TS_MARCHING", Value=3)]
+        TS_MARCHING = 3,
 
         [global::ProtoBuf.ProtoEnum(Name=@"TS_1V1_MATCHING", Value=7)]
         TS_1V1_MATCHING = 7,

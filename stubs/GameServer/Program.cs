@@ -14,12 +14,14 @@
 // - MSG_CSC_HeartBeat is answered in kind when it awaits a reply (seq not 0); every packet's
 //   header carries the server time.
 // - any other request gets the replies listed under its message name in "replies", or under
-//   "<name> <field>=<value> ..." when the request has those values; with none listed its name is
+//   "<name> <field>=<value> ..." when the request has those values (the listing with the most
+//   values first); with none listed its name is
 //   logged. In them "$sent.<field>" stands for that field of the request, or of the last request
 //   that had it (a field's field or a list's item by its dotted path, e.g. cmd.cmd_params.0);
 //   "$seq" stands for the request's packet sequence number (rising with each request).
 // - live battles (live_battle in the data), the battle server's part, a plain relay with no game
-//   rules: a request named in live_battle.join makes its sender wait; once live_battle.players
+//   rules: a request named in live_battle.join (by name, or "name field=value ..." as in replies)
+//   makes its sender wait; once live_battle.players
 //   wait, each of them gets live_battle.start_battle with the players and a new battlefield id.
 //   When every player has sent MSG_CS_FinishLoading, each gets live_battle.finish_loading_ack.
 //   MSG_CSC_BattleTick is answered in kind; every tick (live_battle.tick_ms) each player gets one
@@ -238,7 +240,8 @@ static class Program
                 }
                 peer.values["seq"] = (int)seq;
                 string name = message.GetType().Name;
-                JsonArray replies = data["replies"]?.AsObject().Where(kv => kv.Key.StartsWith(name + " ") && kv.Key.Split(' ').Skip(1).All(c => peer.values.TryGetValue("sent." + c.Split('=')[0], out JsonNode v) && v?.ToString() == c.Split('=')[1]))
+                Func<string, bool> picks = key => key.StartsWith(name + " ") && key.Split(' ').Skip(1).All(c => peer.values.TryGetValue("sent." + c.Split('=')[0], out JsonNode v) && v?.ToString() == c.Split('=')[1]);
+                JsonArray replies = data["replies"]?.AsObject().Where(kv => picks(kv.Key)).OrderByDescending(kv => kv.Key.Split(' ').Length)
                     .Select(kv => kv.Value.AsArray()).FirstOrDefault() ?? data["replies"]?[name]?.AsArray();
                 if (replies == null)
                 {
@@ -249,7 +252,7 @@ static class Program
                 {
                     foreach (var kv in reply) Send(peer, seq, kv.Key, kv.Value);
                 }
-                if (data["live_battle"]["join"].AsArray().Any(n => (string)n == message.GetType().Name)) Join(peer);
+                if (data["live_battle"]["join"].AsArray().Any(n => (string)n == name || picks((string)n))) Join(peer);
                 if (message is proto.MSG_CS_EndBattle) Leave(peer);
                 break;
         }

@@ -415,5 +415,94 @@ namespace DorneLix.Tests
             Panel invite = Get("TeamTwoInvitePanel");
             Assert.True(invite != null && invite.Show);
         }
+
+        // After a won stage: the stand-in's MSG_SC_ExploreSyn gives the stage three stars, and back
+        // on the map the chapter's star award that the gain reached opens.
+        [Fact]
+        public void WonStageReachingAStarAwardOpensTheChapterAward()
+        {
+            Boot();
+            EnterRole();
+            object explore = Game("ExploreManager");
+            Call(Call(explore, "get_BattleCache"), "Init", proto.ExploreMapType.NORMAL, 1, 0);
+            var syn = new proto.MSG_SC_ExploreSyn { version = 2 };
+            syn.stages.Add(new proto.ExploreStageSynInfo { section_index = 1, map_type = 0, stage_index = 0, is_finish = true, star_flag = 7 });
+            dispatcher.Execute(syn);
+            ui.StartCoroutine((System.Collections.IEnumerator)Call(explore, "BackToMap_Finished", (object)null));
+            Frames(40);
+            Panel award = Get("ChapterAwardPanel");
+            Assert.True(award != null && award.Show);
+            var slots = Field<List<SlotChapterAward>>(award, "slotAwardList");
+            Assert.True(slots[0].getAwardBtn[1].activeSelf);   // 3 stars of 3: can be claimed
+        }
+
+        // After a won stage: finishing a chapter's last stage opens the next chapter; its
+        // completion shows, and going on to a chapter above the role's level shows its challenge.
+        [Fact]
+        public void WonLastStageCompletesTheChapterAndShowsTheNextChallenge()
+        {
+            Boot();
+            EnterRole();
+            var info = new proto.MSG_SC_ExploreInfo { version = 2 };
+            byte[] normal = new byte[60];   // three chapters
+            normal[0] = 0x0F; normal[1] = 0x07; normal[2] = 0x0F; normal[20] = 0x03; normal[21] = 0x03;
+            info.stage_status.Add(normal);
+            info.stage_status.Add(new byte[40]);
+            info.map_award_flag.Add(new byte[] { 0x01 });
+            info.map_award_flag.Add(new byte[] { 0x00 });
+            dispatcher.Execute(info);
+            object explore = Game("ExploreManager");
+            Call(Call(explore, "get_BattleCache"), "Init", proto.ExploreMapType.NORMAL, 1, 2);
+            var syn = new proto.MSG_SC_ExploreSyn { version = 3 };
+            syn.stages.Add(new proto.ExploreStageSynInfo { section_index = 1, map_type = 0, stage_index = 2, is_finish = true, star_flag = 7 });
+            dispatcher.Execute(syn);
+            ui.StartCoroutine((System.Collections.IEnumerator)Call(explore, "BackToMap_Finished", (object)null));
+            Frames(40);
+            Panel completion = Get("ChapterCompletionPanel");
+            Assert.True(completion != null && completion.Show);
+            Assert.Equal("The Ashen Pass", Field<UILabel>(completion, "lb_chapter_name").text);
+            Tap(Field<GameObject>(completion, "obj_confirm_btn"));
+            Frames(10);
+            Panel challenge = Get("ChapterChallengePanel");
+            Assert.True(challenge != null && challenge.Show);
+            Assert.Equal("Level 10 required", Field<UILabel>(challenge, "lb_level").text);
+        }
+
+        // Team co-op matching: the team list's match button sends MSG_CS_TeamAutoMatch; the
+        // stand-in's reply (matching started, the matched group, the team waiting for its members'
+        // confirmation) opens the waiting panel with its countdown, and confirming sends
+        // MSG_CS_TeamStartConfirm, on which the battle starts.
+        [Fact]
+        public void TeamMatchWaitsForTheConfirmThatStartsTheBattle()
+        {
+            Boot();
+            EnterRole();
+            var activities = new proto.MSG_SC_ActivityInfo { version = 1, full = true };
+            activities.infos.Add(new proto.ActivityInfo { id = 4, display = true, open = true, state = proto.ActivityStateFlag.ASF_STATE_START, maxtimes = 2 });
+            dispatcher.Execute(activities);
+            dispatcher.Execute(new proto.MSG_SC_TeamInfo { info = new proto.TeamInfo { id = -1 } });
+            GlobalVars.Instance.sceneState = eSceneState.kMain;
+            var custom = new proto.TeamCustomInfo { activity_info = new proto.ActivityTeamCustomInfo { activity_id = 4, diff_index = 0 } };
+            dispatcher.Execute(new proto.MSG_SC_TeamList { custom = custom });
+            Frames(20);
+            Tap(Field<GameObject>(Get("TeamDetailPanel"), "autoTeamButton"));
+            var match = (proto.MSG_CS_TeamAutoMatch)Connection.CacheMessage;
+            Assert.Equal(4u, match.custom.activity_info.activity_id);
+
+            Receive(new proto.MSG_SC_TeamAutoMatch { ret = 0 });
+            Assert.Equal("Matching started.", Notice());
+            var me = new proto.TeamMemberInfo { guid = NetworkManager.Instance.Guid, name = "Arin", level = 5 };
+            var group = new proto.MSG_SC_TeamGroupSync();
+            group.teams.Add(new proto.MSG_SC_TeamGroupSync.TeamInfo { members = { me } });
+            Receive(group);
+            var team = new proto.TeamInfo { id = 10, name = "Arin", custom = match.custom, state = proto.TeamState.TS_MARCHING, max_member_cnt = 2, members = { me } };
+            Receive(new proto.MSG_SC_TeamInfo { version = 3, match_state = proto.AutoMatchState.MatchSuccess, info = team });
+            Frames(20);
+            Panel waiting = Get("TeamWaitingPanel");
+            Assert.True(waiting != null && waiting.Show);
+            Assert.Equal("Confirm within 15 s.", Field<UILabel>(waiting, "lb_counting").text);
+            Tap(Field<GameObject>(waiting, "btn_confirm"));
+            Assert.True(((proto.MSG_CS_TeamStartConfirm)Connection.CacheMessage).confirm);
+        }
     }
 }
