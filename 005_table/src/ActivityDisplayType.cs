@@ -29,7 +29,10 @@ namespace table
     ACTIVITY_DISPLAY_TYPE_MAX = 7,
     // Named by the game code only. ACT_NONE, ACT_PVE_SINGLE, ACT_PVE_TEAM, ACT_NORMAL, ACT_DRAW
     // and ACTIVITY_DISPLAY_LOTTERY are its names of the display kinds above (ActivityAdapter
-    // picks an adapter by them); the rest follow the members above.
+    // picks an adapter by them); so are the main city's three activity buttons' kinds with
+    // ActivityNormalPanel's titles: UNLIMIT_ACTIVITY and ActivityDisplayType_Normal are NORMAL,
+    // SPECIAL_PACKAGE and ActivityDisplayType_Gift GIFT, STRENGTH_TASK and ActivityDisplayType_Task
+    // TASK. The rest follow the members above.
     [global::ProtoBuf.ProtoEnum(Name=@"kMainPanelRank", Value=8)]
     kMainPanelRank = 8,
     [global::ProtoBuf.ProtoEnum(Name=@"ACTIVITY_DISPLAY_LOTTERY", Value=6)]
@@ -48,28 +51,28 @@ namespace table
     ACT_DRAW = 6,
     [global::ProtoBuf.ProtoEnum(Name=@"ACT_PAGE", Value=16)]
     ACT_PAGE = 16,
-    [global::ProtoBuf.ProtoEnum(Name=@"SPECIAL_PACKAGE", Value=17)]
-    SPECIAL_PACKAGE = 17,
-    [global::ProtoBuf.ProtoEnum(Name=@"UNLIMIT_ACTIVITY", Value=18)]
-    UNLIMIT_ACTIVITY = 18,
-    [global::ProtoBuf.ProtoEnum(Name=@"STRENGTH_TASK", Value=19)]
-    STRENGTH_TASK = 19,
+    [global::ProtoBuf.ProtoEnum(Name=@"SPECIAL_PACKAGE", Value=4)]
+    SPECIAL_PACKAGE = 4,
+    [global::ProtoBuf.ProtoEnum(Name=@"UNLIMIT_ACTIVITY", Value=3)]
+    UNLIMIT_ACTIVITY = 3,
+    [global::ProtoBuf.ProtoEnum(Name=@"STRENGTH_TASK", Value=5)]
+    STRENGTH_TASK = 5,
     [global::ProtoBuf.ProtoEnum(Name=@"REFRESH_TYPE", Value=20)]
     REFRESH_TYPE = 20,
     [global::ProtoBuf.ProtoEnum(Name=@"BATTLE_DISPLAY", Value=21)]
     BATTLE_DISPLAY = 21,
-    [global::ProtoBuf.ProtoEnum(Name=@"ActivityDisplayType_Normal", Value=22)]
-    ActivityDisplayType_Normal = 22,
-    [global::ProtoBuf.ProtoEnum(Name=@"ActivityDisplayType_Gift", Value=23)]
-    ActivityDisplayType_Gift = 23,
+    [global::ProtoBuf.ProtoEnum(Name=@"ActivityDisplayType_Normal", Value=3)]
+    ActivityDisplayType_Normal = 3,
+    [global::ProtoBuf.ProtoEnum(Name=@"ActivityDisplayType_Gift", Value=4)]
+    ActivityDisplayType_Gift = 4,
     [global::ProtoBuf.ProtoEnum(Name=@"ActivityDisplayType_News", Value=24)]
     ActivityDisplayType_News = 24,
     [global::ProtoBuf.ProtoEnum(Name=@"ActivityDisplayType_Newbie", Value=25)]
     ActivityDisplayType_Newbie = 25,
     [global::ProtoBuf.ProtoEnum(Name=@"ActivityDisplayType_Online", Value=26)]
     ActivityDisplayType_Online = 26,
-    [global::ProtoBuf.ProtoEnum(Name=@"ActivityDisplayType_Task", Value=27)]
-    ActivityDisplayType_Task = 27,
+    [global::ProtoBuf.ProtoEnum(Name=@"ActivityDisplayType_Task", Value=5)]
+    ActivityDisplayType_Task = 5,
     [global::ProtoBuf.ProtoEnum(Name=@"ActivityDisplayType_VipWeek", Value=28)]
     ActivityDisplayType_VipWeek = 28
   }
