@@ -1,0 +1,212 @@
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using DorneLix.Network;
+using DorneLix.UI;
+using UnityEngine;
+using Xunit;
+using static DorneLix.Tests.TestHarness;
+
+namespace DorneLix.Tests
+{
+    /// <summary>
+    /// Group D's activities as the game runs them: the UI started on the shipped prefabs and
+    /// tables in a player folder of its own, the role's activities and the stand-in's replies
+    /// (stubs/GameServer/data.json) through the game's dispatcher, touches through UICamera.
+    /// </summary>
+    [Collection("Engine")]
+    public class GroupDActivityTests : IDisposable
+    {
+        const BindingFlags All = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
+        readonly List<GameObject> roots = new List<GameObject>();
+        readonly PlayerFolder folder = new PlayerFolder("groupd-activity");
+        readonly Dispatcher dispatcher = new Dispatcher();
+        UIManager ui;
+
+        static Type GameType(string name)
+        {
+            return typeof(Panel).Assembly.GetType("DorneLix." + name, true);
+        }
+
+        static object Call(object o, string method, params object[] args)
+        {
+            foreach (MethodInfo m in o.GetType().GetMethods(All))
+                if (m.Name == method && m.GetParameters().Length == args.Length
+                    && (args.Length == 0 || m.GetParameters()[0].ParameterType == args[0].GetType()))
+                    return m.Invoke(o, args);
+            throw new MissingMethodException(o.GetType().Name, method);
+        }
+
+        static T Field<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, All).GetValue(o);
+        }
+
+        static object Users()
+        {
+            return GameType("UserManager").GetProperty("Instance").GetValue(null);
+        }
+
+        void Boot()
+        {
+            ui = TestHarness.BootPlayerFolder(folder, roots);
+            Call(Users(), "CleanUp");
+            ActivityManager.Instance.CleanUp();
+            Connection.CacheMessage = null;
+            dispatcher.Execute(new proto.MSG_SC_UserInfo { version = 1, name = "Arin", level = 5, energy = 60, gold = 1000, diamond = 100 });
+        }
+
+        public void Dispose()
+        {
+            TestHarness.CloseUI(roots);
+            Call(Users(), "CleanUp");
+            ActivityManager.Instance.CleanUp();
+            TestHarness.DeletePlayerFolder(folder);
+        }
+
+        Panel Open(string panel, params object[] args)
+        {
+            Type type = GameType("UI." + panel);
+            ui.StartCoroutine(ui.AsyncGetPanel(type, p => Call(p, "Open", args)));
+            Frames(20);
+            Panel shown = ui.GetPanel(type);
+            Assert.True(shown != null && shown.Show, panel + " shown");
+            return shown;
+        }
+
+        void Tap(GameObject go)
+        {
+            UICamera.Click(go);
+            Frames(20);
+        }
+
+        static GameObject Find(Panel panel, string path)
+        {
+            Transform t = panel.transform.Find(path);
+            Assert.True(t != null, path);
+            return t.gameObject;
+        }
+
+        string Notice()
+        {
+            return ui.noticePanel.transform.Find("background/text_area").GetComponent<UILabel>().text;
+        }
+
+        // The role's activities as the stand-in pushes them: an open and a closed plain page, the
+        // king's order with its counters (order points 2, three orders done, one award tier taken).
+        static proto.MSG_SC_ActivityInfo Activities(int pushState)
+        {
+            var info = new proto.MSG_SC_ActivityInfo { version = 1, full = true };
+            info.infos.Add(new proto.ActivityInfo { id = 13, display = true, open = true, state = (proto.ActivityStateFlag)1 });
+            info.infos.Add(new proto.ActivityInfo { id = 14, display = true, open = false });
+            info.infos.Add(new proto.ActivityInfo { id = 15, display = false, open = true, state = (proto.ActivityStateFlag)pushState });
+            info.infos.Add(KingOrder(1));
+            return info;
+        }
+
+        static proto.ActivityInfo KingOrder(int tiersTaken)
+        {
+            var king = new proto.ActivityInfo { id = 38, display = true, open = true, state = (proto.ActivityStateFlag)1, times = 1, maxtimes = 5 };
+            for (int i = 0; i < 25; i++)
+                king.counters.Add(i == 22 ? 3 : i == 23 ? 3 - tiersTaken : i == 24 ? tiersTaken : 0);
+            return king;
+        }
+
+        // The main city's activity button opens the plain activities: each tab shows its page, an
+        // open one its text and jump button, a closed one the level it opens at; the king's order
+        // tab loads its own page, which asks the server for the day's order.
+        [Fact]
+        public void ActivityPanelShowsEachKindOfPage()
+        {
+            Boot();
+            dispatcher.Execute(Activities(0));
+            Panel panel = Open("ActivityNormalPanel", table.ActivityDisplayType.UNLIMIT_ACTIVITY);
+            Assert.Equal("Events", Field<UILabel>(panel, "open_type_name").text);
+            Assert.Equal("Search the wrecks on the shore for lost goods.", Field<UILabel>(panel, "script_desc").text);
+            Assert.True(Field<UIButton>(panel, "script_btn_jump").gameObject.activeSelf);
+
+            Tap(Find(panel, "script_container_tabs/grid/slot300000000002/toggle_"));
+            Assert.Equal("The festival opens at level 20.", Field<UILabel>(panel, "script_desc").text);
+            Assert.False(Field<UIButton>(panel, "script_btn_jump").gameObject.activeSelf);
+
+            Tap(Find(panel, "script_container_tabs/grid/slot000000000003/toggle_"));
+            Assert.IsType<proto.MSG_CS_KinglyOrderOpen>(Connection.CacheMessage);
+            Assert.False(Field<GameObject>(panel, "script_default_content_page").activeSelf);
+        }
+
+        // The king's order award panel lists the award tiers by orders done; taking an award sends
+        // MSG_CS_ActivityKinglyOrderAutoAward, and the reply's counters mark the next tier taken.
+        [Fact]
+        public void KingOrderAwardIsTaken()
+        {
+            Boot();
+            dispatcher.Execute(Activities(0));
+            Panel panel = Open("ActivityNormalPanel", 38);
+            dispatcher.Execute(new proto.MSG_SC_KinglyOrderOpen { event_id = 0 });
+            Frames(5);
+            GameObject page = (GameObject)Call(panel, "GetPage", 38);
+            Assert.Equal("Mira and Thorn need supplies for the march.", page.GetComponent<ActivityKingOrderPage>().lb_order_des.text);
+
+            Tap(page.GetComponent<ActivityKingOrderPage>().obj_get_awards);
+            var award = ui.GetPanel<ActivityKingOrderAwardPanel>();
+            Assert.True(award != null && award.Show);
+            Assert.Equal("Orders done: 3", award.lb_finish_time.text);
+            var items = Field<List<KingOrderAwardItem>>(award, "awardList");
+            Assert.True(items[0].obj_ok.activeSelf);
+            Assert.False(items[1].obj_ok.activeSelf);
+
+            Tap(award.obj_get_award);
+            Assert.IsType<proto.MSG_CS_ActivityKinglyOrderAutoAward>(Connection.CacheMessage);
+            var update = new proto.MSG_SC_ActivityInfo { version = 2, full = false };
+            update.infos.Add(KingOrder(2));
+            dispatcher.Execute(update);
+            dispatcher.Execute(new proto.MSG_SC_ActivityKinglyOrderAutoAward { ret = 0 });
+            Frames(5);
+            Assert.True(items[1].obj_ok.activeSelf);
+        }
+
+        // The seven-day tasks: the final award waits for a finished mission (the game's notice), a
+        // done mission's award goes out as MSG_CS_MissionSubmit, and the reply counts it.
+        [Fact]
+        public void OpenServiceTaskAwardIsSubmitted()
+        {
+            Boot();
+            var tasks = new proto.MSG_SC_BTaskInfo { version = 1, is_full = true, cur_day = 1, complete_mission_num = 0 };
+            tasks.mission.Add(new proto.MissionAcceptedInfo { id = 6001, state = proto.MissionState.COMPLETED, objects = { 1 } });
+            tasks.mission.Add(new proto.MissionAcceptedInfo { id = 6002, state = proto.MissionState.ACCEPTED, objects = { 1 } });
+            dispatcher.Execute(tasks);
+            Panel panel = Open("OpenServiceTaskPanel");
+            Assert.Equal("0/3", Field<UILabel>(panel, "lb_final_cnt_desc").text);
+
+            Tap(Field<GameObject>(panel, "bt_final_award_gray"));
+            Assert.Equal("Finish a mission first to take the final award.", Notice());
+
+            Tap(Find(panel, "slot_container_/grid/item0000/obj_get_award_btn"));
+            var submit = Assert.IsType<proto.MSG_CS_MissionSubmit>(Connection.CacheMessage);
+            Assert.Equal(6001, submit.id);
+            var done = new proto.MSG_SC_BTaskInfo { version = 2, is_full = false, complete_mission_num = 1 };
+            done.mission.Add(new proto.MissionAcceptedInfo { id = 6001, state = proto.MissionState.FINISHED, objects = { 1 } });
+            dispatcher.Execute(done);
+            Frames(5);
+            Assert.Equal("1/3", Field<UILabel>(panel, "lb_final_cnt_desc").text);
+        }
+
+        // The activity push: its pictures are listed only while their activity runs; the panel
+        // shows them one a tap and closes after the last.
+        [Fact]
+        public void ActivityPushShowsItsPicturesOneATap()
+        {
+            Boot();
+            dispatcher.Execute(Activities(0));
+            Assert.Empty(ui.SetPushList());
+            dispatcher.Execute(Activities(1));
+            List<table.ActivityPushRecord> pushes = ui.SetPushList();
+            Assert.Equal(2, pushes.Count);
+            Panel push = Open("ActivityPushPanel", pushes);
+            Tap(push.GetComponent<ActivityPushPanel>().obj_collider);
+            Assert.True(push.Show);
+            Tap(push.GetComponent<ActivityPushPanel>().obj_collider);
+            Assert.False(push.Show);
+        }
+    }
+}
