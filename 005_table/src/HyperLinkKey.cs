@@ -2,8 +2,9 @@ namespace table
 {
   /// <summary>
   /// Members as the game code names them. No Read/Write code gives their numbers; the links the
-  /// code writes do ("2:..." a goods link, "3:0,guid,name" a user, "9:..." a praise), so they run
-  /// from 1 in the order the code first uses them.
+  /// game writes give function 1, goods 2, user 3 ("3:0,guid,name"), team 4, red packet 7 and praise
+  /// 9 (Shared/HyperLink.cs, FuncJump's urls, the goods links); the rest follow in the order the code
+  /// first uses them.
   /// </summary>
   [global::ProtoBuf.ProtoContract(Name=@"HyperLinkKey")]
   public enum HyperLinkKey
@@ -20,10 +21,10 @@ namespace table
     HL_STORY = 5,
     [global::ProtoBuf.ProtoEnum(Name=@"HL_GUILD_INVITE", Value=6)]
     HL_GUILD_INVITE = 6,
-    [global::ProtoBuf.ProtoEnum(Name=@"HL_TBAY_INVITE", Value=7)]
-    HL_TBAY_INVITE = 7,
-    [global::ProtoBuf.ProtoEnum(Name=@"HL_RED_PACKAGE", Value=8)]
-    HL_RED_PACKAGE = 8,
+    [global::ProtoBuf.ProtoEnum(Name=@"HL_TBAY_INVITE", Value=8)]
+    HL_TBAY_INVITE = 8,
+    [global::ProtoBuf.ProtoEnum(Name=@"HL_RED_PACKAGE", Value=7)]
+    HL_RED_PACKAGE = 7,
     [global::ProtoBuf.ProtoEnum(Name=@"HL_PRIASE", Value=9)]
     HL_PRIASE = 9
   }
