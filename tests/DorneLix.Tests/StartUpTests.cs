@@ -96,7 +96,8 @@ namespace DorneLix.Tests
                 root.SetActive(true);
 
                 DateTime end = DateTime.Now.AddSeconds(30);
-                Func<bool> finished = () => { lock (log) return log.Exists(l => l.Contains("Finished, Has Error:")); };
+                // The table loader's monitor logs its end a frame after the tables are read, so both ends are awaited.
+                Func<bool> finished = () => { lock (log) return log.Exists(l => l.Contains("Finished, Has Error:")) && log.Exists(l => l.Contains("load all table")); };
                 while (!finished() && DateTime.Now < end)
                 {
                     ResOper.BuildConfig config = InitGame.Instance.build_config;
