@@ -11,20 +11,21 @@ using static DorneLix.Tests.TestHarness;
 namespace DorneLix.Tests
 {
     /// <summary>
-    /// Group B (issue 17): attaching a magic to equipment, as the game runs it: the UI started
+    /// Group B (issue 17): attaching a magic to equipment and the equipment's fate list, as the
+    /// game runs them: the UI started
     /// with the shipped prefabs and tables in a player folder of its own (TestHarness), the role's
     /// Star Crystals (4) and armour from the stand-in's role, the armour worn on the line-up, touches
     /// through UICamera.
     /// </summary>
     [Collection("Engine")]
-    public class GroupBAttachTests : IDisposable
+    public class GroupBEquipmentTests : IDisposable
     {
         const BindingFlags All = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
         readonly List<GameObject> roots = new List<GameObject>();
         readonly PlayerFolder folder = new PlayerFolder("groupb");
         readonly UIManager ui;
 
-        public GroupBAttachTests()
+        public GroupBEquipmentTests()
         {
             ui = BootPlayerFolder(folder, roots);
             Call<object>("UserManager", "CleanUp");
@@ -112,6 +113,19 @@ namespace DorneLix.Tests
             Receive(new MSG_SC_EquipAttach { ret = ErrorCode.SUCCESS });
             Frames(120);
             Assert.True(Get("EquipAttachSuccessPanel").Show);
+        }
+
+        // Fate list: the detail of an equipment on sale (the goblin merchant's Iron Sword) opens its
+        // fate list from the fate button.
+        [Fact]
+        public void TheEquipmentDetailsFateButtonOpensTheFateList()
+        {
+            Type type = typeof(Panel).Assembly.GetType("DorneLix.UI.EquipDetailPanel", true);
+            Type open_type = typeof(Panel).Assembly.GetType("DorneLix.UI.EquipDetailPanelOpenType", true);
+            ui.StartCoroutine(ui.AsyncGetPanel(type, p => type.GetMethod("Open", new[] { typeof(uint), open_type }).Invoke(p, new[] { (object)1001u, Enum.Parse(open_type, "Drop") })));
+            Frames(20);
+            Tap(Get("EquipDetailPanel"), "fate_btn");
+            Assert.True(Get("EquipFateListPanel").Show);
         }
 
         // Attach: Frost needs 5 Star Crystals of the 4 owned: its button opens the not-enough
