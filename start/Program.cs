@@ -10,7 +10,8 @@
 // (seconds of the player's clock before the next line; it runs on while the game is paused);
 // "name#k" in a path is the k-th, from 0, of the objects so named under one parent. The
 // screen is printed each time the shown panels change and after each touch: each shown panel's
-// name with the texts of its visible labels (without their markup).
+// name with the texts of its visible labels (without their markup) and the values of its visible
+// sliders (a status bar's HP, for one).
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -177,6 +178,8 @@ static class Program
             Console.WriteLine(Name(p.gameObject));
             foreach (UILabel l in p.GetComponentsInChildren<UILabel>())
                 if (l.panel == p && l.isVisible && !string.IsNullOrEmpty(l.text)) Console.WriteLine("  " + NGUIText.StripSymbols(l.text).Replace("\n", " "));
+            foreach (UISlider b in p.GetComponentsInChildren<UISlider>())
+                if (b.foregroundWidget != null && b.foregroundWidget.panel == p && b.foregroundWidget.isVisible) Console.WriteLine("  " + Name(b.gameObject) + " " + b.value.ToString("0.00", CultureInfo.InvariantCulture));
         }
         Console.WriteLine("----------------");
     }
