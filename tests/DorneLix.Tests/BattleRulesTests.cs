@@ -56,6 +56,7 @@ namespace DorneLix.Tests
             CameraManager.Instance.Use("battle");
 
             Character.Configuration hero = Config(0, 1, AOAttr.Build(Attr.Health, 500, Attr.Mana, 100, Attr.Attack, 100, Attr.Defence, 50), 0);
+            hero.ais = new List<int>(TableManager.Instance.hero_.GetRecord(0).ais);
             Character.Configuration monster = Config(1, 2, AOAttr.Build(Attr.Health, 100, Attr.Attack, 10, Attr.Defence, 10), 1);
             monster.ais = new List<int> { 1 };
             var configs = new List<BattlePlayer.CacheConfig>
@@ -133,6 +134,25 @@ namespace DorneLix.Tests
             Assert.InRange(Vector3.Distance(mMonster.position, mHero.position), 0f, 2.5f);
             Assert.Equal(mHero.targetObject, mMonster.ai.target);
             Assert.InRange(mHero.status.hp, 1, 499);
+        }
+
+        // A hero the player does not lead (its AI in the slot ControllerInitializer gives such
+        // heroes: hero 0's AI 2, behaviour tree AI/hero) casts its skill at the monster it sees,
+        // and again once the cooldown allows.
+        [Fact]
+        public void AHeroNotLedByThePlayerFightsTheMonster()
+        {
+            mHero.controller.controller = new AIController(AIController.Type.Monster);
+            mHero.status.sp = 100;
+            Steps((int)(1f / Time.fixedDeltaTime));
+            Assert.Equal(mMonster.targetObject, mHero.ai.target);
+            int hp = mMonster.status.hp;
+            Assert.InRange(hp, 1, 99);
+            Assert.Equal(80, mHero.status.sp);
+
+            Steps((int)(2.2f / Time.fixedDeltaTime));
+            Assert.InRange(mMonster.status.hp, 0, hp - 1);
+            Assert.Equal(60, mHero.status.sp);
         }
 
         // Skill 0 costs 20 SP and has a 2 s cooldown: with 30 SP it casts once; it is refused
