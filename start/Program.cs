@@ -5,10 +5,12 @@
 // come from standard input, one a line: "tap <name or path of an object>", "type <name or path>
 // <text>" (an input field; no text empties it), "drag <x0> <y0> <x1> <y1> <seconds>" (a finger on
 // the screen moved from one point to the other, in pixels, then lifted: the battle's joystick),
-// "drop <object> <onto>" (an object pressed, dragged onto another and let go there) and
-// "wait <seconds>" (game seconds before the next line). The screen is
-// printed each time the shown panels change and after each touch: each shown panel's name with
-// the texts of its visible labels (without their markup).
+// "drop <object> <onto>" (an object pressed, dragged onto another and let go there), "hold
+// <object> <seconds>" (an object pressed, held that long, then let go) and "wait <seconds>"
+// (seconds of the player's clock before the next line; it runs on while the game is paused);
+// "name#k" in a path is the k-th, from 0, of the objects so named under one parent. The
+// screen is printed each time the shown panels change and after each touch: each shown panel's
+// name with the texts of its visible labels (without their markup).
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -48,25 +50,29 @@ static class Program
         StartScene();
         Application.levelBuilder = name => { if (name == "start") StartScene(); };
 
-        float start = Time.time, end = start + seconds, next = start;
+        float start = Time.unscaledTime, end = start + seconds, next = start;
         var clock = System.Diagnostics.Stopwatch.StartNew();
         var shown = new List<UIPanel>();
-        while (!Application.quitRequested && Time.time < end)
+        while (!Application.quitRequested && Time.unscaledTime < end)
         {
             bool touched = false;
             string line;
-            while (Time.time >= next && touches.TryDequeue(out line)) touched |= Touch(line.Trim(), ref next);
+            while (Time.unscaledTime >= next && touches.TryDequeue(out line)) touched |= Touch(line.Trim(), ref next);
             if (fingers.Count > 0) { Input.SetTouches(fingers[0]); fingers.RemoveAt(0); }
+            if (release >= 0f && Time.unscaledTime >= release) { release = -1f; UICamera.Release(); touched = true; }
             EngineLoop.RunFrame(1f / 30f);
             List<UIPanel> now = ShownPanels();
             if (touched || !now.SequenceEqual(shown)) Print(now);
             shown = now;
             // Frames keep to the clock, so downloads and files take the time they take.
-            int ahead = (int)((Time.time - start) * 1000f - clock.ElapsedMilliseconds);
+            int ahead = (int)((Time.unscaledTime - start) * 1000f - clock.ElapsedMilliseconds);
             if (ahead > 0) Thread.Sleep(ahead);
         }
         return 0;
     }
+
+    // When the finger of a hold is lifted (game time); below 0 when none is held.
+    static float release = -1f;
 
     // The finger of a drag, frame by frame: down, moved, lifted.
     static readonly List<Touch[]> fingers = new List<Touch[]>();
@@ -93,7 +99,7 @@ static class Program
         if (words.Length == 0) return false;
         if (words[0] == "wait" && words.Length == 2)
         {
-            next = Time.time + float.Parse(words[1], CultureInfo.InvariantCulture);
+            next = Time.unscaledTime + float.Parse(words[1], CultureInfo.InvariantCulture);
             return false;
         }
         if ((words[0] == "tap" && words.Length == 2) || (words[0] == "type" && words.Length >= 2))
@@ -126,6 +132,18 @@ static class Program
             }
             return true;
         }
+        if (drag[0] == "hold" && drag.Length == 3)
+        {
+            GameObject go = Find(drag[1]);
+            if (go == null) Console.WriteLine("nothing shown named " + drag[1]);
+            else
+            {
+                UICamera.Press(go);
+                release = Time.unscaledTime + float.Parse(drag[2], CultureInfo.InvariantCulture);
+                next = Math.Max(next, release);
+            }
+            return true;
+        }
         if (drag[0] == "drag" && drag.Length == 6)
         {
             float[] v = drag.Skip(1).Select(w => float.Parse(w, CultureInfo.InvariantCulture)).ToArray();
@@ -135,7 +153,7 @@ static class Program
                 fingers.Add(new[] { new Touch { fingerId = 0, position = Vector2.Lerp(from, to, (float)i / frames), phase = i == 0 ? TouchPhase.Began : TouchPhase.Moved } });
             fingers.Add(new[] { new Touch { fingerId = 0, position = to, phase = TouchPhase.Ended } });
             fingers.Add(new Touch[0]);
-            next = Math.Max(next, Time.time + (frames + 2) / 30f);
+            next = Math.Max(next, Time.unscaledTime + (frames + 2) / 30f);
             return true;
         }
         Console.WriteLine("not a touch: " + line);
@@ -173,11 +191,28 @@ static class Program
         {
             Transform t = go.transform;
             int i = names.Length - 1;
-            while (i >= 0 && t != null && Name(t.gameObject) == names[i]) { t = t.parent; i--; }
+            while (i >= 0 && t != null && Named(t, names[i])) { t = t.parent; i--; }
             UIPanel panel = NGUITools.FindInParents<UIPanel>(go);
             if (i < 0 && (panel == null || panel.finalAlpha >= 0.001f)) found = go;
         }
         return found;
+    }
+
+    // "name#k": the k-th (from 0) of the objects of that name under one parent, as a list's items
+    // made from one cell are all named alike.
+    static bool Named(Transform t, string word)
+    {
+        int hash = word.LastIndexOf('#');
+        if (hash < 0) return Name(t.gameObject) == word;
+        string name = word.Substring(0, hash);
+        int k = int.Parse(word.Substring(hash + 1), CultureInfo.InvariantCulture);
+        if (Name(t.gameObject) != name || t.parent == null) return false;
+        for (int c = 0, j = 0; c < t.parent.childCount; c++)
+        {
+            if (t.parent.GetChild(c) == t) return j == k;
+            if (Name(t.parent.GetChild(c).gameObject) == name) j++;
+        }
+        return false;
     }
 
     static string Name(GameObject go)
