@@ -2485,16 +2485,17 @@ namespace proto
 
     // Named only by the game: the request names take the numbers the MSG_CS_FriendOper
     // serializer writes (FriendOperAgree 0, Remove 2, Request 3, Black 4, Blackout 5) and
-    // FOT_APPLY the reply's 0; the other reply names have no agreed number, so they take
-    // the numbers after the last one it knows.
+    // the reply names those of the MSG_SC_FriendOper reader's members they stand for (FOT_APPLY
+    // request 0, FOT_ACCEPT confirm_request 2, FOT_DELETE remove 1); the block names have none
+    // there, so they take the numbers after the last one it knows.
     [global::ProtoBuf.ProtoEnum(Name=@"FOT_APPLY", Value=0)]
     FOT_APPLY = 0,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"FOT_ACCEPT", Value=7)]
-    FOT_ACCEPT = 7,
+    [global::ProtoBuf.ProtoEnum(Name=@"FOT_ACCEPT", Value=2)]
+    FOT_ACCEPT = 2,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"FOT_DELETE", Value=8)]
-    FOT_DELETE = 8,
+    [global::ProtoBuf.ProtoEnum(Name=@"FOT_DELETE", Value=1)]
+    FOT_DELETE = 1,
 
     [global::ProtoBuf.ProtoEnum(Name=@"FOT_BLOCK", Value=9)]
     FOT_BLOCK = 9,

@@ -30,7 +30,7 @@ public class UIWidget : UIRect
 	public bool autoResizeBoxCollider = false;
 
 	protected Color mColor = Color.white;
-	protected Pivot mPivot = Pivot.Center;
+	[SerializeField] protected Pivot mPivot = Pivot.Center;
 	protected int mWidth = 100;
 	protected int mHeight = 100;
 	protected int mDepth = 0;
