@@ -333,12 +333,12 @@ namespace table
         /// </summary>
         [global::ProtoBuf.ProtoEnum(Name=@"RANK_ID_ARENA", Value=100)]
         RANK_ID_ARENA = 100,
-        // Named by the game code only; where no Read/Write code gives a number they follow the
-        // members above.
-        [global::ProtoBuf.ProtoEnum(Name=@"RANK_ID_GUILD_WAR_POINT", Value=101)]
-        RANK_ID_GUILD_WAR_POINT = 101,
-        [global::ProtoBuf.ProtoEnum(Name=@"RANK_ID_GUILD_WAR_MVP", Value=102)]
-        RANK_ID_GUILD_WAR_MVP = 102
+        // Named by the game code only: the guild wars' guild ranking is the one its main panel
+        // asks for (14, the guilds' points), its best members' the members' war points (15).
+        [global::ProtoBuf.ProtoEnum(Name=@"RANK_ID_GUILD_WAR_POINT", Value=14)]
+        RANK_ID_GUILD_WAR_POINT = 14,
+        [global::ProtoBuf.ProtoEnum(Name=@"RANK_ID_GUILD_WAR_MVP", Value=15)]
+        RANK_ID_GUILD_WAR_MVP = 15
     }
   
     /// <summary>
