@@ -1,0 +1,200 @@
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using DorneLix.Network;
+using DorneLix.UI;
+using proto;
+using UnityEngine;
+using Xunit;
+using static DorneLix.Tests.TestHarness;
+
+namespace DorneLix.Tests
+{
+    /// <summary>
+    /// Group C's jobs of this session (issue 18) on the UI started from the shipped prefabs and
+    /// tables: the user invite, a chat sender's menu and the blacklist, the VIP chest, the guild
+    /// wars ranking and manual, and an achievement's red packet.
+    /// </summary>
+    [Collection("Engine")]
+    public class GroupCJobTests : IDisposable
+    {
+        const BindingFlags All = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
+        readonly List<GameObject> roots = new List<GameObject>();
+        readonly PlayerFolder folder = new PlayerFolder("groupc-jobs");
+        UIManager ui;
+
+        static object Game(string manager)
+        {
+            return typeof(Panel).Assembly.GetType("DorneLix." + manager, true).GetProperty("Instance").GetValue(null);
+        }
+
+        static T Field<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, All).GetValue(o);
+        }
+
+        public GroupCJobTests()
+        {
+            ui = BootPlayerFolder(folder, roots);
+            // The game empties the stores on entering; so does the test.
+            CleanUp();
+            Connection.CacheMessage = null;
+            Receive(new MSG_SC_UserInfo { version = 1, name = "Arin", level = 5, energy = 60, gold = 1000, diamond = 100 });
+        }
+
+        public void Dispose()
+        {
+            CloseUI(roots);
+            CleanUp();
+            DeletePlayerFolder(folder);
+        }
+
+        static void CleanUp()
+        {
+            foreach (string manager in new[] { "UserManager", "FriendManager", "ChatManager", "TeamManager", "BasicUserManager", "BuyManager" })
+                Game(manager).GetType().GetMethod("CleanUp").Invoke(Game(manager), null);
+        }
+
+        Panel Get(string panel)
+        {
+            return ui.GetPanel(typeof(Panel).Assembly.GetType("DorneLix.UI." + panel, true));
+        }
+
+        string Notice()
+        {
+            return ui.noticePanel.transform.Find("background/text_area").GetComponent<UILabel>().text;
+        }
+
+        static MSG_SC_BasicUserInfo Users()
+        {
+            var users = new MSG_SC_BasicUserInfo();
+            users.info.Add(new BasicUserInfo { type = (BasicUserInfoType)0, guid = 9003, name = "Dara", level = 7, show_hero = new BasicUserShowHeroInfo { id = 0, star = 1 } });
+            users.info.Add(new BasicUserInfo { type = (BasicUserInfoType)0, guid = 9004, name = "Eno", level = 15, show_hero = new BasicUserShowHeroInfo { id = 0, star = 1 } });
+            return users;
+        }
+
+        // The team's invite button publishes the locale's link: the real-time list is asked for,
+        // its reply opens the invite panel; a second invite within a minute is refused.
+        [Fact]
+        public void TheTeamsInviteLinkOpensTheInvitePanelAndAPlayerIsInvitedOnceAMinute()
+        {
+            // The role leads a team, as the stand-in's answer to MSG_CS_TeamCreate has it.
+            var team = new MSG_SC_TeamInfo { version = 2, info = new TeamInfo { id = 9, name = "Raiders", team_guid = 7009 } };
+            team.info.members.Add(new TeamMemberInfo { guid = NetworkManager.Instance.Guid, name = "Arin", level = 5 });
+            Receive(team);
+            HyperlinkSystem.Instance.Publish(DorneLix.Locale.Text.team_realtime_invite_url);
+            Assert.True(Assert.IsType<MSG_CS_TeamGetInviteList>(Connection.CacheMessage).real_time);
+
+            Receive(Users());
+            var list = new MSG_SC_TeamGetInviteList { real_time = true };
+            list.invite_users.Add(9003);
+            list.invite_users.Add(9004);
+            Receive(list);
+            Frames(20);
+            Panel panel = Get("UserInvitePanel");
+            Assert.True(panel.Show);
+            SlotUser[] rows = Array.FindAll(panel.GetComponentsInChildren<SlotUser>(), r => r.UserInfo != null);
+            Assert.Equal(2, rows.Length);
+
+            GameObject invite = rows[0].script_btn_invite.gameObject;
+            // The invite goes out without waiting for a reply (not cached); a second one within
+            // the minute is refused.
+            UICamera.Click(invite);
+            Frames(5);
+            Assert.NotEqual("You have invited that player. Invite again in 60 seconds.", Notice());
+            UICamera.Click(invite);
+            Frames(5);
+            Assert.Equal("You have invited that player. Invite again in 60 seconds.", Notice());
+        }
+
+        // A chat row's sender link (3:0,guid,name) opens the chat's player menu on that player;
+        // a blacklisted sender's message is dropped.
+        [Fact]
+        public void ASendersLinkOpensThePlayerMenuAndABlacklistedSenderIsDropped()
+        {
+            HyperlinkSystem.Instance.Publish("3:0,9001,Bora");
+            Frames(20);
+            Panel chat = Get("ChatPanel");
+            Assert.True(Field<GameObject>(chat, "chatBox").activeSelf);
+            Assert.Equal("Bora", Field<string>(chat, "private_name"));
+
+            var friends = new MSG_SC_FriendInfo { version = 2, full_black = true };
+            friends.black_list.Add(new FriendBlackInfo { grid_id = 1, guid = 9004 });
+            Receive(friends);
+            Receive(new MSG_SC_Chat { msg = new ChatMsg { type = ChatType.world, sequence = 7, content = "Cheap gold", src = new ChatUser { guid = 9004, name = "Eno" } } });
+            Receive(new MSG_SC_Chat { msg = new ChatMsg { type = ChatType.world, sequence = 8, content = "Hello", src = new ChatUser { guid = 9001, name = "Bora" } } });
+            var msgs = ChatManager.Instance.chat_channels[(int)ChatType.world].msgs;
+            Assert.Single(msgs);
+            Assert.Equal("Bora", msgs[0].src.name);
+        }
+
+        // The reply to a friend's deletion names the reader's "remove": the game's FOT_DELETE.
+        [Fact]
+        public void AFriendsDeletionAnswersWithTheRemovedNotice()
+        {
+            Receive(new MSG_SC_FriendOper { ret = ErrorCode.E_SUCCESS, type = FriendOperType.remove });
+            Frames(5);
+            Assert.Equal("Removed.", Notice());
+        }
+
+        // A VIP box used from the bag: the buy info names the chest's goods; the bag opened while
+        // they wait opens the chest again with the game's notice.
+        [Fact]
+        public void TheVipChestOpensWithItsGoodsAndReopensWhileTheyWait()
+        {
+            GlobalVars.Instance.sceneState = eSceneState.kMain;
+            var info = new MSG_SC_BuyInfo { version = 2, is_vip_box_items_full = true, vip_box_id = 203 };
+            info.vip_box_items.Add(new GoblinStoreItemInfo { grid_id = 0, id = 1, sub_id = 0, can_buy = true });
+            info.vip_box_items.Add(new GoblinStoreItemInfo { grid_id = 1, id = 2, sub_id = 0, can_buy = true });
+            Receive(info);
+            // The bag, opened while the goods wait, opens the chest again.
+            Type bag = typeof(Panel).Assembly.GetType("DorneLix.UI.UserBagPanel", true);
+            ui.StartCoroutine(ui.AsyncGetPanel(bag, p => bag.GetMethod("CheckVipBox").Invoke(p, null)));
+            Frames(30);
+            Panel chest = Get("VipChestPanel");
+            Assert.True(chest.Show);
+            Assert.Equal("VIP Chest", Field<UILabel>(chest, "lb_title_").text);
+            Assert.Equal("Take a reward from your VIP Chest first.", Notice());
+        }
+
+        // The guild wars ranking asks with RQT_SELF, the wire's server query, so it encodes.
+        [Fact]
+        public void TheGuildWarsRankingQueryEncodes()
+        {
+            var query = new MSG_CS_RankList { rank_id = 14, query_type = RankQueryType.RQT_SELF };
+            Assert.NotEmpty(new Codec().Encode(query, 0, EncryptType.encrypt_fixres_key, null));
+        }
+
+        // The guild wars manual lists the ranking's awards (rank 14's) and the military bands.
+        [Fact]
+        public void TheGuildWarsManualListsTheRankingAwardsAndTheBands()
+        {
+            ui.StartCoroutine(ui.AsyncGetPanel<GuildWarsPreparationManualPanel>(p => ((GuildWarsPreparationManualPanel)p).Open()));
+            Frames(20);
+            Panel manual = Get("GuildWarsPreparationManualPanel");
+            Assert.True(manual.Show);
+            Transform awards = Field<Transform>(manual, "rankGuildAwardHoder");
+            Assert.Equal(2, awards.childCount);
+            Assert.Equal("Rank 1", awards.GetChild(0).GetComponent<GuildWarsPreparationAwardItem>().rank.text);
+            Assert.Equal(4, Field<Transform>(manual, "guildWarMilitaryHoder").childCount);
+        }
+
+        // An achievement's red packet opens the give panel without a type: giving it sends the
+        // achievement award, whose reply closes the panel.
+        [Fact]
+        public void AnAchievementsRedPacketIsGivenThroughTheAchievementAward()
+        {
+            Type type = typeof(Panel).Assembly.GetType("DorneLix.UI.GiveRedPackagePanel", true);
+            ui.StartCoroutine(ui.AsyncGetPanel(type, p => type.GetMethod("Open", new[] { typeof(int), typeof(int), typeof(int) }).Invoke(p, new object[] { 1, 3, 2 })));
+            Frames(20);
+            Panel give = Get("GiveRedPackagePanel");
+            UICamera.Click(Field<GameObject>(give, "give_red_package_btn"));
+            var sent = Assert.IsType<MSG_CS_AchieveAward>(Connection.CacheMessage);
+            Assert.Equal(3u, sent.module_id);
+
+            Receive(new MSG_SC_AchieveAward { ret = ErrorCode.ERROR_SUCCESS });
+            Frames(5);
+            Assert.False(give.Show);
+        }
+    }
+}
