@@ -468,6 +468,60 @@ namespace DorneLix.Tests
             Assert.Equal("Level 10 required", Field<UILabel>(challenge, "lb_level").text);
         }
 
+        // After an arena battle: the stand-in's MSG_SC_EndBattle for the arena stage (the ranks the
+        // challenge sent) fills the victory's arena part and a risen rank opens the rank rise.
+        [Fact]
+        public void ArenaWinShowsTheNewRankAndItsRise()
+        {
+            Boot();
+            EnterRole();
+            GlobalVars.Instance.sceneState = eSceneState.kBattle;
+            var end = new proto.MSG_SC_EndBattle { result = proto.BattleResultType.BST_WIN };
+            end.stage_result_data = new proto.StageResultData { stage_battle_param = new proto.StageBattleParam { stage_type = proto.StageType.ST_ARENA, arena = new proto.StageBattleParam.ArenaCache { old_rank = 57, new_rank = 30, rank_award_num = 50 } } };
+            Panel victory = Open("StageVictoryPanel", end, false);
+            Frames(40);
+            Assert.Equal("57", Field<UILabel>(victory, "lb_rank_before").text);
+            Assert.Equal("30", Field<UILabel>(victory, "lb_rank_after").text);
+            Panel rise = Get("ArenaRankRisePanel");
+            Assert.True(rise != null && rise.Show);
+        }
+
+        // Team co-op: a team with a password asks for it; an empty or short one gets the game's
+        // notice, six characters send MSG_CS_TeamApply with it.
+        [Fact]
+        public void PasswordTeamAsksForItsPassword()
+        {
+            Boot();
+            EnterRole();
+            var activities = new proto.MSG_SC_ActivityInfo { version = 1, full = true };
+            activities.infos.Add(new proto.ActivityInfo { id = 4, display = true, open = true, state = proto.ActivityStateFlag.ASF_STATE_START, maxtimes = 2 });
+            dispatcher.Execute(activities);
+            dispatcher.Execute(new proto.MSG_SC_TeamInfo { info = new proto.TeamInfo { id = -1 } });
+            GlobalVars.Instance.sceneState = eSceneState.kMain;
+            var custom = new proto.TeamCustomInfo { activity_info = new proto.ActivityTeamCustomInfo { activity_id = 4, diff_index = 0 } };
+            var list = new proto.MSG_SC_TeamList { custom = custom };
+            list.team_list.Add(new proto.TeamInfo { id = 8, name = "Maud", need_password = true, team_guid = 7002, custom = custom, max_member_cnt = 2 });
+            dispatcher.Execute(list);
+            Frames(20);
+            Panel detail = Get("TeamDetailPanel");
+            Tap(Field<ContainerScrollView>(detail, "containerScrollView").GetElement<SlotTeamSelect>("0")._enter_btn.gameObject);
+            Frames(10);
+            Panel password = Get("TeamChatPanel");
+            Assert.True(password != null && password.Show);
+            var input = Field<UIInput>(password, "team_password_input_");
+            GameObject confirm = Field<UIButton>(password, "btn_confirm_").gameObject;
+            Tap(confirm);
+            Assert.Equal("Enter the team password.", Notice());
+            input.value = "123";
+            Tap(confirm);
+            Assert.Equal("The password has six characters.", Notice());
+            input.value = "123456";
+            Tap(confirm);
+            var apply = (proto.MSG_CS_TeamApply)Connection.CacheMessage;
+            Assert.Equal(8u, apply.team_id);
+            Assert.Equal("123456", apply.team_password);
+        }
+
         // Team co-op matching: the team list's match button sends MSG_CS_TeamAutoMatch; the
         // stand-in's reply (matching started, the matched group, the team waiting for its members'
         // confirmation) opens the waiting panel with its countdown, and confirming sends
