@@ -2,8 +2,9 @@ namespace table
 {
   /// <summary>
   /// Members as the game code names them. No Read/Write code gives their numbers; the links the
-  /// game writes give function 1, goods 2, user 3, team 4 and red packet 7 (Shared/HyperLink.cs,
-  /// FuncJump's urls, the goods links); the rest follow in the order the code first uses them.
+  /// game writes give function 1, goods 2, user 3 ("3:0,guid,name"), team 4, red packet 7 and praise
+  /// 9 (Shared/HyperLink.cs, FuncJump's urls, the goods links); the rest follow in the order the code
+  /// first uses them.
   /// </summary>
   [global::ProtoBuf.ProtoContract(Name=@"HyperLinkKey")]
   public enum HyperLinkKey
