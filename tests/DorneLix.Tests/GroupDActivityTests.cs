@@ -52,6 +52,7 @@ namespace DorneLix.Tests
             ui = TestHarness.BootPlayerFolder(folder, roots);
             Call(Users(), "CleanUp");
             ActivityManager.Instance.CleanUp();
+            Call(GameType("AchievementManager").GetProperty("Instance").GetValue(null), "CleanUp");
             Connection.CacheMessage = null;
             dispatcher.Execute(new proto.MSG_SC_UserInfo { version = 1, name = "Arin", level = 5, energy = 60, gold = 1000, diamond = 100 });
         }
@@ -207,6 +208,78 @@ namespace DorneLix.Tests
             Assert.True(push.Show);
             Tap(push.GetComponent<ActivityPushPanel>().obj_collider);
             Assert.False(push.Show);
+        }
+
+        static GameObject FindShown(Transform root, string name)
+        {
+            foreach (Transform t in root.GetComponentsInChildren<Transform>())
+                if (t.name == name && t.gameObject.activeInHierarchy)
+                    return t.gameObject;
+            return null;
+        }
+
+        // The role's achievements: Wayfarer won twice (its first level reached: 10 points of the
+        // Explorer module, whose first award is not taken), Hoarder not begun.
+        static proto.MSG_SC_AchieveInfo Achievements()
+        {
+            var info = new proto.MSG_SC_AchieveInfo { version = 1, is_full = true, is_respect_full = true };
+            info.achieves.Add(new proto.AchieveInfo { id = 1, cnt = 2, sub_award_flags = new byte[] { 0 } });
+            info.achieves.Add(new proto.AchieveInfo { id = 2, cnt = 0, sub_award_flags = new byte[] { 0 } });
+            info.achieve_awards.Add(new proto.AchieveAwardInfo { id = 0 });
+            return info;
+        }
+
+        // Achievements on the activity page: the module list with its points, a module's detail,
+        // its award list; taking the first award sends MSG_CS_AchieveAward for that module.
+        [Fact]
+        public void AchievementModuleAwardIsTaken()
+        {
+            Boot();
+            var activities = new proto.MSG_SC_ActivityInfo { version = 1, full = true };
+            activities.infos.Add(new proto.ActivityInfo { id = 46, display = true, open = true, state = (proto.ActivityStateFlag)1 });
+            dispatcher.Execute(activities);
+            dispatcher.Execute(Achievements());
+            Panel panel = Open("ActivityNormalPanel", 46);
+            GameObject page = (GameObject)Call(panel, "GetPage", 46);
+            Assert.Equal("Achievement points: 10", Field<UILabel>(page.GetComponent(GameType("UI.ActivityAchievementPage")), "achievement_num").text);
+
+            Tap(FindShown(page.transform, "achievement_item000").GetComponent<AchievementItem>().bg);
+            AchievementItem module = page.transform.Find("achievement_detail_page/achievement_item").GetComponent<AchievementItem>();
+            Assert.Equal("10/10", module.slider_label.text);
+            Tap(module.reward.gameObject);
+            Panel rewards = ui.GetPanel(GameType("UI.AchievementRewardPanel"));
+            Assert.True(rewards != null && rewards.Show);
+            Tap(FindShown(rewards.transform, "get_btn"));
+            var claim = Assert.IsType<proto.MSG_CS_AchieveAward>(Connection.CacheMessage);
+            Assert.Equal(0u, claim.module_id);
+        }
+
+        // Worship from the friends list: the friend's achievements are asked for and shown, paying
+        // respect sends MSG_CS_AchieveRespect, and once the reply lists the friend the panel offers
+        // no second respect.
+        [Fact]
+        public void WorshipPaysRespectOnce()
+        {
+            Boot();
+            dispatcher.Execute(Achievements());
+            Panel worship = Open("AchievementWorshipPanel", "Fenn", 9005UL);
+            Assert.Equal(9005UL, Assert.IsType<proto.MSG_CS_OtherUserViewAchieveInfo>(Connection.CacheMessage).guid);
+            var points = new proto.MSG_SC_OtherUserViewAchieveInfo { guid = 9005 };
+            points.achieve_points.Add(30);
+            points.achieve_points.Add(20);
+            dispatcher.Execute(points);
+            Frames(10);
+            Assert.Equal("50", Field<UILabel>(worship, "achievement_num").text);
+            Assert.True(Field<GameObject>(worship, "worship_btn").activeSelf);
+
+            Tap(Field<GameObject>(worship, "worship_btn"));
+            Assert.Equal(9005UL, Assert.IsType<proto.MSG_CS_AchieveRespect>(Connection.CacheMessage).guid);
+            var respected = new proto.MSG_SC_AchieveInfo { version = 2, is_full = false, is_respect_full = true, respect_total_times = 1 };
+            respected.respect_guids.Add(9005);
+            dispatcher.Execute(respected);
+            dispatcher.Execute(points);
+            Frames(10);
+            Assert.False(Field<GameObject>(worship, "worship_btn").activeSelf);
         }
     }
 }
