@@ -53,6 +53,7 @@ namespace DorneLix.Tests
             Call(Users(), "CleanUp");
             ActivityManager.Instance.CleanUp();
             Call(GameType("AchievementManager").GetProperty("Instance").GetValue(null), "CleanUp");
+            BasicUserManager.Instance.CleanUp();
             Connection.CacheMessage = null;
             dispatcher.Execute(new proto.MSG_SC_UserInfo { version = 1, name = "Arin", level = 5, energy = 60, gold = 1000, diamond = 100 });
         }
@@ -280,6 +281,74 @@ namespace DorneLix.Tests
             dispatcher.Execute(points);
             Frames(10);
             Assert.False(Field<GameObject>(worship, "worship_btn").activeSelf);
+        }
+
+        // The role's bag with a bronze bay map (grid 22) and no bay open.
+        void BayRole()
+        {
+            var bag = new proto.MSG_SC_ItemInfo { prop_version = 1, prop_grid_cnt = 100 };
+            bag.prop_items.Add(new proto.PropItemInfo { grid_index = 22, prop_item_id = 601, overlap = 1 });
+            dispatcher.Execute(bag);
+            dispatcher.Execute(new proto.MSG_SC_TBaySynInfo { version = 1 });
+        }
+
+        static proto.MSG_SC_TBaySynInfo BayOpen()
+        {
+            return new proto.MSG_SC_TBaySynInfo { version = 2, open_times = 1, curr_tbay_data = new proto.MSG_SC_TBaySynInfo.TBayData { close_time = 7200, level = 0, main_stage_id = 1001 } };
+        }
+
+        // The treasure bay's preview lists the bays by their maps; going to the bronze bay uses its
+        // map (MSG_CS_PropItemOper), and the reply's bay opens the open screen, then the bay.
+        [Fact]
+        public void TreasureBayOpensWithItsMap()
+        {
+            Boot();
+            BayRole();
+            Panel preview = Open("BayPreviewPanel");
+            Tap(Find(preview, "container_scroll_view/grid/1item0/btns1"));
+            Tap(ui.GetPanel<PopupWindowPanel>().transform.Find("none_title/btns/btn1").gameObject);
+            Assert.Equal(22u, Assert.IsType<proto.MSG_CS_PropItemOper>(Connection.CacheMessage).grid_ids[0]);
+
+            dispatcher.Execute(BayOpen());
+            Frames(10);
+            Assert.True(ui.GetPanel<BayOpenPanel>().Show);
+            Frames(80);
+            Panel bay = ui.GetPanel(GameType("UI.BayMainPanel"));
+            Assert.True(bay != null && bay.Show);
+            Assert.Equal("Bronze Bay", Field<UILabel>(bay, "lb_title_").text);
+        }
+
+        // The bay's invite list: asked for with MSG_CS_TBayGetInviteList and shown by name; an
+        // invite link opens the inviter's bay, and one's own link only gives the game's notice.
+        [Fact]
+        public void BayInviteListAndInviteLink()
+        {
+            Boot();
+            BayRole();
+            dispatcher.Execute(BayOpen());
+            Frames(90);
+            Panel bay = ui.GetPanel(GameType("UI.BayMainPanel"));
+            Tap(Field<GameObject>(bay, "obj_invite_btn_"));
+            Assert.IsType<proto.MSG_CS_TBayGetInviteList>(Connection.CacheMessage);
+            var users = new proto.MSG_SC_BasicUserInfo();
+            users.info.Add(new proto.BasicUserInfo { guid = 9001, name = "Bora", level = 12, show_hero = new proto.BasicUserShowHeroInfo { id = 0, star = 1 } });
+            dispatcher.Execute(users);
+            var list = new proto.MSG_SC_TBayGetInviteList();
+            list.inited_user_list.Add(new proto.MSG_SC_TBayGetInviteList.UserInfo { guid = 9001, is_online = true });
+            dispatcher.Execute(list);
+            Frames(20);
+            Panel invite = ui.GetPanel(GameType("UI.BayInviteUserPanel"));
+            Assert.True(invite != null && invite.Show);
+            Assert.Equal("Bora", FindShown(invite.transform.Find("script_container_userlist/grid"), "script_name").GetComponent<UILabel>().text);
+
+            HyperlinkSystem.Instance.Publish("8:Arin,77,0");
+            Frames(5);
+            Assert.Equal("This is your own treasure bay.", Notice());
+            HyperlinkSystem.Instance.Publish("8:Bora,77,0");
+            Frames(20);
+            var detail = ui.GetPanel<BayInviteDetailPanel>();
+            Assert.True(detail != null && detail.Show);
+            Assert.Equal("Bronze Bay", detail.script_lb_bay_name.text);
         }
     }
 }
