@@ -350,5 +350,18 @@ namespace DorneLix.Tests
             Assert.True(detail != null && detail.Show);
             Assert.Equal("Bronze Bay", detail.script_lb_bay_name.text);
         }
+
+        // Wudachui joins: the story step whose scene is story_wudachui_join_in_panel opens that
+        // panel over the story.
+        [Fact]
+        public void WudachuiJoinsWithHisStoryStep()
+        {
+            Boot();
+            Type type = GameType("UI.NewStoryPanel");
+            ui.StartCoroutine(ui.AsyncGetPanel(type, p => MainRoot.Instance.StartCoroutine((System.Collections.IEnumerator)Call(p, "OpenByCoroutine", 5))));
+            Frames(60);
+            var join = ui.GetPanel<WudachuiJoinInPanel>();
+            Assert.True(join != null && join.Show);
+        }
     }
 }
