@@ -35,11 +35,6 @@ namespace DorneLix.Tests
             get { return Game("UserManager"); }
         }
 
-        static object Call(object o, string method, params object[] args)
-        {
-            return o.GetType().GetMethod(method).Invoke(o, args);
-        }
-
         // The player's folder with the UI started on it (TestHarness), then the managers as at a start.
         void Boot()
         {
@@ -90,11 +85,6 @@ namespace DorneLix.Tests
             Panel shown = ui.GetPanel(type);
             Assert.True(shown != null && shown.Show, panel + " shown");
             return shown;
-        }
-
-        static T Field<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name).GetValue(o);
         }
 
         void Tap(GameObject go)

@@ -20,7 +20,6 @@ namespace DorneLix.Tests
     [Collection("Engine")]
     public class GroupBEquipmentTests : IDisposable
     {
-        const BindingFlags All = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
         readonly List<GameObject> roots = new List<GameObject>();
         readonly PlayerFolder folder = new PlayerFolder("groupb");
         readonly UIManager ui;

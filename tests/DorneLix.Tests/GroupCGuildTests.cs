@@ -18,7 +18,6 @@ namespace DorneLix.Tests
     [Collection("Engine")]
     public class GroupCGuildTests : IDisposable
     {
-        const BindingFlags All = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
         readonly List<GameObject> roots = new List<GameObject>();
         readonly PlayerFolder folder = new PlayerFolder("groupc-guild");
         UIManager ui;
@@ -26,19 +25,6 @@ namespace DorneLix.Tests
         static object Game(string manager)
         {
             return typeof(Panel).Assembly.GetType("DorneLix." + manager, true).GetProperty("Instance").GetValue(null);
-        }
-
-        static object Call(object o, string method, params object[] args)
-        {
-            foreach (MethodInfo m in o.GetType().GetMethods(All))
-                if (m.Name == method && m.GetParameters().Length == args.Length)
-                    return m.Invoke(o, args);
-            throw new MissingMethodException(o.GetType().Name, method);
-        }
-
-        static T Field<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, All).GetValue(o);
         }
 
         // The UI started on the player's folder, and the role as the stand-in's role_template has it.

@@ -18,7 +18,6 @@ namespace DorneLix.Tests
     [Collection("Engine")]
     public class GroupCJobTests : IDisposable
     {
-        const BindingFlags All = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
         readonly List<GameObject> roots = new List<GameObject>();
         readonly PlayerFolder folder = new PlayerFolder("groupc-jobs");
         UIManager ui;
@@ -26,11 +25,6 @@ namespace DorneLix.Tests
         static object Game(string manager)
         {
             return typeof(Panel).Assembly.GetType("DorneLix." + manager, true).GetProperty("Instance").GetValue(null);
-        }
-
-        static T Field<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, All).GetValue(o);
         }
 
         public GroupCJobTests()

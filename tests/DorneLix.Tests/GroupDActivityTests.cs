@@ -17,17 +17,13 @@ namespace DorneLix.Tests
     [Collection("Engine")]
     public class GroupDActivityTests : IDisposable
     {
-        const BindingFlags All = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
         readonly List<GameObject> roots = new List<GameObject>();
         readonly PlayerFolder folder = new PlayerFolder("groupd-activity");
         readonly Dispatcher dispatcher = new Dispatcher();
         UIManager ui;
 
-        static Type GameType(string name)
-        {
-            return typeof(Panel).Assembly.GetType("DorneLix." + name, true);
-        }
-
+        // As TestHarness.Call, and by the first argument's type too (the activity managers'
+        // overloads take as many arguments of other types).
         static object Call(object o, string method, params object[] args)
         {
             foreach (MethodInfo m in o.GetType().GetMethods(All))
@@ -35,11 +31,6 @@ namespace DorneLix.Tests
                     && (args.Length == 0 || m.GetParameters()[0].ParameterType == args[0].GetType()))
                     return m.Invoke(o, args);
             throw new MissingMethodException(o.GetType().Name, method);
-        }
-
-        static T Field<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, All).GetValue(o);
         }
 
         static object Users()

@@ -20,34 +20,14 @@ namespace DorneLix.Tests
     [Collection("Engine")]
     public class GroupDTests : IDisposable
     {
-        const BindingFlags All = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
         readonly List<GameObject> roots = new List<GameObject>();
         readonly PlayerFolder folder = new PlayerFolder("groupd");
         readonly Dispatcher dispatcher = new Dispatcher();
         UIManager ui;
 
-        // A class of the game (most are internal to it).
-        static Type GameType(string name)
-        {
-            return typeof(Panel).Assembly.GetType("DorneLix." + name, true);
-        }
-
         static object Game(string manager)
         {
             return GameType(manager).GetProperty("Instance").GetValue(null);
-        }
-
-        static object Call(object o, string method, params object[] args)
-        {
-            foreach (MethodInfo m in o.GetType().GetMethods(All))
-                if (m.Name == method && m.GetParameters().Length == args.Length)
-                    return m.Invoke(o, args);
-            throw new MissingMethodException(o.GetType().Name, method);
-        }
-
-        static T Field<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, All).GetValue(o);
         }
 
         // The player's folder with the UI started on it (TestHarness), then the managers as at a start.

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Reflection;
 using DorneLix.Network;
 using DorneLix.Shared;
 using DorneLix.UI;
@@ -16,6 +17,28 @@ namespace DorneLix.Tests
     /// </summary>
     internal static class TestHarness
     {
+        internal const BindingFlags All = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
+
+        // A class of the game (most are internal to it).
+        internal static Type GameType(string name)
+        {
+            return typeof(Panel).Assembly.GetType("DorneLix." + name, true);
+        }
+
+        // A method of the game's object, public or not, by its name and number of arguments.
+        internal static object Call(object o, string method, params object[] args)
+        {
+            foreach (MethodInfo m in o.GetType().GetMethods(All))
+                if (m.Name == method && m.GetParameters().Length == args.Length)
+                    return m.Invoke(o, args);
+            throw new MissingMethodException(o.GetType().Name, method);
+        }
+
+        internal static T Field<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, All).GetValue(o);
+        }
+
         // The start-up puts GlobalVars and UIManager on the engine's objects before any message
         // arrives; here they stand alone on root (where none is up yet). True if GlobalVars is root's.
         internal static bool StandAlone(GameObject root)
