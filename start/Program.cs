@@ -72,7 +72,7 @@ static class Program
         return 0;
     }
 
-    // When the finger of a hold is lifted (game time); below 0 when none is held.
+    // When the finger of a hold is lifted (the player's clock); below 0 when none is held.
     static float release = -1f;
 
     // The finger of a drag, frame by frame: down, moved, lifted.
