@@ -48,7 +48,10 @@ namespace DorneLix.Tests
             BattlefieldManager battlefield = Battlefield();
             battlefield.player = battlefield.gameObject.AddComponent<PlayerPoint>();
             if (NetworkManager.Instance == null)
-                UnityEngine.Object.DontDestroyOnLoad(new GameObject("network").AddComponent<NetworkManager>().gameObject);
+            {
+                mObjects.Add(new GameObject("network").AddComponent<NetworkManager>().gameObject);
+                UnityEngine.Object.DontDestroyOnLoad(mObjects[mObjects.Count - 1]);
+            }
             mUsers = typeof(BattlefieldManager).Assembly.GetType("DorneLix.UserManager").GetProperty("Instance").GetValue(null);
             mUsers.GetType().GetField("dynamic_info_", Hidden).SetValue(mUsers, new proto.MSG_SC_UserInfo { name = "Arin" });
             var go = new GameObject("tester");

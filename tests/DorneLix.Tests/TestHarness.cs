@@ -1,7 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
+using System.Threading;
+using DorneLix.Init;
 using DorneLix.Network;
 using DorneLix.Shared;
 using DorneLix.UI;
@@ -187,6 +191,122 @@ namespace DorneLix.Tests
             DorneLix.Util.ResourceHelper.embedPath = player.savedEmbed;
             DorneLix.Util.ResourceHelper.writeReadPath = player.savedWriteRead;
             Directory.Delete(player.folder, true);
+        }
+    }
+
+    // The start-up as the start program runs it, to the login panel, in the shipped mode: the start
+    // scene with the shipped data beside the tests, and the resource-server stand-in's files served
+    // by a listener here. It listens on a free port (a stand-in may be running on the build config's
+    // port), so the served files and the build config are pointed at it, and the login server at a
+    // port nobody answers. log holds what the game logged; Dispose takes it all away again.
+    internal sealed class StartUp : IDisposable
+    {
+        internal readonly List<string> log = new List<string>();
+        readonly HttpListener http = new HttpListener();
+        readonly Application.LogCallback onLog;
+        readonly ObjectPoolManager pools;
+        readonly HashSet<GameObject> before;
+
+        static int FreePort()
+        {
+            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            return port;
+        }
+
+        // What start-up leaves in statics, which the engine clears by starting a new process: the
+        // once-only start flag, and the managers that start-up fills once (the tables, the disk
+        // data types, one hero a row of the hero table), and the battle events' table as the
+        // first battle event takes it from the tables.
+        static void FreshStart()
+        {
+            const BindingFlags hidden = BindingFlags.NonPublic | BindingFlags.Static;
+            typeof(InitGame).GetField("initialized", hidden).SetValue(null, false);
+            foreach (Type manager in new[] { typeof(TableManager), typeof(DiskDataManager), typeof(TableManager).Assembly.GetType("DorneLix.HeroManager") })
+                manager.GetField("s_instance", hidden).SetValue(null, System.Activator.CreateInstance(manager, true));
+            DorneLix.Evteno.BattleEvents.EventNode.s_tableData = null;
+        }
+
+        internal StartUp()
+        {
+            // The skill effects' pools are made once a process (EffectBase's static constructor),
+            // on the pool manager there is then, which outlives the tests (as SkillEffectTests keep
+            // it): the battle allocates its effects from there, not from the start-up's own.
+            if (ObjectPoolManager.Instance == null)
+                UnityEngine.Object.DontDestroyOnLoad(new GameObject("object_pools").AddComponent<ObjectPoolManager>().gameObject);
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(DorneLix.Evteno.SkillEffect.EffectBase).TypeHandle);
+            pools = ObjectPoolManager.Instance;
+            before = new HashSet<GameObject>(UnityEngine.Object.FindObjectsOfType<GameObject>());
+            GC.KeepAlive(typeof(TableSerializer0).Assembly);
+            GC.KeepAlive(typeof(TableSerializer1).Assembly);
+            FreshStart();
+            string files = Path.Combine(AppContext.BaseDirectory, "../../../../../stubs/ResServer/files/");
+            string url = "http://localhost:" + FreePort();
+            int loginPort = FreePort();
+            http.Prefixes.Add(url + "/");
+            http.Start();
+            new Thread(() =>
+            {
+                try
+                {
+                    while (http.IsListening)
+                    {
+                        HttpListenerContext context = http.GetContext();
+                        string file = files + context.Request.Url.AbsolutePath.TrimStart('/');
+                        if (!File.Exists(file)) context.Response.StatusCode = 404;
+                        else
+                        {
+                            string text = File.ReadAllText(file).Replace("http://localhost:8080", url).Replace("login_ports=7001", "login_ports=" + loginPort);
+                            byte[] data = System.Text.Encoding.UTF8.GetBytes(text);
+                            context.Response.OutputStream.Write(data, 0, data.Length);
+                        }
+                        context.Response.Close();
+                    }
+                }
+                catch (Exception) { }
+            }) { IsBackground = true }.Start();
+
+            onLog = (message, stack, type) => { lock (log) log.Add(type + ": " + message); };
+            Application.logMessageReceived += onLog;
+            GameObject root = new GameObject("InitGame");
+            root.SetActive(false);
+            InitGame init = root.AddComponent<InitGame>();
+            GameObject camera = new GameObject("Camera");
+            camera.transform.parent = root.transform;
+            init.tmpCam = camera.AddComponent<Camera>();
+            GameObject locale = new GameObject("Localization");
+            locale.transform.parent = root.transform;
+            init.localization = locale.AddComponent<DorneLix.Locale.Localization>();
+            root.SetActive(true);
+
+            DateTime end = DateTime.Now.AddSeconds(30);
+            // The table loader's monitor logs its end a frame after the tables are read, so both ends are awaited.
+            Func<bool> finished = () => { lock (log) return log.Exists(l => l.Contains("Finished, Has Error:")) && log.Exists(l => l.Contains("load all table")); };
+            while (!finished() && DateTime.Now < end)
+            {
+                DorneLix.Util.ResOper.BuildConfig config = InitGame.Instance.build_config;
+                if (config != null && config.res_servers.ContainsKey(config.res_server_id)) config.res_servers[config.res_server_id].res_root = url;
+                EngineLoop.RunFrame(1f / 30f);
+                Thread.Sleep(1);
+            }
+            typeof(ObjectPoolManager).GetProperty("Instance").SetValue(null, pools);
+        }
+
+        public void Dispose()
+        {
+            Application.logMessageReceived -= onLog;
+            DorneLix.Network.Connection.CleanUp();
+            FreshStart();
+            foreach (GameObject go in UnityEngine.Object.FindObjectsOfType<GameObject>())
+                if (go != null && go.transform.parent == null && !before.Contains(go)) UnityEngine.Object.DestroyImmediate(go);
+            typeof(ObjectPoolManager).GetProperty("Instance").SetValue(null, pools);
+            // The preloader keeps the models it has made Characters for the process's spawn
+            // pools, which went with the start-up's managers.
+            DorneLix.Evteno.Preload.Preloader.Instance.Clear();
+            DorneLix.Evteno.Preload.Preloader.Instance.blackboard.characterPrefabConfigs.Clear();
+            http.Close();
         }
     }
 
