@@ -74,12 +74,13 @@ namespace DorneLix.Tests
         // MSG_SC_StartBattle loads the battle scene with the line-up's two heroes (hero 0 leading,
         // hero 1 waiting to be switched in) and the stage's monster, each from its table rows and
         // its model prefab; the stage aim pauses the battle until closed; the battle panel's skill
-        // button casts hero 0's skill until the monster falls, and the kill rule's win sends
-        // MSG_CS_EndBattle with the win and both heroes' statistics.
+        // button casts hero 0's skill until the monster falls (its effect's data parsed by the
+        // preloader, not at the hit), and the kill rule's win sends MSG_CS_EndBattle with the win,
+        // both heroes' statistics and the battle's time.
         [Fact]
         public void StageBattleFromStartToEndWithTheLineUpAndTheStageMonster()
         {
-            using (new StartUp())
+            using (var startUp = new StartUp())
             {
                 Connection.CacheMessage = null;
                 StartStage1001();
@@ -104,6 +105,8 @@ namespace DorneLix.Tests
                 Assert.Equal(proto.BattleResultType.Win, end.player_statistics[0].result);
                 Assert.Equal(2, end.player_statistics[0].heros.Count);
                 Assert.True(end.player_statistics[0].total_damage >= 100);
+                Assert.InRange(end.statistical_data.battle_time, 1, 30);
+                lock (startUp.log) Assert.DoesNotContain(startUp.log, l => l.Contains("parsing custom data in runtime"));
             }
         }
     }

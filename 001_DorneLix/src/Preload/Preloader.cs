@@ -9,7 +9,9 @@ namespace DorneLix.Evteno.Preload
 {
     /// <summary>
     /// Loads what a battle needs before it starts. Scan fills the blackboard from the preload
-    /// input (the battle players' heroes, the monsters of the battle's scenes, their AIs, the effects); Load starts reading the prefab files on worker threads
+    /// input (the battle players' heroes, the monsters of the battle's scenes, their AIs and skills, the effects;
+    /// the skills' effects have their custom data parsed into EffectCustomDataQueryer's cache, which the battle's
+    /// effects are made from); Load starts reading the prefab files on worker threads
     /// (BundleManager counts each finished file in threadLoadedPrefabNum); CompleteLoading waits
     /// for them and registers every prefab of the blackboard in its spawn pool. completed stays
     /// true until Clear, so the next battle of the same session does not preload again.
@@ -161,6 +163,11 @@ namespace DorneLix.Evteno.Preload
                             throw new ScanException("scene {0}: monster {1} has no prefab", sceneId, monsterId);
                         }
                         AddCharacter(anim.prefab, anim.anim_prefix);
+                        // The monster's skills as its spawn point gives them.
+                        var growths = new List<table.BattleSkillGrowthRecord>();
+                        Motion.CharacterUtil.AddSkills(new List<table.BattleSkillRecord>(), growths, reference.base_skills);
+                        Motion.CharacterUtil.AddSkills(new List<table.BattleSkillRecord>(), growths, reference.active_skills);
+                        AddSkills(growths);
                         table.MonsterAiGroupsRecord ais = TableManager.Instance.monster_ai_groups.GetRecord(reference.id);
                         if (ais != null && group.ai_group < ais.ai.Count)
                         {
@@ -190,11 +197,32 @@ namespace DorneLix.Evteno.Preload
             // Keyed by the name the instantiated prefab carries. Motions not listed here are
             // created when the character first uses them.
             AddCharacter(config.prefab, config.animRecord.anim_prefix);
+            if (config.config != null)
+            {
+                AddSkills(config.config.skillGrowths);
+            }
             if (config.config != null && config.config.ais != null)
             {
                 foreach (int ai in config.config.ais)
                 {
                     AddAI(ai);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Each skill once, its effects' custom data parsed now (CreateEffect finds it cached).
+        /// </summary>
+        private void AddSkills(List<table.BattleSkillGrowthRecord> growths)
+        {
+            foreach (table.BattleSkillGrowthRecord growth in growths)
+            {
+                if (blackboard.skills.Add(growth))
+                {
+                    foreach (table.BattleSkillGrowthStruct.Effects effect in growth.effects)
+                    {
+                        SkillEffect.EffectCustomDataQueryer.Instance.Query(effect.eid, false);
+                    }
                 }
             }
         }
