@@ -26,7 +26,9 @@
 //   When every player has sent MSG_CS_FinishLoading, each gets live_battle.finish_loading_ack.
 //   MSG_CSC_BattleTick is answered in kind; every tick (live_battle.tick_ms) each player gets one
 //   MSG_CSC_SyncBattleObjects with the sync objects the other players sent since the last tick.
-//   A player leaves the battle with MSG_CS_EndBattle or when its connection ends.
+//   A request named in live_battle.end (the battle's end) passes its replies on to every other
+//   player of the battle, who leave it. A player leaves the battle with MSG_CS_EndBattle or when
+//   its connection ends.
 // Message bodies are JSON with the contracts' C# property names; a string "$key" stands for the
 // connection's value of key (account, guid, name, gender, vocation, now, session_key, reconnect,
 // game_host, game_port, the keys of the role_choices entry of the vocation and gender sent, and
@@ -253,6 +255,7 @@ static class Program
                     foreach (var kv in reply) Send(peer, seq, kv.Key, kv.Value);
                 }
                 if (data["live_battle"]["join"].AsArray().Any(n => (string)n == name || picks((string)n))) Join(peer);
+                if (peer.battle != null && data["live_battle"]["end"].AsArray().Any(n => (string)n == name || picks((string)n))) End(peer, replies);
                 if (message is proto.MSG_CS_EndBattle) Leave(peer);
                 break;
         }
@@ -342,6 +345,22 @@ static class Program
             if (tick % 100 != 0) continue;
             Console.WriteLine("live battle " + battle.id + " tick " + tick + ": " + string.Join(", ", relayed.Select(kv => kv.Value.Count + " objects to " + (string)kv.Key.values["name"] + " (ids " + string.Join(" ", kv.Value.Distinct()) + ")")));
             relayed.Clear();
+        }
+    }
+
+    // The battle's end that one player sent: every other player of the battle gets the replies it
+    // got (filled with the sender's values) and leaves the battle.
+    static void End(Peer peer, JsonArray replies)
+    {
+        List<Peer> others;
+        lock (peer.battle) others = peer.battle.peers.Where(p => p != peer).ToList();
+        foreach (Peer p in others)
+        {
+            foreach (JsonObject reply in replies)
+            {
+                foreach (var kv in reply) Send(p, 0, Message(kv.Key, kv.Value, peer.values));
+            }
+            Leave(p);
         }
     }
 

@@ -6,6 +6,8 @@ using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
 using DorneLix.Evteno;
+using DorneLix.Evteno.SceneDirectors;
+using DorneLix.Evteno.SceneWidgets;
 using DorneLix.Evteno.XInput;
 using DorneLix.Network;
 using UnityEngine;
@@ -16,7 +18,7 @@ namespace DorneLix.Tests
     /// <summary>
     /// Battles over the network: the lock-step tester against a lock-step server (a listener the
     /// test starts, speaking the Lidgren stand-in's datagrams), and a multiplayer battle's sync
-    /// objects relayed by the battle server.
+    /// objects relayed by the battle server, and its end passed on to the other player.
     /// </summary>
     [Collection("Engine")]
     public class NetBattleTests : IDisposable
@@ -187,6 +189,44 @@ namespace DorneLix.Tests
             obj.SyncUpdate();
             Assert.Equal(new[] { 3, 4 }, applied);
             SyncObjectSystem.Instance.Clear();
+        }
+
+        // A multiplayer battle's other player (not its host, which alone decides the result): the
+        // host's end, which the battle server passes on as MSG_SC_EndBattle of the battle's
+        // sequence, ends its battle with the victory and is acknowledged.
+        [Fact]
+        public void NonHostBattleEndsByTheEndPassedOn()
+        {
+            BattlefieldManager battlefield = Battlefield();
+            battlefield.player = battlefield.gameObject.AddComponent<PlayerPoint>();
+            if (NetworkManager.Instance == null)
+                UnityEngine.Object.DontDestroyOnLoad(new GameObject("network").AddComponent<NetworkManager>().gameObject);
+            BattleConnectivity connectivity = battlefield.gameObject.AddComponent<BattleConnectivity>();
+            connectivity.multiplayer = true;
+            connectivity.hostGuid = NetworkManager.Instance.Guid + 1;
+            typeof(BattlefieldManager).GetField("mConnectivity", Hidden).SetValue(battlefield, connectivity);
+            battlefield.sequence = 3;
+            battlefield.battlePhase = BattlefieldManager.BattlePhase.Battle;
+            // The scene's managers, asleep: its widgets, the battle scene and the scene director.
+            var go = new GameObject("battle_scene");
+            mObjects.Add(go);
+            go.SetActive(false);
+            typeof(SceneWidgetManager).GetProperty("Instance").SetValue(null, go.AddComponent<SceneWidgetManager>());
+            typeof(BattleSceneManager).GetField("s_instance", TestHarness.All).SetValue(null, go.AddComponent<BattleSceneManager>());
+            CameraManager cameras = go.AddComponent<CameraManager>();
+            cameras.sceneDirector = go.AddComponent<SceneDirector>();
+            typeof(CameraManager).GetProperty("Instance").SetValue(null, cameras);
+            Assert.False(battlefield.isHost);
+
+            TestHarness.Receive(new proto.MSG_SC_EndBattle { result = proto.BattleResultType.BRT_THE_CHALLENGER_WIN, sequence = 3 });
+
+            Assert.Equal(BattlefieldManager.BattlePhase.End, battlefield.battlePhase);
+            Assert.True(SceneDirector.Instance.Contains<ShowVictory>());
+            Assert.Equal(3, ((proto.MSG_CS_AckEndBattle)Connection.CacheMessage).sequence);
+            Connection.CacheMessage = null;
+            typeof(CameraManager).GetProperty("Instance").SetValue(null, null);
+            typeof(BattleSceneManager).GetField("s_instance", TestHarness.All).SetValue(null, null);
+            typeof(SceneWidgetManager).GetProperty("Instance").SetValue(null, null);
         }
 
         private static proto.SyncFrame Frame(int count)
