@@ -36,6 +36,10 @@ namespace DorneLix.Tests
             foreach (GameObject go in mObjects) UnityEngine.Object.DestroyImmediate(go);
             typeof(InputSystem).GetProperty("Instance").SetValue(null, null);
             typeof(BattlefieldManager).GetProperty("Instance").SetValue(null, null);
+            typeof(CameraManager).GetProperty("Instance").SetValue(null, null);
+            typeof(BattleSceneManager).GetField("s_instance", TestHarness.All).SetValue(null, null);
+            typeof(SceneWidgetManager).GetProperty("Instance").SetValue(null, null);
+            Connection.CacheMessage = null;
             mServer.Close();
         }
 
@@ -223,10 +227,6 @@ namespace DorneLix.Tests
             Assert.Equal(BattlefieldManager.BattlePhase.End, battlefield.battlePhase);
             Assert.True(SceneDirector.Instance.Contains<ShowVictory>());
             Assert.Equal(3, ((proto.MSG_CS_AckEndBattle)Connection.CacheMessage).sequence);
-            Connection.CacheMessage = null;
-            typeof(CameraManager).GetProperty("Instance").SetValue(null, null);
-            typeof(BattleSceneManager).GetField("s_instance", TestHarness.All).SetValue(null, null);
-            typeof(SceneWidgetManager).GetProperty("Instance").SetValue(null, null);
         }
 
         private static proto.SyncFrame Frame(int count)
