@@ -231,8 +231,9 @@ static class Program
             case proto.MSG_CSC_BattleTick tick when peer.battle != null:
                 Send(peer, seq, tick, true);
                 break;
-            case proto.MSG_CSC_SyncBattleObjects sync when peer.battle != null:
-                lock (peer.battle) peer.battle.sent[peer].AddRange(sync.objects);
+            case proto.MSG_CSC_SyncBattleObjects sync when peer.battle is Battle battle:
+                // Another player's end of the battle may take this one out of it meanwhile.
+                lock (battle) if (battle.sent.TryGetValue(peer, out var objects)) objects.AddRange(sync.objects);
                 break;
             default:
                 foreach (var kv in JsonSerializer.SerializeToNode(message, message.GetType()).AsObject())
