@@ -17,7 +17,7 @@ namespace DorneLix.Tests
     /// and the replies the game-server stand-in lists go through the game's dispatcher.
     /// </summary>
     [Collection("Engine")]
-    public class GroupATests : IDisposable
+    public partial class GroupATests : IDisposable
     {
         readonly List<GameObject> roots = new List<GameObject>();
         readonly PlayerFolder folder = new PlayerFolder("groupa");
