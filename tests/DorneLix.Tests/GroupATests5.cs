@@ -81,5 +81,27 @@ namespace DorneLix.Tests
             Frames(30);
             Assert.False(tips.Show);
         }
+
+        // Main tips: the ranking's button (row 23, open at level 5, shown while locked) tapped by
+        // a role below that level (as the stand-in's account rank01 makes it) gives the game's
+        // notice and opens the locked function's tips: its name, opening level and rewards.
+        [Fact]
+        public void RankingBelowItsLevelShowsTheNoticeAndTheMainTips()
+        {
+            Boot();
+            EnterRole("Rhea");
+            GameObject go = new GameObject("MainPanel");
+            go.SetActive(false);
+            roots.Add(go);
+            go.AddComponent<UIPanel>();
+            Call(go.AddComponent(GameType("UI.MainPanel")), "OnRankClick", go);
+            Frames(5);
+            Assert.Equal("Opens at level 5.", Notice());
+            MainTipsPanel tips = ui.GetPanel<MainTipsPanel>();
+            Assert.True(tips.Show);
+            Assert.Equal("Ranking", tips.function_name.text);
+            Assert.Equal("Opens at level 5.", tips.Function_open_level.text);
+            Assert.Equal(Text("D_FUNC_AWARD_23"), tips.Award_details.text);
+        }
     }
 }
