@@ -7,7 +7,9 @@ namespace DorneLix.UI
 	/// <summary>
 	/// The convoy (black iron car) panel: the ships under way, the goods offered for the next
 	/// ship, the carries and robberies used, the friend who came to help and the convoys that can
-	/// be robbed. It keeps what the transport messages bring and shows it.
+	/// be robbed. It keeps what the transport messages bring and shows it, and opens from it the
+	/// panels beside it: a ship's guard line-up and its bonus rewards still left (by ship id), the
+	/// bonus reward pool of the next ship, and a convoy to rob (by its place in the rob list).
 	/// </summary>
 	public class BlackIronCarPanel : Panel
 	{
@@ -18,8 +20,13 @@ namespace DorneLix.UI
 		public UILabel lb_goods_gold;                        //下一趟货物的金币
 		public UILabel lb_helper_hp_add;                     //好友助阵加成
 		public UILabel lb_rob_num;                           //可抢夺的船
+		public GameObject btn_mystical_reward;               //下一趟的神秘奖励
+		public GameObject[] btn_ship_lineup;                 //各船的护送阵容（按船 id）
+		public GameObject[] btn_ship_mystical;               //各船剩下的神秘奖励（按船 id）
+		public GameObject[] btn_rob;                         //可抢的船（按列表位置）
 
 		private MSG_SC_TransportOpen open_message;
+		private MSG_SC_TransportChangeGoods change_goods_message;
 		private int goods_id;
 		private int helper_hp_add;
 		private List<TransportRobInfo> rob_list = new List<TransportRobInfo>();
@@ -30,6 +37,85 @@ namespace DorneLix.UI
 			{
 				Show = false;
 			};
+			UIEventListener.Get(btn_mystical_reward).onClick = OnMysticalRewardClick;
+			for (int i = 0; i < btn_ship_lineup.Length; i++)
+			{
+				UIEventListener.Get(btn_ship_lineup[i]).parameter = i;
+				UIEventListener.Get(btn_ship_lineup[i]).onClick = OnShipLineUpClick;
+			}
+			for (int i = 0; i < btn_ship_mystical.Length; i++)
+			{
+				UIEventListener.Get(btn_ship_mystical[i]).parameter = i;
+				UIEventListener.Get(btn_ship_mystical[i]).onClick = OnShipMysticalClick;
+			}
+			for (int i = 0; i < btn_rob.Length; i++)
+			{
+				UIEventListener.Get(btn_rob[i]).parameter = i;
+				UIEventListener.Get(btn_rob[i]).onClick = OnRobClick;
+			}
+		}
+
+		/// <summary>
+		/// The bonus pool of the next ship: of the goods changed last, else of those the panel
+		/// opened with.
+		/// </summary>
+		private void OnMysticalRewardClick(GameObject go)
+		{
+			if (open_message == null)
+			{
+				return;
+			}
+			UIManager.Instance.StartCoroutine(UIManager.Instance.AsyncGetPanel<BlackIronCarMysticalRewardPanel>((Panel p) =>
+			{
+				((BlackIronCarMysticalRewardPanel)p).Open(open_message, change_goods_message);
+			}));
+		}
+
+		private void OnShipLineUpClick(GameObject go)
+		{
+			TransportCarryInfo ship = FindShip((int)UIEventListener.Get(go).parameter);
+			UIManager.Instance.StartCoroutine(UIManager.Instance.AsyncGetPanel<BlackIronCarTransportLineupPanel>((Panel p) =>
+			{
+				((BlackIronCarTransportLineupPanel)p).Open(ship);
+			}));
+		}
+
+		/// <summary>
+		/// Only a ship under way has bonus rewards left.
+		/// </summary>
+		private void OnShipMysticalClick(GameObject go)
+		{
+			TransportCarryInfo ship = FindShip((int)UIEventListener.Get(go).parameter);
+			if (ship == null)
+			{
+				return;
+			}
+			UIManager.Instance.StartCoroutine(UIManager.Instance.AsyncGetPanel<BlackIronCarMysticalRewardRemainingNumPanel>((Panel p) =>
+			{
+				((BlackIronCarMysticalRewardRemainingNumPanel)p).Open(ship);
+			}));
+		}
+
+		/// <summary>
+		/// The convoy's line-up and what is left to rob; the rob is sent for its ship (carry_id).
+		/// </summary>
+		private void OnRobClick(GameObject go)
+		{
+			int index = (int)UIEventListener.Get(go).parameter;
+			if (index >= rob_list.Count)
+			{
+				return;
+			}
+			TransportRobInfo rob_info = rob_list[index];
+			UIManager.Instance.StartCoroutine(UIManager.Instance.AsyncGetPanel<BlackIronCarLineUpPanel>((Panel p) =>
+			{
+				((BlackIronCarLineUpPanel)p).Open(rob_info, rob_info.carry_id);
+			}));
+		}
+
+		private TransportCarryInfo FindShip(int id)
+		{
+			return open_message != null ? open_message.carry_info_list.Find(s => s.id == id) : null;
 		}
 
 		protected override void OnVisible()
@@ -91,6 +177,7 @@ namespace DorneLix.UI
 				Debug.LogWarning("transport change goods failed: " + message.ret);
 				return;
 			}
+			change_goods_message = message;
 			goods_id = message.goods_id;
 			FreshData();
 		}
@@ -145,6 +232,7 @@ namespace DorneLix.UI
 		private void SetOpenInfo(MSG_SC_TransportOpen message)
 		{
 			open_message = message;
+			change_goods_message = null;
 			goods_id = message.goods_id;
 		}
 
