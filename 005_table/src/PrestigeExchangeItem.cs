@@ -133,6 +133,22 @@ namespace table
     }
     private bool ShouldSerializeitem_num() { return item_numSpecified; }
     private void Resetitem_num() { item_numSpecified = false; }
+    private int? _prestige_cost;
+    [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"prestige_cost", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int prestige_cost
+    {
+      get { return _prestige_cost ?? default(int); }
+      set { _prestige_cost = value; }
+    }
+    [global::System.Xml.Serialization.XmlIgnore]
+    [global::System.ComponentModel.Browsable(false)]
+    public bool prestige_costSpecified
+    {
+      get { return _prestige_cost != null; }
+      set { if (value == (_prestige_cost== null)) _prestige_cost= value ? this.prestige_cost : (int?)null; }
+    }
+    private bool ShouldSerializeprestige_cost() { return prestige_costSpecified; }
+    private void Resetprestige_cost() { prestige_costSpecified = false; }
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
       { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

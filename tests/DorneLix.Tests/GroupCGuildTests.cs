@@ -280,5 +280,40 @@ namespace DorneLix.Tests
             Assert.Equal("The mission is not finished yet.", Notice());
             Assert.Null(Connection.CacheMessage);
         }
+
+        // The dawn meeting: the map's exchange button asks for the grids; each shows its
+        // prestige_exchange_item row, taken or locked; a grid dearer than the role's prestige is
+        // refused, an affordable one is asked for and shows taken once the server gives it.
+        [Fact]
+        public void DawnMeetingExchangesAnAffordableGridAndRefusesADearOne()
+        {
+            OpenPrestigeMap();
+            Panel map = Get("PrestigeMapPanel");
+            Tap(Field<GameObject>(map, "obj_shop_btn"));
+            Assert.IsType<MSG_CS_PrestigeExchangeInfo>(Connection.CacheMessage);
+            var grids = new MSG_SC_PrestigeExchangeInfo { exchange_get_flag = new byte[] { 8 } };
+            foreach (int id in new[] { 0, 1, 2, 3, 7 })
+                grids.exchange_grid_list.Add(new PrestigeExchangeGrid { exchange_id = id });
+            Receive(grids);
+            Frames(20);
+            Panel meeting = Get("PrestigeDawnMeettingPanel");
+            Assert.True(meeting.Show);
+            Func<string, Transform> grid = path => Array.Find(meeting.GetComponentsInChildren<Transform>(), t => t.name == path.Split('/')[0]).Find(path.Split('/')[1] + "/item_template(Clone)");
+            Assert.Equal("Small EXP Potion", grid("item0000/pos_0").Find("lb_name").GetComponent<UILabel>().text);
+            Assert.Equal("300", grid("item0000/pos_2").Find("obj_cost_prestige/lb_prestige_num").GetComponent<UILabel>().text);
+            Assert.True(grid("item0001/pos_0").Find("obj_had_exchanged").gameObject.activeSelf);
+            Assert.True(grid("item0001/pos_1").Find("obj_lock").gameObject.activeSelf);
+
+            Connection.CacheMessage = null;
+            Tap(grid("item0000/pos_2").Find("obj_exchange_btn").gameObject);
+            Assert.Equal("Not enough prestige.", Notice());
+            Assert.Null(Connection.CacheMessage);
+            Tap(grid("item0000/pos_0").Find("obj_exchange_btn").gameObject);
+            Assert.Equal(0, Assert.IsType<MSG_CS_PrestigeExchangeGet>(Connection.CacheMessage).grid_index);
+            Receive(new MSG_SC_PrestigeExchangeGet { grid_index = 0 });
+            Frames(10);
+            Assert.True(grid("item0000/pos_0").Find("obj_had_exchanged").gameObject.activeSelf);
+            Assert.False(grid("item0000/pos_0").Find("obj_exchange_btn").gameObject.activeSelf);
+        }
     }
 }
