@@ -1,0 +1,143 @@
+using System;
+using System.Collections.Generic;
+using DorneLix.Network;
+using DorneLix.UI;
+using proto;
+using UnityEngine;
+using Xunit;
+using static DorneLix.Tests.TestHarness;
+
+namespace DorneLix.Tests
+{
+    /// <summary>
+    /// Group B (issue 17): the black iron car's panels that its convoy panel opens, as the game runs
+    /// them: the UI started with the shipped prefabs and tables in a player folder of its own
+    /// (TestHarness), the transport replies as the stand-in gives them, touches through UICamera.
+    /// </summary>
+    [Collection("Engine")]
+    public class GroupBCarTests : IDisposable
+    {
+        readonly List<GameObject> roots = new List<GameObject>();
+        readonly PlayerFolder folder = new PlayerFolder("groupbcar");
+        readonly UIManager ui;
+
+        public GroupBCarTests()
+        {
+            ui = BootPlayerFolder(folder, roots);
+            Call<object>("UserManager", "CleanUp");
+            Connection.CacheMessage = null;
+            Receive(new MSG_SC_UserInfo { version = 1, name = "Arin", level = 10, gold = 1000, diamond = 100 });
+            Call<object>("HeroManager", "CleanUp");
+            var heroes = new MSG_SC_HeroInfo { version = 1, is_full = true };
+            for (int i = 0; i < 4; i++)
+                heroes.heros.Add(new HeroInfo { grid_index = (uint)i, id = i, level = 1, star = 1 });
+            Receive(heroes);
+            Receive(new MSG_SC_TeamInfo { info = new TeamInfo { id = -1 } });
+        }
+
+        public void Dispose()
+        {
+            CloseUI(roots);
+            Call<object>("UserManager", "CleanUp");
+            Call<object>("TeamManager", "CleanUp");
+            LineUpManager.Instance.CleanUp();
+            DeletePlayerFolder(folder);
+        }
+
+        Panel Get(string panel)
+        {
+            return ui.GetPanel(typeof(Panel).Assembly.GetType("DorneLix.UI." + panel, true));
+        }
+
+        void Tap(Component panel, string path)
+        {
+            UICamera.Click(panel.transform.Find(path).gameObject);
+            Frames(20);
+        }
+
+        static string Text(Component panel, string path)
+        {
+            return panel.transform.Find(path).GetComponent<UILabel>().text;
+        }
+
+        static PVPLineUpMetaInfo Guards(params int[] ids)
+        {
+            var lineup = new PVPLineUpMetaInfo();
+            foreach (int id in ids)
+                lineup.heros.Add(new PVPLineUpMetaInfo.HeroInfo { id = id, level = 3, star = 1, combat_power = 180 });
+            return lineup;
+        }
+
+        // The player's PVE line-up with that many heroes.
+        static void LineUp(int heroes)
+        {
+            var message = new MSG_SC_LineUpInfo { version = 1 };
+            var info = new LineUpInfo { lineup_index = 0 };
+            for (int i = 0; i < 4; i++)
+                info.heros.Add(new LineUpPosInfo { hero_index = i < heroes ? i : -1 });
+            message.lineup_infos.Add(info);
+            message.default_linup_indexs.Add(0);
+            Receive(message);
+        }
+
+        // The convoy panel opened by the transport's reply (ship 1 under way: bonus pool 1, its
+        // first item robbed twice), then the ship's guards, what is left of its bonus rewards and
+        // the next ship's bonus pool (5 of the first item).
+        [Fact]
+        public void AShipsGuardsItsBonusRewardsLeftAndTheBonusPoolOpenFromTheConvoyPanel()
+        {
+            var open = new MSG_SC_TransportOpen { goods_id = 1, random_award_id = 1 };
+            var ship = new TransportCarryInfo { id = 1, goods_id = 2, random_award_id = 1, lineup = Guards(1, 2) };
+            ship.random_item_robbed_num.AddRange(new[] { 2, 0 });
+            open.carry_info_list.Add(ship);
+            Receive(open);
+            Frames(20);
+            Panel car = Get("BlackIronCarPanel");
+            Assert.True(car.Show);
+
+            Tap(car, "ships/ship_1/btn_lineup");
+            Panel guards = Get("BlackIronCarTransportLineupPanel");
+            Assert.True(guards.Show);
+            Assert.Equal(string.Format(Locale.Text.transport_hero, Locale.Text.transport_ship_name[1]), Text(guards, "lb_title"));
+            Assert.True(guards.transform.Find("data__1/lb_level").gameObject.activeSelf);
+            Assert.False(guards.transform.Find("data__2/lb_level").gameObject.activeSelf);
+
+            Tap(car, "ships/ship_1/btn_mystical");
+            Panel left = Get("BlackIronCarMysticalRewardRemainingNumPanel");
+            Assert.True(left.Show);
+            Assert.Equal(3, left.transform.Find("random_items_0").GetComponentInChildren<GridAward>().AwardData.count);
+
+            Tap(car, "btn_mystical_reward");
+            Panel pool = Get("BlackIronCarMysticalRewardPanel");
+            Assert.True(pool.Show);
+            Assert.Equal(5, pool.transform.Find("random_items_0").GetComponentInChildren<GridAward>().AwardData.count);
+        }
+
+        // Robbing a convoy of the rob list: with four heroes on the line-up the rob is sent for the
+        // convoy's ship; with two, the game's notice and the line-up compare panel, nothing sent.
+        [Fact]
+        public void RobbingAConvoySendsItsShipOnlyWithFourHeroes()
+        {
+            var robs = new MSG_SC_TransportOpenRob { goods_level = 1 };
+            var rob = new TransportRobInfo { guid = 501, name = "Cale", lineup = Guards(1, 3), goods_id = 2, random_award_id = 1, carry_id = 1, main_hero_index = 1 };
+            rob.goods_item_robbed_num.Add(0);
+            rob.random_item_robbed_num.AddRange(new[] { 1, 1 });
+            robs.rob_info_list.Add(rob);
+            Receive(robs);
+            Frames(20);
+            Panel car = Get("BlackIronCarPanel");
+
+            LineUp(2);
+            Tap(car, "robs/rob_0");
+            Panel convoy = Get("BlackIronCarLineUpPanel");
+            Assert.Equal(string.Format(Locale.Text.transport_player_ship_name, "Cale"), Text(convoy, "player_ship_name"));
+            Tap(convoy, "btn_start_rob");
+            Assert.Null(Connection.CacheMessage as MSG_CS_TransportRob);
+            Assert.True(Get("LineUpComparePanel").Show);
+
+            LineUp(4);
+            Tap(convoy, "btn_start_rob");
+            Assert.Equal(1, (Connection.CacheMessage as MSG_CS_TransportRob).index);
+        }
+    }
+}
