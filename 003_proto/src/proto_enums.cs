@@ -67,14 +67,16 @@ namespace proto
         [global::ProtoBuf.ProtoEnum(Name=@"NOT_OPEN", Value=12)]
         NOT_OPEN = 12,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"ASF_INIT", Value=13)]
-        ASF_INIT = 13,
+        // The guild expedition's names of the wire's states: ASF_INIT and AS_not_open not started,
+        // AS_on running, AS_finish ended.
+        [global::ProtoBuf.ProtoEnum(Name=@"ASF_INIT", Value=0)]
+        ASF_INIT = 0,
 
         [global::ProtoBuf.ProtoEnum(Name=@"ASF_Starting", Value=14)]
         ASF_Starting = 14,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"AS_on", Value=15)]
-        AS_on = 15,
+        [global::ProtoBuf.ProtoEnum(Name=@"AS_on", Value=1)]
+        AS_on = 1,
 
         [global::ProtoBuf.ProtoEnum(Name=@"end", Value=16)]
         end = 16,
@@ -88,11 +90,11 @@ namespace proto
         [global::ProtoBuf.ProtoEnum(Name=@"ASF_Expiry", Value=19)]
         ASF_Expiry = 19,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"AS_not_open", Value=20)]
-        AS_not_open = 20,
+        [global::ProtoBuf.ProtoEnum(Name=@"AS_not_open", Value=0)]
+        AS_not_open = 0,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"AS_finish", Value=21)]
-        AS_finish = 21,
+        [global::ProtoBuf.ProtoEnum(Name=@"AS_finish", Value=2)]
+        AS_finish = 2,
 
         [global::ProtoBuf.ProtoEnum(Name=@"kWaiting", Value=22)]
         kWaiting = 22,

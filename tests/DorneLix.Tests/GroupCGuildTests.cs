@@ -47,6 +47,8 @@ namespace DorneLix.Tests
             Call(Game("UserManager"), "CleanUp");
             Call(Game("GuildManager"), "CleanUp");
             Call(Game("PrestigeManager"), "CleanUp");
+            Call(Game("ActivityManager"), "CleanUp");
+            Call(Game("TeamManager"), "CleanUp");
             object heroes = Game("HeroManager");
             heroes.GetType().GetField("user_hero_data_", All).SetValue(heroes, null);
             Call(heroes, "CleanUp");
@@ -210,6 +212,46 @@ namespace DorneLix.Tests
             Assert.Equal("No messages of this kind left today.", Notice());
             Assert.Null(Connection.CacheMessage);
         }
+        // The guild expedition (activity 9): the daily task's link "1:2,9" asks for the guild and
+        // its map; the map shows the supply and the stages, a stage above the guild's level is
+        // locked with the game's notice, and a stage's rank button opens the two rankings.
+        [Fact]
+        public void ExpeditionLinkOpensTheMapAndAStagesRanking()
+        {
+            EnterGuild(3);
+            var activities = new MSG_SC_ActivityInfo { version = 1, full = true };
+            activities.infos.Add(new ActivityInfo { id = 9, display = true, open = true, state = ActivityStateFlag.AS_on, maxtimes = 3 });
+            Receive(activities);
+            Receive(new MSG_SC_TeamInfo { info = new TeamInfo { id = -1 } });
+            HyperlinkSystem.Instance.Publish("1:2,9");
+            Assert.IsType<MSG_CS_GuildExpeditionMap>(Connection.CacheMessage);
+            var map = new MSG_SC_GuildExpeditionMap { guild_level = 3, supply = 1, flourish = 650, unit_value = 3 };
+            map.stages.Add(new MSG_SC_GuildExpeditionMap.StageInfo { is_finish = true });
+            map.stages.Add(new MSG_SC_GuildExpeditionMap.StageInfo { is_finish = false });
+            Receive(map);
+            Frames(40);
+            Panel expedition = Get("GuildExpeditionPanel");
+            Assert.True(expedition.Show);
+            Assert.Equal("0/3", Field<UILabel>(expedition, "lb_times").text);
+            Func<int, Component> stage = i => Array.Find(expedition.transform.Find("obj_stage_point_array_" + i).GetComponentsInChildren<Component>(), c => c.GetType() == GameType("UI.GuildExpeditionItem"));
+            Assert.Equal("Border Camp", Field<UILabel>(stage(0), "lb_name").text);
+
+            Tap(Field<GameObject>(stage(1), "obj_lock"));
+            Assert.Equal("Opens at guild level 5.", Notice());
+            Tap(Field<GameObject>(stage(0), "obj_point"));
+            Tap(Field<GameObject>(stage(0), "obj_rank_btn"));
+            Assert.Equal(0, Assert.IsType<MSG_CS_GuildExpeditionRankList>(Connection.CacheMessage).stage_index);
+            var ranks = new MSG_SC_GuildExpeditionRankList { stage_index = 0, fastest_finish_time = 754 };
+            ranks.fastest_finish_rank_list.Add(new MSG_SC_GuildExpeditionRankList.RankInfo { guild_guid = 30011, guild_name = "Ember", time = 912 });
+            ranks.fastest_finish_rank_list.Add(new MSG_SC_GuildExpeditionRankList.RankInfo { guild_guid = 30003, guild_name = "Hearth", time = 754 });
+            Receive(ranks);
+            Frames(20);
+            Panel ranking = Get("GuildExpeditionRankingPanel");
+            Assert.Equal("Fastest clear: 12 min 34 s", Field<UILabel>(ranking, "lb_faster_finish_time").text);
+            var rows = ranking.transform.Find("page__1").GetComponentsInChildren<UILabel>(true);
+            Assert.Contains(rows, l => l.text == "Hearth");
+        }
+
         // The role's prestige as the stand-in's role_template has it, and the map's reply.
         void OpenPrestigeMap()
         {
