@@ -188,6 +188,37 @@ namespace DorneLix.Tests
             Assert.Null(Connection.CacheMessage);
         }
 
+        // Member management: a member's guild control (as their information panel opens it) lets
+        // the chief remove a lower title after the game's question; the kick's answer takes the
+        // member off the list and closes the control. A member's control has no kick.
+        [Fact]
+        public void GuildControlKicksALowerTitleAfterTheQuestion()
+        {
+            EnterGuild(3);
+            Panel mine = Get("MyGuildPanel");
+            GuildMemberInfo bora = Hearth(3).member_list[1];
+            ui.StartCoroutine(ui.AsyncGetPanel<GuildControlPanel>(p => ((GuildControlPanel)p).Open(bora)));
+            Frames(10);
+            var control = ui.GetPanel<GuildControlPanel>();
+            Assert.Equal("Bora", control.lb_name.text);
+            Connection.CacheMessage = null;
+            Tap(control.obj_kick);
+            Assert.True(ui.popupWindowPanel.Show);
+            Assert.Null(Connection.CacheMessage);
+            Tap(ui.popupWindowPanel.btns_1[1].gameObject);
+            Assert.Equal(9001UL, Assert.IsType<MSG_CS_GuildKick>(Connection.CacheMessage).member_guid);
+            Receive(new MSG_SC_GuildKick { kicked_member_guid = 9001 });
+            Frames(10);
+            Assert.False(control.Show);
+            Assert.DoesNotContain(Field<MyGuildPlayerPage>(mine, "playerPage").guild_member_list, m => m.player_guid == 9001);
+
+            mine.Show = false;
+            Receive(Hearth(0));
+            Frames(20);
+            control.Open(Hearth(0).member_list[1]);
+            Assert.False(control.obj_kick.activeSelf);
+        }
+
         // Guild messages: MSG_SC_GuildFreeMessage opens the panel with the messages left; a mail
         // is sent as MAIL (a number the wire has); with none left the game says so and sends none.
         [Fact]
