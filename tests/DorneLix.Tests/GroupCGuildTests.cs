@@ -47,6 +47,8 @@ namespace DorneLix.Tests
             Call(Game("UserManager"), "CleanUp");
             Call(Game("GuildManager"), "CleanUp");
             Call(Game("PrestigeManager"), "CleanUp");
+            Call(Game("ActivityManager"), "CleanUp");
+            Call(Game("TeamManager"), "CleanUp");
             object heroes = Game("HeroManager");
             heroes.GetType().GetField("user_hero_data_", All).SetValue(heroes, null);
             Call(heroes, "CleanUp");
@@ -186,6 +188,37 @@ namespace DorneLix.Tests
             Assert.Null(Connection.CacheMessage);
         }
 
+        // Member management: a member's guild control (as their information panel opens it) lets
+        // the chief remove a lower title after the game's question; the kick's answer takes the
+        // member off the list and closes the control. A member's control has no kick.
+        [Fact]
+        public void GuildControlKicksALowerTitleAfterTheQuestion()
+        {
+            EnterGuild(3);
+            Panel mine = Get("MyGuildPanel");
+            GuildMemberInfo bora = Hearth(3).member_list[1];
+            ui.StartCoroutine(ui.AsyncGetPanel<GuildControlPanel>(p => ((GuildControlPanel)p).Open(bora)));
+            Frames(10);
+            var control = ui.GetPanel<GuildControlPanel>();
+            Assert.Equal("Bora", control.lb_name.text);
+            Connection.CacheMessage = null;
+            Tap(control.obj_kick);
+            Assert.True(ui.popupWindowPanel.Show);
+            Assert.Null(Connection.CacheMessage);
+            Tap(ui.popupWindowPanel.btns_1[1].gameObject);
+            Assert.Equal(9001UL, Assert.IsType<MSG_CS_GuildKick>(Connection.CacheMessage).member_guid);
+            Receive(new MSG_SC_GuildKick { kicked_member_guid = 9001 });
+            Frames(10);
+            Assert.False(control.Show);
+            Assert.DoesNotContain(Field<MyGuildPlayerPage>(mine, "playerPage").guild_member_list, m => m.player_guid == 9001);
+
+            mine.Show = false;
+            Receive(Hearth(0));
+            Frames(20);
+            control.Open(Hearth(0).member_list[1]);
+            Assert.False(control.obj_kick.activeSelf);
+        }
+
         // Guild messages: MSG_SC_GuildFreeMessage opens the panel with the messages left; a mail
         // is sent as MAIL (a number the wire has); with none left the game says so and sends none.
         [Fact]
@@ -210,6 +243,46 @@ namespace DorneLix.Tests
             Assert.Equal("No messages of this kind left today.", Notice());
             Assert.Null(Connection.CacheMessage);
         }
+        // The guild expedition (activity 9): the daily task's link "1:2,9" asks for the guild and
+        // its map; the map shows the supply and the stages, a stage above the guild's level is
+        // locked with the game's notice, and a stage's rank button opens the two rankings.
+        [Fact]
+        public void ExpeditionLinkOpensTheMapAndAStagesRanking()
+        {
+            EnterGuild(3);
+            var activities = new MSG_SC_ActivityInfo { version = 1, full = true };
+            activities.infos.Add(new ActivityInfo { id = 9, display = true, open = true, state = ActivityStateFlag.AS_on, maxtimes = 3 });
+            Receive(activities);
+            Receive(new MSG_SC_TeamInfo { info = new TeamInfo { id = -1 } });
+            HyperlinkSystem.Instance.Publish("1:2,9");
+            Assert.IsType<MSG_CS_GuildExpeditionMap>(Connection.CacheMessage);
+            var map = new MSG_SC_GuildExpeditionMap { guild_level = 3, supply = 1, flourish = 650, unit_value = 3 };
+            map.stages.Add(new MSG_SC_GuildExpeditionMap.StageInfo { is_finish = true });
+            map.stages.Add(new MSG_SC_GuildExpeditionMap.StageInfo { is_finish = false });
+            Receive(map);
+            Frames(40);
+            Panel expedition = Get("GuildExpeditionPanel");
+            Assert.True(expedition.Show);
+            Assert.Equal("0/3", Field<UILabel>(expedition, "lb_times").text);
+            Func<int, Component> stage = i => Array.Find(expedition.transform.Find("obj_stage_point_array_" + i).GetComponentsInChildren<Component>(), c => c.GetType() == GameType("UI.GuildExpeditionItem"));
+            Assert.Equal("Border Camp", Field<UILabel>(stage(0), "lb_name").text);
+
+            Tap(Field<GameObject>(stage(1), "obj_lock"));
+            Assert.Equal("Opens at guild level 5.", Notice());
+            Tap(Field<GameObject>(stage(0), "obj_point"));
+            Tap(Field<GameObject>(stage(0), "obj_rank_btn"));
+            Assert.Equal(0, Assert.IsType<MSG_CS_GuildExpeditionRankList>(Connection.CacheMessage).stage_index);
+            var ranks = new MSG_SC_GuildExpeditionRankList { stage_index = 0, fastest_finish_time = 754 };
+            ranks.fastest_finish_rank_list.Add(new MSG_SC_GuildExpeditionRankList.RankInfo { guild_guid = 30011, guild_name = "Ember", time = 912 });
+            ranks.fastest_finish_rank_list.Add(new MSG_SC_GuildExpeditionRankList.RankInfo { guild_guid = 30003, guild_name = "Hearth", time = 754 });
+            Receive(ranks);
+            Frames(20);
+            Panel ranking = Get("GuildExpeditionRankingPanel");
+            Assert.Equal("Fastest clear: 12 min 34 s", Field<UILabel>(ranking, "lb_faster_finish_time").text);
+            var rows = ranking.transform.Find("page__1").GetComponentsInChildren<UILabel>(true);
+            Assert.Contains(rows, l => l.text == "Hearth");
+        }
+
         // The role's prestige as the stand-in's role_template has it, and the map's reply.
         void OpenPrestigeMap()
         {
