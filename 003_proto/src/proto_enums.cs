@@ -1467,8 +1467,8 @@ namespace proto
         [global::ProtoBuf.ProtoEnum(Name=@"TEAM_MATCHING", Value=8)]
         TEAM_MATCHING = 8,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"TEAM_IDLE", Value=9)]
-        TEAM_IDLE = 9,
+        [global::ProtoBuf.ProtoEnum(Name=@"TEAM_IDLE", Value=0)]
+        TEAM_IDLE = 0,
 
         [global::ProtoBuf.ProtoEnum(Name=@"TEAM_MATCHED", Value=10)]
         TEAM_MATCHED = 10,

@@ -396,6 +396,42 @@ namespace DorneLix.Tests
             Assert.True(invite != null && invite.Show);
         }
 
+        // The team bubble: a team idle in its copy (TEAM_IDLE, the wire's 0) shows the copy and its
+        // members of the copy's players; a member's joining counts up, and a tap opens the team.
+        [Fact]
+        public void TeamBubbleShowsTheTeamsMembersAndOpensTheTeam()
+        {
+            Boot();
+            EnterRole();
+            var activities = new proto.MSG_SC_ActivityInfo { version = 1, full = true };
+            activities.infos.Add(new proto.ActivityInfo { id = 4, display = true, open = true, state = proto.ActivityStateFlag.ASF_STATE_START, maxtimes = 2 });
+            dispatcher.Execute(activities);
+            GlobalVars.Instance.sceneState = eSceneState.kMain;
+            var custom = new proto.TeamCustomInfo { activity_info = new proto.ActivityTeamCustomInfo { activity_id = 4, diff_index = 0 } };
+            var team = new proto.TeamInfo { id = 9, name = "Raiders", team_guid = 7009, custom = custom, max_member_cnt = 2 };
+            team.members.Add(new proto.TeamMemberInfo { guid = 1, name = "Arin", level = 5 });
+            dispatcher.Execute(new proto.MSG_SC_TeamInfo { version = 2, info = team });
+            Frames(10);
+            TeamBubblePanel bubble = ui.teamBubblePanel;
+            Assert.True(bubble.Show);
+            Assert.Equal("(1/2)", bubble.m_lb_member[1].text);
+            Assert.Equal("Twin Raid", bubble.m_lb_match_player_activity_names[1].text);
+
+            team.members.Add(new proto.TeamMemberInfo { guid = 9003, name = "Maud", level = 4 });
+            dispatcher.Execute(new proto.MSG_SC_TeamInfo { version = 3, info = team });
+            Frames(10);
+            Assert.Equal("(2/2)", bubble.m_lb_member[1].text);
+            // The tap asks the battlefield whether a battle runs (the start-up makes it).
+            GameObject managers = new GameObject("managers");
+            roots.Add(managers);
+            BattlefieldManager.Init(managers);
+            Tap(bubble.m_obj_matching[1]);
+            Frames(10);
+            typeof(BattlefieldManager).GetProperty("Instance").SetValue(null, null);
+            Panel invite = Get("TeamTwoInvitePanel");
+            Assert.True(invite != null && invite.Show);
+        }
+
         // After a won stage: the stand-in's MSG_SC_ExploreSyn gives the stage three stars, and back
         // on the map the chapter's star award that the gain reached opens.
         [Fact]
