@@ -432,6 +432,37 @@ namespace DorneLix.Tests
             Assert.True(invite != null && invite.Show);
         }
 
+        // The transport combat log (pushed with the car's reply): a robbery beaten off, one that
+        // took gold and the ship's goods, and one whose goods count is 0 (gold only).
+        [Fact]
+        public void TransportLogListsEachRobberyOfTheShip()
+        {
+            Boot();
+            EnterRole();
+            var open = new proto.MSG_SC_TransportOpen { goods_id = 1, random_award_id = 1 };
+            open.carry_info_list.Add(new proto.TransportCarryInfo { id = 1, goods_id = 2, random_award_id = 1 });
+            dispatcher.Execute(open);
+            var log = new proto.MSG_SC_TransportLog { id = 1 };
+            log.log_list.Add(new proto.MSG_SC_TransportLog.LogInfo { create_time = 1765670120, result = 0, guid = 9001, name = "Brannoc" });
+            var robbed = new proto.MSG_SC_TransportLog.LogInfo { create_time = 1765670120, result = 1, guid = 9003, name = "Dara", money_robbed_num = 120 };
+            robbed.goods_item_robbed_num.Add(1);
+            log.log_list.Add(robbed);
+            var gold = new proto.MSG_SC_TransportLog.LogInfo { create_time = 1765670120, result = 1, guid = 9004, name = "Eno", money_robbed_num = 60 };
+            gold.goods_item_robbed_num.Add(0);
+            log.log_list.Add(gold);
+            dispatcher.Execute(log);
+            Frames(20);
+
+            Panel panel = Get("TransportCombatLogPanel");
+            Assert.True(panel != null && panel.Show);
+            var rows = new List<string>();
+            foreach (TransportCombatLogItem row in panel.GetComponentsInChildren<TransportCombatLogItem>())
+                rows.Add(row.lb_innertext.text);
+            Assert.Contains("[url=3:1,9001,0]Brannoc[/url] tried to rob your Iron Barge and was beaten off.", rows);
+            Assert.Contains("Your Iron Barge was robbed by [url=3:1,9003,0]Dara[/url]: 120 gold, Star Crystal x1", rows);
+            Assert.Contains("[url=3:1,9004,0]Eno[/url] robbed your Iron Barge of 60 gold.", rows);
+        }
+
         // After a won stage: the stand-in's MSG_SC_ExploreSyn gives the stage three stars, and back
         // on the map the chapter's star award that the gain reached opens.
         [Fact]
