@@ -458,9 +458,9 @@ namespace DorneLix.Tests
             var rows = new List<string>();
             foreach (TransportCombatLogItem row in panel.GetComponentsInChildren<TransportCombatLogItem>())
                 rows.Add(row.lb_innertext.text);
-            Assert.Contains("[url=3:1,9001,0]Brannoc[/url] tried to rob your Iron Barge and was beaten off.", rows);
-            Assert.Contains("Your Iron Barge was robbed by [url=3:1,9003,0]Dara[/url]: 120 gold, Star Crystal x1", rows);
-            Assert.Contains("[url=3:1,9004,0]Eno[/url] robbed your Iron Barge of 60 gold.", rows);
+            Assert.Contains("[url=3:1,9001,0]Brannoc[/url] tried to rob your Black Galleon and was beaten off.", rows);
+            Assert.Contains("Your Black Galleon was robbed by [url=3:1,9003,0]Dara[/url]: 120 gold, Star Crystal x1", rows);
+            Assert.Contains("[url=3:1,9004,0]Eno[/url] robbed your Black Galleon of 60 gold.", rows);
         }
 
         // After a won stage: the stand-in's MSG_SC_ExploreSyn gives the stage three stars, and back
