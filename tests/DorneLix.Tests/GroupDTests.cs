@@ -396,6 +396,73 @@ namespace DorneLix.Tests
             Assert.True(invite != null && invite.Show);
         }
 
+        // The team bubble: a team idle in its copy (TEAM_IDLE, the wire's 0) shows the copy and its
+        // members of the copy's players; a member's joining counts up, and a tap opens the team.
+        [Fact]
+        public void TeamBubbleShowsTheTeamsMembersAndOpensTheTeam()
+        {
+            Boot();
+            EnterRole();
+            var activities = new proto.MSG_SC_ActivityInfo { version = 1, full = true };
+            activities.infos.Add(new proto.ActivityInfo { id = 4, display = true, open = true, state = proto.ActivityStateFlag.ASF_STATE_START, maxtimes = 2 });
+            dispatcher.Execute(activities);
+            GlobalVars.Instance.sceneState = eSceneState.kMain;
+            var custom = new proto.TeamCustomInfo { activity_info = new proto.ActivityTeamCustomInfo { activity_id = 4, diff_index = 0 } };
+            var team = new proto.TeamInfo { id = 9, name = "Raiders", team_guid = 7009, custom = custom, max_member_cnt = 2 };
+            team.members.Add(new proto.TeamMemberInfo { guid = 1, name = "Arin", level = 5 });
+            dispatcher.Execute(new proto.MSG_SC_TeamInfo { version = 2, info = team });
+            Frames(10);
+            TeamBubblePanel bubble = ui.teamBubblePanel;
+            Assert.True(bubble.Show);
+            Assert.Equal("(1/2)", bubble.m_lb_member[1].text);
+            Assert.Equal("Twin Raid", bubble.m_lb_match_player_activity_names[1].text);
+
+            team.members.Add(new proto.TeamMemberInfo { guid = 9003, name = "Maud", level = 4 });
+            dispatcher.Execute(new proto.MSG_SC_TeamInfo { version = 3, info = team });
+            Frames(10);
+            Assert.Equal("(2/2)", bubble.m_lb_member[1].text);
+            // The tap asks the battlefield whether a battle runs (the start-up makes it).
+            GameObject managers = new GameObject("managers");
+            roots.Add(managers);
+            BattlefieldManager.Init(managers);
+            Tap(bubble.m_obj_matching[1]);
+            Frames(10);
+            typeof(BattlefieldManager).GetProperty("Instance").SetValue(null, null);
+            Panel invite = Get("TeamTwoInvitePanel");
+            Assert.True(invite != null && invite.Show);
+        }
+
+        // The transport combat log (pushed with the car's reply): a robbery beaten off, one that
+        // took gold and the ship's goods, and one whose goods count is 0 (gold only).
+        [Fact]
+        public void TransportLogListsEachRobberyOfTheShip()
+        {
+            Boot();
+            EnterRole();
+            var open = new proto.MSG_SC_TransportOpen { goods_id = 1, random_award_id = 1 };
+            open.carry_info_list.Add(new proto.TransportCarryInfo { id = 1, goods_id = 2, random_award_id = 1 });
+            dispatcher.Execute(open);
+            var log = new proto.MSG_SC_TransportLog { id = 1 };
+            log.log_list.Add(new proto.MSG_SC_TransportLog.LogInfo { create_time = 1765670120, result = 0, guid = 9001, name = "Brannoc" });
+            var robbed = new proto.MSG_SC_TransportLog.LogInfo { create_time = 1765670120, result = 1, guid = 9003, name = "Dara", money_robbed_num = 120 };
+            robbed.goods_item_robbed_num.Add(1);
+            log.log_list.Add(robbed);
+            var gold = new proto.MSG_SC_TransportLog.LogInfo { create_time = 1765670120, result = 1, guid = 9004, name = "Eno", money_robbed_num = 60 };
+            gold.goods_item_robbed_num.Add(0);
+            log.log_list.Add(gold);
+            dispatcher.Execute(log);
+            Frames(20);
+
+            Panel panel = Get("TransportCombatLogPanel");
+            Assert.True(panel != null && panel.Show);
+            var rows = new List<string>();
+            foreach (TransportCombatLogItem row in panel.GetComponentsInChildren<TransportCombatLogItem>())
+                rows.Add(row.lb_innertext.text);
+            Assert.Contains("[url=3:1,9001,0]Brannoc[/url] tried to rob your Black Galleon and was beaten off.", rows);
+            Assert.Contains("Your Black Galleon was robbed by [url=3:1,9003,0]Dara[/url]: 120 gold, Star Crystal x1", rows);
+            Assert.Contains("[url=3:1,9004,0]Eno[/url] robbed your Black Galleon of 60 gold.", rows);
+        }
+
         // After a won stage: the stand-in's MSG_SC_ExploreSyn gives the stage three stars, and back
         // on the map the chapter's star award that the gain reached opens.
         [Fact]
