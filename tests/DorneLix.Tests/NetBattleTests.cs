@@ -207,7 +207,7 @@ namespace DorneLix.Tests
             BattlefieldManager battlefield = Battlefield();
             battlefield.player = battlefield.gameObject.AddComponent<PlayerPoint>();
             if (NetworkManager.Instance == null)
-                UnityEngine.Object.DontDestroyOnLoad(new GameObject("network").AddComponent<NetworkManager>().gameObject);
+                mObjects.Add(new GameObject("network").AddComponent<NetworkManager>().gameObject);
             BattleConnectivity connectivity = battlefield.gameObject.AddComponent<BattleConnectivity>();
             connectivity.multiplayer = true;
             connectivity.hostGuid = NetworkManager.Instance.Guid + 1;
