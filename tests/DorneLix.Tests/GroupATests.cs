@@ -25,10 +25,6 @@ namespace DorneLix.Tests
         UIManager ui;
 
         // A manager of the game (internal to the game).
-        static object Game(string manager)
-        {
-            return typeof(Panel).Assembly.GetType("DorneLix." + manager).GetProperty("Instance").GetValue(null);
-        }
 
         static object Users
         {

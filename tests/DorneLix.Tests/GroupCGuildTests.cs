@@ -22,11 +22,6 @@ namespace DorneLix.Tests
         readonly PlayerFolder folder = new PlayerFolder("groupc-guild");
         UIManager ui;
 
-        static object Game(string manager)
-        {
-            return typeof(Panel).Assembly.GetType("DorneLix." + manager, true).GetProperty("Instance").GetValue(null);
-        }
-
         // The UI started on the player's folder, and the role as the stand-in's role_template has it.
         public GroupCGuildTests()
         {

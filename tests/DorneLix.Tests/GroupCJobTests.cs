@@ -22,11 +22,6 @@ namespace DorneLix.Tests
         readonly PlayerFolder folder = new PlayerFolder("groupc-jobs");
         UIManager ui;
 
-        static object Game(string manager)
-        {
-            return typeof(Panel).Assembly.GetType("DorneLix." + manager, true).GetProperty("Instance").GetValue(null);
-        }
-
         public GroupCJobTests()
         {
             ui = BootPlayerFolder(folder, roots);

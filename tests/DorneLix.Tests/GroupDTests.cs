@@ -25,11 +25,6 @@ namespace DorneLix.Tests
         readonly Dispatcher dispatcher = new Dispatcher();
         UIManager ui;
 
-        static object Game(string manager)
-        {
-            return GameType(manager).GetProperty("Instance").GetValue(null);
-        }
-
         // The player's folder with the UI started on it (TestHarness), then the managers as at a start.
         void Boot()
         {

@@ -29,6 +29,12 @@ namespace DorneLix.Tests
             return typeof(Panel).Assembly.GetType("DorneLix." + name, true);
         }
 
+        // A manager of the game, by its class name: its Instance.
+        internal static object Game(string manager)
+        {
+            return GameType(manager).GetProperty("Instance").GetValue(null);
+        }
+
         // A method of the game's object, public or not, by its name and number of arguments.
         internal static object Call(object o, string method, params object[] args)
         {
