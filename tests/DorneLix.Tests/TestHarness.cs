@@ -242,6 +242,10 @@ namespace DorneLix.Tests
             GC.KeepAlive(typeof(TableSerializer0).Assembly);
             GC.KeepAlive(typeof(TableSerializer1).Assembly);
             FreshStart();
+            // A returning install: the demo battle a new one plays first (the server info's
+            // enable_demo_battle is on) is marked as played (the game's marker), so start-up goes
+            // on to the login panel.
+            SDKManager.Instance.MarkDemoBattle(true);
             string files = Path.Combine(AppContext.BaseDirectory, "../../../../../stubs/ResServer/files/");
             string url = "http://localhost:" + FreePort();
             int loginPort = FreePort();
