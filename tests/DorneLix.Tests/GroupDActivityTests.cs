@@ -354,5 +354,77 @@ namespace DorneLix.Tests
             var join = ui.GetPanel<WudachuiJoinInPanel>();
             Assert.True(join != null && join.Show);
         }
+
+        // The role's training manual (stubs/GameServer/data.json): level 1's four chests (20, 50,
+        // 80 and 120 points), 60 points, chests 0 and 1 reached and not taken (their award_flag
+        // bits set), missions 8001 (1/3) and 8002 (done); award_flag as the reply leaves it.
+        static proto.MSG_SC_ActivityTaskInfo TrainingManual(byte flags)
+        {
+            var info = new proto.MSG_SC_ActivityTaskInfo { version = 1, is_full = true, award_value = 60, award_flag = new byte[] { flags }, reach_award_count = 2, level_id = 1 };
+            info.mission.Add(new proto.MissionAcceptedInfo { id = 8001, state = proto.MissionState.ACCEPTED, objects = { 1 } });
+            info.mission.Add(new proto.MissionAcceptedInfo { id = 8002, state = proto.MissionState.FINISHED, objects = { 1 } });
+            return info;
+        }
+
+        GameObject TrainingManualPage()
+        {
+            Boot();
+            ActivityTaskManager.Instance.CleanUp();
+            var activities = new proto.MSG_SC_ActivityInfo { version = 1, full = true };
+            activities.infos.Add(new proto.ActivityInfo { id = 3, display = true, open = true, state = (proto.ActivityStateFlag)1 });
+            dispatcher.Execute(activities);
+            dispatcher.Execute(TrainingManual(3));
+            Panel panel = Open("ActivityNormalPanel", 3);
+            Assert.IsType<proto.MSG_CS_ActivityTaskOpen>(Connection.CacheMessage);
+            dispatcher.Execute(new proto.MSG_SC_ActivityTaskOpen());
+            Frames(5);
+            return (GameObject)Call(panel, "GetPage", 3);
+        }
+
+        // The training manual page asks for the day's tasks and shows the points bar and the
+        // tasks; a chest opens the award panel, and a reached chest's award goes out as
+        // MSG_CS_ActivityTaskAward with its index: after the reply that chest reads claimed, the
+        // next one can still be claimed and the chests not reached offer nothing.
+        [Fact]
+        public void TrainingManualChestIsClaimed()
+        {
+            var page = TrainingManualPage().GetComponent<ActivityTRainningMannalPage>();
+            Assert.Equal("Training points: 60", page.get_point.text);
+            Assert.Equal(0.583f, page.point_slider.value, 3);
+            Assert.Equal("(1/3)", page.container_scroll_view.GetElement<TrainningmannalItem>("0").task_num.text);
+
+            Tap(page.star_start.GetChild(0).GetComponent<TrainningMannalBox>().lb_point_num_gray.gameObject);
+            var award = ui.GetPanel<TrainningMannalAwardPanel>();
+            Assert.True(award != null && award.Show);
+            var chests = new List<TrainningMannalAwardItem>();
+            for (int i = 0; i < 4; i++)
+                chests.Add(award.container_scroll_view.GetElement<TrainningMannalAwardItem>(i.ToString()));
+            Tap(chests[0].obj_get_award);
+            Assert.Equal(0, Assert.IsType<proto.MSG_CS_ActivityTaskAward>(Connection.CacheMessage).award_index);
+
+            dispatcher.Execute(TrainingManual(2));
+            dispatcher.Execute(new proto.MSG_SC_ActivityTaskAward { ret = 0 });
+            Frames(5);
+            Assert.True(chests[0].obj_got_award.activeSelf);
+            Assert.True(chests[1].obj_get_award.activeSelf);
+            Assert.False(chests[2].obj_get_award.activeSelf);
+            Assert.True(chests[2].obj_has_none_award.activeSelf);
+        }
+
+        // A task the server has not given (8004) is not open: its tap shows the game's notice; a
+        // task whose function opens at a higher level (8003, level 8) shows that level and its tap
+        // does nothing.
+        [Fact]
+        public void TrainingManualTaskNotOpenIsRefused()
+        {
+            var page = TrainingManualPage().GetComponent<ActivityTRainningMannalPage>();
+            var locked = page.container_scroll_view.GetElement<TrainningmannalItem>("2");
+            Assert.Equal("Opens at level 8", locked.open_level.text);
+            Tap(locked.function_icon.gameObject);
+            Assert.NotEqual("This task is not open yet.", Notice());
+
+            Tap(page.container_scroll_view.GetElement<TrainningmannalItem>("3").function_icon.gameObject);
+            Assert.Equal("This task is not open yet.", Notice());
+        }
     }
 }
