@@ -257,10 +257,11 @@ namespace proto
         [global::ProtoBuf.ProtoEnum(Name=@"REWARD_ALREADY_USE", Value=5)]
         REWARD_ALREADY_USE = 5,
 
-        // Named only by the game: the serializer has no number for these, so they take
-        // the numbers after the last one it knows.
-        [global::ProtoBuf.ProtoEnum(Name=@"SHUFFLE_BARREL_STATE_RANDOMED", Value=6)]
-        SHUFFLE_BARREL_STATE_RANDOMED = 6,
+        // Named only by the game. A barrel not drawn yet is the wire's REWARD_EMPTY, a drawn one
+        // REWARD_ALREADY_USE; the top barrels' names meet no wire name, so they keep the numbers
+        // after the last one the serializer knows.
+        [global::ProtoBuf.ProtoEnum(Name=@"SHUFFLE_BARREL_STATE_RANDOMED", Value=5)]
+        SHUFFLE_BARREL_STATE_RANDOMED = 5,
 
         [global::ProtoBuf.ProtoEnum(Name=@"SHUFFLE_BARREL_STATE_RANDOM_TOP", Value=7)]
         SHUFFLE_BARREL_STATE_RANDOM_TOP = 7,
@@ -268,8 +269,8 @@ namespace proto
         [global::ProtoBuf.ProtoEnum(Name=@"SHUFFLE_BARREL_STATE_RANDOMED_TOP", Value=8)]
         SHUFFLE_BARREL_STATE_RANDOMED_TOP = 8,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"SHUFFLE_BARREL_STATE_NOT_RANDOMED", Value=9)]
-        SHUFFLE_BARREL_STATE_NOT_RANDOMED = 9,
+        [global::ProtoBuf.ProtoEnum(Name=@"SHUFFLE_BARREL_STATE_NOT_RANDOMED", Value=0)]
+        SHUFFLE_BARREL_STATE_NOT_RANDOMED = 0,
 
         [global::ProtoBuf.ProtoEnum(Name=@"SHUFFLE_BARREL_STATE_NOT_RANDOM_TOP", Value=10)]
         SHUFFLE_BARREL_STATE_NOT_RANDOM_TOP = 10
@@ -1522,22 +1523,24 @@ namespace proto
         [global::ProtoBuf.ProtoEnum(Name=@"BARREL_STATE_CLOSE", Value=3)]
         BARREL_STATE_CLOSE = 3,
 
-        // Named only by the game: the serializer has no number for these, so they take
-        // the numbers after the last one it knows.
+        // Named only by the game. The round's states take the wire's barrel states (the serializer
+        // reads only 0-3): begun, barrels shown, is BARREL_STATE_READY; drawing, DRAWED; waiting
+        // for the next round, WAIT; the round complete, CLOSE. UBS_JOIN meets no wire name and
+        // keeps the number after the last one the serializer knows.
         [global::ProtoBuf.ProtoEnum(Name=@"UBS_JOIN", Value=4)]
         UBS_JOIN = 4,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"USER_BARREL_STATE_WAITING", Value=5)]
-        USER_BARREL_STATE_WAITING = 5,
+        [global::ProtoBuf.ProtoEnum(Name=@"USER_BARREL_STATE_WAITING", Value=2)]
+        USER_BARREL_STATE_WAITING = 2,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"USER_BARREL_STATE_COMPLETE", Value=6)]
-        USER_BARREL_STATE_COMPLETE = 6,
+        [global::ProtoBuf.ProtoEnum(Name=@"USER_BARREL_STATE_COMPLETE", Value=3)]
+        USER_BARREL_STATE_COMPLETE = 3,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"USER_BARREL_STATE_BEGIN", Value=7)]
-        USER_BARREL_STATE_BEGIN = 7,
+        [global::ProtoBuf.ProtoEnum(Name=@"USER_BARREL_STATE_BEGIN", Value=0)]
+        USER_BARREL_STATE_BEGIN = 0,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"USER_BARREL_STATE_RANDOM", Value=8)]
-        USER_BARREL_STATE_RANDOM = 8
+        [global::ProtoBuf.ProtoEnum(Name=@"USER_BARREL_STATE_RANDOM", Value=1)]
+        USER_BARREL_STATE_RANDOM = 1
     }
 
     [global::ProtoBuf.ProtoContract(Name=@"UserInfoSynFlag")]

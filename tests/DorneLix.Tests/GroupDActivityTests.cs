@@ -342,6 +342,95 @@ namespace DorneLix.Tests
             Assert.Equal("Bronze Bay", detail.script_lb_bay_name.text);
         }
 
+        // The lucky barrel round as the server keeps it: the round's state and its nine barrels
+        // (barrel k holds barrel_random_award row ids[k]; the first `drawn` are drawn).
+        static proto.MSG_SC_BarrelInfo Barrels(proto.UserBarrelState state, int[] ids, int drawn)
+        {
+            var info = new proto.MSG_SC_BarrelInfo { version = 1, full = true, state = state, draw_count = drawn };
+            for (int k = 0; k < ids.Length; k++)
+                info.infos.Add(new proto.BarrelInfo { id = ids[k], index = k, state = k < drawn ? proto.BarrelAwardState.SHUFFLE_BARREL_STATE_RANDOMED : proto.BarrelAwardState.SHUFFLE_BARREL_STATE_NOT_RANDOMED });
+            return info;
+        }
+
+        static readonly int[] Shown = { 0, 1, 2, 3, 4, 5, 6, 7, 8 };
+        static readonly int[] Shuffled = { 6, 2, 7, 0, 8, 5, 1, 3, 4 };
+
+        ActivityLuckyBarrelPage BarrelPage()
+        {
+            var activities = new proto.MSG_SC_ActivityInfo { version = 1, full = true };
+            activities.infos.Add(new proto.ActivityInfo { id = 37, display = true, open = true, state = (proto.ActivityStateFlag)1, maxtimes = 3, counters = { 0 } });
+            dispatcher.Execute(Barrels(proto.UserBarrelState.USER_BARREL_STATE_COMPLETE, new int[0], 0));
+            dispatcher.Execute(activities);
+            Panel panel = Open("ActivityNormalPanel", 37);
+            return ((GameObject)Call(panel, "GetPage", 37)).GetComponent<ActivityLuckyBarrelPage>();
+        }
+
+        // The lucky barrel page: the preview lists the prizes four a row; start shows the round's
+        // prizes, the shuffle ends with CMD_FINISH_ANIM, a picked barrel goes out as CMD_RANDOM and
+        // the reply opens it with its prize, which joins the prizes won.
+        [Fact]
+        public void LuckyBarrelRoundDrawsABarrel()
+        {
+            Boot();
+            ActivityLuckyBarrelPage page = BarrelPage();
+            Assert.Equal("0/3", page.lb_today_has_join.text);
+            Tap(page.btn_preview);
+            var preview = ui.GetPanel<LuckyBarrelPreviewPanel>();
+            Assert.True(preview != null && preview.Show);
+            Assert.Equal(2, preview.scroll_view_preview.GetDataCount());
+
+            Tap(page.btn_start);
+            Assert.Equal(0, Assert.IsType<proto.MSG_CS_ActivityCommand>(Connection.CacheMessage).cmd.cmd_id);
+            dispatcher.Execute(Barrels(proto.UserBarrelState.USER_BARREL_STATE_BEGIN, Shown, 0));
+            Frames(5);
+            Assert.Equal("VIP Chest", page.barrels_[4].lb_barrier.text);
+            Tap(page.btn_go_anim);
+            Frames(80);
+            Assert.Equal((int)BarrelCmd.CMD_FINISH_ANIM, Assert.IsType<proto.MSG_CS_ActivityCommand>(Connection.CacheMessage).cmd.cmd_id);
+            dispatcher.Execute(Barrels(proto.UserBarrelState.USER_BARREL_STATE_RANDOM, Shuffled, 0));
+            Frames(5);
+            Assert.False(page.barrels_[0].lb_barrier.gameObject.activeSelf);
+
+            Tap(page.barrels_[0].obj_barrier);
+            var draw = Assert.IsType<proto.MSG_CS_ActivityCommand>(Connection.CacheMessage);
+            Assert.Equal((int)BarrelCmd.CMD_RANDOM, draw.cmd.cmd_id);
+            Assert.Equal(0L, draw.cmd.cmd_params[0]);
+            dispatcher.Execute(Barrels(proto.UserBarrelState.USER_BARREL_STATE_RANDOM, Shuffled, 1));
+            dispatcher.Execute(new proto.MSG_SC_ActivityCommand { id = 37, cmd = draw.cmd });
+            Frames(5);
+            Assert.True(page.barrels_[0].lb_barrier.gameObject.activeSelf);
+            Assert.Equal("Gold", page.barrels_[0].lb_barrier.text);
+            Assert.Equal("Pick another barrel?", page.lb_state_draw.text);
+            Assert.Equal("Gold", page.scroll_view_grid_award.GetElement<BarrelGetAwardItem>("0").lb_name.text);
+        }
+
+        // A barrel past the free ones asks for its price before it is drawn; leaving the round
+        // while the best prize is still closed warns first, and "keep picking" sends nothing.
+        [Fact]
+        public void LuckyBarrelAsksBeforeAPaidPickAndWarnsOfTheBestPrize()
+        {
+            Boot();
+            ActivityLuckyBarrelPage page = BarrelPage();
+            dispatcher.Execute(Barrels(proto.UserBarrelState.USER_BARREL_STATE_RANDOM, Shuffled, 1));
+            Frames(5);
+            Connection.CacheMessage = null;
+            Tap(page.barrels_[4].obj_barrier);
+            Assert.Null(Connection.CacheMessage);
+            Transform popup = ui.GetPanel<PopupWindowPanel>().transform;
+            Assert.Contains("Open this barrel for 20 diamonds?", Array.ConvertAll(popup.Find("none_title/text").GetComponentsInChildren<UILabel>(), l => l.text));
+            Tap(popup.Find("none_title/btns/btn1").gameObject);
+            Assert.Equal(4L, Assert.IsType<proto.MSG_CS_ActivityCommand>(Connection.CacheMessage).cmd.cmd_params[0]);
+
+            Connection.CacheMessage = null;
+            Tap(page.btn_choosen);
+            Assert.Null(Connection.CacheMessage);
+            Tap(popup.Find("none_title/btns/btn1").gameObject);
+            Assert.Null(Connection.CacheMessage);
+            Tap(page.btn_choosen);
+            Tap(popup.Find("none_title/btns/btn0").gameObject);
+            Assert.Equal((int)BarrelCmd.CMD_END, Assert.IsType<proto.MSG_CS_ActivityCommand>(Connection.CacheMessage).cmd.cmd_id);
+        }
+
         // Wudachui joins: the story step whose scene is story_wudachui_join_in_panel opens that
         // panel over the story.
         [Fact]
