@@ -85,6 +85,8 @@ namespace DorneLix.Tests
             // The models the preloader has made Characters are kept across battles, with their
             // pools; the next test's pools are new.
             Preloader.Instance.blackboard.characterPrefabConfigs.Clear();
+            // The next battle's preload scans the game's battle again (its heroes and scenes).
+            Preloader.Instance.input = new PreloadInputInGame();
             TestHarness.CloseUI(mRoots);
             TestHarness.DeletePlayerFolder(mPlayer);
         }

@@ -224,8 +224,9 @@ namespace DorneLix.Tests
 
         // What start-up leaves in statics, which the engine clears by starting a new process: the
         // once-only start flag, and the managers that start-up fills once (the tables, the disk
-        // data types, one hero a row of the hero table), and the battle events' table as the
-        // first battle event takes it from the tables.
+        // data types, one hero a row of the hero table), the battle events' table as the
+        // first battle event takes it from the tables, and the bundles' folder as the player's
+        // folder was at their first use (another test's, gone by now).
         static void FreshStart()
         {
             const BindingFlags hidden = BindingFlags.NonPublic | BindingFlags.Static;
@@ -233,9 +234,10 @@ namespace DorneLix.Tests
             foreach (Type manager in new[] { typeof(TableManager), typeof(DiskDataManager), typeof(TableManager).Assembly.GetType("DorneLix.HeroManager") })
                 manager.GetField("s_instance", hidden).SetValue(null, System.Activator.CreateInstance(manager, true));
             DorneLix.Evteno.BattleEvents.EventNode.s_tableData = null;
+            BundleManager.LocalPathRoot = Application.persistentDataPath;
         }
 
-        internal StartUp()
+        internal StartUp(bool returning = true)
         {
             // The skill effects' pools are made once a process (EffectBase's static constructor),
             // on the pool manager there is then, which outlives the tests (as SkillEffectTests keep
@@ -250,8 +252,11 @@ namespace DorneLix.Tests
             FreshStart();
             // A returning install: the demo battle a new one plays first (the server info's
             // enable_demo_battle is on) is marked as played (the game's marker), so start-up goes
-            // on to the login panel.
-            SDKManager.Instance.MarkDemoBattle(true);
+            // on to the login panel. A new install has no marker and plays the demo. The SDK's
+            // object, made at its first use, keeps the marker's path in the player's folder of
+            // then (another test's, gone by now): a new one is made here.
+            UnityEngine.Object.DestroyImmediate(SDKManager.Instance.gameObject);
+            SDKManager.Instance.MarkDemoBattle(returning);
             string files = Path.Combine(AppContext.BaseDirectory, "../../../../../stubs/ResServer/files/");
             string url = "http://localhost:" + FreePort();
             int loginPort = FreePort();
@@ -307,6 +312,10 @@ namespace DorneLix.Tests
         public void Dispose()
         {
             Application.logMessageReceived -= onLog;
+            // A battle still on is left as the game leaves its scene (BattleScene.OnSceneEnd,
+            // MainScene's init): its rigs go back to their pool, and their widgets leave the
+            // static scene events (PlayerSpawnpoint.OnDespawned).
+            if (BattleSceneManager.Instance != null) BattleSceneManager.Instance.EndBattle();
             DorneLix.Network.Connection.CleanUp();
             FreshStart();
             foreach (GameObject go in UnityEngine.Object.FindObjectsOfType<GameObject>())
