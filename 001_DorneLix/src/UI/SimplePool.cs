@@ -5,10 +5,10 @@ namespace DorneLix.UI
 {
     /// <summary>
     /// Keeps instances of one prefab under a parent for reuse. Alloc hands out an active instance,
-    /// making a new one only when none is free; Dealloc takes back every instance of a list, hides
-    /// them and empties the list, so the caller can fill it again from the next Allocs.
+    /// making a new one only when none is free; Dealloc takes back every instance of a list, disposes
+    /// and hides them and empties the list, so the caller can fill it again from the next Allocs.
     /// </summary>
-    public class SimplePool<T> where T : Component
+    public class SimplePool<T> where T : Component, System.IDisposable
     {
         private Transform mParent;
         private GameObject mPrefab;
@@ -45,6 +45,7 @@ namespace DorneLix.UI
                 {
                     continue;
                 }
+                item.Dispose();
                 item.gameObject.SetActive(false);
                 // Callers may have moved the instance under another parent (a grid, a table).
                 item.transform.parent = mParent;
