@@ -195,9 +195,10 @@ namespace DorneLix.Tests
             ui.StartCoroutine(ui.AsyncGetPanel<GuildControlPanel>(p => ((GuildControlPanel)p).Open(bora)));
             Frames(10);
             var control = ui.GetPanel<GuildControlPanel>();
-            Assert.Equal("Bora", control.lb_name.text);
+            GameObject kick = control.transform.Find("slot_member_/obj_kick").gameObject;
+            Assert.Equal("Bora", control.transform.Find("slot_member_/lb_name").GetComponent<UILabel>().text);
             Connection.CacheMessage = null;
-            Tap(control.obj_kick);
+            Tap(kick);
             Assert.True(ui.popupWindowPanel.Show);
             Assert.Null(Connection.CacheMessage);
             Tap(ui.popupWindowPanel.btns_1[1].gameObject);
@@ -211,7 +212,8 @@ namespace DorneLix.Tests
             Receive(Hearth(0));
             Frames(20);
             control.Open(Hearth(0).member_list[1]);
-            Assert.False(control.obj_kick.activeSelf);
+            Frames(10);
+            Assert.False(kick.activeSelf);
         }
 
         // Guild messages: MSG_SC_GuildFreeMessage opens the panel with the messages left; a mail
