@@ -185,5 +185,47 @@ namespace DorneLix.Tests
             Frames(5);
             Assert.False(give.Show);
         }
+
+        // A diamond purchase: the order goes out; on its reply the billing stand-in answers
+        // unpaid, the game says so and keeps the order as cancelled until the server's answer to
+        // its cancel clears it.
+        [Fact]
+        public void ADiamondPurchaseIsAnsweredUnpaidAndItsOrderCancelled()
+        {
+            // The channel the start-up reads from the package's config.
+            BaseSDKManager.SubChannelInfo saved = SDKManager.Instance.channel_info;
+            SDKManager.Instance.channel_info = new BaseSDKManager.SubChannelInfo { channel_no = "0" };
+            try
+            {
+                ui.StartCoroutine(ui.AsyncGetPanel<RechargePanel>(p => ((RechargePanel)p).Open()));
+                Frames(20);
+                ui.GetPanel<RechargePanel>().BuyDiamond(1);
+                Assert.Equal(1, Assert.IsType<MSG_CS_DiamondStoreBuyOrder>(Connection.CacheMessage).id);
+
+                Receive(new MSG_SC_DiamondStoreBuyOrder { ret = ErrorCode.SUCCESS, id = 1, cp_order_id = "order1" });
+                Frames(5);
+                Assert.Equal("Payment failed: nothing was charged.", Notice());
+                Assert.True(SDKManager.Instance.ordercpid_receipt_map["order1"].isCancel);
+                Receive(new MSG_SC_DiamondStoreBuyCancel { ret = ErrorCode.SUCCESS, cp_order_id = "order1" });
+                Assert.False(SDKManager.Instance.ordercpid_receipt_map.ContainsKey("order1"));
+            }
+            finally
+            {
+                SDKManager.Instance.channel_info = saved;
+            }
+        }
+
+        // The VIP detail: its daily welfare is refused to a role below VIP 1, and nothing is sent.
+        [Fact]
+        public void TheVipDetailRefusesTheDailyWelfareBelowVipOne()
+        {
+            ui.StartCoroutine(ui.AsyncGetPanel<VipDetailPanel>(p => ((VipDetailPanel)p).Open()));
+            Frames(20);
+            Connection.CacheMessage = null;
+            UICamera.Click(ui.GetPanel<VipDetailPanel>().get_welfare_btn);
+            Frames(5);
+            Assert.Equal("Become a VIP to take the daily welfare.", Notice());
+            Assert.Null(Connection.CacheMessage);
+        }
     }
 }
