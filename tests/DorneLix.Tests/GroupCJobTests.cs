@@ -227,5 +227,28 @@ namespace DorneLix.Tests
             Assert.Equal("Become a VIP to take the daily welfare.", Notice());
             Assert.Null(Connection.CacheMessage);
         }
+
+        // The peculiar sale: the bag's peculiar props fill its slots, their price summed; the sale
+        // sends their grids and counts.
+        [Fact]
+        public void ThePeculiarSaleSellsTheBagsPeculiarProps()
+        {
+            ItemManager.Instance.CleanUp();
+            var items = new MSG_SC_ItemInfo { prop_version = 1, prop_grid_cnt = 100 };
+            items.prop_items.Add(new PropItemInfo { grid_index = 0, prop_item_id = 101, overlap = 5 });
+            items.prop_items.Add(new PropItemInfo { grid_index = 20, prop_item_id = 4411001, overlap = 2 });
+            items.prop_items.Add(new PropItemInfo { grid_index = 21, prop_item_id = 4411002, overlap = 1 });
+            Receive(items);
+            Type type = typeof(Panel).Assembly.GetType("DorneLix.UI.PeculiarSalePanel", true);
+            ui.StartCoroutine(ui.AsyncGetPanel(type, p => Call(p, "Open")));
+            Frames(20);
+            Panel sale = Get("PeculiarSalePanel");
+            Assert.Equal("700", Field<UILabel>(sale, "script_return_gold_value").text);
+            UICamera.Click(Field<Component>(sale, "script_btn_sale").gameObject);
+            var sent = Assert.IsType<MSG_CS_PropItemOper>(Connection.CacheMessage);
+            Assert.Equal(PropItemOperType.Prop_Oper_Type_Sale, sent.type);
+            Assert.Equal(new uint[] { 20, 21 }, sent.grid_ids);
+            ItemManager.Instance.CleanUp();
+        }
     }
 }
