@@ -280,6 +280,27 @@ namespace DorneLix.Tests
             Assert.Contains(rows, l => l.text == "Hearth");
         }
 
+        // The expedition's unit awards: with no award waiting, the map's award button opens the
+        // guild's units and the coins they give.
+        [Fact]
+        public void ExpeditionAwardButtonShowsTheGuildsUnits()
+        {
+            EnterGuild(3);
+            var activities = new MSG_SC_ActivityInfo { version = 1, full = true };
+            activities.infos.Add(new ActivityInfo { id = 9, display = true, open = true, state = ActivityStateFlag.AS_on, maxtimes = 3 });
+            Receive(activities);
+            Receive(new MSG_SC_TeamInfo { info = new TeamInfo { id = -1 } });
+            HyperlinkSystem.Instance.Publish("1:2,9");
+            Receive(new MSG_SC_GuildExpeditionMap { guild_level = 3, supply = 1, flourish = 650, unit_value = 3 });
+            Frames(40);
+            Tap(Field<GameObject>(Get("GuildExpeditionPanel"), "obj_unity_award_btn"));
+            Frames(20);
+            Panel units = Get("GuildUnitAwardPanel");
+            Assert.True(units.Show);
+            Assert.Equal("3/5", Field<UILabel>(units, "lb_unit_value").text);
+            Assert.Equal("39", Field<UILabel>(units, "lb_guild_coin").text);
+        }
+
         // The role's prestige as the stand-in's role_template has it, and the map's reply.
         void OpenPrestigeMap()
         {

@@ -250,5 +250,26 @@ namespace DorneLix.Tests
             Assert.Equal(new uint[] { 20, 21 }, sent.grid_ids);
             ItemManager.Instance.CleanUp();
         }
+
+        // The ranking: the panel asks for its first list; the reply's rows, the role's score and
+        // rank show.
+        [Fact]
+        public void TheRankingShowsTheRowsAndTheRolesRankOfTheReply()
+        {
+            Type type = typeof(Panel).Assembly.GetType("DorneLix.UI.RankingPanel", true);
+            ui.StartCoroutine(ui.AsyncGetPanel(type, p => Call(p, "Open", 0)));
+            Frames(20);
+            var sent = Assert.IsType<MSG_CS_RankList>(Connection.CacheMessage);
+            var list = new MSG_SC_RankList { rank_id = sent.rank_id, query_type = sent.query_type, my_rank = 7, score = 183 };
+            list.rank_list.Add(new RankInfo { guid = 9001, name = "Bora", level = 12, score = 3400, rank = 1 });
+            list.rank_list.Add(new RankInfo { guid = 9002, name = "Cale", level = 9, score = 610, rank = 2 });
+            Receive(list);
+            Frames(20);
+            Panel ranking = Get("RankingPanel");
+            Assert.True(ranking.Show);
+            Assert.Equal("183", Field<UILabel>(ranking, "lb_content_num").text);
+            Assert.Equal("7", Field<UILabel>(ranking, "lb_rank_num").text);
+            Assert.Contains(ranking.GetComponentsInChildren<UILabel>(), l => l.text == "Cale");
+        }
     }
 }
