@@ -372,6 +372,30 @@ namespace DorneLix.Tests
             Assert.Null(Connection.CacheMessage);
         }
 
+        // A force's package: the gift of a level the force reached is listed; taking it sends the
+        // force and level, and once the server marks it taken the list has none left.
+        [Fact]
+        public void PrestigePackageGiftIsTakenAndLeavesTheList()
+        {
+            OpenPrestigeMap();
+            ui.StartCoroutine(ui.AsyncGetPanel(GameType("UI.PrestigePackagePanel"), p => Call(p, "Open", (HeroRace)0)));
+            Frames(20);
+            Panel package = Get("PrestigePackagePanel");
+            Func<Component[]> rows = () => Array.FindAll(package.GetComponentsInChildren<Component>(), c => c.GetType() == GameType("UI.SlotPrestigePackageItem") && Call(c, "get_ForceLevelRecord") != null);
+            Assert.Single(rows());
+            Tap(Field<GameObject>(rows()[0], "obj_get_reward_btn"));
+            var sent = Assert.IsType<MSG_CS_PrestigeGiftGet>(Connection.CacheMessage);
+            Assert.Equal(0, sent.force);
+            Assert.Equal(1, sent.level);
+
+            var info = new MSG_SC_PrestigeInfo { version = 2, world_prestige = 350, prestige = 120 };
+            info.force_list.Add(new PrestigeForceInfo { force = 0, prestige = 150, gift_get_flag = new byte[] { 2 } });
+            Receive(info);
+            Receive(new MSG_SC_PrestigeGiftGet { force = 0, level = 1 });
+            Frames(10);
+            Assert.Empty(rows());
+        }
+
         // The dawn meeting: the map's exchange button asks for the grids; each shows its
         // prestige_exchange_item row, taken or locked; a grid dearer than the role's prestige is
         // refused, an affordable one is asked for and shows taken once the server gives it.
