@@ -271,5 +271,26 @@ namespace DorneLix.Tests
             Assert.Equal("7", Field<UILabel>(ranking, "lb_rank_num").text);
             Assert.Contains(ranking.GetComponentsInChildren<UILabel>(), l => l.text == "Cale");
         }
+
+        // The first-exchange award: before any purchase (activity 35's pay count 0) its button
+        // opens the recharge screen, where a purchase answers unpaid.
+        [Fact]
+        public void TheFirstExchangeAwardLeadsToTheRechargeScreenBeforeAPurchase()
+        {
+            Call(Game("ActivityManager"), "CleanUp");
+            var activities = new MSG_SC_ActivityInfo { version = 1, full = true };
+            var first = new ActivityInfo { id = 35, display = true, open = true };
+            first.counters.Add(0);
+            first.counters.Add(0);
+            activities.infos.Add(first);
+            Receive(activities);
+            Type type = typeof(Panel).Assembly.GetType("DorneLix.UI.FirstExchangeAwardPanel", true);
+            ui.StartCoroutine(ui.AsyncGetPanel(type, p => Call(p, "Open")));
+            Frames(20);
+            UICamera.Click(Field<GameObject>(Get("FirstExchangeAwardPanel"), "obj_go"));
+            Frames(20);
+            Assert.True(ui.IsPanelVisible<RechargePanel>());
+            Call(Game("ActivityManager"), "CleanUp");
+        }
     }
 }
