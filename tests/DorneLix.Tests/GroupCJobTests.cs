@@ -11,9 +11,10 @@ using static DorneLix.Tests.TestHarness;
 namespace DorneLix.Tests
 {
     /// <summary>
-    /// Group C's jobs of this session (issue 18) on the UI started from the shipped prefabs and
-    /// tables: the user invite, a chat sender's menu and the blacklist, the VIP chest, the guild
-    /// wars ranking and manual, and an achievement's red packet.
+    /// Group C's jobs (issue 18) on the UI started from the shipped prefabs and tables: the user
+    /// invite, a chat sender's menu and the blacklist, the VIP chest, the guild wars ranking and
+    /// manual, an achievement's red packet, a diamond purchase, the VIP detail, the peculiar sale,
+    /// the ranking and the first-exchange award.
     /// </summary>
     [Collection("Engine")]
     public class GroupCJobTests : IDisposable
