@@ -68,10 +68,11 @@ public class UIInput : MonoBehaviour
 		mDefaultColor = label.color;
 	}
 
+	// As NGUI's own, the label is left as it is: a value set before shows already, and the
+	// code may have written the label after it (a password's stars).
 	protected virtual void Start()
 	{
 		Init();
-		UpdateLabel();
 	}
 
 	/// <summary>Shows the value on the label (the hint text while empty and not focused).</summary>
