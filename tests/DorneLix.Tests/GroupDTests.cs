@@ -234,14 +234,18 @@ namespace DorneLix.Tests
             Assert.True(table.Find("slot000000000002").gameObject.activeSelf);
         }
 
-        // Arena duel: a picked rival's challenge opens the duel set-up with both sides, and its start
-        // sends MSG_CS_ArenaChallenge for that rival's rank and the role's.
+        // Arena duel: a picked rival's challenge opens the duel set-up with both sides (closed, it
+        // opens anew for the next rival), and its start sends MSG_CS_ArenaChallenge for that
+        // rival's rank and the role's.
         [Fact]
         public void ArenaDuelPrepareSendsTheChallenge()
         {
             Boot();
             EnterRole();
             Panel arena = OpenArena(1);
+            Tap(Field<ArenaRivals>(arena, "rivals").items[0].gameObject);
+            Tap(Field<UIButton>(arena, "obj_challenge_btn").gameObject);
+            Tap(Get("DuelPreparePanel").panel_close_btn);
             Tap(Field<ArenaRivals>(arena, "rivals").items[1].gameObject);
             Tap(Field<UIButton>(arena, "obj_challenge_btn").gameObject);
             Panel duel = Get("DuelPreparePanel");

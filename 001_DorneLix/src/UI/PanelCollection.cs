@@ -8,7 +8,8 @@ namespace DorneLix.UI
     /// Per-panel settings that UIManager reads when it loads, shows and drops panels. The shipped
     /// per-panel table is not in the repo: every Panel class of the assembly gets a PanelInfo
     /// whose prefab is named after the class, with the defaults below; only the levels of the
-    /// global panels UIManager loads at start follow their eUILevel names.
+    /// global panels UIManager loads at start follow their eUILevel names, and a panel whose code
+    /// refuses a second OnShow is destroyed on close.
     /// </summary>
     public sealed class PanelCollection
     {
@@ -63,6 +64,9 @@ namespace DorneLix.UI
             {"GuidePanel",              eUILevel.GUIDE},
         };
 
+        // DuelPreparePanel throws when shown again ("can't be initialized twice").
+        private static readonly HashSet<string> s_closeDestroy = new HashSet<string> { "DuelPreparePanel" };
+
         private PanelCollection()
         {
             foreach (Type t in typeof(Panel).Assembly.GetTypes())
@@ -73,6 +77,7 @@ namespace DorneLix.UI
                 eUILevel level;
                 if (s_globalLevels.TryGetValue(t.Name, out level))
                     info.Level = level;
+                info.closeDestroy = s_closeDestroy.Contains(t.Name);
                 m_infos[t] = info;
                 m_types[t.Name] = t;
             }
