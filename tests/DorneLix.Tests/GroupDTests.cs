@@ -139,6 +139,29 @@ namespace DorneLix.Tests
             Assert.Equal("Level 5 required", Field<UILabel>(challenge, "lb_level").text);
         }
 
+        // Explore sections: a row per chapter from the second on (the code lists a normal map's
+        // chapters from index 1); a row opens its chapter's map.
+        [Fact]
+        public void ExploreSectionsOpenAChaptersMap()
+        {
+            Boot();
+            EnterRole();
+            Panel sections = Open("ExploreSectionPanel", proto.ExploreMapType.NORMAL);
+            Transform grid = Field<ContainerScrollView>(sections, "container_scroll_view_").script_grid.transform;
+            Assert.Null(grid.Find("000"));
+            Tap(grid.Find("001").gameObject);
+            Panel challenge = Get("ChapterChallengePanel");
+            Assert.True(challenge != null && challenge.Show);
+            Assert.Equal("Level 5 required", Field<UILabel>(challenge, "lb_level").text);
+            challenge.Show = false;
+            dispatcher.Execute(new proto.MSG_SC_UserInfo { version = 2, level = 5 });
+            Tap(grid.Find("001").gameObject);
+            Frames(20);
+            Panel map = Get("ExploreMapPanel");
+            Assert.True(map != null && map.Show);
+            Assert.Equal("The Sunken Keep", Field<UILabel>(map, "lb_section_name").text);
+        }
+
         // Stage detail: a stage the role can pay for sends MSG_CS_ExploreChallenge for its place on
         // the map; one costing more gold than the role has opens the get-gold panel and sends none.
         [Fact]
@@ -184,6 +207,21 @@ namespace DorneLix.Tests
             Assert.True(arena != null && arena.Show);
             Assert.Equal("Rank 57", Field<UILabel>(arena, "lb_rank_num").text);
             Assert.Equal("1/5", Field<UILabel>(arena, "lb_challenge_times").text);
+        }
+
+        // Arena rules: the rule button opens the rules with a line per rank award band.
+        [Fact]
+        public void ArenaRulesListTheRankAwards()
+        {
+            Boot();
+            EnterRole();
+            Panel arena = OpenArena(1);
+            Tap(Field<GameObject>(arena, "obj_rule_btn"));
+            Panel rules = Get("ArenaRulePanel");
+            Assert.True(rules != null && rules.Show);
+            ArenaRankAwardItem[] rows = Field<UIGrid>(rules, "awardGrid").GetComponentsInChildren<ArenaRankAwardItem>();
+            Assert.Equal(3, rows.Length);
+            Assert.Equal("*500,", rows[0].awardCount[0].text);
         }
 
         // Single PVE: the running activities are listed; a closed one above the role's level gets
@@ -393,6 +431,49 @@ namespace DorneLix.Tests
             Frames(20);
             Panel invite = Get("TeamTwoInvitePanel");
             Assert.True(invite != null && invite.Show);
+        }
+
+        // The team's invite panel: its award button shows the copy's first stage awards, and the
+        // team chat sends what is typed on the team channel; the stand-in's echo is listed.
+        [Fact]
+        public void TeamInviteShowsItsAwardsAndTheTeamChat()
+        {
+            Boot();
+            EnterRole();
+            BasicUserManager.Instance.CleanUp();
+            Call(Game("ChatManager"), "CleanUp");
+            var activities = new proto.MSG_SC_ActivityInfo { version = 1, full = true };
+            activities.infos.Add(new proto.ActivityInfo { id = 4, display = true, open = true, state = proto.ActivityStateFlag.ASF_STATE_START, maxtimes = 2 });
+            dispatcher.Execute(activities);
+            GlobalVars.Instance.sceneState = eSceneState.kMain;
+            var custom = new proto.TeamCustomInfo { activity_info = new proto.ActivityTeamCustomInfo { activity_id = 4, diff_index = 0 } };
+            var team = new proto.TeamInfo { id = 9, name = "Raiders", team_guid = 7009, custom = custom, max_member_cnt = 2 };
+            team.members.Add(new proto.TeamMemberInfo { guid = 1, name = "Arin", level = 5 });
+            dispatcher.Execute(new proto.MSG_SC_TeamInfo { version = 2, info = team });
+            Panel invite = Open("TeamTwoInvitePanel");
+            Tap(Field<UIButton>(invite, "btn_award_").gameObject);
+            Panel awards = Get("TeamFourInviteRewardDetail");
+            Assert.True(awards != null && awards.Show);
+            Assert.Contains("300", Texts(awards));
+
+            Frames(30);
+            Panel chat = Get("SmallChatPanel");
+            Field<UILabel>(chat, "inputLabel_1").GetComponent<UIInput>().value = "Ready";
+            Tap(Field<GameObject>(chat, "enter"));
+            var sent = (proto.MSG_CS_Chat)Connection.CacheMessage;
+            Assert.Equal("Ready", sent.msg.content);
+            Assert.Equal(proto.ChatType.CHAT_TEAM, sent.msg.type);
+            dispatcher.Execute(new proto.MSG_SC_Chat { msg = new proto.ChatMsg { type = sent.msg.type, sequence = 4, chat_time = 1765670180, content = "Ready", src = new proto.ChatUser { guid = 1, name = "Arin" } } });
+            Frames(20);
+            Assert.Contains(Texts(chat), t => t.Contains("Arin[/u]:[-][/url]Ready"));   // Arin:Ready, the name a link
+        }
+
+        List<string> Texts(Panel panel)
+        {
+            var texts = new List<string>();
+            foreach (UILabel label in panel.GetComponentsInChildren<UILabel>())
+                texts.Add(label.text);
+            return texts;
         }
 
         // The team bubble: a team idle in its copy (TEAM_IDLE, the wire's 0) shows the copy and its
