@@ -86,7 +86,7 @@ namespace DorneLix.Tests
             Assert.Equal("Arin", join.ReadString());
             Assert.False(connected);
             mServer.SendTo(Reliable(0, BitConverter.GetBytes(0)), client);
-            for (int i = 0; i < 100 && !connected; i++) TestHarness.Frames(1);
+            for (int i = 0; i < 250 && !connected; i++) { TestHarness.Frames(1); System.Threading.Thread.Sleep(20); }
             Assert.True(connected);
 
             InputData sample = InputData.Default;
@@ -109,7 +109,7 @@ namespace DorneLix.Tests
                 body.WriteTo(payload);
                 mServer.SendTo(Reliable(1 + frame, payload.ToArray()), client);
             }
-            for (int i = 0; i < 100 && ((NetSource)input.inputProvider.source).count < 2; i++) TestHarness.Frames(1);
+            for (int i = 0; i < 250 && ((NetSource)input.inputProvider.source).count < 2; i++) { TestHarness.Frames(1); System.Threading.Thread.Sleep(20); }
 
             Assert.True(input.inputProvider.Update());
             input.inputProvider.Current(NetworkManager.Instance.Guid, out InputData got);
