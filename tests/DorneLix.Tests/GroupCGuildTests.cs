@@ -195,9 +195,10 @@ namespace DorneLix.Tests
             ui.StartCoroutine(ui.AsyncGetPanel<GuildControlPanel>(p => ((GuildControlPanel)p).Open(bora)));
             Frames(10);
             var control = ui.GetPanel<GuildControlPanel>();
-            Assert.Equal("Bora", control.lb_name.text);
+            GameObject kick = control.transform.Find("slot_member_/obj_kick").gameObject;
+            Assert.Equal("Bora", control.transform.Find("slot_member_/lb_name").GetComponent<UILabel>().text);
             Connection.CacheMessage = null;
-            Tap(control.obj_kick);
+            Tap(kick);
             Assert.True(ui.popupWindowPanel.Show);
             Assert.Null(Connection.CacheMessage);
             Tap(ui.popupWindowPanel.btns_1[1].gameObject);
@@ -211,7 +212,8 @@ namespace DorneLix.Tests
             Receive(Hearth(0));
             Frames(20);
             control.Open(Hearth(0).member_list[1]);
-            Assert.False(control.obj_kick.activeSelf);
+            Frames(10);
+            Assert.False(kick.activeSelf);
         }
 
         // Guild messages: MSG_SC_GuildFreeMessage opens the panel with the messages left; a mail
@@ -276,6 +278,27 @@ namespace DorneLix.Tests
             Assert.Equal("Fastest clear: 12 min 34 s", Field<UILabel>(ranking, "lb_faster_finish_time").text);
             var rows = ranking.transform.Find("page__1").GetComponentsInChildren<UILabel>(true);
             Assert.Contains(rows, l => l.text == "Hearth");
+        }
+
+        // The expedition's unit awards: with no award waiting, the map's award button opens the
+        // guild's units and the coins they give.
+        [Fact]
+        public void ExpeditionAwardButtonShowsTheGuildsUnits()
+        {
+            EnterGuild(3);
+            var activities = new MSG_SC_ActivityInfo { version = 1, full = true };
+            activities.infos.Add(new ActivityInfo { id = 9, display = true, open = true, state = ActivityStateFlag.AS_on, maxtimes = 3 });
+            Receive(activities);
+            Receive(new MSG_SC_TeamInfo { info = new TeamInfo { id = -1 } });
+            HyperlinkSystem.Instance.Publish("1:2,9");
+            Receive(new MSG_SC_GuildExpeditionMap { guild_level = 3, supply = 1, flourish = 650, unit_value = 3 });
+            Frames(40);
+            Tap(Field<GameObject>(Get("GuildExpeditionPanel"), "obj_unity_award_btn"));
+            Frames(20);
+            Panel units = Get("GuildUnitAwardPanel");
+            Assert.True(units.Show);
+            Assert.Equal("3/5", Field<UILabel>(units, "lb_unit_value").text);
+            Assert.Equal("39", Field<UILabel>(units, "lb_guild_coin").text);
         }
 
         // The role's prestige as the stand-in's role_template has it, and the map's reply.
@@ -347,6 +370,30 @@ namespace DorneLix.Tests
             Tap(Field<GameObject>(missions, "obj_go_button"));
             Assert.Equal("The mission is not finished yet.", Notice());
             Assert.Null(Connection.CacheMessage);
+        }
+
+        // A force's package: the gift of a level the force reached is listed; taking it sends the
+        // force and level, and once the server marks it taken the list has none left.
+        [Fact]
+        public void PrestigePackageGiftIsTakenAndLeavesTheList()
+        {
+            OpenPrestigeMap();
+            ui.StartCoroutine(ui.AsyncGetPanel(GameType("UI.PrestigePackagePanel"), p => Call(p, "Open", (HeroRace)0)));
+            Frames(20);
+            Panel package = Get("PrestigePackagePanel");
+            Func<Component[]> rows = () => Array.FindAll(package.GetComponentsInChildren<Component>(), c => c.GetType() == GameType("UI.SlotPrestigePackageItem") && Call(c, "get_ForceLevelRecord") != null);
+            Assert.Single(rows());
+            Tap(Field<GameObject>(rows()[0], "obj_get_reward_btn"));
+            var sent = Assert.IsType<MSG_CS_PrestigeGiftGet>(Connection.CacheMessage);
+            Assert.Equal(0, sent.force);
+            Assert.Equal(1, sent.level);
+
+            var info = new MSG_SC_PrestigeInfo { version = 2, world_prestige = 350, prestige = 120 };
+            info.force_list.Add(new PrestigeForceInfo { force = 0, prestige = 150, gift_get_flag = new byte[] { 2 } });
+            Receive(info);
+            Receive(new MSG_SC_PrestigeGiftGet { force = 0, level = 1 });
+            Frames(10);
+            Assert.Empty(rows());
         }
 
         // The dawn meeting: the map's exchange button asks for the grids; each shows its

@@ -11,9 +11,10 @@ using static DorneLix.Tests.TestHarness;
 namespace DorneLix.Tests
 {
     /// <summary>
-    /// Group C's jobs of this session (issue 18) on the UI started from the shipped prefabs and
-    /// tables: the user invite, a chat sender's menu and the blacklist, the VIP chest, the guild
-    /// wars ranking and manual, and an achievement's red packet.
+    /// Group C's jobs (issue 18) on the UI started from the shipped prefabs and tables: the user
+    /// invite, a chat sender's menu and the blacklist, the VIP chest, the guild wars ranking and
+    /// manual, an achievement's red packet, a diamond purchase, the VIP detail, the peculiar sale,
+    /// the ranking and the first-exchange award.
     /// </summary>
     [Collection("Engine")]
     public class GroupCJobTests : IDisposable
@@ -184,6 +185,113 @@ namespace DorneLix.Tests
             Receive(new MSG_SC_AchieveAward { ret = ErrorCode.ERROR_SUCCESS });
             Frames(5);
             Assert.False(give.Show);
+        }
+
+        // A diamond purchase: the order goes out; on its reply the billing stand-in answers
+        // unpaid, the game says so and keeps the order as cancelled until the server's answer to
+        // its cancel clears it.
+        [Fact]
+        public void ADiamondPurchaseIsAnsweredUnpaidAndItsOrderCancelled()
+        {
+            // The channel the start-up reads from the package's config.
+            BaseSDKManager.SubChannelInfo saved = SDKManager.Instance.channel_info;
+            SDKManager.Instance.channel_info = new BaseSDKManager.SubChannelInfo { channel_no = "0" };
+            try
+            {
+                ui.StartCoroutine(ui.AsyncGetPanel<RechargePanel>(p => ((RechargePanel)p).Open()));
+                Frames(20);
+                ui.GetPanel<RechargePanel>().BuyDiamond(1);
+                Assert.Equal(1, Assert.IsType<MSG_CS_DiamondStoreBuyOrder>(Connection.CacheMessage).id);
+
+                Receive(new MSG_SC_DiamondStoreBuyOrder { ret = ErrorCode.SUCCESS, id = 1, cp_order_id = "order1" });
+                Frames(5);
+                Assert.Equal("Payment failed: nothing was charged.", Notice());
+                Assert.True(SDKManager.Instance.ordercpid_receipt_map["order1"].isCancel);
+                Receive(new MSG_SC_DiamondStoreBuyCancel { ret = ErrorCode.SUCCESS, cp_order_id = "order1" });
+                Assert.False(SDKManager.Instance.ordercpid_receipt_map.ContainsKey("order1"));
+            }
+            finally
+            {
+                SDKManager.Instance.channel_info = saved;
+            }
+        }
+
+        // The VIP detail: its daily welfare is refused to a role below VIP 1, and nothing is sent.
+        [Fact]
+        public void TheVipDetailRefusesTheDailyWelfareBelowVipOne()
+        {
+            ui.StartCoroutine(ui.AsyncGetPanel<VipDetailPanel>(p => ((VipDetailPanel)p).Open()));
+            Frames(20);
+            Connection.CacheMessage = null;
+            UICamera.Click(ui.GetPanel<VipDetailPanel>().get_welfare_btn);
+            Frames(5);
+            Assert.Equal("Become a VIP to take the daily welfare.", Notice());
+            Assert.Null(Connection.CacheMessage);
+        }
+
+        // The peculiar sale: the bag's peculiar props fill its slots, their price summed; the sale
+        // sends their grids and counts.
+        [Fact]
+        public void ThePeculiarSaleSellsTheBagsPeculiarProps()
+        {
+            ItemManager.Instance.CleanUp();
+            var items = new MSG_SC_ItemInfo { prop_version = 1, prop_grid_cnt = 100 };
+            items.prop_items.Add(new PropItemInfo { grid_index = 0, prop_item_id = 101, overlap = 5 });
+            items.prop_items.Add(new PropItemInfo { grid_index = 20, prop_item_id = 4411001, overlap = 2 });
+            items.prop_items.Add(new PropItemInfo { grid_index = 21, prop_item_id = 4411002, overlap = 1 });
+            Receive(items);
+            Type type = typeof(Panel).Assembly.GetType("DorneLix.UI.PeculiarSalePanel", true);
+            ui.StartCoroutine(ui.AsyncGetPanel(type, p => Call(p, "Open")));
+            Frames(20);
+            Panel sale = Get("PeculiarSalePanel");
+            Assert.Equal("700", Field<UILabel>(sale, "script_return_gold_value").text);
+            UICamera.Click(Field<Component>(sale, "script_btn_sale").gameObject);
+            var sent = Assert.IsType<MSG_CS_PropItemOper>(Connection.CacheMessage);
+            Assert.Equal(PropItemOperType.Prop_Oper_Type_Sale, sent.type);
+            Assert.Equal(new uint[] { 20, 21 }, sent.grid_ids);
+            ItemManager.Instance.CleanUp();
+        }
+
+        // The ranking: the panel asks for its first list; the reply's rows, the role's score and
+        // rank show.
+        [Fact]
+        public void TheRankingShowsTheRowsAndTheRolesRankOfTheReply()
+        {
+            Type type = typeof(Panel).Assembly.GetType("DorneLix.UI.RankingPanel", true);
+            ui.StartCoroutine(ui.AsyncGetPanel(type, p => Call(p, "Open", 0)));
+            Frames(20);
+            var sent = Assert.IsType<MSG_CS_RankList>(Connection.CacheMessage);
+            var list = new MSG_SC_RankList { rank_id = sent.rank_id, query_type = sent.query_type, my_rank = 7, score = 183 };
+            list.rank_list.Add(new RankInfo { guid = 9001, name = "Bora", level = 12, score = 3400, rank = 1 });
+            list.rank_list.Add(new RankInfo { guid = 9002, name = "Cale", level = 9, score = 610, rank = 2 });
+            Receive(list);
+            Frames(20);
+            Panel ranking = Get("RankingPanel");
+            Assert.True(ranking.Show);
+            Assert.Equal("183", Field<UILabel>(ranking, "lb_content_num").text);
+            Assert.Equal("7", Field<UILabel>(ranking, "lb_rank_num").text);
+            Assert.Contains(ranking.GetComponentsInChildren<UILabel>(), l => l.text == "Cale");
+        }
+
+        // The first-exchange award: before any purchase (activity 35's pay count 0) its button
+        // opens the recharge screen, where a purchase answers unpaid.
+        [Fact]
+        public void TheFirstExchangeAwardLeadsToTheRechargeScreenBeforeAPurchase()
+        {
+            Call(Game("ActivityManager"), "CleanUp");
+            var activities = new MSG_SC_ActivityInfo { version = 1, full = true };
+            var first = new ActivityInfo { id = 35, display = true, open = true };
+            first.counters.Add(0);
+            first.counters.Add(0);
+            activities.infos.Add(first);
+            Receive(activities);
+            Type type = typeof(Panel).Assembly.GetType("DorneLix.UI.FirstExchangeAwardPanel", true);
+            ui.StartCoroutine(ui.AsyncGetPanel(type, p => Call(p, "Open")));
+            Frames(20);
+            UICamera.Click(Field<GameObject>(Get("FirstExchangeAwardPanel"), "obj_go"));
+            Frames(20);
+            Assert.True(ui.IsPanelVisible<RechargePanel>());
+            Call(Game("ActivityManager"), "CleanUp");
         }
     }
 }

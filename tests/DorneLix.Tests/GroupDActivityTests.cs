@@ -342,6 +342,95 @@ namespace DorneLix.Tests
             Assert.Equal("Bronze Bay", detail.script_lb_bay_name.text);
         }
 
+        // The lucky barrel round as the server keeps it: the round's state and its nine barrels
+        // (barrel k holds barrel_random_award row ids[k]; the first `drawn` are drawn).
+        static proto.MSG_SC_BarrelInfo Barrels(proto.UserBarrelState state, int[] ids, int drawn)
+        {
+            var info = new proto.MSG_SC_BarrelInfo { version = 1, full = true, state = state, draw_count = drawn };
+            for (int k = 0; k < ids.Length; k++)
+                info.infos.Add(new proto.BarrelInfo { id = ids[k], index = k, state = k < drawn ? proto.BarrelAwardState.SHUFFLE_BARREL_STATE_RANDOMED : proto.BarrelAwardState.SHUFFLE_BARREL_STATE_NOT_RANDOMED });
+            return info;
+        }
+
+        static readonly int[] Shown = { 0, 1, 2, 3, 4, 5, 6, 7, 8 };
+        static readonly int[] Shuffled = { 6, 2, 7, 0, 8, 5, 1, 3, 4 };
+
+        ActivityLuckyBarrelPage BarrelPage()
+        {
+            var activities = new proto.MSG_SC_ActivityInfo { version = 1, full = true };
+            activities.infos.Add(new proto.ActivityInfo { id = 37, display = true, open = true, state = (proto.ActivityStateFlag)1, maxtimes = 3, counters = { 0 } });
+            dispatcher.Execute(Barrels(proto.UserBarrelState.USER_BARREL_STATE_COMPLETE, new int[0], 0));
+            dispatcher.Execute(activities);
+            Panel panel = Open("ActivityNormalPanel", 37);
+            return ((GameObject)Call(panel, "GetPage", 37)).GetComponent<ActivityLuckyBarrelPage>();
+        }
+
+        // The lucky barrel page: the preview lists the prizes four a row; start shows the round's
+        // prizes, the shuffle ends with CMD_FINISH_ANIM, a picked barrel goes out as CMD_RANDOM and
+        // the reply opens it with its prize, which joins the prizes won.
+        [Fact]
+        public void LuckyBarrelRoundDrawsABarrel()
+        {
+            Boot();
+            ActivityLuckyBarrelPage page = BarrelPage();
+            Assert.Equal("0/3", page.lb_today_has_join.text);
+            Tap(page.btn_preview);
+            var preview = ui.GetPanel<LuckyBarrelPreviewPanel>();
+            Assert.True(preview != null && preview.Show);
+            Assert.Equal(2, preview.scroll_view_preview.GetDataCount());
+
+            Tap(page.btn_start);
+            Assert.Equal(0, Assert.IsType<proto.MSG_CS_ActivityCommand>(Connection.CacheMessage).cmd.cmd_id);
+            dispatcher.Execute(Barrels(proto.UserBarrelState.USER_BARREL_STATE_BEGIN, Shown, 0));
+            Frames(5);
+            Assert.Equal("VIP Chest", page.barrels_[4].lb_barrier.text);
+            Tap(page.btn_go_anim);
+            Frames(80);
+            Assert.Equal((int)BarrelCmd.CMD_FINISH_ANIM, Assert.IsType<proto.MSG_CS_ActivityCommand>(Connection.CacheMessage).cmd.cmd_id);
+            dispatcher.Execute(Barrels(proto.UserBarrelState.USER_BARREL_STATE_RANDOM, Shuffled, 0));
+            Frames(5);
+            Assert.False(page.barrels_[0].lb_barrier.gameObject.activeSelf);
+
+            Tap(page.barrels_[0].obj_barrier);
+            var draw = Assert.IsType<proto.MSG_CS_ActivityCommand>(Connection.CacheMessage);
+            Assert.Equal((int)BarrelCmd.CMD_RANDOM, draw.cmd.cmd_id);
+            Assert.Equal(0L, draw.cmd.cmd_params[0]);
+            dispatcher.Execute(Barrels(proto.UserBarrelState.USER_BARREL_STATE_RANDOM, Shuffled, 1));
+            dispatcher.Execute(new proto.MSG_SC_ActivityCommand { id = 37, cmd = draw.cmd });
+            Frames(5);
+            Assert.True(page.barrels_[0].lb_barrier.gameObject.activeSelf);
+            Assert.Equal("Gold", page.barrels_[0].lb_barrier.text);
+            Assert.Equal("Pick another barrel?", page.lb_state_draw.text);
+            Assert.Equal("Gold", page.scroll_view_grid_award.GetElement<BarrelGetAwardItem>("0").lb_name.text);
+        }
+
+        // A barrel past the free ones asks for its price before it is drawn; leaving the round
+        // while the best prize is still closed warns first, and "keep picking" sends nothing.
+        [Fact]
+        public void LuckyBarrelAsksBeforeAPaidPickAndWarnsOfTheBestPrize()
+        {
+            Boot();
+            ActivityLuckyBarrelPage page = BarrelPage();
+            dispatcher.Execute(Barrels(proto.UserBarrelState.USER_BARREL_STATE_RANDOM, Shuffled, 1));
+            Frames(5);
+            Connection.CacheMessage = null;
+            Tap(page.barrels_[4].obj_barrier);
+            Assert.Null(Connection.CacheMessage);
+            Transform popup = ui.GetPanel<PopupWindowPanel>().transform;
+            Assert.Contains("Open this barrel for 20 diamonds?", Array.ConvertAll(popup.Find("none_title/text").GetComponentsInChildren<UILabel>(), l => l.text));
+            Tap(popup.Find("none_title/btns/btn1").gameObject);
+            Assert.Equal(4L, Assert.IsType<proto.MSG_CS_ActivityCommand>(Connection.CacheMessage).cmd.cmd_params[0]);
+
+            Connection.CacheMessage = null;
+            Tap(page.btn_choosen);
+            Assert.Null(Connection.CacheMessage);
+            Tap(popup.Find("none_title/btns/btn1").gameObject);
+            Assert.Null(Connection.CacheMessage);
+            Tap(page.btn_choosen);
+            Tap(popup.Find("none_title/btns/btn0").gameObject);
+            Assert.Equal((int)BarrelCmd.CMD_END, Assert.IsType<proto.MSG_CS_ActivityCommand>(Connection.CacheMessage).cmd.cmd_id);
+        }
+
         // Wudachui joins: the story step whose scene is story_wudachui_join_in_panel opens that
         // panel over the story.
         [Fact]
@@ -353,6 +442,78 @@ namespace DorneLix.Tests
             Frames(60);
             var join = ui.GetPanel<WudachuiJoinInPanel>();
             Assert.True(join != null && join.Show);
+        }
+
+        // The role's training manual (stubs/GameServer/data.json): level 1's four chests (20, 50,
+        // 80 and 120 points), 60 points, chests 0 and 1 reached and not taken (their award_flag
+        // bits set), missions 8001 (1/3) and 8002 (done); award_flag as the reply leaves it.
+        static proto.MSG_SC_ActivityTaskInfo TrainingManual(byte flags)
+        {
+            var info = new proto.MSG_SC_ActivityTaskInfo { version = 1, is_full = true, award_value = 60, award_flag = new byte[] { flags }, reach_award_count = 2, level_id = 1 };
+            info.mission.Add(new proto.MissionAcceptedInfo { id = 8001, state = proto.MissionState.ACCEPTED, objects = { 1 } });
+            info.mission.Add(new proto.MissionAcceptedInfo { id = 8002, state = proto.MissionState.FINISHED, objects = { 1 } });
+            return info;
+        }
+
+        GameObject TrainingManualPage()
+        {
+            Boot();
+            ActivityTaskManager.Instance.CleanUp();
+            var activities = new proto.MSG_SC_ActivityInfo { version = 1, full = true };
+            activities.infos.Add(new proto.ActivityInfo { id = 3, display = true, open = true, state = (proto.ActivityStateFlag)1 });
+            dispatcher.Execute(activities);
+            dispatcher.Execute(TrainingManual(3));
+            Panel panel = Open("ActivityNormalPanel", 3);
+            Assert.IsType<proto.MSG_CS_ActivityTaskOpen>(Connection.CacheMessage);
+            dispatcher.Execute(new proto.MSG_SC_ActivityTaskOpen());
+            Frames(5);
+            return (GameObject)Call(panel, "GetPage", 3);
+        }
+
+        // The training manual page asks for the day's tasks and shows the points bar and the
+        // tasks; a chest opens the award panel, and a reached chest's award goes out as
+        // MSG_CS_ActivityTaskAward with its index: after the reply that chest reads claimed, the
+        // next one can still be claimed and the chests not reached offer nothing.
+        [Fact]
+        public void TrainingManualChestIsClaimed()
+        {
+            var page = TrainingManualPage().GetComponent<ActivityTRainningMannalPage>();
+            Assert.Equal("Training points: 60", page.get_point.text);
+            Assert.Equal(0.583f, page.point_slider.value, 3);
+            Assert.Equal("(1/3)", page.container_scroll_view.GetElement<TrainningmannalItem>("0").task_num.text);
+
+            Tap(page.star_start.GetChild(0).GetComponent<TrainningMannalBox>().lb_point_num_gray.gameObject);
+            var award = ui.GetPanel<TrainningMannalAwardPanel>();
+            Assert.True(award != null && award.Show);
+            var chests = new List<TrainningMannalAwardItem>();
+            for (int i = 0; i < 4; i++)
+                chests.Add(award.container_scroll_view.GetElement<TrainningMannalAwardItem>(i.ToString()));
+            Tap(chests[0].obj_get_award);
+            Assert.Equal(0, Assert.IsType<proto.MSG_CS_ActivityTaskAward>(Connection.CacheMessage).award_index);
+
+            dispatcher.Execute(TrainingManual(2));
+            dispatcher.Execute(new proto.MSG_SC_ActivityTaskAward { ret = 0 });
+            Frames(5);
+            Assert.True(chests[0].obj_got_award.activeSelf);
+            Assert.True(chests[1].obj_get_award.activeSelf);
+            Assert.False(chests[2].obj_get_award.activeSelf);
+            Assert.True(chests[2].obj_has_none_award.activeSelf);
+        }
+
+        // A task the server has not given (8004) is not open: its tap shows the game's notice; a
+        // task whose function opens at a higher level (8003, level 8) shows that level and its tap
+        // does nothing.
+        [Fact]
+        public void TrainingManualTaskNotOpenIsRefused()
+        {
+            var page = TrainingManualPage().GetComponent<ActivityTRainningMannalPage>();
+            var locked = page.container_scroll_view.GetElement<TrainningmannalItem>("2");
+            Assert.Equal("Opens at level 8", locked.open_level.text);
+            Tap(locked.function_icon.gameObject);
+            Assert.NotEqual("This task is not open yet.", Notice());
+
+            Tap(page.container_scroll_view.GetElement<TrainningmannalItem>("3").function_icon.gameObject);
+            Assert.Equal("This task is not open yet.", Notice());
         }
     }
 }
