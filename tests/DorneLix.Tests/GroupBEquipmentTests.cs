@@ -138,5 +138,27 @@ namespace DorneLix.Tests
             Assert.Null(Connection.CacheMessage as MSG_CS_EquipAttach);
             Assert.True(Get("NeedNotEnoughPanel").Show);
         }
+
+        // Other players: a player's view is asked by guid, and the reply (their basic info first)
+        // opens their information; a refused view (a player offline) shows the game's notice.
+        [Fact]
+        public void AnotherPlayersViewIsAskedByGuidAndItsReplyOpensTheirInformation()
+        {
+            Call<object>("BasicUserManager", "CleanUp");
+            OtherUserManager.Instance.Send_MSG_CS_OtherUserViewInfo(9001);
+            Assert.Equal(9001UL, Assert.IsType<MSG_CS_OtherUserViewInfo>(Connection.CacheMessage).guid);
+            var basic = new MSG_SC_BasicUserInfo();
+            basic.info.Add(new BasicUserInfo { guid = 9001, name = "Bora", level = 12, combat_power = 3400 });
+            Receive(basic);
+            Receive(new MSG_SC_OtherUserViewInfo { ret = 0, guid = 9001, battle_player_data = new BattlePlayerData { guid = 9001 } });
+            Frames(20);
+            Panel other = Get("OtherInformationPanel");
+            Assert.True(other.Show);
+            Assert.Equal("Bora", other.transform.Find("playerName").GetComponent<UILabel>().text);
+
+            Receive(new MSG_SC_OtherUserViewInfo { ret = (ErrorCode)1, guid = 9002 });
+            Frames(5);
+            Assert.True(Get("NoticePanel").Show);
+        }
     }
 }

@@ -190,6 +190,22 @@ namespace DorneLix.Tests
             Assert.Equal(health + 400, hero.BattleAttr(HeroBattleAttrType.HBAT_MAX_HP));
         }
 
+        // Heroes: the server's sync after raising hero 0's talent gives talent level 1: its
+        // hero_talent_new row adds 50 health, and the hero is named with its talent (+1).
+        [Fact]
+        public void TalentRaisesTheHerosTalentLevelAndAddsItsRowsAttributes()
+        {
+            UserHero hero = Hero(0);
+            int health = hero.BattleAttr(HeroBattleAttrType.HBAT_MAX_HP);
+
+            var heroes = new MSG_SC_HeroInfo { version = 4 };
+            heroes.heros.Add(new HeroInfo { grid_index = 0, id = 0, level = 1, star = 1, talent_level = 1 });
+            Receive(heroes);
+
+            Assert.Equal(1, hero.RawInfo.talent_level);
+            Assert.Equal(health + 50, hero.BattleAttr(HeroBattleAttrType.HBAT_MAX_HP));
+        }
+
         // Summoning: hero 3 has all 30 souls it needs, so it can be summoned; the server's sync
         // makes it active with the attributes of its table row (health 1300).
         [Fact]
