@@ -686,4 +686,82 @@ namespace DorneLix.Tests
             Assert.True(((proto.MSG_CS_TeamStartConfirm)Connection.CacheMessage).confirm);
         }
     }
+    /// <summary>
+    /// Group D's screen in a battle, the revive choice, on the start-up as BattleTests runs a stage
+    /// battle (TestHarness.StartUp): the role and the battle's start as the stand-in sends them for
+    /// stage 1002, whose scene group (2) allows revives.
+    /// </summary>
+    [Collection("Engine")]
+    public class GroupDBattleTests
+    {
+        static readonly Dispatcher dispatcher = new Dispatcher();
+
+        static bool RunUntil(Func<bool> done, float seconds)
+        {
+            for (int i = 0; i < seconds * 30 && !done(); i++)
+                EngineLoop.RunFrame(1f / 30f);
+            return done();
+        }
+
+        // Stage 1002's monster kills both heroes; the revive choice shows the first revive's cost
+        // and the revives VIP 0 has, a revive asks to spend the diamonds, and OK sends
+        // MSG_CS_BattleRevive for the hero that fell last; giving up (the panel's other button) sends
+        // the lost battle's MSG_CS_EndBattle, whose reply shows the fail screen.
+        [Fact]
+        public void AllHeroesFallenOfferTheReviveThatIsSent()
+        {
+            using (new StartUp())
+            {
+                Connection.CacheMessage = null;
+                dispatcher.Execute(new proto.MSG_SC_UserInfo { version = 1, name = "Arin", level = 5, energy = 60, gold = 1000, diamond = 100, vip_level = 0 });
+                var heroes = new proto.MSG_SC_HeroInfo { version = 1, is_full = true };
+                var lineup = new proto.LineUpInfo { lineup_index = 0 };
+                var start = new proto.MSG_SC_StartBattle { stage_type = 0, battle_type = 0, sequence = BattlefieldManager.Instance.sequence + 1, randseed = 7 };
+                start.init_dat = new proto.BattleInitData { scene_group_id = 2 };
+                start.init_dat.scenes.Add(new proto.BattleSceneData { id = 2 });
+                start.stage_battle_param = new proto.StageBattleParam { stage_type = 0, stage_id = 1002, explore = new proto.StageBattleParam.ExploreCache { map_type = 0, section_index = 1, stage_index = 1 } };
+                var player = new proto.BattlePlayerData { guid = NetworkManager.Instance.Guid, is_host = true, camp = proto.BattleCamp.BC_ATTACK, player_level = 1 };
+                int[] attr = new int[62];
+                attr[0] = 500; attr[1] = 100; attr[2] = 50; attr[3] = 10;
+                attr[14] = attr[15] = attr[17] = attr[19] = attr[56] = attr[59] = attr[61] = 100;
+                for (int id = 0; id < 2; id++)
+                {
+                    heroes.heros.Add(new proto.HeroInfo { grid_index = (uint)id, id = id, level = 1, star = 1 });
+                    lineup.heros.Add(new proto.LineUpPosInfo { hero_index = id });
+                    var hero = new proto.BattleHeroInfo { hero = new proto.HeroInfo { id = id, level = 1, star = 1, battle_info = new proto.HeroBattleInfo() }, left_hp = 500, left_sp = 0 };
+                    hero.hero.battle_info.battle_attr.AddRange(attr);
+                    player.heros.Add(hero);
+                }
+                dispatcher.Execute(heroes);
+                var lineups = new proto.MSG_SC_LineUpInfo { version = 1 };
+                lineups.lineup_infos.Add(lineup);
+                lineups.default_linup_indexs.Add(0);
+                dispatcher.Execute(lineups);
+                dispatcher.Execute(new proto.MSG_SC_TeamInfo { info = new proto.TeamInfo { id = -1 } });
+                start.player_data.Add(player);
+                dispatcher.Execute(start);
+
+                Func<Panel> revive = () => UIManager.Instance.GetPanel(GameType("UI.ReviveChoosePanel"));
+                Assert.True(RunUntil(() => revive() != null && revive().Show, 120), "revive choice shown");
+                Assert.Equal("20", Field<UILabel>(revive(), "lb_cost_diamond").text);
+                Assert.Equal("2", Field<UILabel>(revive(), "lb_left_times").text);
+                UICamera.Click(Field<GameObject>(revive(), "obj_revive_btn"));
+                RunUntil(() => UIManager.Instance.IsPanelVisible<PopupWindowPanel>(), 2);
+                UICamera.Click(UIManager.Instance.GetPanel<PopupWindowPanel>().transform.Find("none_title/btns/btn1").gameObject);
+                RunUntil(() => Connection.CacheMessage is proto.MSG_CS_BattleRevive, 2);
+                Assert.Equal(1, Assert.IsType<proto.MSG_CS_BattleRevive>(Connection.CacheMessage).hero_pos_index);
+                UICamera.Click(Field<GameObject>(revive(), "obj_cancel_btn"));
+                RunUntil(() => UIManager.Instance.IsPanelVisible<PopupWindowPanel>(), 2);
+                UICamera.Click(UIManager.Instance.GetPanel<PopupWindowPanel>().transform.Find("none_title/btns/btn1").gameObject);
+                Assert.True(RunUntil(() => Connection.CacheMessage is proto.MSG_CS_EndBattle, 5), "battle given up");
+                var end = (proto.MSG_CS_EndBattle)Connection.CacheMessage;
+                Assert.Equal(proto.BattleResultType.Lose, end.player_statistics[0].result);
+                var lost = new proto.MSG_SC_EndBattle { result = proto.BattleResultType.BST_LOSE, sequence = end.sequence };
+                lost.player_statistics.AddRange(end.player_statistics);
+                lost.stage_result_data = new proto.StageResultData { stage_battle_param = start.stage_battle_param };
+                dispatcher.Execute(lost);
+                Assert.True(RunUntil(() => UIManager.Instance.IsPanelVisible<StageFailPanel>(), 30), "fail screen shown");
+            }
+        }
+    }
 }
