@@ -7,20 +7,14 @@ namespace DorneLix.Evteno
   /// castSkillId. Its battle_asst_skill record (SP cost, cooldown, buffs) is keyed by the hero id
   /// and the skill level, as CallPartner reads it.
   /// </summary>
-  public class AsstSkill : ISkillData
+  public class AsstSkill : SkillDataBase
   {
-    public int id { get; private set; }
-    public int level { get; private set; }
-    public bool unlocked { get; private set; }
     public table.HeroRecord hero { get; private set; }
     public table.BattleAsstSkillRecord record { get; private set; }
 
-    public AsstSkill(int id, bool unlocked, table.HeroRecord hero, int level = 1)
+    public AsstSkill(int id, bool unlocked, table.HeroRecord hero, int level = 1) : base(id, level, unlocked)
     {
-      this.id = id;
-      this.unlocked = unlocked;
       this.hero = hero;
-      this.level = level < 1 ? 1 : level;
     }
 
     public void Init()
@@ -38,40 +32,14 @@ namespace DorneLix.Evteno
       get { return id; }
     }
 
-    public SkillDataType type
+    public override SkillDataType type
     {
       get { return SkillDataType.Asst; }
     }
 
-    // The tables hold no names, descriptions or icons of these skills: these stay blank.
-    public string typeName
-    {
-      get { return string.Empty; }
-    }
-
-    public string name
-    {
-      get { return string.Empty; }
-    }
-
-    public string desc
-    {
-      get { return string.Empty; }
-    }
-
-    public string icon
-    {
-      get { return string.Empty; }
-    }
-
-    public int spConsume
+    public override int spConsume
     {
       get { return null == record ? 0 : record.consume_sp; }
-    }
-
-    public string spConsumeText
-    {
-      get { return spConsume.ToString(); }
     }
   }
 }
