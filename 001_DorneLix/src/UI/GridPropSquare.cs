@@ -7,32 +7,14 @@ namespace DorneLix.UI
 	/// the count (Overlap). A count of 1 is shown only with DisplayOne; null data shows the empty
 	/// look.
 	/// </summary>
-	public class GridPropSquare : GridTypeBase
+	public class GridPropSquare : GridPropBase
 	{
-		public UISprite script_frame;
-		public TexturePoint script_icon;
-		public UILabel script_overlap_label;
 		public GameObject obj_fragment;
 		public GameObject obj_have, obj_none;
 
-		public bool LoadIconSync = true;
-
-		int overlap_;
-		bool display_one_ = true;
-
-		public PropItemAdapter PropItemData
+		public GridPropSquare()
 		{
-			get { return GridData as PropItemAdapter; }
-		}
-
-		public override bool Valid
-		{
-			get { return PropItemData != null && PropItemData.Valid; }
-		}
-
-		public UIEventListener.VoidDelegate IconClick
-		{
-			set { UIEventListener.Get(gameObject).onClick = value; }
+			display_one_ = true;
 		}
 
 		public int DeltaDepth
@@ -44,56 +26,24 @@ namespace DorneLix.UI
 			}
 		}
 
-		/// <summary>The count shown; binding sets it from the item's own overlap.</summary>
-		public int Overlap
+		protected override bool CountShown
 		{
-			get { return overlap_; }
-			set
-			{
-				overlap_ = value;
-				RefreshOverlap();
-			}
+			get { return Valid; }
 		}
 
-		public bool DisplayOne
+		protected override void ShowValid(bool valid)
 		{
-			get { return display_one_; }
-			set
-			{
-				display_one_ = value;
-				RefreshOverlap();
-			}
+			if (obj_have != null) obj_have.SetActive(valid);
+			if (obj_none != null) obj_none.SetActive(!valid);
 		}
 
 		public override bool BindData(object grid_data)
 		{
-			GridData = grid_data;
-			bool valid = Valid;
-			if (obj_have != null) obj_have.SetActive(valid);
-			if (obj_none != null) obj_none.SetActive(!valid);
-			if (!valid)
-			{
-				overlap_ = 0;
-				RefreshOverlap();
+			if (!base.BindData(grid_data))
 				return false;
-			}
-			if (script_frame != null)
-				script_frame.spriteName = ItemManager.Instance.PropBgSpriteName(PropItemData.Record);
-			if (script_icon != null)
-				script_icon.SetIcon(PropItemData.Record.icon, false, LoadIconSync);
 			if (obj_fragment != null)
 				obj_fragment.SetActive(PropItemData.IsItemFrag);
-			overlap_ = PropItemData.Info != null ? PropItemData.Info.overlap : 0;
-			RefreshOverlap();
 			return true;
-		}
-
-		void RefreshOverlap()
-		{
-			if (script_overlap_label == null)
-				return;
-			script_overlap_label.text = overlap_.ToString();
-			script_overlap_label.gameObject.SetActive(Valid && (overlap_ > 1 || (display_one_ && overlap_ == 1)));
 		}
 	}
 }
