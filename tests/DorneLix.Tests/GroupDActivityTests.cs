@@ -342,6 +342,27 @@ namespace DorneLix.Tests
             Assert.Equal("Bronze Bay", detail.script_lb_bay_name.text);
         }
 
+        // A bay invite in the chat (a system line shown in the world channel, as the stand-in
+        // sends it): tapping its link opens the invite's detail, whose join challenges the box.
+        [Fact]
+        public void ChatBayInviteLinkOpensTheInviteThatChallengesTheBox()
+        {
+            Boot();
+            ChatManager.Instance.CleanUp();
+            Panel chat = Open("ChatPanel", 0);
+            var cache = new proto.MSG_SC_ChatCacheList();
+            cache.msglist.Add(new proto.ChatMsg { type = proto.ChatType.system, world = true, sequence = 6, chat_time = 1765670100, content = "[url=8:Bora,7001,0]Bora asks for help with a Bronze Bay chest.[/url]", src = new proto.ChatUser { guid = 0, name = "" } });
+            dispatcher.Execute(cache);
+            Frames(20);
+            Tap(FindShown(chat.transform, "item0000").transform.Find("label_text").gameObject);
+            var detail = ui.GetPanel<BayInviteDetailPanel>();
+            Assert.True(detail != null && detail.Show);
+            Assert.Equal("Bora", detail.script_lb_inviter.text);
+            Assert.Equal("Bronze Bay", detail.script_lb_bay_name.text);
+            Tap(detail.script_btn_join.gameObject);
+            Assert.Equal(7001ul, Assert.IsType<proto.MSG_CS_TBayChallengeBox>(Connection.CacheMessage).box_guid);
+        }
+
         // The lucky barrel round as the server keeps it: the round's state and its nine barrels
         // (barrel k holds barrel_random_award row ids[k]; the first `drawn` are drawn).
         static proto.MSG_SC_BarrelInfo Barrels(proto.UserBarrelState state, int[] ids, int drawn)
