@@ -384,6 +384,53 @@ namespace DorneLix.Tests
             Assert.Equal("This chest is already open.", Notice());
         }
 
+        // Desert island equipment: the next enemy's line-up compare opens the island's equipment
+        // screen; an item chosen for the first hero goes on it, and closing sends the line-up.
+        [Fact]
+        public void DesertIslandEquipmentIsChosenAndTheLineUpSentOnClose()
+        {
+            Boot();
+            EnterRole();
+            var heroes = new proto.MSG_SC_HeroInfo { version = 2, is_full = true };
+            heroes.heros.Add(new proto.HeroInfo { grid_index = 0, id = 0, level = 1, star = 1 });
+            heroes.heros.Add(new proto.HeroInfo { grid_index = 1, id = 1, level = 1, star = 1 });
+            dispatcher.Execute(heroes);
+            var bag = new proto.MSG_SC_ItemInfo { prop_version = 1, prop_grid_cnt = 100, equip_version = 1, equip_grid_cnt = 100 };
+            for (int k = 0; k < 9; k++)
+                bag.equip_items.Add(new proto.EquipItemInfo { grid_index = (uint)k, equip_item_id = 1001 + k });
+            dispatcher.Execute(bag);
+            var info = IslandInfo(0x00);
+            info.lineup_info.heros.Add(new proto.LineUpPosInfo { hero_index = 0 });
+            info.lineup_info.heros.Add(new proto.LineUpPosInfo { hero_index = 1 });
+            info.hero_bag.heros.Add(new proto.DesertIslandHeroBag.HeroInfo { grid_index = 1, left_hp_rate = 1f });
+            dispatcher.Execute(info);
+            dispatcher.Execute(new proto.MSG_SC_DesertIslandReset { ret = 0, is_reset = false });
+            Frames(20);
+            var stages = Field<DesertIslandStage[]>(Get("DesertIslandPanel"), "stages");
+            Tap(stages[1].EnemyItem[1].gameObject);
+            Frames(60);
+            Panel compare = Get("LineUpComparePanel");
+            Assert.True(compare != null && compare.Show);
+            Tap(Field<GameObject>(compare, "btn_adjust_equip"));
+            Frames(10);
+            Panel equip = Get("DesertIslandEquipPanel");
+            Assert.True(equip != null && equip.Show);
+            Tap(equip.transform.Find("heroInfo/0/grid").GetChild(0).gameObject);
+            Frames(10);
+            Panel select = Get("DesertIslandSelectEquipPanel");
+            Assert.True(select != null && select.Show);
+            GameObject choose = null;
+            foreach (Transform t in select.transform.Find("equip_scroll_view").GetComponentsInChildren<Transform>())
+                if (choose == null && t.name == "btn_choose" && t.gameObject.activeInHierarchy)
+                    choose = t.gameObject;
+            Tap(choose);
+            Frames(10);
+            Connection.CacheMessage = null;
+            Tap(Field<GameObject>(equip, "btn_close"));
+            var sent = Assert.IsType<proto.MSG_CS_LineUp_Set>(Connection.CacheMessage);
+            Assert.Equal(6, (int)sent.lineup_info.heros[0].equip_index[0]);
+        }
+
         // The island at its fifth battle (second island), its bag and enemies, the first chest's flag.
         static proto.MSG_SC_DesertIslandInfo IslandInfo(byte award_flag)
         {
