@@ -468,6 +468,50 @@ namespace DorneLix.Tests
             Assert.Contains(Texts(chat), t => t.Contains("Arin[/u]:[-][/url]Ready"));   // Arin:Ready, the name a link
         }
 
+        // The team's offline-invite label is a link (the locale's "4:2,0"): tapping it asks for the
+        // offline list, whose reply opens UserSelectPanel; a player picked there is invited, and
+        // the stand-in's reply (the member, then MSG_SC_TeamInvite) closes it.
+        [Fact]
+        public void TheOfflineInviteLinkOpensUserSelectAndInvitesThePlayerPicked()
+        {
+            Boot();
+            EnterRole();
+            BasicUserManager.Instance.CleanUp();
+            var activities = new proto.MSG_SC_ActivityInfo { version = 1, full = true };
+            activities.infos.Add(new proto.ActivityInfo { id = 4, display = true, open = true, state = proto.ActivityStateFlag.ASF_STATE_START, maxtimes = 2 });
+            dispatcher.Execute(activities);
+            GlobalVars.Instance.sceneState = eSceneState.kMain;
+            var custom = new proto.TeamCustomInfo { activity_info = new proto.ActivityTeamCustomInfo { activity_id = 4, diff_index = 0 } };
+            var team = new proto.TeamInfo { id = 9, name = "Raiders", team_guid = 7009, custom = custom, max_member_cnt = 2 };
+            team.members.Add(new proto.TeamMemberInfo { guid = NetworkManager.Instance.Guid, name = "Arin", level = 5 });
+            dispatcher.Execute(new proto.MSG_SC_TeamInfo { version = 2, info = team });
+            Panel invite = Open("TeamTwoInvitePanel");
+            var empty = Array.Find(invite.GetComponentsInChildren<SlotTeamInviteItem>(), s => s.name == "01");   // the row after the leader's
+            Tap(empty.inviteOffLineBtn.gameObject);
+            Assert.False(((proto.MSG_CS_TeamGetInviteList)Connection.CacheMessage).real_time);
+
+            var users = new proto.MSG_SC_BasicUserInfo();
+            users.info.Add(new proto.BasicUserInfo { type = (proto.BasicUserInfoType)0, guid = 9003, name = "Dara", level = 7, combat_power = 1500, show_hero = new proto.BasicUserShowHeroInfo { id = 0, star = 1 } });
+            dispatcher.Execute(users);
+            var list = new proto.MSG_SC_TeamGetInviteList { real_time = false };
+            list.invite_users.Add(9003);
+            dispatcher.Execute(list);
+            Frames(20);
+            Panel select = Get("UserSelectPanel");
+            Assert.True(select != null && select.Show);
+            Assert.Contains("Dara", Texts(select));
+
+            SlotUser row = Array.Find(select.GetComponentsInChildren<SlotUser>(), r => r.UserInfo != null);
+            Tap(row.gameObject);
+            var sent = (proto.MSG_CS_TeamInviteOffline)Connection.CacheMessage;
+            Assert.Equal(9003ul, sent.offline_info.guid);
+            dispatcher.Execute(new proto.MSG_SC_TeamMemberInfo { info = new proto.TeamMemberInfo { guid = 9003, name = "Dara", level = 7, ready = true, offline = true } });
+            dispatcher.Execute(new proto.MSG_SC_TeamInvite { ret = 0, user_name = "Dara" });
+            Frames(20);
+            Assert.False(select.Show);
+            Assert.Contains("Dara", Texts(invite));
+        }
+
         List<string> Texts(Panel panel)
         {
             var texts = new List<string>();
