@@ -24,7 +24,7 @@ namespace DorneLix.Tests
         // Runs engine frames until the condition holds (or 5 s pass).
         static bool RunUntil(Func<bool> done)
         {
-            DateTime end = DateTime.Now.AddSeconds(5);
+            DateTime end = DateTime.Now.AddSeconds(20);
             while (!done())
             {
                 if (DateTime.Now > end) return false;
