@@ -89,6 +89,17 @@ namespace DorneLix.Tests
             return info;
         }
 
+        // A level-3 guild with the expedition (activity 9) running: the daily task's link "1:2,9".
+        void ExpeditionLink()
+        {
+            EnterGuild(3);
+            var activities = new MSG_SC_ActivityInfo { version = 1, full = true };
+            activities.infos.Add(new ActivityInfo { id = 9, display = true, open = true, state = ActivityStateFlag.AS_on, maxtimes = 3 });
+            Receive(activities);
+            Receive(new MSG_SC_TeamInfo { info = new TeamInfo { id = -1 } });
+            HyperlinkSystem.Instance.Publish("1:2,9");
+        }
+
         void EnterGuild(int title)
         {
             Receive(new MSG_SC_GuildSynInfo { version = 2, guild_guid = 30003, base_info = new MSG_SC_GuildSynInfo.BaseInfo { guild_level = 3 } });
@@ -246,12 +257,7 @@ namespace DorneLix.Tests
         [Fact]
         public void ExpeditionLinkOpensTheMapAndAStagesRanking()
         {
-            EnterGuild(3);
-            var activities = new MSG_SC_ActivityInfo { version = 1, full = true };
-            activities.infos.Add(new ActivityInfo { id = 9, display = true, open = true, state = ActivityStateFlag.AS_on, maxtimes = 3 });
-            Receive(activities);
-            Receive(new MSG_SC_TeamInfo { info = new TeamInfo { id = -1 } });
-            HyperlinkSystem.Instance.Publish("1:2,9");
+            ExpeditionLink();
             Assert.IsType<MSG_CS_GuildExpeditionMap>(Connection.CacheMessage);
             var map = new MSG_SC_GuildExpeditionMap { guild_level = 3, supply = 1, flourish = 650, unit_value = 3 };
             map.stages.Add(new MSG_SC_GuildExpeditionMap.StageInfo { is_finish = true });
@@ -285,12 +291,7 @@ namespace DorneLix.Tests
         [Fact]
         public void ExpeditionAwardButtonShowsTheGuildsUnits()
         {
-            EnterGuild(3);
-            var activities = new MSG_SC_ActivityInfo { version = 1, full = true };
-            activities.infos.Add(new ActivityInfo { id = 9, display = true, open = true, state = ActivityStateFlag.AS_on, maxtimes = 3 });
-            Receive(activities);
-            Receive(new MSG_SC_TeamInfo { info = new TeamInfo { id = -1 } });
-            HyperlinkSystem.Instance.Publish("1:2,9");
+            ExpeditionLink();
             Receive(new MSG_SC_GuildExpeditionMap { guild_level = 3, supply = 1, flourish = 650, unit_value = 3 });
             Frames(40);
             Tap(Field<GameObject>(Get("GuildExpeditionPanel"), "obj_unity_award_btn"));

@@ -431,6 +431,26 @@ namespace DorneLix.Tests
             Assert.Equal(6, (int)sent.lineup_info.heros[0].equip_index[0]);
         }
 
+        // Activity 4 (the team copy) running, in the main city where the team screens open; the
+        // copy's team custom info.
+        proto.TeamCustomInfo TeamCopy()
+        {
+            var activities = new proto.MSG_SC_ActivityInfo { version = 1, full = true };
+            activities.infos.Add(new proto.ActivityInfo { id = 4, display = true, open = true, state = proto.ActivityStateFlag.ASF_STATE_START, maxtimes = 2 });
+            dispatcher.Execute(activities);
+            GlobalVars.Instance.sceneState = eSceneState.kMain;
+            return new proto.TeamCustomInfo { activity_info = new proto.ActivityTeamCustomInfo { activity_id = 4, diff_index = 0 } };
+        }
+
+        // The copy's team "Raiders", its leader its one member.
+        proto.TeamInfo Raiders(ulong leader)
+        {
+            var team = new proto.TeamInfo { id = 9, name = "Raiders", team_guid = 7009, custom = TeamCopy(), max_member_cnt = 2 };
+            team.members.Add(new proto.TeamMemberInfo { guid = leader, name = "Arin", level = 5 });
+            dispatcher.Execute(new proto.MSG_SC_TeamInfo { version = 2, info = team });
+            return team;
+        }
+
         // The island at its fifth battle (second island), its bag and enemies, the first chest's flag.
         static proto.MSG_SC_DesertIslandInfo IslandInfo(byte award_flag)
         {
@@ -450,12 +470,8 @@ namespace DorneLix.Tests
         {
             Boot();
             EnterRole();
-            var activities = new proto.MSG_SC_ActivityInfo { version = 1, full = true };
-            activities.infos.Add(new proto.ActivityInfo { id = 4, display = true, open = true, state = proto.ActivityStateFlag.ASF_STATE_START, maxtimes = 2 });
-            dispatcher.Execute(activities);
+            var custom = TeamCopy();
             dispatcher.Execute(new proto.MSG_SC_TeamInfo { info = new proto.TeamInfo { id = -1 } });
-            GlobalVars.Instance.sceneState = eSceneState.kMain;   // team screens open in the main city
-            var custom = new proto.TeamCustomInfo { activity_info = new proto.ActivityTeamCustomInfo { activity_id = 4, diff_index = 0 } };
             var list = new proto.MSG_SC_TeamList { custom = custom };
             list.team_list.Add(new proto.TeamInfo { id = 7, name = "Brannoc", team_guid = 7001, custom = custom, max_member_cnt = 2 });
             dispatcher.Execute(list);
@@ -489,14 +505,7 @@ namespace DorneLix.Tests
             EnterRole();
             BasicUserManager.Instance.CleanUp();
             Call(Game("ChatManager"), "CleanUp");
-            var activities = new proto.MSG_SC_ActivityInfo { version = 1, full = true };
-            activities.infos.Add(new proto.ActivityInfo { id = 4, display = true, open = true, state = proto.ActivityStateFlag.ASF_STATE_START, maxtimes = 2 });
-            dispatcher.Execute(activities);
-            GlobalVars.Instance.sceneState = eSceneState.kMain;
-            var custom = new proto.TeamCustomInfo { activity_info = new proto.ActivityTeamCustomInfo { activity_id = 4, diff_index = 0 } };
-            var team = new proto.TeamInfo { id = 9, name = "Raiders", team_guid = 7009, custom = custom, max_member_cnt = 2 };
-            team.members.Add(new proto.TeamMemberInfo { guid = 1, name = "Arin", level = 5 });
-            dispatcher.Execute(new proto.MSG_SC_TeamInfo { version = 2, info = team });
+            var team = Raiders(1);
             Panel invite = Open("TeamTwoInvitePanel");
             Tap(Field<UIButton>(invite, "btn_award_").gameObject);
             Panel awards = Get("TeamFourInviteRewardDetail");
@@ -524,14 +533,7 @@ namespace DorneLix.Tests
             Boot();
             EnterRole();
             BasicUserManager.Instance.CleanUp();
-            var activities = new proto.MSG_SC_ActivityInfo { version = 1, full = true };
-            activities.infos.Add(new proto.ActivityInfo { id = 4, display = true, open = true, state = proto.ActivityStateFlag.ASF_STATE_START, maxtimes = 2 });
-            dispatcher.Execute(activities);
-            GlobalVars.Instance.sceneState = eSceneState.kMain;
-            var custom = new proto.TeamCustomInfo { activity_info = new proto.ActivityTeamCustomInfo { activity_id = 4, diff_index = 0 } };
-            var team = new proto.TeamInfo { id = 9, name = "Raiders", team_guid = 7009, custom = custom, max_member_cnt = 2 };
-            team.members.Add(new proto.TeamMemberInfo { guid = NetworkManager.Instance.Guid, name = "Arin", level = 5 });
-            dispatcher.Execute(new proto.MSG_SC_TeamInfo { version = 2, info = team });
+            var team = Raiders(NetworkManager.Instance.Guid);
             Panel invite = Open("TeamTwoInvitePanel");
             var empty = Array.Find(invite.GetComponentsInChildren<SlotTeamInviteItem>(), s => s.name == "01");   // the row after the leader's
             Tap(empty.inviteOffLineBtn.gameObject);
@@ -574,14 +576,7 @@ namespace DorneLix.Tests
         {
             Boot();
             EnterRole();
-            var activities = new proto.MSG_SC_ActivityInfo { version = 1, full = true };
-            activities.infos.Add(new proto.ActivityInfo { id = 4, display = true, open = true, state = proto.ActivityStateFlag.ASF_STATE_START, maxtimes = 2 });
-            dispatcher.Execute(activities);
-            GlobalVars.Instance.sceneState = eSceneState.kMain;
-            var custom = new proto.TeamCustomInfo { activity_info = new proto.ActivityTeamCustomInfo { activity_id = 4, diff_index = 0 } };
-            var team = new proto.TeamInfo { id = 9, name = "Raiders", team_guid = 7009, custom = custom, max_member_cnt = 2 };
-            team.members.Add(new proto.TeamMemberInfo { guid = 1, name = "Arin", level = 5 });
-            dispatcher.Execute(new proto.MSG_SC_TeamInfo { version = 2, info = team });
+            var team = Raiders(1);
             Frames(10);
             TeamBubblePanel bubble = ui.teamBubblePanel;
             Assert.True(bubble.Show);
@@ -711,12 +706,8 @@ namespace DorneLix.Tests
         {
             Boot();
             EnterRole();
-            var activities = new proto.MSG_SC_ActivityInfo { version = 1, full = true };
-            activities.infos.Add(new proto.ActivityInfo { id = 4, display = true, open = true, state = proto.ActivityStateFlag.ASF_STATE_START, maxtimes = 2 });
-            dispatcher.Execute(activities);
+            var custom = TeamCopy();
             dispatcher.Execute(new proto.MSG_SC_TeamInfo { info = new proto.TeamInfo { id = -1 } });
-            GlobalVars.Instance.sceneState = eSceneState.kMain;
-            var custom = new proto.TeamCustomInfo { activity_info = new proto.ActivityTeamCustomInfo { activity_id = 4, diff_index = 0 } };
             var list = new proto.MSG_SC_TeamList { custom = custom };
             list.team_list.Add(new proto.TeamInfo { id = 8, name = "Maud", need_password = true, team_guid = 7002, custom = custom, max_member_cnt = 2 });
             dispatcher.Execute(list);
@@ -749,12 +740,8 @@ namespace DorneLix.Tests
         {
             Boot();
             EnterRole();
-            var activities = new proto.MSG_SC_ActivityInfo { version = 1, full = true };
-            activities.infos.Add(new proto.ActivityInfo { id = 4, display = true, open = true, state = proto.ActivityStateFlag.ASF_STATE_START, maxtimes = 2 });
-            dispatcher.Execute(activities);
+            var custom = TeamCopy();
             dispatcher.Execute(new proto.MSG_SC_TeamInfo { info = new proto.TeamInfo { id = -1 } });
-            GlobalVars.Instance.sceneState = eSceneState.kMain;
-            var custom = new proto.TeamCustomInfo { activity_info = new proto.ActivityTeamCustomInfo { activity_id = 4, diff_index = 0 } };
             dispatcher.Execute(new proto.MSG_SC_TeamList { custom = custom });
             Frames(20);
             Tap(Field<GameObject>(Get("TeamDetailPanel"), "autoTeamButton"));
