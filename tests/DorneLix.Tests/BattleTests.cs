@@ -20,14 +20,6 @@ namespace DorneLix.Tests
     {
         static readonly Dispatcher dispatcher = new Dispatcher();
 
-        // Frames of the engine, 30 a second, until done or the game seconds are up.
-        static bool RunUntil(Func<bool> done, float seconds)
-        {
-            for (int i = 0; i < seconds * 30 && !done(); i++)
-                EngineLoop.RunFrame(1f / 30f);
-            return done();
-        }
-
         static void Tap(Type panel, string name)
         {
             Panel shown = UIManager.Instance.GetPanel(panel);
@@ -84,7 +76,7 @@ namespace DorneLix.Tests
             {
                 Connection.CacheMessage = null;
                 StartStage1001();
-                Assert.True(RunUntil(() => UIManager.Instance.IsPanelVisible<StageAimPanel>(), 60), "stage aim shown");
+                Assert.True(TestHarness.RunUntil(() => UIManager.Instance.IsPanelVisible<StageAimPanel>(), 60), "stage aim shown");
                 Assert.Equal(0f, Time.timeScale);
                 BattlePlayer mine = BattlefieldManager.Instance.player.mine;
                 Assert.Equal(new[] { 0, 1 }, mine.heros.Select(h => h.tableId));
@@ -93,13 +85,13 @@ namespace DorneLix.Tests
                 Tap(typeof(StageAimPanel), "btnClose");
                 Assert.Equal(1f, Time.timeScale);
                 Func<Character> monster = () => UnityEngine.Object.FindObjectsOfType<Character>().SingleOrDefault(c => !mine.heros.Contains(c));
-                Assert.True(RunUntil(() => monster() != null, 30), "monster spawned");
+                Assert.True(TestHarness.RunUntil(() => monster() != null, 30), "monster spawned");
                 Assert.Equal(1, monster().tableId);
                 Assert.StartsWith("Prefabs_Monster/monster_0", monster().name);
                 for (int i = 0; i < 10 && !(Connection.CacheMessage is proto.MSG_CS_EndBattle); i++)
                 {
                     Tap(typeof(BattlePanel), "anchor");
-                    RunUntil(() => Connection.CacheMessage is proto.MSG_CS_EndBattle, 3);
+                    TestHarness.RunUntil(() => Connection.CacheMessage is proto.MSG_CS_EndBattle, 3);
                 }
                 var end = Assert.IsType<proto.MSG_CS_EndBattle>(Connection.CacheMessage);
                 Assert.Equal(proto.BattleResultType.Win, end.player_statistics[0].result);

@@ -19,14 +19,6 @@ namespace DorneLix.Tests
     {
         static readonly Type story = TestHarness.GameType("UI.NewStoryPanel");
 
-        // Frames of the engine, 30 a second, until done or the game seconds are up.
-        static bool RunUntil(Func<bool> done, float seconds)
-        {
-            for (int i = 0; i < seconds * 30 && !done(); i++)
-                EngineLoop.RunFrame(1f / 30f);
-            return done();
-        }
-
         static bool Shown(Type panel)
         {
             return UIManager.Instance.IsPanelVisible(panel);
@@ -58,7 +50,7 @@ namespace DorneLix.Tests
             for (int i = 0; i < 10 && Shown(story); i++)
             {
                 Tap(story, "click_mask");
-                RunUntil(() => false, 1);
+                TestHarness.RunUntil(() => false, 1);
             }
         }
 
@@ -71,36 +63,36 @@ namespace DorneLix.Tests
         {
             using (new StartUp(false))
             {
-                Assert.True(RunUntil(() => Shown(typeof(GuideOperationPanel)), 90), "walk guide");
-                RunUntil(() => false, 3.5f);
+                Assert.True(TestHarness.RunUntil(() => Shown(typeof(GuideOperationPanel)), 90), "walk guide");
+                TestHarness.RunUntil(() => false, 3.5f);
                 Tap(typeof(GuideOperationPanel), "bg");
                 for (int i = 0; i < 10 && !Shown(story); i++)
                 {
                     Drag(200, 300, 200, 700, 1.5f);
-                    RunUntil(() => Shown(story), 1.5f);
+                    TestHarness.RunUntil(() => Shown(story), 1.5f);
                 }
                 Assert.True(Shown(story), "skeleton story");
                 CloseStory();
-                Assert.True(RunUntil(() => Shown(typeof(GuideOperationPanel)), 10), "attack guide");
-                RunUntil(() => false, 3.5f);
+                Assert.True(TestHarness.RunUntil(() => Shown(typeof(GuideOperationPanel)), 10), "attack guide");
+                TestHarness.RunUntil(() => false, 3.5f);
                 Tap(typeof(GuideOperationPanel), "bg");
                 for (int i = 0; i < 10 && !Shown(story); i++)
                 {
                     Tap(typeof(BattlePanel), "anchor");
-                    RunUntil(() => Shown(story), 3);
+                    TestHarness.RunUntil(() => Shown(story), 3);
                 }
                 CloseStory();
                 Drag(200, 300, 200, 700, 4);
 
-                Assert.True(RunUntil(() => Shown(typeof(GuideAnimePanel)), 60), "roll guide");
+                Assert.True(TestHarness.RunUntil(() => Shown(typeof(GuideAnimePanel)), 60), "roll guide");
                 Drag(200, 300, 600, 300, 0.3f);
                 Assert.False(Shown(typeof(GuideAnimePanel)));
                 Assert.Equal(MotionType.Swipe, SceneGuide.player.motion.currentNode.motionType);
 
-                Assert.True(RunUntil(() => Shown(typeof(GuideAnimePanel)), 60), "cast guide");
-                RunUntil(() => false, 1);
+                Assert.True(TestHarness.RunUntil(() => Shown(typeof(GuideAnimePanel)), 60), "cast guide");
+                TestHarness.RunUntil(() => false, 1);
                 Tap(typeof(BattlePanel), "anchor");
-                Assert.True(RunUntil(() => Shown(typeof(LoginPanel)), 8), "login panel");
+                Assert.True(TestHarness.RunUntil(() => Shown(typeof(LoginPanel)), 8), "login panel");
                 Assert.False(SDKManager.Instance.NeedDemoBattle());
             }
         }

@@ -774,13 +774,6 @@ namespace DorneLix.Tests
     {
         static readonly Dispatcher dispatcher = new Dispatcher();
 
-        static bool RunUntil(Func<bool> done, float seconds)
-        {
-            for (int i = 0; i < seconds * 30 && !done(); i++)
-                EngineLoop.RunFrame(1f / 30f);
-            return done();
-        }
-
         // Stage 1002's monster kills both heroes; the revive choice shows the first revive's cost
         // and the revives VIP 0 has, a revive asks to spend the diamonds, and OK sends
         // MSG_CS_BattleRevive for the hero that fell last; giving up (the panel's other button) sends
@@ -820,25 +813,25 @@ namespace DorneLix.Tests
                 dispatcher.Execute(start);
 
                 Func<Panel> revive = () => UIManager.Instance.GetPanel(GameType("UI.ReviveChoosePanel"));
-                Assert.True(RunUntil(() => revive() != null && revive().Show, 120), "revive choice shown");
+                Assert.True(TestHarness.RunUntil(() => revive() != null && revive().Show, 120), "revive choice shown");
                 Assert.Equal("20", Field<UILabel>(revive(), "lb_cost_diamond").text);
                 Assert.Equal("2", Field<UILabel>(revive(), "lb_left_times").text);
                 UICamera.Click(Field<GameObject>(revive(), "obj_revive_btn"));
-                RunUntil(() => UIManager.Instance.IsPanelVisible<PopupWindowPanel>(), 2);
+                TestHarness.RunUntil(() => UIManager.Instance.IsPanelVisible<PopupWindowPanel>(), 2);
                 UICamera.Click(UIManager.Instance.GetPanel<PopupWindowPanel>().transform.Find("none_title/btns/btn1").gameObject);
-                RunUntil(() => Connection.CacheMessage is proto.MSG_CS_BattleRevive, 2);
+                TestHarness.RunUntil(() => Connection.CacheMessage is proto.MSG_CS_BattleRevive, 2);
                 Assert.Equal(1, Assert.IsType<proto.MSG_CS_BattleRevive>(Connection.CacheMessage).hero_pos_index);
                 UICamera.Click(Field<GameObject>(revive(), "obj_cancel_btn"));
-                RunUntil(() => UIManager.Instance.IsPanelVisible<PopupWindowPanel>(), 2);
+                TestHarness.RunUntil(() => UIManager.Instance.IsPanelVisible<PopupWindowPanel>(), 2);
                 UICamera.Click(UIManager.Instance.GetPanel<PopupWindowPanel>().transform.Find("none_title/btns/btn1").gameObject);
-                Assert.True(RunUntil(() => Connection.CacheMessage is proto.MSG_CS_EndBattle, 5), "battle given up");
+                Assert.True(TestHarness.RunUntil(() => Connection.CacheMessage is proto.MSG_CS_EndBattle, 5), "battle given up");
                 var end = (proto.MSG_CS_EndBattle)Connection.CacheMessage;
                 Assert.Equal(proto.BattleResultType.Lose, end.player_statistics[0].result);
                 var lost = new proto.MSG_SC_EndBattle { result = proto.BattleResultType.BST_LOSE, sequence = end.sequence };
                 lost.player_statistics.AddRange(end.player_statistics);
                 lost.stage_result_data = new proto.StageResultData { stage_battle_param = start.stage_battle_param };
                 dispatcher.Execute(lost);
-                Assert.True(RunUntil(() => UIManager.Instance.IsPanelVisible<StageFailPanel>(), 30), "fail screen shown");
+                Assert.True(TestHarness.RunUntil(() => UIManager.Instance.IsPanelVisible<StageFailPanel>(), 30), "fail screen shown");
             }
         }
     }

@@ -116,6 +116,14 @@ namespace DorneLix.Tests
             return dir;
         }
 
+        // Frames of the engine, 30 a second, until done or the game seconds are up.
+        internal static bool RunUntil(Func<bool> done, float seconds)
+        {
+            for (int i = 0; i < seconds * 30 && !done(); i++)
+                EngineLoop.RunFrame(1f / 30f);
+            return done();
+        }
+
         internal static void Frames(int n)
         {
             for (int i = 0; i < n; i++)
