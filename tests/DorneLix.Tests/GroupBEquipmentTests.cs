@@ -160,5 +160,37 @@ namespace DorneLix.Tests
             Frames(5);
             Assert.True(Get("NoticePanel").Show);
         }
+
+        // Melt (level 10): the smelt button with no equipment picked sends nothing; the Hunter's
+        // Bow (solid level 30) picked in the select panel is melted with the pot's 12 Iron Ore from
+        // its grid, and the success answer plays the result and shows the melt notice.
+        [Fact]
+        public void MeltingSendsTheEquipmentAndThePotsStonesAndTheAnswerShowsTheNotice()
+        {
+            Receive(new MSG_SC_UserInfo { version = 2, level = 10 });
+            var items = new MSG_SC_ItemInfo { prop_version = 2, prop_grid_cnt = 100, equip_version = 2, equip_grid_cnt = 100 };
+            items.prop_items.Add(new PropItemInfo { grid_index = 4, prop_item_id = 301, overlap = 20 });
+            items.equip_items.Add(new EquipItemInfo { grid_index = 9, equip_item_id = 1008, solid_level = 30 });
+            Receive(items);
+            Type type = typeof(Panel).Assembly.GetType("DorneLix.UI.SetExchangePanel", true);
+            ui.StartCoroutine(ui.AsyncGetPanel(type, p => type.GetMethod("Open").Invoke(p, new[] { Enum.ToObject(type.GetNestedType("Page"), 1) })));
+            Frames(20);
+            Panel exchange = Get("SetExchangePanel");
+            Tap(exchange, "_equip_melt_page/obj_smelt");
+            Assert.Null(Connection.CacheMessage as MSG_CS_EquipMelt);
+
+            Tap(exchange, "_equip_melt_page/obj_add_euqip");
+            UICamera.Click(Row(Get("EquipSelectPanel").transform, "item0000").Find("obj_choose_").gameObject);
+            Frames(20);
+            Tap(exchange, "_equip_melt_page/obj_smelt");
+            var sent = Assert.IsType<MSG_CS_EquipMelt>(Connection.CacheMessage);
+            Assert.Equal(9u, sent.grid_id);
+            Assert.Equal(new List<uint> { 4 }, sent.melt_prop_material_grids);
+            Assert.Equal(new List<uint> { 12 }, sent.melt_prop_material_cnts);
+
+            Receive(new MSG_SC_EquipMelt { ret = ErrorCode.SUCCESS });
+            Frames(120);
+            Assert.Equal(DorneLix.Locale.Text.melt_success, ui.noticePanel.transform.Find("background/text_area").GetComponent<UILabel>().text);
+        }
     }
 }

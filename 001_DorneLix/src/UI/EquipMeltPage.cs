@@ -335,6 +335,8 @@ namespace DorneLix.UI
 
                 grid_item_equip_.BindData(EquipAdapter);
                 grid_item_equip_.DisplayLevel = false;
+                // The item's info carries no element value, so its quality picks the melt band.
+                melt_record_ = GetEquipLimitRecord(EquipAdapter.Record.quality);
                 // The list is cleared before FreshExtraRate, so a newly chosen equip never keeps
                 // the previous extras in manual mode.
                 extra_item_list_.Clear();
@@ -436,6 +438,31 @@ namespace DorneLix.UI
             {
                 return;
             }
+            // The pot's stone at its base count, then each extra at extra_cost_cnt, each taken from
+            // the bag's grids holding it.
+            EquipMeltStruct.Base_item base_item = MeltRecord.base_item[EquipMeltManager.Instance.MeltPotElement];
+            if (!UserManager.Instance.PropItemEnough(base_item.id, base_item.cnt))
+            {
+                return;
+            }
+            MSG_CS_EquipMelt msg = new MSG_CS_EquipMelt();
+            msg.grid_id = EquipAdapter.Info.grid_index;
+            msg.change = lb_change_attr.gameObject.activeSelf;
+            for (int i = -1; i < extra_item_list_.Count; i++)
+            {
+                int id = i < 0 ? base_item.id : extra_item_list_[i];
+                int cnt = i < 0 ? base_item.cnt : MeltRecord.extra_cost_cnt;
+                foreach (PropItemAdapter prop in ItemManager.Instance.Props.Values)
+                {
+                    if (cnt > 0 && prop.Valid && !prop.Info.remove_flag && prop.Info.prop_item_id == id)
+                    {
+                        msg.melt_prop_material_grids.Add(prop.Info.grid_index);
+                        msg.melt_prop_material_cnts.Add((uint)Mathf.Min(cnt, prop.Info.overlap));
+                        cnt -= prop.Info.overlap;
+                    }
+                }
+            }
+            NetworkManager.Instance.SendMessage(msg);
         }
 
         /// <summary>
