@@ -355,6 +355,43 @@ namespace DorneLix.Tests
             Assert.Equal("0/2", Field<UILabel>(rewards, "lb_award_count").text);
         }
 
+        // Colosseum line-up limit: the gate's third check point (stage 3004) takes swordsmen only;
+        // with Mira (another class) in the line-up its challenge shows the limit and opens the
+        // challenge line-up with it, and sends nothing.
+        [Fact]
+        public void ColosseumCheckPointLimitOpensTheChallengeLineUp()
+        {
+            Boot();
+            EnterRole();
+            var heroes = new proto.MSG_SC_HeroInfo { version = 2, is_full = true };
+            heroes.heros.Add(new proto.HeroInfo { grid_index = 0, id = 0, level = 1, star = 1 });
+            heroes.heros.Add(new proto.HeroInfo { grid_index = 1, id = 1, level = 1, star = 1 });
+            dispatcher.Execute(heroes);
+            var lineup = new proto.MSG_SC_LineUpInfo { version = 2 };
+            var first = new proto.LineUpInfo { lineup_index = 0 };
+            first.heros.Add(new proto.LineUpPosInfo { hero_index = 0 });
+            first.heros.Add(new proto.LineUpPosInfo { hero_index = 1 });
+            lineup.lineup_infos.Add(first);
+            lineup.default_linup_indexs.Add(0);
+            dispatcher.Execute(lineup);
+            var pit = new proto.MSG_SC_PitInfo { version = 1, full = true };
+            var gate = new proto.PitGateInfo { gate_id = 1 };
+            gate.phases.Add(new proto.PitPhaseInfo { stage_index = 2, award_flag = 0 });
+            pit.infos.Add(gate);
+            dispatcher.Execute(pit);
+            Panel colosseum = Open("ColosseumPanel");
+            Tap(Field<GameObject>(colosseum, "obj_gate_btn"));
+            Transform grid = Field<ContainerScrollView>(Get("ColosseumCheckPointPanel"), "SlotContainer").script_grid.transform;
+            Connection.CacheMessage = null;
+            Tap(grid.Find("slot000000000002/obj_challenge").gameObject);
+            Frames(20);
+            Assert.Equal("Only swordsmen may fight in this cage.", Notice());
+            Panel challenge = Get("LineUpChallengePanel");
+            Assert.True(challenge != null && challenge.Show);
+            Assert.Equal("Only swordsmen may fight in this cage.", Field<UILabel>(challenge, "limitLabel").text);
+            Assert.Null(Connection.CacheMessage);
+        }
+
         // Desert island: the reset reply shows the island with its enemies; the first island's chest
         // is claimed with MSG_CS_DesertIslandAward; once open, a tap on it gets the game's message.
         [Fact]

@@ -672,7 +672,7 @@ namespace DorneLix.UI
 		/// A null record allows every hero. Negative race or race_ban and a non-positive hero_level
 		/// mean no limit. Every non-negative occupation entry must equal the hero's occupation.
 		/// </summary>
-		private bool CheckLimitCondition(table.StageLimitRecord record, UserHero hero)
+		internal static bool CheckLimitCondition(table.StageLimitRecord record, UserHero hero)
 		{
 			if (record == null)
 			{

@@ -282,6 +282,19 @@ namespace DorneLix.UI
                 return true;
             }
 
+            // Every hero of the line-up the challenge sends (StageManager.DoChallenge) must meet the
+            // limit; empty places are skipped.
+            UserLineUpProxy proxy = LineUpManager.Instance.GetLineUpProxyByType(LineUpType.DEFAULTLINUPTYPE_MAIN);
+            if (proxy != null)
+            {
+                foreach (UserHero hero in proxy.ListUpUserHero())
+                {
+                    if (hero != null && !LineUpChallengePanel.CheckLimitCondition(limit_record, hero))
+                    {
+                        return false;
+                    }
+                }
+            }
             return true;
         }
     }
