@@ -47,7 +47,8 @@ namespace DorneLix
         }
 
         /// <summary>
-        /// Leaves the battle for the main scene; after an explore stage the explore map opens again.
+        /// Leaves the battle for the main scene; after an explore stage the explore map opens again,
+        /// after a colosseum check point the colosseum with the gate's check points.
         /// </summary>
         public void BackToMain(StageResultData result)
         {
@@ -55,6 +56,11 @@ namespace DorneLix
             if (result != null && result.stage_battle_param != null && result.stage_battle_param.stage_type == StageType.ST_NORMAL)
             {
                 SceneBase.OnEnterScene = ExploreManager.Instance.BackToMap;
+            }
+            else if (result != null && result.stage_battle_param != null && result.stage_battle_param.activity != null
+                && result.stage_battle_param.activity.activity_id == (int)ActivityType.PIT)
+            {
+                SceneBase.OnEnterScene = ColosseumManager.Instance.BackToColosseum;
             }
         }
     }

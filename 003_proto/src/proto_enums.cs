@@ -1149,8 +1149,10 @@ namespace proto
 
         // Named only by the game. Those the game reads as a wire member take its number; the
         // serializer has none for the rest, so they take the numbers after the last one it knows.
-        [global::ProtoBuf.ProtoEnum(Name=@"ActivityBattle", Value=13)]
-        ActivityBattle = 13,
+        // An activity battle (the colosseum's check points, the trials) is the wire's
+        // activity_stage.
+        [global::ProtoBuf.ProtoEnum(Name=@"ActivityBattle", Value=10)]
+        ActivityBattle = 10,
 
         [global::ProtoBuf.ProtoEnum(Name=@"STAGE_TYPE_NULL", Value=14)]
         STAGE_TYPE_NULL = 14,
@@ -1172,8 +1174,8 @@ namespace proto
         [global::ProtoBuf.ProtoEnum(Name=@"kExplore", Value=0)]
         kExplore = 0,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"kActivity", Value=20)]
-        kActivity = 20,
+        [global::ProtoBuf.ProtoEnum(Name=@"kActivity", Value=10)]
+        kActivity = 10,
 
         [global::ProtoBuf.ProtoEnum(Name=@"ST_BAY", Value=11)]
         ST_BAY = 11,
@@ -1205,8 +1207,8 @@ namespace proto
         [global::ProtoBuf.ProtoEnum(Name=@"INFINITE", Value=30)]
         INFINITE = 30,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"Coliseum", Value=31)]
-        Coliseum = 31,
+        [global::ProtoBuf.ProtoEnum(Name=@"Coliseum", Value=10)]
+        Coliseum = 10,
 
         [global::ProtoBuf.ProtoEnum(Name=@"ST_EXTRA", Value=32)]
         ST_EXTRA = 32,

@@ -31,6 +31,12 @@ namespace DorneLix.Tests
         // the line-up's heroes with their battle attributes.
         static void StartStage1001()
         {
+            var explore = new proto.StageBattleParam { stage_type = 0, stage_id = 1001, explore = new proto.StageBattleParam.ExploreCache { map_type = 0, section_index = 0, stage_index = 0 } };
+            dispatcher.Execute(BattleStart(0, explore));
+        }
+
+        static proto.MSG_SC_StartBattle BattleStart(proto.StageType stage_type, proto.StageBattleParam param)
+        {
             dispatcher.Execute(new proto.MSG_SC_UserInfo { version = 1, name = "Arin", level = 5, energy = 60, gold = 1000, diamond = 100 });
             var heroes = new proto.MSG_SC_HeroInfo { version = 1, is_full = true };
             heroes.heros.Add(new proto.HeroInfo { grid_index = 0, id = 0, level = 1, star = 1 });
@@ -45,10 +51,10 @@ namespace DorneLix.Tests
             dispatcher.Execute(lineup);
             dispatcher.Execute(new proto.MSG_SC_TeamInfo { info = new proto.TeamInfo { id = -1 } });
 
-            var start = new proto.MSG_SC_StartBattle { stage_type = 0, battle_type = 0, sequence = BattlefieldManager.Instance.sequence + 1, randseed = 7 };
+            var start = new proto.MSG_SC_StartBattle { stage_type = stage_type, battle_type = 0, sequence = BattlefieldManager.Instance.sequence + 1, randseed = 7 };
             start.init_dat = new proto.BattleInitData { scene_group_id = 1 };
             start.init_dat.scenes.Add(new proto.BattleSceneData { id = 1 });
-            start.stage_battle_param = new proto.StageBattleParam { stage_type = 0, stage_id = 1001, explore = new proto.StageBattleParam.ExploreCache { map_type = 0, section_index = 0, stage_index = 0 } };
+            start.stage_battle_param = param;
             var player = new proto.BattlePlayerData { guid = NetworkManager.Instance.Guid, is_host = true, camp = proto.BattleCamp.BC_ATTACK, player_level = 1 };
             int[] attr = new int[62];
             attr[0] = 500; attr[1] = 100; attr[2] = 50; attr[3] = 10;
@@ -60,7 +66,7 @@ namespace DorneLix.Tests
                 player.heros.Add(hero);
             }
             start.player_data.Add(player);
-            dispatcher.Execute(start);
+            return start;
         }
 
         // MSG_SC_StartBattle loads the battle scene with the line-up's two heroes (hero 0 leading,
@@ -99,6 +105,27 @@ namespace DorneLix.Tests
                 Assert.True(end.player_statistics[0].total_damage >= 100);
                 Assert.InRange(end.statistical_data.battle_time, 1, 30);
                 lock (startUp.log) Assert.DoesNotContain(startUp.log, l => l.Contains("parsing custom data in runtime"));
+            }
+        }
+
+        // The Gold Trial's easy difficulty as the stand-in starts it: MSG_SC_StartBattle of the
+        // activity stage type, in the bytes the game reads; the handler keeps the activity and the
+        // battle loads the trial's stage with the line-up's heroes.
+        [Fact]
+        public void ActivityBattleStartsThroughTheHandlerWithTheTrialStage()
+        {
+            using (new StartUp())
+            {
+                var trial = new proto.StageBattleParam { stage_type = proto.StageType.kActivity, stage_id = 3001, activity = new proto.StageBattleParam.ActivityCache { activity_id = 1 } };
+                var stream = new System.IO.MemoryStream();
+                new Serializer().Serialize(stream, BattleStart(proto.StageType.kActivity, trial));
+                stream.Position = 0;
+                dispatcher.Execute((proto.MSG_SC_StartBattle)new Serializer().Deserialize(stream, null, typeof(proto.MSG_SC_StartBattle)));
+                Assert.Equal(1, ActivityManager.Instance.ActivityCacheID);
+                Assert.True(TestHarness.RunUntil(() => UIManager.Instance.IsPanelVisible<StageAimPanel>(), 60), "stage aim shown");
+                Assert.Equal(proto.StageType.kActivity, BattlefieldManager.Instance.stageType);
+                Assert.Equal(3001, BattleSceneManager.Instance.battleConfig.stage.TBStage.id);
+                Assert.Equal(new[] { 0, 1 }, BattlefieldManager.Instance.player.mine.heros.Select(h => h.tableId));
             }
         }
     }
