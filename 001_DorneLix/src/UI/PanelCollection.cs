@@ -9,7 +9,7 @@ namespace DorneLix.UI
     /// per-panel table is not in the repo: every Panel class of the assembly gets a PanelInfo
     /// whose prefab is named after the class, with the defaults below; only the levels of the
     /// global panels UIManager loads at start follow their eUILevel names, and a panel whose code
-    /// refuses a second OnShow is destroyed on close.
+    /// can't be shown a second time is destroyed on close.
     /// </summary>
     public sealed class PanelCollection
     {
@@ -64,8 +64,9 @@ namespace DorneLix.UI
             {"GuidePanel",              eUILevel.GUIDE},
         };
 
-        // DuelPreparePanel throws when shown again ("can't be initialized twice").
-        private static readonly HashSet<string> s_closeDestroy = new HashSet<string> { "DuelPreparePanel" };
+        // DuelPreparePanel throws when shown again ("can't be initialized twice"); UpgradePowerPanel
+        // adds its function rows and their jump listeners again on each Open.
+        private static readonly HashSet<string> s_closeDestroy = new HashSet<string> { "DuelPreparePanel", "UpgradePowerPanel" };
 
         private PanelCollection()
         {
