@@ -165,6 +165,27 @@ namespace DorneLix.Tests
             Assert.Null(Connection.CacheMessage);
         }
 
+        // The guild form opened again (as after leaving a guild) is the form already loaded: no
+        // copy of it is set up and destroyed, whose popup list's coroutine met it destroyed.
+        [Fact]
+        public void GuildFormOpenedAgainIsTheLoadedFormAndLogsNoException()
+        {
+            var exceptions = new List<string>();
+            Application.LogCallback onLog = (message, stack, type) => { if (type == LogType.Exception) exceptions.Add(message); };
+            Receive(Guilds());
+            Frames(20);
+            GameObject open = Field<GameObject>(Get("AllGuildListPanel"), "obj_create_btn");
+            Tap(open);
+            Panel form = Get("GuildCreatePanel");
+            form.Show = false;
+            Application.logMessageReceived += onLog;
+            try { Tap(open); }
+            finally { Application.logMessageReceived -= onLog; }
+            Assert.Same(form, Get("GuildCreatePanel"));
+            Assert.True(form.Show);
+            Assert.Empty(exceptions);
+        }
+
         // My guild: the chief changes the bulletin (the reply shows it) and the join set-up; a
         // member without the right gets the game's notice and sends nothing.
         [Fact]

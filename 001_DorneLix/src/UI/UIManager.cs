@@ -570,7 +570,9 @@ namespace DorneLix.UI
 			}
 
 			Panel panel = null;
-			yield return StartCoroutine(InstantiatePanel(panelType, delegate(Panel p) { panel = p; },sync_load));
+			// A panel already loaded is handed back as it is: no copy is built, set up and destroyed.
+			if (null == pci || !pci.Loaded)
+				yield return StartCoroutine(InstantiatePanel(panelType, delegate(Panel p) { panel = p; },sync_load));
 
 			if (null != panel)
 			{
