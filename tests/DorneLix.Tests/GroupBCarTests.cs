@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using DorneLix.Network;
 using DorneLix.UI;
 using proto;
@@ -114,7 +115,8 @@ namespace DorneLix.Tests
         }
 
         // Robbing a convoy of the rob list: with four heroes on the line-up the rob is sent for the
-        // convoy's ship; with two, the game's notice and the line-up compare panel, nothing sent.
+        // convoy's ship, then the line-up it robs with; with two, the game's notice and the line-up
+        // compare panel, nothing sent.
         [Fact]
         public void RobbingAConvoySendsItsShipOnlyWithFourHeroes()
         {
@@ -137,7 +139,8 @@ namespace DorneLix.Tests
 
             LineUp(4);
             Tap(convoy, "btn_start_rob");
-            Assert.Equal(1, (Connection.CacheMessage as MSG_CS_TransportRob).index);
+            var sync = Assert.IsType<MSG_CS_LineUp_Set>(Connection.CacheMessage);
+            Assert.Equal(new[] { 0, 1, 2, 3 }, sync.lineup_info.heros.Select(h => h.hero_index));
         }
     }
 }

@@ -108,8 +108,9 @@ namespace DorneLix.UI
         }
 
         /// <summary>
-        /// rob_info_ and ship_id_ must be stored before the Show calls, which read them. A new
-        /// proxy is attached on every open.
+        /// rob_info_ and ship_id_ must be stored before the Show calls, which read them. The rob's
+        /// line-up (the one StartRobClick counts) is attached as LineUpManager keeps it, so the
+        /// sync after the rob sends it as the compare panel last set it.
         /// </summary>
         public void Open(proto.TransportRobInfo rob_info, int ship_id)
         {
@@ -119,7 +120,7 @@ namespace DorneLix.UI
             ShowHeroDetail();
             ShowRewardDetail();
             ShowMystical();
-            UserLineUpProxy lineup_proxy = new UserLineUpProxy();
+            UserLineUpProxy lineup_proxy = LineUpManager.Instance.GetLineUpProxyByType(proto.LineUpType.LUT_PVE);
             lineup_adjust_.Attach(lineup_proxy, false);
         }
 
