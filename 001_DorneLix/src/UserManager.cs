@@ -490,9 +490,19 @@ namespace DorneLix
 			return vip_level >= (record.vip.Count - 1);
 		}
 
+		/// <summary>
+		/// Enough while cur_times is below the current level's times; used up, the notice says
+		/// whether a higher VIP level would add more.
+		/// </summary>
 		public bool IsVipAdditionTimesEnough(table.VIPIDType type, int cur_times, bool show_ui = true)
 		{
-			return true;
+			if (cur_times < GetVipAdditionTimes(type))
+				return true;
+
+			if (show_ui)
+				UIManager.Instance.Notice(IsVipLevelMax(type) ? Text.buy_limit_ : Text.vip_level_up_for_more_times);
+
+			return false;
 		}
 
 		public bool SoundSetting

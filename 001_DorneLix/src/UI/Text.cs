@@ -534,6 +534,7 @@ namespace DorneLix.Locale
         public static string vip_dailya_award;
         public static string vip_exp;
         public static string vip_level_can_buy_something;
+        public static string vip_level_up_for_more_times;
         public static string vip_mall_can_buy_times;
         public static string vip_privilege;
         public static string world_chat_title;
