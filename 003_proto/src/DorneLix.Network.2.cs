@@ -2214,8 +2214,8 @@ namespace proto
 
     // Named only by the game: FIT_ are the lists of the reply (FRIEND_INFO 0, NEWS 1,
     // REQUEST 2, BLACK 4); the FRIEND_INFO_TYPE_ names, BLACKLIST and Online are the lists
-    // of the request (FriendInfoFriend 0, Black 1, Apply 2). FRIEND_INFO_TYPE_DYNAMIC has
-    // no number in the request's serializer, so it keeps a number after the last one.
+    // of the request (FriendInfoFriend 0, Black 1, Apply 2); FRIEND_INFO_TYPE_DYNAMIC, the
+    // news, takes the request's FriendInfoRecent 3, a number its serializer writes.
     [global::ProtoBuf.ProtoEnum(Name=@"FIT_FRIEND", Value=0)]
     FIT_FRIEND = 0,
 
@@ -2231,8 +2231,8 @@ namespace proto
     [global::ProtoBuf.ProtoEnum(Name=@"FRIEND_INFO_TYPE_FRIEND_LIST", Value=0)]
     FRIEND_INFO_TYPE_FRIEND_LIST = 0,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"FRIEND_INFO_TYPE_DYNAMIC", Value=10)]
-    FRIEND_INFO_TYPE_DYNAMIC = 10,
+    [global::ProtoBuf.ProtoEnum(Name=@"FRIEND_INFO_TYPE_DYNAMIC", Value=3)]
+    FRIEND_INFO_TYPE_DYNAMIC = 3,
 
     [global::ProtoBuf.ProtoEnum(Name=@"FRIEND_INFO_TYPE_APPLY_LIST", Value=2)]
     FRIEND_INFO_TYPE_APPLY_LIST = 2,

@@ -669,15 +669,17 @@ namespace proto
         DEMONS_DUI = 3,
 
         // Named only by the game. Those the game reads as a wire member take its number; the
-        // serializer has none for the rest, so they take the numbers after the last one it knows.
+        // serializer has none for the rest, so they take the numbers after the last one it knows,
+        // but for a friend news' praise, whose request and reply (PraiseType_FriendNews, PT_FRIEND)
+        // share the serializer's last number, 3, so that the praise goes out.
         [global::ProtoBuf.ProtoEnum(Name=@"kGuildPraise", Value=4)]
         kGuildPraise = 4,
 
         [global::ProtoBuf.ProtoEnum(Name=@"kUserPraise", Value=5)]
         kUserPraise = 5,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"PT_FRIEND", Value=6)]
-        PT_FRIEND = 6,
+        [global::ProtoBuf.ProtoEnum(Name=@"PT_FRIEND", Value=3)]
+        PT_FRIEND = 3,
 
         [global::ProtoBuf.ProtoEnum(Name=@"PT_WORLD", Value=7)]
         PT_WORLD = 7,
@@ -685,8 +687,8 @@ namespace proto
         [global::ProtoBuf.ProtoEnum(Name=@"PT_SMALLWORLD", Value=8)]
         PT_SMALLWORLD = 8,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"PraiseType_FriendNews", Value=9)]
-        PraiseType_FriendNews = 9,
+        [global::ProtoBuf.ProtoEnum(Name=@"PraiseType_FriendNews", Value=3)]
+        PraiseType_FriendNews = 3,
 
         [global::ProtoBuf.ProtoEnum(Name=@"PRAISE_INVALID", Value=-1)]
         PRAISE_INVALID = -1

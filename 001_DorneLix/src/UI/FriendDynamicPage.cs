@@ -133,8 +133,18 @@ namespace DorneLix.UI
             }
         }
 
+        /// <summary>
+        /// After a friend praise's reply: the praised news (praise_guid_now) is marked and the
+        /// page redrawn.
+        /// </summary>
         public void ShowPraise()
         {
+            foreach (var info in FriendManager.Instance.FriendNews)
+            {
+                if (info.grid_id == AchievementManager.Instance.praise_guid_now)
+                    info.praised = true;
+            }
+            FreshData();
         }
 
         private void OnPraiseAllClick(GameObject go)
