@@ -366,9 +366,9 @@ namespace table
         [global::ProtoBuf.ProtoEnum(Name=@"RED_PACKET_ID_PIT_CHAMPION_ONLINE", Value=12)]
         RED_PACKET_ID_PIT_CHAMPION_ONLINE = 12,
         // Named by the game code only; where no Read/Write code gives a number they follow the
-        // members above.
-        [global::ProtoBuf.ProtoEnum(Name=@"RED_PACKET_ARENA_PVP", Value=13)]
-        RED_PACKET_ARENA_PVP = 13,
+        // members above. The arena's packet is the arena champion's (the arena panel grabs it as 11).
+        [global::ProtoBuf.ProtoEnum(Name=@"RED_PACKET_ARENA_PVP", Value=11)]
+        RED_PACKET_ARENA_PVP = 11,
         [global::ProtoBuf.ProtoEnum(Name=@"RED_PACKET_TYPE_NORMAL", Value=10)]
         RED_PACKET_TYPE_NORMAL = 10,
         [global::ProtoBuf.ProtoEnum(Name=@"RED_PACKET_TYPE_SEND", Value=11)]

@@ -121,8 +121,15 @@ namespace DorneLix.UI
 			}
 		}
 
+		/// <summary>
+		/// The red packet shows while the arena packet can still be grabbed, as on the main panel.
+		/// </summary>
 		public void FreshRedPocket()
 		{
+			RedPackageManager red = RedPackageManager.Instance;
+			sp_red_envelope.gameObject.SetActive(red.ArenaRedPackageValid && !red.redPackageInfo.pvp_is_finish
+				&& !red.redPackageInfo.guids.Contains(red.redPackageInfo.pvp_guid)
+				&& red.valid_get_guid_cnt < red.redPackageInfo.max_redpackets);
 		}
 
 		public void FreshData(MSG_SC_ArenaOpen message)
@@ -269,6 +276,7 @@ namespace DorneLix.UI
 			UserManager.Instance.IsNewFunctionHadOpen(snd_native_newbieguideserver.ID_TYPE.ACT_ARENA_SHOP);
 
 			FreshShopSymbol();
+			FreshRedPocket();
 		}
 
 		void OnUpdateArenaCD(int e, object[] p)
