@@ -431,5 +431,30 @@ namespace DorneLix.Tests
             Assert.True(grid("item0000/pos_0").Find("obj_had_exchanged").gameObject.activeSelf);
             Assert.False(grid("item0000/pos_0").Find("obj_exchange_btn").gameObject.activeSelf);
         }
+
+        // Guild wars' ranking tab: the best members of the chosen guild (MSG_SC_GuildWarBestMember)
+        // fill the page's hero rows; a guild with none empties them.
+        [Fact]
+        public void TheGuildWarsRankingShowsTheChosenGuildsBestMembers()
+        {
+            var activities = new MSG_SC_ActivityInfo { version = 1, full = true };
+            activities.infos.Add(new ActivityInfo { id = 19, display = true, open = true, state = ActivityStateFlag.AS_on, maxtimes = 1 });
+            Receive(activities);
+            Game("GuildManager").GetType().GetProperty("IFGuildWarOpen").SetValue(Game("GuildManager"), true);
+            EnterGuild(3);
+            var wars = ui.GetPanel<GuildWarsMainPanel>();
+            Assert.True(wars.Show);
+            wars.SetPage(1);
+            var best = new MSG_SC_GuildWarBestMember();
+            best.member_info.Add(new GuildMemberInfo { player_guid = 9001, name = "Bora", level = 12, war_point = 420, show_hero = new BasicUserShowHeroInfo { id = 1, star = 2 } });
+            Receive(best);
+            Frames(10);
+            GuildWarsStateGuildHeroItem[] rows = wars.statePage.playerItems;
+            Assert.Equal("Bora", rows[0].playerName.text);
+            Assert.Equal("420", rows[0].score.text);
+            Assert.False(rows[1].detailRoot.activeSelf);
+            Receive(new MSG_SC_GuildWarBestMember());
+            Assert.False(rows[0].detailRoot.activeSelf);
+        }
     }
 }

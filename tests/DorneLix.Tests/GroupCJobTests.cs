@@ -229,6 +229,65 @@ namespace DorneLix.Tests
             Assert.Null(Connection.CacheMessage);
         }
 
+        // The VIP store: a VIP-1 role's buy of the VIP-1 item goes out; with its one buy a day
+        // counted after the store was drawn, the next buy shows the notice and sends nothing.
+        [Fact]
+        public void TheVipStoresBuyPastItsLimitShowsTheNoticeAndSendsNothing()
+        {
+            VipManager.Instance.CleanUp();
+            Receive(new MSG_SC_UserInfo { version = 2, vip_level = 1 });
+            ui.StartCoroutine(ui.AsyncGetPanel<VipDetailPanel>(p => ((VipDetailPanel)p).Open()));
+            Frames(20);
+            GameObject buy = ui.GetPanel<VipDetailPanel>().vip_mall_item.buy_btn;
+            Action yes = () =>
+            {
+                UICamera.Click(buy);
+                Frames(5);
+                UICamera.Click(ui.GetPanel<PopupWindowPanel>().transform.Find("none_title/btns/btn1").gameObject);
+                Frames(5);
+            };
+            yes();
+            Assert.Equal(101, Assert.IsType<MSG_CS_VipStoreBuy>(Connection.CacheMessage).id);
+            Connection.CacheMessage = null;
+            var bought = new MSG_SC_BuyInfo { version = 2, is_vip_buy_full = false };
+            bought.vip_buy_times.Add(new VipBuyTimesInfo { id = 101, buy_times = 1 });
+            Receive(bought);
+            yes();
+            Assert.Equal("No purchases left today. A higher VIP level buys more.", Notice());
+            Assert.Null(Connection.CacheMessage);
+            VipManager.Instance.CleanUp();
+        }
+
+        // Friend news: the praise's reply marks the praised news (ShowPraise), so praising all
+        // finds none left and sends nothing.
+        [Fact]
+        public void APraisedFriendNewsIsMarkedAndPraisingAllFindsNoneLeft()
+        {
+            Receive(Users());
+            AchievementManager.Instance.CleanUp();
+            // The friend button's request: its reply opens the friends panel.
+            FriendManager.Instance.just_for_open_friends_panel = true;
+            Receive(new MSG_SC_FriendInfo { version = 2 });
+            Frames(20);
+            FriendDynamicPage page = Field<FriendDynamicPage>(Get("FriendsPanel"), "_friend_news");
+            UICamera.Click(Field<UIToggle[]>(Get("FriendsPanel"), "toggles")[1].gameObject);
+            var news = new MSG_SC_FriendInfo { version = 3, full_friend_news = true };
+            news.friend_news_list.Add(new FriendNewsInfo { grid_id = 1, guid = 9003, create_time = 1765670000, type = FriendNewsType.FRIENDNEWS_HEROGROWUP_STAR, new_flag = true });
+            news.friend_news_list[0].params_list.Add(1);
+            Receive(news);
+            Receive(new MSG_SC_FriendInfoRet { ret = ErrorCode.E_SUCCESS, type = FriendInfoType.FIT_DYNAMIC });
+            Frames(10);
+            UISprite praise = Array.Find(page.GetComponentsInChildren<UISprite>(), s => s.name == "praise_bg" && s.gameObject.activeInHierarchy);
+            UICamera.Click(praise.gameObject);
+            Assert.NotEmpty(new Codec().Encode(Assert.IsType<MSG_CS_Praise>(Connection.CacheMessage), 0, EncryptType.encrypt_fixres_key, null));
+            Receive(new MSG_SC_Praise { ret = 0, type = PraiseType.PT_FRIEND, id = 1 });
+            Connection.CacheMessage = null;
+            UICamera.Click(page.praised_all_btn);
+            Frames(5);
+            Assert.Equal("No news left to praise.", Notice());
+            Assert.Null(Connection.CacheMessage);
+        }
+
         // The peculiar sale: the bag's peculiar props fill its slots, their price summed; the sale
         // sends their grids and counts.
         [Fact]

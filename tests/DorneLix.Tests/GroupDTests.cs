@@ -36,6 +36,7 @@ namespace DorneLix.Tests
             Call(heroes, "CleanUp");
             Call(Game("ExploreManager"), "CleanUp");
             Call(Game("ArenaManager"), "CleanUp");
+            RedPackageManager.Instance.CleanUp();
             ItemManager.Instance.CleanUp();
             Connection.CacheMessage = null;
         }
@@ -207,6 +208,28 @@ namespace DorneLix.Tests
             Assert.True(arena != null && arena.Show);
             Assert.Equal("Rank 57", Field<UILabel>(arena, "lb_rank_num").text);
             Assert.Equal("1/5", Field<UILabel>(arena, "lb_challenge_times").text);
+        }
+
+        // Arena red packet: the champion's packet shows the envelope; the grab's reply, with the
+        // packet among those taken, hides it.
+        [Fact]
+        public void ArenaRedEnvelopeHidesOnceItsPacketIsTaken()
+        {
+            Boot();
+            EnterRole();
+            var sync = new proto.MSG_SC_ArenaSynInfo { version = 1, challenge_times = 1, lineup_info = new proto.LineUpInfo { lineup_index = 0 } };
+            sync.lineup_info.heros.Add(new proto.LineUpPosInfo { hero_index = 0 });
+            dispatcher.Execute(sync);
+            dispatcher.Execute(new proto.MSG_SC_RedPacketInfo { version = 2, is_full = false, max_redpackets = 5, pvp_guid = 7101, pvp_sender_guid = 9001 });
+            dispatcher.Execute(new proto.MSG_SC_ArenaOpen { rank = 57 });
+            Frames(20);
+            GameObject envelope = Field<UISprite>(Get("ArenaPanel"), "sp_red_envelope").gameObject;
+            Assert.True(envelope.activeSelf);
+            var taken = new proto.MSG_SC_RedPacketInfo { version = 3, is_full = false, max_redpackets = 5, pvp_guid = 7101, pvp_sender_guid = 9001 };
+            taken.guids.Add(7101);
+            dispatcher.Execute(taken);
+            dispatcher.Execute(new proto.MSG_SC_RedPacketGet { ret = proto.ErrorCode.kNoError });
+            Assert.False(envelope.activeSelf);
         }
 
         // Arena rules: the rule button opens the rules with a line per rank award band.
