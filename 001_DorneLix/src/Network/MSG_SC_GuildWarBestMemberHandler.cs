@@ -1,6 +1,4 @@
-using DorneLix;
 using proto;
-using UnityEngine;
 
 namespace DorneLix.Network
 {
