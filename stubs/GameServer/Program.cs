@@ -8,16 +8,16 @@
 //   MSG_CS_PublicY gets login.zones with a new session key; MSG_CS_Dispatch gets login.dispatch,
 //   which names the game server.
 // - game server (game_server in the data): MSG_CS_GSLogin gets game.gs_login with whether the
-//   account has a role; MSG_CS_CreateChar makes the role from role_template with the name, gender
-//   and vocation sent and gets game.create_char. Then the role's messages are pushed, and
-//   game.enter_game_finish.
+//   account has a role (the role's name is then the connection's name); MSG_CS_CreateChar makes
+//   the role from role_template with the name, gender and vocation sent and gets
+//   game.create_char. Then the role's messages are pushed, and game.enter_game_finish.
 // - MSG_CSC_HeartBeat is answered in kind when it awaits a reply (seq not 0); every packet's
 //   header carries the server time.
 // - any other request gets the replies listed under its message name in "replies", or under
-//   "<name> <field>=<value> ..." when the request has those values (the listing with the most
-//   values first); with none listed its name is
-//   logged. In them "$sent.<field>" stands for that field of the request, or of the last request
-//   that had it (a field's field or a list's item by its dotted path, e.g. cmd.cmd_params.0);
+//   "<name> <field>=<value> ..." when the request has those values (a value "$key" stands for the
+//   connection's value of key; the listing with the most values first); with none listed its
+//   name is logged. In them "$sent.<field>" stands for that field of the request, or of the last
+//   request that had it (a field's field or a list's item by its dotted path, e.g. cmd.cmd_params.0);
 //   "$seq" stands for the request's packet sequence number (rising with each request).
 // - live battles (live_battle in the data), the battle server's part, a plain relay with no game
 //   rules: a request named in live_battle.join (by name, or "name field=value ..." as in replies)
@@ -187,6 +187,7 @@ static class Program
                 var reply = (proto.MSG_SC_GSLogin)Message("MSG_SC_GSLogin", data["game"]["gs_login"], peer.values);
                 reply.has_char = account["role"] != null;
                 Send(peer, seq, reply);
+                if (reply.has_char) peer.values["name"] = account["role"].AsArray().Select(m => m["MSG_SC_UserInfo"]?["name"]).First(n => n != null).DeepClone();
                 if (reply.has_char) Enter(peer, account["role"].AsArray());
                 break;
             }
@@ -243,7 +244,7 @@ static class Program
                 }
                 peer.values["seq"] = (int)seq;
                 string name = message.GetType().Name;
-                Func<string, bool> picks = key => key.StartsWith(name + " ") && key.Split(' ').Skip(1).All(c => peer.values.TryGetValue("sent." + c.Split('=')[0], out JsonNode v) && v?.ToString() == c.Split('=')[1]);
+                Func<string, bool> picks = key => key.StartsWith(name + " ") && key.Split(' ').Skip(1).All(c => peer.values.TryGetValue("sent." + c.Split('=')[0], out JsonNode v) && v?.ToString() == Fill(JsonValue.Create(c.Split('=')[1]), peer.values)?.ToString());
                 JsonArray replies = data["replies"]?.AsObject().Where(kv => picks(kv.Key)).OrderByDescending(kv => kv.Key.Split(' ').Length)
                     .Select(kv => kv.Value.AsArray()).FirstOrDefault() ?? data["replies"]?[name]?.AsArray();
                 if (replies == null)
@@ -304,7 +305,6 @@ static class Program
         foreach (Peer p in battle.peers)
         {
             p.values["is_host"] = p == battle.peers[0];
-            p.values["name"] = Account((string)p.values["account"])["role"].AsArray().Select(m => m["MSG_SC_UserInfo"]?["name"]).First(n => n != null).DeepClone();
             players.Add(Fill(live["player"].DeepClone(), p.values));
             battle.sent[p] = new List<proto.SyncObject>();
         }
