@@ -160,5 +160,27 @@ namespace DorneLix.Tests
             Frames(5);
             Assert.True(Get("NoticePanel").Show);
         }
+
+        // Another player's hero: its square opens the hero's detail as a hero of no star at level
+        // 1 (hero_battle_attr's star-0 row: health 1000), its fate not active, greyed, no colon.
+        [Fact]
+        public void AnotherPlayersHeroOpensItsDetailWithItsAttributesAndFate()
+        {
+            // The battle test switches (all off) that the MainRoot prefab holds, read by UserHero.
+            MainRoot.Instance.gameObject.AddComponent<DorneLix.Test.TestBattleScene>();
+            Call<object>("BasicUserManager", "CleanUp");
+            var basic = new MSG_SC_BasicUserInfo();
+            basic.info.Add(new BasicUserInfo { guid = 9001, name = "Bora", level = 12 });
+            Receive(basic);
+            var view = new MSG_SC_OtherUserViewInfo { ret = 0, guid = 9001, battle_player_data = new BattlePlayerData { guid = 9001 } };
+            view.battle_player_data.heros.Add(new BattleHeroInfo { hero = new HeroInfo { id = 0, level = 12, star = 2 } });
+            Receive(view);
+            Frames(20);
+            Tap(Get("OtherInformationPanel"), "hero_grid/0");
+            Panel detail = Get("NewHeroDetailPanel");
+            Assert.True(detail.Show);
+            Assert.Equal("1000", detail.transform.Find("heroAttrs/heroAttrs_0/attrNum").GetComponent<UILabel>().text);
+            Assert.Equal("With Mage，Mira in the team: health +100.", NGUIText.StripSymbols(detail.transform.Find("fate_line_one_0/active_lb_fate_desc").GetComponent<UILabel>().text));
+        }
     }
 }

@@ -333,7 +333,7 @@ namespace DorneLix.UI
 					{
 						fate_line.active_lb_fate_name.text = (String.Format("[9a9a9a]{0}:[-]", StringTable.getValue(tb_fate.name))).BBCodeGreyscaled();
 						string desc = string.Format(StringTable.getValue(tb_fate.desc), HeroFateRecordExt.GetHeroFateName(tb_fate));
-						fate_line.active_lb_fate_desc.text = string.Format("[9a9a9a]{0}:[-]", desc);
+						fate_line.active_lb_fate_desc.text = string.Format("[9a9a9a]{0}[-]", desc);
 					}
 				}
 				else	// 装备宿命
