@@ -26,8 +26,9 @@
 //   When every player has sent MSG_CS_FinishLoading, each gets live_battle.finish_loading_ack.
 //   MSG_CSC_BattleTick is answered in kind; every tick (live_battle.tick_ms) each player gets one
 //   MSG_CSC_SyncBattleObjects with the sync objects the other players sent since the last tick.
-//   A request named in live_battle.end (the battle's end) passes its replies on to every other
-//   player of the battle, who leave it. A player leaves the battle with MSG_CS_EndBattle or when
+//   A request named in live_battle.end (the battle's end) passes its replies on, two ticks later
+//   (after the sync objects its sender sent before it), to every other player of the battle, who
+//   leave it. A player leaves the battle with MSG_CS_EndBattle or when
 //   its connection ends.
 // Message bodies are JSON with the contracts' C# property names; a string "$key" stands for the
 // connection's value of key (account, guid, name, gender, vocation, now, session_key, reconnect,
@@ -349,10 +350,12 @@ static class Program
         }
     }
 
-    // The battle's end that one player sent: every other player of the battle gets the replies it
-    // got (filled with the sender's values) and leaves the battle.
+    // The battle's end that one player sent: after two ticks, so that the sync objects the sender
+    // sent before it have been relayed and applied first, every other player of the battle gets
+    // the replies it got (filled with the sender's values) and leaves the battle.
     static void End(Peer peer, JsonArray replies)
     {
+        Thread.Sleep(2 * (int)peer.data["live_battle"]["tick_ms"]);
         List<Peer> others;
         lock (peer.battle) others = peer.battle.peers.Where(p => p != peer).ToList();
         foreach (Peer p in others)
