@@ -2568,16 +2568,16 @@ namespace proto
     [global::ProtoBuf.ProtoEnum(Name=@"offline", Value=3)]
     offline = 3,
 
-    // Named only by the game: the serializer has no number for these, so they take
-    // the numbers after the last one it knows.
-    [global::ProtoBuf.ProtoEnum(Name=@"FRIEND_SEARCH_FROMSERVER_NOTFIND", Value=4)]
-    FRIEND_SEARCH_FROMSERVER_NOTFIND = 4,
+    // Named only by the game: each takes the number of the wire member it names (not found:
+    // not_exist; a stranger to apply to: Stranger; already a friend: Friend).
+    [global::ProtoBuf.ProtoEnum(Name=@"FRIEND_SEARCH_FROMSERVER_NOTFIND", Value=1)]
+    FRIEND_SEARCH_FROMSERVER_NOTFIND = 1,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"FRIEND_SEARCH_FROMSERVER_FRIENDAPPLY", Value=5)]
-    FRIEND_SEARCH_FROMSERVER_FRIENDAPPLY = 5,
+    [global::ProtoBuf.ProtoEnum(Name=@"FRIEND_SEARCH_FROMSERVER_FRIENDAPPLY", Value=3)]
+    FRIEND_SEARCH_FROMSERVER_FRIENDAPPLY = 3,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"FRIEND_SEARCH_FROMSERVER_ALREADLYFRIEND", Value=6)]
-    FRIEND_SEARCH_FROMSERVER_ALREADLYFRIEND = 6
+    [global::ProtoBuf.ProtoEnum(Name=@"FRIEND_SEARCH_FROMSERVER_ALREADLYFRIEND", Value=2)]
+    FRIEND_SEARCH_FROMSERVER_ALREADLYFRIEND = 2
   }
   
 }

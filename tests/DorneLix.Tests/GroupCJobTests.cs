@@ -288,6 +288,28 @@ namespace DorneLix.Tests
             Assert.Null(Connection.CacheMessage);
         }
 
+        // The friend search: a name not found shows the tip with the name; a stranger found (the
+        // results' game-only names carry their wire members' numbers) replaces it with his row.
+        [Fact]
+        public void TheFriendSearchShowsTheTipThenTheStrangerFound()
+        {
+            Receive(Users());
+            FriendManager.Instance.just_for_open_friends_panel = true;
+            Receive(new MSG_SC_FriendInfo { version = 2 });
+            Frames(20);
+            // The add button's request: its reply (the suggestions) opens the search panel.
+            Receive(new MSG_SC_FriendRecommend());
+            Frames(20);
+            Panel add = Get("FriendAddPanel");
+            add.transform.Find("input").GetComponent<UIInput>().value = "Zed";
+            Receive(new MSG_SC_FriendSearch { type = FriendSearchRetType.FRIEND_SEARCH_FROMSERVER_NOTFIND });
+            Assert.Equal("No player named Zed was found.", add.transform.Find("game_tips/tips_detail").GetComponent<UILabel>().text);
+            Receive(new MSG_SC_FriendSearch { type = FriendSearchRetType.FRIEND_SEARCH_FROMSERVER_FRIENDAPPLY, info = new BasicUserInfo { guid = 9003, name = "Dara", level = 7, show_hero = new BasicUserShowHeroInfo { id = 0, star = 1 } } });
+            Assert.False(add.transform.Find("game_tips").gameObject.activeSelf);
+            Assert.True(add.transform.Find("friendAddItem").gameObject.activeSelf);
+            Assert.Equal("Dara", add.transform.Find("friendAddItem/script_name").GetComponent<UILabel>().text);
+        }
+
         // The peculiar sale: the bag's peculiar props fill its slots, their price summed; the sale
         // sends their grids and counts.
         [Fact]
