@@ -378,6 +378,15 @@ namespace DorneLix.Tests
             Assert.Equal("0/2", Field<UILabel>(rewards, "lb_award_count").text);
         }
 
+        // The role's heroes 0 (Arin) and 1 (Mira), level 1.
+        static proto.MSG_SC_HeroInfo TwoHeroes()
+        {
+            var heroes = new proto.MSG_SC_HeroInfo { version = 2, is_full = true };
+            heroes.heros.Add(new proto.HeroInfo { grid_index = 0, id = 0, level = 1, star = 1 });
+            heroes.heros.Add(new proto.HeroInfo { grid_index = 1, id = 1, level = 1, star = 1 });
+            return heroes;
+        }
+
         // Colosseum line-up limit: the gate's third check point (stage 3004) takes swordsmen only;
         // with Mira (another class) in the line-up its challenge shows the limit and opens the
         // challenge line-up with it, and sends nothing.
@@ -386,10 +395,7 @@ namespace DorneLix.Tests
         {
             Boot();
             EnterRole();
-            var heroes = new proto.MSG_SC_HeroInfo { version = 2, is_full = true };
-            heroes.heros.Add(new proto.HeroInfo { grid_index = 0, id = 0, level = 1, star = 1 });
-            heroes.heros.Add(new proto.HeroInfo { grid_index = 1, id = 1, level = 1, star = 1 });
-            dispatcher.Execute(heroes);
+            dispatcher.Execute(TwoHeroes());
             var lineup = new proto.MSG_SC_LineUpInfo { version = 2 };
             var first = new proto.LineUpInfo { lineup_index = 0 };
             first.heros.Add(new proto.LineUpPosInfo { hero_index = 0 });
@@ -451,10 +457,7 @@ namespace DorneLix.Tests
         {
             Boot();
             EnterRole();
-            var heroes = new proto.MSG_SC_HeroInfo { version = 2, is_full = true };
-            heroes.heros.Add(new proto.HeroInfo { grid_index = 0, id = 0, level = 1, star = 1 });
-            heroes.heros.Add(new proto.HeroInfo { grid_index = 1, id = 1, level = 1, star = 1 });
-            dispatcher.Execute(heroes);
+            dispatcher.Execute(TwoHeroes());
             var bag = new proto.MSG_SC_ItemInfo { prop_version = 1, prop_grid_cnt = 100, equip_version = 1, equip_grid_cnt = 100 };
             for (int k = 0; k < 9; k++)
                 bag.equip_items.Add(new proto.EquipItemInfo { grid_index = (uint)k, equip_item_id = 1001 + k });
