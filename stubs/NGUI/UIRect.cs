@@ -21,13 +21,13 @@ public abstract class UIRect : MonoBehaviour
 		}
 	}
 
-	/// <summary>The nearest panel above this one (a panel's own panel is its parent panel).</summary>
+	/// <summary>The nearest widget or panel above this one, whose alpha this one's multiplies (a panel's is its parent panel).</summary>
 	protected virtual UIRect parentRect
 	{
 		get
 		{
 			Transform t = cachedTransform.parent;
-			return t != null ? NGUITools.FindInParents<UIPanel>(t.gameObject) : null;
+			return t != null ? NGUITools.FindInParents<UIRect>(t.gameObject) : null;
 		}
 	}
 

@@ -98,16 +98,6 @@ public class UIWidget : UIRect
 		}
 	}
 
-	/// <summary>The nearest widget or panel above this one, whose alpha this widget's multiplies.</summary>
-	protected override UIRect parentRect
-	{
-		get
-		{
-			Transform t = cachedTransform.parent;
-			return t != null ? NGUITools.FindInParents<UIRect>(t.gameObject) : null;
-		}
-	}
-
 	/// <summary>The four corners in the widget's own space: bottom-left, top-left, top-right, bottom-right.</summary>
 	public virtual Vector3[] localCorners
 	{
