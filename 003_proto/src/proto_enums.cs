@@ -747,8 +747,10 @@ namespace proto
         [global::ProtoBuf.ProtoEnum(Name=@"Prop_Oper_Type_Sale", Value=1)]
         Prop_Oper_Type_Sale = 1,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"ADD", Value=10)]
-        ADD = 10,
+        // The experience potion's use (UseExperiencePropPanel, the hero in use_params) is the
+        // wire's USE.
+        [global::ProtoBuf.ProtoEnum(Name=@"ADD", Value=0)]
+        ADD = 0,
 
         [global::ProtoBuf.ProtoEnum(Name=@"PIOT_USE", Value=0)]
         PIOT_USE = 0,

@@ -78,5 +78,20 @@ namespace DorneLix.Tests
 
             Assert.Throws<ProtoException>(() => Decode<proto.BasicUserInfo>(wire));
         }
+
+        [Fact]
+        public void ExperiencePotionUseIsSentAsTheWiresUse()
+        {
+            // UseExperiencePropPanel sends its use as ADD, the potion's id and the hero in use_params.
+            var sent = new proto.MSG_CS_PropItemOperByID { type = proto.PropItemOperType.ADD, use_times = 1 };
+            sent.ids.Add(101);
+            sent.use_params.Add(1);
+
+            var got = Decode<proto.MSG_CS_PropItemOperByID>(Encode(sent));
+
+            Assert.Equal(proto.PropItemOperType.USE, got.type);
+            Assert.Equal(new[] { 101u }, got.ids);
+            Assert.Equal(new[] { 1 }, got.use_params);
+        }
     }
 }
