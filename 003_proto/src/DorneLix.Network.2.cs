@@ -188,8 +188,10 @@ namespace proto
     [global::ProtoBuf.ProtoEnum(Name=@"CT_SMALL_WORLD", Value=21)]
     CT_SMALL_WORLD = 21,
 
-    [global::ProtoBuf.ProtoEnum(Name=@"CHAT_TYPE_SCENE", Value=22)]
-    CHAT_TYPE_SCENE = 22,
+    // The online invite panel's invite to all (MSG_CS_TeamInviteAll) is the wire's current
+    // world channel, ChatType_CurWorld.
+    [global::ProtoBuf.ProtoEnum(Name=@"CHAT_TYPE_SCENE", Value=0)]
+    CHAT_TYPE_SCENE = 0,
 
     [global::ProtoBuf.ProtoEnum(Name=@"GuildWarsChat", Value=3)]
     GuildWarsChat = 3,

@@ -93,5 +93,14 @@ namespace DorneLix.Tests
             Assert.Equal(new[] { 101u }, got.ids);
             Assert.Equal(new[] { 1 }, got.use_params);
         }
+
+        [Fact]
+        public void TeamInviteToAllIsSentOnTheWiresCurrentWorld()
+        {
+            // UserInvitePanel's invite to all sends CHAT_TYPE_SCENE.
+            var sent = new proto.MSG_CS_TeamInviteAll { type = proto.ChatType.CHAT_TYPE_SCENE };
+
+            Assert.Equal(proto.ChatType.ChatType_CurWorld, Decode<proto.MSG_CS_TeamInviteAll>(Encode(sent)).type);
+        }
     }
 }
