@@ -248,6 +248,43 @@ namespace DorneLix.Tests
             Assert.False(kick.activeSelf);
         }
 
+        // The guild's applicants: the chief's apply button asks for the list, which opens a row an
+        // applicant and turns the new-applicant dot off; a row's approve takes that applicant into
+        // the member list and off the rows.
+        [Fact]
+        public void GuildApplicantsAreListedAndTheApprovedOneJoins()
+        {
+            EnterGuild(3);
+            object guilds = Game("GuildManager");
+            FieldInfo dot = guilds.GetType().GetField("ShowGuildNewApplyDot");
+            dot.SetValue(guilds, true);
+            Panel mine = Get("MyGuildPanel");
+            Tap(Field<MyGuildDetailPage>(mine, "detailPage").obj_apply_btn);
+            Assert.IsType<MSG_CS_GuildApplyList>(Connection.CacheMessage);
+            var list = new MSG_SC_GuildApplyList { member_count = 2 };
+            list.apply_list.Add(new GuildApplyInfo { player_guid = 9004, name = "Eno", level = 15, combat_power = 4800, show_hero = new BasicUserShowHeroInfo { id = 0, star = 1 } });
+            list.apply_list.Add(new GuildApplyInfo { player_guid = 9005, name = "Fenn", level = 6, combat_power = 900, show_hero = new BasicUserShowHeroInfo { id = 0, star = 1 } });
+            Receive(list);
+            Frames(10);
+            Assert.False((bool)dot.GetValue(guilds));
+            Assert.Equal(new[] { "Eno", "Fenn" }, ApplicantNames().ConvertAll(l => l.text));
+
+            Tap(ApplicantNames()[1].transform.parent.Find("obj_approve").gameObject);
+            Assert.Equal(9005UL, Assert.IsType<MSG_CS_GuildApplicantAccept>(Connection.CacheMessage).user_guid);
+            var accept = new MSG_SC_GuildApplicantAccept();
+            accept.applicant_guid.Add(9005);
+            accept.member_info.Add(new GuildMemberInfo { player_guid = 9005, name = "Fenn", level = 6, show_hero = new BasicUserShowHeroInfo { id = 0, star = 1 } });
+            Receive(accept);
+            Frames(10);
+            Assert.Contains(Field<MyGuildPlayerPage>(mine, "playerPage").guild_member_list, m => m.player_guid == 9005);
+            Assert.Equal(new[] { "Eno" }, ApplicantNames().ConvertAll(l => l.text));
+        }
+
+        List<UILabel> ApplicantNames()
+        {
+            return new List<UILabel>(Get("GuildApplyHandlePanel").GetComponentsInChildren<UILabel>()).FindAll(l => l.name == "lb_name" && l.gameObject.activeInHierarchy && l.transform.parent.name != "slot_template_");
+        }
+
         // Guild messages: MSG_SC_GuildFreeMessage opens the panel with the messages left; a mail
         // is sent as MAIL (a number the wire has); with none left the game says so and sends none.
         [Fact]
