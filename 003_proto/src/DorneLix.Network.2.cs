@@ -842,10 +842,11 @@ namespace proto
     EOT_JADE_EXP_USE = 6,
 
     // Named only by the game: most are its names of the EIOT_ operations (solid, sold,
-    // refine, one-key solid, holy solid) and take their numbers; EIOT_EQUIP, refine and
-    // holy_refine have no number in the serializer, so they keep numbers after the last one.
-    [global::ProtoBuf.ProtoEnum(Name=@"EIOT_EQUIP", Value=7)]
-    EIOT_EQUIP = 7,
+    // refine, one-key solid, holy solid) and take their numbers; EIOT_EQUIP is the sale whose
+    // reply refreshes the bag and sale lists (EIOT_SOLD); refine and holy_refine have no
+    // number in the serializer, so they keep numbers after the last one.
+    [global::ProtoBuf.ProtoEnum(Name=@"EIOT_EQUIP", Value=1)]
+    EIOT_EQUIP = 1,
 
     [global::ProtoBuf.ProtoEnum(Name=@"EIOT_PLAYER_ON", Value=2)]
     EIOT_PLAYER_ON = 2,

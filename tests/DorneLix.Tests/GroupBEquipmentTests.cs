@@ -224,5 +224,29 @@ namespace DorneLix.Tests
             Frames(20);
             Assert.Equal("Equipment", Get("BagSalePanel").transform.Find("script_sale_type").GetComponent<UILabel>().text);
         }
+    
+
+        // A sale's answer (EquipItemOper type 1, the sale) takes the sold Worn Blade off the
+        // sale list.
+        [Fact]
+        public void TheSalesAnswerTakesTheSoldEquipmentOffTheSaleList()
+        {
+            var blade = new MSG_SC_ItemInfo { equip_version = 2, equip_grid_cnt = 100 };
+            blade.equip_items.Add(new EquipItemInfo { grid_index = 8, equip_item_id = 1009 });
+            Receive(blade);
+            Type type = typeof(Panel).Assembly.GetType("DorneLix.UI.BagSalePanel", true);
+            ui.StartCoroutine(ui.AsyncGetPanel(type, p => type.GetMethod("Open").Invoke(p, new object[] { 0, false })));
+            Frames(20);
+            var sale = (BagSalePanel)Get("BagSalePanel");
+            Assert.Equal(1, sale.script_list_scroll_view[0].GetDataCount());
+
+            var sold = new MSG_SC_ItemInfo { equip_version = 3, equip_grid_cnt = 100 };
+            sold.equip_items.Add(new EquipItemInfo { grid_index = 8, remove_flag = true });
+            Receive(sold);
+            GlobalVars.Instance.sceneState = eSceneState.kMain;
+            Receive(new MSG_SC_EquipItemOper { ret = ErrorCode.EC_SUCCESS, type = EquipItemOperType.TO_SOLD });
+            Frames(20);
+            Assert.Equal(0, sale.script_list_scroll_view[0].GetDataCount());
+        }
     }
 }
