@@ -214,5 +214,39 @@ namespace DorneLix.Tests
             Assert.Equal("1000", detail.transform.Find("heroAttrs/heroAttrs_0/attrNum").GetComponent<UILabel>().text);
             Assert.Equal("With Mage，Mira in the team: health +100.", NGUIText.StripSymbols(detail.transform.Find("fate_line_one_0/active_lb_fate_desc").GetComponent<UILabel>().text));
         }
+
+        // The equipment sale (the equipment bag's sale button) names its tab in the texts' language.
+        [Fact]
+        public void TheEquipmentSaleNamesItsTab()
+        {
+            Type type = typeof(Panel).Assembly.GetType("DorneLix.UI.BagSalePanel", true);
+            ui.StartCoroutine(ui.AsyncGetPanel(type, p => type.GetMethod("Open").Invoke(p, new object[] { 0, false })));
+            Frames(20);
+            Assert.Equal("Equipment", Get("BagSalePanel").transform.Find("script_sale_type").GetComponent<UILabel>().text);
+        }
+    
+
+        // A sale's answer (EquipItemOper type 1, the sale) takes the sold Worn Blade off the
+        // sale list.
+        [Fact]
+        public void TheSalesAnswerTakesTheSoldEquipmentOffTheSaleList()
+        {
+            var blade = new MSG_SC_ItemInfo { equip_version = 2, equip_grid_cnt = 100 };
+            blade.equip_items.Add(new EquipItemInfo { grid_index = 8, equip_item_id = 1009 });
+            Receive(blade);
+            Type type = typeof(Panel).Assembly.GetType("DorneLix.UI.BagSalePanel", true);
+            ui.StartCoroutine(ui.AsyncGetPanel(type, p => type.GetMethod("Open").Invoke(p, new object[] { 0, false })));
+            Frames(20);
+            var sale = (BagSalePanel)Get("BagSalePanel");
+            Assert.Equal(1, sale.script_list_scroll_view[0].GetDataCount());
+
+            var sold = new MSG_SC_ItemInfo { equip_version = 3, equip_grid_cnt = 100 };
+            sold.equip_items.Add(new EquipItemInfo { grid_index = 8, remove_flag = true });
+            Receive(sold);
+            GlobalVars.Instance.sceneState = eSceneState.kMain;
+            Receive(new MSG_SC_EquipItemOper { ret = ErrorCode.EC_SUCCESS, type = EquipItemOperType.TO_SOLD });
+            Frames(20);
+            Assert.Equal(0, sale.script_list_scroll_view[0].GetDataCount());
+        }
     }
 }
