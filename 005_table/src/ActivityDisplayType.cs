@@ -32,7 +32,8 @@ namespace table
     // picks an adapter by them); so are the main city's three activity buttons' kinds with
     // ActivityNormalPanel's titles: UNLIMIT_ACTIVITY and ActivityDisplayType_Normal are NORMAL,
     // SPECIAL_PACKAGE and ActivityDisplayType_Gift GIFT, STRENGTH_TASK and ActivityDisplayType_Task
-    // TASK. The rest follow the members above.
+    // TASK; ACT_BANNER is TASK too (the adapter branch it shares with NORMAL makes the daily
+    // mission's, id 12, which the task button's panel lists). The rest follow the members above.
     [global::ProtoBuf.ProtoEnum(Name=@"kMainPanelRank", Value=8)]
     kMainPanelRank = 8,
     [global::ProtoBuf.ProtoEnum(Name=@"ACTIVITY_DISPLAY_LOTTERY", Value=6)]
@@ -43,8 +44,8 @@ namespace table
     ACT_PVE_TEAM = 2,
     [global::ProtoBuf.ProtoEnum(Name=@"ACT_NORMAL", Value=3)]
     ACT_NORMAL = 3,
-    [global::ProtoBuf.ProtoEnum(Name=@"ACT_BANNER", Value=13)]
-    ACT_BANNER = 13,
+    [global::ProtoBuf.ProtoEnum(Name=@"ACT_BANNER", Value=5)]
+    ACT_BANNER = 5,
     [global::ProtoBuf.ProtoEnum(Name=@"ACT_NONE", Value=0)]
     ACT_NONE = 0,
     [global::ProtoBuf.ProtoEnum(Name=@"ACT_DRAW", Value=6)]

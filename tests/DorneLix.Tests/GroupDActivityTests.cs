@@ -536,5 +536,29 @@ namespace DorneLix.Tests
             Tap(page.container_scroll_view.GetElement<TrainningmannalItem>("3").function_icon.gameObject);
             Assert.Equal("This task is not open yet.", Notice());
         }
+
+        // The main city's task button lists the daily missions (activity 12, the task kind): its
+        // page shows the day's mission with its progress and award.
+        [Fact]
+        public void TaskButtonShowsDailyMissions()
+        {
+            Boot();
+            var info = new proto.MSG_SC_ActivityInfo { version = 1, full = true };
+            info.infos.Add(new proto.ActivityInfo { id = 12, display = true, open = true, state = (proto.ActivityStateFlag)1 });
+            dispatcher.Execute(info);
+            var tasks = new proto.MSG_SC_DTaskInfo { version = 1, is_full = true };
+            var mission = new proto.MissionAcceptedInfo { id = 7001, state = (proto.MissionState)1 };
+            mission.objects.Add(0);
+            tasks.mission.Add(mission);
+            dispatcher.Execute(tasks);
+            Panel panel = Open("ActivityNormalPanel", table.ActivityDisplayType.STRENGTH_TASK);
+            Assert.Equal("Daily Tasks", Field<UILabel>(panel, "open_type_name").text);
+            GameObject page = (GameObject)Call(panel, "GetPage", 12);
+            Assert.NotNull(page);
+            var list = Field<ContainerScrollView>(page.GetComponent(GameType("UI.DailyMissionPage")), "slot_container_");
+            var row = list.GetElement<SlotDailyMissionItem>("0");
+            Assert.Equal("Join the guild expedition", row.lb_name.text);
+            Assert.Equal("(0/1)", row.lb_num_g.text);
+        }
     }
 }
