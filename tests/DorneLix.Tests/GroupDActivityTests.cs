@@ -560,5 +560,16 @@ namespace DorneLix.Tests
             Assert.Equal("Join the guild expedition", row.lb_name.text);
             Assert.Equal("(0/1)", row.lb_num_g.text);
         }
+
+        // The arena's ranking button opens the ranking on the arena's tab, which asks for the
+        // arena ranking (list 2).
+        [Fact]
+        public void ArenaRankingOpensOnTheArenaList()
+        {
+            Boot();
+            ui.StartCoroutine(ui.AsyncGetPanel(GameType("UI.RankingPanel"), p => Call(p, "Open", (int)RankType.ARENA)));
+            Frames(20);
+            Assert.Equal(2, Assert.IsType<proto.MSG_CS_RankList>(Connection.CacheMessage).rank_id);
+        }
     }
 }

@@ -1,11 +1,11 @@
 namespace DorneLix.UI
 {
     /// <summary>
-    /// RankingPanel tab ids (RankingPanel.Open). The ids are set on the tabs in the prefab and are
-    /// not known; the members are numbered in the order the code first names them.
+    /// RankingPanel tab ids (RankingPanel.Open). A tab's id is the first rank list of its class in
+    /// the rank_list table: the arena's class starts with the arena ranking, list 2.
     /// </summary>
     public enum RankType
     {
-        ARENA,
+        ARENA = 2,
     }
 }
