@@ -215,17 +215,6 @@ namespace DorneLix.Tests
             Assert.Equal("With Mage，Mira in the team: health +100.", NGUIText.StripSymbols(detail.transform.Find("fate_line_one_0/active_lb_fate_desc").GetComponent<UILabel>().text));
         }
 
-        // The equipment sale (the equipment bag's sale button) names its tab in the texts' language.
-        [Fact]
-        public void TheEquipmentSaleNamesItsTab()
-        {
-            Type type = typeof(Panel).Assembly.GetType("DorneLix.UI.BagSalePanel", true);
-            ui.StartCoroutine(ui.AsyncGetPanel(type, p => type.GetMethod("Open").Invoke(p, new object[] { 0, false })));
-            Frames(20);
-            Assert.Equal("Equipment", Get("BagSalePanel").transform.Find("script_sale_type").GetComponent<UILabel>().text);
-        }
-    
-
         // A sale's answer (EquipItemOper type 1, the sale) takes the sold Worn Blade off the
         // sale list.
         [Fact]

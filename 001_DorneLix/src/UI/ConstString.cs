@@ -24,6 +24,6 @@ namespace DorneLix.UI
         /// <summary>
         /// BagSalePanel tab titles: equipment, props, fragments.
         /// </summary>
-        public static readonly string[] BagSaleType = { "Equipment", "Items", "Fragments" };
+        public static readonly string[] BagSaleType = { "装备", "道具", "碎片" };
     }
 }
