@@ -290,16 +290,16 @@ namespace table
     CHOOSE_EQUIP_PACKAGE = 46,
     [global::ProtoBuf.ProtoEnum(Name=@"AT_PROP_ITEM", Value=47)]
     AT_PROP_ITEM = 47,
-    [global::ProtoBuf.ProtoEnum(Name=@"Hero", Value=48)]
-    Hero = 48,
-    [global::ProtoBuf.ProtoEnum(Name=@"Element", Value=49)]
-    Element = 49,
-    [global::ProtoBuf.ProtoEnum(Name=@"Equip", Value=50)]
-    Equip = 50,
-    [global::ProtoBuf.ProtoEnum(Name=@"gold", Value=51)]
-    gold = 51,
-    [global::ProtoBuf.ProtoEnum(Name=@"diamond", Value=52)]
-    diamond = 52,
+    [global::ProtoBuf.ProtoEnum(Name=@"Hero", Value=7)]
+    Hero = 7,
+    [global::ProtoBuf.ProtoEnum(Name=@"Element", Value=4)]
+    Element = 4,
+    [global::ProtoBuf.ProtoEnum(Name=@"Equip", Value=5)]
+    Equip = 5,
+    [global::ProtoBuf.ProtoEnum(Name=@"gold", Value=1)]
+    gold = 1,
+    [global::ProtoBuf.ProtoEnum(Name=@"diamond", Value=2)]
+    diamond = 2,
     // A prop award as the line-up skill and treasure bay screens name it: AWARD_TYPE_PROP_ITEM's number.
     [global::ProtoBuf.ProtoEnum(Name=@"AWARD_TYPE_PROP", Value=4)]
     AWARD_TYPE_PROP = 4,
@@ -323,8 +323,8 @@ namespace table
     Null = 62,
     [global::ProtoBuf.ProtoEnum(Name=@"Other", Value=63)]
     Other = 63,
-    [global::ProtoBuf.ProtoEnum(Name=@"AWARD_TYPE_ITEM", Value=64)]
-    AWARD_TYPE_ITEM = 64,
+    [global::ProtoBuf.ProtoEnum(Name=@"AWARD_TYPE_ITEM", Value=4)]
+    AWARD_TYPE_ITEM = 4,
     [global::ProtoBuf.ProtoEnum(Name=@"AWARD_TYPE_GUILD_MONEY", Value=65)]
     AWARD_TYPE_GUILD_MONEY = 65,
     [global::ProtoBuf.ProtoEnum(Name=@"TYPE_UPGRADE", Value=66)]

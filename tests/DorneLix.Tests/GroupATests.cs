@@ -487,6 +487,23 @@ namespace DorneLix.Tests
             Assert.Contains(Text("D_RES_OUTPUT_SOUL"), need.GetComponentsInChildren<UILabel>().Select(l => l.text));
         }
 
+        // Need-not-enough for an item (the melt short of Iron Ore): the panel names the item and
+        // the count held, as the wire's prop award type picks its case.
+        [Fact]
+        public void NotEnoughItemShowsItsNameAndCount()
+        {
+            Boot();
+            EnterRole("Roan");
+            var ore = new proto.MSG_SC_ItemInfo { prop_version = 2, prop_grid_cnt = 100 };
+            ore.prop_items.Add(new proto.PropItemInfo { grid_index = 4, prop_item_id = 301, overlap = 8 });
+            dispatcher.Execute(ore);
+            ui.OpenNeedNotEnoughPanel(301, table.AwardType.AWARD_TYPE_PROP_ITEM);
+            Frames(10);
+            Panel need = ui.GetPanel(typeof(Panel).Assembly.GetType("DorneLix.UI.NeedNotEnoughPanel"));
+            Assert.Equal("Iron Ore", Field<UILabel>(need, "lb_item_name").text);
+            Assert.Equal("8", Field<UILabel>(need, "lb_item_count").text);
+        }
+
         // Change image: the profile's change button lists the role's heroes in rows of four; the
         // hero tapped is sent as the one to show, and the server's user info shows it.
         [Fact]
