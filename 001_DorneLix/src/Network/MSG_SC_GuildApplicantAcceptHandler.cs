@@ -1,7 +1,6 @@
 using DorneLix;
 using DorneLix.UI;
 using proto;
-using UnityEngine;
 
 namespace DorneLix.Network
 {
