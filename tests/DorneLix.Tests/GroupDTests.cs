@@ -137,7 +137,7 @@ namespace DorneLix.Tests
             Frames(10);
             Panel challenge = Get("ChapterChallengePanel");
             Assert.True(challenge != null && challenge.Show);
-            Assert.Equal("Level 5 required", Field<UILabel>(challenge, "lb_level").text);
+            Assert.Equal("Lv.5", Field<UILabel>(challenge, "lb_level").text);
         }
 
         // Explore sections: a row per chapter from the second on (the code lists a normal map's
@@ -153,7 +153,7 @@ namespace DorneLix.Tests
             Tap(grid.Find("001").gameObject);
             Panel challenge = Get("ChapterChallengePanel");
             Assert.True(challenge != null && challenge.Show);
-            Assert.Equal("Level 5 required", Field<UILabel>(challenge, "lb_level").text);
+            Assert.Equal("Lv.5", Field<UILabel>(challenge, "lb_level").text);
             challenge.Show = false;
             dispatcher.Execute(new proto.MSG_SC_UserInfo { version = 2, level = 5 });
             Tap(grid.Find("001").gameObject);
@@ -741,7 +741,7 @@ namespace DorneLix.Tests
             Frames(10);
             Panel challenge = Get("ChapterChallengePanel");
             Assert.True(challenge != null && challenge.Show);
-            Assert.Equal("Level 10 required", Field<UILabel>(challenge, "lb_level").text);
+            Assert.Equal("Lv.10", Field<UILabel>(challenge, "lb_level").text);
         }
 
         // After an arena battle: the stand-in's MSG_SC_EndBattle for the arena stage (the ranks the
