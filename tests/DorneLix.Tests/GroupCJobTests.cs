@@ -288,6 +288,37 @@ namespace DorneLix.Tests
             Assert.Null(Connection.CacheMessage);
         }
 
+        // Worship all: the one-key worship's own reply refreshes the friends page, whose counter
+        // then counts the friends the achievements' reply lists as worshipped.
+        [Fact]
+        public void WorshipAllRefreshesTheFriendsPagesCounter()
+        {
+            Receive(Users());
+            AchievementManager.Instance.CleanUp();
+            RedPackageManager.Instance.CleanUp();
+            Receive(new MSG_SC_RedPacketInfo { version = 1, is_full = true });
+            FriendManager.Instance.just_for_open_friends_panel = true;
+            var friends = new MSG_SC_FriendInfo { version = 2, full_friend = true };
+            friends.friends_list.Add(new FriendInfo { grid_id = 1, guid = 9003, online = true, first_red_packet = new RedPacketInfo() });
+            friends.friends_list.Add(new FriendInfo { grid_id = 2, guid = 9004, first_red_packet = new RedPacketInfo() });
+            Receive(friends);
+            Frames(20);
+            Receive(new MSG_SC_FriendInfoRet { ret = ErrorCode.E_SUCCESS, type = FriendInfoType.FIT_FRIEND });
+            FriendListPage page = Field<FriendListPage>(Get("FriendsPanel"), "_friend_list");
+            Assert.Equal("0/10", page.worship_other_times.text);
+
+            UICamera.Click(page.Worship_on_key_btn);
+            Frames(5);
+            Assert.IsType<MSG_CS_AchieveRespectOnekey>(Connection.CacheMessage);
+            var respected = new MSG_SC_AchieveInfo { version = 2, is_full = false, is_respect_full = true, respect_total_times = 2 };
+            respected.respect_guids.Add(9003);
+            respected.respect_guids.Add(9004);
+            Receive(respected);
+            Receive(new MSG_SC_AchieveRespectOnekey { ret = 0 });
+            Frames(10);
+            Assert.Equal("2/10", page.worship_other_times.text);
+        }
+
         // The friend search: a name not found shows the tip with the name; a stranger found (the
         // results' game-only names carry their wire members' numbers) replaces it with his row.
         [Fact]
