@@ -212,7 +212,7 @@ namespace DorneLix.Tests
             Panel detail = Get("NewHeroDetailPanel");
             Assert.True(detail.Show);
             Assert.Equal("1000", detail.transform.Find("heroAttrs/heroAttrs_0/attrNum").GetComponent<UILabel>().text);
-            Assert.Equal("With Mage，Mira in the team: health +100.", NGUIText.StripSymbols(detail.transform.Find("fate_line_one_0/active_lb_fate_desc").GetComponent<UILabel>().text));
+            Assert.Equal("With Mage，Mira in the team: health +100.", NGUIText.StripSymbols(detail.transform.Find("fataRoot/fataTable/fate_line_one_0/active_lb_fate_desc").GetComponent<UILabel>().text));
         }
 
         // A sale's answer (EquipItemOper type 1, the sale) takes the sold Worn Blade off the
