@@ -315,8 +315,9 @@ namespace table
     ITEM_HERO = 58,
     [global::ProtoBuf.ProtoEnum(Name=@"ITEM_NULL", Value=59)]
     ITEM_NULL = 59,
-    [global::ProtoBuf.ProtoEnum(Name=@"ITEM_PROP", Value=60)]
-    ITEM_PROP = 60,
+    // A prop as King's Order's requested items name it: AWARD_TYPE_PROP_ITEM's number.
+    [global::ProtoBuf.ProtoEnum(Name=@"ITEM_PROP", Value=4)]
+    ITEM_PROP = 4,
     [global::ProtoBuf.ProtoEnum(Name=@"ITEM_EQUIPMENT", Value=61)]
     ITEM_EQUIPMENT = 61,
     [global::ProtoBuf.ProtoEnum(Name=@"Null", Value=62)]
