@@ -309,14 +309,17 @@ namespace DorneLix.Tests
             Assert.Equal("Bronze Bay", Field<UILabel>(bay, "lb_title_").text);
         }
 
-        // The bay's invite list: asked for with MSG_CS_TBayGetInviteList and shown by name; an
-        // invite link opens the inviter's bay, and one's own link only gives the game's notice.
+        // The bay's invite list (the finished bay's box part offers it): asked for with
+        // MSG_CS_TBayGetInviteList and shown by name; an invite link opens the inviter's bay, and
+        // one's own link only gives the game's notice.
         [Fact]
         public void BayInviteListAndInviteLink()
         {
             Boot();
             BayRole();
-            dispatcher.Execute(BayOpen());
+            var finished = BayOpen();
+            finished.curr_tbay_data.is_finish = true;
+            dispatcher.Execute(finished);
             Frames(90);
             Panel bay = ui.GetPanel(GameType("UI.BayMainPanel"));
             Tap(Field<GameObject>(bay, "obj_invite_btn_"));
