@@ -309,6 +309,22 @@ namespace DorneLix.Tests
             Assert.Equal("No messages of this kind left today.", Notice());
             Assert.Null(Connection.CacheMessage);
         }
+
+        // The reply to a send refreshes the shown panel: the messages left, and the input emptied.
+        [Fact]
+        public void GuildMessageReplyRefreshesTheShownPanel()
+        {
+            EnterGuild(3);
+            Receive(new MSG_SC_GuildFreeMessage { push_remain_time = 0, mail_remain_time = 1 });
+            Frames(20);
+            Panel send = Get("GuildMessageSendPanel");
+            Field<UIInput>(send, "ip_message").value = "Meet at eight";
+            Receive(new MSG_SC_GuildFreeMessage { push_remain_time = 0, mail_remain_time = 0 });
+            Frames(10);
+            Assert.Equal("Left today: 0", Field<UILabel>(send, "lb_left_free_time").text);
+            Assert.Equal("", Field<UIInput>(send, "ip_message").value);
+        }
+
         // The guild expedition (activity 9): the daily task's link "1:2,9" asks for the guild and
         // its map; the map shows the supply and the stages, a stage above the guild's level is
         // locked with the game's notice, and a stage's rank button opens the two rankings.

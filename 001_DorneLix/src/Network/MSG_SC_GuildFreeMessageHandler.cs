@@ -9,10 +9,18 @@ namespace DorneLix.Network
 	{
 		public static int Execute(MSG_SC_GuildFreeMessage message)
 		{
-			// The guild message panel opens with the messages left today.
+			// The guild message panel opens with the messages left today; a shown one (the reply to
+			// a send) is refreshed, which also empties its input.
 			UI.UIManager.Instance.StartCoroutine(UI.UIManager.Instance.AsyncGetPanel<UI.GuildMessageSendPanel>(delegate(UI.Panel p)
 			{
-				(p as UI.GuildMessageSendPanel).Open(message);
+				if (p.Show)
+				{
+					(p as UI.GuildMessageSendPanel).FreshData(message);
+				}
+				else
+				{
+					(p as UI.GuildMessageSendPanel).Open(message);
+				}
 			}, false, false));
 			return 0;
 		}
