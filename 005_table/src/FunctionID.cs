@@ -11,8 +11,10 @@ namespace table
     FUNCTION_ID_UNKNOWN = 0,
     [global::ProtoBuf.ProtoEnum(Name=@"ACTIVITY_TEAM_PVE", Value=1)]
     ACTIVITY_TEAM_PVE = 1,
-    [global::ProtoBuf.ProtoEnum(Name=@"Elite", Value=2)]
-    Elite = 2,
+    // A link to an elite stage (HyperlinkSystem) asks for the elite (hard) map's function,
+    // hard_explore, whose number it takes.
+    [global::ProtoBuf.ProtoEnum(Name=@"Elite", Value=136)]
+    Elite = 136,
     [global::ProtoBuf.ProtoEnum(Name=@"kMyDetail", Value=3)]
     kMyDetail = 3,
     [global::ProtoBuf.ProtoEnum(Name=@"kEquipBag", Value=4)]
@@ -103,8 +105,10 @@ namespace table
     transport = 46,
     [global::ProtoBuf.ProtoEnum(Name=@"transport_rob", Value=47)]
     transport_rob = 47,
-    [global::ProtoBuf.ProtoEnum(Name=@"dijing_store", Value=48)]
-    dijing_store = 48,
+    // The goblin's mystery store opens the goblin merchant, as the main menu's goblin button
+    // (FUNCTION_ID_GOBLIN) does: it takes that number (kDiJing's would repeat a case of DoJump).
+    [global::ProtoBuf.ProtoEnum(Name=@"dijing_store", Value=128)]
+    dijing_store = 128,
     [global::ProtoBuf.ProtoEnum(Name=@"kFirstPayGift", Value=49)]
     kFirstPayGift = 49,
     [global::ProtoBuf.ProtoEnum(Name=@"kMagicStore", Value=50)]
@@ -147,10 +151,14 @@ namespace table
     GOLD_MEDAL_TASK = 68,
     [global::ProtoBuf.ProtoEnum(Name=@"FUNC_ACHIEVEMENTS", Value=69)]
     FUNC_ACHIEVEMENTS = 69,
-    [global::ProtoBuf.ProtoEnum(Name=@"FUNC_GUILD_ATTACK_CITY", Value=70)]
-    FUNC_GUILD_ATTACK_CITY = 70,
-    [global::ProtoBuf.ProtoEnum(Name=@"EXPORE", Value=71)]
-    EXPORE = 71,
+    // The guild's attack on the city is the guild expedition (its map, MSG_CS_GuildExpeditionMap),
+    // GUILD_EXPEDITION, whose number it takes.
+    [global::ProtoBuf.ProtoEnum(Name=@"FUNC_GUILD_ATTACK_CITY", Value=133)]
+    FUNC_GUILD_ATTACK_CITY = 133,
+    // The chapter award panel's explore is the chapter's explore (ChapterChallengePanel's
+    // explore), whose number it takes.
+    [global::ProtoBuf.ProtoEnum(Name=@"EXPORE", Value=135)]
+    EXPORE = 135,
     // The main city's buildings (MainPanel) name the functions they jump to: the summoning
     // building SUMMON is kTreasure (the summoning events), adventure is Explore, the arena
     // building PVP is arena, the activity building ACTIVITY is kStage (the battle activities), the
@@ -170,8 +178,10 @@ namespace table
     GUILD = 39,
     [global::ProtoBuf.ProtoEnum(Name=@"STORE", Value=52)]
     STORE = 52,
-    [global::ProtoBuf.ProtoEnum(Name=@"CAVE", Value=79)]
-    CAVE = 79,
+    // The colosseum building's name and dot (MainPanel) follow the colosseum (the pit's awards,
+    // store and red packet), kColiseum, whose number it takes.
+    [global::ProtoBuf.ProtoEnum(Name=@"CAVE", Value=26)]
+    CAVE = 26,
     [global::ProtoBuf.ProtoEnum(Name=@"HERO_EQUIP", Value=80)]
     HERO_EQUIP = 80,
     [global::ProtoBuf.ProtoEnum(Name=@"CARRY_TASK", Value=81)]
@@ -244,8 +254,10 @@ namespace table
     CHOICE_ARTIFACT_CASTING = 112,
     [global::ProtoBuf.ProtoEnum(Name=@"SECONDARY_EQUIP", Value=113)]
     SECONDARY_EQUIP = 113,
-    [global::ProtoBuf.ProtoEnum(Name=@"ELITE_EXPLORE", Value=114)]
-    ELITE_EXPLORE = 114,
+    // The elite map's stages as a source (SlotNeedNotEnoughItem): the elite (hard) map's
+    // function, hard_explore, whose number it takes.
+    [global::ProtoBuf.ProtoEnum(Name=@"ELITE_EXPLORE", Value=136)]
+    ELITE_EXPLORE = 136,
     [global::ProtoBuf.ProtoEnum(Name=@"GUILD_DETAIL", Value=115)]
     GUILD_DETAIL = 115,
     [global::ProtoBuf.ProtoEnum(Name=@"GUILD_MISSION", Value=116)]
@@ -262,8 +274,10 @@ namespace table
     equip_solid = 121,
     [global::ProtoBuf.ProtoEnum(Name=@"holy_refine", Value=122)]
     holy_refine = 122,
-    [global::ProtoBuf.ProtoEnum(Name=@"FUNCTION_ID_TRAINEES", Value=123)]
-    FUNCTION_ID_TRAINEES = 123,
+    // The main menu's line-up dot asks for the trainees: the line-up, FUNCTION_ID_LINEUP (as the
+    // explore map's line-up dot asks for LINEUP), whose number it takes.
+    [global::ProtoBuf.ProtoEnum(Name=@"FUNCTION_ID_TRAINEES", Value=99)]
+    FUNCTION_ID_TRAINEES = 99,
     [global::ProtoBuf.ProtoEnum(Name=@"FUNCTION_ID_SURVIVAL_SKILLS", Value=124)]
     FUNCTION_ID_SURVIVAL_SKILLS = 124,
     [global::ProtoBuf.ProtoEnum(Name=@"FUNCTION_ID_FRIEND", Value=125)]
@@ -278,8 +292,10 @@ namespace table
     RELIC_ACTIVITY = 129,
     [global::ProtoBuf.ProtoEnum(Name=@"HOLY_EQUIP_SHOP", Value=130)]
     HOLY_EQUIP_SHOP = 130,
-    [global::ProtoBuf.ProtoEnum(Name=@"FuncChengjiu", Value=131)]
-    FuncChengjiu = 131,
+    // A guild member's achievement button opens the achievement worship, as a friend's worship
+    // button does by WORSHIP, whose number it takes.
+    [global::ProtoBuf.ProtoEnum(Name=@"FuncChengjiu", Value=102)]
+    FuncChengjiu = 102,
     [global::ProtoBuf.ProtoEnum(Name=@"FID_ROYAL_STORE", Value=132)]
     FID_ROYAL_STORE = 132,
     [global::ProtoBuf.ProtoEnum(Name=@"GUILD_EXPEDITION", Value=133)]
