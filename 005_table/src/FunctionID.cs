@@ -123,8 +123,9 @@ namespace table
     HeroAwake = 56,
     [global::ProtoBuf.ProtoEnum(Name=@"HeroTalent", Value=57)]
     HeroTalent = 57,
-    [global::ProtoBuf.ProtoEnum(Name=@"ACTIVITY_SINGLE_PVE", Value=58)]
-    ACTIVITY_SINGLE_PVE = 58,
+    // The single battle activities (ActivityAdapterSinglePve) are kStage's, whose jump opens them.
+    [global::ProtoBuf.ProtoEnum(Name=@"ACTIVITY_SINGLE_PVE", Value=19)]
+    ACTIVITY_SINGLE_PVE = 19,
     [global::ProtoBuf.ProtoEnum(Name=@"INGE_ACTIVE", Value=59)]
     INGE_ACTIVE = 59,
     [global::ProtoBuf.ProtoEnum(Name=@"Recharge", Value=60)]
@@ -143,8 +144,10 @@ namespace table
     CHARGE_RETURN = 66,
     [global::ProtoBuf.ProtoEnum(Name=@"SIGN_IN", Value=67)]
     SIGN_IN = 67,
-    [global::ProtoBuf.ProtoEnum(Name=@"GOLD_MEDAL_TASK", Value=68)]
-    GOLD_MEDAL_TASK = 68,
+    // The Training Manual's tasks (ActivityAdapterTrainningMannal) are TASK_AWARD's, whose awards
+    // its red point counts.
+    [global::ProtoBuf.ProtoEnum(Name=@"GOLD_MEDAL_TASK", Value=142)]
+    GOLD_MEDAL_TASK = 142,
     [global::ProtoBuf.ProtoEnum(Name=@"FUNC_ACHIEVEMENTS", Value=69)]
     FUNC_ACHIEVEMENTS = 69,
     [global::ProtoBuf.ProtoEnum(Name=@"FUNC_GUILD_ATTACK_CITY", Value=70)]
