@@ -1533,10 +1533,12 @@ namespace proto
         [global::ProtoBuf.ProtoEnum(Name=@"ACTIVITY_SUMMONEXCHANGE_COIN", Value=38)]
         ACTIVITY_SUMMONEXCHANGE_COIN = 38,
 
-        // Named only by the game. PAY_APPSTORE is PT_IAP (0); the serializer has no number for the
-        // others, so they take the numbers after the last one it knows.
-        [global::ProtoBuf.ProtoEnum(Name=@"PT_RMB", Value=39)]
-        PT_RMB = 39,
+        // Named only by the game. PAY_APPSTORE is PT_IAP (0), and PT_RMB is 1, the id of the total
+        // spending's tiers (activity 28) in activity_pay_config that ActivityCostPage and the red
+        // point read; the serializer has no number for the others, so they take the numbers after
+        // the last one it knows.
+        [global::ProtoBuf.ProtoEnum(Name=@"PT_RMB", Value=1)]
+        PT_RMB = 1,
 
         [global::ProtoBuf.ProtoEnum(Name=@"PAY_TYPE_CHINA_MOBILE", Value=40)]
         PAY_TYPE_CHINA_MOBILE = 40,

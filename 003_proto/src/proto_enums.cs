@@ -35,11 +35,14 @@ namespace proto
         [global::ProtoBuf.ProtoEnum(Name=@"CLOSED", Value=2)]
         CLOSED = 2,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"INUSE", Value=3)]
-        INUSE = 3,
+        // INUSE, AS_OPEN and ACTIVITY_STATE_OPEN are the running state (1 on the wire, see
+        // below) as the charge and spend events (ActivityAdapterCost, ActivityCostPage) and the
+        // red points (ActivityAdapterNormal) name it.
+        [global::ProtoBuf.ProtoEnum(Name=@"INUSE", Value=1)]
+        INUSE = 1,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"AS_OPEN", Value=4)]
-        AS_OPEN = 4,
+        [global::ProtoBuf.ProtoEnum(Name=@"AS_OPEN", Value=1)]
+        AS_OPEN = 1,
 
         [global::ProtoBuf.ProtoEnum(Name=@"AS_CLOSE", Value=5)]
         AS_CLOSE = 5,
@@ -50,8 +53,8 @@ namespace proto
         [global::ProtoBuf.ProtoEnum(Name=@"ASF_NOT_MAIN_SEASON", Value=7)]
         ASF_NOT_MAIN_SEASON = 7,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"ACTIVITY_STATE_OPEN", Value=8)]
-        ACTIVITY_STATE_OPEN = 8,
+        [global::ProtoBuf.ProtoEnum(Name=@"ACTIVITY_STATE_OPEN", Value=1)]
+        ACTIVITY_STATE_OPEN = 1,
 
         // An activity's state on the wire (ActivityInfo.state, which the serializer reads as 0, 1
         // or 2): not started, running, ended.

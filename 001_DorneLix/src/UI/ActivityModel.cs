@@ -1,11 +1,11 @@
 namespace DorneLix.UI
 {
     /// <summary>
-    /// Activity ids of the activity pages. The energy gift's id is not known; with no activity of
-    /// that id the energy page shows every window as not claimable.
+    /// Activity ids of the activity pages: the energy gift is activity 11
+    /// (ActivityIDDefine.ACTIVITY_ID_ENERGY), whose page is ActivityNormalPage_Energy.
     /// </summary>
     public enum ActivityModel
     {
-        kEnergy,
+        kEnergy = 11,
     }
 }

@@ -1,15 +1,16 @@
 namespace DorneLix.UI
 {
     /// <summary>
-    /// State of one gold-mine reward slot (GoldmineItem.get_type); cant_set is the value of a slot
-    /// no state has been given yet.
+    /// State of one gold-mine reward slot (GoldmineItem.get_type). cant_set is can_get_now under
+    /// the name GoldmineItem gives it: a row the page finds claimable now shows the claim button
+    /// (with its red point), whose tap is the page's only claim.
     /// </summary>
     public enum GoldMineAward
     {
-        cant_set,
-        can_get_tomorrow,
-        can_get_now,
-        can_not_get,
-        get_yet,
+        cant_set = 0,
+        can_get_tomorrow = 1,
+        can_get_now = 0,
+        can_not_get = 2,
+        get_yet = 3,
     }
 }

@@ -59,8 +59,8 @@ namespace DorneLix.UI
             icon.SetIcon(gold_mine_get_diamond_record.icon);
             need_level.text = gold_mine_get_diamond_record.need_level.ToString() + Text.level;
             give_diamond_num.text = gold_mine_get_diamond_record.can_get_diamond_num.ToString();
-            // The claim button shows for both cant_set and can_get_tomorrow; each other state has
-            // its own marker.
+            // The claim button shows for cant_set (can_get_now, which adds its red point) and
+            // can_get_tomorrow; the two others have their own marker.
             get_award_btn.SetActive(get_type == GoldMineAward.cant_set || get_type == GoldMineAward.can_get_tomorrow);
             can_get_red.SetActive(get_type == GoldMineAward.can_get_now);
             gray_can_not_get.SetActive(get_type == GoldMineAward.can_not_get);
