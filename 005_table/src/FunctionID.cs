@@ -119,10 +119,12 @@ namespace table
     kDungeons = 54,
     [global::ProtoBuf.ProtoEnum(Name=@"kActivityTaskOpen", Value=55)]
     kActivityTaskOpen = 55,
-    [global::ProtoBuf.ProtoEnum(Name=@"HeroAwake", Value=56)]
-    HeroAwake = 56,
-    [global::ProtoBuf.ProtoEnum(Name=@"HeroTalent", Value=57)]
-    HeroTalent = 57,
+    // The hero's wake and talent (UserHero.CanWake, CanTalent, the strengthen tabs' red points)
+    // are FUNCTION_ID_HERO_WAKE and FUNCTION_ID_HERO_TALENT, whose numbers they take.
+    [global::ProtoBuf.ProtoEnum(Name=@"HeroAwake", Value=100)]
+    HeroAwake = 100,
+    [global::ProtoBuf.ProtoEnum(Name=@"HeroTalent", Value=98)]
+    HeroTalent = 98,
     [global::ProtoBuf.ProtoEnum(Name=@"ACTIVITY_SINGLE_PVE", Value=58)]
     ACTIVITY_SINGLE_PVE = 58,
     [global::ProtoBuf.ProtoEnum(Name=@"INGE_ACTIVE", Value=59)]
@@ -133,10 +135,12 @@ namespace table
     OPEN_SERVICE_PEIZI = 61,
     [global::ProtoBuf.ProtoEnum(Name=@"FID_AUTO_BATTLE", Value=62)]
     FID_AUTO_BATTLE = 62,
-    [global::ProtoBuf.ProtoEnum(Name=@"FunctionID_Solid", Value=63)]
-    FunctionID_Solid = 63,
-    [global::ProtoBuf.ProtoEnum(Name=@"FunctionID_Refine", Value=64)]
-    FunctionID_Refine = 64,
+    // An equipment's strengthening and refining (EquipItemAdapter's red points and refine check)
+    // are equip_solid and FUNCTION_ID_EQUIP_REFINE, whose numbers they take.
+    [global::ProtoBuf.ProtoEnum(Name=@"FunctionID_Solid", Value=121)]
+    FunctionID_Solid = 121,
+    [global::ProtoBuf.ProtoEnum(Name=@"FunctionID_Refine", Value=97)]
+    FunctionID_Refine = 97,
     [global::ProtoBuf.ProtoEnum(Name=@"STONE", Value=65)]
     STONE = 65,
     [global::ProtoBuf.ProtoEnum(Name=@"CHARGE_RETURN", Value=66)]
