@@ -127,8 +127,9 @@ namespace table
     ACTIVITY_SINGLE_PVE = 58,
     [global::ProtoBuf.ProtoEnum(Name=@"INGE_ACTIVE", Value=59)]
     INGE_ACTIVE = 59,
-    [global::ProtoBuf.ProtoEnum(Name=@"Recharge", Value=60)]
-    Recharge = 60,
+    // The diamond recharge panel's top-up: the charge function CHARGE, whose number it takes.
+    [global::ProtoBuf.ProtoEnum(Name=@"Recharge", Value=138)]
+    Recharge = 138,
     [global::ProtoBuf.ProtoEnum(Name=@"OPEN_SERVICE_PEIZI", Value=61)]
     OPEN_SERVICE_PEIZI = 61,
     [global::ProtoBuf.ProtoEnum(Name=@"FID_AUTO_BATTLE", Value=62)]
@@ -199,8 +200,9 @@ namespace table
     // The main panel's rank button: the rank list kRank, whose number it takes.
     [global::ProtoBuf.ProtoEnum(Name=@"PATRIARCH_RANK", Value=23)]
     PATRIARCH_RANK = 23,
-    [global::ProtoBuf.ProtoEnum(Name=@"ROYAL_STORE", Value=93)]
-    ROYAL_STORE = 93,
+    // The main panel's royal store icon: the royal store FID_ROYAL_STORE, whose number it takes.
+    [global::ProtoBuf.ProtoEnum(Name=@"ROYAL_STORE", Value=132)]
+    ROYAL_STORE = 132,
     [global::ProtoBuf.ProtoEnum(Name=@"HERO_FORGET", Value=94)]
     HERO_FORGET = 94,
     [global::ProtoBuf.ProtoEnum(Name=@"eFunctionID_HERO_SKILL_ADVANCE", Value=95)]
