@@ -593,9 +593,10 @@ namespace proto
     [global::ProtoBuf.ProtoContract(Name=@"EventEntryType")]
     public enum EventEntryType
     {
-        // Not in the serializer's model: numbered in the order the game first names them.
-        [global::ProtoBuf.ProtoEnum(Name=@"EET_LEADER_BOARD5", Value=0)]
-        EET_LEADER_BOARD5 = 0
+        // Not in the serializer's model. The level ranking's entry: its rows read the counters
+        // of activity EET_LEADER_BOARD5, which its page and reply handler name as activity 42.
+        [global::ProtoBuf.ProtoEnum(Name=@"EET_LEADER_BOARD5", Value=42)]
+        EET_LEADER_BOARD5 = 42
     }
 
     [global::ProtoBuf.ProtoContract(Name=@"FUNCTION_LIST")]

@@ -34,8 +34,8 @@ namespace table
     [global::ProtoBuf.ProtoEnum(Name=@"ACTIVITY_CONFIG_MAX", Value=9)]
     ACTIVITY_CONFIG_MAX = 9,
     // Named by the game code only. ACT_* are its names of the config kinds above (the
-    // adapters load the config table of that kind; ENDLESS is the infinite one); the rest
-    // follow the members above.
+    // adapters load the config table of that kind; ENDLESS is the infinite one, FLASH_SALE the
+    // time store, whose goods the flash sale page lists).
     [global::ProtoBuf.ProtoEnum(Name=@"ACT_TYPE_ENDLESS", Value=4)]
     ACT_TYPE_ENDLESS = 4,
     [global::ProtoBuf.ProtoEnum(Name=@"ACT_BATTLE", Value=1)]
@@ -52,7 +52,7 @@ namespace table
     ACT_RANK = 6,
     [global::ProtoBuf.ProtoEnum(Name=@"ACT_GIFT", Value=3)]
     ACT_GIFT = 3,
-    [global::ProtoBuf.ProtoEnum(Name=@"ACT_TYPE_FLASH_SALE", Value=18)]
-    ACT_TYPE_FLASH_SALE = 18
+    [global::ProtoBuf.ProtoEnum(Name=@"ACT_TYPE_FLASH_SALE", Value=5)]
+    ACT_TYPE_FLASH_SALE = 5
   }
 }

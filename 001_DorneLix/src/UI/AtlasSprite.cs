@@ -4,7 +4,7 @@ namespace DorneLix.Atlas
     /// Sprite names of the UI atlases, in arrays indexed by quality, element, race, occupation,
     /// digit, state and so on. The atlases are not in the repo: every name is a blank placeholder,
     /// and each array is sized for the indices the game uses (quality 0-4 as in
-    /// UICommon.QualityColor, the four elements, five races, digits 0-9, six equip types, ...).
+    /// UICommon.QualityColor, the four elements, five races, six occupations, digits 0-9, six equip types, ...).
     /// The quality rings are named by their colour word, which UICommon.GetItemColorIndex reads
     /// back and an award square takes for an item it can show.
     /// </summary>
@@ -32,7 +32,7 @@ namespace DorneLix.Atlas
         public static readonly string[] bar_element_icons = Blank(4);
 
         public static readonly string[] race_icon = Blank(5);
-        public static readonly string[] hero_occupation_icon = Blank(5);
+        public static readonly string[] hero_occupation_icon = Blank(6);
         public static readonly string[] equip_types = Blank(6);
         public static readonly string[] attach_type = Blank(5);
         public static readonly string[] chat_title_bgs = Blank(5);
