@@ -605,18 +605,20 @@ namespace proto
     [global::ProtoBuf.ProtoContract(Name=@"FUNCTION_LIST")]
     public enum FUNCTION_LIST
     {
-        // Not in the serializer's model: numbered in the order the game first names them.
-        [global::ProtoBuf.ProtoEnum(Name=@"RESPECT", Value=0)]
-        RESPECT = 0,
+        // Not in the serializer's model. The game reads them as function ids (function_config
+        // rows), so each takes the number of its table.FunctionID: a friend's respect is WORSHIP,
+        // the hero's equipment HERO_EQUIP, the talent FUNCTION_ID_HERO_TALENT, HERO_FORGET itself.
+        [global::ProtoBuf.ProtoEnum(Name=@"RESPECT", Value=102)]
+        RESPECT = 102,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"EQUIP", Value=1)]
-        EQUIP = 1,
+        [global::ProtoBuf.ProtoEnum(Name=@"EQUIP", Value=3)]
+        EQUIP = 3,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"TALENT", Value=2)]
-        TALENT = 2,
+        [global::ProtoBuf.ProtoEnum(Name=@"TALENT", Value=98)]
+        TALENT = 98,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"HERO_FORGET", Value=3)]
-        HERO_FORGET = 3
+        [global::ProtoBuf.ProtoEnum(Name=@"HERO_FORGET", Value=94)]
+        HERO_FORGET = 94
     }
 
     [global::ProtoBuf.ProtoContract(Name=@"ItemUseGen")]

@@ -9,8 +9,10 @@ namespace table
   {
     [global::ProtoBuf.ProtoEnum(Name=@"FUNCTION_ID_UNKNOWN", Value=0)]
     FUNCTION_ID_UNKNOWN = 0,
-    [global::ProtoBuf.ProtoEnum(Name=@"ACTIVITY_TEAM_PVE", Value=1)]
-    ACTIVITY_TEAM_PVE = 1,
+    // The team activities' red point (ActivityAdapterTeamPve) asks for the team activities list,
+    // team_pve (the chapter panel's team button opens it), whose number it takes.
+    [global::ProtoBuf.ProtoEnum(Name=@"ACTIVITY_TEAM_PVE", Value=137)]
+    ACTIVITY_TEAM_PVE = 137,
     // A link to an elite stage (HyperlinkSystem) asks for the elite (hard) map's function,
     // hard_explore, whose number it takes.
     [global::ProtoBuf.ProtoEnum(Name=@"Elite", Value=136)]
@@ -190,12 +192,16 @@ namespace table
     // store and red packet), kColiseum, whose number it takes.
     [global::ProtoBuf.ProtoEnum(Name=@"CAVE", Value=26)]
     CAVE = 26,
-    [global::ProtoBuf.ProtoEnum(Name=@"HERO_EQUIP", Value=80)]
-    HERO_EQUIP = 80,
-    [global::ProtoBuf.ProtoEnum(Name=@"CARRY_TASK", Value=81)]
-    CARRY_TASK = 81,
-    [global::ProtoBuf.ProtoEnum(Name=@"DESERT_ISLAND", Value=82)]
-    DESERT_ISLAND = 82,
+    // The blacksmith building (MainPanel) is the equipment hall kMyDetail (its dot sums the hall's
+    // casting and exchange pages), the black car building (its dot the carries) is transport, the
+    // island building (its dot and the exchange shop's island tab) is kDesertIsland; each takes
+    // that function's number.
+    [global::ProtoBuf.ProtoEnum(Name=@"HERO_EQUIP", Value=3)]
+    HERO_EQUIP = 3,
+    [global::ProtoBuf.ProtoEnum(Name=@"CARRY_TASK", Value=46)]
+    CARRY_TASK = 46,
+    [global::ProtoBuf.ProtoEnum(Name=@"DESERT_ISLAND", Value=53)]
+    DESERT_ISLAND = 53,
     [global::ProtoBuf.ProtoEnum(Name=@"PRESTIGE", Value=83)]
     PRESTIGE = 83,
     [global::ProtoBuf.ProtoEnum(Name=@"TASK", Value=84)]
@@ -210,8 +216,10 @@ namespace table
     ACTIVITY_KEG_KINGDOM = 88,
     [global::ProtoBuf.ProtoEnum(Name=@"TREASURE_BAY", Value=89)]
     TREASURE_BAY = 89,
-    [global::ProtoBuf.ProtoEnum(Name=@"HERO_EQUIP_CAST", Value=90)]
-    HERO_EQUIP_CAST = 90,
+    // The blacksmith's casting flag (its VIP level G_EQUIP_CAST_VIP_LEVEL) is the equipment hall's
+    // casting tab, CHOICE_ARTIFACT_CASTING, whose number it takes.
+    [global::ProtoBuf.ProtoEnum(Name=@"HERO_EQUIP_CAST", Value=112)]
+    HERO_EQUIP_CAST = 112,
     [global::ProtoBuf.ProtoEnum(Name=@"HERO_ORNAMENTS", Value=91)]
     HERO_ORNAMENTS = 91,
     // The main panel's rank button: the rank list kRank, whose number it takes.
