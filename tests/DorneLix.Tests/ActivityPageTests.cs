@@ -107,11 +107,13 @@ namespace DorneLix.Tests
             Assert.Equal(1L, cmd.cmd.cmd_params[0]);
         }
 
-        // The energy gift is activity 11: its open window's full bowl takes the energy.
+        // The energy gift is activity 11: its open window's full bowl takes the energy. The
+        // window (00:00--23:59) ends a minute before midnight, so the server clock reads noon.
         [Fact]
         public void EnergyBowlIsTaken()
         {
             Boot(Running(11, 0));
+            NetworkManager.Instance.ServerTime = DateTime.Today.AddHours(12);
             Panel panel = Open(11);
             GameObject bowl = Page(panel, 11).Find("script_bowl_full_go").gameObject;
             Assert.True(bowl.activeInHierarchy);
