@@ -319,6 +319,33 @@ namespace DorneLix.Tests
             Assert.Equal("2/10", page.worship_other_times.text);
         }
 
+        // The award for being respected ten times: its claim's own reply refreshes the friends
+        // page, which shows the claimed mark in place of the claim button.
+        [Fact]
+        public void RespectedAwardClaimShowsTheClaimedMark()
+        {
+            Receive(Users());
+            AchievementManager.Instance.CleanUp();
+            RedPackageManager.Instance.CleanUp();
+            Receive(new MSG_SC_RedPacketInfo { version = 1, is_full = true });
+            Receive(new MSG_SC_AchieveInfo { version = 1, is_respect_full = true, respected_times = 10 });
+            FriendManager.Instance.just_for_open_friends_panel = true;
+            Receive(new MSG_SC_FriendInfo { version = 2, full_friend = true });
+            Frames(20);
+            Receive(new MSG_SC_FriendInfoRet { ret = ErrorCode.E_SUCCESS, type = FriendInfoType.FIT_FRIEND });
+            FriendListPage page = Field<FriendListPage>(Get("FriendsPanel"), "_friend_list");
+            Assert.True(page.reward.activeSelf);
+
+            UICamera.Click(page.reward);
+            Frames(5);
+            Assert.IsType<MSG_CS_AchieveRespectedAward>(Connection.CacheMessage);
+            Receive(new MSG_SC_AchieveInfo { version = 2, is_respect_full = true, respected_times = 10, respected_award_flag = true });
+            Receive(new MSG_SC_AchieveRespectedAward { ret = 0 });
+            Frames(10);
+            Assert.False(page.reward.activeSelf);
+            Assert.True(page.reward_get_yet.activeSelf);
+        }
+
         // The friend search: a name not found shows the tip with the name; a stranger found (the
         // results' game-only names carry their wire members' numbers) replaces it with his row.
         [Fact]
