@@ -184,6 +184,25 @@ namespace DorneLix.Tests
             Assert.Equal("1/3", Field<UILabel>(panel, "lb_final_cnt_desc").text);
         }
 
+        // The seven-day tasks' final award on day 7 with a mission finished: its claim goes out as
+        // MSG_CS_GetFinalAward, and the reply (the claimed flag, then MSG_SC_GetFinalAward, which
+        // had no handler) turns the button gray with its Claimed label (it read 已领取).
+        [Fact]
+        public void OpenServiceTaskFinalAwardIsClaimed()
+        {
+            Boot();
+            dispatcher.Execute(new proto.MSG_SC_BTaskInfo { version = 1, is_full = true, cur_day = 7, complete_mission_num = 1 });
+            Panel panel = Open("OpenServiceTaskPanel");
+            Tap(Field<GameObject>(panel, "bt_final_award"));
+            Assert.IsType<proto.MSG_CS_GetFinalAward>(Connection.CacheMessage);
+
+            dispatcher.Execute(new proto.MSG_SC_BTaskInfo { version = 2, is_full = false, final_award = true });
+            dispatcher.Execute(new proto.MSG_SC_GetFinalAward { ret = proto.ErrorCode.SUCCESS });
+            Frames(5);
+            Assert.False(Field<GameObject>(panel, "bt_final_award").activeSelf);
+            Assert.Equal("Claimed", Field<GameObject>(panel, "bt_final_award_gray").GetComponentInChildren<UILabel>().text);
+        }
+
         // The activity push: its pictures are listed only while their activity runs; the panel
         // shows them one a tap and closes after the last.
         [Fact]
