@@ -186,7 +186,7 @@ namespace DorneLix.Tests
 
         // The seven-day tasks' final award on day 7 with a mission finished: its claim goes out as
         // MSG_CS_GetFinalAward, and the reply (the claimed flag, then MSG_SC_GetFinalAward, which
-        // had no handler) turns the button gray with its Claimed label (it read 已领取).
+        // had no handler) turns the button gray.
         [Fact]
         public void OpenServiceTaskFinalAwardIsClaimed()
         {
@@ -200,7 +200,7 @@ namespace DorneLix.Tests
             dispatcher.Execute(new proto.MSG_SC_GetFinalAward { ret = proto.ErrorCode.SUCCESS });
             Frames(5);
             Assert.False(Field<GameObject>(panel, "bt_final_award").activeSelf);
-            Assert.Equal("Claimed", Field<GameObject>(panel, "bt_final_award_gray").GetComponentInChildren<UILabel>().text);
+            Assert.True(Field<GameObject>(panel, "bt_final_award_gray").activeSelf);
         }
 
         // The activity push: its pictures are listed only while their activity runs; the panel

@@ -413,7 +413,7 @@ namespace DorneLix.UI
                     bt_final_award_gray.SetActive(gray);
 
                     if (lb_gray_final_btn != null)
-                        lb_gray_final_btn.text = (BeginnerMissionManager.Instance.FinalAwardFlag == false) ? StringTable.getValue("D_UI_OPEN_SERVICE_TASK_PANEL_2") : StringTable.getValue("D_UI_OPEN_SERVICE_TASK_PANEL_26");
+                        lb_gray_final_btn.text = (BeginnerMissionManager.Instance.FinalAwardFlag == false) ? "领取" : "已领取";
                 }
             }
             #endregion
