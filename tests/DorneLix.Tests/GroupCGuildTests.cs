@@ -447,6 +447,28 @@ namespace DorneLix.Tests
             Assert.Null(Connection.CacheMessage);
         }
 
+        // A force's accepted mission completed by the server: the panel reads the new accepted
+        // mission, so its count and the hand-in button show (before, it kept the old one: 0/1, Go).
+        [Fact]
+        public void PrestigeMissionCompletedShowsTheNewCountAndSubmit()
+        {
+            OpenPrestigeMap();
+            var info = new MSG_SC_PrestigeInfo { version = 2, world_prestige = 350, prestige = 120 };
+            info.accepted_mission_list.Add(new PrestigeAcceptedMissionInfo { mission = new MissionAcceptedInfo { id = 5002, state = MissionState.MISSION_STATE_RUNING, objects = { 0 } }, force = 1 });
+            Receive(info);
+            ui.StartCoroutine(ui.AsyncGetPanel(typeof(Panel).Assembly.GetType("DorneLix.UI.PrestigeMissionPanel", true), p => Call(p, "Open", HeroRace.HERO_RACE_GOBLIN)));
+            Frames(20);
+            Panel missions = Get("PrestigeMissionPanel");
+            Assert.Equal("0/1", Field<UILabel>(missions, "lb_mission_object").text);
+            var done = new MSG_SC_PrestigeInfo { version = 3, world_prestige = 350, prestige = 120 };
+            done.accepted_mission_list.Add(new PrestigeAcceptedMissionInfo { mission = new MissionAcceptedInfo { id = 5002, state = MissionState.MISSION_STATE_COMPLETED, objects = { 1 } }, force = 1 });
+            Receive(done);
+            Receive(new MSG_SC_MissionComplete { type = MissionType.MISSION_TYPE_PRESTIGE, id = 5002 });
+            Frames(10);
+            Assert.Equal("1/1", Field<UILabel>(missions, "lb_mission_object").text);
+            Assert.Equal("Hand in", Field<GameObject>(missions, "obj_go_button").GetComponentInChildren<UILabel>().text);
+        }
+
         // A force's package: the gift of a level the force reached is listed; taking it sends the
         // force and level, and once the server marks it taken the list has none left.
         [Fact]

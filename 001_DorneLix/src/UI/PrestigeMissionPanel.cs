@@ -138,6 +138,7 @@ namespace DorneLix.UI
         {
             if (mission_.TBMission.id == id)
             {
+                Init();
                 Refresh();
             }
         }
