@@ -454,6 +454,8 @@ namespace DorneLix.Tests
         {
             OpenPrestigeMap();
             var info = new MSG_SC_PrestigeInfo { version = 2, world_prestige = 350, prestige = 120 };
+            for (int force = 2; force < 5; force++)
+                info.force_list.Add(new PrestigeForceInfo { force = force, prestige = 40 });
             info.accepted_mission_list.Add(new PrestigeAcceptedMissionInfo { mission = new MissionAcceptedInfo { id = 5002, state = MissionState.MISSION_STATE_RUNING, objects = { 0 } }, force = 1 });
             Receive(info);
             ui.StartCoroutine(ui.AsyncGetPanel(typeof(Panel).Assembly.GetType("DorneLix.UI.PrestigeMissionPanel", true), p => Call(p, "Open", HeroRace.HERO_RACE_GOBLIN)));
