@@ -331,7 +331,7 @@ namespace DorneLix.UI
         {
             foreach (var item in dic_buildings_name)
             {
-                item.Value.gameObject.SetActive(UserManager.Instance.IsFuncOpen((FunctionID)item.Key));
+                item.Value.gameObject.SetActive(UserManager.Instance.IsFuncOpen((FunctionID)item.Key, false));
             }
         }
 
@@ -687,7 +687,7 @@ namespace DorneLix.UI
                 }
                 var function_record = TableManager.Instance.function_config_.GetRecord(item.Value);
                 SetBuildRed(dic_buildings_reds[item.Key], -1);
-                if (function_record != null && UserManager.Instance.IsFuncOpen((FunctionID)item.Value))
+                if (function_record != null && UserManager.Instance.IsFuncOpen((FunctionID)item.Value, false))
                 {
                     // The case handlers below either replace this new-function result or leave it
                     // as is.
