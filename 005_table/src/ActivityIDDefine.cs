@@ -108,17 +108,17 @@ namespace table
     /// </summary>
     [global::ProtoBuf.ProtoEnum(Name=@"ACTIVITY_ID_OCCUPATION_MUSHI", Value=47)]
     ACTIVITY_ID_OCCUPATION_MUSHI = 47,
-    // Named by the game code only. LUCKY_BARREL, KING_ORDER and ACHIEVEMENT are its names of
-    // BARREL, KING_ORDER and ACHIEVEMENT above (their pages are those activities' pages); where no
-    // Read/Write code gives a number the rest follow the members above.
+    // Named by the game code only. LUCKY_BARREL, KING_ORDER, ACHIEVEMENT and MONTH_CARD are its
+    // names of BARREL, KING_ORDER, ACHIEVEMENT and MONTH_CARD above (their pages are those
+    // activities' pages); where no Read/Write code gives a number the rest follow the members above.
     [global::ProtoBuf.ProtoEnum(Name=@"LUCKY_BARREL", Value=37)]
     LUCKY_BARREL = 37,
     [global::ProtoBuf.ProtoEnum(Name=@"KING_ORDER", Value=38)]
     KING_ORDER = 38,
     [global::ProtoBuf.ProtoEnum(Name=@"ACHIEVEMENT", Value=46)]
     ACHIEVEMENT = 46,
-    [global::ProtoBuf.ProtoEnum(Name=@"MONTH_CARD", Value=51)]
-    MONTH_CARD = 51,
+    [global::ProtoBuf.ProtoEnum(Name=@"MONTH_CARD", Value=24)]
+    MONTH_CARD = 24,
     [global::ProtoBuf.ProtoEnum(Name=@"REDEEM", Value=52)]
     REDEEM = 52,
     [global::ProtoBuf.ProtoEnum(Name=@"SIGN_IN", Value=53)]
