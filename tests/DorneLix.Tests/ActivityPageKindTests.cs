@@ -86,5 +86,34 @@ namespace DorneLix.Tests
             Assert.NotNull(adapter.StoreConfigRecord);
             Assert.Equal(4, adapter.StoreConfigRecord.items.Count);
         }
+
+        // The month card's tab (activity 24) follows the game login's enable_month_card: off, the
+        // events list leaves it out; on, it lists it.
+        [Fact]
+        public void MonthCardTabFollowsTheGameLogin()
+        {
+            Boot(new proto.ActivityInfo { id = 24, display = true, open = true, state = (proto.ActivityStateFlag)1 });
+            Type type = GameType("UI.ActivityNormalPanel");
+            try
+            {
+                foreach (bool on in new[] { false, true })
+                {
+                    GlobalVars.Instance.OpenMonthCard = on;
+                    ui.StartCoroutine(ui.AsyncGetPanel(type, p => Call(p, "Open", 24)));
+                    Frames(20);
+                    bool listed = false;
+                    Type slot = GameType("UI.SlotActivityNormalTab");
+                    foreach (Component tab in ui.GetPanel(type).gameObject.GetComponentsInChildren(slot, false))
+                        listed |= ((ActivityAdapter)slot.GetProperty("Data").GetValue(tab)).Record.id == 24;
+                    Assert.Equal(on, listed);
+                    ui.ClosePanel(type);
+                    Frames(5);
+                }
+            }
+            finally
+            {
+                GlobalVars.Instance.OpenMonthCard = true;
+            }
+        }
     }
 }
