@@ -584,32 +584,32 @@ namespace table
         /// </summary>
         [global::ProtoBuf.ProtoEnum(Name=@"STAGE_EVALUTE_DESTORY_ALL_TRAP", Value=11)]
         STAGE_EVALUTE_DESTORY_ALL_TRAP = 11,
-        // Named by the game code only; where no Read/Write code gives a number they follow the
-        // members above.
-        [global::ProtoBuf.ProtoEnum(Name=@"NO_HERO_KILLED", Value=12)]
-        NO_HERO_KILLED = 12,
-        [global::ProtoBuf.ProtoEnum(Name=@"KILL_ALL_MONSTER", Value=13)]
-        KILL_ALL_MONSTER = 13,
-        [global::ProtoBuf.ProtoEnum(Name=@"TIME_LIMIT", Value=14)]
-        TIME_LIMIT = 14,
-        [global::ProtoBuf.ProtoEnum(Name=@"OPEN_ALL_TREASURE_CHEST", Value=15)]
-        OPEN_ALL_TREASURE_CHEST = 15,
-        [global::ProtoBuf.ProtoEnum(Name=@"HERO_NUM_LIMIT", Value=16)]
-        HERO_NUM_LIMIT = 16,
-        [global::ProtoBuf.ProtoEnum(Name=@"NO_NEGATIVE_CONDITION", Value=17)]
-        NO_NEGATIVE_CONDITION = 17,
-        [global::ProtoBuf.ProtoEnum(Name=@"AVOID_ALL_TRAPS", Value=18)]
-        AVOID_ALL_TRAPS = 18,
-        [global::ProtoBuf.ProtoEnum(Name=@"HERO_CLASS", Value=19)]
-        HERO_CLASS = 19,
-        [global::ProtoBuf.ProtoEnum(Name=@"FINISH_STAGE", Value=20)]
-        FINISH_STAGE = 20,
-        [global::ProtoBuf.ProtoEnum(Name=@"TEAM_KILL_COUNT", Value=21)]
-        TEAM_KILL_COUNT = 21,
-        [global::ProtoBuf.ProtoEnum(Name=@"HERO_HP", Value=22)]
-        HERO_HP = 22,
-        [global::ProtoBuf.ProtoEnum(Name=@"DESTROY_RIG", Value=23)]
-        DESTROY_RIG = 23
+        // Named by the game code only: BattleEvaluation's names of the rules above, in their order
+        // (HERO_UNDEAD 0 .. DESTORY_ALL_TRAP 11), which the stage_evalute rows' type holds.
+        [global::ProtoBuf.ProtoEnum(Name=@"NO_HERO_KILLED", Value=0)]
+        NO_HERO_KILLED = 0,
+        [global::ProtoBuf.ProtoEnum(Name=@"KILL_ALL_MONSTER", Value=1)]
+        KILL_ALL_MONSTER = 1,
+        [global::ProtoBuf.ProtoEnum(Name=@"TIME_LIMIT", Value=2)]
+        TIME_LIMIT = 2,
+        [global::ProtoBuf.ProtoEnum(Name=@"OPEN_ALL_TREASURE_CHEST", Value=3)]
+        OPEN_ALL_TREASURE_CHEST = 3,
+        [global::ProtoBuf.ProtoEnum(Name=@"HERO_NUM_LIMIT", Value=4)]
+        HERO_NUM_LIMIT = 4,
+        [global::ProtoBuf.ProtoEnum(Name=@"NO_NEGATIVE_CONDITION", Value=5)]
+        NO_NEGATIVE_CONDITION = 5,
+        [global::ProtoBuf.ProtoEnum(Name=@"AVOID_ALL_TRAPS", Value=6)]
+        AVOID_ALL_TRAPS = 6,
+        [global::ProtoBuf.ProtoEnum(Name=@"HERO_CLASS", Value=7)]
+        HERO_CLASS = 7,
+        [global::ProtoBuf.ProtoEnum(Name=@"FINISH_STAGE", Value=8)]
+        FINISH_STAGE = 8,
+        [global::ProtoBuf.ProtoEnum(Name=@"TEAM_KILL_COUNT", Value=9)]
+        TEAM_KILL_COUNT = 9,
+        [global::ProtoBuf.ProtoEnum(Name=@"HERO_HP", Value=10)]
+        HERO_HP = 10,
+        [global::ProtoBuf.ProtoEnum(Name=@"DESTROY_RIG", Value=11)]
+        DESTROY_RIG = 11
     }
   
     /// <summary>

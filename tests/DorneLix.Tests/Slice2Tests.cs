@@ -208,6 +208,21 @@ namespace DorneLix.Tests
             Assert.Equal(2, fired);
         }
 
+        // A stage's goals are made from its stage_evalute rows' type, a rule's number (0 no hero
+        // killed, 2 a time limit, 4 a hero count limit, 8 finishing the stage, 11 destroying the
+        // rigs): each gets its goal, none is left out.
+        [Fact]
+        public void StageEvaluteRowTypesMakeTheirGoals()
+        {
+            MethodInfo make = typeof(BattleEvaluation).GetMethod("New", BindingFlags.Static | BindingFlags.NonPublic);
+            System.Func<int, object> goal = type => make.Invoke(null, new object[] { (table.StageEvaluteType)type });
+            Assert.IsType<NoHeroKilled>(goal(0));
+            Assert.IsType<TimeLimit>(goal(2));
+            Assert.IsType<HeroNumLimit>(goal(4));
+            Assert.IsType<FinishStage>(goal(8));
+            Assert.IsType<DestroyAllAttackableRigs>(goal(11));
+        }
+
         // GameEvent: a trap's negative effect accepted by the player's hero is published, and the
         // "avoid all traps" goal hears it; a monster's hit does not count, and once the goal is
         // gone from the battle it hears nothing.
