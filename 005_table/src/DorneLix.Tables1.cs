@@ -993,28 +993,31 @@ namespace table
         /// </summary>
         [global::ProtoBuf.ProtoEnum(Name=@"VIP_ID_SIGN", Value=42)]
         VIP_ID_SIGN = 42,
-        // Named by the game code only; where no Read/Write code gives a number they follow the
-        // members above.
+        // Named by the game code only. VIPTREASURE_BAYTIMES and VIPID_TREASURE_BAY_TIMES (the bay's
+        // opens), VIP_ID_LUCKY_CASK (the barrels' daily opens), VIP_ID_ARENA_TIMES (the arena's
+        // bought challenges) and RedPocket are its names of TREASURE_BAY_OPEN_TIMES, BARREL_TIME_LIMIT,
+        // ARENA_RESET_BUY_TIMES and REDBAG above and take their numbers; where no Read/Write code
+        // gives a number the rest follow the members above.
         [global::ProtoBuf.ProtoEnum(Name=@"VID_BAL_CLONE_NUM", Value=43)]
         VID_BAL_CLONE_NUM = 43,
-        [global::ProtoBuf.ProtoEnum(Name=@"VIPTREASURE_BAYTIMES", Value=44)]
-        VIPTREASURE_BAYTIMES = 44,
+        [global::ProtoBuf.ProtoEnum(Name=@"VIPTREASURE_BAYTIMES", Value=15)]
+        VIPTREASURE_BAYTIMES = 15,
         [global::ProtoBuf.ProtoEnum(Name=@"VIPDILIVERYGET", Value=45)]
         VIPDILIVERYGET = 45,
         [global::ProtoBuf.ProtoEnum(Name=@"VITAL_CRIT", Value=46)]
         VITAL_CRIT = 46,
-        [global::ProtoBuf.ProtoEnum(Name=@"VIP_ID_LUCKY_CASK", Value=47)]
-        VIP_ID_LUCKY_CASK = 47,
+        [global::ProtoBuf.ProtoEnum(Name=@"VIP_ID_LUCKY_CASK", Value=36)]
+        VIP_ID_LUCKY_CASK = 36,
         [global::ProtoBuf.ProtoEnum(Name=@"VIP_GET_PACKAGE", Value=48)]
         VIP_GET_PACKAGE = 48,
-        [global::ProtoBuf.ProtoEnum(Name=@"VIP_ID_ARENA_TIMES", Value=49)]
-        VIP_ID_ARENA_TIMES = 49,
-        [global::ProtoBuf.ProtoEnum(Name=@"VIPID_TREASURE_BAY_TIMES", Value=50)]
-        VIPID_TREASURE_BAY_TIMES = 50,
+        [global::ProtoBuf.ProtoEnum(Name=@"VIP_ID_ARENA_TIMES", Value=7)]
+        VIP_ID_ARENA_TIMES = 7,
+        [global::ProtoBuf.ProtoEnum(Name=@"VIPID_TREASURE_BAY_TIMES", Value=15)]
+        VIPID_TREASURE_BAY_TIMES = 15,
         [global::ProtoBuf.ProtoEnum(Name=@"NO_ID", Value=51)]
         NO_ID = 51,
-        [global::ProtoBuf.ProtoEnum(Name=@"RedPocket", Value=52)]
-        RedPocket = 52,
+        [global::ProtoBuf.ProtoEnum(Name=@"RedPocket", Value=32)]
+        RedPocket = 32,
         [global::ProtoBuf.ProtoEnum(Name=@"RandomPackageID", Value=53)]
         RandomPackageID = 53,
         [global::ProtoBuf.ProtoEnum(Name=@"VT_PH_REVIVE_NUM", Value=54)]
