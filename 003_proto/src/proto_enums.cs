@@ -57,7 +57,9 @@ namespace proto
         ACTIVITY_STATE_OPEN = 1,
 
         // An activity's state on the wire (ActivityInfo.state, which the serializer reads as 0, 1
-        // or 2): not started, running, ended.
+        // or 2): not started, running, ended. NOT_OPEN (the royal store's icon), ASF_CeaseFire
+        // (about to start) and kWaiting (not started) are the first, ASF_Starting (the team
+        // create's list) the second, ASF_Expiry, kFinished and FINISH (ended) the third.
         [global::ProtoBuf.ProtoEnum(Name=@"ASF_STATE_START", Value=1)]
         ASF_STATE_START = 1,
 
@@ -67,16 +69,16 @@ namespace proto
         [global::ProtoBuf.ProtoEnum(Name=@"ASF_STATE_END", Value=2)]
         ASF_STATE_END = 2,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"NOT_OPEN", Value=12)]
-        NOT_OPEN = 12,
+        [global::ProtoBuf.ProtoEnum(Name=@"NOT_OPEN", Value=0)]
+        NOT_OPEN = 0,
 
         // The guild expedition's names of the wire's states: ASF_INIT and AS_not_open not started,
         // AS_on running, AS_finish ended.
         [global::ProtoBuf.ProtoEnum(Name=@"ASF_INIT", Value=0)]
         ASF_INIT = 0,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"ASF_Starting", Value=14)]
-        ASF_Starting = 14,
+        [global::ProtoBuf.ProtoEnum(Name=@"ASF_Starting", Value=1)]
+        ASF_Starting = 1,
 
         [global::ProtoBuf.ProtoEnum(Name=@"AS_on", Value=1)]
         AS_on = 1,
@@ -87,11 +89,11 @@ namespace proto
         [global::ProtoBuf.ProtoEnum(Name=@"not_open", Value=17)]
         not_open = 17,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"ASF_CeaseFire", Value=18)]
-        ASF_CeaseFire = 18,
+        [global::ProtoBuf.ProtoEnum(Name=@"ASF_CeaseFire", Value=0)]
+        ASF_CeaseFire = 0,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"ASF_Expiry", Value=19)]
-        ASF_Expiry = 19,
+        [global::ProtoBuf.ProtoEnum(Name=@"ASF_Expiry", Value=2)]
+        ASF_Expiry = 2,
 
         [global::ProtoBuf.ProtoEnum(Name=@"AS_not_open", Value=0)]
         AS_not_open = 0,
@@ -99,14 +101,14 @@ namespace proto
         [global::ProtoBuf.ProtoEnum(Name=@"AS_finish", Value=2)]
         AS_finish = 2,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"kWaiting", Value=22)]
-        kWaiting = 22,
+        [global::ProtoBuf.ProtoEnum(Name=@"kWaiting", Value=0)]
+        kWaiting = 0,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"kFinished", Value=23)]
-        kFinished = 23,
+        [global::ProtoBuf.ProtoEnum(Name=@"kFinished", Value=2)]
+        kFinished = 2,
 
-        [global::ProtoBuf.ProtoEnum(Name=@"FINISH", Value=24)]
-        FINISH = 24
+        [global::ProtoBuf.ProtoEnum(Name=@"FINISH", Value=2)]
+        FINISH = 2
     }
 
     [global::ProtoBuf.ProtoContract(Name=@"ActorGoodsMainType")]
