@@ -115,5 +115,20 @@ namespace DorneLix.Tests
                 GlobalVars.Instance.OpenMonthCard = true;
             }
         }
+
+        // The team create's list holds the team activities the wire says are running (state 1):
+        // Twin Raid (activity 4) gets its slot.
+        [Fact]
+        public void TeamCreateListsARunningTeamActivity()
+        {
+            Boot(new proto.ActivityInfo { id = 4, display = true, open = true, state = (proto.ActivityStateFlag)1 });
+            Type type = GameType("UI.TeamCreateSelectedPanel");
+            ui.StartCoroutine(ui.AsyncGetPanel(type, p => Call(p, "Open", 4, 0)));
+            Frames(20);
+            bool listed = false;
+            foreach (Component slot in ui.GetPanel(type).gameObject.GetComponentsInChildren(GameType("UI.SlotTeamCreatSelectedItem"), false))
+                listed |= slot.gameObject.name == "slot04";
+            Assert.True(listed);
+        }
     }
 }
