@@ -311,15 +311,16 @@ namespace table
     RESOURCE_ZXSH = 56,
     [global::ProtoBuf.ProtoEnum(Name=@"AWARD_TYPE_EQUIP", Value=57)]
     AWARD_TYPE_EQUIP = 57,
-    [global::ProtoBuf.ProtoEnum(Name=@"ITEM_HERO", Value=58)]
-    ITEM_HERO = 58,
+    [global::ProtoBuf.ProtoEnum(Name=@"ITEM_HERO", Value=6)]
+    ITEM_HERO = 6,
     [global::ProtoBuf.ProtoEnum(Name=@"ITEM_NULL", Value=59)]
     ITEM_NULL = 59,
-    // A prop as King's Order's requested items name it: AWARD_TYPE_PROP_ITEM's number.
+    // A prop, equipment and hero as King's Order's requested items and order heroes name them
+    // (its table's codes 1, 0 and 2): AWARD_TYPE_PROP_ITEM's, EQUIP_ITEM's and HERO's numbers.
     [global::ProtoBuf.ProtoEnum(Name=@"ITEM_PROP", Value=4)]
     ITEM_PROP = 4,
-    [global::ProtoBuf.ProtoEnum(Name=@"ITEM_EQUIPMENT", Value=61)]
-    ITEM_EQUIPMENT = 61,
+    [global::ProtoBuf.ProtoEnum(Name=@"ITEM_EQUIPMENT", Value=5)]
+    ITEM_EQUIPMENT = 5,
     [global::ProtoBuf.ProtoEnum(Name=@"Null", Value=62)]
     Null = 62,
     [global::ProtoBuf.ProtoEnum(Name=@"Other", Value=63)]
