@@ -94,6 +94,7 @@ namespace DorneLix.Tests
         {
             Boot(new proto.ActivityInfo { id = 24, display = true, open = true, state = (proto.ActivityStateFlag)1 });
             Type type = GameType("UI.ActivityNormalPanel");
+            Type slot = GameType("UI.SlotActivityNormalTab");
             try
             {
                 foreach (bool on in new[] { false, true })
@@ -102,7 +103,6 @@ namespace DorneLix.Tests
                     ui.StartCoroutine(ui.AsyncGetPanel(type, p => Call(p, "Open", 24)));
                     Frames(20);
                     bool listed = false;
-                    Type slot = GameType("UI.SlotActivityNormalTab");
                     foreach (Component tab in ui.GetPanel(type).gameObject.GetComponentsInChildren(slot, false))
                         listed |= ((ActivityAdapter)slot.GetProperty("Data").GetValue(tab)).Record.id == 24;
                     Assert.Equal(on, listed);
