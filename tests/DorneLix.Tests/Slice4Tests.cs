@@ -416,7 +416,8 @@ namespace DorneLix.Tests
                 Assert.True(RunUntil(() => worker.downloadedSize > 0));
                 worker.Cancel();
                 release.Set();
-                Assert.True(RunUntil(() => worker.IsComplete));
+                // The worker marks the transfer ended before it calls the finish delegate.
+                Assert.True(RunUntil(() => worker.IsComplete && slowEnd != DownloadBase.eDownloadState.Undefiend));
                 Assert.Equal(DownloadBase.eDownloadState.DownloadFileCancel, slowEnd);
             }
             finally
