@@ -211,6 +211,7 @@ namespace DorneLix
                     }
                     Instance.achieveInfo.respect_total_times = message.respect_total_times;
                     Instance.achieveInfo.respected_times = message.respected_times;
+                    Instance.achieveInfo.respected_total_times = message.respected_total_times;
                     Instance.achieveInfo.respected_total_timesSpecified = message.respected_total_timesSpecified;
                     Instance.achieveInfo.respected_award_flag = message.respected_award_flag;
                 }
@@ -328,7 +329,7 @@ namespace DorneLix
                 }
                 else if (record.order == 1)
                 {
-                    if (achieve_info.cnt <= record.cnt)
+                    if (achieve_info.cnt <= record.cnt && achieve_info.cnt != 0)
                     {
                         return eGetAwardType.can_get;
                     }
