@@ -34,7 +34,7 @@ namespace DorneLix
         {
             // The chosen barrel comes in cmd_params[0]; it is stored and forwarded to page 37 of
             // the normal panel, if that page exists.
-            if(cmd.cmd_id == (int)ActivityCommandType.ACT_REWARD)
+            if(ret == 0 && cmd.cmd_id == (int)ActivityCommandType.ACT_REWARD)
             {
                 barrel_index = (int)cmd.cmd_params[0];
 
