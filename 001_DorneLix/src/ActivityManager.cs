@@ -358,6 +358,7 @@ namespace DorneLix
                 }
             }
 
+            adapter_limit_store_list = new List<ActivityAdapter>();
             for (int i = 0; i < ActivityInfo.infos.Count; i++)
             {
                 var adapter = ActivityAdapter.Create((uint)ActivityInfo.infos[i].id);
@@ -368,8 +369,8 @@ namespace DorneLix
                     if (adapter.Record != null)
                     {
                         // For flash sales, the Create adapter goes into LimitStoreList while the
-                        // map holds a separate ActivityAdapterFlashSale. LimitStoreList is emptied
-                        // only by CleanUp.
+                        // map holds a separate ActivityAdapterFlashSale. LimitStoreList is rebuilt
+                        // on every message.
                         if (adapter.Record.config_type == (int)(ActivityConfigEnum.ACTIVITY_CONFIG_TYPE_FLSAH_SALE))
                         {
                             adapter_limit_store_list.Add(adapter);
