@@ -91,14 +91,13 @@ namespace DorneLix
                 UIManager.Instance.GetPanel<ActivityNormalPanel>().RefreshTab(false, false);
 
                 GameObject page = UIManager.Instance.GetPanel<ActivityNormalPanel>().GetPage((int)activity_tab.TRAINING_MANUAL);
-                if (page == null)
+                if (page != null)
                 {
-                    return;
-                }
-                ActivityTRainningMannalPage trainnig_manual_page = page.GetComponent<ActivityTRainningMannalPage>();
-                if (trainnig_manual_page != null)
-                {
-                    trainnig_manual_page.RefreshData();
+                    ActivityTRainningMannalPage trainnig_manual_page = page.GetComponent<ActivityTRainningMannalPage>();
+                    if (trainnig_manual_page != null)
+                    {
+                        trainnig_manual_page.RefreshData();
+                    }
                 }
             }
             if (UIManager.Instance.IsPanelVisible<TrainningMannalAwardPanel>())
