@@ -118,7 +118,8 @@ namespace DorneLix
                 cbOnLoadFinish(sceneObj);
             // Passing false keeps the assets already taken from the bundle alive in the loaded
             // scene object.
-            ab.Unload(false);
+            if (ab != null)
+                ab.Unload(false);
             wwwCommon.Dispose();
             wwwCommon = null;
             GameEvent.Fire(EventID.UpdateLoadingStep, 3f / 100, 0.5f);
@@ -583,8 +584,13 @@ namespace DorneLix
                 loadList.Clear();
 
                 //遍历字典，搜索处于未加载状态的
-                lock (threadLoadLock)
+                object lockObj = threadLoadLock;
+                if (lockObj == null)
+                    break;
+                lock (lockObj)
                 {
+                    if (threadLoadLock != lockObj || threadLoadResDic == null)
+                        break;
                     foreach (var keyvalue in threadLoadResDic)
                     {
                         if (!keyvalue.Value.loading)
@@ -629,15 +635,19 @@ namespace DorneLix
         /// </summary>
         public static void ClearPreloadResData()
         {
-            if (threadLoadLock != null)
+            object lockObj = threadLoadLock ?? new object();
+            lock (lockObj)
             {
-                threadLoadLock = null;
-            }
+                if (threadLoadLock != null)
+                {
+                    threadLoadLock = null;
+                }
 
-            if (threadLoadResDic != null)
-            {
-                threadLoadResDic.Clear();
-                threadLoadResDic = null;
+                if (threadLoadResDic != null)
+                {
+                    threadLoadResDic.Clear();
+                    threadLoadResDic = null;
+                }
             }
         }
 
