@@ -8,7 +8,7 @@ using DorneLix.UI;
 /// </summary>
 public class CharacterRotation : MonoBehaviour {
 
-    void FixedUpdate()
+    void Update()
     {
         Rotation();
     }
