@@ -576,7 +576,8 @@ namespace DorneLix
 
         public IEnumerator BackToColosseum_Finished(object param = null)
         {
-            int phase_now = ColosseumManager.Instance.DoorList[cache_param_.gate_id].battle_phase;
+            int door_index = ColosseumManager.Instance.DoorList.FindIndex(d => d.DoorInfo != null && d.DoorInfo.gate_id == cache_param_.gate_id);
+            int phase_now = door_index >= 0 ? ColosseumManager.Instance.DoorList[door_index].battle_phase : 0;
             PitPhasesRecord phase_record = TableManager.Instance.pit_phases_.GetRecord(PitPhasesMeta.get_map_key(cache_param_.gate_id, phase_now));
 
             // The checkpoint panel reopens only for type 0 phases. It receives the list index of
