@@ -327,6 +327,7 @@ namespace DorneLix
 							{
                                 UnityEngine.Debug.LogError("write disk data serialize failed " + ex.ToString());
 							}
+							throw;
 						}
 						// write data to disk
 						// force write the data to file
