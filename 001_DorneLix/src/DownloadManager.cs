@@ -607,8 +607,11 @@ namespace DorneLix {
 				if (cbInfo.down_group.type == DownloadType.DynamicDownload)
 				{
 					Debug.Log(string.Format("DynamicDownload finished : {0}", name));
-					if (mStartWorkingList.Contains(cbInfo.worker))
-						mStartWorkingList.Remove(cbInfo.worker);
+					lock(m_callback_lock)
+					{
+						if (mStartWorkingList.Contains(cbInfo.worker))
+							mStartWorkingList.Remove(cbInfo.worker);
+					}
 				}
 			}
 
@@ -660,9 +663,10 @@ namespace DorneLix {
 			{
 				// Groups sharing this url get the same result, because IsDownloading kept them
 				// from starting a worker of their own.
-				for(int i= 0;i< m_down_group_list.Count;++i)
+				List<DownloadFileGroup> groups = new List<DownloadFileGroup>(m_down_group_list);
+				for(int i= 0;i< groups.Count;++i)
 				{
-					DownloadFileGroup dfg = m_down_group_list[i];
+					DownloadFileGroup dfg = groups[i];
 					if(dfg == cbInfo.down_group)continue;
 					if(!dfg.ContainsFile(_url))continue;
 					dfg.UpdateFile(_url, cbInfo.file_state);
