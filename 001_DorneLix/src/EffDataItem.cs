@@ -1,5 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
+using System.Globalization;
 
 /// <summary>
 /// One effect part (bind frames, transform text, meshes and materials) plus its comma-delimited
@@ -227,7 +228,7 @@ public class EffDataItem
 				if(vecss != null && vecss.Length == 3){
 					string[] vecs = vecss[0].Split("$".ToCharArray());
 					if(vecs != null && vecs.Length == 3){
-						_transPos = new Vector3(float.Parse(vecs[0]),float.Parse(vecs[1]),float.Parse(vecs[2]));
+						_transPos = new Vector3(float.Parse(vecs[0], CultureInfo.InvariantCulture),float.Parse(vecs[1], CultureInfo.InvariantCulture),float.Parse(vecs[2], CultureInfo.InvariantCulture));
 					}
 				}
 			}
@@ -246,7 +247,7 @@ public class EffDataItem
 				if(vecss != null && vecss.Length == 3){
 					string[] vecs = vecss[1].Split("$".ToCharArray());                    
 					if(vecs != null && vecs.Length == 3){
-						_transRot = Quaternion.Euler(new Vector3(float.Parse(vecs[0]),float.Parse(vecs[1]),float.Parse(vecs[2])));
+						_transRot = Quaternion.Euler(new Vector3(float.Parse(vecs[0], CultureInfo.InvariantCulture),float.Parse(vecs[1], CultureInfo.InvariantCulture),float.Parse(vecs[2], CultureInfo.InvariantCulture)));
 					}
 				}
 			}			
@@ -265,7 +266,7 @@ public class EffDataItem
 				if(vecss != null && vecss.Length == 3){
 					string[] vecs = vecss[2].Split("$".ToCharArray());      
 					if(vecs != null && vecs.Length == 3){
-						_transScale = new Vector3(float.Parse(vecs[0]),float.Parse(vecs[1]),float.Parse(vecs[2]));
+						_transScale = new Vector3(float.Parse(vecs[0], CultureInfo.InvariantCulture),float.Parse(vecs[1], CultureInfo.InvariantCulture),float.Parse(vecs[2], CultureInfo.InvariantCulture));
 					}
 				}
 			}
@@ -285,26 +286,26 @@ public class EffDataItem
 		}
 		
 		try {
-			str += trans.localPosition.x;
+			str += trans.localPosition.x.ToString(CultureInfo.InvariantCulture);
 			str += "$";
-			str += trans.localPosition.y;
+			str += trans.localPosition.y.ToString(CultureInfo.InvariantCulture);
 			str += "$";
-			str += trans.localPosition.z;
+			str += trans.localPosition.z.ToString(CultureInfo.InvariantCulture);
 			str += "&";
 			
-			str += trans.localRotation.eulerAngles.x;
+			str += trans.localRotation.eulerAngles.x.ToString(CultureInfo.InvariantCulture);
 			str += "$";
-			str += trans.localRotation.eulerAngles.y;
+			str += trans.localRotation.eulerAngles.y.ToString(CultureInfo.InvariantCulture);
 			str += "$";
-			str += trans.localRotation.eulerAngles.z;
+			str += trans.localRotation.eulerAngles.z.ToString(CultureInfo.InvariantCulture);
 			str += "&";
 			
 			
-			str += trans.localScale.x;
+			str += trans.localScale.x.ToString(CultureInfo.InvariantCulture);
 			str += "$";
-			str += trans.localScale.y;
+			str += trans.localScale.y.ToString(CultureInfo.InvariantCulture);
 			str += "$";
-			str += trans.localScale.z;
+			str += trans.localScale.z.ToString(CultureInfo.InvariantCulture);
 		} catch (System.Exception ex) {
 			UtilLog.LogError("exception ex = " + ex);	
 		}
@@ -430,7 +431,7 @@ public class EffDataItem
 			if (strs [2] == "#") {
 				item.effFream = INVALID_BIND_FREAM;
 			} else {
-				string[] fstrs = strs [2].Split ("&".ToCharArray ());
+				string[] fstrs = strs [2].Split ("&".ToCharArray (), System.StringSplitOptions.RemoveEmptyEntries);
 				List<int> frames = new List<int> ();
 				foreach (string str in fstrs) {
 					frames.Add (int.Parse (str));
