@@ -26,6 +26,18 @@ public class EmotionPanel : MonoBehaviour
         // Every message gets a new ChatCell under this panel.
         GameObject item = DorneLix.UI.UICommon.InstantiatePrefab(ChatCell, transform, 1, 0, 0);
         item.gameObject.SetActive(true);
+        // Keep only the newest MaxCount message cells under this panel.
+        int cells = 0;
+        for (int i = transform.childCount - 1; i >= 0; i--)
+        {
+            Transform child = transform.GetChild(i);
+            if (child.gameObject == ChatCell || child.GetComponent<EmotionItem>() == null) continue;
+            if (++cells > MaxCount)
+            {
+                child.parent = null;
+                Destroy(child.gameObject);
+            }
+        }
         EmotionItem cell = item.GetComponent<EmotionItem>();
         if (cell != null)
         {
