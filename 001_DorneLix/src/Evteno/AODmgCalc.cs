@@ -86,7 +86,7 @@ public class AODmgCalc : EvtenoObject
 		float baseElemBonuse = ElementBonusRevise(e);
 		float baseClassBonus = ClassBonusRevise(e);
 		
-		bns = baseElemBonuse + baseClassBonus;
+		bns = baseElemBonuse * baseClassBonus;
 		float percentageBonus = PercentageRevise(e);
 
 		// 伤害修正
@@ -254,7 +254,7 @@ public class AODmgCalc : EvtenoObject
 
 		// 元素克制计算
 		table.ElementVsChartRecord record = TableManager.Instance.element_vs_chart_.GetRecord(e.ctx.elementType);
-		float eleClassVs = record.ele[(int)attr.elementType];
+		float eleClassVs = null != record ? record.ele[(int)attr.elementType] : 1f;
 		float elementIncrease = e.ctx.RealtimeFloatAttr(Attr.IncreaseElementDamageRate);
 		float elementDamageRaw = (eleBase * e.eleFactor * elementIncrease + e.eleDamage) * eleClassVs;
 		float decreaseElementDamageRate = 1f - attr.GetFloatAttr(Attr.DecreaseElementDamageRate);
