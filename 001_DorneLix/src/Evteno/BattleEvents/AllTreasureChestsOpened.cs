@@ -44,7 +44,7 @@ namespace DorneLix.Evteno.BattleEvents
 
         public override void Deactive()
         {
-            for (int i = 0; i < m_treasureChests.Count; ++i)
+            for (int i = 0; m_treasureChests != null && i < m_treasureChests.Count; ++i)
             {
                 m_treasureChests[i].rig.InternalUnsubscribe(Rig.Event.OnDeactivate, OnTreasureChestDeactivate);
             }
