@@ -57,7 +57,7 @@ namespace DorneLix.Evteno.BattleEvents
             var root = SceneWidgets.SceneWidgetManager.Instance.root;
             var cfScore = root.FindWidget<SceneWidgets.ConflictZoneScore>();
             // Starting at -1 lets a score of zero win. A score equal to the best seen so far
-            // returns -1 at once; for example, 5 then 5 gives -1.
+            // marks a tie, which a later higher score clears; for example, 5 then 5 gives -1.
             int highestScore = -1;
             int defenderCamp = -1;
             for (int i = 0; i < cfScore.factionScores.Count; ++i)
@@ -70,7 +70,7 @@ namespace DorneLix.Evteno.BattleEvents
                 }
                 else if (score.score == highestScore)
                 {
-                    return -1;
+                    defenderCamp = -1;
                 }
             }
             return defenderCamp;
@@ -127,7 +127,7 @@ namespace DorneLix.Evteno.BattleEvents
                 }
                 else if (faction.Value == max)
                 {
-                    return -1;
+                    campAtMax = -1;
                 }
             }
             return campAtMax;
