@@ -102,8 +102,15 @@ namespace DorneLix.Evteno.BattleEvents
         // 清空列表
         public void Clear()
         {
-            // This also resets tableId to -1. Children are only removed from the list.
+            // This also resets tableId to -1. Children of an active set are deactivated and detached
+            // before they are removed from the list.
             tableId = -1;
+            for (int i = 0; i < eventNodes.Count; ++i)
+            {
+                if (mActive)
+                    eventNodes[i].Deactive();
+                eventNodes[i].onResultChanged -= OnNodeResultChanged;
+            }
             eventNodes.Clear();
         }
 
