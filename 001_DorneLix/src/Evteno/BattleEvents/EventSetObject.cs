@@ -15,6 +15,8 @@ namespace DorneLix.Evteno.BattleEvents
         {
             // Clearing first leaves the set empty when the id has no record. The callback replaces
             // any earlier one instead of adding to it.
+            if (eventSet.active)
+                eventSet.Deactive();
             eventSet.Clear();
             eventSet.Init(id, gameObject);
             eventSet.onResultChanged = onResultChanged;
