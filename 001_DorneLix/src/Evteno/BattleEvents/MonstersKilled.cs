@@ -71,15 +71,15 @@ namespace DorneLix.Evteno.BattleEvents
 
 		public override void Deactive()
 		{
-			if(monsterGroups.Count>0)
+			rigRoot.ForEach<MonsterSpawnpoint>((msp)=>
 			{
-				rigRoot.ForEach<MonsterSpawnpoint>((msp)=>
+				if(monsterGroups.Count==0 || monsterGroups.Contains(msp.groupId))
 				{
 					msp.rig.InternalUnsubscribe(
 						Rig.Event.OnMonsterDead,
 						OnMonsterDying);
-				});
-			}
+				}
+			});
 		}
 
 
