@@ -82,7 +82,7 @@ namespace DorneLix.Evteno
             color = mCollideWith.Count > 0 ? Color.red : Color.green;
 
             // Deactivated colliders send no OnTriggerExit, so they are dropped here.
-            mCollideWith.RemoveAll(c => !c.gameObject.activeInHierarchy);
+            mCollideWith.RemoveAll(c => c == null || !c.gameObject.activeInHierarchy);
         }
 
         void OnTriggerEnter(Collider other)
