@@ -329,14 +329,15 @@ namespace DorneLix.Evteno {
 		}
 
 		private void CollectMats() {
-			// Materials are gathered only while mMats is null. Reading Renderer.materials gives
+			// Materials are gathered again on each call, into the same list. Reading Renderer.materials gives
 			// this renderer its own material instances, so the colour setters affect this
 			// character alone.
 			if(mMats == null) {
 				mMats = new List<Material>();
-				for(var i = 0; i < renderers.Count; ++i) {
-					mMats.AddRange(renderers[i].materials);
-				}
+			}
+			mMats.Clear();
+			for(var i = 0; i < renderers.Count; ++i) {
+				mMats.AddRange(renderers[i].materials);
 			}
 		}
 
@@ -359,6 +360,7 @@ namespace DorneLix.Evteno {
 		#region WeaponManagement
 		private void ClearWeapon() {
 			for(var i = 0; i < m_weaponObjects.Count; ++i) {
+				renderers.Remove(m_weaponObjects[i].GetComponentInChildren<Renderer>());
 				SpawnPoolManager.Instance.weaponPool.DespawnToPool(m_weaponObjects[i]);
 			}
 			m_weaponObjects.Clear();
