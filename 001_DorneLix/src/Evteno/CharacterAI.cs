@@ -137,7 +137,7 @@ namespace DorneLix.Evteno {
 
 					// Any exception sets hasError, which stops this character thinking until a
 					// despawn resets it.
-					var rig = mRigs[mAiIndex];
+					var rig = mAiIndex >= 0 ? mRigs[mAiIndex] : null;
 					if(null != rig && !hasError) {
 						try {
 							rig.AI.UpdateTime();
