@@ -173,7 +173,12 @@ namespace DorneLix.Evteno
         public int UpdateEffectColor(int key, int debuffType)
         {
             this.RemoveEffectColor(key, false);
-            return (this.AddEffectColor(debuffType));
+            int newKey = this.AddEffectColor(debuffType);
+            if (newKey < 0)
+            {
+                this.character.overlayColor             = this.currentColor;
+            }
+            return (newKey);
         }
         #endregion
 
