@@ -283,7 +283,9 @@ namespace DorneLix.Evteno
         public static void SwapController(Character left, Character right)
         {
             ControllerBase controller = left.controller.controller;
-            left.controller.controller = right.controller.controller;
+            ControllerBase other = right.controller.controller;
+            right.controller.controller = null;
+            left.controller.controller = other;
             right.controller.controller = controller;
         }
 
