@@ -94,6 +94,7 @@ namespace DorneLix.Evteno {
             }
             else if(status > NetConnectionStatus.Connected) {
                 mConnected = false;
+                mConnectFailed = true;
             }
             string reason = message.ReadString();
             Debug.Log(string.Format("connection({0}) status changed: {1}:{2}", message.SenderEndPoint, status, reason));
@@ -129,17 +130,19 @@ namespace DorneLix.Evteno {
         }
         private NetClient mClient;
         private bool      mConnected;
+        private bool      mConnectFailed;
         private IEnumerator ConnectingToLockedStepServer() {
             // Any earlier client is shut down before a new one replaces it.
             Disconnect();
+            mConnectFailed = false;
             NetPeerConfiguration config = new NetPeerConfiguration("locked-step tester");
             config.DefaultOutgoingMessageCapacity = 1024 * 4;
             mClient = new NetClient(config);
             mClient.Start();
             mClient.Connect(serverHost, serverPort);
             
-            // The coroutine finishes only after HandleConnected has run.
-            while(!mConnected) { yield return null; }
+            // The coroutine finishes after HandleConnected has run or the connection has dropped.
+            while(!mConnected && !mConnectFailed) { yield return null; }
         }
         private void StartGame() {
             NetOutgoingMessage data = mClient.CreateMessage();
