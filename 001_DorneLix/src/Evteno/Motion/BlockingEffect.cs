@@ -26,8 +26,8 @@ namespace DorneLix.Evteno.Motion
 
 		public List<Data> data = new List<Data>();
 
-		int index;
-		int vfx;
+		int index = -1;
+		int vfx = -1;
 
 		public override void InitFromTable(int tableID)
 		{
@@ -83,6 +83,8 @@ namespace DorneLix.Evteno.Motion
 			else
 			{
 				var blockComp = next.GetNodeComponent<BlockingEffect>();
+				if (blockComp == this)
+					return;
 				blockComp.index = index;
 				blockComp.vfx = vfx;
 			}
