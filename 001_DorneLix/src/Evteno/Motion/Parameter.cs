@@ -78,12 +78,14 @@ namespace DorneLix.Evteno.Motion
 			Box b = new Box();
 			b.key = key;
 			b.val = val;
+			if (mLength == mList.Length) Array.Resize(ref mList, mList.Length * 2);
 			mList[mLength++] = b;
 			return this;
 		}
 
 		public Parameter Add(Box p)
 		{
+			if (mLength == mList.Length) Array.Resize(ref mList, mList.Length * 2);
 			mList[mLength++] = p;
 			return this;
 		}
