@@ -37,6 +37,8 @@ namespace DorneLix.Evteno.Rain
 			if(targetExpr.IsValid)
 			{
 				targetObject = ai.WorkingMemory.GetItem<TargetObject>(targetExpr.VariableName);
+				if(targetObject == null)
+					return ActionResult.FAILURE;
 				Vector3 v = targetObject.position;
 				// Direction from the character to the target, flattened to the ground plane.
 				direction = new Vector3(v.x - character.position.x, 0, targetObject.position.z - character.position.z);
@@ -47,7 +49,7 @@ namespace DorneLix.Evteno.Rain
 				Vector3 eulerAngle = quaternion.eulerAngles;
 				// Falls back to the character's facing; eulerAngles are degrees while Mathf.Cos
 				// and Mathf.Sin take radians.
-				direction = new Vector3(Mathf.Cos(eulerAngle.y), 0, Mathf.Sin(character.rotation.eulerAngles.y));
+				direction = new Vector3(Mathf.Sin(eulerAngle.y * Mathf.Deg2Rad), 0, Mathf.Cos(eulerAngle.y * Mathf.Deg2Rad));
 			}
 			// Negated, so the point lies away from the target: with the target 10 units along +x
 			// and distance 3, the destination is 3 units along -x.
