@@ -5,7 +5,7 @@ using RAIN.Action;
 namespace DorneLix.Evteno.Rain {
 
 /// <summary>
-/// Picks the first non-excluded aggro entry, or else a group member's next target. At peace the
+/// Picks the first valid aggro entry, or else a group member's next target. At peace the
 /// target is null. It always succeeds.
 /// </summary>
 [RAIN.Action.RAINAction]
@@ -45,8 +45,8 @@ public class AINextTarget : AIAction
 			if(null == target)
 				target = GroupTarget();
 			
-			// The aggro pick is checked again here because the aggro loop tests only tags, not
-			// active, enabled or visible.
+			// The pick is checked again here; both sources already test tags, active, enabled
+			// and visible.
 			if(false == IsValidTarget(target))
 				target = null;
 		}
@@ -77,10 +77,10 @@ public class AINextTarget : AIAction
 			int i = 0;
 			for(; i < list.Count; ++i)
 			{
-				if(!ExcludeTarget(list[i].targetObject))
+				if(IsValidTarget(list[i].targetObject))
 					break;
 			}
-			// List order decides priority; the first entry with no excluded tag wins.
+			// List order decides priority; the first valid entry with no excluded tag wins.
 			return i >= list.Count ? null : list[i].targetObject;
 		}
 	}
