@@ -43,7 +43,7 @@ namespace DorneLix.Evteno.Rain
 				}
 			}
 
-			// Entry 0 of the aggro list is taken first; an ally's chosen target is the fallback.
+			// The first valid entry of the aggro list is taken first; an ally's chosen target is the fallback.
 			TargetObject target = mostAggressiveTarget;
 			if (null == target) {
 				target = GroupTarget();
@@ -74,7 +74,12 @@ namespace DorneLix.Evteno.Rain
 		private TargetObject mostAggressiveTarget {
 			get {
 				List<AggroSystem.Aggro> all = character.aggro.aggroList;
-				return all.Count <= 0 ? null : all[0].targetObject;
+				for (int i = 0; i < all.Count; ++i) {
+					if (IsValidTarget(all[i].targetObject)) {
+						return all[i].targetObject;
+					}
+				}
+				return null;
 			}
 		}
 		
