@@ -67,13 +67,15 @@ namespace DorneLix.Evteno.SceneDirectors
         }
 
         /// <summary>
-        /// Only the battle panel is restored here. The timer, peace and skybox resets run only at
-        /// the end of Play.
+        /// The battle panel, timers, peace mode and skybox are restored here, as at the end of Play.
         /// </summary>
         public override void Interrupt()
         {
             base.Interrupt();
             ToggleBattlePanel(true);
+            BattleTimeManager.Instance.pauseTimers = false;
+            BattlefieldManager.Instance.Peace(false);
+            BattlefieldManager.Instance.enableSkyBox = false;
         }
     }
 }
