@@ -85,7 +85,11 @@ namespace DorneLix.Evteno.SceneDirectors
             base.Interrupt();
             // The screen is cleared and heroes are shown wherever they are at this point.
             screenFader.FadeImmediate(ScreenFader.Flag.White_Clear);
-            mSelectedHeros.ForEach(hero => hero.SetActive(true));
+            mSelectedHeros.ForEach(hero =>
+            {
+                hero.SetActive(true);
+                BattlefieldManager.Instance.player.GetPlayer(hero).callPartner.enabled = true;
+            });
             mSelectedHeros.Clear();
         }
         
