@@ -11,11 +11,12 @@ namespace DorneLix.Evteno.SceneWidgets
 
         public override void Initialize()
         {
-            // Registers the icon at this transform on the minimap. Unlike the other handlers, it
-            // does not check miniMap for null.
+            // Registers the icon at this transform on the minimap. Like the other handlers, it
+            // checks miniMap for null.
             base.Initialize();
             MiniMap miniMap = BattlefieldManager.Instance.miniMap;
-            miniMap.UpdateMapObj(icon, transform);
+            if (null != miniMap)
+                miniMap.UpdateMapObj(icon, transform);
             m_initialized = true;
         }
 
