@@ -100,7 +100,7 @@ namespace DorneLix.Evteno.SceneWidgets
                 return;
 
             // check relation of owner and target
-            if (!targetObject.RelationWith((int)camp, (int)(proto.BattleCamp.BattleCamp_Self | proto.BattleCamp.BattleCamp_Partner)))
+            if (targetObject.RelationWith((int)camp, (int)(proto.BattleCamp.BattleCamp_Self | proto.BattleCamp.BattleCamp_Partner)))
                 return;
 
             // The first hit happens on entry. A target already tracked is not added twice.
