@@ -251,7 +251,7 @@ namespace DorneLix.Evteno.SceneWidgets
 					this.Respawn(this.playerIndex);
 				}
 			}
-			else
+			else if (this.playerIndex < 0)
 			{
 				for (int i = 0, c = bpc; i < c; ++i)
 				{
