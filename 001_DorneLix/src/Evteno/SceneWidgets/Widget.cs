@@ -915,6 +915,7 @@ public class BubbleActor : Static {
         {
             SpawnPoolManager.Instance.weaponPool.Despawn(mWeaponObjects[i]);
         }
+        mWeaponObjects.Clear();
     }
 
     protected override IExtensible SerializeData()
@@ -1051,7 +1052,7 @@ public class CombatBase : Widget
                 values[(int)AOAttr.EleAtk(i)] = 0; // Elements
             }
         }
-        attr.Init(values, null, t.level, table.HeroClass.Unknown, proto.ElementType.None);
+        attr.Init(values, null, null != t ? t.level : 0, table.HeroClass.Unknown, proto.ElementType.None);
         status.Init(-1, -1);
     }
 
