@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Text.RegularExpressions;
 using UnityEngine;
 
@@ -160,7 +161,7 @@ namespace DorneLix.Evteno.SkillEffect
             if (floatPattern.IsMatch (str))
             {
                 baseValue = 1;
-                baseScale = float.Parse (str);
+                baseScale = float.Parse (str, NumberStyles.Float, CultureInfo.InvariantCulture);
                 return true;
             }
             
@@ -198,7 +199,7 @@ namespace DorneLix.Evteno.SkillEffect
                 
                 // Only the first bracketed pair found in the tail is read.
                 baseValue = int.Parse (match.Groups[1].Value);
-                baseScale = float.Parse (match.Groups[2].Value);
+                baseScale = float.Parse (match.Groups[2].Value, NumberStyles.Float, CultureInfo.InvariantCulture);
             }
             
             return true;
