@@ -263,7 +263,7 @@ namespace DorneLix.Evteno.SkillEffect
         // debuff的类型
         public int     debuffType     { get { return this.record.debuff.Count > 0 ? this.record.debuff[0] : -1; } }
         // debuff的等级
-        public int     debuffLevel    { get { return debuffType < 0 ? 0            : this.record.debuff[1]; } }
+        public int     debuffLevel    { get { return (debuffType < 0 || this.record.debuff.Count < 2) ? 0 : this.record.debuff[1]; } }
         // 是否容许复制，或者只能同时存在一份
         // 如果相同的特征已经存在的情况下是否需要叠加延时效果等逻辑
         public bool    multipleInstance { get { return this.record.multiple_instance != 0; } }
