@@ -265,7 +265,7 @@ namespace DorneLix.Evteno.SkillEffect
                     mSharedTimer -= interval;
                 }
 
-                if (lingerTime > 0.0f && mElapsedTime >= lingerTime)
+                if (lingerTime > 0.0f && mElapsedTime >= lingerTime && mEffects.Count > 0)
                 {
                     DecreaseStack(decStack);
                     // The remaining stacks get a full new linger period after each drop.
