@@ -157,12 +157,18 @@ namespace DorneLix.Evteno.SkillEffect
         public EffectRunner Find(EffectBase e)
         {
             List<EffectRunner> runners = RList(e.timeChannel);
+            EffectRunner dead = null;
             for (int i = 0; i < runners.Count; ++i)
             {
                 if (runners[i].id == e.id)
-                    return runners[i];
+                {
+                    if (runners[i].alive)
+                        return runners[i];
+                    if (dead == null)
+                        dead = runners[i];
+                }
             }
-            return null;
+            return dead;
         }
 
         public List<EffectRunner> RList(TimeChannel channel)
