@@ -145,7 +145,7 @@ namespace DorneLix.Evteno.SkillEffect
                 return new MyJson.JsonNode_ValueString(Enum.GetName(type, inst));
 
             if (IsPrimitiveType(type))
-                return new MyJson.JsonNode_ValueNumber(Convert.ToDouble(inst));
+                return new MyJson.JsonNode_ValueNumber(type == typeof(char) ? (double)(char)inst : Convert.ToDouble(inst));
 
             if (type == typeof(EVar))
                 return new MyJson.JsonNode_ValueString(inst.ToString());
@@ -218,7 +218,7 @@ namespace DorneLix.Evteno.SkillEffect
             // Every number travels as a double, so long and ulong values beyond 2^53 lose
             // precision, and out-of-range values make ChangeType throw.
             if (IsPrimitiveType(type) && jsonObject.type == MyJson.jsontype.NUMBER)
-                return Convert.ChangeType(jsonObject.AsDouble(), type);
+                return type == typeof(char) ? Convert.ToChar(Convert.ToUInt16(jsonObject.AsDouble())) : Convert.ChangeType(jsonObject.AsDouble(), type);
 
             // Unlike the other cases this one does not check the node type, so EVar fields accept
             // any JSON value and parse its text form.
