@@ -80,7 +80,7 @@ namespace DorneLix.Evteno.TargetComparer
             }
             // Scales linearly from full value at the character's position down to zero at the
             // perception shape's external radius.
-            return TargetingConfig.distanceMultiplier * ( 1f - distance / dist );
+            return dist > 0f ? TargetingConfig.distanceMultiplier * ( 1f - distance / dist ) : 0f;
         }
     }
 
