@@ -127,7 +127,7 @@ namespace DorneLix.Evteno
 
         private bool mIgnoreTimeScale;
         private float mStartTime;
-        private float mSpeed;
+        private float mSpeed = 1f;
         private bool mAutoDespawnOnce;
 
         /// <summary>
