@@ -40,7 +40,7 @@ namespace DorneLix.Evteno.XInput {
       message.Write((int)mStream.Position);
       message.Write(mStream.GetBuffer(), 0, (int)mStream.Position);
 
-      LockedStepTester.Instance.netClient.SendMessage(message, NetDeliveryMethod.Unreliable);
+      LockedStepTester.Instance.netClient.SendMessage(message, NetDeliveryMethod.ReliableOrdered);
     }
   }
 
