@@ -99,7 +99,7 @@ namespace DorneLix.Evteno
                 {
                     mAvoidDir = Dir.Left;
                 }
-                else if(mHits[(int)Dir.Mid] != null)
+                else if(mHits[(int)Dir.Mid] != null || (mHits[(int)Dir.Left] != null && mHits[(int)Dir.Right] != null))
                 {
                     // Middle blocked, or both sides blocked: keep the current direction, and pick
                     // a random side only when none is set.
