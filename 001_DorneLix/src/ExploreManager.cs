@@ -1061,7 +1061,7 @@ namespace DorneLix
             message.section_index = section_index;
             message.map_type = map_type;
             message.stage_index = stage_index;
-            message.bat_times = 0;
+            message.bat_times = bat_times;
             NetworkManager.Instance.SendMessage(message, true);
         }
     }
