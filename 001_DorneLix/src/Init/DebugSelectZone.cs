@@ -206,7 +206,7 @@ namespace DorneLix.Init
 			mWebviewUrl = GUI.TextField(new Rect(Screen.width - 160 - 10, 10 + j++ * 50, 160f, 30), mWebviewUrl);
 			// Any non-empty text is written back to the web view every frame.
 			if (mWebviewUrl.Length > 0) {
-				WebViewManager.Instance.url = mWebviewUrl.Insert(0, "http://");
+				WebViewManager.Instance.url = mWebviewUrl.Contains("://") ? mWebviewUrl : mWebviewUrl.Insert(0, "http://");
 			}
 		}
 
