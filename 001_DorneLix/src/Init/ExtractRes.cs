@@ -386,6 +386,7 @@ namespace DorneLix.Init
 
                         //抛异常以后切换界面提示更新
                         extract_error = true;
+                        m_ExtractFilesResult = false;
                         yield break;
                     }
                   
