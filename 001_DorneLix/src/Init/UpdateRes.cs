@@ -719,9 +719,9 @@ namespace DorneLix.Init
                 // download.
                 if (!ExtractRes.PakFileListNotExist.Contains(curPair.Key))
                 {
-                    // A single file is queued only if it appears in the embedded list with an md5
+                    // A single file is queued if it appears in the embedded list with an md5
                     // different from the remote one. A single file missing from that list is
-                    // skipped.
+                    // skipped, unless a local copy with a wrong md5 was found and deleted.
                     if (curPair.Value.type == ResOper.FileInfoType.SingleFile)
                     {
                         if (localFileExist == true)
@@ -750,7 +750,7 @@ namespace DorneLix.Init
                                 continue;
                             }
                         }
-                        else
+                        else if (localFileExist == false)
                         {
                             continue;
                         }
