@@ -188,6 +188,7 @@ namespace DorneLix.Interact
             {
                 // The cast below relies on the Goto object set here.
                 mode = Mode.Goto;
+                mPath.ClearCorners();
                 ((Goto)current).targetPosition = new Vector3(position.x, transform.position.y, position.y);
             }
         }
