@@ -309,6 +309,7 @@ namespace DorneLix.Interact.Mech
 
 			float remaining = elapsedTime - mSimulateTimer;
 			InternalUpdate (remaining);
+			mSimulateTimer = elapsedTime;
         }
 
 		void CollectStates ()
