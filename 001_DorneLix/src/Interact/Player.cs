@@ -260,9 +260,14 @@ namespace DorneLix.Interact
 
 			if (data.heroSpecified && data.hero != mBodyId)
 			{
+				int weaponId = mWeaponId;
 				ClearBody ();
 				ClearWeapons ();
 				UpdateBody (data.hero);
+				if (-1 != weaponId)
+				{
+					UpdateWeapons (weaponId);
+				}
 			}
 
 			if (data.weaponSpecified && data.weapon != mWeaponId)
