@@ -65,7 +65,8 @@ namespace DorneLix.Locale
 
         void OnDestroy()
         {
-            sInstance = null;
+            if (sInstance == this)
+                sInstance = null;
         }
 
         // 根据字体种类返回Font   
