@@ -44,7 +44,7 @@ namespace DorneLix
                     mTargetX = horzRange.y;
                     break;
                 case CamPos.Mid:
-                    mTargetX = (horzRange.y - horzRange.x) / 2.0f;
+                    mTargetX = (horzRange.x + horzRange.y) / 2.0f;
                     break;
             }
         }
