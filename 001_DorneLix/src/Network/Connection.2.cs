@@ -239,7 +239,12 @@ namespace DorneLix.Network
         }
         // Only seqs above zero are ever stored in wait_dict_, so a matching reply is what clears
         // the cached message, resets the reconnect count and hides the network mask.
-        if (wait_dict_.Remove(packet.Seq))
+        bool replied;
+        lock (wait_dict_)
+        {
+            replied = wait_dict_.Remove(packet.Seq);
+        }
+        if (replied)
         {
             CacheMessageClear();
                 //重试次数清空：接收到返回包
@@ -298,7 +303,7 @@ namespace DorneLix.Network
       {
         lock (send_queue_lock_)
         {
-          var mapping_cmd = (ushort)MessageMapping.Query(message.GetType());
+          var mapping_cmd = message == null ? (ushort)0 : (ushort)MessageMapping.Query(message.GetType());
           seq = wait_replay == false ? (ushort)0 : this.NextSeq;
           var packet = new PacketInfo();
           packet.Seq = seq;
@@ -475,8 +480,8 @@ namespace DorneLix.Network
     }
 
     /// <summary>
-    /// already_locked says whether the caller holds send_queue_lock_: Send does, SendCallback does
-    /// not. Returns false only on an empty queue.
+    /// already_locked says whether the caller holds send_queue_lock_: Send and SendCallback both
+    /// do. Returns false only on an empty queue.
     /// </summary>
     private bool PostAsyncSend(bool already_locked, SocketSession socket_session)
     {
@@ -504,7 +509,10 @@ namespace DorneLix.Network
         // Seq 0 marks no reply expected. A seq reused after wrap-around replaces the older entry.
         if (packet.Seq > 0)
         {
-            wait_dict_[packet.Seq] = packet;
+            lock (wait_dict_)
+            {
+                wait_dict_[packet.Seq] = packet;
+            }
         }
         socket_session_.sendAsyncState.sending = true;
         if (packet.KeepAlive)
@@ -540,9 +548,12 @@ namespace DorneLix.Network
             throw new System.Exception("end send abnormal length " + state.length + " " + sent_bytes);
         }
 
-        if (PostAsyncSend(false, socket_session) == false)
+        lock (send_queue_lock_)
         {
-          state.sending = false;
+          if (PostAsyncSend(true, socket_session) == false)
+          {
+            state.sending = false;
+          }
         }
       }
       catch (System.Exception e)
