@@ -208,7 +208,7 @@ namespace DorneLix.Network
             hexString = hexString.Replace(" ", string.Empty);
             if ((hexString.Length % 2) != 0)
             {
-                hexString += " ";
+                hexString = "0" + hexString;
             }
             byte[] returnBytes = new byte[hexString.Length / 2];
             for (int i = 0; i < returnBytes.Length; i++)
