@@ -87,6 +87,16 @@ namespace DorneLix.Network
               NetLog.LogException(aa);
               NetLog.LogError(string.Format("invalid command|command={0}", command));
           }
+          catch (KeyNotFoundException kk)
+          {
+              NetLog.LogException(kk);
+              NetLog.LogError(string.Format("invalid command|command={0}", command));
+          }
+          catch (MissingMethodException mm)
+          {
+              NetLog.LogException(mm);
+              NetLog.LogError(string.Format("invalid command|command={0}", command));
+          }
       }
       return 0;
     }
