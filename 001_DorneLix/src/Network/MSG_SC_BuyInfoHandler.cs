@@ -26,7 +26,7 @@ namespace DorneLix.Network
 
             VipManager.Instance.parse(message);
             // VIP chest items and box id are replaced only when the message marks them as sent.
-            if (message.is_vip_box_items_fullSpecified)
+            if (message.is_vip_box_items_fullSpecified && message.is_vip_box_items_full)
             {
                 ItemManager.Instance.VipChestItems = message.vip_box_items;
                 ItemManager.Instance.VipChestBoxId = message.vip_box_id;
