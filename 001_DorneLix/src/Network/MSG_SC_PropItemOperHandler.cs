@@ -113,10 +113,10 @@ namespace DorneLix.Network
 							}
 							else if (message.ret == ErrorCode.kItemNotEnough)
 							{
-								// Running out of items still opens the chest panel, with a notice
+								// Running out of items while a VIP box is pending still opens the chest panel, with a notice
 								// naming the box from prop_item_. The pending box is cleared first
 								// so later replies do not reopen it.
-								if (GlobalVars.Instance.sceneState == eSceneState.kMain)
+								if (GlobalVars.Instance.sceneState == eSceneState.kMain && ItemManager.Instance.OperVipBoxItem != null)
 								{
                                     // 宝箱
                                     ItemManager.Instance.OperVipBoxItem = null;
