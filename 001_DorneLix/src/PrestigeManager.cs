@@ -58,9 +58,9 @@ namespace DorneLix
 				List<PrestigeLevelRecord> records = TableManager.Instance.prestige_level_.RecordList;
 				if( records != null )
 				{
-                    // Fallback when prestige is above every prestige_max: the last list position
-                    // (Count - 1), not a record id.
-                    level_id_ = records.Count - 1;
+                    // Fallback when prestige is above every prestige_max: the id of the last
+                    // record.
+                    level_id_ = records.Count > 0 ? records[records.Count - 1].id : -1;
                     for (int i = 0; i < records.Count; ++i)
                     {
                         // Takes the first record whose prestige_max is at least the prestige, so
