@@ -128,7 +128,7 @@ namespace DorneLix
         {
             get
             {
-                if (!Valid || Info.remove_flag || null == Record || Record.can_use == 0) return false;
+                if (!Valid || (null != Info && Info.remove_flag) || null == Record || Record.can_use == 0) return false;
                 if (IsRefineFrag)
                 {
                     var c = ItemManager.Instance.GetPropItemCountByID(Record.id);
