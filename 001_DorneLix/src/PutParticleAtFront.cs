@@ -27,9 +27,9 @@ public class PutParticleAtFront : MonoBehaviour
 	/// contains "UIRoot".
 	/// </summary>
 	public bool FindParentPanel(Transform t) {
-		UIPanel p = t.parent.GetComponent<UIPanel>();
-		if(t.gameObject.name.Contains("UIRoot"))
+		if(t.gameObject.name.Contains("UIRoot") || t.parent == null)
 			return false;
+		UIPanel p = t.parent.GetComponent<UIPanel>();
 		if(p == null) {
 			return FindParentPanel(t.parent);
 		} else {
