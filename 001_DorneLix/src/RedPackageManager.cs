@@ -48,15 +48,15 @@ namespace DorneLix
 
         public bool PitRedPackageValid
         {
-            // The count may equal max_redpackets and still be valid: with a maximum of 3, three
-            // guids pass and four fail.
-            get { return redPackageInfo.pit_guid != DorneLix.Util.Guid.InvalidGuid && valid_get_guid_cnt <= redPackageInfo.max_redpackets; }
+            // The count must stay below max_redpackets: with a maximum of 3, two guids pass and
+            // three fail.
+            get { return redPackageInfo.pit_guid != DorneLix.Util.Guid.InvalidGuid && valid_get_guid_cnt < redPackageInfo.max_redpackets; }
         }
 
         public bool ArenaRedPackageValid
         {
             // Also needs the player level from the arena row of the red packet table.
-            get { return redPackageInfo.pvp_guid != DorneLix.Util.Guid.InvalidGuid && CanGetRedPacketsLevel(RedPacketID.RED_PACKET_ARENA_PVP) && valid_get_guid_cnt <= redPackageInfo.max_redpackets; }
+            get { return redPackageInfo.pvp_guid != DorneLix.Util.Guid.InvalidGuid && CanGetRedPacketsLevel(RedPacketID.RED_PACKET_ARENA_PVP) && valid_get_guid_cnt < redPackageInfo.max_redpackets; }
         }
 
         public BasicUserInfo RedPackageGetCacheBu
