@@ -878,7 +878,7 @@ namespace DorneLix
             }
 
             LoadInfo orgInfo = info;
-            orgInfo.Release(true);
+            if (!orgInfo.loadFinish) orgInfo.Release(true);
             if (!cache || m_loadInfoDic.TryGetValue(path, out info))
             {
                 // Only an unfinished entry with a real bundle is filled. Without a mainAsset,
@@ -903,6 +903,7 @@ namespace DorneLix
             // The original object is marked finished as well, in case it was not the dictionary
             // entry, so anything still polling it stops.
             orgInfo.loadFinish = true;
+            if (info == null) info = orgInfo;
             orgInfo = null;
         }
 
