@@ -302,6 +302,9 @@ public class SceneDirector : MonoBehaviour {
             director.Interrupt();
         }
         m_playQue.Clear();
+        if (null != current && current.pauseDelegation) {
+            BattlefieldManager.Instance.battleDelegate.Pause(false);
+        }
         current = null;
         if (null != m_constraint) {
             m_constraint.Dispose();
