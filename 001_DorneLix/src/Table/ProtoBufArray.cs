@@ -410,12 +410,12 @@ namespace DorneLix.Table
                     null,
                     records_[i], new object[] { });
 
-                // Unlike the runtime loaders, the first bad key ends the load here, before
-                // load_status_ is set to 2.
+                // Like the runtime loaders, a bad key is logged and skipped, and the load goes
+                // on until load_status_ is set to 2.
                 if (key < 0 || key > max_id_ || array_[key] != null)
                 {
                     Debug.LogError("invalid key|line=" + i + ",key=" + key);
-                    return;
+                    continue;
                 }
                 array_[key] = records_[i];
             }
