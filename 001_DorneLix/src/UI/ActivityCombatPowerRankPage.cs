@@ -252,7 +252,7 @@ namespace DorneLix.UI
         {
             ActivityCombatRankItem.RankData rank_data = data as ActivityCombatRankItem.RankData;
             // The key is the row position, so rows follow their index in the rank list.
-            sb.Append(rank_data.rank_);
+            sb.Append(rank_data.rank_.ToString("D8"));
         }
 
         private IEnumerator WaitingTime()
