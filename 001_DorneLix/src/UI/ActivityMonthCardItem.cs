@@ -207,7 +207,8 @@ namespace DorneLix.UI
             // The name depends on recommend and id, so name order puts recommended cards first.
             // The D2 has no effect on a string argument, so id 12 recommended gives
             // "ActivityMonthCardItem000012".
-            name = string.Format("{0}{1:D2}{2:D5}", "ActivityMonthCardItem", store_month_card.recommend == 1 ? "0" : "1", store_month_card.id);            
+            if (store_month_card != null)
+                name = string.Format("{0}{1:D2}{2:D5}", "ActivityMonthCardItem", store_month_card.recommend == 1 ? "0" : "1", store_month_card.id);
         }
     }
 }
