@@ -58,6 +58,7 @@ namespace DorneLix.UI
                 return;
 
             show_push_list_ = show_push_list;
+            show_index = 0;
 
             Show = true;
             MainPanelShow(false);
