@@ -93,7 +93,7 @@ namespace DorneLix.UI
 			// display_price must be above zero.
 			float dz = now*10 / display;
 			int discount = 0;
-			if (dz*10 % 1 == 0)
+			if (dz % 1 == 0)
 			{
 				discount = (int)dz;
 				lb_discount.text = string.Format(Locale.Text.flash_sale_diacount, discount.ToString());
