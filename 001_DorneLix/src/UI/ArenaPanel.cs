@@ -287,7 +287,7 @@ namespace DorneLix.UI
 		/// <summary>
 		/// next_challenge_time_ is the number of seconds remaining when the countdown starts. It is
 		/// measured against realtimeSinceStartup, so timeScale has no effect, e.g. 125 shows
-		/// "02:05". Only a value of 0 or less ends the coroutine and allows challenging.
+		/// "02:05". Once the remaining time reaches 0, the coroutine ends and allows challenging.
 		/// </summary>
 		System.Collections.IEnumerator RefreshTimeShow(int next_challenge_time_)
 		{
@@ -302,6 +302,11 @@ namespace DorneLix.UI
 						lb_cold_down_time.text = string.Format("{0:D2}:{1:D2}", interval / 60, interval % 60);
 						lb_cold_down_time.effectStyle = UILabel.Effect.Outline8;
 						can_challenge = false;
+					}
+					else
+					{
+						next_challenge_time_ = 0;
+						continue;
 					}
 				}
 				else
