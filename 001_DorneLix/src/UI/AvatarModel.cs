@@ -188,6 +188,13 @@ namespace DorneLix.UI
                 yield break; 
             }
 
+            // incase the anchor had gone when loading the assets
+            if (null == anchor || null == owner)
+            {
+                ResourceManager.DestroyResource(go);
+                yield break;
+            }
+
             go.transform.localScale = new Vector3(scale, scale, scale);
 
             // 修改显示的layer，与UI执行分离
