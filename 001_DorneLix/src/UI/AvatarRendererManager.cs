@@ -77,6 +77,7 @@ namespace DorneLix.UI
 		{
 			if(null != ar) {
 				//移除当前avatar
+				bool pooled = mActiveRenderers.Contains(ar);
 				RemoveActiveRenderer(ar);
 
 				//改变遗留avatar的位置信息
@@ -86,7 +87,9 @@ namespace DorneLix.UI
 
 				ar.Dispose();
 				ar.gameObject.SetActive(false);
-				mDeactiveRenderers.Add(ar);
+				if(pooled) {
+					mDeactiveRenderers.Add(ar);
+				}
 				ar = null;
 			}
 		}
