@@ -19,7 +19,7 @@ namespace DorneLix.UI
 
 		private bool avatarActive {
 			get {
-				if(null != mAvatarRenderer) {
+				if(null != mAvatarRenderer && null != mAvatarRenderer.loader) {
 					GameObject avatar = mAvatarRenderer.loader.gameObject;
 					if(null != avatar && avatar.activeInHierarchy) {
 						return true;
