@@ -72,6 +72,8 @@ namespace DorneLix.UI.Battle
 					go.transform.Reset();
 					go.SetActive(true);
 				}
+
+				UpdateGridPosition();
 			}
 
 			UpdateGrid(player.heroIndex);
@@ -115,6 +117,7 @@ namespace DorneLix.UI.Battle
 					if (reason == Evteno.CallPartner.CallFailedReson.Cooldown)
 					{
 						stateLayer.cd.gameObject.SetActive(true);
+						stateLayer.label.gameObject.SetActive(false);
 						float cdValue, cdFill;
 						player.callPartner.CD(i, out cdValue, out cdFill);
 						stateLayer.cd.fillAmount = cdFill;
