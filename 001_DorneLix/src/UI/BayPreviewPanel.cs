@@ -17,7 +17,7 @@ namespace DorneLix.UI
 
         private List<TreasureBayLevelRecord> treasure_bay_level_records;
         private GlobalRecord global_record; 
-        private List<int> special_bay_ids;
+        private List<int> special_bay_ids = new List<int>();
 
         private BayPreviewItem bay_preview_item_select;        
 
