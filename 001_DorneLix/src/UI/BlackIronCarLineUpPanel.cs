@@ -319,6 +319,11 @@ namespace DorneLix.UI
                 player_ship_name.text = string.Format(Locale.Text.transport_player_ship_name, rob_info_.name);
             }
 
+            for (int i = 0; i < hero_detail_info.Length; i++)
+            {
+                hero_detail_info[i].SetActive(true);
+            }
+
             // Hides the detail rows from the entry count up to row 3. For example, 2 entries hide
             // rows 3 and 2.
             if (lineup_heros.Count < 4)
@@ -385,6 +390,11 @@ namespace DorneLix.UI
                 }
 
                 award_index++;
+            }
+
+            for (int k = award_index; k < grid_award_array.Count; k++)
+            {
+                grid_award_array[k].gameObject.SetActive(false);
             }
 
         }
