@@ -60,6 +60,15 @@ namespace DorneLix.UI
             int j = 0;
             GridAward grid_award_component;
 
+            for (int k = 0; k < random_items.Length; k++)
+            {
+                for (int c = random_items[k].childCount - 1; c >= 0; c--)
+                {
+                    UnityEngine.Object.Destroy(random_items[k].GetChild(c).gameObject);
+                }
+                random_items[k].DetachChildren();
+            }
+
             int random_award_id = change_good_message != null ? change_good_message.random_award_id : message.random_award_id;
 
             table.TransportRandomAwardRecord random_award = TableManager.Instance.random_transport_goods_.GetRecord(random_award_id);
@@ -80,8 +89,7 @@ namespace DorneLix.UI
                     return;
                 }
 
-                // A holder that already has a child ends filling, so reopening leaves the earlier
-                // icons as they are.
+                // A holder that still has a child ends filling. Earlier icons are cleared above.
                 if (random_items[j].childCount != 0)
                 {
                     return;
