@@ -51,14 +51,23 @@ namespace DorneLix.UI
         }
 
         /// <summary>
-        /// Filling stops at the first item missing from the prop table, or at the first holder that
-        /// already has a child. For that reason a reopen changes nothing already shown.
+        /// Filling stops at the first item missing from the prop table. Every holder is cleared
+        /// first, so a reopen shows the current carry.
         /// </summary>
         private void FreshData(proto.TransportCarryInfo info)
         {
             GridAward.AwardInfo awardinfo;
             int j = 0;
             GridAward grid_award_component;
+
+            for (int k = 0; k < random_items.Length; k++)
+            {
+                for (int c = random_items[k].childCount - 1; c >= 0; c--)
+                {
+                    Object.Destroy(random_items[k].GetChild(c).gameObject);
+                }
+                random_items[k].DetachChildren();
+            }
 
             table.TransportRandomAwardRecord random_award = TableManager.Instance.random_transport_goods_.GetRecord(info.random_award_id);
             if (random_award == null)
@@ -75,12 +84,6 @@ namespace DorneLix.UI
                 {
                     return;
                 }
-
-                if (random_items[j].childCount != 0)
-                {
-                    return;
-                }
-     
 
                 grid_award_component = UICommon.InstantiatePrefabGameObject(grid_award_slot, random_items[j]).GetComponent<GridAward>();
 
