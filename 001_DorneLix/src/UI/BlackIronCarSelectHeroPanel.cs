@@ -88,7 +88,7 @@ namespace DorneLix.UI
                 List<proto.PVPLineUpMetaInfo.HeroInfo> Heros = TargetInfo.lineup.heros;
                 if (Heros == null)
                 {
-                    return;
+                    Heros = new List<proto.PVPLineUpMetaInfo.HeroInfo>();
                 }
                 for (int j = 0; j < Heros.Count; j++)
                 {
