@@ -38,7 +38,7 @@ namespace DorneLix.UI
 
 		public void Update()
 		{
-			if (BattlefieldManager.Instance.inBattle && null != hero)
+			if (null != BattlefieldManager.Instance && BattlefieldManager.Instance.inBattle && null != hero)
 			{
 				UpdateBoss();
 			}
