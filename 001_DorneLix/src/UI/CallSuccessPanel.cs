@@ -630,7 +630,7 @@ namespace DorneLix.UI
 			if (drawType == DrawType.kOnce)
 			{
 				// 判断是否只抽了一个
-				if (results.Count == 1)
+				if (results.Count == 1 && results[0] != null)
 				{
 					var type = results[0].type;
 					if (type == (byte)EquipItemRecord.RecordType.kHero || type == (byte)EquipItemRecord.RecordType.kHeroSoul)
