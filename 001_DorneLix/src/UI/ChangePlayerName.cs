@@ -69,24 +69,24 @@ namespace DorneLix.UI
             // Seeds from milliseconds since midnight; for example, 10:00:00.500 gives 36000500.
             int i = (DateTime.Now.Hour * 3600 + DateTime.Now.Minute * 60 + DateTime.Now.Second) * 1000 + DateTime.Now.Millisecond;
             System.Random rd = new System.Random(i);
-
-            // Next excludes its upper bound, so the last filled row is never drawn. An end index
-            // of -1 makes Next throw.
-            string get_name = TableManager.Instance.user_names_.GetRecord(rd.Next(0, last_name_end_index)).last_name;
             string cur_name = input_name.value;
+            int first_name_end_index = gender_index == 0 ? male_first_name_end_index : female_first_name_end_index;
+            int tries = Math.Max(1, last_name_end_index * first_name_end_index);
+            string get_name;
 
-            if (gender_index == 0)
-                get_name += TableManager.Instance.user_names_.GetRecord(rd.Next(0, male_first_name_end_index)).male_first_name;
-            else
-                get_name += TableManager.Instance.user_names_.GetRecord(rd.Next(0, female_first_name_end_index)).female_last_name;
-
-            // Retries until the name differs from the input. A retry within the same millisecond
-            // reseeds identically and repeats the same pick until the clock moves on.
-            if(cur_name == get_name)
+            // Retries with the same generator until the name differs from the input, at most once
+            // per drawable combination.
+            do
             {
-                RandName(gender_index);
-                return;
-            }
+                // Next excludes its upper bound, so the last filled row is never drawn. An end index
+                // of -1 makes Next throw.
+                get_name = TableManager.Instance.user_names_.GetRecord(rd.Next(0, last_name_end_index)).last_name;
+
+                if (gender_index == 0)
+                    get_name += TableManager.Instance.user_names_.GetRecord(rd.Next(0, male_first_name_end_index)).male_first_name;
+                else
+                    get_name += TableManager.Instance.user_names_.GetRecord(rd.Next(0, female_first_name_end_index)).female_last_name;
+            } while (cur_name == get_name && --tries > 0);
 
             if (gender_index == 0)
                 cur_male_name_ = get_name;
