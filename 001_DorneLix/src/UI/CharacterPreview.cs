@@ -24,6 +24,8 @@ namespace DorneLix.UI
         private proto.RoleGender mGender;
         private DemoRoutine mDemoRoutine;
         private bool mPreloaded;
+        private bool mPreloading;
+        private int mRequestId;
 
         [System.Serializable]
         public class AtkTimePoint
@@ -107,10 +109,28 @@ namespace DorneLix.UI
             changingAvatar = true;
             mClass = klass;
             mGender = gender;
+            int request = ++mRequestId;
 
             if (!mPreloaded)
             {
-                yield return StartCoroutine(Preload(show_one_hero));
+                if (mPreloading)
+                {
+                    while (!mPreloaded)
+                    {
+                        yield return null;
+                    }
+                }
+                else
+                {
+                    mPreloading = true;
+                    yield return StartCoroutine(Preload(show_one_hero));
+                }
+            }
+
+            // A newer Show made while the preload was running takes over.
+            if (request != mRequestId)
+            {
+                yield break;
             }
 
             table.HeroDefaultRecord hr = TableManager.Instance.hero_default_.GetRecord(
@@ -164,7 +184,11 @@ namespace DorneLix.UI
 
                 yield return StartCoroutine(routine);
 
-                yield return StartCoroutine(AvatarModel.UpdateWeapon(mAvatars[record.preview_model], record.default_weapon_id));
+                GameObject loaded;
+                if (mAvatars.TryGetValue(record.preview_model, out loaded))
+                {
+                    yield return StartCoroutine(AvatarModel.UpdateWeapon(loaded, record.default_weapon_id));
+                }
             }
 
             // Set only after every record has been handled.
