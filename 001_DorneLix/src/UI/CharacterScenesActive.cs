@@ -40,7 +40,7 @@ namespace DorneLix.UI
 		{
 			// Waits 0.4 s before resetting the rotation.
 			yield return new WaitForSeconds(0.4f);
-			Rotation_scene.localRotation = new Quaternion(0,0,0,0);
+			Rotation_scene.localRotation = Quaternion.identity;
 		}
 	}
 }
