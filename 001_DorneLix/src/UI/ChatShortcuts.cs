@@ -58,6 +58,9 @@ namespace DorneLix.UI
 			UILabel label = go.transform.GetChild(0).GetComponent<UILabel>();
 			label.text = text;
 			go.name = text;
+			if (UnityEngine.Application.isPlaying) {
+				UIEventListener.Get(go).onClick = OnBtnClick;
+			}
 			mButtons.Add(go.GetComponent<UIButton>());			
 			grid.Reposition();
 		}
