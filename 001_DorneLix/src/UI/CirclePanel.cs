@@ -70,6 +70,8 @@ namespace DorneLix.UI
 		protected override void OnInvisible()
 		{
 			mask_list.Clear();
+			show_juhua_timer_ = float.MaxValue;
+			timeout_timer_ = float.MaxValue;
 			HideJuhua();
 			CancelInvoke();
 		}
