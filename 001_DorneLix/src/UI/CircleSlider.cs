@@ -80,8 +80,7 @@ namespace DorneLix.UI
 				thumb.gameObject.SetActive(!mGrey
 					&& mFill > 0.0001f && mFill < 0.9999f);
 
-				Vector3 pointLocal = transform.localPosition
-					+ GetPoint(mFill);
+				Vector3 pointLocal = GetPoint(mFill);
 
 				thumb.position = transform.TransformPoint(pointLocal);
 				// The rotation turns with the fill. For example, fill 0 gives 90° and fill 0.25
@@ -120,9 +119,8 @@ namespace DorneLix.UI
 
 		void DrawLine(Vector3 p0, Vector3 p1)
 		{
-			Vector3 pos = transform.localPosition;
-			Gizmos.DrawLine(transform.TransformPoint(pos + p0),
-				transform.TransformPoint(pos + p1));
+			Gizmos.DrawLine(transform.TransformPoint(p0),
+				transform.TransformPoint(p1));
 		}
 
 		#endregion
