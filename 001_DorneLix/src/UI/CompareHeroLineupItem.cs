@@ -103,7 +103,7 @@ namespace DorneLix.UI{
 		
 		/// <summary>
 		/// Starts at 1.0 and is only overwritten for non-enemy heroes with a valid desert island
-		/// entry. Otherwise it keeps its previous value across rebinds.
+		/// entry. It returns to 1.0 each time a hero is bound.
 		/// </summary>
 		public float leftHpRate{
 			get{ return rate_;}
@@ -180,6 +180,7 @@ namespace DorneLix.UI{
 				
 				int total_hp_ = MaxHP;
 				int left_hp_ = EnemyLeftHP;
+				rate_ = 1.0f;
 				if(LineUpType != CompareLineUpType.ENEMY){
 					DesertIslandHero desert_hero_ = DesertIslandManager.Instance.GetDesertHero((uint)heroData.RawInfo.grid_index);
 					if(desert_hero_.Valid()){						
