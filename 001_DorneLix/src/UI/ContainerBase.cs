@@ -19,7 +19,8 @@ namespace DorneLix.UI
             set
             {
                 foreach (var element in elements_.Values) {
-                    element.ElementClick = value;
+                    if (element != null)
+                        element.ElementClick = value;
                 }
 				element_click_ = value;
 			}
