@@ -442,6 +442,13 @@ namespace DorneLix.UI
                     break;
                 }
             }
+            for (int j = poolIndex; j < this.elements_.Count; j++)
+            {
+                ContainerElementTypeBase unused = this.elements_[j.ToString()];
+                unused.DataIndex = -1;
+                unused.PoolIndex = -1;
+                unused.gameObject.SetActive(false);
+            }
             this.SyncStates();
         }
         
