@@ -128,8 +128,8 @@ namespace DorneLix.UI
                 gd.gameObject.SetActive(false);
             }
 
-            // Progress is captured once here, not on each Open. FreshData compares stages against
-            // this value.
+            // Progress is captured here and captured again on each FreshData, which compares
+            // stages against this value.
             now_stage_index = DesertIslandManager.Instance.NowProgressIndex / 3;
             detail_index = DesertIslandManager.Instance.NowProgressIndex % 3; 
         }
@@ -199,6 +199,8 @@ namespace DorneLix.UI
             obj_anim.gameObject.SetActive(false);
             obj_reward.SetActive(true);
             can_get = DesertIslandManager.Instance.AwardCanGet(stage_index);
+            now_stage_index = DesertIslandManager.Instance.NowProgressIndex / 3;
+            detail_index = DesertIslandManager.Instance.NowProgressIndex % 3;
             // Three exclusive states: claimable; claimed (an earlier stage that is not claimable);
             // not yet reached. With now_stage_index 2, an unclaimable stage 1 counts as claimed
             // and stage 2 as not reached.
