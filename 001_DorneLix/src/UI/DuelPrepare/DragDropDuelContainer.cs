@@ -119,7 +119,7 @@ namespace DorneLix.UI.DuelPrepare{
 					// dispose is false so the displaced hero is not faded out, since it is moved
 					// to the other slot next.
 					SetHero(duelHero, index, false);
-					SetHero(t, heroPos.lineup_pos_index);
+					SetHero(t, heroPos.lineup_pos_index, false);
 				}
 			}
 			
