@@ -195,6 +195,11 @@ namespace DorneLix.UI
 				return;
 			}
 			
+			if ( !effectPath.Equals(GetRelativePath(str_effect)) )
+			{
+				return;
+			}
+			
 			if ( resObj == null )
 			{
 				return;
