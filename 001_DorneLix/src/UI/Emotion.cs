@@ -63,6 +63,11 @@ namespace DorneLix.UI
                     emotion = UICommon.InstantiatePrefabToHolder(retObj as GameObject, transform, 1f, 0f, 0f);
                 }, "Icon", null, true);
 
+                if (emotion == null)
+                {
+                    break;
+                }
+
                 if (emotion != null)
                 {
                     emotion.GetComponent<UISprite>().depth = m_Label.depth + 10;
