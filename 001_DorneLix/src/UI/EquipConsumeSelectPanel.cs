@@ -34,7 +34,7 @@ namespace DorneLix.UI
 
         /// <summary>
         /// Lists every owned equip whose table id equals equip_id. Slots are keyed by the item key
-        /// and reused, so prefab setup and the click handler are applied only when a slot is first
+        /// and button name and reused, so prefab setup is applied only when a slot is first
         /// created.
         /// </summary>
         public void FreshList()
@@ -50,13 +50,14 @@ namespace DorneLix.UI
                     continue;
                 }
 
-                SlotEquipConsumeSelect slot = slot_container_.GetElement<SlotEquipConsumeSelect>(pair.Key.ToString());
+                string slot_key = pair.Key.ToString() + "_" + btn_name_;
+                SlotEquipConsumeSelect slot = slot_container_.GetElement<SlotEquipConsumeSelect>(slot_key);
                 if (slot == null)
                 {
-                    slot = slot_container_.NewElement<SlotEquipConsumeSelect>(pair.Key.ToString());
+                    slot = slot_container_.NewElement<SlotEquipConsumeSelect>(slot_key);
                     slot.SetupPrefabGameObject(grid_equip_template, btn_name_);
-                    slot.ObjClick = ObjClick;
                 }
+                slot.ObjClick = ObjClick;
                 slot.BindData(pair.Value);
             }
             slot_container_.Reposition(true, true);
