@@ -182,6 +182,8 @@ namespace DorneLix.UI
         {
             _adapter = adapter;
             _open_type = type;
+            if (type != EquipDetailPanelOpenType.Other)
+                _grid_or_item_id = type == EquipDetailPanelOpenType.Drop ? (uint)adapter.Record.id : (uint)adapter.Info.grid_index;
             _record = adapter.Record;
             _info = adapter.Info;
             Show = true;
@@ -405,6 +407,8 @@ namespace DorneLix.UI
                     }
                     _record = adapter2.Record;
                     _info = adapter2.Info;
+                    equip_attr.UpdateCurrentEquip(_adapter);
+                    ShowEquipInfo();
                     break;
                 default:
                     return;
