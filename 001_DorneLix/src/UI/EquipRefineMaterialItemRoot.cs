@@ -46,6 +46,10 @@ namespace DorneLix.UI
             base.gameObject.SetActive(true);
             // items must have at least as many entries as the row's adapters, because the adapters
             // are bound to items by index.
+            if (this.Data == null)
+            {
+                return;
+            }
             for (int i = 0; i < this.Data.Count; i++)
             {
                 items[i].BindData(Data[i]);
