@@ -1239,7 +1239,7 @@ namespace DorneLix.UI
                     if (add_num > 0 && addPropMaterial(temp.prop_, (uint)add_num))
                     {
                         is_add_material = true;
-                        total_refine_value = add_total_value;
+                        total_refine_value = total_refine_value + ((temp.prop_.RefineMaterialValue) * add_num);
                     }
 
                     if (!add_enough)
