@@ -101,6 +101,7 @@ namespace DorneLix.UI
                     Data.return_type == ReturnMaterialType.magic ||
                     Data.return_type == ReturnMaterialType.solid)
                 {
+					this.detail_label.text = string.Empty;
 				}
 				else
 				{
