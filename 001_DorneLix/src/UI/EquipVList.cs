@@ -64,7 +64,7 @@ namespace DorneLix.UI {
             for (int i = 0; i < vlist.wrapContent.transform.childCount; i++) {
                 Transform item = vlist.wrapContent.transform.GetChild(i);
                 GridEquipSquare square = item.GetComponent<GridEquipSquare>();
-                if(updateInfo.Info.grid_index == square.EquipItemData.Info.grid_index) {
+                if(updateInfo != null && square.EquipItemData != null && updateInfo.Info.grid_index == square.EquipItemData.Info.grid_index) {
                     square.BindData(updateInfo);
                     square.ShowRed = HeroShowRed(updateInfo);
                 }
