@@ -138,6 +138,9 @@ namespace DorneLix.UI
                 Show = false;
                 return;
             }
+            draw_equip_record_list.Clear();
+            draw_equip_frag_record_list.Clear();
+            draw_prop_add_prop_frag_record_list.Clear();
             IsPreview               = true;
             Show                    = true;
             FreshData();
@@ -223,8 +226,8 @@ namespace DorneLix.UI
             container_scroll_view.HideAll();
             if (IsPreview)
             {
-                // Built only while empty. After that, every refresh and every later Open reuses
-                // these lists.
+                // Built only while empty. After that, every refresh reuses these lists until the
+                // next Open empties them.
                 if (draw_equip_record_list.Count == 0)
                 {
                     AddPkgHero(activityAdapter.DrawConfigRecord.normal_id);
@@ -398,6 +401,7 @@ namespace DorneLix.UI
             }
             else
             {
+                popup_list.InitSelectedPosition();
                 FreshData();
             }
             
