@@ -395,8 +395,8 @@ namespace DorneLix.UI.Explore
 			if (tween_position != null)
 			{
 			    tween_position.from = tween_position.transform.localPosition;
-			    Vector3 target_star_v3 = get_star_to_position.transform.TransformPoint(tween_position.transform.localPosition);
-			    tween_position.to = tween_position.transform.InverseTransformPoint(target_star_v3);			    			    
+			    Vector3 target_star_v3 = get_star_to_position.transform.position;
+			    tween_position.to = tween_position.transform.parent.InverseTransformPoint(target_star_v3);			    			    
 
 			    tween_position.style = UITweener.Style.Once;
 			    tween_position.duration = 0.3f;
