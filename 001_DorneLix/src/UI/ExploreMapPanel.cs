@@ -277,7 +277,7 @@ namespace DorneLix.UI
                     return this.Open(p.map_type, p.section_index);
                 }
                 // 从普通地图章节 1 开始探险
-                this.Open(ExploreMapType.NORMAL);
+                return this.Open(ExploreMapType.NORMAL);
             }
             else
             {
@@ -677,6 +677,17 @@ namespace DorneLix.UI
             }));
             if (map_view == null)
             {
+                if (!UIManager.Instance.Loading.isActiveAndEnabled)
+                {
+                    UIManager.Instance.screenFader.Fade(ScreenFader.Flag.Black_Clear, 0.0f);
+                }
+                UIManager.Instance.HideCircleLoading(CirclePanel.MaskType.kLoadExploreMap);
+                if (last_show_map_view != null)
+                {
+                    this.map_type_ = (ExploreMapType)last_show_map_view.MapData.MapType;
+                    this.section_index_ = last_show_map_view.MapData.SectionIndex;
+                    this.RefreshDiffButton();
+                }
                 if (cb != null)
                 {
                     cb.Invoke(false);
