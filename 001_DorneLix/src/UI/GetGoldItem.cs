@@ -57,9 +57,10 @@ namespace DorneLix.UI
 				else if(function_id == FunctionID.FUNCTION_ID_DESERT_ISLAND)
                 {
                     // Finished requires resets equal to the global maximum and a progress index of
-                    // exactly 15. This method only sets finished, never clears it.
+                    // exactly 15. finished is recomputed on every call.
                     bool is_maxReset = DesertIslandManager.Instance.ResetTimes == TableManager.Instance.GetGlobalInt("G_DESERT_ISLAND_MAX_RESET_TIMES");
 					bool is_fifthteenProgress = DesertIslandManager.Instance.NowProgressIndex == 15;
+					finished = false;
 					if(is_maxReset)
 					{
 						if(is_fifthteenProgress)
