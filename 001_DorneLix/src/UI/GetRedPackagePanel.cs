@@ -69,7 +69,7 @@ namespace DorneLix.UI
 
         public void ShowData(RedPacketStatus statu)
         {
-            table.HeroRecord record = new table.HeroRecord();
+            table.HeroRecord record = null;
             proto.BasicUserInfo user = basic_user_;
             // Without a user from Open the panel closes instead.
             if (user == null) { Show = false; return; }
