@@ -107,6 +107,7 @@ namespace DorneLix.UI
             module_id_ = module_id;
             award_level_ = award_level;
             id_reward_ = id;
+            redPackageType_ = eRedPackageType.achievement;
             ShowData();
         }
 
