@@ -237,6 +237,10 @@ namespace DorneLix.UI
             Empty = false;
 
             MemberGuid = info == null ? Util.Guid.InvalidGuid : info.guid;
+            if (info == null)
+            {
+                return;
+            }
 
 
 			user_vip_level.ShowVipLevel(info.vip_level, false);
