@@ -216,6 +216,11 @@ namespace DorneLix.UI
             }
             else
             {
+                foreach (GroupDragDropItem item in script_group_drag_drop.script_elements)
+                {
+                    if (item.isDragging) return;
+                }
+
                 for (int i = 0; i < script_group_drag_drop.script_elements.Count; i++)
                 {
                     if (script_group_drag_drop.script_elements[i].script_selected_light != null)
