@@ -47,6 +47,7 @@ namespace DorneLix.UI
            base.OnVisible();
             // Only the charge guide turns this collider back on.
             bc_collider.enabled = false;
+            obj_long_press.SetActive(false);
             obj_scroll.SetActive(false);
             obj_map_bg.SetActive(false);
             obj_prestige_mission_type.SetActive(false);
