@@ -83,16 +83,17 @@ namespace DorneLix.UI
 
         #region function
         /// <summary>
-        /// The panel fade-in plays only if the panel was hidden. Restarting the coroutine cancels
-        /// the previous message's timer and fade-out.
+        /// The panel fade-in always plays, which also turns back a fade-out still running. Restarting
+        /// the coroutine cancels the previous message's timer and fade-out.
         /// </summary>
         void Run(string content, float duration)
         {
             if (!Show)
             {
                 Show = true;
-                panelAlpha.PlayForward();
             }
+            panelAlpha.PlayForward();
+            interrupt = false;
 
             StopAllCoroutines();
             StartCoroutine(Showing(content, duration));
