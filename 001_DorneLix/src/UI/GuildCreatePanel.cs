@@ -180,6 +180,7 @@ namespace DorneLix.UI
 
         void RefreshData()
         {
+            selectedSignIndex = 0;
             SetSign(0);
             signMenu.gameObject.SetActive(false);
             // The default declaration text is what gets sent if the player never edits it, because
