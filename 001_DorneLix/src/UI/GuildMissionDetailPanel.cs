@@ -250,7 +250,7 @@ namespace DorneLix.UI
 
                 //当前总战力 / 下一个活动需求
                 float currentRate = (current_point + 1 >= guild_misson_record.events.Count) ? (0f) : 
-                    ((_message.self_send_combat_power >= guild_misson_record.events[current_point + 1].require) ? 100f : (float)_message.self_send_combat_power / guild_misson_record.events[current_point + 1].require);
+                    ((_message.self_send_combat_power >= guild_misson_record.events[current_point + 1].require) ? 1f : (float)_message.self_send_combat_power / guild_misson_record.events[current_point + 1].require);
                 lb_contribute_success.text = string.Format(Text.success_rate_string, currentRate);
 
                 //更新：时间任务信息
