@@ -51,6 +51,7 @@ namespace DorneLix.UI
                     number = System.Math.Max((int)temp, 1);
                 }
                 
+                awardItems[i].gameObject.SetActive(true);
                 awardItems[i].IfGary = !ifStart || !ifTakePart;
                 awardItems[i].BindData(new GridAward.AwardInfo(add_awards[i].type, add_awards[i].id, number));
             }
