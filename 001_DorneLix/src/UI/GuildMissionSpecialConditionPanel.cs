@@ -79,6 +79,10 @@ namespace DorneLix.UI
                     }
                     conditionList[i].gameObject.SetActive(true);
                 }
+                else
+                {
+                    conditionList[i].gameObject.SetActive(false);
+                }
             }
             grid.Reposition();
 
