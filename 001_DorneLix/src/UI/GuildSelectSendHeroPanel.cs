@@ -178,6 +178,9 @@ namespace DorneLix.UI
                         }
                     }
                 }
+                // With no condition record, the list stays empty after HideAll on any tab.
+                if (conditionRecord == null)
+                    return;
                 GuidSelectSendHeroItemData data = new GuidSelectSendHeroItemData();
                 data.freshToggle = true;
                 data.userHero = item_data;
