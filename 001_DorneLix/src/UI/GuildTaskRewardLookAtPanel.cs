@@ -103,6 +103,9 @@ namespace DorneLix.UI
 			{
 				award_names_added[j].gameObject.SetActive(false);
 			}
+			// Award items from the previous list are removed before the new ones are added.
+			ClearAwardItems(award_hoders_things);
+			ClearAwardItems(award_hoders_added);
 			for(int i = 0;i<message_.awards.Count ; i++)
 			{
 				// Awards whose source is neither 7 nor 8 are not shown.
@@ -121,6 +124,19 @@ namespace DorneLix.UI
 					award_names_added[index2].gameObject.SetActive(true);
 					award_names_added[index2].text = UICommon.GetAwardName(message_.awards[i].type,message_.awards[i].id);
 					index2 ++;
+				}
+			}
+		}
+
+		private void ClearAwardItems(List<Transform> holders)
+		{
+			for(int j = 0;j<holders.Count ; j++)
+			{
+				GridAward[] grids = holders[j].GetComponentsInChildren<GridAward>(true);
+				for(int k = 0;k<grids.Length ; k++)
+				{
+					grids[k].transform.parent = null;
+					GameObject.Destroy(grids[k].gameObject);
 				}
 			}
 		}
