@@ -156,13 +156,14 @@ public class GuildWarsPreparePage : MonoBehaviour
     {
         obj_matching_team.SetActive(false);
         obj_matching_member.SetActive(false);
+        obj_matching_enemy.SetActive(false);
     }
 
     //自定义组队匹配数据
     public void TeamMatchingData()
     {
-        // The team and member indicators are hidden first, so they stay hidden when matching
-        // belongs to another activity or there is none.
+        // The team, member and enemy indicators are hidden first, so they stay hidden when
+        // matching belongs to another activity or there is none.
         InitMatchingData();
         MSG_SC_TeamInfo teamInfo = TeamManager.Instance.TeamInfo;
         TeamCustomInfo customInfo = TeamManager.Instance.realTeamCustomInfo;
