@@ -257,6 +257,8 @@ namespace DorneLix.UI {
 		/// in that order.
 		/// </summary>
 		void RefreshPage(bool is_gold){
+			// Entries of an earlier, longer page are hidden; BindData shows each entry it fills.
+			(is_gold ? container_scroll_view_gold : container_scroll_view_diamond).HideAll ();
 
 			UserHero user_hero = HeroManager.Instance.GetUserHeroByID ((int)index_);
 			if (user_hero == null) {
