@@ -107,6 +107,7 @@ namespace DorneLix.UI
 
                 return;
             }
+            draw_hero_record_list.Clear();
             this.entrance_                = HeroSpectrumEntrance.HONOR;
             IsPreview                     = true;
             Show                          = true;
@@ -163,9 +164,9 @@ namespace DorneLix.UI
             container_scroll_view.HideAll();
             if (IsPreview)
             {
-                // Reads only the normal, medium and high pools, never new_pkg. Built once and left
+                // Reads only the normal, medium and high pools, never new_pkg. Built once per Open and left
                 // unsorted, in pool order.
-                if (draw_hero_record_list.Count == 0)
+                if (draw_hero_record_list.Count == 0 && activityAdapter != null)
                 {
                     //英雄图鉴只筛选出英雄卡池中的英雄,碎片类型不做预览
                     AddPkgHero(activityAdapter.DrawConfigRecord.normal_id);
