@@ -214,9 +214,9 @@ namespace DorneLix.UI
             for(int i = 0; i < ItemManager.Instance.Equips.Values.Count; i++)
             {
                 HolyMeterialSelectItem item = container_scroll_view.GetElement<HolyMeterialSelectItem>(i.ToString());
-                if (item != null && item.select_toggle.value)
+                if (item != null && item.gameObject.activeSelf && item.select_toggle.value)
                 {
-                    select_equip_item_adapter.Add(item.equip_item_adapter.Info.grid_index, item.equip_item_adapter);
+                    select_equip_item_adapter[item.equip_item_adapter.Info.grid_index] = item.equip_item_adapter;
                 }
             }
 
