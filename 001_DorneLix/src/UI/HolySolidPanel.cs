@@ -472,6 +472,7 @@ namespace DorneLix.UI
                 add_meterial_tips.gameObject.SetActive(true);
                 add_meterial_tips.text = Locale.Text.holy_solid_is_max_level;
                 this.is_max_level = true;
+                solid_btn.gameObject.SetActive(false);
             }
 
             int n = 0;
