@@ -78,8 +78,8 @@ namespace DorneLix.UI
             }
             // Gen items with use_gen_type 2 publish a hyperlink built from their first gen
             // parameter instead of opening this panel.
-            if (_record.type == (int)table.PropItemType.Gen && _record.use_gen_param != null &&
-                _record.use_gen_param[0] != null && _record.use_gen_type == 2)
+            if (_record.type == (int)table.PropItemType.Gen && _record.use_gen_type == 2 &&
+                _record.use_gen_param != null && _record.use_gen_param[0] != null)
             {
                 var publish = "2:2," + _record.use_gen_param[0].id + ",-1,-1";
                 HyperlinkSystem.Instance.Publish(publish);
