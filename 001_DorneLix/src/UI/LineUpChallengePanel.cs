@@ -110,12 +110,15 @@ namespace DorneLix.UI
 			if (!init_data.more_callback_num)
 			{
 				this.challenge_btn_callback_ = init_data.challange_btn_callback;
+				this.list_challent_callback_ = null;
 			}
 			else
 			{
 				this.list_challent_callback_ = init_data.challange_btn_callback_list;
+				this.challenge_btn_callback_ = null;
 			}
 			this.challenge_callback_btn_go_ = init_data.btn_go;
+			this.close_panel = false;
 			this.str_limit_id = init_data.limit_id_;
 			this.from_function = init_data.from_func_;
 			this.type_ = init_data.chanllenge_type_;
@@ -220,6 +223,10 @@ namespace DorneLix.UI
 			// CheckSoulLink.
 			for (int i = 0; i < 8; i++)
 			{
+				if (this.bag_items[i] != null)
+				{
+					continue;
+				}
 				ChanllengeBagItem chanllengeBagItem = UICommon.InstantiatePrefabGameObjectComponent<ChanllengeBagItem>(this.obj_bag_item_click, this.grid_.transform, 1f, 0f, 0f);
 				this.bag_items[i] = chanllengeBagItem;
 				chanllengeBagItem.OnHeroClick = new UIEventListener.VoidDelegate(this.OnChangeBagHeroClick);
@@ -586,7 +593,7 @@ namespace DorneLix.UI
 			{
 				return -1;
 			}
-			if (a != b)
+			if (num < num2)
 			{
 				return 1;
 			}
@@ -716,10 +723,12 @@ namespace DorneLix.UI
 			{
 				this.limitLabel.text = global::DorneLix.Table.StringTable.getValue(this.stage_limit_record_.desc);
 				this.limitLabel.gameObject.SetActive(true);
+				this.limitLabelPrefix.gameObject.SetActive(true);
 			}
 			else
 			{
 				this.limitLabelPrefix.gameObject.SetActive(false);
+				this.limitLabel.gameObject.SetActive(false);
 			}
 			if (this.from_function == ChanllengeFromFunc.PRESTIGEWAR)
 			{
