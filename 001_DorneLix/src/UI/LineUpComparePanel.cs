@@ -166,7 +166,7 @@ namespace DorneLix.UI
             need_reset_page = reset_page;
             // SetIdleHerosData must run before FreshMyLineUp, because the add-hero tips read
             // heroDicTable through CheckLimitCondition.
-            SetIdleHerosData(current_occupation);
+            SetIdleHerosData(-2);
             FreshMyLineUp();
             FreshEnemy();
         }
@@ -797,7 +797,7 @@ namespace DorneLix.UI
             // Fills the first empty position, so with a full lineup the click does nothing.
             // FreshData(false) keeps the current page.
             int post = line_up_adjust.GetFirstEmptyPosIndex();
-            if (post >= 0 && OnHeroChangeDelegate(post, item.heroData.RawInfo.id))
+            if (post >= 0 && OnHeroChangeDelegate(post, (int)item.heroData.RawInfo.grid_index))
                 FreshData(false);
         }
 
