@@ -404,6 +404,8 @@ namespace DorneLix.UI
 				sp_state.spriteName = Atlas.Sprite.select_zone_status[(int)ZoneStatus.BUSY];
 				break;
 			case PartStatus.WELL:
+				sp_state.spriteName = Atlas.Sprite.select_zone_status[(int)ZoneStatus.WELL];
+				break;
 			case PartStatus.MAINTAIN:
 				sp_state.spriteName = Atlas.Sprite.select_zone_status[(int)ZoneStatus.MAINTAIN];
 				break;
