@@ -257,6 +257,10 @@ namespace DorneLix.UI
                  
 
                 }
+                if (!m_grid_zone_list.Contains(zone_item))
+                {
+                    m_grid_zone_list.Add(zone_item);
+                }
                 zone_item.BindData(i);
             }
 
