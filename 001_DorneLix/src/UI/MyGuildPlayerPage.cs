@@ -187,11 +187,11 @@ namespace DorneLix.UI
 			//在线优先
 			sb.Append(memberInfo.is_online ? 0 : 1);
 			//级别优先
-			sb.Append(100u - memberInfo.level); 
+			sb.Append((100u - memberInfo.level).ToString("D3")); 
 			//鲜花数量优先
-			sb.Append(1000000u - memberInfo.flourish_contribute);
+			sb.Append((1000000u - memberInfo.flourish_contribute).ToString("D7"));
 			//最近登陆时间优先
-			sb.Append(1000000000u - memberInfo.last_login_time);
+			sb.Append((1000000000u - memberInfo.last_login_time).ToString("D10"));
 		}
 		
 		public void RefreshRedPoint()
