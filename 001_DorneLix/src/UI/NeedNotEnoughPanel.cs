@@ -141,7 +141,8 @@ namespace DorneLix.UI
                         // price 30 gives 4, costing 120.
                         if (storeItem != null && storeItemInfo!=null)
                         {
-                            storeItemCanBuyNum = BuyManager.Instance.GetStoreItemTotalBuyTimes(storeItem) - storeItemInfo.buy_times;
+                            int storeItemTotalBuyTimes = BuyManager.Instance.GetStoreItemTotalBuyTimes(storeItem);
+                            storeItemCanBuyNum = storeItemTotalBuyTimes == -1 ? int.MaxValue : storeItemTotalBuyTimes - storeItemInfo.buy_times;
                             if(fast_buy_need_prop_num>0)
                                 fast_buy_need_prop_num = Math.Min(Math.Min(fast_buy_need_prop_num, storeItem.once_buy_max_num),UserManager.Instance.DynamicInfo.diamond/storeItem.buy_price);
                             else
