@@ -320,6 +320,7 @@ namespace DorneLix.UI
 			HeroFateRecord tb_fate = TableManager.Instance.hero_fate_.GetRecord(fate_id);
 			if(tb_fate != null)
 			{
+				fate_line.active_lb_fate_name.gameObject.SetActive(true);
 				fate_line.active_lb_fate_desc.gameObject.SetActive(true);
 				if(is_hero_fate)
 				{
