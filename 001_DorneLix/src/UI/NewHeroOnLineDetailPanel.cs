@@ -292,7 +292,7 @@ namespace DorneLix.UI{
 			List<LineUpPos> lineuppos = local_lineup_proxy.ListUpHeroList();
 			for(int j = 0; j < lineuppos.Count; j++)
 			{
-				if(lineuppos[j].Hero.heroRecord.id == heroSquare.hero.heroRecord.id)
+				if(lineuppos[j].Hero != null && lineuppos[j].Hero.heroRecord.id == heroSquare.hero.heroRecord.id)
 				{
 					HeroLineUpIndex = lineuppos[j].lineup_pos_index;
 					break;
