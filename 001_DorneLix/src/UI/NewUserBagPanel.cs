@@ -66,7 +66,10 @@ namespace DorneLix.UI {
             needChangeEquip = true;
             mTeamIndex = teamIndex;
             mHeroOnLineUpIndex = lineupIndex;
-            Open(equipType);
+            mCurrentType = equipType;
+            equipTab.Show(mCurrentType);
+            FreshInfo();
+            Show = true;
         }
         /// <summary>
         /// Keeps Valid equips of the current type, sorts them, and packs them into rows of two. For
