@@ -25,6 +25,8 @@ namespace DorneLix.UI
         public float startDelay = 0.5f;
 
         private AvatarRenderer mAvatarRenderer;
+        private GameObject mBeforeCard;
+        private GameObject mAfterCard;
 
         public static void Open(UserHero hero, Object prefab)
         {
@@ -71,9 +73,9 @@ namespace DorneLix.UI
         {
             // Lights the stars held before awakening, Star - 1 of them. For example, Star 4 lights
             // stars[0..2]; the new star is played by PlayAnimation.
-            for (int i = 0; i < stars.Length && i < hero.Star - 1; ++i)
+            for (int i = 0; i < stars.Length; ++i)
             {
-                stars[i].gameObject.SetActive(true);
+                stars[i].gameObject.SetActive(i < hero.Star - 1);
             }
         }
 
@@ -92,7 +94,10 @@ namespace DorneLix.UI
 
         private void SetBefore(UserHero hero, Object prefab)
         {
+            if (mBeforeCard != null)
+                Destroy(mBeforeCard);
             var obj = Instantiate(prefab) as GameObject;
+            mBeforeCard = obj;
             obj.transform.parent = anchor0;
             obj.transform.Reset();
             var box = obj.GetComponent<GridHeroSquare>();
@@ -103,7 +108,10 @@ namespace DorneLix.UI
 
         private void SetAfter(UserHero hero, Object prefab)
         {
+            if (mAfterCard != null)
+                Destroy(mAfterCard);
             var obj = Instantiate(prefab) as GameObject;
+            mAfterCard = obj;
             obj.transform.parent = anchor1;
             obj.transform.Reset();
             var box = obj.GetComponent<GridHeroSquare>();
