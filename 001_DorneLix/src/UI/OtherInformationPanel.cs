@@ -304,8 +304,8 @@ namespace DorneLix.UI
 			
 			playerOfficialRankWar.text = GuildManager.Instance.GetMilitaryName((int)MemberInfo.military_rank);//名字
 			
-			playerPower.text = MemberInfo.combat_power.ToString();
-			playerLevel.text = MemberInfo.level.ToString();
+			playerPowerWar.text = MemberInfo.combat_power.ToString();
+			playerLevelWar.text = MemberInfo.level.ToString();
 			
 			GuildTitleRecord record = TableManager.Instance.guild_title_.GetRecord(MemberInfo.title);
 			if (record != null)
