@@ -49,12 +49,17 @@ public class PopupListCenter : MonoBehaviour {
 
 		mainLabel.text = mainText;
 		
-		// Handlers are added, not replaced, so every call stacks another copy.
+		// Handlers are removed before being added, so repeated calls keep a single copy.
+		UIEventListener.Get(mainButton.gameObject).onClick -= OnMainButtonClick;
 		UIEventListener.Get(mainButton.gameObject).onClick += OnMainButtonClick;
+		UIEventListener.Get(bgBox).onClick -= OnBoxClick;
 		UIEventListener.Get(bgBox).onClick += OnBoxClick;
+		UIEventListener.Get(bgBox).onDragStart -= OnBoxClick;
 		UIEventListener.Get(bgBox).onDragStart += OnBoxClick;
 		for (int i = 0; i < btns.Count; i++) {
+			UIEventListener.Get(btns[i].gameObject).onClick -= OnBoxClick;
 			UIEventListener.Get(btns[i].gameObject).onClick += OnBoxClick;
+			UIEventListener.Get(btns[i].gameObject).onDragStart -= OnBoxClick;
 			UIEventListener.Get(btns[i].gameObject).onDragStart += OnBoxClick;
 		}
 
@@ -63,9 +68,8 @@ public class PopupListCenter : MonoBehaviour {
 		for (int i = 0; i < btns.Count; i++) {
 			if(btns[i].isActiveAndEnabled) { 
 				UIEventListener uiel = UIEventListener.Get(btns[i].gameObject);
-				uiel.onClick += delegate(GameObject go) {
-					OccupationSelected(go);
-				};
+				uiel.onClick -= OccupationSelected;
+				uiel.onClick += OccupationSelected;
 				// The index is stored on the listener and read back in OccupationSelected.
 				uiel.parameter = i;
 				btns[i].script_toggle.group = tabValue;
