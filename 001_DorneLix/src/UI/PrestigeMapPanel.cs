@@ -105,8 +105,8 @@ namespace DorneLix.UI
         /// </summary>
         public Force[] force_list = new Force[5];
         /// <summary>
-        /// Faction widgets and obj_line_1 are switched on only by the first Refresh after this
-        /// instance is created. OnVisible switches them off.
+        /// Faction widgets and obj_line_1 are switched on only by the first Refresh after each
+        /// OnVisible, which switches them off.
         /// </summary>
         private bool has_open = false;
 
@@ -524,6 +524,7 @@ namespace DorneLix.UI
             }
             GuideManager.Instance.GuideResumeCheck(GetType().Name, new List<int>(), false);
             InitActiveState(false);
+            has_open = false;
         }
         /// <summary>
         /// 刷新倒计时
