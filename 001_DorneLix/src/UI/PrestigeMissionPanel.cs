@@ -179,6 +179,7 @@ namespace DorneLix.UI
             // Cleared on every call so that only this call's result decides between the accept and
             // submit flows.
             accepted = null;
+            MissionUnit mission = null;
 
             bool has_accepted = PrestigeManager.Instance.AcceptedMissionList.Count > 0;
 
@@ -187,7 +188,7 @@ namespace DorneLix.UI
                 accepted = force_info_.AcceptedMission;
                 if(accepted != null)
                 {
-                    mission_ = new MissionUnit(accepted.mission.id);
+                    mission = new MissionUnit(accepted.mission.id);
                 }
             }
             else
@@ -195,14 +196,16 @@ namespace DorneLix.UI
                 var acceptable = force_info_.AcceptableMission;
                 if(acceptable != null)
                 {
-                    mission_ = new MissionUnit(acceptable.mission.id);
+                    mission = new MissionUnit(acceptable.mission.id);
                 }
             }
 
-            if(mission_ == null || !mission_.IsValid())
+            if(mission == null || !mission.IsValid())
             {
                 return false;
             }
+
+            mission_ = mission;
 
             return true;
         }
