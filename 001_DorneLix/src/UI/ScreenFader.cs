@@ -142,6 +142,7 @@ namespace DorneLix.UI
 		{
 			var color = fadeRoutine.color;
 			var speed = fadeRoutine.speed;
+			var callback = mFadeFinishCallback;
 			
 			Show = true;
 			while (!fadeRoutine.stop
@@ -161,8 +162,8 @@ namespace DorneLix.UI
 			
 			fadeRoutine.stop = true;
 			
-			if (mFadeFinishCallback != null)
-				mFadeFinishCallback();
+			if (callback != null)
+				callback();
 		}
 
 		private Color GetColor(Color c, float a)
