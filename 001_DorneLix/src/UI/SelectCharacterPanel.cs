@@ -176,8 +176,10 @@ namespace DorneLix.UI
                 roleNameInput.activeTextColor = Color.gray;
             }
 
-            // Draws again until the result differs from what the field already shows.
-            if (roleNameInput.value == respond)
+            // Draws again until the result differs from what the field already shows, when more
+            // than one name can be drawn.
+            int first_name_end_index = m_gender == RoleGender.RG_MALE ? male_first_name_end_index : female_first_name_end_index;
+            if (roleNameInput.value == respond && (last_name_end_index > 1 || first_name_end_index > 1))
             {
                 RandName();
 		        return;
