@@ -71,7 +71,7 @@ namespace DorneLix.UI
 
         public void ShowEquipMeltPage(EquipItemAdapter adapter)
         {
-            open_page_index_ = Page.EquipAttach;
+            open_page_index_ = Page.EquipMelt;
             Show = true;
             _equip_melt_page.EquipAdapter = adapter;
             _equip_melt_page.FreshData();
