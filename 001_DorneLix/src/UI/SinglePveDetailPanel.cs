@@ -223,6 +223,7 @@ namespace DorneLix.UI
                 else
                 {
                     ItemManager.Instance.EneryBuyQuick();
+                    return;
                 }
                 StartBattle(go);
 
