@@ -124,7 +124,7 @@ namespace DorneLix.Tests
         }
 
         // A monster with attack 100 hits a water hero with defence 100:
-        // physical 0.5·100²/(100+3·100) = 12.5, times the bonus sum (element 1 + class 1);
+        // physical 0.5·100²/(100+3·100) = 12.5, times the bonuses (element 1 · class 1);
         // element (fire attack 40 · chart 1.5) = 60, reported as fire.
         [Fact]
         public void MonsterHitDealsThePhysicalAndElementDamageOfTheFormula()
@@ -135,7 +135,7 @@ namespace DorneLix.Tests
             AODmgCalc calc = hero.GetComponent<AODmgCalc>();
             calc.CalculateDamage(Hit(ElementHit, monster), hero);
 
-            Assert.Equal(25f, calc.dmg, 3);
+            Assert.Equal(12.5f, calc.dmg, 3);
             Assert.Equal(60f, calc.edmg, 3);
             Assert.Equal(proto.ElementType.ET_FIRE, calc.eleType);
         }
@@ -152,7 +152,7 @@ namespace DorneLix.Tests
 
             calc.CalculateDamage(Hit(ElementHit, monster), hero);
             Assert.Equal(1f, calc.crt);
-            Assert.Equal(50f, calc.dmg, 3);
+            Assert.Equal(25f, calc.dmg, 3);
             Assert.Equal(120f, calc.edmg, 3);
 
             TargetObject weakling = Fighter("Monster", AOAttr.Build(Attr.Attack, 1), proto.ElementType.ET_FIRE);
