@@ -447,7 +447,8 @@ namespace DorneLix.Tests
             Assert.Equal("Gold", page.scroll_view_grid_award.GetElement<BarrelGetAwardItem>("0").lb_name.text);
         }
 
-        // A barrel past the free ones asks for its price before it is drawn; leaving the round
+        // A barrel past the free ones asks for its price before it is drawn, and a pick the server
+        // refuses (as the stand-in does barrel 8's) leaves the page as it was; leaving the round
         // while the best prize is still closed warns first, and "keep picking" sends nothing.
         [Fact]
         public void LuckyBarrelAsksBeforeAPaidPickAndWarnsOfTheBestPrize()
@@ -462,7 +463,12 @@ namespace DorneLix.Tests
             Transform popup = ui.GetPanel<PopupWindowPanel>().transform;
             Assert.Contains("Open this barrel for 20 diamonds?", Array.ConvertAll(popup.Find("none_title/text").GetComponentsInChildren<UILabel>(), l => l.text));
             Tap(popup.Find("none_title/btns/btn1").gameObject);
-            Assert.Equal(4L, Assert.IsType<proto.MSG_CS_ActivityCommand>(Connection.CacheMessage).cmd.cmd_params[0]);
+            var paid = Assert.IsType<proto.MSG_CS_ActivityCommand>(Connection.CacheMessage);
+            Assert.Equal(4L, paid.cmd.cmd_params[0]);
+            string state = page.lb_state_draw.text;
+            dispatcher.Execute(new proto.MSG_SC_ActivityCommand { id = 37, ret = (proto.ErrorCode)4, cmd = paid.cmd });
+            Frames(5);
+            Assert.Equal(state, page.lb_state_draw.text);
 
             Connection.CacheMessage = null;
             Tap(page.btn_choosen);
