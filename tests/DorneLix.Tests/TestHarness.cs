@@ -233,8 +233,9 @@ namespace DorneLix.Tests
         // What start-up leaves in statics, which the engine clears by starting a new process: the
         // once-only start flag, and the managers that start-up fills once (the tables, the disk
         // data types, one hero a row of the hero table), the battle events' table as the
-        // first battle event takes it from the tables, and the bundles' folder as the player's
-        // folder was at their first use (another test's, gone by now).
+        // first battle event takes it from the tables, the skill effects' custom data as other
+        // tests' effect tables gave it, and the bundles' folder as the player's folder was at
+        // their first use (another test's, gone by now).
         static void FreshStart()
         {
             const BindingFlags hidden = BindingFlags.NonPublic | BindingFlags.Static;
@@ -242,6 +243,7 @@ namespace DorneLix.Tests
             foreach (Type manager in new[] { typeof(TableManager), typeof(DiskDataManager), typeof(TableManager).Assembly.GetType("DorneLix.HeroManager") })
                 manager.GetField("s_instance", hidden).SetValue(null, System.Activator.CreateInstance(manager, true));
             DorneLix.Evteno.BattleEvents.EventNode.s_tableData = null;
+            DorneLix.Evteno.SkillEffect.EffectCustomDataQueryer.Instance.Clear();
             BundleManager.LocalPathRoot = Application.persistentDataPath;
         }
 
