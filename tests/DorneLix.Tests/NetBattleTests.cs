@@ -92,8 +92,9 @@ namespace DorneLix.Tests
             InputData sample = InputData.Default;
             sample.skillKey = 2;
             new NetSink().Sink(sample);
-            Next(3, out byte[] req);
-            var sent = new BinaryReader(new MemoryStream(req, 1, req.Length - 1));
+            byte[] req = null;
+            for (int i = 0; i < 100 && (req == null || BitConverter.ToInt32(req, 1) == 0); i++) Next(4, out req);
+            var sent = new BinaryReader(new MemoryStream(req, 5, req.Length - 5));
             Assert.Equal(1, sent.ReadInt32());
             var data = (proto.MSG_CS_InputData)new Serializer().Deserialize(new MemoryStream(sent.ReadBytes(sent.ReadInt32())), null, typeof(proto.MSG_CS_InputData));
             for (int frame = 0; frame < 2; frame++)
