@@ -195,6 +195,22 @@ namespace DorneLix.Tests
             Assert.Equal(new[] { mHero.targetObject }, mMonster.aggro.aggroList.ConvertAll(a => a.targetObject));
         }
 
+        // The monster's AI takes the angriest enemy it can fight: with the angriest one in stealth
+        // (a stealth effect's flag), it turns to the next of its list.
+        [Fact]
+        public void WithItsAngriestEnemyInStealthTheMonstersAITakesTheNext()
+        {
+            Character other = Spawn(new BattlePlayer.CacheConfig(TableManager.Instance.motion_anim_.GetRecord(0), null,
+                Config(0, 1, AOAttr.Build(Attr.Health, 500, Attr.Attack, 100), 0)), "Player", new Vector3(2f, 0f, 0f));
+            mMonster.status.Damage(other.targetObject, 20, false, Vector3.forward);
+            mMonster.status.Damage(mHero.targetObject, 5, false, Vector3.forward);
+            other.status.SetFlag(CharacterStatus.Flag.Stealth, true);
+
+            mMonster.controller.controller = new AIController();
+            Steps(5);
+            Assert.Equal(mHero.targetObject, mMonster.ai.target);
+        }
+
         // Perception 0 sees enemies within 10 m: the hero at 8 m, not at 12 m.
         [Fact]
         public void TheMonsterSeesTheHeroOnlyWithinItsSight()
