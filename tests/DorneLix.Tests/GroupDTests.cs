@@ -319,6 +319,21 @@ namespace DorneLix.Tests
             Assert.Equal(57, sent.self_rank);
         }
 
+        // Arena cooldown: once the challenge cooldown (its last second) has run out, the label
+        // shows 00:00 and a rival's challenge opens the duel set-up.
+        [Fact]
+        public void ArenaChallengeOpensTheDuelOnceTheCooldownEnds()
+        {
+            Boot();
+            EnterRole();
+            Panel arena = OpenArena(1, 1);
+            Assert.Equal("00:00", Field<UILabel>(arena, "lb_cold_down_time").text);
+            Tap(Field<ArenaRivals>(arena, "rivals").items[0].gameObject);
+            Tap(Field<UIButton>(arena, "obj_challenge_btn").gameObject);
+            Panel duel = Get("DuelPreparePanel");
+            Assert.True(duel != null && duel.Show);
+        }
+
         // With the day's challenges used, the duel's start asks to buy one (the first purchase's
         // diamonds) and sends nothing until it is bought.
         [Fact]
@@ -340,12 +355,12 @@ namespace DorneLix.Tests
             Assert.Null(Connection.CacheMessage);
         }
 
-        Panel OpenArena(int challenges_used)
+        Panel OpenArena(int challenges_used, int cooldown = 0)
         {
             var sync = new proto.MSG_SC_ArenaSynInfo { version = 1, challenge_times = challenges_used, lineup_info = new proto.LineUpInfo { lineup_index = 0 } };
             sync.lineup_info.heros.Add(new proto.LineUpPosInfo { hero_index = 0 });
             dispatcher.Execute(sync);
-            var open = new proto.MSG_SC_ArenaOpen { rank = 57, challenge_cooldown = 0 };
+            var open = new proto.MSG_SC_ArenaOpen { rank = 57, challenge_cooldown = cooldown };
             open.challenge_list.Add(new proto.ArenaChallengeInfo { rank = 12, guid = 9001, level = 8, name = "Brannoc", combat_power = 820 });
             open.challenge_list.Add(new proto.ArenaChallengeInfo { rank = 30, guid = 9002, level = 6, name = "Selwyn", combat_power = 540 });
             dispatcher.Execute(open);
