@@ -221,6 +221,24 @@ namespace DorneLix.Tests
             Assert.False(push.Show);
         }
 
+        // The activity push opened again (a later entry to the main city) shows its pictures from
+        // the first again: a tap brings the second, the next closes it.
+        [Fact]
+        public void ActivityPushOpenedAgainStartsFromItsFirstPicture()
+        {
+            Boot();
+            dispatcher.Execute(Activities(1));
+            List<table.ActivityPushRecord> pushes = ui.SetPushList();
+            Panel push = Open("ActivityPushPanel", pushes);
+            Tap(push.GetComponent<ActivityPushPanel>().obj_collider);
+            Tap(push.GetComponent<ActivityPushPanel>().obj_collider);
+            push = Open("ActivityPushPanel", pushes);
+            Tap(push.GetComponent<ActivityPushPanel>().obj_collider);
+            Assert.True(push.Show);
+            Tap(push.GetComponent<ActivityPushPanel>().obj_collider);
+            Assert.False(push.Show);
+        }
+
         static GameObject FindShown(Transform root, string name)
         {
             foreach (Transform t in root.GetComponentsInChildren<Transform>())
