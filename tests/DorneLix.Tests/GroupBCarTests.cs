@@ -114,6 +114,31 @@ namespace DorneLix.Tests
             Assert.Equal(5, pool.transform.Find("random_items_0").GetComponentInChildren<GridAward>().AwardData.count);
         }
 
+        // What is left of the bonus rewards of ship 1 (pool 1: two items), then of ship 0 (pool 2:
+        // its one item, 3, robbed once): the second shows ship 0's item alone, none of ship 1's.
+        [Fact]
+        public void TheBonusRewardsLeftOfAnotherShipReplaceTheFirstShips()
+        {
+            var open = new MSG_SC_TransportOpen { goods_id = 1, random_award_id = 1 };
+            var first = new TransportCarryInfo { id = 1, goods_id = 2, random_award_id = 1, lineup = Guards(1, 2) };
+            first.random_item_robbed_num.AddRange(new[] { 2, 0 });
+            var second = new TransportCarryInfo { id = 0, goods_id = 1, random_award_id = 2, lineup = Guards(3) };
+            second.random_item_robbed_num.Add(1);
+            open.carry_info_list.Add(first);
+            open.carry_info_list.Add(second);
+            Receive(open);
+            Frames(20);
+            Panel car = Get("BlackIronCarPanel");
+
+            Tap(car, "ships/ship_1/btn_mystical");
+            Panel left = Get("BlackIronCarMysticalRewardRemainingNumPanel");
+            Tap(left, "btn_close");
+            Tap(car, "ships/ship_0/btn_mystical");
+            Assert.True(left.Show);
+            Assert.Equal(2, left.transform.Find("random_items_0").GetComponentInChildren<GridAward>().AwardData.count);
+            Assert.Null(left.transform.Find("random_items_1").GetComponentInChildren<GridAward>());
+        }
+
         // Robbing a convoy of the rob list: with four heroes on the line-up the rob is sent for the
         // convoy's ship, then the line-up it robs with; with two, the game's notice and the line-up
         // compare panel, nothing sent.
