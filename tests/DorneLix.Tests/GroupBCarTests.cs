@@ -139,6 +139,33 @@ namespace DorneLix.Tests
             Assert.Null(left.transform.Find("random_items_1").GetComponentInChildren<GridAward>());
         }
 
+        // A convoy's guards after another convoy's (as the stand-in lists them: Eno's one guard,
+        // then Cale's two): the second guard's row shows again.
+        [Fact]
+        public void AConvoysGuardsShowAllTheirRowsAfterAConvoyWithFewer()
+        {
+            var robs = new MSG_SC_TransportOpenRob { goods_level = 1 };
+            var cale = new TransportRobInfo { guid = 501, name = "Cale", lineup = Guards(1, 3), goods_id = 2, random_award_id = 1, carry_id = 1, main_hero_index = 1 };
+            cale.goods_item_robbed_num.Add(0);
+            cale.random_item_robbed_num.AddRange(new[] { 1, 1 });
+            var eno = new TransportRobInfo { guid = 502, name = "Eno", lineup = Guards(2), goods_id = 1, random_award_id = 2, carry_id = 0, main_hero_index = 2 };
+            eno.goods_item_robbed_num.Add(1);
+            eno.random_item_robbed_num.Add(0);
+            robs.rob_info_list.Add(cale);
+            robs.rob_info_list.Add(eno);
+            Receive(robs);
+            Frames(20);
+            Panel car = Get("BlackIronCarPanel");
+
+            Tap(car, "robs/rob_1");
+            Panel convoy = Get("BlackIronCarLineUpPanel");
+            Assert.False(convoy.transform.Find("hero_detail_info_1").gameObject.activeSelf);
+            Tap(convoy, "btn_close");
+            Tap(car, "robs/rob_0");
+            Assert.True(convoy.transform.Find("hero_detail_info_1").gameObject.activeSelf);
+            Assert.False(convoy.transform.Find("hero_detail_info_2").gameObject.activeSelf);
+        }
+
         // Robbing a convoy of the rob list: with four heroes on the line-up the rob is sent for the
         // convoy's ship, then the line-up it robs with; with two, the game's notice and the line-up
         // compare panel, nothing sent.
