@@ -228,7 +228,7 @@ namespace DorneLix.UI
             {
                 // Built only while empty. After that, every refresh reuses these lists until the
                 // next Open empties them.
-                if (draw_equip_record_list.Count == 0)
+                if (draw_equip_record_list.Count == 0 && activityAdapter != null)
                 {
                     AddPkgHero(activityAdapter.DrawConfigRecord.normal_id);
                     AddPkgHero(activityAdapter.DrawConfigRecord.medium_id);
