@@ -187,6 +187,22 @@ namespace DorneLix.Tests
             Assert.False(give.Show);
         }
 
+        // The same panel opened for a VIP packet first: the achievement's packet opened after it
+        // is still given through the achievement award, not as a VIP packet.
+        [Fact]
+        public void AnAchievementsRedPacketAfterAVipOneIsGivenThroughTheAchievementAward()
+        {
+            Type type = typeof(Panel).Assembly.GetType("DorneLix.UI.GiveRedPackagePanel", true);
+            ui.StartCoroutine(ui.AsyncGetPanel(type, p => type.GetMethod("Open", new[] { typeof(int), typeof(int), typeof(eRedPackageType) }).Invoke(p, new object[] { 1, 2, eRedPackageType.vip })));
+            Frames(20);
+            Panel give = Get("GiveRedPackagePanel");
+            give.Show = false;
+            ui.StartCoroutine(ui.AsyncGetPanel(type, p => type.GetMethod("Open", new[] { typeof(int), typeof(int), typeof(int) }).Invoke(p, new object[] { 1, 3, 2 })));
+            Frames(20);
+            UICamera.Click(Field<GameObject>(give, "give_red_package_btn"));
+            Assert.Equal(3u, Assert.IsType<MSG_CS_AchieveAward>(Connection.CacheMessage).module_id);
+        }
+
         // A diamond purchase: the order goes out; on its reply the billing stand-in answers
         // unpaid, the game says so and keeps the order as cancelled until the server's answer to
         // its cancel clears it.
