@@ -186,6 +186,25 @@ namespace DorneLix.Tests
             Assert.Empty(exceptions);
         }
 
+        // A sign picked on the form, which is then closed and opened again, is not the one sent:
+        // the form opens on the first sign and sends it.
+        [Fact]
+        public void GuildFormOpenedAgainSendsTheFirstSign()
+        {
+            Receive(Guilds());
+            Frames(20);
+            GameObject open = Field<GameObject>(Get("AllGuildListPanel"), "obj_create_btn");
+            Tap(open);
+            Panel form = Get("GuildCreatePanel");
+            Transform signs = Field<UIGrid>(form, "signGrid").transform;
+            Tap(signs.GetChild(signs.childCount - 1).gameObject);
+            form.Show = false;
+            Tap(open);
+            Field<UIInput>(form, "ip_guild_name").value = "Hearth";
+            Tap(Field<GameObject>(form, "obj_create_btn"));
+            Assert.Equal(0u, Assert.IsType<MSG_CS_GuildCreate>(Connection.CacheMessage).sign);
+        }
+
         // My guild: the chief changes the bulletin (the reply shows it) and the join set-up; a
         // member without the right gets the game's notice and sends nothing.
         [Fact]
