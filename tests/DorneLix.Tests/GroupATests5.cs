@@ -44,6 +44,24 @@ namespace DorneLix.Tests
             Assert.False(frame.Show);
         }
 
+        // The notice frame closed and opened again before its fade-out ends (one guide's notice
+        // after another's) fades back in with the new text and stays until it is closed.
+        [Fact]
+        public void GuideNoticeFrameOpenedAgainDuringItsFadeOutStaysWithTheNewText()
+        {
+            Boot();
+            GuideNoticeFrame.Open("D_GUIDE_SKILL_3");
+            Frames(30);
+            GuideNoticeFrame frame = ui.GetPanel<GuideNoticeFrame>();
+            GuideNoticeFrame.Close();
+            Frames(5);
+            GuideNoticeFrame.Open("D_GUIDE_SKILL_1");
+            Frames(60);
+            Assert.True(frame.Show);
+            Assert.Equal(1f, frame.PanelObj.alpha);
+            Assert.Equal(Text("D_GUIDE_SKILL_1"), frame.label.text);
+        }
+
         // Success tips: learning Iron Wall (type 0, index 0) on its learn panel sends the learning;
         // the server's level-up result (EC_LINEUP_SKILL_LEVEL_UP, the handler's kActiveSkillFail)
         // plays the success tips with the skill's upgrade effect, which close by themselves.
