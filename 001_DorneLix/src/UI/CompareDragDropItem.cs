@@ -29,7 +29,7 @@ namespace DorneLix.UI{
 			// Empty slots never start a drag, and base.OnDragStart is skipped.
 			if(this_item.heroData == null)
 				return;
-			this_item_id = this_item.heroData.RawInfo.id;
+			this_item_id = (int)this_item.heroData.RawInfo.grid_index;
 			level = this_item.heroData.RawInfo.level;
 			spare_hp_rate = this_item.leftHpRate;
 			hero_type = (int)this_item.LineUpType;
