@@ -204,7 +204,7 @@ namespace DorneLix.UI
 					bool flag = false;
 					for (int l = 0; l < this.hero_on_line_up_item.Length; l++)
 					{
-						if (this.hero_on_line_up_item[l].HeroIndex == list[k].RawInfo.id)
+						if ((long)this.hero_on_line_up_item[l].HeroIndex == (long)list[k].RawInfo.grid_index)
 						{
 							flag = true;
 							break;
@@ -242,7 +242,7 @@ namespace DorneLix.UI
 			ChanllengeBagItem component = go.GetComponent<ChanllengeBagItem>();
 			if (component != null && component.Valid)
 			{
-				int num = component.HeroData.RawInfo.id;
+				int num = (int)component.HeroData.RawInfo.grid_index;
 				List<LineUpPos> list = this.lineup_adjust_.GetProxy().ListUpHeroList();
 				for (int i = 0; i < list.Count; i++)
 				{
