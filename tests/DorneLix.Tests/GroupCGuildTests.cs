@@ -448,6 +448,22 @@ namespace DorneLix.Tests
             Assert.True(Shown("PrestigeMilitaryRankPanel"));
         }
 
+        // The prestige map closed and opened again shows its forces again (before, only its first
+        // opening did: the forces stayed hidden).
+        [Fact]
+        public void PrestigeMapOpenedAgainShowsItsForces()
+        {
+            OpenPrestigeMap();
+            Panel map = Get("PrestigeMapPanel");
+            Tap(Field<GameObject>(map, "obj_close_btn"));
+            Assert.False(map.Show);
+            Call(map, "Open");
+            Receive(new MSG_SC_PrestigeOpenMap { mission_refresh_cooldown = 0, force_war_index_of_day = -1 });
+            Frames(20);
+            var forces = (Array)map.GetType().GetField("force_list", All).GetValue(map);
+            Assert.True(Field<GameObject>(forces.GetValue(0), "obj_force").activeSelf);
+        }
+
         // A force's mission: the mission the map's reply offers it, with its goal; going before
         // the mission is accepted gets the game's notice and sends nothing.
         [Fact]
