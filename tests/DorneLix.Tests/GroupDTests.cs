@@ -269,6 +269,26 @@ namespace DorneLix.Tests
             Panel detail = Get("SinglePveDetailPanel");
             Assert.True(detail == null || !detail.Show);
         }
+
+        // Single PVE: a difficulty dearer than the role's energy (the Gold Trial's Hard, 80, with
+        // 60) only buys energy; its start is not sent with the buy.
+        [Fact]
+        public void SinglePveStartShortOfEnergyOnlyBuysEnergy()
+        {
+            Boot();
+            EnterRole();
+            var info = new proto.MSG_SC_ActivityInfo { version = 1, full = true };
+            info.infos.Add(new proto.ActivityInfo { id = 1, display = true, open = true, state = proto.ActivityStateFlag.ASF_STATE_START, maxtimes = 3 });
+            dispatcher.Execute(info);
+            Panel pve = Open("SinglePvePanel", PveActivityPanelType.Single);
+            Call(pve, "OnSlotActivityClick", Field<ContainerScrollView>(pve, "script_slot_container").GetElement<SlotActivityPve>("1").gameObject);
+            Frames(20);
+            Panel detail = Get("SinglePveDetailPanel");
+            Assert.True(detail != null && detail.Show);
+            Connection.CacheMessage = null;
+            Tap(detail.transform.Find("script_pve_diff_scroll_view/grid/slot000000000002/openRoot/obj_start_btn").gameObject);
+            Assert.IsType<proto.MSG_CS_ClientQuickBuy>(Connection.CacheMessage);
+        }
         // Sweep: the server's MSG_SC_EndStageSweep opens the sweep panel with a row per fight and its
         // awards (prop items in the row, experience as knowledge), then the OK row; fights are
         // numbered in Chinese numerals (ConvertIntToChinese).
