@@ -194,5 +194,37 @@ namespace DorneLix.Tests
             var sync = Assert.IsType<MSG_CS_LineUp_Set>(Connection.CacheMessage);
             Assert.Equal(new[] { 0, 1, 2, 3 }, sync.lineup_info.heros.Select(h => h.hero_index));
         }
+
+        // The rob's line-up compare panel keeps its class filter when a hero is placed: with Vex's
+        // class picked (the popup's sixth row, class 4), placing him leaves no idle hero of that
+        // class, and none of another class shows (before, the filter slid to class 3: Thorn).
+        [Fact]
+        public void ComparePanelKeepsItsClassFilterWhenAHeroIsPlaced()
+        {
+            // The heroes' island state, which the compare panel's hero cells read, as the stand-in
+            // pushes it on entry.
+            var island = new MSG_SC_DesertIslandInfo { version = 1, table_level_id = 1, lineup_info = new LineUpInfo(), hero_bag = new DesertIslandHeroBag() };
+            for (int i = 0; i < 4; i++)
+                island.hero_bag.heros.Add(new DesertIslandHeroBag.HeroInfo { grid_index = (uint)i, left_hp_rate = 1f });
+            Receive(island);
+            var robs = new MSG_SC_TransportOpenRob { goods_level = 1 };
+            var rob = new TransportRobInfo { guid = 501, name = "Cale", lineup = Guards(1, 3), goods_id = 2, random_award_id = 1, carry_id = 1, main_hero_index = 1 };
+            rob.goods_item_robbed_num.Add(0);
+            rob.random_item_robbed_num.AddRange(new[] { 1, 1 });
+            robs.rob_info_list.Add(rob);
+            Receive(robs);
+            Frames(20);
+            LineUp(1);
+            Tap(Get("BlackIronCarPanel"), "robs/rob_0");
+            Tap(Get("BlackIronCarLineUpPanel"), "btn_start_rob");
+            Panel compare = Get("LineUpComparePanel");
+            UICamera.Click(Field<PopupListCenter>(compare, "occupation_popup_list").btns[5].gameObject);
+            Frames(20);
+            var idle = Field<CompareHeroLineupItem[]>(compare, "idle_heros");
+            Assert.Equal(3u, idle[0].heroData.RawInfo.grid_index);
+            UICamera.Click(idle[0].gameObject);
+            Frames(20);
+            Assert.Null(idle[0].heroData);
+        }
     }
 }
