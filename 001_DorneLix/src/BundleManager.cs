@@ -635,7 +635,10 @@ namespace DorneLix
         /// </summary>
         public static void ClearPreloadResData()
         {
-            object lockObj = threadLoadLock ?? new object();
+            // The queue is made only under the lock, so without a lock there is nothing to clear.
+            object lockObj = threadLoadLock;
+            if (lockObj == null)
+                return;
             lock (lockObj)
             {
                 if (threadLoadLock != null)

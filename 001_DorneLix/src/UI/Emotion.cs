@@ -63,11 +63,6 @@ namespace DorneLix.UI
                     emotion = UICommon.InstantiatePrefabToHolder(retObj as GameObject, transform, 1f, 0f, 0f);
                 }, "Icon", null, true);
 
-                if (emotion == null)
-                {
-                    break;
-                }
-
                 if (emotion != null)
                 {
                     emotion.GetComponent<UISprite>().depth = m_Label.depth + 10;
@@ -84,6 +79,10 @@ namespace DorneLix.UI
                     // following text flows after it.
                     fulltext =fulltext.Substring(0, start) + spaceStr + fulltext.Substring(end + 1);
                 }                
+                else
+                {
+                    break;
+                }
             }
             NGUIText.dynamicFont = m_dynamicFont;
             return fulltext;
