@@ -116,6 +116,7 @@ namespace DorneLix.UI
                 bool buy_flag = ActivityManager.Instance.GetFlashSaleHasBuyFlag(StoreItemData.goods_index);
                 script_sold_out.gameObject.SetActive(buy_flag);
                 script_btn_buy.gameObject.SetActive(!buy_flag);
+                script_btn_not.gameObject.SetActive(false);
                 //无限购(不显示购买次数)
                 script_buy_times.gameObject.SetActive(false);
             }
