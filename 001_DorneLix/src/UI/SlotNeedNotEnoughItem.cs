@@ -426,6 +426,7 @@ namespace DorneLix.UI
 				{
 					// With neither id set, the row is a plain description and open_show stays
 					// true.
+					hyperLink = null;
 					lb_way_to_get.text = StringTable.getValue(ActivityOutputInfo.desc);
 					lb_way_gray.text = StringTable.getValue(ActivityOutputInfo.desc);
 				}
@@ -473,7 +474,10 @@ namespace DorneLix.UI
 				//剩余挑战次数
 				lb_left_times.gameObject.SetActive(false);
 				//副本类型
-				sp_difficult.gameObject.SetActive(false);
+				if (sp_difficult != null)
+				{
+					sp_difficult.gameObject.SetActive(false);
+				}
 				//是否需要前往
 				go_to_btn.gameObject.SetActive(false);
 				//描述
