@@ -136,9 +136,10 @@ namespace DorneLix.UI
         {
             // Fetches the stage again so the fastest-clear player is current. Nothing is sent when
             // the stage is no longer found.
-            explore_stage_ = ExploreManager.Instance.GetStage((ExploreMapType)explore_stage_.MapType, explore_stage_.SectionIndex, explore_stage_.StageIndex);
-            if (explore_stage_ == null)
+            ExploreStage latest_stage = ExploreManager.Instance.GetStage((ExploreMapType)explore_stage_.MapType, explore_stage_.SectionIndex, explore_stage_.StageIndex);
+            if (latest_stage == null)
                 return;
+            explore_stage_ = latest_stage;
             OtherUserManager.Instance.Send_MSG_CS_OtherUserViewInfo(explore_stage_.FastPlayer.guid,true);
         }
 
@@ -320,9 +321,11 @@ namespace DorneLix.UI
                 {
                     // Fetches the stage again from the manager so Finish and StarNum reflect the
                     // latest state, not the copy passed to Open.
-                    explore_stage_ = ExploreManager.Instance.GetStage((ExploreMapType)explore_stage_.MapType, explore_stage_.SectionIndex, explore_stage_.StageIndex);
+                    ExploreStage latest_stage = ExploreManager.Instance.GetStage((ExploreMapType)explore_stage_.MapType, explore_stage_.SectionIndex, explore_stage_.StageIndex);
+                    if (latest_stage != null)
+                        explore_stage_ = latest_stage;
 
-                    if (explore_stage_ != null)
+                    if (latest_stage != null)
                     {
                         // First-clear awards are listed only while the stage is unfinished, and
                         // the heading switches to match.
@@ -407,9 +410,10 @@ namespace DorneLix.UI
 
         public void FreshDynamticData()
         {
-            explore_stage_ = ExploreManager.Instance.GetStage((ExploreMapType)explore_stage_.MapType, explore_stage_.SectionIndex, explore_stage_.StageIndex);
-            if (explore_stage_ == null)
+            ExploreStage latest_stage = ExploreManager.Instance.GetStage((ExploreMapType)explore_stage_.MapType, explore_stage_.SectionIndex, explore_stage_.StageIndex);
+            if (latest_stage == null)
                 return;
+            explore_stage_ = latest_stage;
 
             List<int> requestlist = new List<int>();
             requestlist.Add(explore_stage_.MapType);
