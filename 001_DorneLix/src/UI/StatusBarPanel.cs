@@ -193,6 +193,7 @@ namespace DorneLix.UI
         private int m_width;
         private UISlider slider;
 		private UITweener[] tweens;
+		private int m_setupCount;
 
         /// <summary>
         /// A living character shows the health info. At zero hp it is hidden at once.
@@ -229,8 +230,10 @@ namespace DorneLix.UI
 			
 			// Keeps the maximum current when the Health attribute changes. The percentage in
 			// UpdateHealth divides by it.
+			int setupId = ++m_setupCount;
 			attr.AddAttrWatcher(DorneLix.Evteno.Attr.Health, (a, c, cv)=>{
-				m_healthTotal = c;
+				if (setupId == m_setupCount)
+					m_healthTotal = c;
 			});
 
 			// The setter writes the overlay only on change. m_barColor stays with the pooled
@@ -244,9 +247,9 @@ namespace DorneLix.UI
 			// Set here so slider is assigned before the first Update.
 			sliderType = SliderType.Normal;
 
-			// Collected before the effect is deactivated, because GetComponentsInChildren without
-			// includeInactive skips inactive objects.
-			tweens = mainHeroEffect.transform.GetComponentsInChildren<UITweener>();
+			// Collected with includeInactive, because a pooled bar's earlier Setup left the effect
+			// inactive and GetComponentsInChildren would skip it otherwise.
+			tweens = mainHeroEffect.transform.GetComponentsInChildren<UITweener>(true);
 			mainHeroEffect.gameObject.SetActive(false);
 
 			infoFader.Reset();
