@@ -275,7 +275,8 @@ namespace DorneLix.UI.Strengthen
         }
 
         /// <summary>
-        /// Rolls experience over into following levels, but only while below the player-level cap.
+        /// Rolls experience over into following levels, but only while below the player-level cap
+        /// and the hero's max level.
         /// Example: level 5, exp 80, Exp(5)=100, Exp(6)=150, add 200 gives 280, then 180 at level
         /// 6, then 30 at level 7.
         /// </summary>
@@ -285,7 +286,7 @@ namespace DorneLix.UI.Strengthen
 
             int target = predict.currentExp + exp;
             int nextMaxExp = Exp(predict.currentLevel);
-            while (predict.currentLevel < levelLimit)
+            while (predict.currentLevel < levelLimit && predict.currentLevel < mHero.MaxLevel)
             {
                 if (target < nextMaxExp)
                 {
@@ -588,11 +589,11 @@ namespace DorneLix.UI.Strengthen
             // 计算升级需要的经验
             LevelPredict predict = mLevelPredict;
 
-            // Experience needed to reach the player-level cap: the rest of this level plus every
-            // full level below the cap. Example: level 3, exp 40, Exp(3)=100, Exp(4)=150, cap 5
-            // gives 60 + 150 = 210.
+            // Experience needed to reach the player-level cap, or the hero's max level if lower: the
+            // rest of this level plus every full level below the cap. Example: level 3, exp 40,
+            // Exp(3)=100, Exp(4)=150, cap 5 gives 60 + 150 = 210.
             int needExp = Exp(predict.currentLevel) - predict.currentExp;
-            for (int l = predict.currentLevel + 1; l < levelLimit; ++l)
+            for (int l = predict.currentLevel + 1; l < levelLimit && l < mHero.MaxLevel; ++l)
             {
                 needExp += Exp(l);
             }
