@@ -121,13 +121,14 @@ namespace DorneLix.UI.Strengthen
 
         private void OnDisable()
         {
-            // Clearing both avatar references makes the next activation load the model again.
+            // Clearing the hero and avatar references makes the next activation load the model again.
             StopAllCoroutines();
 
             AvatarRendererManager.Instance.Delete(ref mAvatarRenderer);
             avatarTexture.mainTexture = null;
             mAvatarToLoad = null;
             mCurrentAvatar = null;
+            mHero = null;
         }
 
         private UserHero mAvatarToLoad;
@@ -144,6 +145,7 @@ namespace DorneLix.UI.Strengthen
                     {
                         int id = mAvatarToLoad.heroRecord.id;
                         int weapon = mAvatarToLoad.ExclusiveWeapon;
+                        Open();
                         mAvatarRenderer.Load(new AvatarLoader(id, weapon, showEnteringClips: showEnteringClips, showPlaySound: mShowPlaySound));
                         mCurrentAvatar = mAvatarToLoad;
                     }
