@@ -272,8 +272,7 @@ namespace DorneLix.UI.Strengthen
         /// <summary>
         /// Checks an active skill first, then a passive skill, then attribute increases; only the
         /// first kind present is used. An active skill that cannot be found returns false, even if
-        /// the record also has the other kinds. A passive id of 0 counts as valid; only a negative
-        /// id means none.
+        /// the record also has the other kinds. A passive id of 0 or below means none.
         /// </summary>
         private bool AbilityUnlockedDesc(UserHero hero, HeroTalentNewRecord record, out string desc)
         {
@@ -290,7 +289,7 @@ namespace DorneLix.UI.Strengthen
                 Debug.LogError(string.Format("talent record({0}.{1}): invalid skill unlocked type({2}) for hero({3})",
                     record.id, record.talent_level, record.skill_unlocked, hero.RawInfo.id));
             }
-            else if (record.passive_skill_unlocked >= 0)
+            else if (record.passive_skill_unlocked > 0)
             {
                 // The description is taken from level 1 of the passive skill.
                 int key = TableMetaInfo.BattlePassiveSkillMeta.get_map_key(record.passive_skill_unlocked, 1);
