@@ -114,7 +114,7 @@ namespace DorneLix.UI.Strengthen
             {
                 Transform child = vlist.wrapContent.transform.GetChild(i);
                 GridHeroSquare square = child.GetComponent<GridHeroSquare>();
-                if (index == square.hero.RawInfo.grid_index)
+                if (square.hero != null && index == square.hero.RawInfo.grid_index)
                 {
                     square.ShowHeroData(square.hero);
                 }
@@ -127,7 +127,7 @@ namespace DorneLix.UI.Strengthen
             {
                 Transform child = vlist.wrapContent.transform.GetChild(i);
                 GridHeroSquare square = child.GetComponent<GridHeroSquare>();
-                if (square != null)
+                if (square != null && square.hero != null)
                 {
                     // Unlike UpdateHero, this also refreshes the red dot.
                     square.ShowRed = square.hero.HeroHasSomethingToDo();
@@ -163,7 +163,7 @@ namespace DorneLix.UI.Strengthen
             {
                 Transform child = vlist.wrapContent.transform.GetChild(i);
                 GridHeroSquare square = child.GetComponent<GridHeroSquare>();
-                if (index == square.hero.RawInfo.grid_index)
+                if (square.hero != null && index == square.hero.RawInfo.grid_index)
                 {
                     return square;
                 }
