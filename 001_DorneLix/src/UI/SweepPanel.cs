@@ -56,6 +56,13 @@ namespace DorneLix.UI
 
             ifAnime = true;
 
+            foreach (var oldSlot in sweep_item_list_)
+            {
+                if (oldSlot != null)
+                {
+                    UnityEngine.Object.Destroy(oldSlot.gameObject);
+                }
+            }
             sweep_item_list_.Clear();
             int index = -1;
             for (int i = 0; i < message_.stage_result_data.Count; ++i)
