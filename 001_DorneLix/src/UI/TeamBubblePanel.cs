@@ -344,7 +344,7 @@ namespace DorneLix.UI
             }
 
             //倒计时
-            if (TeamManager.Instance.TeamInfo.info.auto_start)
+            if (TeamManager.Instance != null && TeamManager.Instance.TeamInfo != null && TeamManager.Instance.TeamInfo.info != null && TeamManager.Instance.TeamInfo.info.auto_start)
             {
                 if (TeamManager.Instance.TeamInfo.info.state == TeamState.TEAM_MATCHING)
                 {
