@@ -47,8 +47,8 @@ namespace DorneLix.UI
         /// </summary>
         public static int password_length = 6;
         /// <summary>
-        /// Measured with string.Length, in UTF-16 characters, and checked against both the team and
-        /// world labels.
+        /// Measured with string.Length, in UTF-16 characters, and checked against the label that
+        /// supplies the chat content.
         /// </summary>
         public static int max_chat_content_length = 40;
 
@@ -111,12 +111,13 @@ namespace DorneLix.UI
                     UIManager.Instance.Notice(StringTable.getValue("D_CHAT_TIPS003"));
                     return;
                 }
-                if ((this.team_password_.text.Length > max_chat_content_length) || (this.world_password_.text.Length > max_chat_content_length))
+                string content = (this.team_chat_delegate_param_.title_ == DorneLix.Locale.Text.world_chat_title) ? this.world_password_.text : this.team_password_.text;
+                if (content.Length > max_chat_content_length)
                 {
                     UIManager.Instance.Notice(StringTable.getValue("D_CHAT_TIPS002"));
                     return;
                 }
-                if (ChatManager.Instance.HasIllegalCharacter(this.team_password_.text) || ChatManager.Instance.HasIllegalCharacter(this.world_password_.text))
+                if (ChatManager.Instance.HasIllegalCharacter(content))
                 {
                     return;
                 }
