@@ -104,7 +104,10 @@ namespace DorneLix.UI
 
         private void RefreshTeamInfo(int e, object[] p)
         {
-            RefreshBtn();
+            if (localAdater != null)
+            {
+                RefreshBtn();
+            }
         }
 
         public void Open(int activityId,LineUpType lineUpType, int diffLevel,bool showDiffSelected  = true)
@@ -129,6 +132,11 @@ namespace DorneLix.UI
             if (showDiffSelected && !ActivityManager.Instance.ActivityIs3V3Type(activityId) )
             {
                 ShowPopupList();
+            }
+            else if (popup_list != null)
+            {
+                GameObject.Destroy(popup_list.gameObject);
+                popup_list = null;
             }
 
             RefreshTeamList();
