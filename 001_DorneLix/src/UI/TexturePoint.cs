@@ -120,7 +120,10 @@ namespace DorneLix.UI
             {
                 StartCoroutine(ResourceManager.LoadAsset(txPath, ResourceManager.AssetType.UI, delegate(string path, Object retObj)
                 {
-                    LoadUICallback(use_texture_size,retObj as GameObject);
+                    if (System.Object.ReferenceEquals(texture_path_, ui_path))
+                    {
+                        LoadUICallback(use_texture_size,retObj as GameObject);
+                    }
                     if (CallBack != null)
                     {
                         CallBack();
