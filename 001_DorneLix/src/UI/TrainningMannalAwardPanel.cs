@@ -96,7 +96,7 @@ namespace DorneLix.UI
 						boxList[i].gameObject.SetActive(true);
 						// Passing the fill widget's width lines each chest up with the point on
 						// the bar where its tier is reached.
-						boxList[i].SetBox(i, point_slider.foregroundWidget.width, record.award[i].condition_value, boxList.Count, false);
+						boxList[i].SetBox(i, point_slider.foregroundWidget.width, record.award[i].condition_value, box_num, false);
 					}
 					else
 					{
