@@ -113,7 +113,7 @@ namespace DorneLix.UI
                     if (ActivityTaskManager.Instance.activity_task_open == null)
                         return;
                     int index = ActivityTaskManager.Instance.activity_task_open.force_war_index_of_day;
-                    System.Collections.Generic.List<int> arrTime = index < 0 || record.rst_int.Count < index ? null : record.rst_int[index].value;
+                    System.Collections.Generic.List<int> arrTime = index < 0 || record.rst_int.Count <= index ? null : record.rst_int[index].value;
                     string time_tips = string.Empty;
                     // The format needs a start and an end value; with fewer, the chosen label
                     // still shows, but with empty text.
@@ -147,7 +147,7 @@ namespace DorneLix.UI
                     if (ActivityTaskManager.Instance.activity_task_open == null)
                         return;
                     int index = ActivityTaskManager.Instance.activity_task_open.guild_mission_index_of_day;
-                    System.Collections.Generic.List<int> arrTime = index < 0 || record.rst_int.Count < index ? null : record.rst_int[index].value;
+                    System.Collections.Generic.List<int> arrTime = index < 0 || record.rst_int.Count <= index ? null : record.rst_int[index].value;
                     string time_tips = string.Empty;
                     if (arrTime != null && arrTime.Count >= 2)
                         time_tips = string.Format(Locale.Text.s_PrestigeForceWarOpenTime, arrTime[0], arrTime[1]);
@@ -310,9 +310,9 @@ namespace DorneLix.UI
 			{
 				newPri = (int)ActivitySortList.DailyTaskSortType.OpenedButNotAccept;
 			}
-			// Fixed widths keep names comparable as strings. Priority 3 and id 1205 append
+			// Fixed widths keep names comparable as strings. Priority 3 and id 1205 give the name
 			// "TrainningmannalItem03001205".
-			name += string.Format("{0}{1:D2}{2:D6}", "TrainningmannalItem", newPri, missionData.record.id);
+			name = string.Format("{0}{1:D2}{2:D6}", "TrainningmannalItem", newPri, missionData.record.id);
 		}
 	}
 }
