@@ -161,6 +161,15 @@ namespace DorneLix.UI
         // The row name grows with age, so after Reposition the newest entry sorts first.
         log_slot.gameObject.name = string.Format("slot{0:D12}", offset);
       }
+      for (int k = log_message.log_list.Count; ; k++)
+      {
+        TransportCombatLogItem old_slot = scrol_infomation.GetElement<TransportCombatLogItem>(k.ToString());
+        if (old_slot == null)
+        {
+          break;
+        }
+        old_slot.gameObject.SetActive(false);
+      }
       scrol_infomation.Reposition(true);
     }
 }
