@@ -76,7 +76,12 @@ public sealed class UILevel : MonoBehaviour
 				// slot.
 				int index = m_show_panels.IndexOf(panel);
 				if(index >= 0)
+				{
+					if(index <= last_modal_panel_index)
+						--last_modal_panel_index;
+
 					m_show_panels.RemoveAt(index);
+				}
 
 				m_show_panels.Add(panel);
 			}
