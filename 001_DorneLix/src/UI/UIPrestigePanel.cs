@@ -492,7 +492,7 @@ namespace DorneLix.UI
             for (int i = 0; i < before_record.exchange.Count; i++)
             {
                 PrestigeExchangeItemRecord record = TableManager.Instance.prestige_exchange_item_.GetRecord(before_record.exchange[i].item);
-                if (record.item_id == item_id && record.item_num == num)
+                if (record != null && record.item_id == item_id && record.item_num == num)
                 {
                     return true;
                 }
