@@ -26,6 +26,7 @@ namespace DorneLix.UI
 
 		public void SetupPrefabGameObject()
 		{
+			UIEventListener.Get (tx_function_jump.gameObject).onClick -= OnJumpClick;
 			UIEventListener.Get (tx_function_jump.gameObject).onClick += OnJumpClick;
 		}
 
@@ -102,6 +103,13 @@ namespace DorneLix.UI
 				string name = StringTable.getValue(record.name);
 				upgrade_way.text = name;
 				upgrade_way_2.text = name;
+				for(int c = grid.transform.childCount - 1; c >= 0; c --)
+				{
+					Transform child = grid.transform.GetChild(c);
+					if(child == function_normal_temp.transform) continue;
+					child.parent = null;
+					Destroy(child.gameObject);
+				}
 				for(int i = 0; i < functions.Count; i ++)
 				{
 					table.FunctionConfigRecord function = TableManager.Instance.function_config_.GetRecord(functions[i]);
