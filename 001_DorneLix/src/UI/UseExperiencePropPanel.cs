@@ -75,13 +75,13 @@ namespace DorneLix.UI
             tab_group_.AddTab(new TabGroup.Tab(hero_filter_all_.gameObject, 0));
             
             UIEventListener.Get(hero_filter_3_star_).onClick += OnFilterBtnClick;
-            tab_group_.AddTab(new TabGroup.Tab(hero_filter_3_star_.gameObject, 1));
+            tab_group_.AddTab(new TabGroup.Tab(hero_filter_3_star_.gameObject, 3));
 
             UIEventListener.Get(hero_filter_4_star_).onClick += OnFilterBtnClick;
-            tab_group_.AddTab(new TabGroup.Tab(hero_filter_4_star_.gameObject, 2));
+            tab_group_.AddTab(new TabGroup.Tab(hero_filter_4_star_.gameObject, 4));
 
             UIEventListener.Get(hero_filter_5_star_).onClick += OnFilterBtnClick;
-            tab_group_.AddTab(new TabGroup.Tab(hero_filter_5_star_.gameObject, 3));
+            tab_group_.AddTab(new TabGroup.Tab(hero_filter_5_star_.gameObject, 5));
 
             // Read once at setup. FakeUse reads the team level again into a local of the same
             // name.
