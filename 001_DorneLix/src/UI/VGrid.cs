@@ -22,7 +22,7 @@ namespace DorneLix.UI
 												Vector2 pivot_offset = widget.pivotOffset;
 												// Scaling the pivot offset by the width puts each
 												// widget's left edge at x = 0 whatever its pivot.
-												t.localPosition = new Vector3 (pivot_offset.x * widget.width, y - pivot_offset.y * widget.height, 0);
+												t.localPosition = new Vector3 (pivot_offset.x * widget.width, y - (1f - pivot_offset.y) * widget.height, 0);
 												
 												Bounds bound = NGUIMath.CalculateRelativeWidgetBounds (t);
 												// The next child starts lower by this one's measured
