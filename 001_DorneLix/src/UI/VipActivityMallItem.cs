@@ -94,12 +94,12 @@ namespace DorneLix.UI
                 return;
             }
 
-            // The limit applies only when one_time is 0: buy_times is compared with the count for
-            // the player's current VIP level. A missing addition record cancels silently, and no
-            // entry for this id sends the request.
+            // The limit applies only when one_time is 0 and an addition id is set: buy_times is
+            // compared with the count for the player's current VIP level. A missing addition record
+            // cancels silently, and no entry for this id sends the request.
             for (int j = 0; j < vipBuyTimesInfo.Count; j++)
             {
-                if (vip_store.one_time == 0)
+                if (vip_store.one_time == 0 && vip_store.addition_id != (int)table.VIPIDType.NO_ID)
                 {
                     var addtion_record = TableManager.Instance.vip_addition_.GetRecord(vip_store.addition_id);
                     if (addtion_record == null) return;
