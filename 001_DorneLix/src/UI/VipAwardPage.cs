@@ -91,8 +91,9 @@ namespace DorneLix.UI
             // something can be bought; otherwise the daily tab is selected.
             tab_toggles[0].gameObject.SetActive(true);
             tab_toggles[1].gameObject.SetActive(false);
-            // hero_vip_level is still 0 here, since OnRefresh sets it, so the level filter in
-            // VipPackageToShow assumes VIP 0.
+            // hero_vip_level is read here so the level filter in VipPackageToShow uses the
+            // player's level.
+            hero_vip_level = UserManager.Instance.DynamicInfo.vip_level;
             tab_toggles[2].gameObject.SetActive(HasPackageToBuy());
 
             if (HasPackageToBuy())
@@ -460,7 +461,7 @@ namespace DorneLix.UI
                 buider.Remove(0, buider.Length);
                 // The two-digit level keeps name order equal to level order, for example "03"
                 // before "12".
-                volty.name = buider.AppendFormat("{0:D2}", volty.Data.vip_level).ToString(); 
+                volty.name = buider.AppendFormat("{0:D2}", i + 1).ToString(); 
             }
             contrainer_scroll_view_daily_award.Reposition(true, true);
         }
