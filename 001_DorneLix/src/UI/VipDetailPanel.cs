@@ -576,7 +576,8 @@ namespace DorneLix.UI
         }
         /// <summary>
         /// Multi-purchase path: the cap is the addition row's cnt at the player's current tier. At
-        /// the cap the request is not sent. A missing addition row also stops the purchase.
+        /// the cap the request is not sent. An addition_id of -1 has no cap; a missing addition
+        /// row for any other id stops the purchase.
         /// </summary>
         private void OnBuySomeTimesClick(GameObject go)
         {
@@ -592,7 +593,7 @@ namespace DorneLix.UI
 
             for (int i = 0; i < vipBuyTimesInfo.Count; i++)
             {
-                if (item.one_time == 0)
+                if (item.one_time == 0 && item.addition_id != -1)
                 {
                     VipAdditionRecord record = TableManager.Instance.vip_addition_.GetRecord(item.addition_id);
                     if (record == null)
