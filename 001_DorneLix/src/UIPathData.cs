@@ -96,9 +96,9 @@ namespace DorneLix
 				{
 					name = path;
 				}
-				// The group is stripped of "/name" before appending, so both group forms give the
-				// same full path, e.g. "UI/Common/Icon".
-				_fullpath = groupFullPath.Replace("/" + name, string.Empty) + "/" + name;
+				// The group is stripped of a trailing "/name" before appending, so both group
+				// forms give the same full path, e.g. "UI/Common/Icon".
+				_fullpath = (groupFullPath.EndsWith("/" + name, System.StringComparison.Ordinal) ? groupFullPath.Substring(0, groupFullPath.Length - name.Length - 1) : groupFullPath) + "/" + name;
 			}
 			else
 			{
