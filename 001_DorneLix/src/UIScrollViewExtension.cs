@@ -33,8 +33,8 @@ public static class UIScrollViewExtension
 		}
 
 	    // Fraction of range: 0 at left/top edge, 1 at right/bottom.
-	    result.x = (clip.x - ol) / (or - ol);
-	    result.y = (ot - clip.y) / (ot - ob);
+	    result.x = (or - ol) > 0f ? (clip.x - ol) / (or - ol) : 0f;
+	    result.y = (ot - ob) > 0f ? (ot - clip.y) / (ot - ob) : 0f;
 		return result;
 	}
 }
