@@ -35,7 +35,7 @@ namespace DorneLix
         private LineUpPos NewPos(proto.LineUpPosInfo pos_info)
         {
             var pos = new LineUpPos();
-            if (pos_info.hero_index >= -1)
+            if (pos_info.hero_index >= 0)
             {
                 pos.Hero = HeroManager.Instance.GetUserHero((uint)pos_info.hero_index);
                 for (int i = 0; i < pos_info.equip_index.Count; i++)
