@@ -304,7 +304,7 @@ namespace DorneLix
 				// Bit 1 of syn_flag gates hero_tree and bit 2 gates equip_tree. These are copied
 				// whole, without a Specified check.
 				BitFlagSetProxy sync_flag = new BitFlagSetProxy();
-				sync_flag.Init( dynamic_info_.syn_flag );
+				sync_flag.Init( message.syn_flag );
 				if( sync_flag.GetFlagByIndex( 1 ) )
 					dynamic_info_.hero_tree = message.hero_tree;
 				if( sync_flag.GetFlagByIndex( 2 ) )
