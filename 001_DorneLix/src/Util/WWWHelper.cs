@@ -220,6 +220,9 @@ namespace DorneLix.Util
                     }
                     else
                     {
+                        //创建存储目录
+                        FileSystem.CheckTargetPath(save_file_path);
+
                         File.WriteAllBytes(save_file_path, www.bytes);
                     }
                 }
