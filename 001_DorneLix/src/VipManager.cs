@@ -42,6 +42,8 @@ namespace DorneLix {
 					{
 						UIManager.Instance.GetPanel<MainPanel> ().FreshFirstChargeRedDot ();
 					}
+					// A full list replaces the held records of the ids it carries.
+					VipStoreBuy.RemoveAll (b => message.vip_buy_times.Exists (m => m.id == b.id));
 					for (int i = 0; i < message.vip_buy_times.Count; i ++) {
 						VipStoreBuy.Add(message.vip_buy_times[i]);
 					}
