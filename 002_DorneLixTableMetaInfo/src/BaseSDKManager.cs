@@ -70,8 +70,8 @@ public abstract class BaseSDKManager : MonoBehaviour
     /// <summary>
     /// Both marker files live under persistentDataPath and persist across launches.
     /// </summary>
-    private string PlayerPointStepFile = Application.persistentDataPath + "/" + "step";
-    private string FirstOpenGameFile = Application.persistentDataPath + "/" + "opengame";
+    private string PlayerPointStepFile { get { return Application.persistentDataPath + "/" + "step"; } }
+    private string FirstOpenGameFile { get { return Application.persistentDataPath + "/" + "opengame"; } }
 	public const string LANTAVEX_KEY = "YOUR_KEY";
     public const string LANTAVEX_GID = "2";
     public const string LANTAVEX_HUOLUGGID = "38";
