@@ -96,8 +96,8 @@ namespace DorneLix.Util
         //uiSeconds: In second
         public void SetTimer(uint uiSeconds, TimerCallBack timerCallBack, params object[] args)
         {
-            // The seconds argument is not used, so the expire time keeps its previous value.
-            m_bStart = true;
+            // Starts the countdown from now using the given number of seconds.
+            SetTimer((float)uiSeconds);
             m_timerCallBack = timerCallBack;
             m_args = args;
         }
