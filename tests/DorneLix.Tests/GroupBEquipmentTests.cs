@@ -215,6 +215,24 @@ namespace DorneLix.Tests
             Assert.Equal("With Mage，Mira in the team: health +100.", NGUIText.StripSymbols(detail.transform.Find("fataRoot/fataTable/fate_line_one_0/active_lb_fate_desc").GetComponent<UILabel>().text));
         }
 
+        // A hero's detail opened again for the same hero loads its model again: the pane's hiding
+        // deleted the renderer that held it.
+        [Fact]
+        public void TheHerosDetailOpenedAgainLoadsItsModelAgain()
+        {
+            Type type = typeof(Panel).Assembly.GetType("DorneLix.UI.NewHeroDetailPanel", true);
+            for (int i = 0; i < 2; i++)
+            {
+                ui.StartCoroutine(ui.AsyncGetPanel(type, p => Call(p, "Open", 0, false)));
+                Frames(20);
+                var pane = ((NewHeroDetailPanel)Get("NewHeroDetailPanel")).heroPane;
+                var loader = Field<AvatarRenderer>(pane, "mAvatarRenderer").loader as AvatarLoader;
+                Assert.NotNull(loader);
+                ui.ClosePanel(type);
+                Frames(5);
+            }
+        }
+
         // A sale's answer (EquipItemOper type 1, the sale) takes the sold Worn Blade off the
         // sale list.
         [Fact]
