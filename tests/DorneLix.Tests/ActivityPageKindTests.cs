@@ -87,6 +87,27 @@ namespace DorneLix.Tests
             Assert.Equal(4, adapter.StoreConfigRecord.items.Count);
         }
 
+        // The flash sale's page: each good offers its buy button alone, without the beginner
+        // store's grey button beside it.
+        [Fact]
+        public void FlashSaleGoodsShowTheirBuyButtonAlone()
+        {
+            var sale = new proto.ActivityInfo { id = 48, display = true, open = true, state = (proto.ActivityStateFlag)1 };
+            sale.counters.AddRange(new[] { 0, 0, 0 });
+            Boot(sale);
+            Type type = GameType("UI.ActivityNormalPanel");
+            ui.StartCoroutine(ui.AsyncGetPanel(type, p => Call(p, "Open", 48)));
+            Frames(20);
+            GameObject page = (GameObject)Call(ui.GetPanel(type), "GetPage", 48);
+            var goods = page.GetComponentsInChildren<SlotFlashSaleItem>(false);
+            Assert.Equal(4, goods.Length);
+            foreach (SlotFlashSaleItem good in goods)
+            {
+                Assert.True(good.script_btn_buy.gameObject.activeSelf);
+                Assert.False(good.script_btn_not.gameObject.activeSelf);
+            }
+        }
+
         // The month card's tab (activity 24) follows the game login's enable_month_card: off, the
         // events list leaves it out; on, it lists it.
         [Fact]
