@@ -315,6 +315,26 @@ namespace DorneLix.Tests
             Assert.True(table.Find("slot000000000002").gameObject.activeSelf);
         }
 
+        // Sweep again: the panel, closed and opened by a new result, shows only the new result's
+        // rows and the OK row, not the earlier replay's rows as well.
+        [Fact]
+        public void SweepAgainShowsOnlyTheNewRows()
+        {
+            Boot();
+            EnterRole();
+            var first = new proto.MSG_SC_EndStageSweep();
+            first.stage_result_data.Add(new proto.StageResultData());
+            first.stage_result_data.Add(new proto.StageResultData());
+            dispatcher.Execute(first);
+            Frames(80);
+            Get("SweepPanel").Show = false;
+            var again = new proto.MSG_SC_EndStageSweep();
+            again.stage_result_data.Add(new proto.StageResultData());
+            dispatcher.Execute(again);
+            Frames(80);
+            Assert.Equal(2, Field<UITable>(Get("SweepPanel"), "table_").transform.childCount);
+        }
+
         // Arena duel: a picked rival's challenge opens the duel set-up with both sides (closed, it
         // opens anew for the next rival), and its start sends MSG_CS_ArenaChallenge for that
         // rival's rank and the role's.
