@@ -614,6 +614,30 @@ namespace DorneLix.Tests
             Assert.True(invite != null && invite.Show);
         }
 
+        // Team co-op again: the team list, shown for a copy with difficulties and closed, then shown
+        // for a 3V3 activity (19), has no difficulty list, so create sends MSG_CS_TeamCreate at once
+        // (the guild-war path) instead of opening the create panel.
+        [Fact]
+        public void TeamListOfA3V3ActivityCreatesTheTeamAtOnce()
+        {
+            Boot();
+            EnterRole();
+            var custom = TeamCopy();
+            var activities = new proto.MSG_SC_ActivityInfo { version = 2, full = true };
+            activities.infos.Add(new proto.ActivityInfo { id = 4, display = true, open = true, state = proto.ActivityStateFlag.ASF_STATE_START, maxtimes = 2 });
+            activities.infos.Add(new proto.ActivityInfo { id = 19, display = true, open = true, state = proto.ActivityStateFlag.ASF_STATE_START, maxtimes = 2 });
+            dispatcher.Execute(activities);
+            dispatcher.Execute(new proto.MSG_SC_TeamInfo { info = new proto.TeamInfo { id = -1 } });
+            dispatcher.Execute(new proto.MSG_SC_TeamList { custom = custom });
+            Frames(20);
+            Get("TeamDetailPanel").Show = false;
+            dispatcher.Execute(new proto.MSG_SC_TeamList { custom = new proto.TeamCustomInfo { activity_info = new proto.ActivityTeamCustomInfo { activity_id = 19 } } });
+            Frames(20);
+            Connection.CacheMessage = null;
+            Tap(Field<GameObject>(Get("TeamDetailPanel"), "creatTeam"));
+            Assert.IsType<proto.MSG_CS_TeamCreate>(Connection.CacheMessage);
+        }
+
         // The team's invite panel: its award button shows the copy's first stage awards, and the
         // team chat sends what is typed on the team channel; the stand-in's echo is listed.
         [Fact]
