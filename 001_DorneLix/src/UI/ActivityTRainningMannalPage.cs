@@ -101,7 +101,7 @@ namespace DorneLix.UI
 				if (i < box_num)
 				{
 					boxList[i].gameObject.SetActive(true);
-					boxList[i].SetBox(i, point_slider.foregroundWidget.width, activity_task_level_record.award[i].condition_value, boxList.Count, true);
+					boxList[i].SetBox(i, point_slider.foregroundWidget.width, activity_task_level_record.award[i].condition_value, box_num, true);
 				}
 				else
 				{
