@@ -769,6 +769,16 @@ namespace DorneLix.Tests
             Assert.Contains("[url=3:1,9001,0]Brannoc[/url] tried to rob your Black Galleon and was beaten off.", rows);
             Assert.Contains("Your Black Galleon was robbed by [url=3:1,9003,0]Dara[/url]: 120 gold, Star Crystal x1", rows);
             Assert.Contains("[url=3:1,9004,0]Eno[/url] robbed your Black Galleon of 60 gold.", rows);
+
+            // Opened again with a shorter log: only its rows show.
+            panel.Show = false;
+            var shorter = new proto.MSG_SC_TransportLog { id = 1 };
+            shorter.log_list.Add(new proto.MSG_SC_TransportLog.LogInfo { create_time = 1765670120, result = 0, guid = 9005, name = "Ysolde" });
+            dispatcher.Execute(shorter);
+            Frames(20);
+            var shown = Array.FindAll(panel.GetComponentsInChildren<TransportCombatLogItem>(), r => r.name.StartsWith("slot"));
+            Assert.Single(shown);
+            Assert.Equal("[url=3:1,9005,0]Ysolde[/url] tried to rob your Black Galleon and was beaten off.", shown[0].lb_innertext.text);
         }
 
         // After a won stage: the stand-in's MSG_SC_ExploreSyn gives the stage three stars, and back
