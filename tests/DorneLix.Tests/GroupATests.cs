@@ -389,6 +389,11 @@ namespace DorneLix.Tests
             var names = equipment.grid.GetComponentsInChildren<UpgradePowerFunctionItem>().Select(f => f.lb_function_name.text).ToList();
             Assert.Contains("Bag", names);
             Assert.DoesNotContain(Text("D_FUNC_NAME_32"), names);
+            // Opened again: the reused rows and shortcuts are bound anew, nothing doubles.
+            power.Open();
+            Frames(5);
+            Assert.Equal(names, equipment.grid.GetComponentsInChildren<UpgradePowerFunctionItem>().Select(f => f.lb_function_name.text).ToList());
+            Assert.Single(UIEventListener.Get(bag.tx_function_jump.gameObject).onClick.GetInvocationList());
 
             // In the main city (a jump from elsewhere loads it first).
             GlobalVars.Instance.sceneState = eSceneState.kMain;
