@@ -231,6 +231,9 @@ namespace DorneLix.Tests
 
                 Assert.True(ui.modalMaskPanel.Show);
                 Assert.True(below.Depth < ui.modalMaskPanel.Depth && ui.modalMaskPanel.Depth < modal.Depth);
+                // The panel below shown again moves to the top; the mask stays under the modal one.
+                below.Show = true;
+                Assert.True(ui.modalMaskPanel.Depth < modal.Depth);
 
                 ui.ClosePanel<HeroAttributeDetailPanel>();
                 Assert.False(ui.modalMaskPanel.Show);
