@@ -82,8 +82,8 @@ namespace DorneLix.UI.Strengthen
             index = Mathf.Clamp(index, 0, vgrid.transform.childCount - 1);
             var item = vgrid.transform.GetChild(index);
             var widget = item.GetComponent<UIWidget>();
-            // The item's top edge: local position plus the pivot offset scaled by height.
-            float y = item.localPosition.y + widget.pivotOffset.y * widget.height;
+            // The item's top edge: local position plus the height above the pivot.
+            float y = item.localPosition.y + (1f - widget.pivotOffset.y) * widget.height;
 
             var bounds = NGUIMath.CalculateRelativeWidgetBounds(item);
             float h = scrollview.panel.baseClipRegion.w;
