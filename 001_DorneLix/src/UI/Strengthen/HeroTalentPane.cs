@@ -357,13 +357,13 @@ namespace DorneLix.UI.Strengthen
             Transform child = unlockView.transform.GetChild(index);
             UIWidget widget = child.GetComponent<UIWidget>();
             Vector3 localCenter = child.localPosition;
-            // Moves from the row's pivot to its vertical centre.
-            float childCenterY = localCenter.y + widget.pivotOffset.y * widget.height;
+            // Moves from the row's pivot to its top edge.
+            float childCenterY = localCenter.y + (1f - widget.pivotOffset.y) * widget.height;
             Bounds b = NGUIMath.CalculateRelativeWidgetBounds(child);
             float panelHeight = scrollview.panel.baseClipRegion.w;
             float scrollHeight = Mathf.Min(panelHeight, b.size.y);
             // The offset is capped at 0, so the view never scrolls above the top. For example, a
-            // 400 panel, a 60 row and centre Y -500 give min(0, -500 - 60 + 400) = -160.
+            // 400 panel, a 60 row and top Y -500 give min(0, -500 - 60 + 400) = -160.
             float newClipOffsetY = Mathf.Min(0.0f, childCenterY - scrollHeight + panelHeight);
             scrollview.panel.clipOffset = new Vector2(0.0f, newClipOffsetY);
             // The transform moves opposite to the clip offset, +160 in the example above, so the
