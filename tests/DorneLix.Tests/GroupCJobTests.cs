@@ -274,6 +274,26 @@ namespace DorneLix.Tests
             VipManager.Instance.CleanUp();
         }
 
+        // The VIP store: a VIP-2 role that has bought before still buys the VIP-2 item, whose
+        // addition id is -1 (no cap).
+        [Fact]
+        public void TheVipStoresUncappedItemGoesOutAfterAnEarlierBuy()
+        {
+            VipManager.Instance.CleanUp();
+            Receive(new MSG_SC_UserInfo { version = 2, vip_level = 2 });
+            var bought = new MSG_SC_BuyInfo { version = 2, is_vip_buy_full = false };
+            bought.vip_buy_times.Add(new VipBuyTimesInfo { id = 101, buy_times = 1 });
+            Receive(bought);
+            ui.StartCoroutine(ui.AsyncGetPanel<VipDetailPanel>(p => ((VipDetailPanel)p).Open()));
+            Frames(20);
+            UICamera.Click(ui.GetPanel<VipDetailPanel>().vip_mall_item.buy_btn);
+            Frames(5);
+            UICamera.Click(ui.GetPanel<PopupWindowPanel>().transform.Find("none_title/btns/btn1").gameObject);
+            Frames(5);
+            Assert.Equal(401, Assert.IsType<MSG_CS_VipStoreBuy>(Connection.CacheMessage).id);
+            VipManager.Instance.CleanUp();
+        }
+
         // Friend news: the praise's reply marks the praised news (ShowPraise), so praising all
         // finds none left and sends nothing.
         [Fact]
