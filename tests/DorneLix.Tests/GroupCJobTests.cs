@@ -294,6 +294,33 @@ namespace DorneLix.Tests
             VipManager.Instance.CleanUp();
         }
 
+        // The VIP store's counts: a second full buy list (as after a reconnect) replaces the
+        // records of its ids, so a later buy's count is the one the red dot reads; the red
+        // packet's reply, a full list of its flags only (the stand-in's), keeps the counts.
+        [Fact]
+        public void ASecondFullVipBuyListReplacesItsCountsAndARedPacketsReplyKeepsThem()
+        {
+            VipManager.Instance.CleanUp();
+            Receive(new MSG_SC_UserInfo { version = 2, vip_level = 1 });
+            for (int i = 0; i < 2; i++)
+            {
+                var full = new MSG_SC_BuyInfo { version = 2, is_vip_buy_full = true };
+                full.vip_buy_times.Add(new VipBuyTimesInfo { id = 101, buy_times = 0 });
+                full.vip_buy_times.Add(new VipBuyTimesInfo { id = 201, buy_times = 1 });
+                Receive(full);
+            }
+            Assert.True(VipManager.Instance.VipPackagehasRed());
+            var bought = new MSG_SC_BuyInfo { version = 3, is_vip_buy_full = false };
+            bought.vip_buy_times.Add(new VipBuyTimesInfo { id = 101, buy_times = 1 });
+            Receive(bought);
+            Assert.False(VipManager.Instance.VipPackagehasRed());
+            var packet = new MSG_SC_BuyInfo { version = 4, is_vip_buy_full = true };
+            packet.vip_redpacket_award_flags.Add(true);
+            Receive(packet);
+            Assert.False(VipManager.Instance.VipPackagehasRed());
+            VipManager.Instance.CleanUp();
+        }
+
         // Friend news: the praise's reply marks the praised news (ShowPraise), so praising all
         // finds none left and sends nothing.
         [Fact]
