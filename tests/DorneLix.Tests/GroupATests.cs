@@ -433,6 +433,18 @@ namespace DorneLix.Tests
             Assert.True(ui.GetPanel(typeof(Panel).Assembly.GetType("DorneLix.UI.UserUpgradeRoyalStorePanel")).Show);
         }
 
+        // Hero tree: the role's info whose sync flags carry a new hero tree (bit 1) makes its
+        // tree active, though the role's first info had no sync flags.
+        [Fact]
+        public void ARoleInfoWhoseSyncFlagsCarryAHeroTreeActivatesIt()
+        {
+            Boot();
+            EnterRole("Roan");
+            Assert.False((bool)Call(Users, "IsHeroTreeActive", 0));
+            dispatcher.Execute(new proto.MSG_SC_UserInfo { version = 2, syn_flag = new byte[] { 2 }, hero_tree = new byte[] { 1 } });
+            Assert.True((bool)Call(Users, "IsHeroTreeActive", 0));
+        }
+
         // Bind account: an "a@" account of 12 characters opens the bind panel from the login
         // info; a new account shorter than 6 characters gets the game's message and is not bound.
         [Fact]
