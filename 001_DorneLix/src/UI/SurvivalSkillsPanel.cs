@@ -43,7 +43,7 @@ namespace DorneLix.UI
 
         /// <summary>
         /// Rebuilds the stage mapping from scratch. Each item starts mapped to its array index, and
-        /// stage_type_ keeps that index for the rest of the panel's life.
+        /// ShowStageBooks sets its stage_type_ to the stage it is mapped to.
         /// </summary>
         public void Open()
         {
