@@ -28,6 +28,8 @@ namespace DorneLix.UI
     }
     private void FreshLogData()
     {
+      // Rows of a longer earlier log stay hidden; BindData shows each row used.
+      scrol_infomation.HideAll();
       for (int i = 0; i < log_message.log_list.Count; i++)
       {
         proto.MSG_SC_TransportLog.LogInfo loginfo = log_message.log_list[i];
@@ -160,15 +162,6 @@ namespace DorneLix.UI
         log_slot.BindData(i);
         // The row name grows with age, so after Reposition the newest entry sorts first.
         log_slot.gameObject.name = string.Format("slot{0:D12}", offset);
-      }
-      for (int k = log_message.log_list.Count; ; k++)
-      {
-        TransportCombatLogItem old_slot = scrol_infomation.GetElement<TransportCombatLogItem>(k.ToString());
-        if (old_slot == null)
-        {
-          break;
-        }
-        old_slot.gameObject.SetActive(false);
       }
       scrol_infomation.Reposition(true);
     }

@@ -106,7 +106,6 @@ namespace DorneLix.UI
 				for(int c = grid.transform.childCount - 1; c >= 0; c --)
 				{
 					Transform child = grid.transform.GetChild(c);
-					if(child == function_normal_temp.transform) continue;
 					child.parent = null;
 					Destroy(child.gameObject);
 				}
