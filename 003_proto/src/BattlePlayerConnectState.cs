@@ -131,7 +131,7 @@ namespace proto {
       [global::ProtoBuf.ProtoEnum(Name=@"Escape", Value=2)]
       Escape = 2,
 
-      // Serializer.8 reads wire 3 as ReBorn. NotExist is named only by the game: the serializer has
+      // The Serializer reads wire 3 as ReBorn. NotExist is named only by the game: the serializer has
       // no number for it, so it takes one after the last one it knows.
       [global::ProtoBuf.ProtoEnum(Name=@"ReBorn", Value=3)]
       ReBorn = 3,

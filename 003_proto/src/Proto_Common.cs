@@ -641,7 +641,7 @@ namespace proto
         [global::ProtoBuf.ProtoEnum(Name=@"TenXunKick", Value=8)]
         TenXunKick = 8,
 
-        // Serializer.16 writes KickOther to LoginOnOtherDevice as the wire numbers 0 to 8. The k
+        // The Serializer writes KickOther to LoginOnOtherDevice as the wire numbers 0 to 8. The k
         // names are the game's names of KT_TIMEOUT (kLongTimeNoAction), KT_REPLACE (kSameAccount),
         // KT_DROP (kNetWorkError) and the maintenance kicks KT_ALL_FIX and KT_GS_FIX
         // (kRebackServiceStatusStop, Pause). kCDKeyError and kForbidAccount have no wire number, so
