@@ -1,689 +1,666 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 
+using UnityEngine;
+
 using proto;
-
 using table;
+
 using DorneLix.UI;
+using DorneLix.Network;
 
-
-/**
- * @file 上下阵功能和英雄排列顺序的逻辑在此管理
-*/
 namespace DorneLix
 {
-    /// <summary>
-    /// One lineup slot: a hero, six equipment slots, and the totals computed from them (attributes,
-    /// combat power, fate and suit passive skills).
-    /// </summary>
-    public class LineUpPos
-    {
-        public int lineup_pos_index;  ///<  在上阵界面中，该阵位的id
-        private int combat_power_;
-
+	/// <summary>
+	/// Singleton holding the player's formations keyed by lineup_index, and which formation each
+	/// LineUpType uses by default.
+	/// </summary>
+	public class LineUpManager
+	{
         /// <summary>
-        /// battle_attr_all_ holds the final totals; attr_inc_ and attr_inc_scale_ collect the flat
-        /// and percent bonuses from fates and suits before RecalAll folds them in.
+        /// Only formations with lineup_index below this count toward GetCombatPower.
         /// </summary>
-        private BattleAttrFixFloat battle_attr_all_  = new BattleAttrFixFloat((uint)HeroBattleAttrType.MaxField);
-        private BattleAttrFixFloat attr_inc_ = new BattleAttrFixFloat((uint)HeroBattleAttrType.MaxField);
-        private BattleAttrFixFloat attr_inc_scale_ = new BattleAttrFixFloat((uint)HeroBattleAttrType.MaxField);
+        private const int MainLineUpCount = 5;
+		private LineUpManager()
+		{
+			CleanUp();
+		}
+		private static LineUpManager s_instance = new LineUpManager();
 
-        // 天命的技能还有大师装备套装带来的技能
-        List<PassiveSkill> passive_skill_list_ = new List<PassiveSkill>();
+		public bool LineUpConditionEffect { get; set; }
 
-        public LineUpPos()
-        {
-            lineup_pos_index = -1;
+		/// <summary>
+		/// Heroes level up to the player's level times this; the experience panels cap them at
+		/// the player's level (level * 1).
+		/// </summary>
+		public int HeroLevelLimitMagnification { get { return 1; } }
 
-            Equips = new List<EquipItemAdapter>();
-            // The list always has six entries, null when the slot is empty, so an index keeps
-            // meaning the same slot. SetEmpty nulls entries but never shrinks the list.
-            for (int i = 0; i < 6; i++)
-            {
-                Equips.Add(null);
-            }
-            Hero = null;
+		public Dictionary<int, UserLineUpProxy> LineUpProxyDic = new Dictionary<int, UserLineUpProxy>();
+		/// <summary>
+		/// An existing proxy is re-initialised in place rather than replaced, so anything already
+		/// holding it sees the new data.
+		/// </summary>
+		public UserLineUpProxy UpdateLineUpDic(LineUpInfo lineup_info)
+		{
+			UserLineUpProxy lineUpPro = null;
+			int key = (int)lineup_info.lineup_index;
+			if (!LineUpProxyDic.TryGetValue(key, out lineUpPro))
+			{
+				lineUpPro = new UserLineUpProxy();
+                LineUpProxyDic.Add(key, lineUpPro);
+			}
+			lineUpPro.InitLineUp(lineup_info, UserManager.Instance.GetMainHeroID());
+			return lineUpPro;
+		}
 
-            CleanCalc();
-        }
+		public void CleanUp()
+		{
+			LineUpProxyDic.Clear();
+            LineUpConditionEffect = false;
+            
+		}
+		public static LineUpManager Instance
+		{
+			get { return s_instance; }
+		}
 
-        /// <summary>
-        /// These scratch buffers are shared by every LineUpPos. RecalAll clears them first so one
-        /// slot's sums never carry into another.
-        /// </summary>
-        static BattleAttrFixFloat tmp_attr_value = new BattleAttrFixFloat((uint)HeroBattleAttrType.MaxField);
-        static BattleAttrFixFloat tmp_attr_scale = new BattleAttrFixFloat((uint)HeroBattleAttrType.MaxField);
+		public uint LineUpVersion { get; set; }
 
-        public bool isOpen
-        {
-            get
-            {
-                return true;
-            }
-        }
+		/// <summary>
+		/// Default indexes are replaced wholesale, but formations absent from the message keep
+		/// their old proxies. Item state is recalculated only after every formation has been
+		/// updated.
+		/// </summary>
+		public void parse(MSG_SC_LineUpInfo message)
+		{
+			LineUpVersion = message.version;
+			defaultLineUpIndexs.Clear();
+			for (int i = 0; i < message.default_linup_indexs.Count; ++i)
+			{
+				defaultLineUpIndexs.Add(message.default_linup_indexs[i]);
+			}
 
-        public int openLevel { get; set;}
+			for (int i = 0; i < message.lineup_infos.Count; i++)
+			{
+				UpdateLineUpDic(message.lineup_infos[i]);
+			}
+            ItemManager.Instance.RecalcItemState();
+		}
 
-        public int heroIndex
-        {
-            get
-            {
-                // An empty slot gives uint.MaxValue, which the default unchecked cast turns into
-                // -1.
-                return (int)(Hero==null?uint.MaxValue:Hero.RawInfo.grid_index);
-            }
-        }
+		public List<int> defaultLineUpIndexs = new List<int>();
 
-        public UserHero Hero { get; set;}
+		/// <summary>
+		/// The LineUpType value is a position in defaultLineUpIndexs. A type past the end of the
+		/// list, or a negative stored index, falls back to formation 0. With the list [0, 3, -1],
+		/// type 1 gives 3 and type 2 gives 0.
+		/// </summary>
+		public int GetLineUpIndexByType(LineUpType type)
+		{
+			int index = (int)type;
+			if (index >= 0 && index < defaultLineUpIndexs.Count)
+			{
+				int lineUpId = defaultLineUpIndexs[index];
+				if (lineUpId < 0)
+				{
+					lineUpId = 0;
+				}
+				return lineUpId;
+			}
+			else
+			{
+				return 0;
+			}
+		}
+			
+		/// <summary>
+		/// Logs and returns null when no formation has this index.
+		/// </summary>
+		public UserLineUpProxy GetLineUpProxyByIndex(int lineUpIndex)
+		{
+			UserLineUpProxy lineUpPro = null;
+			if (!LineUpProxyDic.TryGetValue(lineUpIndex, out lineUpPro))
+			{
+				UnityEngine.Debug.LogError("LineUpIndex not fit lineUpIndex=" + lineUpIndex);
+			}
+			return lineUpPro;
+		}
+		public LineUpInfo GetLineUpInfoByIndex(int lineUpIndex)
+		{
+			UserLineUpProxy lineUpPro = GetLineUpProxyByIndex(lineUpIndex);
+            if (lineUpPro == null)
+			{
+				return null;
+			}
 
-        public List<EquipItemAdapter> Equips { get; set;}
+			return lineUpPro.Info;
+		}
 
-        /// <summary>
-        /// Only the hero and equipment are cleared. The cached totals stay until CleanCalc or
-        /// UpdateAttr runs.
-        /// </summary>
-        public void SetEmpty()
-        {
-            Hero = null;
-            for (int i = 0; i < Equips.Count; i++)
-            {
-                Equips[i] = null;
-            }
-        }
+		public UserLineUpProxy GetLineUpProxyByType(LineUpType lineup_type)
+		{
+			int lineUpIndex = GetLineUpIndexByType(lineup_type);
+			return GetLineUpProxyByIndex(lineUpIndex);
+		}
 
-        // 计算英雄属性相关的清除工作
-        public void CleanCalc()
-        {
-            attr_inc_.CleanUp();
-            attr_inc_scale_.CleanUp();
-            passive_skill_list_.Clear();
+		public LineUpInfo GetLineUpInfoByType(LineUpType lineup_type)
+		{
+			UserLineUpProxy lineUpPro = GetLineUpProxyByType(lineup_type);
+            if (lineUpPro == null)
+			{
+				return null;
+			}
+			return lineUpPro.Info;
+		}
 
-            battle_attr_all_.CleanUp();
-            combat_power_ = 0;
-        }
+		/// <summary>
+		/// LineUpInfo must not be null here.
+		/// </summary>
+		public static bool isHeroOnLineUp(LineUpInfo LineUpInfo,uint hero_index)
+		{
+			for (int i = 0; i < LineUpInfo.heros.Count; i++)
+			{
+				if (hero_index == LineUpInfo.heros[i].hero_index)
+				{
+					return true;
+				}
+			}
+			return false;
+		}
 
-        // 是否为有效上阵英雄
-        public bool IsValid()
-        {
-            return Hero != null && Hero.IsActive;
-        }
+		public static bool isEquipOnLineUp(LineUpInfo LineUpInfo,uint equip_index)
+		{
+			if (null == LineUpInfo)
+			{
+				return false;
+			}
+			for (int i = 0; i < LineUpInfo.heros.Count; i++)
+			{
+				for (int j = 0; j < LineUpInfo.heros[i].equip_index.Count; j++)
+				{
+					if (equip_index == LineUpInfo.heros[i].equip_index[j])
+					{
+						return true;
+					}
+				}
+			}
+			return false;
+		}
 
-        ///<  是否可以显示RedPoint
-        public bool IsRedPointOn(LineUpAdjust adjust = null,
-                                 bool need_hero_flag=false,
-                                 bool need_solid_red = true,
-                                 bool need_refine_red = true,
-                                 bool need_other_hero=true,
-                                 int line_up_index = 0,
-                                 bool need_change_equip=true,
-                                 int check_equip_index=-1)
-        {
-            // Without an adjust, a new LineUpAdjust is attached to the proxy at line_up_index on
-            // every call.
-            if (adjust == null)
-            {
-                adjust = new LineUpAdjust();
-                adjust.Attach(LineUpManager.Instance.GetLineUpProxyByIndex(line_up_index));
-            }
-
-            if (isOpen == false)
-                return false;
-
-            // An empty slot with need_other_hero false does not return here. It falls through to
-            // the equipment checks.
-            if (Hero == null)
-            {
-                if (need_other_hero)
+		public bool isEquipOnLineUp(uint equip_index)
+		{	
+			foreach (var item in LineUpProxyDic)
+			{
+				if (isEquipOnLineUp(item.Value.Info, equip_index))
                 {
-                    //英雄未上阵，如果英雄池还有英雄，小花为英雄池右上角
-                    return adjust.GetProxy().HasNoneLineUpHero();
-                }
-            }
-            else
-            {
-                if (need_hero_flag)
-                {
-                    //英雄升阶。技能升级，或是突破
-                    if (Hero.HeroHasSomethingToDo())
-                        return true;
-                }
-            }
-
-            //检测装备
-            if (Equips != null)
-            {
-                // Each flag turns on an independent check, and the first hit returns true. A
-                // check_equip_index of 0 or more must be below Equips.Count (six) or the indexing
-                // throws.
-                if (need_solid_red)
-                {
-                    //检测装备可融合
-                    if (check_equip_index >= 0)
-                    {
-                        //具体某件装备
-                        if (Equips[check_equip_index] != null && Equips[check_equip_index].Valid && Equips[check_equip_index].RedPointCanSolid)
-                            return true;
-                    }
-                    else
-                    {
-                        foreach (var item in Equips)
-                        {
-                            if (item == null)
-                                continue;
-                            if (item.Valid && item.RedPointCanSolid)
-                            {
-                                return true;
-                            }
-                        }
-                    }
-                }
-                if (need_refine_red)
-                {
-                    //检测装备可强化
-                    if (check_equip_index >= 0)
-                    {
-                        //具体某件装备
-                        if (Equips[check_equip_index] != null && Equips[check_equip_index].Valid && Equips[check_equip_index].RedPointCanRefine)
-                            return true;
-                    }
-                    else
-                    {
-                        foreach (var item in Equips)
-                        {
-                            if (item == null)
-                                continue;
-                            if (item.Valid && item.RedPointCanRefine)
-                            {
-                                return true;
-                            }
-                        }
-                    }
-                }
-                if (need_change_equip)
-                {
-                    //检测可穿脱装备
-                    LineUpAdjustRet ret = adjust.HeroEquipAll(lineup_pos_index, notify_tips: false, check_only: true);
-                    // Only OK lights the marker here. LineUpChangeRedPointOn counts
-                    // any result other than Unchanged.
-                    if (ret == LineUpAdjustRet.OK)
-                        return true;
-                }
-            }
-
-            return false;
-        }
-
-        /**
-         * @brief
-         *   和IsRedPointOn不同,这里只检查装备切换红点，不检查其他小红点
-        */
-        public bool LineUpChangeRedPointOn(LineUpAdjust adjust = null,
-                                 int line_up_index = 0)
-        {
-            if (adjust == null)
-            {
-                adjust = new LineUpAdjust();
-                adjust.Attach(LineUpManager.Instance.GetLineUpProxyByIndex(line_up_index));
-            }
-
-            if (Hero == null)
-            {
-                //英雄未上阵，如果英雄池还有英雄，小花为英雄池右上角
-                return adjust.GetProxy().HasNoneLineUpHero();
-            }
-            else if (Equips != null)
-            {
-                //检测可穿脱装备
-                LineUpAdjustRet ret = adjust.HeroEquipAll(lineup_pos_index, notify_tips: false, check_only:true);
-                // Any non-Unchanged result counts, including results other than OK.
-                if (ret != LineUpAdjustRet.Unchanged)
                     return true;
-            }
-
+                }
+			}
             return false;
-        }
+		}
 
-        // 上阵英雄属性读取
-        public int BattleAttr(HeroBattleAttrType type)
-        {
-            if (!IsValid())
-                return 0;
-
-            if (type < 0 || type >= HeroBattleAttrType.MaxField)
-                return 0;
-
-            // The cast to int drops the fractional part of the stored value.
-            return (int)battle_attr_all_.GetAttr((int)type);
-        }
-
-        // 获取战斗力
-        public int GetCombatPower()
-        {
-            if (!IsValid())
-                return 0;
-
-            return combat_power_;
-        }
-
-        // 重新计算属性
-        public void UpdateAttr()
-        {
-            if (!IsValid())
-                return;
-
-            // Order matters. Fates and suits must refill attr_inc_ and attr_inc_scale_ after the
-            // clear and before RecalAll reads them; calling RecalAll alone reuses the old bonuses.
-            CleanCalc();
-
-            UpdateHeroEquipFateAttr();
-
-            UpdateEquipSuitAttr();
-
-            RecalAll();
-        }
-
-        // 重计算装备/英雄/天命/套装等基础属性
-        public void RecalAll()
-        {
-            // Hero is dereferenced without a check, so callers must make sure IsValid() holds.
-            tmp_attr_value.CleanUp();
-            tmp_attr_scale.CleanUp();
-
-            HeroAttrs ha = Hero.attrs;
-            tmp_attr_value += ha.BattleAttrValue;
-            tmp_attr_scale += ha.BattleAttrScale;
-
-            for (int i = 0; i < Equips.Count; ++i)
-            {
-                EquipItemAdapter ea = Equips[i];
-                if (ea == null || !ea.Valid)
-                {
-                    continue;
-                }
-
-                EquipAttrs attrs = ea.attrs;
-                tmp_attr_value += attrs.BattleAttrValue;
-                tmp_attr_scale += attrs.BattleAttrScale;
-            }
-
-            // 计算英雄附加属性
-            tmp_attr_value +=  attr_inc_;
-
-            // 计算英雄附加属性
-            tmp_attr_scale += attr_inc_scale_;
-
-            // 算出所有属性
-            for (int i = 0; i < (int)HeroBattleAttrType.MaxField; ++i)
-            {
-                // Total = flat sum * (1 + percent sum / 100). For example, flat 1000 with a scale
-                // of 25 gives 1250.
-                battle_attr_all_.SetAttr(i, tmp_attr_value.GetAttr(i) * (1+tmp_attr_scale.GetAttr(i)/100.0f));
-            }
-
-            // 战斗力
-            combat_power_ = Shared.Calculation.HeroCombatPower(
-                (int)battle_attr_all_.GetAttr((int)HeroBattleAttrType.BaseAtk),
-                (int)battle_attr_all_.GetAttr((int)HeroBattleAttrType.BaseDef),
-                (int)battle_attr_all_.GetAttr((int)HeroBattleAttrType.BaseHp),
-                (int)battle_attr_all_.GetAttr((int)HeroBattleAttrType.CriticalRate),
-                (int)(battle_attr_all_.GetAttr((int)HeroBattleAttrType.CriticalInc) / 100.0f),
-                (int)(battle_attr_all_.GetAttr((int)HeroBattleAttrType.CriticalResist) / 100.0f),
-                Hero.Level);
-        }
+		public static int HeroOnLineUpPosIndex(LineUpInfo LineUpInfo, uint hero_index)
+		{
+			for (int i = 0; i < LineUpInfo.heros.Count; i++)
+			{
+				if (hero_index == LineUpInfo.heros[i].hero_index)
+				{
+					return i;
+				}
+			}
+			return -1;
+		}
 
         /// <summary>
-        /// Matches on the table equip id, not the grid index, and returns the first valid match.
-        /// Returns null when nothing matches.
+        /// Returns the first entry of the hero's equip list, or -1 when the hero is not in the
+        /// formation.
         /// </summary>
-        public EquipItemAdapter FindEquip(int equip_id)
+        public static int getHeroWeapon(LineUpInfo LineUpInfo, uint hero_index)
         {
-            for (int i = 0; i < Equips.Count; ++i)
+            for (int i = 0; i < LineUpInfo.heros.Count; i++)
             {
-                if (Equips[i] == null || !Equips[i].Valid)
-                    continue;
-
-                if (Equips[i].Info.equip_item_id == equip_id)
+                if (hero_index == LineUpInfo.heros[i].hero_index)
                 {
-                    return Equips[i];
+					return LineUpInfo.heros[i].equip_index[0];
                 }
-            }
-
-            return null;
-        }
-
-        // 计算激活的套装数量
-        public int CalcSuitCount(int suit_id, int ignore_index)
-        {
-            // Counts worn pieces of the suit. Pass ignore_index = -1 to count every slot, or a
-            // slot index to count as if that slot were empty. Here suit_id is used directly as the
-            // record key.
-            int ret = 0;
-
-            EquipSuitRecord suitRecord = TableManager.Instance.equip_suit_.GetRecord(suit_id);
-            if (suitRecord == null)
-                return ret;
-
-            List<int> vcSuit = suitRecord.suit_ids;
-            for (int i = 0; i < Equips.Count; ++i)
-            {
-                if (ignore_index == i)
-                    continue;
-
-                if (Equips[i] == null || !Equips[i].Valid)
-                    continue;
-
-                if (vcSuit.Contains(Equips[i].Info.equip_item_id))
-                    ret ++;
-            }
-
-            return ret;
-        }
-
-        /// <summary>
-        /// Throws when the hero has no table record. A fate adds its bonus and skill only while its
-        /// equipment is worn in this slot.
-        /// </summary>
-        void UpdateHeroEquipFateAttr()
-        {
-            HeroRecord record = Hero.heroRecord;
-            if (record == null)
-            {
-                throw new Exception(string.Format("hero({0}) doesn't exist", heroIndex));
-            }
-            int fate_equip_num = record.fate_equip_id.Count;
-            for (int i = 0; i < fate_equip_num; ++i)
-            {
-                int fate_id = record.fate_equip_id[i];
-
-                HeroFateRecord fate = TableManager.Instance.hero_fate_.GetRecord(fate_id);
-                if (fate == null)
-                    continue;
-
-                int equip_id = fate.equip_fate;
-                EquipItemAdapter ea = FindEquip(equip_id);
-                if (ea == null)
-                {
-                    continue;
-                }
-
-                // Attribute types outside 0..MaxField-1 are skipped.
-                int attr_num = fate.fix_attr.Count;
-                for (int j=0; j<attr_num; ++j)
-                {
-                    HeroFateStruct.Fix_attr fix_attr = fate.fix_attr[j];
-
-                    int t = fix_attr.type;
-                    if (t < 0 || t >= (int)HeroBattleAttrType.MaxField)
-                        continue;
-
-                    attr_inc_.SetAlterAttr(t, fix_attr.value);
-                    attr_inc_scale_.SetAlterAttr(t, fix_attr.scale);
-                }
-
-                // A negative passive_skill_id means the fate grants no skill.
-                if (fate.passive_skill_id >= 0)
-                {
-                    PassiveSkill skill = new PassiveSkill(fate.passive_skill_id);
-                    skill.Init();
-                    passive_skill_list_.Add(skill);
-                }
-            }
-        }
-
-        void UpdateEquipSuitAttr()
-        {
-            // A set, so each suit is handled once even when several worn pieces belong to it.
-            HashSet<int> full_suit = new HashSet<int>();
-
-            for (int i = 0; i < Equips.Count; ++i)
-            {
-                EquipItemAdapter adapter = Equips[i];
-                if (adapter == null || !adapter.Valid)
-                    continue;
-
-                EquipItemRecord equipRecord = adapter.Record;
-                if (equipRecord == null)
-                    continue;
-
-                int suit_id = equipRecord.suit_id;
-                if (suit_id >= 0)
-                    full_suit.Add(suit_id);
-            }
-
-            foreach (int suit_id in full_suit)
-            {
-                const int KMinClub = 2; // 最少俩件
-
-                // The key combines suit id and piece count. The 2-piece record is read here only
-                // for its member list.
-                var suitRecord = TableManager.Instance.equip_suit_.GetRecord(TableMetaInfo.EquipSuitMeta.get_map_key(suit_id, KMinClub));
-                if (suitRecord == null)
-                    continue;
-
-                // FindEquip returns one match per id, so each listed id counts at most once even
-                // if it is worn twice.
-                int num = 0;
-                for (int i = 0; i < suitRecord.suit_ids.Count; ++i)
-                {
-                    int equip_id = suitRecord.suit_ids[i];
-
-                    EquipItemAdapter ea = FindEquip(equip_id);
-                    if (ea == null)
-                    {
-                        continue;
-                    }
-
-                    num++;
-                }
-
-                if (num < KMinClub)
-                    continue;
-
-                // Tiers stack. With 4 pieces worn, the 2-, 3- and 4-piece records all apply, and
-                // missing tiers are skipped.
-                for (int iCount = KMinClub; iCount <= num; ++iCount)
-                {
-                    suitRecord = TableManager.Instance.equip_suit_.GetRecord(TableMetaInfo.EquipSuitMeta.get_map_key(suit_id, iCount));
-                    if (suitRecord == null)
-                        continue;
-
-                    int attr_num = suitRecord.fix_attr.Count;
-                    for (int j=0; j<attr_num; ++j)
-                    {
-                        EquipSuitStruct.Fix_attr fix_attr = suitRecord.fix_attr[j];
-
-                        int t = fix_attr.type;
-                        if (t < 0 || t >= (int)HeroBattleAttrType.MaxField)
-                            continue;
-
-                        attr_inc_.SetAlterAttr(t, fix_attr.value);
-                        attr_inc_scale_.SetAlterAttr(t, fix_attr.scale);
-                    }
-
-                    if (suitRecord.passive_skill_id >= 0)
-                    {
-                        PassiveSkill skill = new PassiveSkill(suitRecord.passive_skill_id);
-                        skill.Init();
-                        passive_skill_list_.Add(skill);
-                    }
-                }
-            }
-        }
-    }
-
-    /**
-     * @class LineUpProxy
-     * @brief 阵容数据结构
-    */
-    public class LineUpProxy
-    {
-        public LineUpProxy()
-        {
-        }
-
-        /// <summary>
-        /// -1 after CleanUp means no main hero.
-        /// </summary>
-        protected int main_hero_id_;
-
-        public bool IsInited { get; protected set;}  ///<  该阵容是否已经被初始化过
-        public proto.LineUpInfo Info { get; protected set;}  ///<  该阵容的信息
-
-        //英雄列表，需要用list是为了方便拖动时候的效果，这里英雄和英雄列表的顺序可能不一致，是由于增加了锁定功能
-        protected List<LineUpPos> pos_list_ = new List<LineUpPos>();
-
-        public int mainHeroID
-        {
-            get { return main_hero_id_; }
-            set
-            {
-                main_hero_id_ = value;
-            }
-        }
-
-        public virtual void CleanUp()
-        {
-            pos_list_.Clear();
-            main_hero_id_ = -1;
-
-            IsInited = false;
-        }
-
-        /// <summary>
-        /// 按英雄栏位进行查找
-        /// </summary>
-        /// <param name="hero_grid_index">英雄栏位的编号.</param>
-        /// <returns>英雄上阵位置.</returns>
-        public LineUpPos FindPosByHero(int hero_grid_index)
-        {
-            for (int i = 0; i < pos_list_.Count; i++)
-            {
-                if (!pos_list_[i].IsValid())
-                    continue;
-
-                // Matches the hero's grid index (its inventory slot). FindHero below matches the
-                // table id instead.
-                if (pos_list_[i].Hero.RawInfo.grid_index == hero_grid_index)
-                {
-                    return pos_list_[i];
-                }
-            }
-            return null;
-        }
-
-
-        public UserHero FindHero(int hero_id)
-        {
-            for (int i = 0; i < pos_list_.Count; ++i)
-            {
-                var pos = pos_list_[i];
-                if (!pos.IsValid())
-                    continue;
-
-                // When two heroes share a table id, the first valid slot wins.
-                if (pos.Hero.RawInfo.id == hero_id)
-                {
-                    return pos.Hero;
-                }
-            }
-
-            return null;
-        }
-
-        // LineUp包含一个指定装备
-        public LineUpPos FindPosByEquip(int equip_grid_index)
-        {
-            int pos_index = FindPosIndexByEquip(equip_grid_index);
-            if (pos_index < 0 || pos_index >= pos_list_.Count)
-            {
-                return null;
-            }
-            return pos_list_[pos_index];
-        }
-
-        // LineUp包含一个指定装备, 返回阵位在列表中的序号
-        private int FindPosIndexByEquip(int equip_grid_index)
-        {
-            for (int i = 0; i < pos_list_.Count; i++)
-            {
-                if (!pos_list_[i].IsValid())
-                    continue;
-
-                for (int j = 0; j < pos_list_[i].Equips.Count; j++)
-                {
-                    var equip = pos_list_[i].Equips[j];
-                    if (equip != null && equip.Valid && equip.Info.grid_index == equip_grid_index)
-                    {
-                        return i;
-                    }
-                }
-
-
             }
             return -1;
         }
 
+		/// <summary>
+		/// True only when every slot below kLineUpEquipTypeMax holds an item. A position past the
+		/// hero list reads as empty and gives false.
+		/// </summary>
+		public static bool getEquipAll(LineUpInfo LineUpInfo, uint pos_index)
+		{
+			for (uint i = 0; i < (uint)LineUpEquipType.kLineUpEquipTypeMax; i++)
+			{
+				if (getOnLineUpEquipIndex(LineUpInfo, pos_index, i) == -1)
+				{
+					return false;
+				}
+			}
+			return true;
+		}
+
+		public static bool isEquipIdOnLineUp(LineUpInfo LineUpInfo,int equip_id)
+		{
+			for (int i = 0; i < LineUpInfo.heros.Count; i++)
+			{
+				for (int j = 0; j < LineUpInfo.heros[i].equip_index.Count; j++)
+				{
+					var item = ItemManager.Instance.GetEquipItem((uint)LineUpInfo.heros[i].equip_index[j]);
+					if (item != null && item.Record.id == equip_id)
+					{
+						return true;
+					}
+				}
+			}
+			return false;
+		}
+
+		/// <summary>
+		/// True only when all of these hold: the player owns some prop with use_gen_type 3, the
+		/// hero is active, its level is at most the player's level minus one, and its exp is still
+		/// below max_exp for its current level. With a level-30 player, a level-29 hero can qualify
+		/// and a level-30 hero cannot.
+		/// </summary>
+		public static bool CheckExpProp(UserHero hero)
+		{
+			int count = 0;
+			foreach (var item in ItemManager.Instance.Props.Values)
+			{
+				if (item == null || !item.Valid)
+					continue;
+
+				if (item.Record.use_gen_type != 3)
+					continue;
+
+				int cnt = ItemManager.Instance.GetPropItemCountByID(item.Info.prop_item_id);
+				count += cnt;
+			}
+
+			if (count == 0)
+			{
+				return false;
+			}
+
+			if (hero != null && hero.IsActive)
+			{
+				int user_lvl = UserManager.Instance.DynamicInfo.level - 1;
+				if (user_lvl >= hero.RawInfo.level)
+				{
+					HeroRecord record = TableManager.Instance.hero_.GetRecord(hero.RawInfo.id);
+					if (null == record)
+					{
+						return false;
+					}
+					HeroLevelRecord hl = TableManager.Instance.hero_level_.GetRecord(TableMetaInfo.HeroLevelMeta.get_map_key(record.levelup_conf_id, hero.RawInfo.level));
+					if (null == hl)
+					{
+						return false;
+					}
+					if ((float)hero.RawInfo.exp / (float)hl.max_exp < 1)
+					{
+						return true;
+					}
+				}
+			}
+
+			return false;
+		}
+
+		/// <summary>
+		/// Yields only 0 or 1. It is 0 when the suit record is missing or any hero in the formation
+		/// holds equip_grid_index, and 1 otherwise.
+		/// </summary>
+		public static int getSameSuitEquipNum(LineUpInfo LineUpInfo, int suit_id, int equip_grid_index)
+		{
+			EquipAttachRecord suit = TableManager.Instance.equip_attach_.GetRecord(suit_id);
+			if (null == suit)
+			{
+				return 0;
+			}
+			int num = 1;
+			for (int i = 0; i < LineUpInfo.heros.Count; i++)
+			{
+				if (LineUpInfo.heros[i].equip_index.Contains(equip_grid_index))
+				{
+					num = 0;
+					break;
+				}
+			}
+			return num;
+		}
+
+		/// <summary>
+		/// pos_index must be below the hero count. The list has one entry per equip slot, in slot
+		/// order. An empty slot's -1 reaches GetEquipItem as uint.MaxValue.
+		/// </summary>
+		public static List<EquipItemAdapter> getHeroAllEquip(LineUpInfo LineUpInfo, uint pos_index)
+		{
+			if (LineUpInfo.heros[(int)pos_index] == null)
+			{
+				return null;
+			}
+
+			var list = new List<EquipItemAdapter>();
+			for (uint i = 0; i < (uint)LineUpEquipType.kLineUpEquipTypeMax; i++)
+			{
+
+				EquipItemAdapter equip = null;
+                equip = ItemManager.Instance.GetEquipItem((uint)getOnLineUpEquipIndex(LineUpInfo, pos_index, i));
+				
+				list.Add(equip);
+			}
+			return list;
+		}
 
         /// <summary>
-        /// Gets the combat power.
-        /// 获得上阵英雄的战斗力之和
+        /// Grouped by slot, not by hero. With two heroes the order is hero 0 slot 0, hero 1 slot 0,
+        /// hero 0 slot 1, and so on, giving 12 entries for 6 slots.
         /// </summary>
-        /// <returns>The combat power.</returns>
-        public int GetCombatPower()
-        {
-            int power = 0;
+        public static List<EquipItemAdapter> getAllHerosEquips(LineUpInfo LineUpInfo)
+		{
+			List<EquipItemAdapter> all_equips = new List<EquipItemAdapter>();
+			for (uint pos = 0; pos < 6; ++pos)
+			{
+				for (int hero = 0; hero < LineUpInfo.heros.Count; ++hero)
+				{
+					EquipItemAdapter equip = ItemManager.Instance.GetEquipItem((uint)getOnLineUpEquipIndex(LineUpInfo, (uint)hero, pos));
+					all_equips.Add(equip);
+				}
+			}
+			return all_equips;
+		}
 
-            for (int i = 0; i < pos_list_.Count; i++)
-            {
-                if (!pos_list_[i].IsValid())
-                    continue;
+		public static bool getWeaponAll(LineUpInfo LineUpInfo, uint pos_index)
+		{
+			if (getOnLineUpEquipIndex(LineUpInfo, pos_index, (uint)LineUpEquipType.kLineUpWeapon) == -1)
+			{
+				return false;
+			}
+			return true;
+		}
 
-                power += pos_list_[i].GetCombatPower();
-            }
-
-            return power;
-        }
-
-        public bool HasNoneLineUpHero()
-        {
-            // True when an active hero that has a table record is not placed in this lineup.
-            // Heroes without a record are ignored.
-            foreach(var hero in HeroManager.Instance.AllUserHero)
-            {
-                if (!hero.IsActive)
-                    continue;
-
-                HeroRecord rd = TableManager.Instance.hero_.GetRecord(hero.RawInfo.id);
-                if (rd == null)
-                    continue;
-
-                var pos = FindPosByHero((int)hero.RawInfo.grid_index);
-                //是否上阵
-                if (pos == null)
+		/// <summary>
+		/// Positions whose hero_index is negative are skipped. On false, index is the first
+		/// occupied position that has no weapon.
+		/// </summary>
+		public static bool getAllHeroEquipAllWeapon(LineUpInfo LineUpInfo, out int index)
+		{
+			index = -1;
+			for (uint i = 0; i < LineUpInfo.heros.Count; i++)
+			{
+                if (getOnLineUpHeroIndex(LineUpInfo, i) >= 0)
                 {
-                    return true;
+                    if (!getWeaponAll(LineUpInfo, i))
+                    {
+                        index = (int)i;
+                        return false;
+                    }
+                }
+			}
+			return true;
+		}
+
+		public static int getOnLineUpHeroIndex(LineUpInfo LineUpInfo, uint lineup_index)
+		{
+			if (lineup_index < LineUpInfo.heros.Count)
+			{
+				return LineUpInfo.heros[(int)lineup_index].hero_index;
+			}
+			return -1;
+		}
+
+		/// <summary>
+		/// Only the position is range-checked; lineup_equip_type must be a valid index into the
+		/// equip list.
+		/// </summary>
+		public static int getOnLineUpEquipIndex(LineUpInfo LineUpInfo, uint lineup_index, uint lineup_equip_type)
+		{
+			if (lineup_index < LineUpInfo.heros.Count)
+			{
+					return LineUpInfo.heros[(int)lineup_index].equip_index[(int)lineup_equip_type];
+			}
+			return -1;
+		}
+
+		public static int getHeroIndexByEquipIndex(LineUpInfo LineUpInfo,uint equip_index)
+		{
+			for (int i = 0; i < LineUpInfo.heros.Count; i++)
+			{
+				for (int j = 0; j < LineUpInfo.heros[i].equip_index.Count; j++)
+				{
+					if (equip_index == LineUpInfo.heros[i].equip_index[j])
+					{
+						return LineUpInfo.heros[i].hero_index;
+					}
+				}
+			}
+			return -1;
+		}
+
+		public bool getAllHeroEquipAllWeapon(LineUpType type, out int index)
+		{
+			index = -1;
+			return getAllHeroEquipAllWeapon(GetLineUpInfoByType(type), out index);
+		}
+
+		/// <summary>
+		/// Takes the single strongest main formation, not a sum. Null proxies are skipped.
+		/// </summary>
+		public int GetCombatPower()
+        {
+            int result = 0;
+            foreach (var item in LineUpProxyDic)
+            {
+                var obj = item.Value;
+                if (null == obj)
+                    continue;
+
+                if (item.Value.Info.lineup_index >= LineUpManager.MainLineUpCount)
+                    continue;
+
+                int value = obj.GetCombatPower();
+                if (value > result)
+                {
+                    result = value;
                 }
             }
 
-            return false;
+            return result;
         }
 
         /// <summary>
-        /// 英雄或其装备属性改变后，重新计算阵容属性
+        /// Every formation that contains the hero is recalculated.
         /// </summary>
-        public void RecalcAll()
+        public void OnHeroAttrUpdate(int hero_index)
         {
-            // Invalid slots are skipped and keep their old cached values, but BattleAttr and
-            // GetCombatPower report 0 for them.
-            for (int i = 0; i < pos_list_.Count; i++)
-            {
-                var pos = pos_list_[i];
-                if (!pos.IsValid())
-                    continue;
+			foreach (var item in LineUpProxyDic)
+			{
+				var lineUp = item.Value;
+				if (null == lineUp)
+					continue;
 
-                pos.UpdateAttr();
-            }
+				var pos = lineUp.FindPosByHero(hero_index);
+				if (null == pos || !pos.IsValid())
+					continue;
+
+				pos.RecalAll();
+			}
         }
-    }
+
+        /// <summary>
+        /// Stops after the first formation with a valid position holding the equip.
+        /// </summary>
+        public void OnEquipAttrUpdate(int equip_index)
+        {
+			UserLineUpProxy lineUpPro = new UserLineUpProxy();
+			foreach (var item in LineUpProxyDic)
+			{
+				lineUpPro = item.Value;
+				if (null == lineUpPro)
+					continue;
+
+				var pos = lineUpPro.FindPosByEquip(equip_index);
+
+				if (null == pos || !pos.IsValid())
+					continue;
+				lineUpPro.SetPosByEquip(equip_index);
+				pos.RecalAll();
+				return;
+			}
+        }
+
+		public void Send_MSG_CS_LineUp_Set(LineUpInfo info, string server_tips)
+		{
+			MSG_CS_LineUp_Set newmsg = new MSG_CS_LineUp_Set();
+			newmsg.lineup_info = info;
+			newmsg.cb_msg = server_tips;
+			NetworkManager.Instance.SendMessage(newmsg, true);
+		}
+
+		public void Send_MSG_CS_LineUp_Skill_Level_Up(int type,int index)
+		{
+			MSG_CS_LineUpSkillLevelUp newmsg = new MSG_CS_LineUpSkillLevelUp();
+			newmsg.skill_type = type;
+			newmsg.skill_index = index;
+			NetworkManager.Instance.SendMessage(newmsg, true);
+		}
+		public void Send_MSG_CS_SetDefaultLineUp(int lineup_index, LineUpType type)
+		{
+			MSG_CS_SetDefaultLineUp newmsg = new MSG_CS_SetDefaultLineUp();
+			newmsg.lineup_index = lineup_index;
+			newmsg.type = type;
+			NetworkManager.Instance.SendMessage(newmsg, true);
+		}
+
+		public bool isHeroOnLineUp(LineUpType type, uint hero_index)
+		{
+            return isHeroOnLineUp(GetLineUpInfoByType(type), hero_index);
+		}
+		public int getOnLineUpEquipIndex(LineUpType type, uint lineup_index, uint lineup_equip_type)
+		{
+			return getOnLineUpEquipIndex(GetLineUpInfoByType(type), lineup_index, lineup_equip_type);
+		}
+		public int getHeroIndexByEquipIndex(LineUpType type, uint equip_index)
+		{
+			return getHeroIndexByEquipIndex(GetLineUpInfoByType(type), equip_index);
+		}
+
+		/// <summary>
+		/// Without an adjust, a fresh proxy is built from formation line_up_index, so the check
+		/// never alters the stored proxy. The flags are passed in IsRedPointOn's own parameter
+		/// order, which differs from this method's.
+		/// </summary>
+		public bool IsLineUpRedOn(LineUpAdjust adjust = null, bool need_solid = true, bool need_refine = true, int line_up_index = 0,  bool need_hero_flag = true, bool need_other_hero = true, bool need_change_equip = true)
+		{
+			if (null == adjust)
+			{
+                adjust = new LineUpAdjust();
+				var lineUpPro = new UserLineUpProxy();
+				lineUpPro.InitLineUp(LineUpManager.Instance.GetLineUpInfoByIndex(line_up_index), UserManager.Instance.GetMainHeroID());
+                adjust.Attach(lineUpPro, false);
+			}
+			var proxy = adjust.GetProxy();
+			var heroList = proxy.ListUpHeroList();
+            for (int i = 0; i < heroList.Count; ++i)
+            {
+				if (heroList[i].IsRedPointOn(adjust, need_hero_flag, need_solid, need_refine, need_other_hero, line_up_index, need_change_equip))
+					return true;
+            }
+			return false;
+		}
+
+		/// <summary>
+		/// Only the normal formation type opens. Below the configured level, the player gets the
+		/// unopened tip with the required level as its {0}.
+		/// </summary>
+		public void OpenLineUp(LineUpType lineUpType)
+		{
+			if (lineUpType != LineUpType.LineUpType_Normal)
+			{
+				return;
+			}
+            FunctionConfigRecord funcRecord = TableManager.Instance.function_config_.GetRecord((int)FunctionOpenType.FunctionOpenType_LineUp);
+			int level_require = funcRecord.open_level;
+			if (UserManager.Instance.DynamicInfo.level >= level_require)
+			{
+				UIManager.Instance.StartCoroutine(OpenLineUpScene(lineUpType));
+			}
+			else
+			{
+				UIManager.Instance.Notice(String.Format(DorneLix.Table.StringTable.getValue(funcRecord.unopend_tips), level_require));
+			}
+		}
+
+		/// <summary>
+		/// The screen is blacked out before the scene prefab is activated and is faded back in only
+		/// after the panel has opened. The prefab is created once and kept on MainRoot for later
+		/// openings.
+		/// </summary>
+		private IEnumerator OpenLineUpScene(LineUpType lineUpType)
+		{
+			UIManager.Instance.screenFader.FadeImmediate(ScreenFader.Flag.Clear_Black);
+			CameraManager.Instance.Use("none", null);
+			if (MainRoot.Instance.lineUPScene == null)
+			{
+				MainRoot.Instance.lineUPScene = MainRoot.InitPrefab2Holder("Prefabs_System/battle_zhenrong_01", null);
+			}
+			if (MainRoot.Instance.lineUPScene != null)
+			{
+				MainRoot.Instance.lineUPScene.gameObject.SetActive(true);
+			}
+			else
+			{
+				UnityEngine.Debug.LogError("LineUpJieMian prefab=null");
+			    yield break;
+			}
+            yield return UIManager.Instance.StartCoroutine(this.OpenPanel(lineUpType));
+			yield return UIManager.Instance.screenFader.Fade(ScreenFader.Flag.Black_Clear, 0);
+            if(UIManager.Instance.IsPanelVisible<MainPanel>())
+            {
+                MainPanel mp = UIManager.Instance.GetPanel<MainPanel>();
+                mp.Show = false;
+            }
+		}
+
+        /// <summary>
+        /// The callback runs once the panel has loaded; a null panel is ignored.
+        /// </summary>
+        private IEnumerator OpenPanel(LineUpType lineUpType)
+        {
+            return UIManager.Instance.AsyncGetPanel<NewLineUpPanel>((Panel p) =>
+            {
+                NewLineUpPanel panel = (NewLineUpPanel)p;
+                if (panel != null)
+                {
+                    panel.Open(lineUpType);
+                }
+            }, false);
+        }
+
+        public int GetLineUpValidHero(LineUpType lineUpType)
+        {
+            return GetLineUpValidHero(GetLineUpInfoByType(lineUpType));
+        }
+
+		/// <summary>
+		/// Counts positions whose hero_index resolves to a UserHero, so empty positions are not
+		/// counted.
+		/// </summary>
+		public static int GetLineUpValidHero(LineUpInfo LineUpInfo)
+		{
+			int cnt = 0;
+			for (int i = 0; i < LineUpInfo.heros.Count; ++i)
+			{
+				UserHero user_hero = HeroManager.Instance.GetUserHero((uint)LineUpInfo.heros[i].hero_index);
+				if (null == user_hero)
+					continue;
+				cnt += 1;
+			}
+
+			return cnt;
+		}
+	}
 }
