@@ -177,8 +177,7 @@ namespace DorneLix.UI.Battle
                         item.transform.Reset();
                         item.SetActive(true);
                         // The mark is mirrored only for a player other than ours.
-                        var mk = Mark.New(item, player != battlefield.player.mine);
-                        ui.asstMarks.Add(mk);
+                        ui.asstMarks.Add(Mark.New(item, player != battlefield.player.mine));
                     }
                     else
                     {

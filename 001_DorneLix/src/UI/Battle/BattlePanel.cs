@@ -136,8 +136,7 @@ namespace DorneLix.UI.Battle
 		{
 			if (null != battlefield) {
 			    // The host mark shows only in a multiplayer battle where this client is the host.
-			    bool mp = battlefield.connectivity.multiplayer && battlefield.isHost;
-                hostMark.SetActive(mp);
+                hostMark.SetActive(battlefield.connectivity.multiplayer && battlefield.isHost);
 			}
 		}
 		private void OnPauseClicked(GameObject go)
