@@ -64,13 +64,13 @@ namespace DorneLix.UI.Strengthen
 					arrow.transform.localPosition = op;
 					
 					//设置临时动画
-					var tu = arrow.GetComponent<TweenPosition>();
+					var tween = arrow.GetComponent<TweenPosition>();
 					// The tween starts from the new position, so replaying it keeps the arrow at
 					// its placed spot.
-					if( null != tu )
+					if( null != tween )
 					{
-						tu.from = op;
-						tu.to = new Vector3(op.x + tweenOffset , op.y , op.z );
+						tween.from = op;
+						tween.to = new Vector3(op.x + tweenOffset , op.y , op.z );
 					}
 					
 					
