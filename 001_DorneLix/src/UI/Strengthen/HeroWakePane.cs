@@ -194,13 +194,13 @@ namespace DorneLix.UI.Strengthen
             HeroWakeNewRecord current = GetRecord(hero);
             if (current != null)
             {
-                mGrowth[1, 0] = (int)current.atk_inc;
+                mGrowth[1, 0] = current.atk_inc;
                 // At max star the next growth shows as 0.
-                mGrowth[1, 1] = null == next ? 0 : (int)next.atk_inc;
-                mGrowth[2, 0] = (int)current.hp_inc;
-                mGrowth[2, 1] = null == next ? 0 : (int)next.hp_inc;
-                mGrowth[3, 0] = (int)current.def_inc;
-                mGrowth[3, 1] = null == next ? 0 : (int)next.def_inc;
+                mGrowth[1, 1] = null == next ? 0 : next.atk_inc;
+                mGrowth[2, 0] = current.hp_inc;
+                mGrowth[2, 1] = null == next ? 0 : next.hp_inc;
+                mGrowth[3, 0] = current.def_inc;
+                mGrowth[3, 1] = null == next ? 0 : next.def_inc;
             }
             // The prediction needs both the current and the next record.
             attrPane.enablePredict = null != current && null != next;
