@@ -91,13 +91,13 @@ namespace DorneLix.UI
                 {
                     // Slot 0 goes into the main hero holder and slots 1 to 3 into the grid.
                     // Without this call heros stays empty and no heroes are drawn.
-                    var te = UICommon.InstantiatePrefabToHolder(go, ((i == 0) ? mainHeroHoder : grid.transform), 1, 0, 0).GetComponent<GridHeroSquare>() ;
-                    te.name = i.ToString();
-                    if (te.GetComponent<UIDragScrollView>() == null)
+                    var square = UICommon.InstantiatePrefabToHolder(go, ((i == 0) ? mainHeroHoder : grid.transform), 1, 0, 0).GetComponent<GridHeroSquare>() ;
+                    square.name = i.ToString();
+                    if (square.GetComponent<UIDragScrollView>() == null)
                     {
-                        te.gameObject.AddComponent<UIDragScrollView>();
+                        square.gameObject.AddComponent<UIDragScrollView>();
                     }
-                    heros.Add( te);
+                    heros.Add( square);
                 }
                 grid.Reposition();
             }
