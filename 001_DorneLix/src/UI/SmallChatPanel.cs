@@ -264,10 +264,10 @@ namespace DorneLix.UI
 
         private void InfiniteElementNewCallbackAward(ContainerElementTypeBase element)
         {
-            SlotChatItem aiv = (SlotChatItem)element;
-            if (aiv != null)
+            SlotChatItem item = (SlotChatItem)element;
+            if (item != null)
             {
-                aiv.TalkClick = OnDragAreaClick;
+                item.TalkClick = OnDragAreaClick;
             }
         }
 
@@ -285,8 +285,7 @@ namespace DorneLix.UI
             {
                 return la.index.CompareTo(lb.index);
             }
-            int re = (1000000000 - la.index).CompareTo(1000000000 - lb.index);
-            return re;
+            return (1000000000 - la.index).CompareTo(1000000000 - lb.index);
         }
 
         /// <summary>
@@ -307,23 +306,23 @@ namespace DorneLix.UI
             {
                 v.gameObject.SetActive(false);
             }
-            toggles[(int)chat_type_to_int].value = true;
-            if ((int)chat_type_to_int == (int)ChatType.CHAT_TYPE_WORLD)
+            toggles[chat_type_to_int].value = true;
+            if (chat_type_to_int == (int)ChatType.CHAT_TYPE_WORLD)
             {
                 OnClickToggle((int)ChatType.CHAT_TYPE_WORLD);
                 reds[1].gameObject.SetActive(ChatManager.Instance.chanenels_private_has_news);
                 reds[2].gameObject.SetActive(ChatManager.Instance.chanenels_system_has_news);
                 reds[3].gameObject.SetActive(ChatManager.Instance.chanenels_guild_has_news && GuildManager.Instance.IsHaveGuild(false));
             }
-            else if((int)chat_type_to_int == (int)ChatType.CHAT_TYPE_PRIVATE)
+            else if(chat_type_to_int == (int)ChatType.CHAT_TYPE_PRIVATE)
             {
                 OnClickToggle((int)ChatType.CHAT_TYPE_PRIVATE);
             }
-            else if ((int)chat_type_to_int == (int)ChatType.CHAT_TYPE_GUILD)
+            else if (chat_type_to_int == (int)ChatType.CHAT_TYPE_GUILD)
             {
                 OnClickToggle((int)ChatType.CHAT_TYPE_GUILD);
             }
-            else if ((int)chat_type_to_int == (int)ChatType.CHAT_TYPE_TEAM)
+            else if (chat_type_to_int == (int)ChatType.CHAT_TYPE_TEAM)
             {
                 OnClickToggle((int)ChatType.CHAT_TYPE_TEAM);
             }
@@ -404,8 +403,8 @@ namespace DorneLix.UI
             {
                 chatType = (ChatType)click_chat_type_to_int;
 
-                inputs[0].SetActive((int)click_chat_type_to_int != (int)ChatType.CHAT_TYPE_PRIVATE);
-                inputs[1].SetActive((int)click_chat_type_to_int == (int)ChatType.CHAT_TYPE_PRIVATE);
+                inputs[0].SetActive(click_chat_type_to_int != (int)ChatType.CHAT_TYPE_PRIVATE);
+                inputs[1].SetActive(click_chat_type_to_int == (int)ChatType.CHAT_TYPE_PRIVATE);
 
                 if (click_chat_type_to_int == (int)ChatType.CHAT_TYPE_WORLD)
 				{
@@ -416,7 +415,7 @@ namespace DorneLix.UI
                     ChatManager.Instance.Send_MSG_CS_ChatCacheList(chatType, false);
 				}
                 
-                if ((int)click_chat_type_to_int == (int)ChatType.CHAT_TYPE_PRIVATE)
+                if (click_chat_type_to_int == (int)ChatType.CHAT_TYPE_PRIVATE)
                 {
                     inputLabel_2.text = string.Empty;
                     inputLabel_2.GetComponent<UIInput>().value = string.Empty;
@@ -455,7 +454,7 @@ namespace DorneLix.UI
                         ChatManager.Instance.chanenels_team_has_news = false;
                         reds[4].gameObject.SetActive(false);
                     }
-                    if ((int)click_chat_type_to_int == (int)ChatType.CHAT_TYPE_SYSTEM)
+                    if (click_chat_type_to_int == (int)ChatType.CHAT_TYPE_SYSTEM)
                     {
                         inputLabel_1.text = string.Empty;
                     }
