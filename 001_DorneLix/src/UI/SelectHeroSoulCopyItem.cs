@@ -66,7 +66,7 @@ namespace DorneLix.UI
 
                 script_name.text = userHero.heroRecord.name.getValue();
 
-                UICommon.SetHeroNameAddColor(script_name, userHero.heroRecord, (int)userHero.RawInfo.talent_level);
+                UICommon.SetHeroNameAddColor(script_name, userHero.heroRecord, userHero.RawInfo.talent_level);
 
                 #region 命座
                 //命座显示

@@ -223,7 +223,7 @@ namespace DorneLix.UI
                         // the current value. An unselected prop keeps whatever limit.y it had
                         // before.
                         script_number_selector.limit.y =  bag_sale_panel.select_props[prop];
-						script_number_selector.SelectValue = (int)bag_sale_panel.select_props[prop];
+						script_number_selector.SelectValue = bag_sale_panel.select_props[prop];
 					}
 					script_btn_check_box.Selected = bag_sale_panel.select_props.ContainsKey(prop);
 					script_desc_area_equip.gameObject.SetActive(false);

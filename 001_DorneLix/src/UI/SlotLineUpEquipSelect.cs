@@ -118,7 +118,7 @@ namespace DorneLix.UI
                 }
                 else
                 {
-                    UserHero hero_info=HeroManager.Instance.GetUserHero((uint)LineUpManager.Instance.getHeroIndexByEquipIndex(LineUpType.BASIC, (uint)this.Info.grid_index));
+                    UserHero hero_info=HeroManager.Instance.GetUserHero((uint)LineUpManager.Instance.getHeroIndexByEquipIndex(LineUpType.BASIC, this.Info.grid_index));
                    
                     if (hero_info != null)
                     {
@@ -184,7 +184,7 @@ namespace DorneLix.UI
                 obj_have_drassed.SetActive(false);
                 lb_dress_other_hero.gameObject.SetActive(false);
                 // A negative index means no hero in the basic lineup wears this item.
-                int hero_index = LineUpManager.Instance.getHeroIndexByEquipIndex(LineUpType.BASIC, (uint)this.Info.grid_index);
+                int hero_index = LineUpManager.Instance.getHeroIndexByEquipIndex(LineUpType.BASIC, this.Info.grid_index);
                 if (hero_index >= 0)
                 {
                     UserHero hero_info = HeroManager.Instance.GetUserHero((uint)hero_index);

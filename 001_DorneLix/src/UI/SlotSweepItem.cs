@@ -78,7 +78,7 @@ namespace DorneLix.UI
 	public void BindData(int index, StageResultData _stage_result_data)
 	{
 	    // Titles are 1-based, so index 0 is shown as fight 1 in Chinese numerals.
-	    this.lb_title.text = string.Format(Text.fight_number, ConvertIntToChinese.ConvertInt((uint)((int)index + 1)));
+	    this.lb_title.text = string.Format(Text.fight_number, ConvertIntToChinese.ConvertInt((uint)(index + 1)));
 
 	    int knowledge_num = 0;
 	    int[] coin_num = new int[2];

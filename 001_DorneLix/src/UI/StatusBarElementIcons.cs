@@ -42,8 +42,8 @@ namespace DorneLix.UI
 			// This overload only fills slot 0, and only for values 0 to 3. Any other value leaves
 			// the bar empty.
 			if(index >= 0 && index < 4){
-				elements[0].icon.spriteName = Atlas.Sprite.bar_element_icons[(int)index];
-				elements[0].background.color = elementBackground[(int)index];
+				elements[0].icon.spriteName = Atlas.Sprite.bar_element_icons[index];
+				elements[0].background.color = elementBackground[index];
 				elements[0].icon.gameObject.SetActive(true);
 			}
 
@@ -66,8 +66,8 @@ namespace DorneLix.UI
 			for(int i = 0; i < elementList.Count && i < elements.Length; i++){
 				var index = elementList[i];
 				if(index >=0 && index < Atlas.Sprite.bar_element_icons.Length){
-					elements[i].icon.spriteName = Atlas.Sprite.bar_element_icons[(int)index];
-					elements[i].background.color = elementBackground[(int)index];
+					elements[i].icon.spriteName = Atlas.Sprite.bar_element_icons[index];
+					elements[i].background.color = elementBackground[index];
 					elements[i].icon.gameObject.SetActive(true);
 				}
 			}
