@@ -56,9 +56,7 @@ namespace DorneLix.UI
         {
             get
             {
-                UIDragScrollView drag_scrollview = this.GetComponent<UIDragScrollView>();
-
-                return drag_scrollview;
+                return this.GetComponent<UIDragScrollView>();
             }
         }
 

@@ -65,8 +65,8 @@ namespace DorneLix.UI
             // equipment is not worn.
             lb_had_euqip.text = String.Empty;
             if (adapter_ != null &&
-                                 (adapter_ as EquipItemAdapter).Valid &&
-                                 !(adapter_ as EquipItemAdapter).Info.remove_flag)
+                                 adapter_.Valid &&
+                                 !adapter_.Info.remove_flag)
             {
                 // The wearer is found through the equipment's grid index in the
                 // avatar-equipment-select lineup. The text is set only for an existing, active

@@ -72,8 +72,8 @@ namespace DorneLix.UI
             store_begginner_record = null;
             if (StoreItemData != null)
             {
-                store_flash_sale_items = StoreItemData.StoreItem as ActivityStoreConfigStruct.Items;
-                store_begginner_record = StoreItemData.store_beginner_record as StoreBeginnerRecord;
+                store_flash_sale_items = StoreItemData.StoreItem;
+                store_begginner_record = StoreItemData.store_beginner_record;
             }
             // The row is hidden first and stays hidden when invalid.
             gameObject.SetActive(false);
