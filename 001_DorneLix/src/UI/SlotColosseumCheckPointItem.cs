@@ -45,10 +45,10 @@ namespace DorneLix.UI
             public bool ifLast;
             public bool show_box;
             public int stage_id;
-            public GateInfo(int gate_index, int phrase, int stage, int state, bool ifLast, bool show_box, int stage_id)
+            public GateInfo(int gate_index, int phase, int stage, int state, bool ifLast, bool show_box, int stage_id)
             {
                 this.gate_index = gate_index;
-                this.phase = phrase;
+                this.phase = phase;
                 this.stage = stage;
                 this.state = state;
                 this.ifLast = ifLast;
