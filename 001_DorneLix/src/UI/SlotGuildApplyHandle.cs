@@ -70,12 +70,12 @@ namespace DorneLix.UI
 
             lb_power.text = Table.StringTable.getValue("D_HERO_POWER") + Info.combat_power;
 
-            BasicUserInfo _newBuf = new BasicUserInfo();
-            _newBuf.show_hero = Info.show_hero;
-            _newBuf.name = Info.name;
-            _newBuf.level = (int)Info.level;
+            BasicUserInfo userInfo = new BasicUserInfo();
+            userInfo.show_hero = Info.show_hero;
+            userInfo.name = Info.name;
+            userInfo.level = (int)Info.level;
 
-            grid_hero_.BindData(_newBuf);
+            grid_hero_.BindData(userInfo);
 
             gameObject.SetActive(true);
         } 

@@ -172,12 +172,12 @@ namespace DorneLix.UI
             // flourish of 0 shows "120".
             lb_offer.text = MemberInfo.flourish_contribute + (MemberInfo.cur_flourish <= 0 ? string.Empty : "+" + MemberInfo.cur_flourish.ToString());
             
-            BasicUserInfo _newBuf = new BasicUserInfo();
-            _newBuf.show_hero = MemberInfo.show_hero;
-            _newBuf.name = MemberInfo.name;
-            _newBuf.level = (int)MemberInfo.level;
+            BasicUserInfo userInfo = new BasicUserInfo();
+            userInfo.show_hero = MemberInfo.show_hero;
+            userInfo.name = MemberInfo.name;
+            userInfo.level = (int)MemberInfo.level;
 
-			grid_hero_.BindData(_newBuf);
+			grid_hero_.BindData(userInfo);
 
             bool show_red = MemberInfo.first_red_packet != null && MemberInfo.first_red_packet.red_packet_guid != Util.Guid.InvalidGuid && RedPackageManager.Instance.valid_get_guid_cnt < RedPackageManager.Instance.redPackageInfo.max_redpackets;
             // The player's own row never shows a red packet.
@@ -196,10 +196,10 @@ namespace DorneLix.UI
 				{
 					flags[flagIndex].gameObject.SetActive(true);
 
-					GuildTitleRecord iterator = TableManager.Instance.guild_title_.GetRecord(MemberInfo.title);
-					if (iterator != null)
+					GuildTitleRecord titleRecord = TableManager.Instance.guild_title_.GetRecord(MemberInfo.title);
+					if (titleRecord != null)
 					{
-						flagNames[flagIndex].text = Table.StringTable.getValue(iterator.title_name.ToString());
+						flagNames[flagIndex].text = Table.StringTable.getValue(titleRecord.title_name.ToString());
 					}
 				}
 				else
