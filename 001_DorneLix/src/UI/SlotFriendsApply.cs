@@ -85,17 +85,17 @@ namespace DorneLix.UI
             // Elapsed seconds use the local clock, then integer division into hours. Under 3600 s,
             // including negative elapsed, shows "just now". 3600–89,999 s shows 1–24 hours. 90,000
             // s and up shows the one-day text.
-            long serverTime = (int)DorneLix.Util.TimeHelper.ConvertDateTimeInt(System.DateTime.Now);
-            long serverTime1 = serverTime - friendApplyInfo.create_time;
-            if (serverTime1 / 3600 < 1)
+            long now = (int)DorneLix.Util.TimeHelper.ConvertDateTimeInt(System.DateTime.Now);
+            long elapsed = now - friendApplyInfo.create_time;
+            if (elapsed / 3600 < 1)
             {
                 apply_time.text ="(" + Locale.Text.just_now + ")";
             }
-            else if ((serverTime1 / 3600 >= 0) && (serverTime1 / 3600 <= 24))
+            else if ((elapsed / 3600 >= 0) && (elapsed / 3600 <= 24))
             {
-                apply_time.text = "(" + serverTime1 / 3600 + Locale.Text.hours +")";
+                apply_time.text = "(" + elapsed / 3600 + Locale.Text.hours +")";
             }
-            else if (serverTime1 / 3600 > 24)
+            else if (elapsed / 3600 > 24)
             {
                 apply_time.text = "(" + Locale.Text.one_day_later + ")";
             }
