@@ -615,7 +615,7 @@ namespace DorneLix.UI {
 
         private void UpdateStars(byte starFlag)
         {
-            int killed_star_count = 0;
+            int slot_index = 0;
             for (int i = 0; i < 3; ++i)
             {
                 lb_star_des_color_[i].effectColor = ColorExt.FromHex((flag_victory.activeSelf ? "a62137" : "303267"));
@@ -630,16 +630,16 @@ namespace DorneLix.UI {
                 // and 1, and star 1 in slot 2.
                 if ((starFlag & (1 << i)) != 0)
                 {
-                    obj_star_got[killed_star_count].SetActive(true);
+                    obj_star_got[slot_index].SetActive(true);
                     BattleEvaluate evaluate = BattlefieldManager.Instance.battleEvaluation.Get(i);
                     if (evaluate != null)
                     {
-                        lb_star_des_color_[killed_star_count].gameObject.SetActive(true);
-                        lb_star_des_gray_[killed_star_count].gameObject.SetActive(false);
-                        lb_star_des_color_[killed_star_count].text = evaluate.desc;
+                        lb_star_des_color_[slot_index].gameObject.SetActive(true);
+                        lb_star_des_gray_[slot_index].gameObject.SetActive(false);
+                        lb_star_des_color_[slot_index].text = evaluate.desc;
                     }
 
-                    ++killed_star_count;
+                    ++slot_index;
                 }
             }
 
@@ -647,16 +647,16 @@ namespace DorneLix.UI {
             {
                 if ((starFlag & (1 << i)) == 0)
                 {
-                    obj_star_got[killed_star_count].SetActive(false);
+                    obj_star_got[slot_index].SetActive(false);
                     BattleEvaluate evaluate = BattlefieldManager.Instance.battleEvaluation.Get(i);
                     if (evaluate != null)
                     {
-                        lb_star_des_gray_[killed_star_count].gameObject.SetActive(true);
-                        lb_star_des_color_[killed_star_count].gameObject.SetActive(false);
-                        lb_star_des_gray_[killed_star_count].text = evaluate.desc;
+                        lb_star_des_gray_[slot_index].gameObject.SetActive(true);
+                        lb_star_des_color_[slot_index].gameObject.SetActive(false);
+                        lb_star_des_gray_[slot_index].text = evaluate.desc;
                     }
 
-                    ++killed_star_count;
+                    ++slot_index;
                 }
             }
         }
@@ -974,15 +974,15 @@ namespace DorneLix.UI {
                 if (i < _stage_result_data.heros.Count)
                 {
                     // grid_index is used as the key for the user's hero.
-                    UserHero heros = HeroManager.Instance.GetUserHero((uint)_stage_result_data.heros[i].grid_index);
-                    if (heros == null)
+                    UserHero hero = HeroManager.Instance.GetUserHero((uint)_stage_result_data.heros[i].grid_index);
+                    if (hero == null)
                         continue;
 
-                    table.HeroRecord hero_record = TableManager.Instance.hero_.GetRecord(heros.RawInfo.id);
+                    table.HeroRecord hero_record = TableManager.Instance.hero_.GetRecord(hero.RawInfo.id);
                     if (hero_record == null)
                         continue;
                     
-                    this.heros[i].ShowHeroData(heros);
+                    this.heros[i].ShowHeroData(hero);
 
                     table.HeroLevelRecord hero_level_perform_start = TableManager.Instance.hero_level_.GetRecord(DorneLix.TableMetaInfo.HeroLevelMeta.get_map_key(hero_record.levelup_conf_id, (int)_stage_result_data.heros[i].before_level));
                     if (hero_level_perform_start == null)
