@@ -158,20 +158,20 @@ namespace DorneLix.UI
 					difficults[i].gameObject.SetActive(i == ExploreOutputInfo.map);
 				}
 
-				bool search_next_main_stage_ = false;
+				bool is_open = false;
 				// A stage >= 0 names one stage in every listed section. A negative stage means the
 				// section as a whole, checked at map level.
 				if (ExploreOutputInfo.stage >= 0)
 				{
-					int stageCounter = 0;
+					int usedUpStageCount = 0;
 					int lastOpenedStageSection = -1;
-					int remainStageCount = 0;
-					int finishedStageCount = 0;
+					int limitedStageCount = 0;
+					int unlimitedStageCount = 0;
 					int lastOpenedMainStageSection = -1;
-					// Backward pass. finishedStageCount counts sections whose stage has unlimited
-					// fights (max < 0), and remainStageCount counts the rest.
+					// Backward pass. unlimitedStageCount counts sections whose stage has unlimited
+					// fights (max < 0), and limitedStageCount counts the rest.
 					// lastOpenedStageSection becomes the highest open index that has an unlimited
-					// section at or after it. stageCounter counts open limited sections whose
+					// section at or after it. usedUpStageCount counts open limited sections whose
 					// fights are used up.
 					for (int i = ExploreOutputInfo.section.Count - 1; i >= 0; i--)
 					{
@@ -195,20 +195,20 @@ namespace DorneLix.UI
 					
 						if (stage_info.Stage.TBStage.max_fight_times < 0)
 						{
-							finishedStageCount += 1;
+							unlimitedStageCount += 1;
 							
 						}
 						else
 						{
-							remainStageCount += 1;
+							limitedStageCount += 1;
 						}
-						if(finishedStageCount > 0 && lastOpenedStageSection == -1)
+						if(unlimitedStageCount > 0 && lastOpenedStageSection == -1)
 						{
 							if (bAllOpen) lastOpenedStageSection = i;
 						}
 						if (bAllOpen && stage_info.FightTimes >= stage_info.Stage.TBStage.max_fight_times && stage_info.Stage.TBStage.max_fight_times >0)
 						{
-							stageCounter += 1;
+							usedUpStageCount += 1;
 						}
 					
 					}
@@ -242,54 +242,54 @@ namespace DorneLix.UI
 
 					//显示分析
 					//如果所有的section都是无限次挑战的, 那么（优先显示可挑战的最后一个section, 如果一个可挑战的都没有, 那么显示最第一个section）
-					if (finishedStageCount >= ExploreOutputInfo.section.Count)
+					if (unlimitedStageCount >= ExploreOutputInfo.section.Count)
 					{
 						//没有可打的section
 						if (lastOpenedStageSection < 0)
 						{
 							if (lastOpenedMainStageSection >= 0)
 							{
-								RunToNextStage(lastOpenedMainStageSection, ref search_next_main_stage_);
+								RunToNextStage(lastOpenedMainStageSection, ref is_open);
 							}
 							else
 							{
-								RunToNextStage(0, ref search_next_main_stage_);
+								RunToNextStage(0, ref is_open);
 							}
 						}
 						else
 						{
-							RunToNextStage(lastOpenedStageSection, ref search_next_main_stage_);
+							RunToNextStage(lastOpenedStageSection, ref is_open);
 						}
 					}
 					//如果所有的section有次数限制
 					//显示最近可打的section
 					//否者输出第一个可打的section
-					else if (remainStageCount >= ExploreOutputInfo.section.Count)
+					else if (limitedStageCount >= ExploreOutputInfo.section.Count)
 					{
 						if (lastOpenedMainStageSection >= 0)
 						{
-							RunToNextStage(lastOpenedMainStageSection, ref search_next_main_stage_);
+							RunToNextStage(lastOpenedMainStageSection, ref is_open);
 						}
 						else
 						{
-							RunToNextStage(0, ref search_next_main_stage_);
+							RunToNextStage(0, ref is_open);
 						}
 					}
-					else if ( stageCounter + finishedStageCount >= ExploreOutputInfo.section.Count)
+					else if ( usedUpStageCount + unlimitedStageCount >= ExploreOutputInfo.section.Count)
 					{
 						//显示最后一个有开启的可挑战的section
 						if (lastOpenedStageSection >= 0)
 						{
-							RunToNextStage(lastOpenedStageSection, ref search_next_main_stage_);
+							RunToNextStage(lastOpenedStageSection, ref is_open);
 						}
 					}
 					else if (lastOpenedMainStageSection >= 0)
 					{
-						RunToNextStage(lastOpenedMainStageSection, ref search_next_main_stage_);
+						RunToNextStage(lastOpenedMainStageSection, ref is_open);
 					}
 					else
 					{
-						RunToNextStage(0, ref search_next_main_stage_);
+						RunToNextStage(0, ref is_open);
 					}
 				}
 				else
@@ -323,7 +323,7 @@ namespace DorneLix.UI
 
 						// Ends up as the open state of the chosen section, which drives the second
 						// digit of the row name.
-						search_next_main_stage_ = bAllOpen;
+						is_open = bAllOpen;
 
 						//如果没有能开启的即用户没有开启精英活动, 该行使用第一个section
 						if (bAllOpen || i == 0)
@@ -336,7 +336,7 @@ namespace DorneLix.UI
 				}
 
 				//更新显示，buffer 显示到前i位
-				this.name = string.Format("slot{0:D1}{1:D1}{2:D2}", ExploreOutputInfo.index == -1 ? 0 : 1, (search_next_main_stage_ ? 0 : 1), Mathf.Abs(ExploreOutputInfo.index));
+				this.name = string.Format("slot{0:D1}{1:D1}{2:D2}", ExploreOutputInfo.index == -1 ? 0 : 1, (is_open ? 0 : 1), Mathf.Abs(ExploreOutputInfo.index));
 				
 			}
 			else if (GridData.GetType() == typeof(ResourceOutputStruct.Activity_output))
