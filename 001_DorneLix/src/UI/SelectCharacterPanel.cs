@@ -157,16 +157,16 @@ namespace DorneLix.UI
         {
             // The upper bound of Next is exclusive, so the record at the end index is never drawn.
             // An end index of -1 makes Next throw ArgumentOutOfRangeException.
-            string respond = TableManager.Instance.user_names_.GetRecord(m_name_rand.Next(0, last_name_end_index)).last_name;
+            string randomName = TableManager.Instance.user_names_.GetRecord(m_name_rand.Next(0, last_name_end_index)).last_name;
 
 
             if (m_gender == RoleGender.RG_MALE)
             {
-                respond += TableManager.Instance.user_names_.GetRecord(m_name_rand.Next(0, male_first_name_end_index)).male_first_name;
+                randomName += TableManager.Instance.user_names_.GetRecord(m_name_rand.Next(0, male_first_name_end_index)).male_first_name;
             }
             else
             {
-                respond += TableManager.Instance.user_names_.GetRecord(m_name_rand.Next(0, female_first_name_end_index)).female_last_name;
+                randomName += TableManager.Instance.user_names_.GetRecord(m_name_rand.Next(0, female_first_name_end_index)).female_last_name;
             }
 
             // Only the first generated name is greyed. Update turns the text white once the field
@@ -179,7 +179,7 @@ namespace DorneLix.UI
             // Draws again until the result differs from what the field already shows, when more
             // than one name can be drawn.
             int first_name_end_index = m_gender == RoleGender.RG_MALE ? male_first_name_end_index : female_first_name_end_index;
-            if (roleNameInput.value == respond && (last_name_end_index > 1 || first_name_end_index > 1))
+            if (roleNameInput.value == randomName && (last_name_end_index > 1 || first_name_end_index > 1))
             {
                 RandName();
 		        return;
@@ -187,14 +187,14 @@ namespace DorneLix.UI
 
 		    if (m_gender == RoleGender.RG_MALE)
 		    {
-                cur_male_name_ = respond;
+                cur_male_name_ = randomName;
 		    }
 		    else
 		    {
-                cur_female_name_ = respond;
+                cur_female_name_ = randomName;
 		    }
 
-		    roleNameInput.value = respond;
+		    roleNameInput.value = randomName;
 		    count++;
 		}
         

@@ -184,13 +184,13 @@ namespace DorneLix.UI
         {
             // The request asks for this activity's team list with difficulty index 0 and logic_id
             // 1.
-            proto.TeamCustomInfo team_test = new proto.TeamCustomInfo();
+            proto.TeamCustomInfo team_info = new proto.TeamCustomInfo();
             proto.ActivityTeamCustomInfo info = new proto.ActivityTeamCustomInfo();
             info.activity_id = (uint)adapter.Info.id;
             info.diff_index = (uint)0;
-            team_test.activity_info = info;
-            team_test.logic_id = (uint)1;
-            TeamManager.Instance.Send_MSG_CS_TeamList(team_test);
+            team_info.activity_info = info;
+            team_info.logic_id = (uint)1;
+            TeamManager.Instance.Send_MSG_CS_TeamList(team_info);
         }
 
         //停止切换

@@ -134,12 +134,12 @@ namespace DorneLix.UI
                 }
             }
 
-            int sweepOk = slotOk.GetComponent<UIWidget>().height;
+            int okHeight = slotOk.GetComponent<UIWidget>().height;
 
-            hight += sweepOk;
+            hight += okHeight;
             if (hight > scroll_view_.panel.baseClipRegion.w && ifAnime)
             {
-                float moveRelative = (hight - scroll_view_.panel.baseClipRegion.w > sweepOk) ? sweepOk : hight - scroll_view_.panel.baseClipRegion.w;
+                float moveRelative = (hight - scroll_view_.panel.baseClipRegion.w > okHeight) ? okHeight : hight - scroll_view_.panel.baseClipRegion.w;
                 scroll_view_.MoveRelative(new UnityEngine.Vector3(0, moveRelative, 0));
                 yield return new UnityEngine.WaitForSeconds(0.3f);
             }

@@ -100,12 +100,12 @@ namespace DorneLix.UI
         /// </summary>
         private void OnEffectClick(GameObject go)
         {
-            TabGroup.Tab selectTable = null;
-            toggleGroup.GetSelectedTab(out selectTable);
-            int current_setting = selectTable.id;
+            TabGroup.Tab selectTab = null;
+            toggleGroup.GetSelectedTab(out selectTab);
+            int current_setting = selectTab.id;
 
             UserManager.Instance.EffectSetting = current_setting;
-            QualityManager.GameQuality quality = (QualityManager.GameQuality)selectTable.id;
+            QualityManager.GameQuality quality = (QualityManager.GameQuality)selectTab.id;
             QualityManager.Instance.SetQuality(quality);
         }
 
