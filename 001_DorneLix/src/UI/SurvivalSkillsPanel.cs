@@ -55,7 +55,7 @@ namespace DorneLix.UI
                 this.hero_skill_stages[i].stage_type_ = i;
             }
             this.open_stage_type = 0;
-            bool flag = true;
+            bool all_stages_finished = true;
             // Before the swap below, every value still equals its array index, so this finds the
             // first unfinished stage in array order.
             foreach (KeyValuePair<SurvivalStageItem, int> keyValuePair in this.skill_types)
@@ -64,7 +64,7 @@ namespace DorneLix.UI
                 {
                     this.open_stage_type = keyValuePair.Value;
                     this.now_max_open_type = keyValuePair.Value;
-                    flag = false;
+                    all_stages_finished = false;
                     break;
                 }
             }
@@ -76,7 +76,7 @@ namespace DorneLix.UI
             }
             // When every stage is finished, open_stage_type stays 0 and the last stage counts as
             // the furthest open one.
-            if (flag)
+            if (all_stages_finished)
             {
                 this.now_max_open_type = this.skill_types.Count - 1;
             }
@@ -108,7 +108,7 @@ namespace DorneLix.UI
         public void SkillLearnCloseRefreshData()
         {
             this.now_max_open_type_ = 0;
-            bool flag = false;
+            bool last_stage_finished = false;
             this.all_finished = true;
             foreach (KeyValuePair<SurvivalStageItem, int> keyValuePair in this.skill_types)
             {
@@ -121,7 +121,7 @@ namespace DorneLix.UI
             }
             if (LineUpSkillsManager.Instance.StageHasFinished(this.skill_types.Count - 1))
             {
-                flag = true;
+                last_stage_finished = true;
             }
             if (this.all_finished)
             {
@@ -129,11 +129,11 @@ namespace DorneLix.UI
             }
             // Plays the finish sequence when the first unfinished stage moved, or when the last
             // stage has just been finished. Otherwise it only refreshes.
-            if (this.now_max_open_type_ != this.now_max_open_type || (flag && !this.last_stage_has_finish))
+            if (this.now_max_open_type_ != this.now_max_open_type || (last_stage_finished && !this.last_stage_has_finish))
             {
                 base.StartCoroutine(this.PlayFinishBookAnimation(this.now_max_open_type_, this.all_finished));
                 this.now_max_open_type = this.now_max_open_type_;
-                if (flag)
+                if (last_stage_finished)
                 {
                     this.last_stage_has_finish = true;
                 }
@@ -258,18 +258,18 @@ namespace DorneLix.UI
 
         private void OnStageClick(GameObject go)
         {
-            SurvivalStageItem componentInParent = go.GetComponentInParent<SurvivalStageItem>();
-            if (componentInParent != null)
+            SurvivalStageItem item = go.GetComponentInParent<SurvivalStageItem>();
+            if (item != null)
             {
-                if (componentInParent.stage_active_)
+                if (item.stage_active_)
                 {
-                    base.StartCoroutine(this.PlayChangeAnimation(componentInParent));
+                    base.StartCoroutine(this.PlayChangeAnimation(item));
                 }
                 else
                 {
                     // The message names the previous book as the one to finish first, so it
                     // indexes stage_type_ - 1.
-                    UIManager.Instance.Notice(string.Format(Locale.Text.survival_skill_learn_limit, Locale.Text.certificates[componentInParent.stage_type_ - 1], Locale.Text.certificates[componentInParent.stage_type_]));
+                    UIManager.Instance.Notice(string.Format(Locale.Text.survival_skill_learn_limit, Locale.Text.certificates[item.stage_type_ - 1], Locale.Text.certificates[item.stage_type_]));
                 }
             }
         }
@@ -321,9 +321,9 @@ namespace DorneLix.UI
         {
             this.lb_certificate[0].text = string.Format(Locale.Text.get_certificates, Locale.Text.certificates[skill_type]);
             this.lb_certificate[1].text = Locale.Text.certificates[skill_type];
-            bool flag = LineUpSkillsManager.Instance.StageHasFinished(skill_type);
-            this.get_skill_root.gameObject.SetActive(flag);
-            this.not_skill_root.gameObject.SetActive(!flag);
+            bool finished = LineUpSkillsManager.Instance.StageHasFinished(skill_type);
+            this.get_skill_root.gameObject.SetActive(finished);
+            this.not_skill_root.gameObject.SetActive(!finished);
             // Without the global row for active lineup skills, the whole panel is hidden instead
             // of showing empty bonuses.
             table.GlobalRecord record = TableManager.Instance.global_.GetRecord("G_LINEUP_SKILL_ACTIVE");
@@ -349,7 +349,7 @@ namespace DorneLix.UI
                     table.BattlePassiveSkillRecord record2 = TableManager.Instance.battle_passive_skill_.GetRecord(BattlePassiveSkillMeta.get_map_key(rst_int.value[j], 1));
                     if (record2 != null)
                     {
-                        if (flag)
+                        if (finished)
                         {
                             this.get_skills_items[j].gameObject.SetActive(true);
                             this.get_skills_items[j].text = StringTable.getValue(record2.desc);
@@ -363,7 +363,7 @@ namespace DorneLix.UI
                 }
             }
             // Only the visible grid is repositioned.
-            if (flag)
+            if (finished)
             {
                 this.get_skill_grid.repositionNow = true;
                 this.get_skill_grid.Reposition();

@@ -191,10 +191,10 @@ namespace DorneLix.UI
         {
             if (go != null)
             {
-                SlotSwitchOnOffItem componentInParent = go.transform.GetComponentInParent<SlotSwitchOnOffItem>();
-                if (componentInParent != null)
+                SlotSwitchOnOffItem item = go.transform.GetComponentInParent<SlotSwitchOnOffItem>();
+                if (item != null)
                 {
-                    componentInParent.NotifySubmit();
+                    item.NotifySubmit();
                 }
             }
         }
@@ -348,17 +348,17 @@ namespace DorneLix.UI
 
                 case SwitchOnoffKey.DOWNLOAD_RES_TYPE:
                 {
-                    int num2;
+                    int sync;
                     // Any nonzero value turns on sync download.
                     if (value == 0)
                     {
-                        num2 = 0;
+                        sync = 0;
                     }
                     else
                     {
-                        num2 = 1;
+                        sync = 1;
                     }
-                    DorneLix.Util.DownloadBase.useSyncDownload = num2 != 0;
+                    DorneLix.Util.DownloadBase.useSyncDownload = sync != 0;
                     return;
                 }
             }
@@ -377,17 +377,17 @@ namespace DorneLix.UI
                     try
                     {
                         SwitchOnoffKey key = (SwitchOnoffKey) i;
-                        string ix = i.ToString();
-                        int iy = this.onoff_dict_[i];
-                        SlotSwitchOnOffItem item = this.script_scroll_view.GetElement<SlotSwitchOnOffItem>(ix);
+                        string id = i.ToString();
+                        int value = this.onoff_dict_[i];
+                        SlotSwitchOnOffItem item = this.script_scroll_view.GetElement<SlotSwitchOnOffItem>(id);
                         if (item == null)
                         {
-                            item = this.script_scroll_view.NewElement<SlotSwitchOnOffItem>(ix);
+                            item = this.script_scroll_view.NewElement<SlotSwitchOnOffItem>(id);
                             item.Click = new UIEventListener.VoidDelegate(this.OnSwitchClick);
                         }
                         SlotSwitchOnOffItemData data = new SlotSwitchOnOffItemData();
                         data.key = key;
-                        data.value = iy;
+                        data.value = value;
                         item.BindData(data);
                     }
                     catch (Exception exception)
