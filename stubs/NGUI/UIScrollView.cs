@@ -111,8 +111,7 @@ public class UIScrollView : MonoBehaviour
 		if (cMax - cMin <= aMax - aMin)
 		{
 			// Content fits: align it to its pivot side of the area.
-			float target = Mathf.Lerp(aMin - cMin, aMax - cMax, pivot);
-			return target;
+			return Mathf.Lerp(aMin - cMin, aMax - cMax, pivot);
 		}
 		if (cMin > aMin) return aMin - cMin;
 		if (cMax < aMax) return aMax - cMax;
