@@ -6,7 +6,7 @@ using static DorneLix.Tests.TestHarness;
 
 namespace DorneLix.Tests
 {
-    public partial class GroupATests
+    public partial class SettingsAndProfileTests
     {
         // The guide's notice dialogue, as a stage guide plays it (ActiveSkillGuide's two pages):
         // a tap while a page stays is ignored, a tap after it shows the next page, a tap after the

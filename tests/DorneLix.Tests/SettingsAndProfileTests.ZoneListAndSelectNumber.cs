@@ -6,7 +6,7 @@ using static DorneLix.Tests.TestHarness;
 
 namespace DorneLix.Tests
 {
-    public partial class GroupATests
+    public partial class SettingsAndProfileTests
     {
         // Area list: the login panel's zone button opens the zone list; a zone under maintenance
         // gets the game's notice and the list stays; another zone of the page becomes the login
@@ -71,7 +71,7 @@ namespace DorneLix.Tests
     /// Quit, from the start-up's login panel as the game has it (TestHarness.StartUp).
     /// </summary>
     [Collection("Engine")]
-    public class GroupAQuitTests
+    public class ReturnToLoginTests
     {
         // Quit: the settings' return to login logs out; every panel closes and the start scene is
         // loaded again (where the start-up opens the login panel anew).

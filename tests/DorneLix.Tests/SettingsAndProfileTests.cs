@@ -11,16 +11,16 @@ using static DorneLix.Tests.TestHarness;
 namespace DorneLix.Tests
 {
     /// <summary>
-    /// Group A jobs (settings, profile, rename, gift code) as the game runs them: the UI is started
+    /// Settings, profile, rename and gift code as the game runs them: the UI is started
     /// as the game starts it, with the shipped prefabs and tables in a player folder of its own;
     /// touches go through UICamera, requests are read where NetworkManager keeps the last one sent,
     /// and the replies the game-server stand-in lists go through the game's dispatcher.
     /// </summary>
     [Collection("Engine")]
-    public partial class GroupATests : IDisposable
+    public partial class SettingsAndProfileTests : IDisposable
     {
         readonly List<GameObject> roots = new List<GameObject>();
-        readonly PlayerFolder folder = new PlayerFolder("groupa");
+        readonly PlayerFolder folder = new PlayerFolder("settings-and-profile");
         readonly Dispatcher dispatcher = new Dispatcher();
         UIManager ui;
 
