@@ -11,18 +11,18 @@ using static DorneLix.Tests.TestHarness;
 namespace DorneLix.Tests
 {
     /// <summary>
-    /// Group B (issue 17): the black iron car's panels that its convoy panel opens, as the game runs
+    /// The black iron car's panels that its convoy panel opens, as the game runs
     /// them: the UI started with the shipped prefabs and tables in a player folder of its own
     /// (TestHarness), the transport replies as the stand-in gives them, touches through UICamera.
     /// </summary>
     [Collection("Engine")]
-    public class GroupBCarTests : IDisposable
+    public class BlackIronCarTests : IDisposable
     {
         readonly List<GameObject> roots = new List<GameObject>();
-        readonly PlayerFolder folder = new PlayerFolder("groupbcar");
+        readonly PlayerFolder folder = new PlayerFolder("black-iron-car");
         readonly UIManager ui;
 
-        public GroupBCarTests()
+        public BlackIronCarTests()
         {
             ui = BootPlayerFolder(folder, roots);
             Call<object>("UserManager", "CleanUp");
