@@ -11,20 +11,20 @@ using static DorneLix.Tests.TestHarness;
 namespace DorneLix.Tests
 {
     /// <summary>
-    /// Group B (issue 17): attaching a magic to equipment and the equipment's fate list, as the
+    /// Attaching a magic to equipment and the equipment's fate list, as the
     /// game runs them: the UI started
     /// with the shipped prefabs and tables in a player folder of its own (TestHarness), the role's
     /// Star Crystals (4) and armour from the stand-in's role, the armour worn on the line-up, touches
     /// through UICamera.
     /// </summary>
     [Collection("Engine")]
-    public class GroupBEquipmentTests : IDisposable
+    public class EquipmentTests : IDisposable
     {
         readonly List<GameObject> roots = new List<GameObject>();
-        readonly PlayerFolder folder = new PlayerFolder("groupb");
+        readonly PlayerFolder folder = new PlayerFolder("equipment");
         readonly UIManager ui;
 
-        public GroupBEquipmentTests()
+        public EquipmentTests()
         {
             ui = BootPlayerFolder(folder, roots);
             Call<object>("UserManager", "CleanUp");
