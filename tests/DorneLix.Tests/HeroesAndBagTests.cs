@@ -10,14 +10,14 @@ using static DorneLix.Tests.TestHarness;
 namespace DorneLix.Tests
 {
     /// <summary>
-    /// Group B (issue 17): heroes, summoning and the bag, on the shipped tables (Data/Tables, built
+    /// Heroes, summoning and the bag, on the shipped tables (Data/Tables, built
     /// beside the tests) and the role the game-server stand-in gives a new player: heroes 0 to 2
     /// owned, hero 3 with 30 souls, experience potions, a pouch and materials in the bag. Each job
     /// sends its request as the game does and takes the stand-in's reply through the game's
     /// handlers.
     /// </summary>
     [Collection("Engine")]
-    public class GroupBTests : System.IDisposable
+    public class HeroesAndBagTests : System.IDisposable
     {
         static readonly string[] Tables = { "hero", "hero_level", "hero_battle_attr", "hero_wake_new", "hero_talent_new", "hero_fate", "hero_skills", "hero_base_skill",
             "battle_leader_skill", "battle_skill", "battle_skill_growth", "battle_asst_skill", "anim", "prop_item", "equip_item", "equip_solid", "equip_solid_rule_new",
@@ -28,7 +28,7 @@ namespace DorneLix.Tests
         private readonly bool own_globals_;
         private readonly Dictionary<string, byte[]> saved_ = new Dictionary<string, byte[]>();
 
-        public GroupBTests()
+        public HeroesAndBagTests()
         {
             System.GC.KeepAlive(typeof(TableSerializer0).Assembly);
             System.GC.KeepAlive(typeof(TableSerializer1).Assembly);
@@ -57,7 +57,7 @@ namespace DorneLix.Tests
             }
             ReloadTables();
 
-            root_ = new UnityEngine.GameObject("groupb");
+            root_ = new UnityEngine.GameObject("heroes-and-bag");
             own_globals_ = MainRoot.Instance == null;
             if (own_globals_)
                 GlobalVars.Instance = root_.AddComponent<GlobalVars>();

@@ -6,18 +6,18 @@ using static DorneLix.Tests.TestHarness;
 namespace DorneLix.Tests
 {
     /// <summary>
-    /// Group B (issue 17): the line-up, its heroes' equipment and the black iron car, on the role
-    /// and shipped tables GroupBTests sets up, with the stand-in's line-up of four positions
+    /// The line-up, its heroes' equipment and the black iron car, on the role
+    /// and shipped tables HeroesAndBagTests sets up, with the stand-in's line-up of four positions
     /// (heroes 0 and 1, two empty) and the equipment of the role's bag (1007 a mage's staff in
     /// grid 6, 1008 a hunter's bow in grid 7).
     /// </summary>
     [Collection("Engine")]
-    public class GroupBLineUpTests : System.IDisposable
+    public class LineUpTests : System.IDisposable
     {
-        private readonly GroupBTests role_ = new GroupBTests();
+        private readonly HeroesAndBagTests role_ = new HeroesAndBagTests();
         private readonly LineUpAdjust adjust_ = new LineUpAdjust();
 
-        public GroupBLineUpTests()
+        public LineUpTests()
         {
             var equips = new MSG_SC_ItemInfo { equip_version = 2, equip_grid_cnt = 100 };
             equips.equip_items.Add(new EquipItemInfo { grid_index = 6, equip_item_id = 1007 });
