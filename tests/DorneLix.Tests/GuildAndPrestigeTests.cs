@@ -11,19 +11,19 @@ using static DorneLix.Tests.TestHarness;
 namespace DorneLix.Tests
 {
     /// <summary>
-    /// Group C's guild and prestige jobs (issue 18) as the game runs them: the UI started on the
+    /// The guild and prestige jobs as the game runs them: the UI started on the
     /// shipped prefabs and tables (TestHarness), the stand-in's replies through the game's handlers,
     /// touches through UICamera, the request read where NetworkManager keeps the last one sent.
     /// </summary>
     [Collection("Engine")]
-    public class GroupCGuildTests : IDisposable
+    public class GuildAndPrestigeTests : IDisposable
     {
         readonly List<GameObject> roots = new List<GameObject>();
-        readonly PlayerFolder folder = new PlayerFolder("groupc-guild");
+        readonly PlayerFolder folder = new PlayerFolder("guild-and-prestige");
         UIManager ui;
 
         // The UI started on the player's folder, and the role as the stand-in's role_template has it.
-        public GroupCGuildTests()
+        public GuildAndPrestigeTests()
         {
             ui = BootPlayerFolder(folder, roots);
             Call(Game("UserManager"), "CleanUp");
