@@ -11,19 +11,19 @@ using static DorneLix.Tests.TestHarness;
 namespace DorneLix.Tests
 {
     /// <summary>
-    /// Group C's jobs (issue 18) on the UI started from the shipped prefabs and tables: the user
+    /// Jobs on the UI started from the shipped prefabs and tables: the user
     /// invite, a chat sender's menu and the blacklist, the VIP chest, the guild wars ranking and
     /// manual, an achievement's red packet, a diamond purchase, the VIP detail, the peculiar sale,
     /// the ranking and the first-exchange award.
     /// </summary>
     [Collection("Engine")]
-    public class GroupCJobTests : IDisposable
+    public class FriendsVipAndPurchaseTests : IDisposable
     {
         readonly List<GameObject> roots = new List<GameObject>();
-        readonly PlayerFolder folder = new PlayerFolder("groupc-jobs");
+        readonly PlayerFolder folder = new PlayerFolder("friends-vip-and-purchase");
         UIManager ui;
 
-        public GroupCJobTests()
+        public FriendsVipAndPurchaseTests()
         {
             ui = BootPlayerFolder(folder, roots);
             // The game empties the stores on entering; so does the test.
