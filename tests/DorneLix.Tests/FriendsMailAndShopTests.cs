@@ -7,17 +7,17 @@ using static DorneLix.Tests.TestHarness;
 
 namespace DorneLix.Tests
 {
-    // Group C jobs (issue 18) through the game's own managers and handlers: the request a job
+    // Friends, mail and shop jobs through the game's own managers and handlers: the request a job
     // sends (the network manager's cached request) and the state after the stand-in's reply.
     [Collection("Engine")]
-    public class GroupCTests : System.IDisposable
+    public class FriendsMailAndShopTests : System.IDisposable
     {
         private readonly UnityEngine.GameObject root_;
         private readonly bool own_globals_;
 
-        public GroupCTests()
+        public FriendsMailAndShopTests()
         {
-            root_ = new UnityEngine.GameObject("groupc");
+            root_ = new UnityEngine.GameObject("friends-mail-and-shop");
             own_globals_ = StandAlone(root_);
             if (NetworkManager.Instance == null)
                 root_.AddComponent<NetworkManager>();
