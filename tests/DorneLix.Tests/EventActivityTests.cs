@@ -10,15 +10,15 @@ using static DorneLix.Tests.TestHarness;
 namespace DorneLix.Tests
 {
     /// <summary>
-    /// Group D's activities as the game runs them: the UI started on the shipped prefabs and
+    /// The event activities as the game runs them: the UI started on the shipped prefabs and
     /// tables in a player folder of its own, the role's activities and the stand-in's replies
     /// (stubs/GameServer/data.json) through the game's dispatcher, touches through UICamera.
     /// </summary>
     [Collection("Engine")]
-    public class GroupDActivityTests : IDisposable
+    public class EventActivityTests : IDisposable
     {
         readonly List<GameObject> roots = new List<GameObject>();
-        readonly PlayerFolder folder = new PlayerFolder("groupd-activity");
+        readonly PlayerFolder folder = new PlayerFolder("event-activities");
         readonly Dispatcher dispatcher = new Dispatcher();
         UIManager ui;
 
