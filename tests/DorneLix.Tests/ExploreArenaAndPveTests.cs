@@ -11,17 +11,17 @@ using static DorneLix.Tests.TestHarness;
 namespace DorneLix.Tests
 {
     /// <summary>
-    /// Group D jobs (explore, arena, single PVE) as the game runs them: the UI is started as the
+    /// Explore, arena and single PVE as the game runs them: the UI is started as the
     /// game starts it, with the shipped prefabs and tables in a player folder of its own; the
     /// role's messages and the replies the game-server stand-in lists go through the game's
     /// dispatcher, touches through UICamera, and requests are read where NetworkManager keeps the
     /// last one sent.
     /// </summary>
     [Collection("Engine")]
-    public class GroupDTests : IDisposable
+    public class ExploreArenaAndPveTests : IDisposable
     {
         readonly List<GameObject> roots = new List<GameObject>();
-        readonly PlayerFolder folder = new PlayerFolder("groupd");
+        readonly PlayerFolder folder = new PlayerFolder("explore-arena-and-pve");
         readonly Dispatcher dispatcher = new Dispatcher();
         UIManager ui;
 
@@ -917,12 +917,12 @@ namespace DorneLix.Tests
         }
     }
     /// <summary>
-    /// Group D's screen in a battle, the revive choice, on the start-up as BattleTests runs a stage
+    /// The revive choice in a battle, on the start-up as BattleTests runs a stage
     /// battle (TestHarness.StartUp): the role and the battle's start as the stand-in sends them for
     /// stage 1002, whose scene group (2) allows revives.
     /// </summary>
     [Collection("Engine")]
-    public class GroupDBattleTests
+    public class BattleReviveTests
     {
         static readonly Dispatcher dispatcher = new Dispatcher();
 
