@@ -11,16 +11,16 @@ using static DorneLix.Tests.TestHarness;
 namespace DorneLix.Tests
 {
     [Collection("Engine")]
-    public class Slice1Tests : System.IDisposable
+    public class GameStateTests : System.IDisposable
     {
         // The start-up puts GlobalVars and UIManager on the engine's objects before any message
         // arrives; here they stand alone for each test and are taken away after it.
         private readonly UnityEngine.GameObject root_;
         private readonly bool own_globals_;
 
-        public Slice1Tests()
+        public GameStateTests()
         {
-            root_ = new UnityEngine.GameObject("slice1");
+            root_ = new UnityEngine.GameObject("game-state");
             own_globals_ = StandAlone(root_);
         }
 
@@ -37,7 +37,7 @@ namespace DorneLix.Tests
 
         // Tables the tests read, written as the game's table files (Tables/<name>.dat under the
         // embedded resources) through the table models; TableManager loads each on first use.
-        static Slice1Tests()
+        static GameStateTests()
         {
             System.GC.KeepAlive(typeof(TableSerializer0).Assembly);
             System.GC.KeepAlive(typeof(TableSerializer1).Assembly);
