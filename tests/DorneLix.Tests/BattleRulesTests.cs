@@ -10,7 +10,7 @@ using Xunit;
 namespace DorneLix.Tests
 {
     /// <summary>
-    /// The rules a battle rests on (issue 21), on whole characters as a stage battle makes them:
+    /// The rules a battle rests on, on whole characters as a stage battle makes them:
     /// the shipped tables, the battle's managers, the preloader putting the shipped models (hero 0,
     /// monster 1) in the spawn pools as Characters, each spawned and initialised with its
     /// configuration from the shipped rows (hero 0's active skill 0: 20 SP, 2 s cooldown; monster
@@ -35,7 +35,7 @@ namespace DorneLix.Tests
         {
             TestHarness.BootPlayerFolder(mPlayer, mRoots);
             // The battle reads its models raw from the resources (no bundles extracted); the
-            // effects' pools are made once (as in Slice2Tests).
+            // effects' pools are made once (as in SkillHitsGoalsAndSyncTests).
             GlobalVars.Instance.ExtractResources = false;
             if (ObjectPoolManager.Instance == null)
                 UnityEngine.Object.DontDestroyOnLoad(new GameObject("object_pools").AddComponent<ObjectPoolManager>().gameObject);

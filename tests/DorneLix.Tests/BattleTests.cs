@@ -10,7 +10,7 @@ using Xunit;
 namespace DorneLix.Tests
 {
     /// <summary>
-    /// Issue 21: a stage battle as the game runs it, after the start-up (TestHarness.StartUp), on
+    /// A stage battle as the game runs it, after the start-up (TestHarness.StartUp), on
     /// the shipped tables, prefabs and battle data; the role's messages and the battle's start go
     /// through the game's dispatcher, touches through UICamera, and the battle's end is read where
     /// NetworkManager keeps the last request sent.

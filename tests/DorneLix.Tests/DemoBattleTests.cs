@@ -10,7 +10,7 @@ using Xunit;
 namespace DorneLix.Tests
 {
     /// <summary>
-    /// Issue 21: the demo battle a new install plays at start-up (TestHarness.StartUp without the
+    /// The demo battle a new install plays at start-up (TestHarness.StartUp without the
     /// game's marker), on the shipped tables, prefabs, scene and battle data, to the login panel;
     /// touches through UICamera and the engine's touch input, as the start program gives them.
     /// </summary>

@@ -10,7 +10,7 @@ using Xunit;
 namespace DorneLix.Tests
 {
     /// <summary>
-    /// Skill effects (issue 21) through the game's effect code: effects made from skill_effect rows
+    /// Skill effects through the game's effect code: effects made from skill_effect rows
     /// (written here through the game's table model), accepted by the target objects of a battle.
     /// The damage and attribute effects, which need whole characters, ran in a stage battle.
     /// </summary>
@@ -44,7 +44,7 @@ namespace DorneLix.Tests
             ReloadTables();
             EffectCustomDataQueryer.Instance.dontUseCache = true;
             // The effects' pools are made once, on the pool manager there is then (it outlives the
-            // tests, as in Slice2Tests).
+            // tests, as in SkillHitsGoalsAndSyncTests).
             if (ObjectPoolManager.Instance == null)
                 Object.DontDestroyOnLoad(new GameObject("object_pools").AddComponent<ObjectPoolManager>().gameObject);
             mObjects.Add(new GameObject("target_objects"));

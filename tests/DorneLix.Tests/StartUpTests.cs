@@ -4,7 +4,7 @@ using Xunit;
 namespace DorneLix.Tests
 {
     /// <summary>
-    /// Issue 15: start-up, in the shipped mode, to the login panel.
+    /// Start-up, in the shipped mode, to the login panel.
     /// </summary>
     [Collection("Engine")]
     public class StartUpTests

@@ -17,7 +17,7 @@ namespace DorneLix.Tests
     /// areas, game events and the battle goals and objectives, lock-step sync, routines and input.
     /// </summary>
     [Collection("Engine")]
-    public class Slice2Tests : System.IDisposable
+    public class SkillHitsGoalsAndSyncTests : System.IDisposable
     {
         private const int PlainHit = 1;     // skill effect: physical damage only
         private const int ElementHit = 2;   // skill effect: damage of the attacker's element
@@ -31,7 +31,7 @@ namespace DorneLix.Tests
         // The tables these battles read, written where TableManager reads them, and the
         // pool manager the effects are allocated from (it outlives the tests, as the effect pools
         // are registered in it once).
-        static Slice2Tests()
+        static SkillHitsGoalsAndSyncTests()
         {
             System.GC.KeepAlive(typeof(TableSerializer0).Assembly);
             System.GC.KeepAlive(typeof(TableSerializer1).Assembly);
