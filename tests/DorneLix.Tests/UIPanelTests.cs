@@ -7,11 +7,11 @@ using Xunit;
 namespace DorneLix.Tests
 {
     /// <summary>
-    /// Slice 3: the UI. The UI is started as the game starts it (UIManager.AwakeCoroutine on the
+    /// The UI's panels. The UI is started as the game starts it (UIManager.AwakeCoroutine on the
     /// engine loop), with the panels' prefabs put where Resources finds them.
     /// </summary>
     [Collection("Engine")]
-    public class Slice3Tests : IDisposable
+    public class UIPanelTests : IDisposable
     {
         readonly List<GameObject> roots = new List<GameObject>();
         UIManager ui;
