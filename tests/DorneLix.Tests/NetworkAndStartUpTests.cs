@@ -14,14 +14,14 @@ using Xunit;
 namespace DorneLix.Tests
 {
     /// <summary>
-    /// Rules of slice 4 (network, start-up, scenes, interaction) that run without the start.
+    /// Rules of the network, start-up, scenes and interaction that run without the start.
     /// </summary>
     [Collection("Engine")]
-    public class Slice4Tests
+    public class NetworkAndStartUpTests
     {
         static readonly byte[] ShareKey = System.Text.Encoding.ASCII.GetBytes("0123456789abcdef");
 
-        // Runs engine frames until the condition holds (or 5 s pass).
+        // Runs engine frames until the condition holds (or 20 s pass).
         static bool RunUntil(Func<bool> done)
         {
             DateTime end = DateTime.Now.AddSeconds(20);
@@ -386,7 +386,7 @@ namespace DorneLix.Tests
             serve.IsBackground = true;
             serve.Start();
             GameObject launcher = new GameObject("downloader");
-            string dir = Path.Combine(Path.GetTempPath(), "slice4-" + System.Guid.NewGuid().ToString("N"));
+            string dir = Path.Combine(Path.GetTempPath(), "network-and-start-up-" + System.Guid.NewGuid().ToString("N"));
             try
             {
                 DownloadBase.downloadLauncher = launcher.AddComponent<MonoBehaviour>();
