@@ -118,11 +118,11 @@ static class Program
             }
             return true;
         }
-        string[] drag = line.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
-        if (drag[0] == "drop" && drag.Length == 3)
+        string[] allWords = line.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+        if (allWords[0] == "drop" && allWords.Length == 3)
         {
-            GameObject go = Find(drag[1]), onto = Find(drag[2]);
-            if (go == null || onto == null) Console.WriteLine("nothing shown named " + (go == null ? drag[1] : drag[2]));
+            GameObject go = Find(allWords[1]), onto = Find(allWords[2]);
+            if (go == null || onto == null) Console.WriteLine("nothing shown named " + (go == null ? allWords[1] : allWords[2]));
             else
             {
                 // The finger ends over the other object: what it drags is where that object is.
@@ -133,21 +133,21 @@ static class Program
             }
             return true;
         }
-        if (drag[0] == "hold" && drag.Length == 3)
+        if (allWords[0] == "hold" && allWords.Length == 3)
         {
-            GameObject go = Find(drag[1]);
-            if (go == null) Console.WriteLine("nothing shown named " + drag[1]);
+            GameObject go = Find(allWords[1]);
+            if (go == null) Console.WriteLine("nothing shown named " + allWords[1]);
             else
             {
                 UICamera.Press(go);
-                release = Time.unscaledTime + float.Parse(drag[2], CultureInfo.InvariantCulture);
+                release = Time.unscaledTime + float.Parse(allWords[2], CultureInfo.InvariantCulture);
                 next = Math.Max(next, release);
             }
             return true;
         }
-        if (drag[0] == "drag" && drag.Length == 6)
+        if (allWords[0] == "drag" && allWords.Length == 6)
         {
-            float[] v = drag.Skip(1).Select(w => float.Parse(w, CultureInfo.InvariantCulture)).ToArray();
+            float[] v = allWords.Skip(1).Select(w => float.Parse(w, CultureInfo.InvariantCulture)).ToArray();
             Vector2 from = new Vector2(v[0], v[1]), to = new Vector2(v[2], v[3]);
             int frames = Math.Max(1, (int)(v[4] * 30f));
             for (int i = 0; i <= frames; i++)
