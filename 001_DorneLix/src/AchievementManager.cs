@@ -251,7 +251,6 @@ namespace DorneLix
                 if (has_achievement_to_play && achieves.Count > 0)
                 {
                     UIManager ui = UIManager.Instance;
-                    UIManager ux = UIManager.Instance;
                     // The open callback is built once and kept in a static field for later calls.
                     if (amb == null)
                     {
@@ -260,7 +259,7 @@ namespace DorneLix
                             ((AchievementGetPanel)p).Open();
                         };
                     }
-                    ui.StartCoroutine(ux.AsyncGetPanel<AchievementGetPanel>(amb));
+                    ui.StartCoroutine(ui.AsyncGetPanel<AchievementGetPanel>(amb));
                 }
 
                 // Cleared even when nothing opened, so each raise of the flag gives at most one
