@@ -32,8 +32,7 @@ namespace DorneLix
 		{
 			get
 			{
-				int id = TableManager.Instance.GetGlobalInt("G_HOLY_REFINE_NEED_PROP_ID", 0);
-				return id;
+				return TableManager.Instance.GetGlobalInt("G_HOLY_REFINE_NEED_PROP_ID", 0);
 			}
 		}
 
@@ -565,8 +564,7 @@ namespace DorneLix
 
 		public List<EquipItemAdapter.FateSuitHeroData> GetFateSuitHero(int equip_id)
 		{
-			List<EquipItemAdapter.FateSuitHeroData> equip_fate_hero_datas = new List<EquipItemAdapter.FateSuitHeroData>();
-			return equip_fate_hero_datas;
+			return new List<EquipItemAdapter.FateSuitHeroData>();
 		}
 		public PropItemAdapter OperVipBoxItem { get; set; }
 		public EquipItemAdapter LastOperEquipItem { get; set; }

@@ -108,8 +108,7 @@ namespace GarneRio {
 				private float XZAngle(Transform from, Transform to) {
 					var v = to.position - from.position;
 					var datan = Mathf.Atan2(v.z, v.x);
-					var dangle = datan * Mathf.Rad2Deg;
-					return dangle;
+					return datan * Mathf.Rad2Deg;
 				}
 
 				/// <summary>
