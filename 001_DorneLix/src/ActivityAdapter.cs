@@ -55,7 +55,7 @@ namespace DorneLix
 				return;
 			}
 
-			_record = TableManager.Instance.activities_.GetRecord((int)this._info.id);
+			_record = TableManager.Instance.activities_.GetRecord(this._info.id);
 			if(null == _record)
 			{
 				Debug.LogError(string.Format("activity adapter record null, id = {0}", this._info.id));

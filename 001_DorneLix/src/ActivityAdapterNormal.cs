@@ -123,7 +123,7 @@ namespace DorneLix
 					{
 						// counters[0] is used as the row id in the gold mine diamond table. With
 						// no matching row the dot stays off.
-						GoldMineGetDiamondRecord goldmineGetDiamondRecord = TableManager.Instance.gold_mine_get_diamond_.GetRecord((int)goldmineAdapter.Info.counters[0]);
+						GoldMineGetDiamondRecord goldmineGetDiamondRecord = TableManager.Instance.gold_mine_get_diamond_.GetRecord(goldmineAdapter.Info.counters[0]);
 						if (goldmineGetDiamondRecord != null)
 						{
 							// 解锁

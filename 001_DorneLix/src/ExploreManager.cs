@@ -713,7 +713,7 @@ namespace DorneLix
                 message.ret_type == MSG_SC_ExploreMapAward.RetType.ALREADY_GET)
             {
                 // Example: section 2, award 1 gives bit 7.
-                int flag_index = message.section_index * (int)3 + message.award_index;
+                int flag_index = message.section_index * 3 + message.award_index;
                 map_award_flag[message.map_type].MarkFlagByIndex((uint)flag_index);
             }
         }
@@ -729,7 +729,7 @@ namespace DorneLix
         {
             for (int map_type = 0; map_type < 2; map_type++)
             {
-                for (int map_index = 0; map_index < maps_[(int)map_type].Count; map_index++)
+                for (int map_index = 0; map_index < maps_[map_type].Count; map_index++)
                 {
                     if (!this.CheckMapValid((ExploreMapType)map_type, map_index))
                     {

@@ -44,7 +44,7 @@ namespace DorneLix
             }
             // Any collider within 200 units of the NGUI camera ray counts as UI and pre-empts the
             // model check for that frame.
-            Ray ray = (UICamera.mainCamera as Camera).ScreenPointToRay(Input.mousePosition);
+            Ray ray = UICamera.mainCamera.ScreenPointToRay(Input.mousePosition);
 	        RaycastHit uiHitInfo;
             bool touchedUI = Physics.Raycast(ray, out uiHitInfo, 200);
             CheckFinger(touchedUI);

@@ -142,7 +142,7 @@ namespace DorneLix
             }
 
 			// vSync is recomputed on every change, even after start.
-			QualitySettings.vSyncCount = (int)GetVSync(m_quality);
+			QualitySettings.vSyncCount = GetVSync(m_quality);
 
             m_inGameQuality.enableBattlePartilcle = true;
             m_inGameQuality.enableBattleSceneParticle = true;
@@ -171,7 +171,7 @@ namespace DorneLix
                 QualitySettings.maximumLODLevel = 0;
                 QualitySettings.particleRaycastBudget = 4;
             }
-            QualitySettings.vSyncCount = (int)GetVSync(m_quality);
+            QualitySettings.vSyncCount = GetVSync(m_quality);
 
             m_inGameQuality.enableBattlePartilcle = true;
             m_inGameQuality.enableBattleSceneParticle = false;
@@ -204,7 +204,7 @@ namespace DorneLix
                 QualitySettings.maximumLODLevel = 0;
                 QualitySettings.particleRaycastBudget = 4;
             }
-            QualitySettings.vSyncCount = (int)GetVSync(m_quality);
+            QualitySettings.vSyncCount = GetVSync(m_quality);
 
             m_inGameQuality.enableBattlePartilcle = false;
             m_inGameQuality.enableBattleSceneParticle = false;

@@ -252,7 +252,7 @@ namespace DorneLix
 				List<PopupWindowPanel.BtnSetup> btns = new List<PopupWindowPanel.BtnSetup>();
 				btns.Add (new PopupWindowPanel.BtnSetup (Text.s_Cancel, (GameObject go_) => {}));
 				btns.Add (new PopupWindowPanel.BtnSetup (Text.s_OK, (GameObject obj) => {
-					Send_MSG_CS_TeamJoin ((uint)team_id, team_guid, team_password, hyperlink);
+					Send_MSG_CS_TeamJoin (team_id, team_guid, team_password, hyperlink);
 				}));
 				UIManager.Instance.PopupWindow(null, 
 					string.Format(Text.team_matching_quit_tips, TeamName()),

@@ -185,7 +185,7 @@ namespace DorneLix
 		{
 			if (dynamic_info_ == null)
 			{
-				dynamic_info_ = (proto.MSG_SC_UserInfo)message;
+				dynamic_info_ = message;
 				ADManager.Instance.OnSetRoleLevel(message.level.ToString());
 			}
 			else

@@ -25,7 +25,7 @@ public class DeviceInfoManager : MonoBehaviour
 
 				if( _instance == null ){
 					GameObject go = new GameObject( "DeviceInfoManager" );
-					_instance = (DeviceInfoManager)go.AddComponent<DeviceInfoManager>();
+					_instance = go.AddComponent<DeviceInfoManager>();
 				}
 				DontDestroyOnLoad(_instance.gameObject);
 			}

@@ -13,7 +13,7 @@ namespace DorneLix.Init
 		public const int INIT_PROGRESS = (int)GameEvent.EventCatagory.InitGameProgress;
 		public const int INIT_GAME_VERSION = (int)GameEvent.EventCatagory.InitGameVersion;
 		public const int INIT_WARN = (int)GameEvent.EventCatagory.InitGameTimeout;
-		public const int INIT_POPUP = (int)GameEvent.PopupEvent;
+		public const int INIT_POPUP = GameEvent.PopupEvent;
 		public const int CLOSE_INIT_PANEL = (int)GameEvent.EventCatagory.CloseInitPanel;
 	}
 }

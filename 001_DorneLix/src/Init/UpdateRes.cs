@@ -305,7 +305,7 @@ namespace DorneLix.Init
                 return String.Format("{0}KB", (size + 1023) / 1024);
             }
 
-            return String.Format("{0:F1}MB", (float)(size * 1f / 1048576f));
+            return String.Format("{0:F1}MB", size * 1f / 1048576f);
         }
 
         private void ShowDownloadTimeout()

@@ -15,16 +15,16 @@ namespace DorneLix.Network
                 int type = message.type;
                 // For props, equips and souls the count becomes the shortfall: need 10 with 3 held
                 // gives 7. Other types show the full need.
-                int cnt = (int)message.need_cnt;
+                int cnt = message.need_cnt;
 
                 if (type == (int)AwardType.kAwardProp)
                 {
-                    cnt = (int)message.need_cnt - (int)ItemManager.Instance.GetPropItemCountByID(id);
+                    cnt = message.need_cnt - ItemManager.Instance.GetPropItemCountByID(id);
                 }
 
                 if (type == (int)AwardType.kAwardEquip)
                 {
-                    cnt = (int)message.need_cnt - (int)ItemManager.Instance.GetEquipCountForId(id);
+                    cnt = message.need_cnt - ItemManager.Instance.GetEquipCountForId(id);
                 }
 
                 if (type == (int)AwardType.kAwardSoul)
