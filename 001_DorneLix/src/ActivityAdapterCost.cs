@@ -50,7 +50,7 @@ namespace DorneLix
         /// </summary>
         bool GetAllPayAward()
         {
-            ActivityAdapter adapter = ActivityManager.Instance.Activities[28];
+            ActivityAdapter adapter = ActivityManager.Instance.Activities[(uint)ActivityId.PAY_RECHARGE];
             List<ActivityPayConfigRecord> pay_records = TableManager.Instance.activity_pay_configs_.RecordList;
             List<ActivityPayConfigRecord> pay_records_display = new List<ActivityPayConfigRecord>();
             // i is the tier's position among the filtered rows, so table row order decides which
@@ -89,7 +89,7 @@ namespace DorneLix
         /// </summary>
         bool GetAllChargeAward()
         {
-            ActivityAdapter adapter = ActivityManager.Instance.Activities[26];
+            ActivityAdapter adapter = ActivityManager.Instance.Activities[(uint)ActivityId.PAY_TOTAL_HISTORY];
             List<ActivityChargeConfigRecord> records = TableManager.Instance.activity_charge_configs_.RecordList;
             List<ActivityChargeConfigRecord> records_display = new List<ActivityChargeConfigRecord>();
             for (int i = 0; i < records.Count; i++)

@@ -27,9 +27,9 @@ namespace DorneLix
                     if ( UIManager.Instance.IsPanelVisible<ActivityNormalPanel>() )
                     {
                         UIManager.Instance.GetPanel<ActivityNormalPanel>().RefreshTab( false , false );
-                        // The page is looked up by index 23. A null page ends the handler early,
+                        // The page is looked up by the VIP system id (23). A null page ends the handler early,
                         // but only after the tabs have been refreshed.
-                        GameObject pag = UIManager.Instance.GetPanel<ActivityNormalPanel>().GetPage( 23 );
+                        GameObject pag = UIManager.Instance.GetPanel<ActivityNormalPanel>().GetPage( ActivityId.VIP_SYSTEM );
                         if ( pag == null )
                         {
                             return 0;

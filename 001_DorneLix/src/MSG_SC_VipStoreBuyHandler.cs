@@ -27,9 +27,9 @@ namespace DorneLix
                     if ( UIManager.Instance.IsPanelVisible<ActivityNormalPanel>() )
                     {
                         UIManager.Instance.GetPanel<ActivityNormalPanel>().RefreshTab( false , false );
-                        // The page at index 23 may be absent, and then the method returns before
+                        // The VIP system page (23) may be absent, and then the method returns before
                         // the package refresh runs.
-                        GameObject pag = UIManager.Instance.GetPanel<ActivityNormalPanel>().GetPage( 23 );
+                        GameObject pag = UIManager.Instance.GetPanel<ActivityNormalPanel>().GetPage( ActivityId.VIP_SYSTEM );
                         if ( pag == null )
                         {
                             return 0;

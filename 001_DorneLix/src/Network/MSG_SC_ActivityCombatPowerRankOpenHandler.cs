@@ -12,7 +12,7 @@ namespace DorneLix.Network
                 UI.ActivityNormalPanel panel = UI.UIManager.Instance.GetPanel<UI.ActivityNormalPanel>();
                 if (panel != null)
                 {
-                    UnityEngine.GameObject ob = panel.GetPage(43);
+                    UnityEngine.GameObject ob = panel.GetPage((int)table.ActivityIDDefine.ACTIVITY_ID_COMBAT_POWER_RANK);
                     if (ob != null)
                     {
                         UI.ActivityCombatPowerRankPage page = ob.GetComponent<UI.ActivityCombatPowerRankPage>();

@@ -12,7 +12,7 @@ namespace DorneLix.Network
                 UI.ActivityNormalPanel panel = UI.UIManager.Instance.GetPanel<UI.ActivityNormalPanel>();
                 if (panel != null)
                 {
-                    UnityEngine.GameObject ob = panel.GetPage(44);
+                    UnityEngine.GameObject ob = panel.GetPage((int)table.ActivityIDDefine.ACTIVITY_ID_HERO_RANK);
                     if (ob != null)
                     {
                         UI.ActivityHeroRankPage page = ob.GetComponent<UI.ActivityHeroRankPage>();

@@ -12,7 +12,7 @@ namespace DorneLix.Network
                 UI.ActivityNormalPanel panel = UI.UIManager.Instance.GetPanel<UI.ActivityNormalPanel>();
                 if (panel != null)
                 {
-                    UnityEngine.GameObject ob = panel.GetPage(42);
+                    UnityEngine.GameObject ob = panel.GetPage((int)table.ActivityIDDefine.ACTIVITY_ID_LEVEL_RANK);
                     if (ob != null)
                     {
                         UI.ActivityLevelRankPage page = ob.GetComponent<UI.ActivityLevelRankPage>();

@@ -9,15 +9,15 @@ namespace DorneLix.Network
     {
         public static int Execute(MSG_SC_ActivityTaskAward message)
         {
-            // Tabs are refreshed first, then page 3 only if that page has been created and carries
-            // the training page component.
+            // Tabs are refreshed first, then the training manual page (3) only if that page has been
+            // created and carries the training page component.
             if (UIManager.Instance.IsPanelVisible<ActivityNormalPanel>())
             {
                 ActivityNormalPanel panel = UIManager.Instance.GetPanel<ActivityNormalPanel>();
                 panel.RefreshTab(false, false);
                 // GetPage may return null when the page was never built, so both the object and
                 // component are checked.
-                GameObject obj = (UIManager.Instance.GetPanel<ActivityNormalPanel>()).GetPage(3);
+                GameObject obj = (UIManager.Instance.GetPanel<ActivityNormalPanel>()).GetPage((int)activity_tab.TRAINING_MANUAL);
                 if (obj != null)
                 {
                     ActivityTRainningMannalPage p = obj.GetComponent<ActivityTRainningMannalPage>();
