@@ -177,10 +177,10 @@ namespace DorneLix.UI
 
         private void InfiniteElementNewCallbackAward(ContainerElementTypeBase element)
         {
-            VipEveryDayAwardItem volty = (VipEveryDayAwardItem)element;
-            if (volty != null)
+            VipEveryDayAwardItem item = (VipEveryDayAwardItem)element;
+            if (item != null)
             {
-                volty.SetupPrefabGameObject(grid_award_temp.gameObject);
+                item.SetupPrefabGameObject(grid_award_temp.gameObject);
             }
         }
         /// <summary>
@@ -436,13 +436,13 @@ namespace DorneLix.UI
 
             for (int i = 0; i < higher_vip_level; i++)
             {
-                VipEveryDayAwardItem volty = contrainer_scroll_view_daily_award.GetElement<VipEveryDayAwardItem>(i.ToString());
-                if (volty == null)
+                VipEveryDayAwardItem item = contrainer_scroll_view_daily_award.GetElement<VipEveryDayAwardItem>(i.ToString());
+                if (item == null)
                 {
-                    volty = contrainer_scroll_view_daily_award.NewElement<VipEveryDayAwardItem>(i.ToString());
+                    item = contrainer_scroll_view_daily_award.NewElement<VipEveryDayAwardItem>(i.ToString());
                 }
 
-                volty.SetupPrefabGameObject(grid_award_temp.gameObject);
+                item.SetupPrefabGameObject(grid_award_temp.gameObject);
 
                 int vip_times = 0;
                 vip_times = UserManager.Instance.GetVipAdditionTimes(table.VIPIDType.VIP_GET_PACKAGE, (i + 1));
@@ -455,13 +455,13 @@ namespace DorneLix.UI
                     adapter.random_package_awake_record = record;
                     adapter.has_open = false;
 
-                    volty.BindData(adapter);
+                    item.BindData(adapter);
                 }  
                 // The shared builder is cleared before each name.
                 buider.Remove(0, buider.Length);
                 // The two-digit level keeps name order equal to level order, for example "03"
                 // before "12".
-                volty.name = buider.AppendFormat("{0:D2}", i + 1).ToString(); 
+                item.name = buider.AppendFormat("{0:D2}", i + 1).ToString(); 
             }
             contrainer_scroll_view_daily_award.Reposition(true, true);
         }
@@ -565,14 +565,14 @@ namespace DorneLix.UI
             List<table.VipStoreRecord> package_to_show = VipPackageToShow();
             for (int i = 0; i < package_to_show.Count; i++)
             {
-                VipMallItem volty = contrainer_scroll_view_vip_package.GetElement<VipMallItem>(i.ToString());
-                if (volty == null)
+                VipMallItem item = contrainer_scroll_view_vip_package.GetElement<VipMallItem>(i.ToString());
+                if (item == null)
                 {
-                    volty = contrainer_scroll_view_vip_package.NewElement<VipMallItem>(i.ToString());
+                    item = contrainer_scroll_view_vip_package.NewElement<VipMallItem>(i.ToString());
                 }
-                volty.BindData(package_to_show[i]);
-                volty.ShowData(package_to_show[i], grid_award_temp.gameObject);
-                volty.name = string.Format("{0:D2}", i); 
+                item.BindData(package_to_show[i]);
+                item.ShowData(package_to_show[i], grid_award_temp.gameObject);
+                item.name = string.Format("{0:D2}", i); 
             }
             contrainer_scroll_view_vip_package.Reposition(true, true);
         }
