@@ -466,8 +466,8 @@ namespace DorneLix.UI{
 					UIManager.Instance.StartCoroutine(
 					UIManager.Instance.AsyncGetPanel<NewOnLineHeroEquipSelectPanel>(
 					(p)=>{
-						NewOnLineHeroEquipSelectPanel neoles = p as NewOnLineHeroEquipSelectPanel;
-						if(neoles)
+						NewOnLineHeroEquipSelectPanel selectPanel = p as NewOnLineHeroEquipSelectPanel;
+						if(selectPanel)
 							(p as NewOnLineHeroEquipSelectPanel).Open(TeamIndex, HeroLineUpIndex, (table.EquipItemType)item.equipOnLineIndex);
 					}
 					, false, false));
