@@ -228,40 +228,40 @@ namespace DorneLix.UI
                 for (i = 0; i < resource.explore_output.Count; i++)
                 {
 
-                    SlotNeedNotEnoughItem wepin_item = container_scroll_view_.GetElement<SlotNeedNotEnoughItem>(current_output_item_index + "");
-                    if (wepin_item == null)
+                    SlotNeedNotEnoughItem item = container_scroll_view_.GetElement<SlotNeedNotEnoughItem>(current_output_item_index + "");
+                    if (item == null)
                     {
-                        wepin_item = container_scroll_view_.NewElement<SlotNeedNotEnoughItem>(current_output_item_index + "");
+                        item = container_scroll_view_.NewElement<SlotNeedNotEnoughItem>(current_output_item_index + "");
                     }
-                    wepin_item.BindData(resource.explore_output[i]);
+                    item.BindData(resource.explore_output[i]);
                     // The suffix is the zero-padded running index, e.g. 7 becomes "007".
-                    wepin_item.name += string.Format("{0:D3}", current_output_item_index);
+                    item.name += string.Format("{0:D3}", current_output_item_index);
                     current_output_item_index++;
                 }
 
                 for (i = 0; i < resource.activity_output.Count; i++)
                 {
 
-                    SlotNeedNotEnoughItem wepin_item = container_scroll_view_.GetElement<SlotNeedNotEnoughItem>(current_output_item_index + "");
-                    if (wepin_item == null)
+                    SlotNeedNotEnoughItem item = container_scroll_view_.GetElement<SlotNeedNotEnoughItem>(current_output_item_index + "");
+                    if (item == null)
                     {
-                        wepin_item = container_scroll_view_.NewElement<SlotNeedNotEnoughItem>(current_output_item_index + "");
+                        item = container_scroll_view_.NewElement<SlotNeedNotEnoughItem>(current_output_item_index + "");
                     }
-                    wepin_item.BindData(resource.activity_output[i]);
-                    wepin_item.name += string.Format("{0:D3}", current_output_item_index);
+                    item.BindData(resource.activity_output[i]);
+                    item.name += string.Format("{0:D3}", current_output_item_index);
                     current_output_item_index++;
                 }
 
                 for (i = 0; i < resource.normal_des.Count; i++)
                 {
-                    SlotNeedNotEnoughItem thief_item = container_scroll_view_.GetElement<SlotNeedNotEnoughItem>(current_output_item_index + "");
-                    if (thief_item == null)
+                    SlotNeedNotEnoughItem item = container_scroll_view_.GetElement<SlotNeedNotEnoughItem>(current_output_item_index + "");
+                    if (item == null)
                     {
-                        thief_item = container_scroll_view_.NewElement<SlotNeedNotEnoughItem>(current_output_item_index + "");
+                        item = container_scroll_view_.NewElement<SlotNeedNotEnoughItem>(current_output_item_index + "");
                     }
 
-                    thief_item.BindData(resource.normal_des[i]);
-                    thief_item.name += string.Format("{0:D3}", current_output_item_index);
+                    item.BindData(resource.normal_des[i]);
+                    item.name += string.Format("{0:D3}", current_output_item_index);
                     current_output_item_index++;
                 }
             }
