@@ -45,8 +45,8 @@ namespace DorneLix.UI
             // 186, a ratio of 0.775 and cells of 31. Rows already narrower keep the full width.
             float raw = star * mStarWidth;
             float after = Mathf.Min(raw, totalWidth);
-            float shinhua = after / raw;
-            float trueWidth = shinhua * mStarWidth;
+            float ratio = after / raw;
+            float trueWidth = ratio * mStarWidth;
             element.gameObject.SetActive(!disableElement);
             grid.cellWidth = trueWidth;
 

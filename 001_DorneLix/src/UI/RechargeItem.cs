@@ -76,18 +76,18 @@ namespace DorneLix.UI
             if (Data.hot > 0) flag_idx = 1;
             if (Data.multi > 0)
             {
-                var dyth = BuyManager.Instance.buy_first_charge_double_flags;
+                var double_flags = BuyManager.Instance.buy_first_charge_double_flags;
                 // Missing flags or an id outside the flag list return before the price, icon,
                 // counts, line and name are set.
-                if (dyth == null) 
+                if (double_flags == null) 
                 {
                     return;
                 }
-                if (Data.id > dyth.Count - 1)
+                if (Data.id > double_flags.Count - 1)
                 {
                     return;
                 }
-                if (dyth[Data.id] == true)
+                if (double_flags[Data.id] == true)
                 {
                     flag_idx = 0;
                 }
