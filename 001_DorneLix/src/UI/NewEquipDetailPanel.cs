@@ -370,7 +370,7 @@ namespace DorneLix.UI
 
                 // Stays null when none of the hero's fate entries names this equipment;
                 // ShowFateAttr receives it as is.
-                HeroFateRecord atinyRecord = null;
+                HeroFateRecord equipFateRecord = null;
                 for (int i = 0; i < heroRecord.fate_equip_id.Count; ++i)
                 {
                     HeroFateRecord fateRecord = TableManager.Instance.hero_fate_.GetRecord(heroRecord.fate_equip_id[i]);
@@ -381,7 +381,7 @@ namespace DorneLix.UI
 
                     if (fateRecord.equip_fate == mEquipAdapter.Record.id)
                     {
-                        atinyRecord = fateRecord;
+                        equipFateRecord = fateRecord;
                         break;
                     }
                 }
@@ -395,7 +395,7 @@ namespace DorneLix.UI
                     curUserHero = new UserHero(heroRecord.id);                    
                 }
 
-                equipAttr.ShowFateAttr(atinyRecord, curUserHero);
+                equipAttr.ShowFateAttr(equipFateRecord, curUserHero);
             }
 
             // Both the board visibility and the tips/gold layout follow equipAttr's activate
