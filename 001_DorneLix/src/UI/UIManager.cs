@@ -1689,7 +1689,7 @@ namespace DorneLix.UI
                     {
                         continue;
                     }
-                    else if (adapter.ActivityState() == (proto.ActivityStateFlag)0)
+                    else if (adapter.ActivityState() == proto.ActivityStateFlag.AS_INVALID)
                     {
                         continue;
                     }
