@@ -413,11 +413,11 @@ namespace DorneLix.UI
             {
                 // Cost is for the next level. At the last level the current level's record is used
                 // instead. If neither exists, the labels keep their previous values.
-                int key = EquipSolidMeta.get_map_key((int)mEquipAdapter.Record.solid_curve_id, (int)mEquipAdapter.Info.solid_level + 1);
+                int key = EquipSolidMeta.get_map_key(mEquipAdapter.Record.solid_curve_id, mEquipAdapter.Info.solid_level + 1);
                 EquipSolidRecord record = TableManager.Instance.equip_solid_.GetRecord(key);
                 if (record == null)
                 {
-                    int origKey = EquipSolidMeta.get_map_key((int)mEquipAdapter.Record.solid_curve_id, (int)mEquipAdapter.Info.solid_level);
+                    int origKey = EquipSolidMeta.get_map_key(mEquipAdapter.Record.solid_curve_id, mEquipAdapter.Info.solid_level);
                     record = TableManager.Instance.equip_solid_.GetRecord(origKey);
                 }
                 if (record == null)
@@ -429,7 +429,7 @@ namespace DorneLix.UI
 
                 // True while the level is below the cap allowed by player level × UpgradeMatrix.
                 bool levelUp = mEquipAdapter.Info.solid_level <
-                    (int)mEquipAdapter.FindCanSolidMaxLevel(mEquipAdapter.Info.solid_level, UserManager.Instance.DynamicInfo.level * UpgradeMatrix);
+                    mEquipAdapter.FindCanSolidMaxLevel(mEquipAdapter.Info.solid_level, UserManager.Instance.DynamicInfo.level * UpgradeMatrix);
                 bool max = mEquipAdapter.Info.solid_level == mEquipAdapter.MaxSolidLevel(mEquipAdapter.Info.solid_level);
 
                 SetBtnState(!max);
@@ -441,11 +441,11 @@ namespace DorneLix.UI
             else if (mEquipFuncType == EquipFuncType.REFINE)
             {
                 // Same next-level, then current-level fallback as the solid cost lookup.
-                int key = EquipRefineRuleMeta.get_map_key((int)mEquipAdapter.Record.refine_rule_id, (int)mEquipAdapter.Info.refine_level + 1);
+                int key = EquipRefineRuleMeta.get_map_key(mEquipAdapter.Record.refine_rule_id, mEquipAdapter.Info.refine_level + 1);
                 EquipRefineRuleNewRecord record = TableManager.Instance.equip_refine_rule_new_.GetRecord(key);
                 if (record == null)
                 {
-                    int origKey = EquipRefineRuleMeta.get_map_key((int)mEquipAdapter.Record.refine_rule_id, (int)mEquipAdapter.Info.refine_level);
+                    int origKey = EquipRefineRuleMeta.get_map_key(mEquipAdapter.Record.refine_rule_id, mEquipAdapter.Info.refine_level);
                     record = TableManager.Instance.equip_refine_rule_new_.GetRecord(origKey);
                 }
                 if (record == null)
@@ -534,7 +534,7 @@ namespace DorneLix.UI
             EquipRefineRuleNewRecord record = null;
             do 
             {
-                int key = EquipRefineRuleMeta.get_map_key((int)mEquipAdapter.Record.refine_rule_id, index);
+                int key = EquipRefineRuleMeta.get_map_key(mEquipAdapter.Record.refine_rule_id, index);
                 record = TableManager.Instance.equip_refine_rule_new_.GetRecord(key);
                 if (record == null)
                 {

@@ -280,7 +280,7 @@ namespace DorneLix.UI
 				
 				FateLineInfo fate_line = fate_line_one[j];
 				
-				if(RefreshFateLine(fate_line, user_hero, (int)hero_fates[j], true))
+				if(RefreshFateLine(fate_line, user_hero, hero_fates[j], true))
 				{
 					fate_line.obj_fate.SetActive(true);
 					++fates_sum;
@@ -296,7 +296,7 @@ namespace DorneLix.UI
 				
 				FateLineInfo fate_line = fate_line_one[k + fates_sum];
 				
-				if(RefreshFateLine(fate_line, user_hero, (int)equip_fates[k], false))
+				if(RefreshFateLine(fate_line, user_hero, equip_fates[k], false))
 				{
 					fate_line.obj_fate.SetActive(true);
 					++hero_equip_fate_sum;

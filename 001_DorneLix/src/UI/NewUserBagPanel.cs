@@ -87,7 +87,7 @@ namespace DorneLix.UI {
                 if (!enumerator.Current.Value.Valid) {
                     continue;
                 }
-                if (mCurrentType  != (int)enumerator.Current.Value.Record.type) {
+                if (mCurrentType  != enumerator.Current.Value.Record.type) {
                     continue;
                 }
                 list.Add(enumerator.Current.Value);

@@ -132,9 +132,9 @@ namespace DorneLix.UI
             if (record != null)
             {
                 string posfix = StringTable.getUiValue("D_UI_COMMON_34");
-                SetAttr(hp, hero.BattleAttr(proto.HeroBattleAttrType.HeroBattleAttrHp), (int)record.hp_inc, posfix);
-                SetAttr(atk, hero.BattleAttr(proto.HeroBattleAttrType.HeroBattleAttrAtk), (int)record.atk_inc, posfix);
-                SetAttr(def, hero.BattleAttr(proto.HeroBattleAttrType.HeroBattleAttrDef), (int)record.def_inc, posfix);
+                SetAttr(hp, hero.BattleAttr(proto.HeroBattleAttrType.HeroBattleAttrHp), record.hp_inc, posfix);
+                SetAttr(atk, hero.BattleAttr(proto.HeroBattleAttrType.HeroBattleAttrAtk), record.atk_inc, posfix);
+                SetAttr(def, hero.BattleAttr(proto.HeroBattleAttrType.HeroBattleAttrDef), record.def_inc, posfix);
             }
         }
 

@@ -118,7 +118,7 @@ namespace DorneLix.UI
                     {
                         // Shows the shortfall. For example, a cost of 50 with 30 diamonds shows
                         // 20.
-                        UIManager.Instance.Notice(string.Format(Text.D_QUICK_BUY_VALUE_DIAMOND, needDiamond - (int)UserManager.Instance.DynamicInfo.diamond));
+                        UIManager.Instance.Notice(string.Format(Text.D_QUICK_BUY_VALUE_DIAMOND, needDiamond - UserManager.Instance.DynamicInfo.diamond));
                     }
                 }));
                 UIManager.Instance.PopupWindow(
@@ -197,7 +197,7 @@ namespace DorneLix.UI
             // used shows 2. The revive button shows only when this is above 0, otherwise the gray
             // button does.
             int left_time = BattlefieldManager.Instance.player.mine.reviveCount;
-            int addTimes = (int)UserManager.Instance.GetVipAdditionTimes(table.VIPIDType.VITAL_CRIT, -1);
+            int addTimes = UserManager.Instance.GetVipAdditionTimes(table.VIPIDType.VITAL_CRIT, -1);
             lb_left_times.text = (addTimes - left_time).ToString();
             // The cost label uses the same index as ReviveCost.
             lb_cost_diamond.text = TableManager.Instance.global_.GetRecord("G_BATTLE_REVIVE_COST").r_int[left_time].ToString();

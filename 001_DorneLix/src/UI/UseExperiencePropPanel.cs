@@ -174,7 +174,7 @@ namespace DorneLix.UI
             {
                 // The sound plays when the slot's shown level differs from the hero's current
                 // level. This check runs before Refresh redraws the slot.
-                if (cache_use_target_.showLevel != (int)cache_use_target_.Hero.Level)
+                if (cache_use_target_.showLevel != cache_use_target_.Hero.Level)
                     UISound.Play(10003);
                 cache_use_target_.Refresh();
             }
