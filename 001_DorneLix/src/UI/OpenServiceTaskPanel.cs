@@ -292,7 +292,7 @@ namespace DorneLix.UI
                     // The coroutine runs on MainRoot rather than on this panel, so deactivating
                     // the panel's GameObject does not stop it.
                     MissionUnit unit = new MissionUnit(mission.mission_record_.id);
-                    (MainRoot.Instance as MainRoot).StartCoroutine(unit.GotoMission(proto.MissionType.OPEN_SERVICE));
+                    MainRoot.Instance.StartCoroutine(unit.GotoMission(proto.MissionType.OPEN_SERVICE));
                 }
             }
         }

@@ -566,7 +566,7 @@ namespace DorneLix.UI
             if (invite_state)
                 return;
 
-            Panel panel = UIManager.Instance.GetTopShowPanel() as Panel;
+            Panel panel = UIManager.Instance.GetTopShowPanel();
             if (null != panel)
             {
                 Type type = panel.GetType ();

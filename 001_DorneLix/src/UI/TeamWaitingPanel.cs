@@ -114,7 +114,7 @@ namespace DorneLix.UI
 
             // Difficulty is shown 1-based: a diff_index of 0 displays as 1. With no activity info
             // it shows 0.
-            uint diff = (uint)(ready_team.activity_info != null ? ready_team.activity_info.diff_index + 1 : 0);
+            uint diff = ready_team.activity_info != null ? ready_team.activity_info.diff_index + 1 : 0;
 			string name = string.Empty;
 			if(ready_team.activity_info != null)
 			{

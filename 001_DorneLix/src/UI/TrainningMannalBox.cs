@@ -27,7 +27,7 @@ namespace DorneLix.UI
 			{
 				// Chest i sits at (i+1)/total_count of the bar. With 4 chests on a 400-wide bar,
 				// chest 0 is at 100 and the last one is at the end, 400.
-				tf_star_pos.localPosition = new Vector3((float)((float)(index + 1) / total_count) * total_length, 0, 0);
+				tf_star_pos.localPosition = new Vector3(((float)(index + 1) / total_count) * total_length, 0, 0);
 				lb_point_num.text = goalNum + Locale.Text.point;
 				lb_point_num_gray.text = goalNum + Locale.Text.point;
 				bool is_got = ActivityTaskManager.Instance.HasGetBoxAward(index);
@@ -51,7 +51,7 @@ namespace DorneLix.UI
 		}
 		void OpenAwardPanel(GameObject go)
 		{
-			if(UserManager.Instance.IsFuncOpen((table.FunctionID)(table.FunctionID.TASK_AWARD),true))
+			if(UserManager.Instance.IsFuncOpen(table.FunctionID.TASK_AWARD,true))
 			{
 				UIManager.Instance.StartCoroutine(UIManager.Instance.AsyncGetPanel<DorneLix.UI.TrainningMannalAwardPanel>(
 					(Panel panel) => {				
