@@ -650,8 +650,7 @@ namespace DorneLix.UI
 
             equipList.UpdateEquip(equipIndex);
 
-            EquipItemAdapter select = equipList.selectEquip;
-            mEquipAdapter = select;
+            mEquipAdapter = equipList.selectEquip;
 
             equipAttr.UpdateCurrentEquip(mEquipAdapter);
             FreshInfo();

@@ -679,8 +679,7 @@ namespace DorneLix.UI
             // Loaded once; later calls keep the first value, which is 0 if the table has none.
             if(TableManager.Instance != null && mCountingTime < 0.0f)
             {
-                int time = TableManager.Instance.GetGlobalInt("G_TEAM_CONFRIM_WAIT_TIME", 0);
-                mCountingTime = time;
+                mCountingTime = TableManager.Instance.GetGlobalInt("G_TEAM_CONFRIM_WAIT_TIME", 0);
             }
         }
 

@@ -72,8 +72,7 @@ namespace DorneLix.UI
             }
             else if (Record.color.Count >= 3)
             {
-                Color temp_color = new Color(Record.color[0] / (float)255, Record.color[1] / (float)255, Record.color[2] / (float)255);
-                lb_rank.color = temp_color;
+                lb_rank.color = new Color(Record.color[0] / (float)255, Record.color[1] / (float)255, Record.color[2] / (float)255);
             }
 
             lb_max_num.text = Record.prestige_min.ToString();

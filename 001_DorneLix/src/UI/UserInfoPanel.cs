@@ -99,8 +99,7 @@ namespace DorneLix.UI
                             }
                         }
                         int index = UnityEngine.Random.Range(0, dialog_num);
-                        string dialog = StringTable.getValue(user_dialogs[i].content[index]);
-                        this.dialogueLabel_one_line.text = dialog;
+                        this.dialogueLabel_one_line.text = StringTable.getValue(user_dialogs[i].content[index]);
                         break;
                     }
                 }

@@ -161,8 +161,7 @@ namespace DorneLix.UI
                 grid_award.SetDetailClick();
                 grid_award.SetAwardName(item_name);
 
-                string diamond_need_num_item = vip_store.price.ToString();
-                diamond_need_num.text = diamond_need_num_item;
+                diamond_need_num.text = vip_store.price.ToString();
 
                 var infos = VipManager.Instance.VipStoreBuy;
                 // Every state widget is hidden first, and at most one state is then turned on.
