@@ -292,8 +292,8 @@ namespace DorneLix.UI
                 Ray ray = UICamera.mainCamera.ScreenPointToRay(Input.mousePosition);
 
                 RaycastHit hit;
-                bool works = Physics.Raycast(ray, out hit, 200);
-                if (works) return;
+                bool isHit = Physics.Raycast(ray, out hit, 200);
+                if (isHit) return;
 
                 sp_bg.width = sp_widths[0];
                 sp_match_bg.width = sp_widths[0];
@@ -313,8 +313,8 @@ namespace DorneLix.UI
                 Ray ray = UICamera.mainCamera.ScreenPointToRay(Input.mousePosition);
 
                 RaycastHit hit;
-                bool works = Physics.Raycast(ray, out hit, 200);
-                if (works) return;
+                bool isHit = Physics.Raycast(ray, out hit, 200);
+                if (isHit) return;
 
                 sp_bg.width = sp_widths[0];
                 sp_match_bg.width = sp_widths[0];
