@@ -113,12 +113,12 @@ namespace DorneLix.Evteno.Motion {
                 // away. It then travels to the drop point through its CharacterController, so
                 // collisions can stop it short instead of it being placed through geometry.
                 Vector3 p = transform.TransformPoint(dropPosition);
-                Vector3 charaolddrop = character.position + character.forward * (movementSystem.bodyRadius + target.movement.bodyRadius);
-                target.movement.Warp(charaolddrop);
+                Vector3 frontPosition = character.position + character.forward * (movementSystem.bodyRadius + target.movement.bodyRadius);
+                target.movement.Warp(frontPosition);
                 // CharacterController.Move only takes effect on an enabled controller, so it has
                 // to be switched on first.
                 target.movement.controller.enabled = true;
-                target.movement.controller.Move(p - charaolddrop);
+                target.movement.controller.Move(p - frontPosition);
                 mCaughtTarget.character.movement.enabled = true;
                 mCaughtTarget.character.motion.CancelMotion(MotionType.Dizzy);
                 mCaughtTarget.character.controller.enabled = true;

@@ -421,9 +421,9 @@ namespace DorneLix.Evteno.SceneWidgets {
 			m_events.Clear();
 			for ( int i = 0; i < message.sync_callback.Count; i++ ) {
 				proto.MSG_CC_SyncRig.SyncCallback scb = message.sync_callback[ i ];
-				Rig firerothisIsFireRig = root.FindRig( scb.target_rig_id );
-				if ( null != firerothisIsFireRig ) {
-					Widget target = firerothisIsFireRig.FindWidget( scb.target_widget_id );
+				Rig targetRig = root.FindRig( scb.target_rig_id );
+				if ( null != targetRig ) {
+					Widget target = targetRig.FindWidget( scb.target_widget_id );
 					if ( null != target ) {
 						var method = target.GetType().GetMethod( scb.method_name );
 						if ( null == method ) {
