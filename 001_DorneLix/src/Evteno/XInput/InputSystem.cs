@@ -141,12 +141,12 @@ namespace DorneLix.Evteno.XInput
                 // and 0.017 is kept; a long frame runs several samples. The step must be above
                 // zero for the loop to end.
                 mSampleTimer += deltaTime;
-                float magicNumber = BattleUpdater.deltaTime;
+                float step = BattleUpdater.deltaTime;
 
-                while (mSampleTimer >= magicNumber)
+                while (mSampleTimer >= step)
                 {
                     Sample();
-                    mSampleTimer -= magicNumber;
+                    mSampleTimer -= step;
                 }
             }
         }
