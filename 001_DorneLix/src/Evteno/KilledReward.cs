@@ -23,7 +23,7 @@ namespace DorneLix.Evteno
 			KilledReward proxy = null;
 			if(null != message)
 			{
-				if((int)message.stage_type == 9)
+				if(message.stage_type == proto.StageType.STAGE_TYPE_INFINITE)
 				{
 					proxy = new InfiniteKilledReward();
 				}

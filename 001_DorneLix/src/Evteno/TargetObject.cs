@@ -116,7 +116,7 @@ namespace DorneLix.Evteno
 					character.aggro.Add(e.ctx.targetObject, 1.0f, true);
 				}
 				if(CompareTag("Player") || CompareTag("Asst")) {
-					GameEvent.Fire(1001, this, e);
+					GameEvent.Fire(GameEvent.ACCEPT_EFFECT, this, e);
 				}
 			}			
 		}

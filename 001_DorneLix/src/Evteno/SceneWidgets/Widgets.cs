@@ -838,7 +838,7 @@ namespace DorneLix.Evteno.SceneWidgets
 
                 if (updateUI)
                 {
-                    GameEvent.Fire(1207, (int)timeleft);
+                    GameEvent.Fire(GameEvent.ID_ON_BATTLE_TIME_UPDATE_GENERAL, (int)timeleft);
                 }
             }
         }
