@@ -18,11 +18,11 @@ namespace DorneLix.Evteno.BattleEval
 		}
 
 		public override void Start() {
-			GameEvent.Subscribe((int)GameEvent.ACCEPT_EFFECT, OnAcceptEffect);
+			GameEvent.Subscribe(GameEvent.ACCEPT_EFFECT, OnAcceptEffect);
 		}
 
 		public override void OnDestroy() {
-			GameEvent.Unsubscribe((int)GameEvent.ACCEPT_EFFECT, OnAcceptEffect);
+			GameEvent.Unsubscribe(GameEvent.ACCEPT_EFFECT, OnAcceptEffect);
 		}
 
 		public override void Fill(proto.BattleStatisticalData sd) {
@@ -174,11 +174,11 @@ namespace DorneLix.Evteno.BattleEval
 		// @公开方法
 
 		public override void Start() {
-			GameEvent.Subscribe((int)GameEvent.ACCEPT_EFFECT, OnAcceptEffect);
+			GameEvent.Subscribe(GameEvent.ACCEPT_EFFECT, OnAcceptEffect);
 		}
 
 		public override void OnDestroy() {
-			GameEvent.Unsubscribe((int)GameEvent.ACCEPT_EFFECT, OnAcceptEffect);
+			GameEvent.Unsubscribe(GameEvent.ACCEPT_EFFECT, OnAcceptEffect);
 		}
 
 		public override void Fill(proto.BattleStatisticalData sd) {
