@@ -54,7 +54,7 @@ namespace DorneLix.Evteno
 			mTopDamage = 0;
 			// mTopDamage is reset before subscribing, so each battle tracks its own best hit. The
 			// hit events are handled until Clear unsubscribes.
-			GameEvent.Subscribe((int)GameEvent.HERO_ATTACK_HIT, OnHeroAttackHit);
+			GameEvent.Subscribe(GameEvent.HERO_ATTACK_HIT, OnHeroAttackHit);
 		}
 
 		/// <summary>
@@ -66,7 +66,7 @@ namespace DorneLix.Evteno
 				mEvaluates[i].OnDestroy();
 			}
 			mEvaluates.Clear();
-			GameEvent.Unsubscribe((int)GameEvent.HERO_ATTACK_HIT, OnHeroAttackHit);
+			GameEvent.Unsubscribe(GameEvent.HERO_ATTACK_HIT, OnHeroAttackHit);
 		}
 
 		public BattleEvaluate Get(int index) {
@@ -167,11 +167,11 @@ namespace DorneLix.Evteno
 					// These notices appear only for players of level 10 or above. 100 means the
 					// configured top damage was reached.
 					if (topParam < 100f)	// 未到一级输出
-						GameEvent.Fire((int)GameEvent.DISPATCH_NOTICE, Text.D_TopCompaire01);
+						GameEvent.Fire(GameEvent.DISPATCH_NOTICE, Text.D_TopCompaire01);
 					else
-						GameEvent.Fire((int)GameEvent.DISPATCH_NOTICE, Text.D_TopCompaire02);
+						GameEvent.Fire(GameEvent.DISPATCH_NOTICE, Text.D_TopCompaire02);
 
-					GameEvent.Fire((int)GameEvent.DISPATCH_NOTICE, string.Format(Text.D_TopCompaire03, topParam.ToString("f1")));
+					GameEvent.Fire(GameEvent.DISPATCH_NOTICE, string.Format(Text.D_TopCompaire03, topParam.ToString("f1")));
 				}
 			}
 		}

@@ -268,7 +268,7 @@ namespace DorneLix.Evteno
                     // The colour depends on the relation to the local player's camp. An inimical
                     // relation gives Enemy, and every other relation gives Ally.
                     int myCamp                      = BattlefieldManager.Instance.player.mine.camp;
-                    this.statusBar.barColor         = (character.targetObject.RelationWith(myCamp, (int)(Relation.Inimical)) ? StatusBarPanel.BarColor.Enemy : StatusBarPanel.BarColor.Ally);
+                    this.statusBar.barColor         = (character.targetObject.RelationWith(myCamp, Relation.Inimical) ? StatusBarPanel.BarColor.Enemy : StatusBarPanel.BarColor.Ally);
                 }
                 this.statusBar.nameTag          = topName;
                 this.statusBar.chargeTimer      = character.skill.chargeTimer;

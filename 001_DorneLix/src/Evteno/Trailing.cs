@@ -42,7 +42,7 @@ namespace DorneLix.Evteno
 			cachedTransform = transform;
 			// Twice the number of samples spanning delay. Example: delay 0.1 and deltaTime 0.02
 			// give 5 × 2 = 10.
-			int circularBufferCap = (int)Mathf.CeilToInt(delay / BattleUpdater.deltaTime) * 2;
+			int circularBufferCap = Mathf.CeilToInt(delay / BattleUpdater.deltaTime) * 2;
 			mCircularBuffer = new CircularBuffer<Pos>(circularBufferCap);
 		}
 

@@ -133,11 +133,11 @@ namespace DorneLix.Evteno.BattleEval
 		// @公开方法
 
 		public override void Start() {
-			GameEvent.Subscribe((int)GameEvent.BATTLE_HERO_DEAD, OnHeroDead);
+			GameEvent.Subscribe(GameEvent.BATTLE_HERO_DEAD, OnHeroDead);
 		}
 
 		public override void OnDestroy() {
-			GameEvent.Unsubscribe((int)GameEvent.BATTLE_HERO_DEAD, OnHeroDead);
+			GameEvent.Unsubscribe(GameEvent.BATTLE_HERO_DEAD, OnHeroDead);
 		}
 
 		public override void Fill(proto.BattleStatisticalData sd) {

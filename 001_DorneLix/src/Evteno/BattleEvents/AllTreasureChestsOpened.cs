@@ -84,7 +84,7 @@ namespace DorneLix.Evteno.BattleEvents
         void UpdateUI()
         {
             if (updateUI && m_unopenCount > 0)
-                GameEvent.Fire((int)GameEvent.SHOW_OPEN_BOX_TEXT, Text.D_TreasureBoxOpened, m_treasureChests.Count, m_treasureChests.Count - m_unopenCount);
+                GameEvent.Fire(GameEvent.SHOW_OPEN_BOX_TEXT, Text.D_TreasureBoxOpened, m_treasureChests.Count, m_treasureChests.Count - m_unopenCount);
         }
         #endregion
 

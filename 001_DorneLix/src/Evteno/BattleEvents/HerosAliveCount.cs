@@ -39,12 +39,12 @@ namespace DorneLix.Evteno.BattleEvents
             {
                 throw new Exception(string.Format("condition require at least {0} heros on field", count));
             }
-            GameEvent.Subscribe((int)GameEvent.BATTLE_HERO_DEAD, OnHeroDead);
+            GameEvent.Subscribe(GameEvent.BATTLE_HERO_DEAD, OnHeroDead);
         }
 
         public override void Deactive()
         {
-            GameEvent.Unsubscribe((int)GameEvent.BATTLE_HERO_DEAD, OnHeroDead);
+            GameEvent.Unsubscribe(GameEvent.BATTLE_HERO_DEAD, OnHeroDead);
         }
 
         public override void Decode(Parameters p)
