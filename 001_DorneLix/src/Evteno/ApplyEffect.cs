@@ -94,8 +94,8 @@ namespace DorneLix.Evteno
       for (i = 0, c = battlePlayers.Count; i < c; i++)
       {
         var bplayer = battlePlayers[i];
-        // Bits 64 and 128 apply only to other battle players whose camp passes Relation.Is with 1.
-        if (bplayer != battlePlayer && Relation.Is(bplayer.camp, battlePlayer.camp, 1))
+        // Bits 64 and 128 apply only to other battle players whose camp passes Relation.Is with SELF.
+        if (bplayer != battlePlayer && Relation.Is(bplayer.camp, battlePlayer.camp, Relation.SELF))
         {
           if (Relation.In(64, relation))
           {

@@ -58,7 +58,7 @@ public class AIDetectMotion : AIAction
 	
 	bool IsTarget(TargetObject target)
 	{
-		if(!target.RelationWith(character, 4))
+		if(!target.RelationWith(character, Relation.ENEMY))
 			return false;
 
 		if(null == target.character)

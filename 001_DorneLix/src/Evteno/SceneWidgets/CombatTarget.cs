@@ -139,7 +139,7 @@ namespace DorneLix.Evteno.SceneWidgets {
 			if (mTotalHP > 1) {
 				Vector3 offset = new Vector3(0, targetObject.bodyHeight, 0);
 				mStatusBar = StatusBarPanel.Create(cachedTransform, combatBase.status, combatBase.attr, offset);
-				mStatusBar.barColor = targetObject.RelationWith(0, 4) ? StatusBarPanel.BarColor.Red : StatusBarPanel.BarColor.Yellow;
+				mStatusBar.barColor = targetObject.RelationWith(0, Relation.ENEMY) ? StatusBarPanel.BarColor.Red : StatusBarPanel.BarColor.Yellow;
 				mStatusBar.width = this.statusBarWidth;
 
 				offset = new Vector3(0f, targetObject.bodyHeight / 2f, 0f);
