@@ -164,15 +164,14 @@ public class AOAttr : EvtenoObject
 		SetBaseAttr(Attr.AggroScale, 1);
 		SetBaseScale(Attr.AggroScale, 1);
 
-		// The literals 5 and 7 equal ElementCount and ClassCount and must change with them.
-		for(int i = 0; i < 5; i++)
+		for(int i = 0; i < ElementCount; i++)
 		{
 			SetBaseAttr(EleAtk(i), 0);
 			SetBaseAttr(EleDef(i), 1);
 			SetBaseScale(EleDef(i), 0f);
 		}
 
-		for(int i = 0; i < 7; i++)
+		for(int i = 0; i < ClassCount; i++)
 		{
 			SetBaseAttr(ClassBonus(i), 1);
 		}
