@@ -174,8 +174,7 @@ namespace DorneLix.Evteno
 			Vector3 P0 = Mathf.Pow(1f-t, 2f) * p[0];
 			Vector3 P1 = 2 * (1f - t) * t * p[1];
 			Vector3 P2 = Mathf.Pow(t, 2f) * p[2];
-			Vector3 P = P0 + P1 + P2;
-			return P;
+			return P0 + P1 + P2;
 		}
 
 		public void AddSfx(SoundType soundType)

@@ -51,8 +51,7 @@ namespace  DorneLix.Evteno
 		
 		private static Character FindTarget()
 		{
-			Character hero = BattlefieldManager.Instance.player.mine.hero;
-			return hero;
+			return BattlefieldManager.Instance.player.mine.hero;
 		}
 
 		private void Awake ()

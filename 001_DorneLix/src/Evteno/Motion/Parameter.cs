@@ -53,8 +53,7 @@ namespace DorneLix.Evteno.Motion
 
 		public static Parameter Alloc()
 		{
-			Parameter p = pool.AllocT();
-			return p;
+			return pool.AllocT();
 		}
 
 		public static void Reclaim(Parameter p)
