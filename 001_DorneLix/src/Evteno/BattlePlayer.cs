@@ -919,7 +919,7 @@ namespace DorneLix.Evteno {
             trans.tag = localPlayer ? "Player" : "OtherPlayer";
 
             Character hero = Character.Init(trans.gameObject, config.config);
-            hero.layer = battleType != default(proto.BattleType) ? 12 : 10;
+            hero.layer = battleType != default(proto.BattleType) ? Layers.PvpPlayer : Layers.Player;
             SubscribeBubbleEvents(hero);
             SubscribeCvEvents(hero);
 

@@ -125,7 +125,7 @@ namespace DorneLix.Evteno
 			Vector3 vp = Camera.main.WorldToViewportPoint(xform.position);
 			Vector3 p = c.ViewportToWorldPoint(vp);
 			p.z = 1;
-			layers.SetLayer(8);
+			layers.SetLayer(Layers.NGUI);
 			xform.position = p;
 			xform.parent = c.transform.parent;
 			xform.localRotation = Quaternion.identity;
@@ -212,7 +212,7 @@ namespace DorneLix.Evteno
 			mHorizontal = new Horizontal();
 			mVertical = new Vertical();
 			mPhase = Phase.None;
-			layers.SetLayer(0);
+			layers.SetLayer(Layers.Default);
 			xform.localScale = Vector3.one;
 			trail.enabled = false;
 			mTrailTime = 0;

@@ -170,9 +170,9 @@ namespace DorneLix.Evteno
 
 		private bool CheckLayer( int targetLayer )
 		{
-			// Pushing happens only between layer 9 and layer 10, never within the same layer.
-			return ( targetLayer == 9 && layer == 10 )
-				|| ( layer == 9 && targetLayer == 10 );
+			// Pushing happens only between the Monster and Player layers, never within the same layer.
+			return ( targetLayer == Layers.Monster && layer == Layers.Player )
+				|| ( layer == Layers.Monster && targetLayer == Layers.Player );
 		}
 
 		/** Target Checking **/

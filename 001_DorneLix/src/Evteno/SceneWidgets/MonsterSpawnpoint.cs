@@ -380,7 +380,7 @@ namespace DorneLix.Evteno.SceneWidgets
 			// Every monster gets the same live list, so the group tracks spawns and despawns.
 			character.ai.SetAIGroup(monsters);
 
-            character.layer = 9;
+            character.layer = Layers.Monster;
 
             // setup event bubble
             if (record.event_bubble >= 0)

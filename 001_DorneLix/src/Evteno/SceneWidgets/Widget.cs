@@ -853,7 +853,7 @@ public class BubbleActor : Static {
         HeroCommonAnimations.Instance.Setup(theWidget);
         HeroCommonAnimations.Instance.SetupClass(theWidget);
         InitializeWeapon();
-        theWidget.layer = 2;
+        theWidget.layer = Layers.IgnoreRaycast;
         actorAnimation = theWidget.GetComponentInChildren<Animation>();
 
         theWidget.SetActive(true);

@@ -433,7 +433,7 @@ namespace DorneLix.Evteno.SceneWidgets
             HeroCommonAnimations.Instance.Setup(theWidget);
             InitializeWeapon();
 
-            theWidget.layer = 2;
+            theWidget.layer = Layers.IgnoreRaycast;
             mWidgetxform = theWidget.transform;
         }
 
