@@ -162,11 +162,11 @@ namespace DorneLix.UI
                 {
                     break;
                 }
-                if (drawPkgRecord.award_type == 6)
+                if (drawPkgRecord.award_type == (int)AwardType.AWARD_TYPE_HERO)
                 {
                     continue;
                 }
-                if (drawPkgRecord.award_type == 5)
+                if (drawPkgRecord.award_type == (int)AwardType.AWARD_TYPE_EQUIP_ITEM)
                 {
                     EquipItemRecord record = TableManager.Instance.equip_item_.GetRecord(drawPkgRecord.award_id);
                     if (record==null||draw_equip_record_list.Contains(record))
@@ -176,7 +176,7 @@ namespace DorneLix.UI
                     draw_equip_record_list.Add(record);
                     continue;
                 }
-                if (drawPkgRecord.award_type == 4)
+                if (drawPkgRecord.award_type == (int)AwardType.AWARD_TYPE_PROP_ITEM)
                 {
                     PropItemRecord record = TableManager.Instance.prop_item_.GetRecord(drawPkgRecord.award_id);
                     if (record!=null)
