@@ -122,14 +122,14 @@ namespace DorneLix.UI
             // Tiers are read at keys (module_id_, 0), (module_id_, 1)… until a record is missing.
             for (int j = 0; ; j++)
             {
-                AchievementModulesRecord record = TableManager.Instance.achieve_modules_.GetRecord(AchievementModulesMeta.get_map_key(module_id_, (int)j));
+                AchievementModulesRecord record = TableManager.Instance.achieve_modules_.GetRecord(AchievementModulesMeta.get_map_key(module_id_, j));
                 if(record == null) break;
                 //找到显示的最小序号的成就,如果都完成了则显示最高序号的成就
                 if (!isGetShowData)
                 {
                     if (is_in_achievement_detail_panel)
                     {
-                        AchievementModulesRecord tempRecord = TableManager.Instance.achieve_modules_.GetRecord(AchievementModulesMeta.get_map_key(module_id_, (int)j + 1));
+                        AchievementModulesRecord tempRecord = TableManager.Instance.achieve_modules_.GetRecord(AchievementModulesMeta.get_map_key(module_id_, j + 1));
                         // The first tier whose target is not met is shown; if every target is met,
                         // the last tier is. The 0.001 factors cancel, so 150 points against 200
                         // gives 0.75.
