@@ -148,7 +148,7 @@ namespace DorneLix.UI
 				);
 				// A tier has expired when it never opened or when server time is past open time
 				// plus last_time minutes. For example, open 1000 and last_time 30 closes at 2800.
-				bool is_time_off = (data.OpenTimes == 0 || NetworkManager.Instance.ServerUnixTime > data.OpenTimes + (int)(activity.Record.last_time * 60));
+				bool is_time_off = (data.OpenTimes == 0 || NetworkManager.Instance.ServerUnixTime > data.OpenTimes + activity.Record.last_time * 60);
 				if (is_time_off)
 				{
 					continue;
@@ -330,7 +330,7 @@ namespace DorneLix.UI
 
 				scroll_view.Reposition(true, true);
 				// Same close moment as the expiry test above.
-				StartCoroutine(WaitingTime(data.OpenTimes + (int)(activity.Record.last_time * 60)));
+				StartCoroutine(WaitingTime(data.OpenTimes + activity.Record.last_time * 60));
 			}
 		}
 

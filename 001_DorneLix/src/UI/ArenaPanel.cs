@@ -415,7 +415,7 @@ namespace DorneLix.UI
 
 			// Blocked only when the challenge count has reached the table maximum and VIP
 			// purchases cannot add more.
-			if ((int)TableManager.Instance.global_.GetRecord("G_MAX_ARENA_CHALLENGE_TIMES").r_int[0] <= ArenaManager.Instance.ChallengeTimes
+			if (TableManager.Instance.global_.GetRecord("G_MAX_ARENA_CHALLENGE_TIMES").r_int[0] <= ArenaManager.Instance.ChallengeTimes
 					&& !UserManager.Instance.IsVipAdditionTimesEnough(VIPIDType.VIP_ID_ARENA_TIMES, ArenaManager.Instance.BuyChallengeTimes, true))
 			{
 				UIManager.Instance.Notice(Table.StringTable.getValue("D_TIMES_MAX"));

@@ -342,7 +342,7 @@ namespace DorneLix.UI
             {
                 lb_equip_name.text = StringTable.getValue(record.name);
                 lb_equip_level.text = record.quality_level.ToString();
-                lb_equip_quality.text = Text.quality_string[(int)record.quality];
+                lb_equip_quality.text = Text.quality_string[record.quality];
 
                 // Clears the previous weapon models owned by this panel before loading, so paging
                 // does not stack models.

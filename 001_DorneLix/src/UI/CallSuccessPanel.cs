@@ -436,7 +436,7 @@ namespace DorneLix.UI
 			//得到装备名称的处理
 			equipRoot.gameObject.SetActive(true);
 			// Bound before the type check so equipName gets a name for every award type.
-			getAward.BindData(new GridAward.AwardInfo((int)result.type, result.id, result.cnt));
+			getAward.BindData(new GridAward.AwardInfo(result.type, result.id, result.cnt));
 			equipName.gameObject.SetActive(true);
 			equipStar.gameObject.SetActive(false);
 			getAward.SetAwardName(equipName);
@@ -510,7 +510,7 @@ namespace DorneLix.UI
 			}
 			//得到装备名称的处理
 			equipRoot.gameObject.SetActive(true);
-			getAward.BindData(new GridAward.AwardInfo((int)result.type, result.id, result.cnt));
+			getAward.BindData(new GridAward.AwardInfo(result.type, result.id, result.cnt));
 			equipName.gameObject.SetActive(true);
 			equipStar.gameObject.SetActive(false);
 			getAward.SetAwardName(equipName);

@@ -54,7 +54,7 @@ namespace DorneLix.UI
 
         private void RandomNameClick(GameObject go)
         {
-            int gender_index = (int)UserManager.Instance.DynamicInfo.gender;
+            int gender_index = UserManager.Instance.DynamicInfo.gender;
             RandName(gender_index);
         }
 

@@ -43,7 +43,7 @@ namespace DorneLix.UI
 			this.obj_upper.gameObject.SetActive(false);
 			UIManager.Instance.GetPanel<ActivityNormalPanel>().RefreshTab(false, false);
 			// The month (1–12) serves both the title and the sign_award_ lookup key.
-			var server_time = (int)NetworkManager.Instance.ServerTime.Month;
+			var server_time = NetworkManager.Instance.ServerTime.Month;
 			lb_month.text = string.Format(Locale.Text.daily_check_title, server_time);
 			ActivityAdapterDailyCheck activity = (ActivityAdapterDailyCheck)ActivityManager.Instance.GetActivity(10);
 			if (activity == null)

@@ -135,7 +135,7 @@ namespace DorneLix.UI
             gameObject.name = this.gameObject.name + Data.user_hero.heroRecord.id.ToString();
             Data.user_hero.heroRecord.star_initial = hero_record.star_initial;
             // Soul gained per extract is looked up by the hero's aptitude.
-            HeroSoulMoneyRecord record = TableManager.Instance.hero_soul_money_.GetRecord((int)Data.user_hero.Aptitude);
+            HeroSoulMoneyRecord record = TableManager.Instance.hero_soul_money_.GetRecord(Data.user_hero.Aptitude);
             soulOutOnce = record.hero_money;
 
 
