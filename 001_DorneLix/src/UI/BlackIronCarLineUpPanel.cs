@@ -283,7 +283,7 @@ namespace DorneLix.UI
                 {
                     // A missing static or hero record skips the entry without filling a row or
                     // advancing source_index.
-                    table.StaticHerosRecord static_heros = TableManager.Instance.static_heros.GetRecord((int)lineup_heros[i].monster_id);
+                    table.StaticHerosRecord static_heros = TableManager.Instance.static_heros.GetRecord(lineup_heros[i].monster_id);
                     if (static_heros == null)
                     {
                         continue;
@@ -362,7 +362,7 @@ namespace DorneLix.UI
             }
             if (awards.award_gold > 0)
             {
-                award_info = new GridAward.AwardInfo(1, -1, awards.award_gold - (int)rob_info_.money_robbed_num);
+                award_info = new GridAward.AwardInfo(1, -1, awards.award_gold - rob_info_.money_robbed_num);
                 grid_award_array[award_index].BindData(award_info);
 
                 // There can be fewer labels than grids, so grids past the last label get no name.
@@ -379,7 +379,7 @@ namespace DorneLix.UI
             {
                 // goods_item_robbed_num is read in step with award_item, so it needs at least as
                 // many entries.
-                award_info = new GridAward.AwardInfo((int)AwardType.ITEM, awards.award_item[i].id, awards.award_item[i].num - (int)rob_info_.goods_item_robbed_num[i]);
+                award_info = new GridAward.AwardInfo((int)AwardType.ITEM, awards.award_item[i].id, awards.award_item[i].num - rob_info_.goods_item_robbed_num[i]);
 
                 grid_award_array[award_index].BindData(award_info);
                 grid_award_array[award_index].SetDetailClick();
@@ -423,7 +423,7 @@ namespace DorneLix.UI
             }
             for (int i = 0; i < awards_item.Count; i++)
             {
-                award_info = new GridAward.AwardInfo((int)AwardType.ITEM, awards.item[i].id, awards.item[i].num - (int)rob_info_.random_item_robbed_num[i]);
+                award_info = new GridAward.AwardInfo((int)AwardType.ITEM, awards.item[i].id, awards.item[i].num - rob_info_.random_item_robbed_num[i]);
                 grid_mystical_array[award_index].BindData(award_info);
                 grid_mystical_array[award_index].SetDetailClick();
                 if (award_index < lb_award_mystical.Length)
@@ -469,7 +469,7 @@ namespace DorneLix.UI
                 }
                 else
                 {
-                    table.StaticHerosRecord static_hero_record = TableManager.Instance.static_heros.GetRecord((int)rob_info_.lineup.heros[index].monster_id);
+                    table.StaticHerosRecord static_hero_record = TableManager.Instance.static_heros.GetRecord(rob_info_.lineup.heros[index].monster_id);
                     if (static_hero_record != null)
                     {
                         table.HeroRecord hero_record = TableManager.Instance.hero_.GetRecord(static_hero_record.hero_id);

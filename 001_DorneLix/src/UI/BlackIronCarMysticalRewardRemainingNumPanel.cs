@@ -89,7 +89,7 @@ namespace DorneLix.UI
 
                 // random_item_robbed_num is read in step with the pool's items. For example, num 5
                 // with 2 robbed shows 3.
-                awardinfo = new GridAward.AwardInfo((int)AwardType.ITEM, random_award_item[i].id, random_award_item[i].num - (int)info.random_item_robbed_num[i]);
+                awardinfo = new GridAward.AwardInfo((int)AwardType.ITEM, random_award_item[i].id, random_award_item[i].num - info.random_item_robbed_num[i]);
 
                 grid_award_component.BindData(awardinfo);
                 grid_award_component.SetDetailClick();
