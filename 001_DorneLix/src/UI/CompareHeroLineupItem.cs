@@ -182,7 +182,7 @@ namespace DorneLix.UI{
 				int left_hp_ = EnemyLeftHP;
 				rate_ = 1.0f;
 				if(LineUpType != CompareLineUpType.ENEMY){
-					DesertIslandHero desert_hero_ = DesertIslandManager.Instance.GetDesertHero((uint)heroData.RawInfo.grid_index);
+					DesertIslandHero desert_hero_ = DesertIslandManager.Instance.GetDesertHero(heroData.RawInfo.grid_index);
 					if(desert_hero_.Valid()){						
 						rate_ = desert_hero_.DesertRawInfo.left_hp_rate;						
 					}

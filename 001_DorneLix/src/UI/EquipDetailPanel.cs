@@ -183,7 +183,7 @@ namespace DorneLix.UI
             _adapter = adapter;
             _open_type = type;
             if (type != EquipDetailPanelOpenType.Other)
-                _grid_or_item_id = type == EquipDetailPanelOpenType.Drop ? (uint)adapter.Record.id : (uint)adapter.Info.grid_index;
+                _grid_or_item_id = type == EquipDetailPanelOpenType.Drop ? (uint)adapter.Record.id : adapter.Info.grid_index;
             _record = adapter.Record;
             _info = adapter.Info;
             Show = true;
@@ -318,12 +318,12 @@ namespace DorneLix.UI
                     }
                 }
 
-                UserHero m_uh = HeroManager.Instance.GetUserHeroByID((int)hero_record.id);
+                UserHero m_uh = HeroManager.Instance.GetUserHeroByID(hero_record.id);
                 // A hero the player does not own is built from its id alone, so the bond text can
                 // still be shown.
                 if (m_uh == null)
                 {
-                    m_uh = new UserHero((int)hero_record.id, true);
+                    m_uh = new UserHero(hero_record.id, true);
                 }
 
                 equip_attr.ShowFateAttr(hero_fate_record, m_uh);
@@ -457,7 +457,7 @@ namespace DorneLix.UI
                     UIManager.Instance.StartCoroutine(UIManager.Instance.AsyncGetPanel<HolySolidPanel>(
                         (Panel p) =>
                         {
-                            ((HolySolidPanel)p).Open((uint)_info.grid_index);
+                            ((HolySolidPanel)p).Open(_info.grid_index);
                         }));
                 }
                 else
@@ -469,7 +469,7 @@ namespace DorneLix.UI
                     UIManager.Instance.StartCoroutine(UIManager.Instance.AsyncGetPanel<EquipSolidPanel>(
                         (Panel p) =>
                         {
-                            ((EquipSolidPanel)p).Open((uint)_info.grid_index);
+                            ((EquipSolidPanel)p).Open(_info.grid_index);
                         }));
                 }
             }
@@ -512,7 +512,7 @@ namespace DorneLix.UI
                 UIManager.Instance.StartCoroutine(UIManager.Instance.AsyncGetPanel<EquipRefinePanel>(
                     (Panel p) =>
                     {
-                        ((EquipRefinePanel)p).Open((uint)_info.grid_index);
+                        ((EquipRefinePanel)p).Open(_info.grid_index);
                     }));
             }
         }

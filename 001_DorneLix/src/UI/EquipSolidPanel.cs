@@ -385,7 +385,7 @@ namespace DorneLix.UI
             // Both buttons send the same operation for the grid of the item from the last
             // OnItemUpdate. The auto button differs only by passing true.
             List<uint> grid_ids = new List<uint>();
-            grid_ids.Add((uint)_adapter.Info.grid_index);
+            grid_ids.Add(_adapter.Info.grid_index);
 
             ItemManager.Send_MSG_CS_EquipItemOper(EquipItemOperType.EQUIP_SOLID, grid_ids, false);
         }
@@ -393,7 +393,7 @@ namespace DorneLix.UI
         private void OnAutoSolidButtonClick(UnityEngine.GameObject go)
         {
             List<uint> grid_ids = new List<uint>();
-            grid_ids.Add((uint)_adapter.Info.grid_index);
+            grid_ids.Add(_adapter.Info.grid_index);
 
             ItemManager.Send_MSG_CS_EquipItemOper(EquipItemOperType.EQUIP_SOLID, grid_ids, true);
 
