@@ -97,7 +97,7 @@ namespace DorneLix.UI
                 // The award icon is instantiated once and reused on later refreshes.
                 if (grid_award == null)
                 {
-                    grid_award = UICommon.InstantiatePrefabToHolder(grid_award_temp.gameObject, icon_hoder.transform).GetComponent<GridAward>() as GridAward;
+                    grid_award = UICommon.InstantiatePrefabToHolder(grid_award_temp.gameObject, icon_hoder.transform).GetComponent<GridAward>();
                 }
                 if (grid_award != null)
                 {

@@ -584,7 +584,7 @@ namespace DorneLix.UI
 			ChatMsg msg = new ChatMsg();
 
 			
-			msg.type = (ChatType) chatType;
+			msg.type = chatType;
 			if (chatType > ChatType.INVALID && chatType < ChatType.MAX)
 			{
 				msg.sequence = ChatManager.Instance.GetChannel(chatType).seq;    

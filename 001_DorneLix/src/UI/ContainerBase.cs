@@ -60,7 +60,7 @@ namespace DorneLix.UI
 				for (int i = 0; i < script_table.transform.childCount; i++)
 				{
 					var child = script_table.transform.GetChild(i);
-					ContainerElementTypeBase slot = child.GetComponent<SlotType>() as ContainerElementTypeBase;;
+					ContainerElementTypeBase slot = child.GetComponent<SlotType>();;
 					elements_[i.ToString()] = slot;
 				}
 			}
@@ -69,7 +69,7 @@ namespace DorneLix.UI
 				for (int i = 0; i < script_grid.transform.childCount; i++)
 				{
 					var child = script_grid.transform.GetChild(i);
-					ContainerElementTypeBase slot = child.GetComponent<SlotType>() as ContainerElementTypeBase;;
+					ContainerElementTypeBase slot = child.GetComponent<SlotType>();;
 					elements_[i.ToString()] = slot;
 				}
 			}

@@ -473,7 +473,7 @@ namespace DorneLix.UI
             if (UIManager.Instance.IsPanelVisible<SetExchangePanel>())
             {
                 SetExchangePanel act_panel =
-                   (SetExchangePanel)UIManager.Instance.GetPanel<SetExchangePanel>(null);
+                   UIManager.Instance.GetPanel<SetExchangePanel>(null);
 
                 act_panel.StartCoroutine(PlayResult(result));
             }

@@ -108,7 +108,7 @@ namespace DorneLix.UI
 
             foreach(var pair_value in ItemManager.Instance.Equips)
             {
-                EquipItemAdapter equip = pair_value.Value as EquipItemAdapter;
+                EquipItemAdapter equip = pair_value.Value;
                 if (!SelectAllEquip(equip, equip_quality))
                     continue;
 
