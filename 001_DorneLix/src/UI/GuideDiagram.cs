@@ -41,7 +41,7 @@ namespace DorneLix.UI
 
             if (null != closeTips)
             {
-                (closeTips as UILabel).gameObject.SetActive(true);
+                closeTips.gameObject.SetActive(true);
             }
 
             // Cleared here so a tap during the fade-in or the hold cannot skip the wait.
@@ -54,7 +54,7 @@ namespace DorneLix.UI
 
             if (null != closeTips)
             {
-                (closeTips as UILabel).gameObject.SetActive(false);
+                closeTips.gameObject.SetActive(false);
             }
 
             yield return StartCoroutine(Fade(0f));

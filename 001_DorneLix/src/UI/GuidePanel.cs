@@ -509,7 +509,7 @@ namespace DorneLix.UI
 			if(_guideRecord.delay_time > 0 && (!BattleTimeManager.Instance.pause))
 			{
 
-				yield return StartCoroutine(WaitForSecondsIgnoreTimeScale(( float)(_guideRecord.delay_time / 1000.0f )));	
+				yield return StartCoroutine(WaitForSecondsIgnoreTimeScale(_guideRecord.delay_time / 1000.0f));	
 			}
 
 			editorData = _guideRecord;
@@ -680,24 +680,24 @@ namespace DorneLix.UI
 				int screenHeight = UICommon.UIHeight;
 				
 				//上边
-				tx_cover_top.height = (int)(screenHeight / 2) - wd_center.height / 2 - (int)lp.y+ 20;
+				tx_cover_top.height = (screenHeight / 2) - wd_center.height / 2 - (int)lp.y+ 20;
 				tx_cover_top.width = screenWidth + 40;
-				tx_cover_top.cachedTransform.localPosition = new Vector3(0, (int)(screenHeight / 2) + 20, 0);
+				tx_cover_top.cachedTransform.localPosition = new Vector3(0, (screenHeight / 2) + 20, 0);
 				
 				//下边
-				tx_cover_bottom.height = (int)(screenHeight / 2) - wd_center.height / 2 + (int)lp.y + 20;
+				tx_cover_bottom.height = (screenHeight / 2) - wd_center.height / 2 + (int)lp.y + 20;
 				tx_cover_bottom.width = screenWidth + 40;
-				tx_cover_bottom.cachedTransform.localPosition = new Vector3(0, -(int)(screenHeight / 2) - 20, 0);
+				tx_cover_bottom.cachedTransform.localPosition = new Vector3(0, -(screenHeight / 2) - 20, 0);
 				
 				//左边
-				tx_cover_left.transform.localPosition = new Vector3((int)(-screenWidth / 2) - 20, (int)lp.y, 0);
-				tx_cover_left.width = (int)(screenWidth / 2) - wd_center.width / 2 + (int)lp.x + 20;
+				tx_cover_left.transform.localPosition = new Vector3((-screenWidth / 2) - 20, (int)lp.y, 0);
+				tx_cover_left.width = (screenWidth / 2) - wd_center.width / 2 + (int)lp.x + 20;
 				tx_cover_left.height = wd_center.height / 2 * 2;
 				
 				//右边
-				tx_cover_right.transform.localPosition = new Vector3((int)(screenWidth / 2) + 20, (int)lp.y, 0);
+				tx_cover_right.transform.localPosition = new Vector3((screenWidth / 2) + 20, (int)lp.y, 0);
 				tx_cover_right.height = wd_center.height / 2 * 2;
-				tx_cover_right.width = (int)(screenWidth / 2) - wd_center.width / 2 - (int)lp.x + 20;
+				tx_cover_right.width = (screenWidth / 2) - wd_center.width / 2 - (int)lp.x + 20;
 				
 				
 				//中间洞口
