@@ -143,7 +143,7 @@ namespace DorneLix.UI
                     // only the selected index. Example: open_level 25 gives 10 - 25/10 = 8 loop
                     // steps, each adding (i + 1 + 2) * 10. The list becomes 25, 30, 40 … 100. With
                     // open_level 30 it becomes 30, 40 … 100.
-                    levelList.Add((int)record.open_level);
+                    levelList.Add(record.open_level);
                     nameList.Add(string.Format(Text.level_string, record.open_level));
                     for (int i = 0; i < 10-record.open_level / 10; i++)
                     {

@@ -116,7 +116,7 @@ namespace DorneLix.UI
             obj_finish_flag.SetActive(map_panel_.MsgGuildExpeditionMap.stages[stage_index_].is_finish);
             obj_challenge_flag.SetActive(!map_panel_.MsgGuildExpeditionMap.stages[stage_index_].is_finish);
 
-            int guild_level = (int)GuildManager.Instance.GuildLevel();
+            int guild_level = GuildManager.Instance.GuildLevel();
             // Lock and point are mutually exclusive. A guild level equal to the limit unlocks the
             // stage.
             obj_lock.SetActive(guild_level < tb_expedition_stage_.guild_level_limit);

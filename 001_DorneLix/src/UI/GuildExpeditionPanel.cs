@@ -130,7 +130,7 @@ namespace DorneLix.UI
                 return false;
             }
 
-            if ((proto.ActivityStateFlag)activity.Info.state == ActivityStateFlag.AS_not_open)
+            if (activity.Info.state == ActivityStateFlag.AS_not_open)
             {
                 UIManager.Instance.Notice(StringTable.getValue("D_GUILD_EXPEDITION06"));
                 return false;
@@ -323,7 +323,7 @@ namespace DorneLix.UI
             if (null != activity)
             {
                 this.obj_in_processing.SetActive(activity.Info.state == ActivityStateFlag.AS_on);
-                this.obj_start_time.SetActive((proto.ActivityStateFlag)activity.Info.state == ActivityStateFlag.AS_not_open);
+                this.obj_start_time.SetActive(activity.Info.state == ActivityStateFlag.AS_not_open);
                 this.obj_times_out.SetActive(activity.Info.state == ActivityStateFlag.AS_finish);
 
                 this.lb_expedition_time.text = StringTable.getValue(activity.Record.time_desc);

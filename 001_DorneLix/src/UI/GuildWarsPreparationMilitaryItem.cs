@@ -38,9 +38,9 @@ public class GuildWarsPreparationMilitaryItem : MonoBehaviour
         // A range shows as "min-max", e.g. "4-10". Single places and the closing row show rank_min
         // alone.
         militaryRank.text = string.Format(rank, pRecord.rank_min != pRecord.rank_max && !pIsLastItem ? pRecord.rank_min + "-" + pRecord.rank_max : pRecord.rank_min.ToString());
-        militaryIcon.spriteName = GuildManager.Instance.GetMilitaryIcon((int)pRecord.military_rank);
+        militaryIcon.spriteName = GuildManager.Instance.GetMilitaryIcon(pRecord.military_rank);
         militaryIcon.MakePixelPerfect();
-        militaryName.text = GuildManager.Instance.GetMilitaryName((int)pRecord.military_rank);
+        militaryName.text = GuildManager.Instance.GetMilitaryName(pRecord.military_rank);
     }
 }
 }
