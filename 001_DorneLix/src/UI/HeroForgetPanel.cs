@@ -402,8 +402,8 @@ namespace DorneLix.UI {
 				
 				// Material counts are scaled by g0 and gold by g1, both taken from the hero's
 				// aptitude.
-				float g0 = TableManager.Instance.GetHeroTalentConsumeFactor((int)hero_record.aptitude);
-				float g1 = TableManager.Instance.GetHeroTalentConsumeGoldFactor((int)hero_record.aptitude);
+				float g0 = TableManager.Instance.GetHeroTalentConsumeFactor(hero_record.aptitude);
+				float g1 = TableManager.Instance.GetHeroTalentConsumeGoldFactor(hero_record.aptitude);
 				// Talent levels 0 to talent_level are included. The loop stops at the first level
 				// with no table row.
 				for (int i = 0; i <= talent_level; ++i) {

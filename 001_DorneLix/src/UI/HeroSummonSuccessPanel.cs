@@ -82,7 +82,7 @@ namespace DorneLix.UI
             table.HeroRecord cfg = hero.heroRecord;
             if (cfg != null)
             {
-                StartCoroutine(ShowAnimation(cfg.id, (int)cfg.star_initial));
+                StartCoroutine(ShowAnimation(cfg.id, cfg.star_initial));
             }
         }
 

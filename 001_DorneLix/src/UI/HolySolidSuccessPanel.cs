@@ -48,7 +48,7 @@ namespace DorneLix.UI
                 equip_solid_level.text = string.Format(Locale.Text.solid_level_to, record.Info.solid_level);
                 equip_name.text = DorneLix.Table.StringTable.getValue(record.Record.name);
 
-                UICommon.NewSetLabelColorHasEffect((int)record.Record.quality, equip_name);
+                UICommon.NewSetLabelColorHasEffect(record.Record.quality, equip_name);
             }
             StartCoroutine(playLevel());
         }

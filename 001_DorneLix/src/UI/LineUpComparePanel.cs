@@ -549,7 +549,7 @@ namespace DorneLix.UI
                         }
                         else
                         {
-                            po.equip_index.Add((int)-1);
+                            po.equip_index.Add(-1);
                         }
                     }
                     valid_num++;
@@ -565,7 +565,7 @@ namespace DorneLix.UI
                     po.hero_index = -1;
                     for (int j = 0; j < lineup[i].Equips.Count; j++)
                     {
-                        po.equip_index.Add((int)-1);
+                        po.equip_index.Add(-1);
                     }
                     info.lineup_info.heros.Add(po);
                 }
