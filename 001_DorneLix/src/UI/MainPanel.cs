@@ -553,16 +553,16 @@ namespace DorneLix.UI
             bool show = false;
             if (UserManager.Instance.NewFunctionOpens.Contains((uint)FunctionID.ACTIVITY_KEG))
             {
-                var aa = ActivityManager.Instance.GetActivity((int)ActivityID.ACTIVITY_ID_KEGS_POP);
-                ActivityManager.Instance.NewActivityFuncOpenID = aa.Record.id;
+                var activity = ActivityManager.Instance.GetActivity((int)ActivityID.ACTIVITY_ID_KEGS_POP);
+                ActivityManager.Instance.NewActivityFuncOpenID = activity.Record.id;
                 show = true;
                 obj_barrel_pop.SetActive(true);
                 obj_barrel_kingdom.SetActive(false);
             }
             else if (UserManager.Instance.NewFunctionOpens.Contains((uint)FunctionID.ACTIVITY_KEG_KINGDOM))
             {
-                var aa = ActivityManager.Instance.GetActivity((int)ActivityID.ACTIVITY_ID_KEGS_KINGDOM);
-                ActivityManager.Instance.NewActivityFuncOpenID = aa.Record.id;
+                var activity = ActivityManager.Instance.GetActivity((int)ActivityID.ACTIVITY_ID_KEGS_KINGDOM);
+                ActivityManager.Instance.NewActivityFuncOpenID = activity.Record.id;
                 show = true;
                 obj_barrel_kingdom.SetActive(true);
                 obj_barrel_pop.SetActive(false);
