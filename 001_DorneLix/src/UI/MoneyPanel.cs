@@ -128,10 +128,10 @@ public class MoneyPanel : Panel
 	/// <summary>
 	/// Cached in a static field so the callback is built once and reused on every click.
 	/// </summary>
-	private static UIManager.OnGetPanelFinish bbb = null;
+	private static UIManager.OnGetPanelFinish openMixingIntoPanel = null;
 	private void OnGoldClicked(GameObject go)
 	{
-		UIManager.Instance.StartCoroutine(UIManager.Instance.AsyncGetPanel<MixingIntoPanel>(bbb ?? (bbb = p => ((MixingIntoPanel)p).Open()), false, false));
+		UIManager.Instance.StartCoroutine(UIManager.Instance.AsyncGetPanel<MixingIntoPanel>(openMixingIntoPanel ?? (openMixingIntoPanel = p => ((MixingIntoPanel)p).Open()), false, false));
 	}
 
 	private void OnDiamondClicked(GameObject go)
