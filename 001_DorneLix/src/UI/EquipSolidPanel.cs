@@ -55,7 +55,7 @@ namespace DorneLix.UI
                 return false;
             }
 
-            _solid_rule = TableManager.Instance.equip_solid_rule_.GetRecord(_record.refine_rule_id);
+            _solid_rule = TableManager.Instance.equip_solid_rule_.GetRecord(_record.solid_rule_id);
             if (_solid_rule == null)
             {
                 return false;
