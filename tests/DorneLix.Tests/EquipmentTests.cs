@@ -127,6 +127,23 @@ namespace DorneLix.Tests
             Assert.True(Get("EquipFateListPanel").Show);
         }
 
+        // Fate list: a hero the player owns but has taken off the line-up is marked as owned,
+        // not as on the line-up.
+        [Fact]
+        public void TheFateListMarksAnOwnedHeroOffTheLineUpAsOwned()
+        {
+            var lineup = new MSG_SC_LineUpInfo { version = 2 };
+            lineup.lineup_infos.Add(new LineUpInfo { lineup_index = 0 });
+            lineup.default_linup_indexs.Add(0);
+            Receive(lineup);
+            var fate = new List<EquipItemAdapter.FateSuitHeroData> { new EquipItemAdapter.FateSuitHeroData(Call<UserHero>("HeroManager", "GetUserHeroByID", 0), 1003) };
+            ui.StartCoroutine(ui.AsyncGetPanel<EquipFateListPanel>(p => ((EquipFateListPanel)p).Open(ItemManager.Instance.GetEquipItem(2), fate)));
+            Frames(20);
+            GridHero hero = Get("EquipFateListPanel").GetComponentInChildren<GridHero>();
+            Assert.False(hero.obj_on_line_up.activeSelf);
+            Assert.True(hero.obj_have_hero.activeSelf);
+        }
+
         // Attach: Frost needs 5 Star Crystals of the 4 owned: its button opens the not-enough
         // panel and nothing is sent.
         [Fact]

@@ -78,7 +78,7 @@ namespace DorneLix.UI
             grid_hero_.DisplayElement = true;
             // Null here means the player does not own this hero.
             UserHero m_uh = HeroManager.Instance.GetUserHeroByID(HeroData.RawInfo.id);
-            grid_hero_.DisplayHeroOnLineUp = m_uh != null;
+            grid_hero_.DisplayHeroOnLineUp = m_uh != null && LineUpManager.Instance.isHeroOnLineUp(proto.LineUpType.MAIN, m_uh.RawInfo.grid_index);
             grid_hero_.DisplayHaveHero = !grid_hero_.DisplayHeroOnLineUp && m_uh != null;
             grid_hero_.BindData(HeroData);
             lb_hero_name.text = HeroData.Name;
