@@ -337,7 +337,7 @@ namespace DorneLix
             }
             if (value == HeroBattleAttrType.kAttackReduce)
             {
-                ProtoWriter.WriteInt32(9, dest);
+                ProtoWriter.WriteInt32(10, dest);
                 return;
             }
             if (value == HeroBattleAttrType.kBlock)

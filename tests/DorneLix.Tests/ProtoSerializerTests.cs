@@ -102,5 +102,12 @@ namespace DorneLix.Tests
 
             Assert.Equal(proto.ChatType.ChatType_CurWorld, Decode<proto.MSG_CS_TeamInviteAll>(Encode(sent)).type);
         }
+
+        [Fact]
+        public void HeroAttackReduceIsWrittenAsItsOwnNumber()
+        {
+            // kAttackReduce is 10 in the contract; 9 is kCriticalAdjust.
+            Assert.Equal(new byte[] { 0x08, 0x0A }, Encode(proto.HeroBattleAttrType.kAttackReduce));
+        }
     }
 }
