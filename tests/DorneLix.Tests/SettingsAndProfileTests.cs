@@ -327,6 +327,24 @@ namespace DorneLix.Tests
             Assert.False(story.Show);
         }
 
+        // A story with no step in the table (story 6) leaves the panel up with no step: a tap
+        // closes it.
+        [Fact]
+        public void AStoryWithoutItsStepClosesOnATap()
+        {
+            Boot();
+            EnterRole("Roan");
+            Type type = typeof(Panel).Assembly.GetType("DorneLix.UI.NewStoryPanel", true);
+            Panel story = null;
+            ui.StartCoroutine(ui.AsyncGetPanel(type, p => story = p));
+            Frames(5);
+            ui.StartCoroutine((System.Collections.IEnumerator)type.GetMethod("OpenByCoroutine").Invoke(story, new object[] { 6 }));
+            Frames(20);
+            Assert.True(story.Show);
+            Tap(Field<GameObject>(story, "click_mask"));
+            Assert.False(story.Show);
+        }
+
         // Fight settings: each side toggle runs OnBattlePanelSettingChange with itself and its
         // label, as the prefab wires it: the map's right toggle stores Right for the map and dims
         // the left one's label; tapping the toggle that is on keeps it on; the camera toggle stores

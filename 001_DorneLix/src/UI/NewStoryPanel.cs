@@ -556,7 +556,7 @@ namespace DorneLix.UI
                 contentEffect.Finish();//立刻显示文本
                 return;
             }
-            if (currentStoryInfo.scene_bg_out == 1) { sceneTweenAlpha.PlayReverse(); }
+            if (currentStoryInfo != null && currentStoryInfo.scene_bg_out == 1) { sceneTweenAlpha.PlayReverse(); }
 
             var next_id = currentStoryInfo != null ? currentStoryInfo.next_step_id : -1;
             // An explicit next_step_id jumps to that step. A value of -1 falls back to the
@@ -567,7 +567,7 @@ namespace DorneLix.UI
             }
             else
             {
-                currentStoryInfo = stories_.GetRecord(NewStoryMeta.get_map_key(currentStoryInfo.story_id, currentStoryInfo.step_id + 1));
+                currentStoryInfo = currentStoryInfo != null ? stories_.GetRecord(NewStoryMeta.get_map_key(currentStoryInfo.story_id, currentStoryInfo.step_id + 1)) : null;
                 if (currentStoryInfo != null)
                 {
                     ShowStory(currentStoryInfo.story_id, currentStoryInfo.step_id);
