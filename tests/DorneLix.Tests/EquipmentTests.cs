@@ -144,6 +144,20 @@ namespace DorneLix.Tests
             Assert.True(hero.obj_have_hero.activeSelf);
         }
 
+        // Tips: the armour of a suit (suit 7, with a two-piece tier) shows the tier on its suit
+        // board.
+        [Fact]
+        public void AnEquipmentsTipsShowItsSuitTiers()
+        {
+            TableManager.Instance.equip_item_.GetRecord(1003).suit_id = 7;
+            Field<Dictionary<int, table.EquipSuitRecord>>(TableManager.Instance.equip_suit_, "map_")[DorneLix.MathUtil.JointInt(7, 2)] = new table.EquipSuitRecord { condition = 2 };
+            ui.StartCoroutine(ui.AsyncGetPanel<ItemTips>(p => ((ItemTips)p).Open(ItemManager.Instance.GetEquipItem(2), 0, 0)));
+            Frames(20);
+            var tips = (ItemTips)Get("ItemTips");
+            Assert.True(tips.suitBoardObj.activeSelf);
+            Assert.True(tips.equipAttr.suitAttr[0].attrObj.activeSelf);
+        }
+
         // Attach: Frost needs 5 Star Crystals of the 4 owned: its button opens the not-enough
         // panel and nothing is sent.
         [Fact]

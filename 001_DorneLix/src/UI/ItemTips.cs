@@ -121,11 +121,11 @@ namespace DorneLix.UI
                     }
                 }
 
+                ShowSuit();
                 for (int i = 0; i < list.Count; ++i)
                 {
                     equipAttr.ShowSuitAttr(list[i], i, false);
                 }
-                ShowSuit();
 
 
             }
