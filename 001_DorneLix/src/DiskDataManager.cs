@@ -95,7 +95,7 @@ namespace DorneLix
 			// register ShareGlobal data
 			RegisterDiskData(DiskDataType.ShareGlobal, typeof(global::disk_data.ShareGlobal), new DiskDataParseDelegate(ShareGlobal.DiskDataParseGlobalShare), new DiskDataGenerateDelegate(ShareGlobal.DiskDataGenerateGlobalShare));
             // register user bag data
-			RegisterDiskData(DiskDataType.UserBag, typeof(proto.MSG_SC_ItemInfo), new DiskDataParseDelegate(DiskDataUserBag.parse), new DiskDataGenerateDelegate(DiskDataUserBag.generate));
+			RegisterDiskData(DiskDataType.UserBag, typeof(global::disk_data.UserBag), new DiskDataParseDelegate(DiskDataUserBag.parse), new DiskDataGenerateDelegate(DiskDataUserBag.generate));
             // register fucntion red point show in micro client
             RegisterDiskData(DiskDataType.FunctionRedPoint, typeof(global::disk_data.FunctionRedPoint), new DiskDataParseDelegate(FunctionRedPoint.parse), new DiskDataGenerateDelegate(FunctionRedPoint.generate));
             // register system setting information

@@ -10,8 +10,8 @@ namespace DorneLix
     {
         public static void parse(IExtensible data)
         {
-            // Data may arrive as a plain MSG_SC_ItemInfo, the registered class, rather than a
-            // UserBag. It is wrapped with an empty cast info. Null becomes item info with zero
+            // Data may arrive as a plain MSG_SC_ItemInfo rather than a UserBag, the registered
+            // class. It is wrapped with an empty cast info. Null becomes item info with zero
             // grid counts and versions.
             disk_data.UserBag bag = data as disk_data.UserBag;
             if (bag == null)
@@ -39,7 +39,7 @@ namespace DorneLix
             bag.items = ItemManager.Instance.DataBuilder;
             bag.cast = EquipCastManager.Instance.Info;
 
-            return ItemManager.Instance.DataBuilder;
+            return bag;
         }
     }
 }

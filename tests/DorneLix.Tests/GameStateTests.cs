@@ -450,6 +450,40 @@ namespace DorneLix.Tests
         }
 
         [Fact]
+        public void CastProgressIsSavedWithTheBagAndRestoredFromDisk()
+        {
+            var registered = (System.Collections.IDictionary)typeof(DiskDataManager)
+                .GetField("data_dic_", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .GetValue(DiskDataManager.Instance);
+            if (registered.Count == 0)
+                DiskDataManager.Instance.Init();
+            var network_field = typeof(NetworkManager).GetField("s_instance", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
+            object network = network_field.GetValue(null);
+            if (network == null)
+                root_.AddComponent<NetworkManager>();
+            string file = string.Format(DiskDataManager.LocalDiskDataUserFile, NetworkManager.Instance.Guid, "UserBag");
+            try
+            {
+                ItemManager.Instance.CleanUp();
+                Call<object>("EquipCastManager", "CleanUp");
+                var cast = new MSG_SC_EquipCastInfo();
+                cast.cast_infos.Add(new EquipCastInfo { cast_id = 0, stage_index = 1 });
+                Receive(cast);
+
+                Call<object>("EquipCastManager", "CleanUp");
+                Assert.Equal(DiskDataRetCode.Success, DiskDataManager.Instance.Read(DiskDataManager.DiskDataType.UserBag));
+                System.Type manager = typeof(ItemManager).Assembly.GetType("DorneLix.EquipCastManager");
+                var restored = (MSG_SC_EquipCastInfo)manager.GetProperty("Info").GetValue(manager.GetProperty("Instance").GetValue(null));
+                Assert.Equal(1u, Assert.Single(restored.cast_infos).stage_index);
+            }
+            finally
+            {
+                network_field.SetValue(null, network);
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
         public void HeroCombatPowerAddsTheLevelTermAfterTheRoot()
         {
             double[] saved = (double[])Calculation.combat_power_factor.Clone();
