@@ -147,6 +147,25 @@ namespace DorneLix.Tests
             Assert.Equal("Take a reward from your VIP Chest first.", Notice());
         }
 
+        // A weapon among the chest's goods (store row 4: weapon 1001, the swordsman's) names its
+        // class when it is chosen.
+        [Fact]
+        public void AWeaponInTheVipChestNamesItsClassWhenChosen()
+        {
+            GlobalVars.Instance.sceneState = eSceneState.kMain;
+            var info = new MSG_SC_BuyInfo { version = 2, is_vip_box_items_full = true, vip_box_id = 203 };
+            info.vip_box_items.Add(new GoblinStoreItemInfo { grid_id = 0, id = 4, sub_id = 0, can_buy = true });
+            Receive(info);
+            Type bag = typeof(Panel).Assembly.GetType("DorneLix.UI.UserBagPanel", true);
+            ui.StartCoroutine(ui.AsyncGetPanel(bag, p => bag.GetMethod("CheckVipBox").Invoke(p, null)));
+            Frames(30);
+            object slot = Field<System.Collections.IList>(Get("VipChestPanel"), "_vip_chest_list")[0];
+            UICamera.Click(Field<GridAwardSquare>(slot, "award").gameObject);
+            Frames(5);
+            Transform popup = ui.GetPanel<PopupWindowPanel>().transform;
+            Assert.Contains(Array.ConvertAll(popup.GetComponentsInChildren<UILabel>(), l => l.text), t => t.Contains("It is a weapon for the Swordsman class."));
+        }
+
         // The guild wars ranking asks with RQT_SELF, the wire's server query, so it encodes.
         [Fact]
         public void TheGuildWarsRankingQueryEncodes()

@@ -138,6 +138,11 @@ namespace DorneLix.UI
             if ( award != null)
                 award.BindData(new GridAward.AwardInfo(slot_data.type, slot_data.id, slot_data.item_num));
             _index = slot_data.index;
+            // A weapon names its class in the claim popup and is put on a matching hero when
+            // claimed from a stage.
+            table.EquipItemRecord equip = slot_data.type == (int)table.AwardType.AWARD_TYPE_EQUIP_ITEM ? TableManager.Instance.equip_item_.GetRecord(slot_data.id) : null;
+            is_weapon_or_weaponFrag = equip != null && equip.type == (int)table.EquipItemType.WEAPON;
+            occupation_index = equip != null ? equip.occupation : -1;
             gameObject.SetActive(true);
             return true;
         }
