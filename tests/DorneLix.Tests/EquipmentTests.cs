@@ -114,6 +114,21 @@ namespace DorneLix.Tests
             Assert.True(Get("EquipAttachSuccessPanel").Show);
         }
 
+        // Attach: the power rise the server tells of with the attach shows once the success
+        // panel is up.
+        [Fact]
+        public void TheAttachsPowerRiseShowsWithTheSuccess()
+        {
+            Panel exchange = AttachPageWithTheArmour();
+            Tap(exchange.transform.Find("equip_attach_page/containerScrollView/script_grid").GetChild(0), "obj_select");
+            Tap(Get("EquipAttachConfirmPanel"), "obj_attach");
+            Receive(new MSG_SC_SystemAwardTips { compbat_power_before = 374, compbat_power_after = 420 });
+            Receive(new MSG_SC_EquipAttach { ret = ErrorCode.SUCCESS });
+            Frames(120);
+            Assert.True(ui.IsPanelVisible<RewardControlPanel>());
+            Assert.Equal("420", ui.GetPanel<RewardControlPanel>().lb_power_after.text);
+        }
+
         // Fate list: the detail of an equipment on sale (the goblin merchant's Iron Sword) opens its
         // fate list from the fate button.
         [Fact]

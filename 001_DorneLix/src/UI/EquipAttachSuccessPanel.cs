@@ -68,8 +68,8 @@ namespace DorneLix.UI
             for (int i = 0; i < suit_items.Length; i++)
             {
                 // A row is shown only for bonus entries the record defines with a positive piece
-                // count. Extra rows are hidden.
-                if (i < record.active_skills.Count && record.active_skills[i].num > 0)
+                // count. Extra rows are hidden, and so is every row while there is no record.
+                if (record != null && i < record.active_skills.Count && record.active_skills[i].num > 0)
                 {
                     string skill_desc = string.Empty;
                     // Type 1 reads the battle passive skill table, and any other type reads the
