@@ -246,6 +246,31 @@ namespace DorneLix.Tests
             }
         }
 
+        // Login info: an ordinary saved account of 12 characters chosen from the dropdown gets its
+        // password hidden too.
+        [Fact]
+        public void LoginInfoHidesThePasswordOfAnOrdinaryAccountChosenFromTheList()
+        {
+            Boot();
+            disk_data.ShareGlobal saved = ShareGlobal.disk_share_global_;
+            try
+            {
+                var share = new disk_data.ShareGlobal { account = "a@349311781" };
+                share.account_history_list.Add(new disk_data.UserAccount { account = "a@349311781", password = "123456", is_guest = true });
+                share.account_history_list.Add(new disk_data.UserAccount { account = "player123456", password = "secret" });
+                ShareGlobal.disk_share_global_ = share;
+                Panel info = Open("LoginInfoPanel");
+                info.GetType().GetMethod("Open").Invoke(info, null);
+                Field<UIPopupList>(info, "pop_list").value = "player123456";
+                Assert.Equal("player123456", Field<UIInput>(info, "input_acount_label").value);
+                Assert.Equal("******", Field<UIInput>(info, "input_password_label").label.text);
+            }
+            finally
+            {
+                ShareGlobal.disk_share_global_ = saved;
+            }
+        }
+
         // Guide: a role whose guide info leaves the forced guide 0 unfinished gets the guide panel
         // as the main city opens it, its first step's dialogue with the role's name; a tap on the
         // skip collider goes on to the next step (the drag animation). The explore map's optional

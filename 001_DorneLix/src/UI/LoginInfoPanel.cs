@@ -189,10 +189,9 @@ namespace DorneLix.UI
                         int len = data.account_history_list[n].password.Length;
 
 
-                        // && binds tighter than ||, so this reads as ("a@" and length 13) or
-                        // length 14 or length 12. These accounts show their password in plain
-                        // text; all others get masked.
-                        if (input_acount_label.value.Contains("a@") && input_acount_label.value.Length == 13 || input_acount_label.value.Length == 14 || input_acount_label.value.Length == 12)
+                        // Accounts that contain "a@" and are 12, 13 or 14 characters long show
+                        // their password in plain text; all others get masked.
+                        if (input_acount_label.value.Contains("a@") && (input_acount_label.value.Length == 13 || input_acount_label.value.Length == 14 || input_acount_label.value.Length == 12))
                         {
                             input_password_label.label.text = data.account_history_list[n].password;
                         }
