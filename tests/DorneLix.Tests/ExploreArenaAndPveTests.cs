@@ -163,6 +163,20 @@ namespace DorneLix.Tests
             Assert.Equal("The Sunken Keep", Field<UILabel>(map, "lb_section_name").text);
         }
 
+        // A normal chapter's challenge shows the normal difficulty's image and kind.
+        [Fact]
+        public void NormalChapterChallengeShowsTheNormalImage()
+        {
+            Boot();
+            EnterRole();
+            Panel sections = Open("ExploreSectionPanel", proto.ExploreMapType.NORMAL);
+            Tap(Field<ContainerScrollView>(sections, "container_scroll_view_").script_grid.transform.Find("001").gameObject);
+            Panel challenge = Get("ChapterChallengePanel");
+            Assert.True(Field<GameObject>(challenge, "obj_normal_tex").activeSelf);
+            Assert.False(Field<GameObject>(challenge, "obj_hard_tex").activeSelf);
+            Assert.Equal("Normal", Field<UILabel>(challenge, "lb_explore_type").text);
+        }
+
         // Stage detail: a stage the role can pay for sends MSG_CS_ExploreChallenge for its place on
         // the map; one costing more gold than the role has opens the get-gold panel and sends none.
         [Fact]

@@ -43,11 +43,11 @@ namespace DorneLix.UI
             Show = true;
             map_ = map;
 
-            obj_normal_tex.SetActive(map_.MapType != (int)ExploreMapType.NormalMap);
-            obj_hard_tex.SetActive(map_.MapType != (int)ExploreMapType.HardMap);
+            obj_normal_tex.SetActive(map_.MapType == (int)ExploreMapType.NormalMap);
+            obj_hard_tex.SetActive(map_.MapType == (int)ExploreMapType.HardMap);
 
             lb_level.text = string.Format(DorneLix.Locale.Text.s_LevelString , map_.TBMap.need_level);
-            lb_explore_type.text = map_.MapType != (int)ExploreMapType.NormalMap ? DorneLix.Locale.Text.chapter_normal_type : DorneLix.Locale.Text.chapter_hard_type;
+            lb_explore_type.text = map_.MapType == (int)ExploreMapType.NormalMap ? DorneLix.Locale.Text.chapter_normal_type : DorneLix.Locale.Text.chapter_hard_type;
 
             //default
             lb_limit_stage.gameObject.SetActive(false);
