@@ -140,6 +140,21 @@ namespace DorneLix.Tests
             Assert.Equal("Lv.5", Field<UILabel>(challenge, "lb_level").text);
         }
 
+        // Explore on a normal chapter's challenge goes back to the normal map's last open chapter.
+        [Fact]
+        public void NormalChapterChallengeExploresTheNormalMap()
+        {
+            Boot();
+            EnterRole();
+            Panel map = Open("ExploreMapPanel", proto.ExploreMapType.NORMAL);
+            Tap(Field<GameObject>(map, "obj_right_button"));
+            Frames(10);
+            Tap(Field<GameObject>(Get("ChapterChallengePanel"), "btn_explore"));
+            Frames(20);
+            Assert.Equal(proto.ExploreMapType.NORMAL, Field<proto.ExploreMapType>(map, "map_type_"));
+            Assert.Equal("8/9", Field<UILabel>(map, "starGetNum").text);
+        }
+
         // Explore sections: a row per chapter from the second on (the code lists a normal map's
         // chapters from index 1); a row opens its chapter's map.
         [Fact]

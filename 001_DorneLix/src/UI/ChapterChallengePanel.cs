@@ -147,7 +147,7 @@ namespace DorneLix.UI
                         return;
                     }
 
-                    var currChallengeMap = ExploreManager.Instance.GetCurrChallengeMap(ExploreMapType.HardMap);
+                    var currChallengeMap = ExploreManager.Instance.GetCurrChallengeMap(ExploreMapType.NormalMap);
                     if(currChallengeMap == null)
                     {
                         Show = false;
@@ -160,7 +160,7 @@ namespace DorneLix.UI
                         int index = currChallengeMap.SectionIndex;
                         while (index >= 0)
                         {
-                            if (ExploreManager.Instance.CheckMapOpen(ExploreMapType.HardMap, index, false))
+                            if (ExploreManager.Instance.CheckMapOpen(ExploreMapType.NormalMap, index, false))
                                 break;
 
                             index--;
@@ -169,7 +169,7 @@ namespace DorneLix.UI
                         // index is -1 when no section from the current one down to 0 is open.
                         if (index >= 0)
                         {
-                            UIManager.Instance.StartCoroutine(panel.OpenByCoroutine(ExploreMapType.HardMap, index));
+                            UIManager.Instance.StartCoroutine(panel.OpenByCoroutine(ExploreMapType.NormalMap, index));
 
                             if (UIManager.Instance.IsPanelVisible<ExploreSectionPanel>())
                             {
@@ -185,7 +185,7 @@ namespace DorneLix.UI
                 }
                 else
                 {
-                    var currChallengeMap = ExploreManager.Instance.GetCurrChallengeMap(ExploreMapType.NormalMap);
+                    var currChallengeMap = ExploreManager.Instance.GetCurrChallengeMap(ExploreMapType.HardMap);
                     if (currChallengeMap == null)
                     {
                         Show = false;
@@ -195,7 +195,7 @@ namespace DorneLix.UI
                         int index = currChallengeMap.SectionIndex;
                         while (index >= 0)
                         {
-                            if (ExploreManager.Instance.CheckMapOpen(ExploreMapType.NormalMap, index, false))
+                            if (ExploreManager.Instance.CheckMapOpen(ExploreMapType.HardMap, index, false))
                                 break;
 
                             index--;
@@ -203,7 +203,7 @@ namespace DorneLix.UI
 
                         if (index >= 0)
                         {
-                            UIManager.Instance.StartCoroutine(panel.OpenByCoroutine(ExploreMapType.NormalMap, index));
+                            UIManager.Instance.StartCoroutine(panel.OpenByCoroutine(ExploreMapType.HardMap, index));
 
                             if (UIManager.Instance.IsPanelVisible<ExploreSectionPanel>())
                             {
