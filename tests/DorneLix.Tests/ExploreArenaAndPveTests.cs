@@ -732,6 +732,26 @@ namespace DorneLix.Tests
             Assert.Contains("Dara", Texts(invite));
         }
 
+        // A team row bound to an offline member, then to the member back online and ready, shows
+        // the ready mark.
+        [Fact]
+        public void TeamRowShowsTheReadyMarkOfAMemberBackOnline()
+        {
+            Boot();
+            EnterRole();
+            BasicUserManager.Instance.CleanUp();
+            var team = Raiders(NetworkManager.Instance.Guid);
+            team.members.Add(new proto.TeamMemberInfo { guid = 9003, name = "Dara", level = 7, ready = true, offline = true });
+            dispatcher.Execute(new proto.MSG_SC_TeamInfo { version = 3, info = team });
+            Panel invite = Open("TeamTwoInvitePanel");
+            var row = Array.Find(invite.GetComponentsInChildren<SlotTeamInviteItem>(), s => s.name == "01");
+            Assert.False(row.ready_flag_.activeSelf);
+            team.members[1].offline = false;
+            dispatcher.Execute(new proto.MSG_SC_TeamInfo { version = 4, info = team });
+            Frames(10);
+            Assert.True(row.ready_flag_.activeSelf);
+        }
+
         List<string> Texts(Panel panel)
         {
             var texts = new List<string>();

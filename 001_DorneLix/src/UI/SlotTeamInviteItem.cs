@@ -174,11 +174,11 @@ namespace DorneLix.UI
             militaryRank.spriteName = GuildManager.Instance.GetMilitaryIcon(0);
             bg.color = GuildManager.Instance.GetMilitaryBg(0);
             Leader = TeamManager.Instance.leaderGuid() == guid;
+            // Must run before Ready, which reads this binding's offline state to show or hide the
+            // ready flag.
+            OfflineMember = offline;
             Ready = Data != null ? Data.ready : false;
             addFriend.SetActive(!FriendManager.Instance.isFriend(Data.guid) && Data.guid != NetworkManager.Instance.Guid);
-            // Must run after Ready. This setter hides the ready flag for offline members, and
-            // Ready read the previous binding's offline state.
-            OfflineMember = offline;
             out_btn.gameObject.SetActive(TeamManager.Instance.isLeader() && !Empty && guid != NetworkManager.Instance.Guid);
             // Must run after OfflineMember, which switched this button from the offline flag. Here
             // it is recomputed: own slot only, and only while not auto-matching.
