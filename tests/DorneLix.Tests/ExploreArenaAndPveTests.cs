@@ -505,6 +505,19 @@ namespace DorneLix.Tests
             Assert.Null(Connection.CacheMessage);
         }
 
+        // The challenge line-up starts from the main line-up, the one a challenge sends: its save
+        // sends that line-up with its hero.
+        [Fact]
+        public void ChallengeLineUpSavesTheMainLineUp()
+        {
+            Boot();
+            EnterRole();
+            Panel challenge = Open("LineUpChallengePanel", new LineUpChallengePanel.LineUpChanllengeInit(ChanllengeFromFunc.COLOSSEUM, ChanllengeType.PVE, -1, go => { }, null));
+            Tap(Field<GameObject>(challenge, "lineUpButton"));
+            var sent = (proto.MSG_CS_LineUp_Set)Connection.CacheMessage;
+            Assert.Equal(0, sent.lineup_info.heros[0].hero_index);
+        }
+
         // Desert island: the reset reply shows the island with its enemies; the first island's chest
         // is claimed with MSG_CS_DesertIslandAward; once open, a tap on it gets the game's message.
         [Fact]

@@ -131,6 +131,7 @@ namespace DorneLix.UI
 			// call.
 			this.Init((int)this.type_);
 			UserLineUpProxy user_line_up_proxy = new UserLineUpProxy();
+			user_line_up_proxy.InitLineUp(LineUpManager.Instance.GetLineUpInfoByType(proto.LineUpType.DEFAULTLINUPTYPE_MAIN), UserManager.Instance.GetMainHeroID());
 			// A fresh proxy on every open, so edits start from the user's current lineup, not from
 			// an earlier session of this panel.
 			this.lineup_adjust_.Attach(user_line_up_proxy, false);
