@@ -518,6 +518,30 @@ namespace DorneLix.Tests
             Assert.Equal(0, sent.lineup_info.heros[0].hero_index);
         }
 
+        // From the arena, with three heroes in the line-up the set reply starts the challenge.
+        [Fact]
+        public void ArenaChallengeLineUpWithThreeHeroesStartsTheChallenge()
+        {
+            Boot();
+            EnterRole();
+            dispatcher.Execute(new proto.MSG_SC_TeamInfo { info = new proto.TeamInfo { id = -1 } });
+            var heroes = TwoHeroes();
+            heroes.heros.Add(new proto.HeroInfo { grid_index = 2, id = 2, level = 1, star = 1 });
+            dispatcher.Execute(heroes);
+            var lineup = new proto.MSG_SC_LineUpInfo { version = 2 };
+            var first = new proto.LineUpInfo { lineup_index = 0 };
+            for (int i = 0; i < 3; i++)
+                first.heros.Add(new proto.LineUpPosInfo { hero_index = i });
+            lineup.lineup_infos.Add(first);
+            dispatcher.Execute(lineup);
+            bool started = false;
+            Panel challenge = Open("LineUpChallengePanel", new LineUpChallengePanel.LineUpChanllengeInit(ChanllengeFromFunc.ARENA, ChanllengeType.PVP, -1, go => started = true, null));
+            Tap(Field<GameObject>(challenge, "challengeButton"));
+            dispatcher.Execute(new proto.MSG_SC_LineUp_Set { ret = proto.ErrorCode.kSuccess });
+            Frames(10);
+            Assert.True(started);
+        }
+
         // Desert island: the reset reply shows the island with its enemies; the first island's chest
         // is claimed with MSG_CS_DesertIslandAward; once open, a tap on it gets the game's message.
         [Fact]

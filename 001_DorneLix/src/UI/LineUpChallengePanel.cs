@@ -307,8 +307,9 @@ namespace DorneLix.UI
 			{
 				if (this.from_function == ChanllengeFromFunc.ARENA)
 				{
-					int team_level = 0;
-					if (team_level < 3)
+					// The arena fights with the championship line-up, which needs three heroes.
+					int hero_count = LineUpManager.Instance.GetLineUpValidHero(proto.LineUpType.LUT_CHAMPIONSHIP);
+					if (hero_count < 3)
 					{
 						UIManager.Instance.Notice(string.Format(global::DorneLix.Table.StringTable.getValue("D_ACTIVITY_JJCTIPS003"), 3));
 						this.cache_goto_challange_flag_ = false;
