@@ -108,6 +108,26 @@ namespace DorneLix.Tests
             }
         }
 
+        // Leaving a battle scene hides the partners (CallPartner.DisposeAll): the idle call slots
+        // stay free for the next call, so the full sync lists no callout (it listed each idle slot,
+        // left leaving with no partner).
+        [Fact]
+        public void LeavingTheSceneLeavesTheIdlePartnerSlotsFree()
+        {
+            using (new StartUp())
+            {
+                StartStage1001();
+                Assert.True(TestHarness.RunUntil(() => UIManager.Instance.IsPanelVisible<StageAimPanel>(), 60), "stage aim shown");
+                Tap(typeof(StageAimPanel), "btnClose");
+                BattlePlayer mine = BattlefieldManager.Instance.player.mine;
+                Assert.True(TestHarness.RunUntil(() => mine.heroReady, 30), "heroes spawned");
+                BattlefieldManager.Instance.OnLeaveScene();
+                var callouts = new System.Collections.Generic.List<proto.BattlePlayer.Callout>();
+                mine.callPartner.FullSync(callouts);
+                Assert.Empty(callouts);
+            }
+        }
+
         // The Gold Trial's easy difficulty as the stand-in starts it: MSG_SC_StartBattle of the
         // activity stage type, in the bytes the game reads; the handler keeps the activity and the
         // battle loads the trial's stage with the line-up's heroes.

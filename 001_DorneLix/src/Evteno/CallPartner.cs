@@ -85,9 +85,9 @@ namespace DorneLix.Evteno
 				// A dead partner is removed at once and skips the switch-out animation.
 				now = now || isDead;
 
-				state = State.Dispose;
 				if (null != partner)
 				{
+					state = State.Dispose;
 					if (now)
 					{
 						partner.SetActive(false);
