@@ -519,6 +519,19 @@ namespace DorneLix.Tests
             Assert.False(flags.GetFlagByIndex(16));
         }
 
+        // An alert set between frames pulls the test camera's orbit toward it (by at most its
+        // offset angle) in the next update, and is cleared after it.
+        [Fact]
+        public void CameraOrbitTurnsTowardTheAlert()
+        {
+            var orbit = new GarneRio.TestCamera.Orbit { manual = new GarneRio.TestCamera.Orbit.Manual(), alert = new GarneRio.TestCamera.Orbit.Alert() };
+            orbit.alert.radian = 0.2f;
+            UnityEngine.EngineLoop.RunFrame(0.1f);
+            orbit.Update();
+            Assert.InRange(orbit.radian, 0.01f, 0.2f);
+            Assert.Equal(0f, orbit.alert.radian);
+        }
+
         [Fact]
         public void PoolDisposesAReturnedObjectAndHandsItOutAgain()
         {

@@ -207,8 +207,6 @@ namespace GarneRio {
 			}
 
 			public void Update() {
-				alert.Update();
-
 				var speed = manual.speed + alert.speed;
 				var target = manual.radian;
 				if(alert.radian != 0f) {
@@ -225,6 +223,10 @@ namespace GarneRio {
 					// LerpAngle works in degrees and takes the short way across the wrap point.
 					radian = Mathf.LerpAngle(radian * Mathf.Rad2Deg, target * Mathf.Rad2Deg, speed * Time.deltaTime) * Mathf.Deg2Rad;
 				}
+
+				// The alert pulls for this frame only: it is cleared after use and set again each
+				// frame that it goes on.
+				alert.Update();
 			}
 
 
