@@ -290,10 +290,10 @@ namespace DorneLix
 		public static GameObject InitPrefab2Holder(string prefab, Transform parent, float x = 0, float y = 0)
 		{
 			GameObject item = (GameObject)ResourceManager.InstantiateResource(prefab);
+			item.transform.parent = parent;
 			item.transform.localPosition = new Vector3(x, y);
 			item.transform.localRotation = Quaternion.identity;
 			item.transform.localScale = Vector3.one;
-			item.transform.parent = parent;
 			return item;
 		}
 

@@ -177,6 +177,21 @@ namespace DorneLix.Tests
             return ui.GetPanel<T>();
         }
 
+        // A prefab put in a holder away from the origin and scaled sits at the given place in the
+        // holder, at the holder's scale.
+        [Fact]
+        public void PrefabPutInAHolderSitsAtItsPlaceInTheHolder()
+        {
+            GameObject holder = new GameObject("holder");
+            roots.Add(holder);
+            holder.transform.position = new Vector3(10, 0, 0);
+            holder.transform.localScale = new Vector3(2, 2, 2);
+            GameObject item = MainRoot.InitPrefab2Holder("Prefabs_System/battle_zhenrong_01", holder.transform, 1, 2);
+            Assert.Same(holder.transform, item.transform.parent);
+            Assert.Equal(new Vector3(1, 2, 0), item.transform.localPosition);
+            Assert.Equal(Vector3.one, item.transform.localScale);
+        }
+
         [Fact]
         public void StartUpLoadsTheGlobalPanelsOnTheirLevels()
         {
