@@ -71,6 +71,9 @@ public class ParticleBinder : MonoBehaviour
                 // autoplaying.
                 if (animationEvent.stringParameter != "stand") 
                 {
+                    // The clip is shared by every object that plays it: the events of effects
+                    // destroyed since (their target gone) are taken off before this one is added.
+                    tempAniState.clip.events = System.Array.FindAll(tempAniState.clip.events, e => e.functionName != animationEvent.functionName || e.objectReferenceParameter != null);
                     tempAniState.clip.AddEvent(animationEvent);
                 }
             }

@@ -532,6 +532,33 @@ namespace DorneLix.Tests
             Assert.Equal(0f, orbit.alert.radian);
         }
 
+        // An effect bound to frame 15 of its root's clip, made again after the first is gone,
+        // leaves one event on the clip (shared by every object playing it), for the new effect.
+        [Fact]
+        public void ParticleBinderMadeAgainLeavesOneEventOnTheSharedClip()
+        {
+            var hero = new UnityEngine.GameObject("hero");
+            var clip = new UnityEngine.AnimationClip { name = "attack", frameRate = 30f, length = 1f };
+            hero.AddComponent<UnityEngine.Animation>().AddClip(clip, "attack");
+            hero.AddComponent<AnimationEffect>();
+            UnityEngine.ParticleSystem particles = null;
+            for (int i = 0; i < 2; i++)
+            {
+                if (particles != null)
+                    UnityEngine.Object.DestroyImmediate(particles.gameObject);
+                var effect = new UnityEngine.GameObject("effect");
+                effect.transform.parent = hero.transform;
+                particles = effect.AddComponent<UnityEngine.ParticleSystem>();
+                var binder = effect.AddComponent<ParticleBinder>();
+                binder.clipEvents = new[] { "attack" };
+                binder.frames = new[] { 15 };
+                UnityEngine.EngineLoop.RunFrame(0.02f);
+            }
+            UnityEngine.AnimationEvent added = Assert.Single(clip.events);
+            Assert.Same(particles, added.objectReferenceParameter);
+            UnityEngine.Object.DestroyImmediate(hero);
+        }
+
         [Fact]
         public void PoolDisposesAReturnedObjectAndHandsItOutAgain()
         {
