@@ -343,7 +343,8 @@ namespace DorneLix.Tests
 
         // The resource download: the file the server gives is written to the path and the
         // finish delegate hears Finished; a missing file ends in NetWorkError; a download
-        // cancelled while it runs ends at the next chunk as cancelled.
+        // cancelled while it runs ends at the next chunk as cancelled; a suspended one waits
+        // until it is started again.
         [Fact]
         public void DownloadWritesTheServedFileAndReportsTheEnd()
         {
@@ -354,6 +355,7 @@ namespace DorneLix.Tests
             byte[] content = new byte[3000];
             for (int i = 0; i < content.Length; i++) content[i] = (byte)(i % 251);
             ManualResetEvent release = new ManualResetEvent(false);
+            ManualResetEvent resume = new ManualResetEvent(false);
             HttpListener http = new HttpListener();
             http.Prefixes.Add("http://localhost:" + port + "/");
             http.Start();
@@ -375,6 +377,14 @@ namespace DorneLix.Tests
                             context.Response.OutputStream.Write(content, 0, 1024);
                             context.Response.OutputStream.Flush();
                             release.WaitOne(5000);
+                            context.Response.OutputStream.Write(content, 1024, content.Length - 1024);
+                        }
+                        else if (context.Request.Url.AbsolutePath == "/res/pause.bin")
+                        {
+                            context.Response.ContentLength64 = content.Length;
+                            context.Response.OutputStream.Write(content, 0, 1024);
+                            context.Response.OutputStream.Flush();
+                            resume.WaitOne(5000);
                             context.Response.OutputStream.Write(content, 1024, content.Length - 1024);
                         }
                         else context.Response.StatusCode = 404;
@@ -419,11 +429,29 @@ namespace DorneLix.Tests
                 // The worker marks the transfer ended before it calls the finish delegate.
                 Assert.True(RunUntil(() => worker.IsComplete && slowEnd != DownloadBase.eDownloadState.Undefiend));
                 Assert.Equal(DownloadBase.eDownloadState.DownloadFileCancel, slowEnd);
+
+                DownloadBase.DownloadInfo pause = info;
+                pause.url = "http://localhost:" + port + "/res/pause.bin";
+                pause.path = Path.Combine(dir, "pause.bin");
+                DownloadBase.eDownloadState pauseEnd = DownloadBase.eDownloadState.Undefiend;
+                DownloadBase paused = DownloadBase.StartDownload(pause, new DownloadBase.DownLoadDelegate(null, (s, i, w) => pauseEnd = s, null), true);
+                Assert.True(RunUntil(() => paused.downloadedSize > 0));
+                paused.Suspend();
+                resume.Set();
+                Thread.Sleep(500);
+                // A suspended download reads no further until it is started again.
+                Assert.False(paused.IsComplete);
+                Assert.Equal(1024, paused.downloadedSize);
+                paused.Start();
+                Assert.True(RunUntil(() => paused.IsComplete && pauseEnd != DownloadBase.eDownloadState.Undefiend));
+                Assert.Equal(DownloadBase.eDownloadState.Finished, pauseEnd);
+                Assert.Equal(content, File.ReadAllBytes(pause.path));
             }
             finally
             {
                 UnityEngine.Object.DestroyImmediate(launcher);
                 release.Set();
+                resume.Set();
                 http.Close();
                 if (Directory.Exists(dir)) Directory.Delete(dir, true);
             }

@@ -370,7 +370,9 @@ namespace DorneLix.Util
 					// 暂停
 					if (mControlState == (int)eControlState.Suspend)
 					{
-						// 线程模式这里不需要做任何事
+						// The read chain waits here until Start resumes it or Cancel stops it.
+						while (mControlState == (int)eControlState.Suspend)
+							Thread.Sleep(100);
 					}
 					// 取消
 					else if (mControlState == (int)eControlState.Stop)
