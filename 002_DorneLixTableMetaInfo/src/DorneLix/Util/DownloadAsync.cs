@@ -113,6 +113,8 @@ namespace DorneLix.Util
 			{
 				mControlState = (int)eControlState.Normal;
 				mThread = new Thread(DownloadFile);
+				// It waits for the transfer to end, which must not keep the program from quitting.
+				mThread.IsBackground = true;
 				mThread.Start();
 
 				Interlocked.Increment(ref DownloadBase.download_thread_count);
@@ -238,6 +240,7 @@ namespace DorneLix.Util
 			IAsyncResult ar = null;
 
 			DebugLog("DownloadFile()");
+			threadLoadEvent.Reset();
 			try
 			{
 				AsyncDownloadState state = new AsyncDownloadState();
@@ -268,6 +271,8 @@ namespace DorneLix.Util
 				ThreadPool.RegisterWaitForSingleObject(ar.AsyncWaitHandle,
 					new WaitOrTimerCallback(TimeoutCallback), httpRequest, DownloadBase.WebRequest_Timeout, true);
 
+				// The response is closed only once the transfer has ended.
+				threadLoadEvent.WaitOne();
 				if (state.httpResponse != null)
 				{
 					state.httpResponse.Close();
@@ -295,6 +300,7 @@ namespace DorneLix.Util
 				fs.Close();
 			}
 			Interlocked.Exchange(ref download_state, (int)end_state);
+			threadLoadEvent.Set();
 			if (mDownLoadDelegate.delegate_finish != null)
 				mDownLoadDelegate.delegate_finish(end_state, info, this);
 		}
