@@ -126,6 +126,18 @@ namespace DorneLix.Tests
             Assert.True(slots[1].getAwardBtn[2].activeSelf);
         }
 
+        // With no equipment to mend the bag button stays and only its red point is off.
+        [Fact]
+        public void ExploreMapKeepsTheBagButtonWithoutEquipmentRedPoint()
+        {
+            Boot();
+            EnterRole();
+            Panel map = Open("ExploreMapPanel", proto.ExploreMapType.NORMAL);
+            Call(map, "RefreshBagAddHeroBtn");
+            Assert.True(Field<GameObject>(map, "equip").activeSelf);
+            Assert.False(Field<GameObject>(map, "equipRed").activeSelf);
+        }
+
         // A chapter above the role's level opens the chapter challenge with the level it needs.
         [Fact]
         public void ExploreChapterAboveTheLevelShowsItsChallenge()

@@ -41,6 +41,7 @@ namespace DorneLix.UI
         public GameObject equip;
         public GameObject hero;
         public GameObject heroRed;
+        public GameObject equipRed;
 
         public UILabel starGetNum;
         public UISlider sl_reward;
@@ -150,7 +151,7 @@ namespace DorneLix.UI
 
         public void RefreshBagAddHeroBtn()
         {
-            equip.gameObject.SetActive(ItemManager.Instance.UserEquipRedOn());
+            equipRed.SetActive(ItemManager.Instance.UserEquipRedOn());
             heroRed.SetActive(HeroManager.Instance.HaveHeroCanDoSamething() || HeroManager.Instance.HaveSoulCanSummon);
 
             // The lineup red dot stays off until the lineup function is open.
