@@ -173,6 +173,33 @@ namespace DorneLix.Tests
             Assert.True(tips.equipAttr.suitAttr[0].attrObj.activeSelf);
         }
 
+        // Refine: the armour at refine level 0 (its rule's next level adds health 20, attack 2 and
+        // defence 1; the shipped refine rule table has no rows, the locale no row name indices)
+        // shows those three rising stats.
+        [Fact]
+        public void TheRefinePanelShowsTheStatsTheNextLevelRaises()
+        {
+            var rules = Field<Dictionary<int, table.EquipRefineRuleRecord>>(TableManager.Instance.equip_refine_rule_, "map_");
+            rules[DorneLix.TableMetaInfo.EquipRefineRuleMeta.get_map_key(0, 0)] = new table.EquipRefineRuleRecord();
+            rules[DorneLix.TableMetaInfo.EquipRefineRuleMeta.get_map_key(0, 1)] = new table.EquipRefineRuleRecord { refine_level = 1, health = 20, attack = 2, defence = 1 };
+            DorneLix.Locale.Text.prop_health_text_index = "0";
+            DorneLix.Locale.Text.prop_attack_text_index = "1";
+            DorneLix.Locale.Text.prop_defence_text_index = "2";
+            try
+            {
+                ui.StartCoroutine(ui.AsyncGetPanel<EquipRefinePanel>(p => ((EquipRefinePanel)p).Open(2)));
+                Frames(20);
+                var rows = ((EquipRefinePanel)Get("EquipRefinePanel")).script_up_properties;
+                Assert.All(rows, row => Assert.True(row.gameObject.activeSelf));
+                Assert.Equal("Health:", rows[0].desc_label.text);
+                Assert.Equal("+20", rows[0].next_value_label.text);
+            }
+            finally
+            {
+                DorneLix.Locale.Text.prop_health_text_index = DorneLix.Locale.Text.prop_attack_text_index = DorneLix.Locale.Text.prop_defence_text_index = null;
+            }
+        }
+
         // Attach: Frost needs 5 Star Crystals of the 4 owned: its button opens the not-enough
         // panel and nothing is sent.
         [Fact]

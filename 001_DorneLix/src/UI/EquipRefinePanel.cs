@@ -410,6 +410,10 @@ namespace DorneLix.UI
             equip_refine_calculator.Init(_adapter.Info.equip_item_id, _adapter.Info.solid_level, _adapter.Info.refine_level ,_adapter);
 
             Dictionary<BasicPropType, int> delta_basic_props = new Dictionary<BasicPropType, int>();
+            foreach (BasicPropType type in Enum.GetValues(typeof(BasicPropType)))
+            {
+                delta_basic_props[type] = (int)(equip_refine_calculator.GetNextValue(type) - equip_refine_calculator.GetValue(type));
+            }
 
 
             if (_adapter.IsHoly)
