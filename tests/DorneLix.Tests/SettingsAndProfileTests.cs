@@ -370,6 +370,35 @@ namespace DorneLix.Tests
             Assert.False(story.Show);
         }
 
+        // A story step that plays music (story 1's second step, given music 20006 here) pushes
+        // it over the current one; skipping the story gives the music back (BGM's stack is as
+        // before).
+        [Fact]
+        public void AStorysMusicEndsWhenTheStoryCloses()
+        {
+            Boot();
+            EnterRole("Roan");
+            Type type = typeof(Panel).Assembly.GetType("DorneLix.UI.NewStoryPanel", true);
+            var stack = (System.Collections.ICollection)typeof(BGM).GetField("sStack", All).GetValue(null);
+            int before = stack.Count;
+            Panel story = null;
+            ui.StartCoroutine(ui.AsyncGetPanel(type, p => story = p));
+            Frames(5);
+            ui.StartCoroutine((System.Collections.IEnumerator)type.GetMethod("OpenByCoroutine").Invoke(story, new object[] { 1 }));
+            Frames(5);
+            table.NewStoryRecord step = Field<DorneLix.Table.ProtoBufMap<table.NewStory, table.NewStoryRecord, int>>(story, "stories_").GetRecord(DorneLix.TableMetaInfo.NewStoryMeta.get_map_key(1, 1));
+            step.bg_music_type = (int)table.NewStoryRecord.BackgroundMusicType.Hidden;
+            step.bg_music = 20006;
+            GameObject mask = Field<GameObject>(story, "click_mask");
+            Tap(mask);
+            Tap(mask);
+            Frames(20);
+            Assert.Equal(before + 1, stack.Count);
+            Tap(Field<UIButton>(story, "skipButton").gameObject);
+            Assert.False(story.Show);
+            Assert.Equal(before, stack.Count);
+        }
+
         // Fight settings: each side toggle runs OnBattlePanelSettingChange with itself and its
         // label, as the prefab wires it: the map's right toggle stores Right for the map and dims
         // the left one's label; tapping the toggle that is on keeps it on; the camera toggle stores

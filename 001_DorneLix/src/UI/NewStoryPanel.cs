@@ -109,6 +109,11 @@ namespace DorneLix.UI
             // Releases OpenByCoroutine and stops a pending ShowCloseBtn.
             CancelInvoke();
             is_finished = true;
+            if (is_play_sound_bg)
+            {
+                BGM.Pop();
+                is_play_sound_bg = false;
+            }
         }
 
         protected override void OnEventSetup()
