@@ -236,6 +236,53 @@ namespace DorneLix.Tests
             Assert.Equal(3, ((proto.MSG_CS_AckEndBattle)Connection.CacheMessage).sequence);
         }
 
+        // A battle of two scenes whose second has no widget data: the start stops there, and a
+        // start again (the battle scene's StartBattle once more) builds the first scene anew, as
+        // what the stopped start made is gone, and leaves no event set or root behind either.
+        [Fact]
+        public void WidgetsStartAgainAfterASceneWithoutData()
+        {
+            var go = new GameObject("battle_scene");
+            mObjects.Add(go);
+            if (SpawnPoolManager.Instance == null) go.AddComponent<SpawnPoolManager>();
+            SceneWidgetManager widgets = go.AddComponent<SceneWidgetManager>();
+            BattleSceneManager scenes = go.AddComponent<BattleSceneManager>();
+            var config = new BattleConfig();
+            config.sceneData.Add(new proto.BattleSceneData { id = 901 });
+            config.sceneData.Add(new proto.BattleSceneData { id = 902 });
+            typeof(BattleSceneManager).GetProperty("battleConfig").SetValue(scenes, config);
+            typeof(BattleSceneManager).GetField("mSceneNum", Hidden).SetValue(scenes, 2);
+            // Scene 901's widget data (no rigs) and its row; no data file of scene 902, no events.
+            var loaded = (IDictionary)typeof(Resources).GetField("sLoaded", TestHarness.All).GetValue(null);
+            loaded["UnityEngine.TextAsset:sw/901"] = new TextAsset("");
+            var rows = TableManager.Instance.battlescene_res_;
+            TableManager.Instance.battlescene_res_ = Table<table.BattlesceneRes, table.BattlesceneResRecord>(new Dictionary<int, table.BattlesceneResRecord> { { 901, new table.BattlesceneResRecord { battle_events = -1 } } });
+            DorneLix.Evteno.BattleEvents.EventNode.s_tableData = Table<table.BattleEvents, table.BattleEventsRecord>(new Dictionary<int, table.BattleEventsRecord>());
+            try
+            {
+                widgets.StartBattle(null);
+                Assert.Null(Record.Exception(() => widgets.StartBattle(null)));
+                TestHarness.Frames(1);
+                Assert.Empty(go.GetComponents<DorneLix.Evteno.BattleEvents.EventSetObject>());
+                Assert.Null(widgets.FindRoot(901));
+            }
+            finally
+            {
+                loaded.Remove("UnityEngine.TextAsset:sw/901");
+                TableManager.Instance.battlescene_res_ = rows;
+                DorneLix.Evteno.BattleEvents.EventNode.s_tableData = null;
+            }
+        }
+
+        // A table as read, of the records given by key.
+        private static DorneLix.Table.ProtoBufMap<P, R, int> Table<P, R>(Dictionary<int, R> records) where P : class where R : class
+        {
+            var table = new DorneLix.Table.ProtoBufMap<P, R, int>();
+            table.GetType().GetField("map_", Hidden).SetValue(table, records);
+            table.GetType().GetField("load_status_", Hidden).SetValue(table, (byte)2);
+            return table;
+        }
+
         private static proto.SyncFrame Frame(int count)
         {
             var counter = new proto.MSG_CC_SyncCounter();

@@ -55,8 +55,10 @@ namespace DorneLix.Evteno.SceneWidgets
                         global::swc.Root data = LoadData(sceneId);
                         if (data == null)
                         {
-                            // When a scene has no data, setup stops with mInitialized still false
-                            // and mCurrentRoot not reselected.
+                            // When a scene has no data, Clear undoes this setup (its roots and
+                            // event set, mCurrentRoot null), so setup stops with mInitialized
+                            // still false and a later call starts clean.
+                            Clear();
                             return;
                         }
 
